@@ -1,0 +1,711 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Data;
+using System.Globalization;
+using System.Linq;
+using System.Reactive.Linq;
+using System.Threading;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+using DevExpress.Utils;
+using DevExpress.XtraBars.Docking;
+using DevExpress.XtraCharts;
+using DevExpress.XtraEditors;
+using DevExpress.XtraLayout;
+using NetTopologySuite.Geometries;
+using Telleza.Common;
+using Telleza.Common.Track;
+using System.Drawing;
+using Tavl.Helpers;
+using Tavl.Messages;
+using tavl.Properties;
+using System.Collections.Immutable;
+using ZedGraph;
+using Jalterex.Logging;
+
+namespace tavl.Graph
+{
+    internal partial class GraphsForm : XtraForm
+    {
+        private const string GraphicConfigurationShowLine = "ShowLine";
+        private const string GraphicConfigurationFillLine = "FillLine";
+        private const string GraphicConfigurationSymbolSize = "SymbolSize";
+        private const string GraphicConfigurationSymbolType = "SymbolType";
+        private const string GraphicConfigurationStepType = "StepType";
+        private const string GraphicConfigurationShowActivitySpans = "ShowActivitySpans";
+        private const float GraphicMaxSymbolSize = 15f;
+        private const int AltitudesSourceNameId = -2;
+        private const int SpeedSourceNameId = -1;
+        private const int WorkTimeSourceNameId = -3;
+        private const double Grace = 0.05;
+        private static GraphsForm _instance;
+        private int _currentColor;
+        private DateTime _fromDate;
+        private DateTime _toDate;
+        private DataSet _graphicsData;
+        private int _workTimeMinSpeed;
+        private int _workTimeMinTime;
+        private readonly List<CurveItem> _markers;
+        private XDate _markerPosition;
+        private readonly List<TabPage> _staticTabPages;
+        private int _selectedTabPageIndex;
+        private bool _ctrlKey;
+        private DateTime _ctrlKeyTimeStamp = DateTime.MinValue;
+        private readonly Color[] _curveColors = new[] { Color.DarkGreen };
+        private readonly DataSource _speedDataSource;
+        private readonly DataSource _gpsDistanceDataSource;
+        private IDictionary<int, DataSource> _dataSources;
+        private IDictionary<int, ClientDataSource> _clientDataSources;
+        private IDictionary<long, Message> _messages;
+        private SortedDictionary<DateTime, Message> _messagesByDateTime;
+        private DataSource[] _dataSourcesByType;
+        private readonly InputType[] _excludedInputTypes = new[] { InputType.DriverName };
+        private bool _onGraphClick;
+        private IContainer components;
+        private TabPage tabPage1;
+        private TabPage tabPage2;
+        private ZedGraphControl altitudesGraph;
+        private ZedGraphControl speedGraph;
+        private TabPage tabPage3;
+        private TabControl tabControl;
+        private ZedGraphControl workTimeGraph;
+        private TabPage compareGraphTabPage;
+        private LayoutControl layoutControl1;
+        private ChartControl compareGraphChartControl;
+        private SwiftPlotDiagram compareGraphDiagram;
+        private LayoutControlItem compareGraphChartControlItem;
+        private EmptySpaceItem chartLegedEmptySpaceItem;
+        private LayoutControlGroup legendControlGroup;
+        private LayoutControlItem layoutControlItem1;
+        private CheckEdit showInformationCheckEdit;
+        private CheckEdit updateTrackCheckEdit;
+        private LayoutControlItem layoutControlItem2;
+        private RangeControl compareGraphRangeControl;
+        private LayoutControlItem compareGraphRangeLayoutControlItem;
+        private LayoutControlGroup rangeControlLayoutControlGroup;
+
+        public GraphsForm()
+        {
+            // This is set before InitializeComponent so that selection is enabled from the start.
+            SelectMessageEnabled = true;
+            InitializeComponent();
+
+            KeyUp += GraphsForm_KeyUp;
+            KeyDown += GraphsForm_KeyDown;
+            
+            _markers = new List<CurveItem>();
+            _staticTabPages = new List<TabPage>();
+            // Every page present at construction counts as static. Pages added per sensor later
+            // are not tracked, and their controls register their events themselves.
+            foreach (TabPage tabPage in tabControl.TabPages)
+            {
+                _staticTabPages.Add(tabPage);
+                foreach (ZedGraphControl graphControl in tabPage.Controls.OfType<ZedGraphControl>())
+                {
+                    RegisterGraphControlEvents(graphControl);
+                }
+            }
+
+            // Negative ids keep the built-in speed, distance and work-time sources apart from the
+            // server data-source ids.
+            _speedDataSource = new DataSource
+                {
+                    DataSourceId = SpeedSourceNameId,
+                    Name = Resources.DataSourceGpsSpeedName,
+                    Units = AppConfig.CurrentDisplayUnitsConverter.SpeedUnits,
+                    HasData = true,
+                    Min = 0,
+                    Max = 255,
+                    Format = "0.00",
+                    ClientDataSource = new ClientDataSource {Type = InputType.Gps}
+                };
+            _gpsDistanceDataSource = new DataSource
+                {
+                    DataSourceId = AltitudesSourceNameId,
+                    Name = Resources.DataSourceGpsDistanceName,
+                    Units = AppConfig.CurrentDisplayUnitsConverter.DistanceUnits,
+                    HasData = true,
+                    Min = 0,
+                    Max = double.MaxValue,
+                    Format = "0.00",
+                    ClientDataSource = new ClientDataSource {Type = InputType.Gps}
+                };
+
+            compareGraphChartControl.Cursor = Cursors.Hand;
+            compareGraphChartControl.SeriesTemplate.ArgumentScaleType = ScaleType.DateTime;
+        }
+        private void SetWorkTimeParameters()
+        {
+            DataSet paramsDataSet = SessionData.Service.GetParameters(TrackData.ClientId,
+                                                                      (int)ParameterSourceType.UnitSpecific,
+                                                                      "REPORT.WORKTIME");
+
+            // When no unit-specific REPORT.WORKTIME parameters exist, the application defaults are
+            // used. Otherwise both named rows must be present and hold integers, or the indexer or
+            // int.Parse throws.
+            if (paramsDataSet.Tables[0].Rows.Count == 0)
+            {
+                _workTimeMinSpeed = (int)AppConfig.Default.WorktimeGraphicMinSpeed;
+                _workTimeMinTime = (int)AppConfig.Default.WorkTimeGraphicMinTime;
+            }
+            else
+            {
+                _workTimeMinSpeed = int.Parse(paramsDataSet.Tables[0].Select("Name = 'RP_WORKTIME_MINSPEED'")[0]["ParamValue"].ToString());
+                _workTimeMinTime = int.Parse(paramsDataSet.Tables[0].Select("Name = 'RP_WORKTIME_MINTIME'")[0]["ParamValue"].ToString());
+            }
+        }
+
+        public bool UpdateTrackChecked
+        {
+            get { return updateTrackCheckEdit.Checked; }
+            set { updateTrackCheckEdit.Checked = value; }
+        }
+
+        protected override void OnLoad(EventArgs e)
+        {
+            base.OnLoad(e);
+            MainForm.Instance.GraphsDockPanel.ClosedPanel += OnPanelClosed;
+            MainForm.Instance.GraphsDockPanel.FloatSize = new Size(700, 500);
+
+            // Zoom and scroll events are merged and throttled to one second, so only the last
+            // change in a burst rebuilds the compare view. ObserveOn moves the handler back to the
+            // UI thread captured at load, because Throttle fires on a timer thread.
+            Observable.Merge(Observable.FromEventPattern<ChartZoomEventArgs>(compareGraphChartControl, "Zoom").Select(x => x.Sender),
+                            Observable.FromEventPattern<ChartScrollEventArgs>(compareGraphChartControl, "Scroll").Select(x => x.Sender))
+                      .Throttle(TimeSpan.FromSeconds(1))
+                      .ObserveOn(SynchronizationContext.Current)
+                      .Subscribe(OnCompareGraphChanged);
+
+            // Range changes are throttled the same way, and for the same reason.
+            Observable.FromEventPattern<RangeControlRangeEventArgs>(compareGraphRangeControl, "RangeChanged").Select(x => x.Sender)
+                      .Throttle(TimeSpan.FromSeconds(1))
+                      .ObserveOn(SynchronizationContext.Current)
+                      .Subscribe(OnCompareGraphRangeChanged);
+            rangeControlLayoutControlGroup.Text = " ";
+
+            MainForm.Instance.SelectedClientChanged += OnClientChanged;
+        }
+
+        private async void OnPanelClosed(object sender, DockPanelEventArgs e)
+        {
+            // Yielding lets the dock panel finish closing before ObjectForm state is read or the
+            // form is closed.
+            await Task.Yield();
+            // Once the setting is set, later closes return here, so ObjectForm is closed only on
+            // the first close that follows a last-close-button click.
+            if (tavl.Properties.Settings.Default.CloseGraphicsWindowOnLastCloseButtonClick)
+            {
+                return;
+            }
+            if (MainForm.Instance.ObjectForm != null && MainForm.Instance.ObjectForm.isLastCLoseButtonClick)
+            {
+                tavl.Properties.Settings.Default.CloseGraphicsWindowOnLastCloseButtonClick = MainForm.Instance.ObjectForm.isLastCLoseButtonClick;
+                MainForm.Instance.ObjectForm.Close();
+            }
+        }
+
+        private void OnClientChanged(object sender, EventArgs e)
+        {
+            var panel = MainForm.Instance.GraphsDockPanel;
+            // Changing the client closes a visible panel, so graphs never show the previous
+            // client's data.
+            if (panel.Visible)
+            {
+                panel.Close();
+            }
+        }
+
+        public static GraphsForm Instance
+        {
+            get
+            {
+                // The form is a lazily created singleton docked into the main window's graphs
+                // panel. It is not thread-safe and must be accessed from the UI thread.
+                if (_instance == null)
+                {
+                    _instance = new GraphsForm {MdiParent = MainForm.Instance};
+                    MainForm.Instance.GraphsDockPanel.Controls.Add(_instance);
+                }
+                return _instance;
+            }
+        }
+
+        public void Init(DateTime fromDate, DateTime toDate)
+        {
+            _fromDate = fromDate;
+            _toDate = toDate;
+
+            InitStaticTabs();
+        }
+        public void SetDate(DateTime fromDate, DateTime toDate)
+        {
+            _fromDate = fromDate;
+            _toDate = toDate;
+
+        }
+
+        public Task ReSetData()
+        {
+            return SetData(_graphicsData);
+        }
+
+        public Task SetData(DataSet graphicsData)
+        {
+            _graphicsData = graphicsData;
+            // Clear runs before the null check, so passing null empties the window and leaves it
+            // empty.
+            Clear();
+            if (graphicsData == null)
+            {
+                return Task.FromResult(default(object));
+            }
+
+            ClientDataSource[] clientDataSources = graphicsData.Tables["CLIENTDATASOURCE"].Rows.Cast<DataRow>()
+                .Select(x =>
+                        new ClientDataSource
+                        {
+                            ClientDataSourceId = x.Field<int>("ClientDataSourceId"),
+                            UnitId = x.Field<int>("UnitId"),
+                            Source = x.Field<string>("Source"),
+                            P = x.Field<double?>("Param1") ?? 0,
+                            L = x.Field<double?>("Param2") ?? 0,
+                            K = x.Field<double?>("Param3") ?? 0,
+                            H = x.Field<double?>("Param4") ?? 0,
+                            Type = (InputType)x.Field<int>("Type"),
+                            Name = x.Field<string>("Name"),
+                            Format = x.Field<string>("Format"),
+                            Units = x.Field<string>("Units"),
+                            Expr = x.Field<string>("Expr"),
+                            UnitName = x.Field<string>("UnitName"),
+                            ParamName = x.Field<string>("ParamName"),
+                            DataSourceId = x.Field<int?>("DataSourceId") ?? 0,
+                            ServerParameterId = x.Field<int?>("ServerParameterId") ?? 0,
+                        })
+                .Where(x => !_excludedInputTypes.Contains(x.Type))
+                .ToArray();
+
+            _clientDataSources = clientDataSources.ToDictionary(x => x.ClientDataSourceId, x => x);
+            IEnumerable<DataSource> allDataSources = MainForm.Instance.DataSources.Values;
+            _dataSourcesByType = allDataSources.ToArray();
+            // Only sources of type None are considered. Each is matched to the first global
+            // DataSource that wraps the same ClientDataSource and has no ParameterId. First()
+            // throws if no such source exists, so every None-type row must have a global
+            // counterpart.
+            DataSource[] dataSources = clientDataSources
+                .Where(x => x.Type == InputType.None)
+                .Select(x => allDataSources.Where(ds => ds.ClientDataSource == x && ds.ParameterId == null)
+                .Select(y =>
+                        {
+                            DataSource dds = y;
+                            // An Id of 0 marks a ClientDataSource that was never filled in. It
+                            // gets the row's values copied in once; one that is already populated
+                            // keeps its own fields.
+                            if (dds.ClientDataSource.ClientDataSourceId == 0)
+                            {
+                                dds.ClientDataSource.ClientDataSourceId = x.ClientDataSourceId;
+                                dds.ClientDataSource.Type = x.Type;
+                                dds.ClientDataSource.Min = x.Min;
+                                dds.ClientDataSource.Max = x.Max;
+                                dds.ClientDataSource.Format = x.Format;
+                                dds.ClientDataSource.Expr = x.Expr;
+                                dds.ClientDataSource.Name = x.Name;
+                                dds.ClientDataSource.Source = x.Source;
+                                dds.ClientDataSource.UnitId = x.UnitId;
+                            }
+                            // Only the part of Source before the first underscore is kept, so
+                            // "3_x" becomes "3". A null Source becomes "0". The loop below may
+                            // replace this value again.
+                            dds.ClientDataSource.Source = dds.ClientDataSource.Source == null ? "0" : dds.ClientDataSource.Source.Split('_')[0];
+                            return dds;
+                        })
+                .First())
+                .GroupBy(x => x.ClientDataSource, (x, y) => y.First())
+                .ToArray();
+
+            for (int i = 0; i < dataSources.Length; i++)
+            {
+                DataSource dataSource = dataSources[i];
+                // A MESSAGEPARAM row whose Name and Io_ID match overrides Source. When no row
+                // matches, the value trimmed above stays.
+                dataSource.ClientDataSource.Source = graphicsData.Tables["MESSAGEPARAM"].Rows.Cast<DataRow>()
+                    .Where(x => x.Field<string>("Name") == dataSource.ClientDataSource.Name &&
+                                x.Field<int>("Io_ID") == dataSource.ClientDataSource.DataSourceId)
+                    .Select(x => x.Field<string>("Source")).FirstOrDefault() ?? dataSource.ClientDataSource.Source;
+            }
+
+            // ToDictionary throws if two kept sources share a DataSourceId.
+            _dataSources = dataSources.ToDictionary(x => x.DataSourceId, x => x);
+
+            // Messages are loaded before the data sources are updated, and the current track
+            // message is selected last.
+            UpdateMessages();
+            UpdateDataSources();
+            return SelectMessage();
+        }
+
+        public Task Clear()
+        {
+            // Tab pages are removed from the end so the indices stay valid. The static tabs remain
+            // listed in _staticTabPages.
+            for (int i = tabControl.TabPages.Count - 1; i > -1; i--)
+            {
+                tabControl.TabPages.RemoveAt(i);
+            }
+            // int.MaxValue means no tab index has been remembered yet.
+            _selectedTabPageIndex = int.MaxValue;
+            _currentColor = 0;
+
+            if (_messages != null)
+            {
+                _messages.Clear();
+                _messages = null;
+            }
+
+            if (_messagesByDateTime != null)
+            {
+                _messagesByDateTime.Clear();
+                _messagesByDateTime = null;
+            }
+
+            // Marker curves are removed only from the static graph panes, which are the panes that
+            // receive markers.
+            if (_markers.Count > 0)
+            {
+                foreach (ZedGraphControl zedControl in _staticTabPages.SelectMany(p => p.Controls.OfType<ZedGraphControl>().Where(z => z.GraphPane != null)))
+                {
+                    zedControl.GraphPane.CurveList.RemoveAll(_markers.Contains);
+                    ReloadPane(zedControl, false);
+                }
+            }
+            _markers.Clear();
+            _markerPosition = default(XDate);
+            Text = Resources.Graphics;
+            // Compare items and series are hidden rather than removed, so they can be shown again
+            // without being rebuilt.
+            BindingList<OutputGraphItem> binding =
+            (BindingList<OutputGraphItem>)compareGraphRangeControl.Client.DataSource;
+            foreach (OutputGraphItem outputGraphItem in binding)
+            {
+                outputGraphItem.Show = false;
+            }
+            foreach (Series item in compareGraphChartControl.Series)
+            {
+                item.Visible = false;
+            }
+            outputsGraphListBoxControl.ClearSelected();
+
+            return Task.FromResult((object)null);
+        }
+
+        public Task SelectMessage()
+        {
+            var messageRow = MainForm.Instance.TrackForm.TrackBindingSource.Current as DataRowView;
+            return messageRow != null ? SelectMessage((long)((messageRow)["MessageID"])) : SelectMessage(-1L);
+        }
+
+        public Task SelectMessage(long messageId)
+        {
+            return SelectMessage(messageId, true);
+        }
+
+        public async Task SelectMessage(long messageId, bool clearPreviouse)
+        {
+            // Previous selections are dropped on every normal call. With clearPreviouse false,
+            // they are dropped only when there is no marker and Ctrl is not held; that is the path
+            // that allows several messages to be marked at once.
+            if (clearPreviouse || (_markerPosition == null && !_ctrlKey))
+            {
+                if (_curveColors.Length > 0)
+                {
+                    _currentColor = new Random().Next(_curveColors.Length);
+                }
+                foreach (OutputGraphItem outputGraphItem in (BindingList<OutputGraphItem>)compareGraphRangeControl.Client.DataSource)
+                {
+                    // A compare item stays shown only when a marker exists and the item sits
+                    // exactly at the marker's X position.
+                    if(_markerPosition == null || _markerPosition != outputGraphItem.XValue)
+                    {
+                        outputGraphItem.Show = false;
+                    }
+                    if(outputGraphItem.Show && outputGraphItem.XValue != _markerPosition)
+                    {
+                        outputGraphItem.Show = false;
+                    }
+                }
+            }
+            // The compare items are reset even when there are no messages or selection is
+            // disabled; only the marker drawing is skipped.
+            if (_messages == null || !SelectMessageEnabled)
+            {
+                return;
+            }
+
+            Message message;
+            if (messageId == -1) // no message is selected in track view
+            {
+                // -1 means nothing is selected in the track list, so the last entry of the
+                // dictionary is marked instead.
+                message = _messages.LastOrDefault().Value;
+            }
+            else
+            {
+                _messages.TryGetValue(messageId, out message);
+            }
+
+            if (message != null)
+            {
+                string toolTip = string.Empty;
+                if (_messagesByDateTime != null)
+                {
+                    // The row number is one more than the count of messages strictly earlier,
+                    // which makes it 1-based. Messages with equal timestamps share a number.
+                    toolTip += string.Format(CultureInfo.CurrentCulture, "{0} {1}\n", Resources.Row, _messagesByDateTime.Keys.TakeWhile(x => x < message.MessageDateTime).Count() + 1);
+                }
+                toolTip += string.Format(CultureInfo.CurrentCulture, "{0} {1}", Resources.DateTime, message.MessageDateTime);
+
+                // When the track view is set to Fahrenheit, the tooltip also shows converted
+                // values: speed times 1.609344 and altitude times 0.304799, each rounded by adding
+                // 0.5 before formatting. Temperature comes from IO 72 when it is present and
+                // non-zero, otherwise from IO 71, otherwise 0. It is divided by 10 and converted
+                // with *1.8+32, so a raw value of 250 shows as 25.0 and 77.0.
+                if (MainForm.Instance.TrackForm != null && MainForm.Instance.TrackForm.TemperatureUnit == TemperatureConverterFactory.TemperatureUnit.F)
+                {
+                    toolTip += "\n" + string.Format(CultureInfo.CurrentCulture,
+                        messageId == -1 ? tavl.Properties.Resources.GraphicsWindowToolTipConvertedFormatNote : tavl.Properties.Resources.GraphicsWindowToolTipConvertedFormat,
+                                                                  message.Speed, (message.Speed * 1.609344 + 0.5).ToString("f0"),
+                                                                  message.Altitude, (message.Altitude * 0.304799 + 0.5).ToString("f0"),
+                                                                  ((message.Sensors.IoValues.TryGetValue(72) != null && message.Sensors.IoValues.TryGetValue(72) != 0) ? (float)(int)message.Sensors.IoValues.TryGetValue(72) / 10.0f : ((message.Sensors.IoValues.TryGetValue(71) != null) ? (float)(int)message.Sensors.IoValues.TryGetValue(71) / 10.0f : 0)), ((message.Sensors.IoValues.TryGetValue(72) != null && message.Sensors.IoValues.TryGetValue(72) != 0) ? (((float)(int)message.Sensors.IoValues.TryGetValue(72) / 10.0f) * 1.8f + 32).ToString("f1") : ((message.Sensors.IoValues.TryGetValue(71) != null) ? ((((float)(int)message.Sensors.IoValues.TryGetValue(71)) / 10.0f) * 1.8f + 32).ToString("f1") : 0.ToString("f1"))));
+                }
+
+                ZedGraphControl[] zedControls = _staticTabPages.SelectMany(p => p.Controls.OfType<ZedGraphControl>().Where(z => z.GraphPane != null)).ToArray();
+                // The markers are removed from the panes before the list is cleared. Clearing
+                // first would leave orphan curves on the graphs.
+                if (clearPreviouse)
+                {
+                    RemoveCurveLable(zedControls, _markers);
+                    _markers.Clear();
+                }
+
+                foreach (ZedGraphControl zedControl in zedControls)
+                {
+                    ReloadPane(zedControl, clearPreviouse, toolTip);
+                }
+
+                UpdateCompGraph(true);
+                foreach (OutputGraphItem outputGraphItem in (BindingList<OutputGraphItem>)compareGraphRangeControl.Client.DataSource)
+                {
+                    outputGraphItem.CreateSeries(compareGraphChartControl.Series, outputGraphItem.XValue);
+                }
+                foreach (TabPage tabPage in this.tabControl.TabPages)
+                {
+                    if (tabPage.Controls[0] is ZedGraphControl)
+                    {
+                        ZedGraphControl graph = (ZedGraphControl)tabPage.Controls[0];
+                        // The X range is padded by 5 units on each side of a curve's first and
+                        // last points. Each curve overwrites the previous one, so the last curve
+                        // in the pane decides the range. A curve with no points throws here.
+                        foreach (CurveItem curve in graph.MasterPane.PaneList[0].CurveList)
+                        {
+                        graph.MasterPane.PaneList[0].XAxis.Scale.Max = curve.Points[curve.Points.Count - 1].X + 5;
+                        graph.MasterPane.PaneList[0].XAxis.Scale.Min = curve.Points[0].X - 5;
+                        }
+                        graph.MasterPane.PaneList[0].AxisChange();
+                    }
+                }
+                _onGraphClick = false;
+            }
+            else
+            {
+                foreach (ZedGraphControl zedControl in _staticTabPages.SelectMany(p => p.Controls.OfType<ZedGraphControl>().Where(z => z.GraphPane != null)))
+                {
+                    ReloadPane(zedControl, clearPreviouse);
+                }
+            }
+        }
+
+        public void SaveConfiguration()
+        {
+            IEnumerable<GraphPane> graphPanes = GetAllGraphPanes();
+
+            foreach (GraphPane graphPane in graphPanes.Where(x => x.Tag != null))
+            {
+                // Display settings come from the last line item in the pane and are stored under
+                // the pane's Tag. Panes without a Tag or without line items are skipped.
+                List<LineItem> lineItems = GetAllLineItems(graphPane);
+                if (lineItems.Count > 0)
+                {
+                    var newConfiguration = new GraphicConfiguration
+                    {
+                        Source = graphPane.Tag.ToString(),
+                        ShowLine = lineItems[lineItems.Count - 1].Line.IsVisible,
+                        StepType = lineItems[lineItems.Count - 1].Line.StepType,
+                        FillLine = lineItems[lineItems.Count - 1].Line.Fill.IsVisible,
+                        SymbolType = (int)lineItems[lineItems.Count - 1].Symbol.Type,
+                        SymbolSize = lineItems[lineItems.Count - 1].Symbol.Size,
+                        ShowActivitySpans = GetConfigurationBoolValue(graphPane.Tag.ToString(), GraphicConfigurationShowActivitySpans)
+                    };
+
+                    if (AppConfig.Default.GraphicConfiguration == null)
+                    {
+                        AppConfig.Default.GraphicConfiguration = new List<GraphicConfiguration>();
+                    }
+
+                    // Any earlier entry for the same configuration is removed before the new one
+                    // is added, so there should be one entry per source.
+                    RemoveFromGraphicConfigurationList(newConfiguration);
+                    AppConfig.Default.GraphicConfiguration.Add(newConfiguration);
+                }
+            }
+        }
+
+        public bool SelectMessageEnabled { get; set; }
+
+        private void InitStaticTabs()
+        {
+            InitAltitudesGraph();
+            InitSpeedGraph();
+            InitWorkTimeGraph();
+        }
+
+        private void InitAltitudesGraph()
+        {
+            string graphTitle = string.Format(CultureInfo.CurrentCulture, Resources.AltitudesDateFromTo, _fromDate, _toDate);
+            InitGraph(altitudesGraph.GraphPane, graphTitle, AxisType.DateAsOrdinal, Resources.Altitude);
+        }
+
+        private void InitSpeedGraph()
+        {
+            string graphTitle = string.Format(CultureInfo.CurrentCulture, Resources.SpeedDateFromTo, _fromDate, _toDate);
+            InitGraph(speedGraph.GraphPane, graphTitle, AxisType.DateAsOrdinal, Resources.Speed);
+            // The speed X axis uses ordinal dates with a major step of 1.
+            speedGraph.GraphPane.XAxis.Scale.MajorStep = 1;
+        }
+        private void InitWorkTimeGraph()
+        {
+            string graphTitle = string.Format(CultureInfo.CurrentCulture, Resources.DriverWorkTimeDateFromTo, _fromDate, _toDate);
+            InitGraph(workTimeGraph.GraphPane, graphTitle, AxisType.DateAsOrdinal, Resources.WorkTime);
+            // The work-time Y axis gets 10% grace instead of the default 5%.
+            workTimeGraph.GraphPane.YAxis.Scale.MaxGrace = 0.1;
+            workTimeGraph.GraphPane.YAxis.Scale.MinGrace = 0.1;
+        }
+
+        private void InitGraph(GraphPane graphPane, string graphTitle, AxisType xAxisType, string yAxisTitle)
+        {
+            graphPane.Title.Text = graphTitle;
+            SetGraphPaneProperties(graphPane);
+
+            graphPane.XAxis.Title.Text = Resources.Time;
+            graphPane.XAxis.Type = xAxisType;
+            graphPane.XAxis.Scale.FontSpec.Size = AppConfig.Default.FontSizeInGraphic;
+            graphPane.XAxis.Scale.Min = new XDate(_fromDate);
+            graphPane.XAxis.Scale.Max = new XDate(_toDate);
+
+            graphPane.YAxis.Title.Text = yAxisTitle;
+            graphPane.YAxis.Scale.MaxGrace = Grace;
+            graphPane.YAxis.Scale.MinGrace = Grace;
+            graphPane.YAxis.Scale.FontSpec.Size = AppConfig.Default.FontSizeInGraphic;
+        }
+
+        private void SetAllDataSourcesData(DataSet graphicData, int objectId)
+        {
+            foreach (DataRow row in graphicData.Tables["DATASOURCE"].Rows)
+            {
+                string name = row["Name"].ToString();
+                var tabPage = new TabPage(name);
+
+                // A tab and its graph are added only when SetDataSourceData returns a pane, so
+                // sources without data get no tab.
+                GraphPane graphPane = SetDataSourceData(graphicData, objectId, (int)row["DataSourceId"]);
+
+                if (graphPane != null)
+                {
+                    tabControl.TabPages.Add(tabPage);
+
+                    var zedGraphControl = new ZedGraphControl { Dock = DockStyle.Fill, IsShowPointValues = true };
+                    RegisterGraphControlEvents(zedGraphControl);
+                    zedGraphControl.GraphPane = graphPane;
+
+                    tabPage.Controls.Add(zedGraphControl);
+                    ResetAutoScale(zedGraphControl, true, true, true);
+                    // The axes are recomputed with the control's Graphics after the pane is
+                    // attached, so scales and fonts are measured on the real surface.
+                    graphPane.AxisChange(zedGraphControl.CreateGraphics());
+                    try
+                    {
+                        // Missing Min or Max become NaN, which never equals 0 or 1, so such
+                        // sources keep the default scaling.
+                        double min = row.Field<double?>("Min") ?? double.NaN;
+                        double max = row.Field<double?>("Max") ?? double.NaN;
+                        // A source with range 0 to 1 is treated as on/off: the axis steps by 1
+                        // with extra top grace. The zoom handler then returns stepping to
+                        // automatic, so zooming in is not stuck with whole steps.
+                        if (min.Equals(0) && max.Equals(1))
+                        {
+                            graphPane.YAxis.Scale.MajorStep = 1;
+                            graphPane.YAxis.Scale.MaxGrace = 1;
+                            zedGraphControl.ZoomEvent += OnGraphControlZoomEvent;
+                        }
+                    }
+                    catch (Exception ex)
+                    {
+                        if (Log.IsWarnEnabled)
+                        {
+                            Log.Warn("Error setting all data sources data: ", ex);
+                        }
+                    }
+
+                    zedGraphControl.Invalidate();
+                }
+            }
+        }
+
+        private void OnGraphControlZoomEvent(ZedGraphControl sender, ZoomState oldState, ZoomState newState)
+        {
+            sender.GraphPane.YAxis.Scale.MajorStepAuto = true;
+            sender.GraphPane.XAxis.Scale.MajorStepAuto = true;
+
+            sender.GraphPane.YAxis.Scale.MinorStepAuto = true;
+            sender.GraphPane.XAxis.Scale.MinorStepAuto = true;
+
+            sender.GraphPane.XAxis.MajorGrid.IsVisible = false;
+            sender.GraphPane.XAxis.MinorGrid.IsVisible = false;
+
+            sender.GraphPane.YAxis.MajorGrid.IsVisible = false;
+            sender.GraphPane.YAxis.MinorGrid.IsVisible = false;
+        }
+
+        private void ApplyMedianFilter(DataTable dataTable)
+        {
+            // BeginInit/EndInit bracket the in-place writes to VectorSpeed. The median is written
+            // back as an invariant-culture string, so it parses the same under any user locale.
+            dataTable.BeginInit();
+            dataTable.AsEnumerable()
+                .Select(x => new { Row = x, Speed = x.Field<int>("VectorSpeed") })
+                .Where(r => r.Speed != 255)
+                .SlidingWindow(3)
+                .ForEach(w =>
+                             {
+                                 // Each interior point of a three-wide window over the valid
+                                 // speeds is replaced by the median of itself and its two
+                                 // neighbours. A single spike such as 40, 180, 42 becomes 42.
+                                 // Because the windows are lazy, a later window reads a value that
+                                 // an earlier window already smoothed.
+                                 int median = CalculateMediandValue(w[0].Speed, w[1].Speed, w[2].Speed);
+                                 w[1].Row["VectorSpeed"] = median.ToString(CultureInfo.InvariantCulture);
+                             });
+            dataTable.EndInit();
+        }
+
+        /// <summary>
+        /// This returns the middle of the three values after sorting, so the arguments can come in
+        /// any order. For example, (5, 1, 3) gives 3.
+        /// </summary>
+        private int CalculateMediandValue(int firstArg, int secondArg, int thirdArg)
+        {
+            var valuesList = new List<int>(new[] { firstArg, secondArg, thirdArg });
+            valuesList.Sort();
+            return valuesList[1];
+        }
+    }
+}

@@ -1,0 +1,1187 @@
+namespace tavl
+{
+    #region
+
+    using System;
+    using System.Collections.Generic;
+    using System.ComponentModel;
+    using System.Configuration;
+    using System.Data;
+    using System.Diagnostics;
+    using System.Drawing.Imaging;
+    using System.Globalization;
+    using System.IO;
+    using System.Linq;
+    using System.Threading;
+    using System.Threading.Tasks;
+    using System.Windows.Forms;
+
+    using BalloonWindow;
+
+    using BalloonWindow.Configuration;
+
+    using DevExpress.Utils;
+    using DevExpress.XtraBars;
+    using DevExpress.XtraBars.Docking;
+    using DevExpress.XtraBars.Docking2010;
+    using DevExpress.XtraBars.Docking2010.Customization;
+    using DevExpress.XtraBars.Docking2010.Views.WindowsUI;
+    using DevExpress.XtraBars.Ribbon;
+    using DevExpress.XtraBars.Ribbon.ViewInfo;
+    using DevExpress.XtraEditors;
+    using DevExpress.XtraEditors.Repository;
+    using DevExpress.XtraGrid.Views.Grid;
+
+    using Telleza.Common;
+    using Telleza.Common.Track;
+    using Tavl.EventsAndZones;
+    using Telleza.Reporting;
+    using Tavl.Services;
+    using Tavl.Services.Zones;
+
+    using TCPClientCommon;
+
+    using Jalterex.Mapping;
+    using Jalterex.Mapping.GoogleMaps.WindowsForms;
+    using Jalterex.Windows.Forms.Trackbar;
+
+    using tavl.Actions;
+    using tavl.Groups;
+    using tavl.Mapping;
+    using tavl.Properties;
+    using tavl.Sms;
+    using tavl.Tracking;
+    using tavl.UI;
+    using tavl.UserControls;
+
+    using Timer = System.Windows.Forms.Timer;
+
+    #endregion
+
+    partial class MainForm
+    {
+        #region Private Members
+
+        #region Time-Range private values
+
+        /// <summary>
+        /// Shows the tracks for the range picked in the dialog. The caption is updated only after
+        /// the finally block has restored the cursor, and only if showing the track did not throw.
+        /// </summary>
+        private async void TrackRangeBarButtonItemItemClick(object sender, ItemClickEventArgs e)
+        {
+            FormTrackRange frmTrackRange = new FormTrackRange(TrackForm, ObjectsForm.SelectedObjectId);
+
+            if (frmTrackRange.ShowDialog() != DialogResult.OK)
+            {
+                return;
+            }
+
+            // DoEvents lets the wait cursor paint before the synchronous track loading blocks the
+            // UI thread.
+            Cursor.Current = Cursors.WaitCursor;
+            Application.DoEvents();
+            Application.UseWaitCursor = true;
+
+            // The dialog values are marked as local time so later conversions treat them
+            // consistently. SpecifyKind only changes the kind flag; it does not shift the value.
+            _dateFrom = DateTime.SpecifyKind(frmTrackRange.DateFrom, DateTimeKind.Local);
+            _dateTo = DateTime.SpecifyKind(frmTrackRange.DateTo, DateTimeKind.Local);
+
+            // show track
+            try
+            {
+                UserControls.FrmObjects frmObjects = ObjectsForm;
+                int? objectId = frmTrackRange.ObjectId;
+                // When several nodes are selected, or the dialog object differs from the selected
+                // one, the dialog's object is also checked in the tracking list before showing.
+                if ((frmObjects != null) && objectId.HasValue &&
+                    ((ObjectsForm.SelectedNodesCount > 1) || (ObjectsForm.SelectedObjectId != objectId.Value)))
+                {
+                    ObservableConnection.IsCheckedTrackObject(objectId.Value);
+                }
+
+                // show
+                var drivers = ObjectsForm.SelectedDrivers.Where(x => x != null);
+                var objects = ObjectsForm.SelectedObjects.Where(x => x != null);
+
+                // Keeps only drivers that are currently assigned to one of the selected vehicles.
+                // A vehicle with no driver maps to -1, which no driver id matches. This query is
+                // lazy, so it is evaluated when the track form enumerates it.
+                drivers = drivers.Where(driver => objects.Any(obj => obj.CurrentDriverId.GetValueOrDefault(-1L) == driver.Id));
+
+                // Continuous playback is used only when all three slideshow toggles are on.
+                // Otherwise the tracks are shown sorted.
+                if (slideShowGoButton.IsOn && slideShowRewindButton.IsOn && slideShowPlayButton.IsOn)
+                {
+                    TrackForm.ContinuousShow(_dateFrom, _dateTo, drivers, ObjectsForm.GetVisibleRows(), objects);
+                }
+                else
+                {
+                    TrackForm.ShowTrackSorted(_dateFrom, _dateTo, drivers, ObjectsForm.GetVisibleRows(), objects);
+                }
+
+                // InvariantCulture is passed as the format provider, so the dates in the window
+                // title follow invariant formatting.
+                Text = string.Format(CultureInfo.InvariantCulture, "{0}, {1} - {2}",
+                                     Resources.MainTitle, _dateFrom, _dateTo);
+            }
+            finally
+            {
+                Cursor.Current = Cursors.Default;
+                Application.DoEvents();
+                Application.UseWaitCursor = false;
+            }
+
+            OnTrackRangeChanged(_dateFrom, _dateTo);
+        }
+
+        /// <summary>
+        /// Picks the caption for the track-range menu by matching the range against the preset
+        /// ranges. Each preset is rebuilt from today's date, so a range chosen on one day can get a
+        /// different caption when checked on another day.
+        /// </summary>
+        private void OnTrackRangeChanged(DateTime dateFrom, DateTime dateTo)
+        {
+            // Presets end one second before the next boundary, e.g. today runs from 00:00:00 to
+            // 23:59:59.
+            DateTime today = DateTime.Today;
+            DateTime todayStart = today;
+            DateTime todayEnd = today.AddDays(1).AddSeconds(-1);
+
+            DateTime yesterday = today.AddDays(-1);
+            DateTime yesterdayStart = yesterday.AddDays(1);
+            DateTime yesterdayEnd = yesterdayStart.AddSeconds(-1);
+
+            var firstDayOfCulture = (DayOfWeek) CultureInfo.CurrentCulture.DateTimeFormat.FirstDayOfWeek;
+            // Steps back from today to the culture's first day of the week. For example, with a
+            // Monday-first culture on a Wednesday the difference is 3 - 1 = 2, so the week starts
+            // two days earlier.
+            DateTime firstDayOfWeek = today.AddDays(-(DateTime.Today.DayOfWeek - firstDayOfCulture));
+            // The week end is seven days after its start. One second is taken off so the range
+            // stays inside the week.
+            DateTime lastDayOfWeek = firstDayOfWeek.AddDays(7);
+            DateTime lastDayEnd = lastDayOfWeek.AddSeconds(-1);
+
+            // The previous week is the same calculation shifted back a further seven days.
+            DateTime prevFirstDayOfWeek = today.AddDays(-(DateTime.Today.DayOfWeek - firstDayOfCulture) - 7);
+            DateTime prevLastDayOfWeek = prevFirstDayOfWeek.AddDays(7);
+            DateTime prevLastDayEnd = prevLastDayOfWeek.AddSeconds(-1);
+
+            // AddDays(1 - Day) moves to the 1st of the month. For example, on the 15th it adds -14
+            // days.
+            var firstDayOfMonth = today.AddDays(1 - today.Day);
+            DateTime lastDayOfMonth = firstDayOfMonth.AddMonths(1);
+            DateTime lastDayOfMonthEnd = lastDayOfMonth.AddSeconds(-1);
+
+            // AddMonths(-1) keeps the day of month where it can, so the same 1st-of-month step
+            // then gives the previous month's start.
+            var prevMonth = today.AddMonths(-1);
+            DateTime prevFirstDayOfMonth = prevMonth.AddDays(1 - prevMonth.Day);
+            DateTime prevLastDayOfMonth = prevFirstDayOfMonth.AddMonths(1);
+            DateTime prevLastDayOfMonthEnd = prevLastDayOfMonth.AddSeconds(-1);
+
+            // The last-24-hours preset is anchored on the selected object's last GPS message, not
+            // on the current time. If no message is found, DateTime.MaxValue comes back.
+            // Subtracting a day from MaxValue does not overflow, so the check still runs.
+            DateTime objectLastMessageTime = GetObjectLastMessageTime(ObjectsForm.SelectedObjectId);
+            DateTime last24hStart = objectLastMessageTime.AddDays(-1);
+
+            // Both ends must be within one second of a preset for it to match. This absorbs
+            // sub-second differences between the dialog's values and the values rebuilt here. The
+            // checks run in order and the first match wins.
+            if (Math.Abs((dateFrom - todayStart).TotalSeconds) < 1 && Math.Abs((dateTo - todayEnd).TotalSeconds) < 1)
+            {
+                trackRangeBarSubItem.Caption = trackRangeTodayBarButtonItem.Caption;
+            }
+            else if (Math.Abs((dateFrom - yesterday).TotalSeconds) < 1 &&
+                     Math.Abs((dateTo - yesterdayEnd).TotalSeconds) < 1)
+            {
+                trackRangeBarSubItem.Caption = trackRangeYesterdayBarButtonItem.Caption;
+            }
+            else if (Math.Abs((dateFrom - firstDayOfWeek).TotalSeconds) < 1 &&
+                     Math.Abs((dateTo - lastDayEnd).TotalSeconds) < 1)
+            {
+                trackRangeBarSubItem.Caption = trackRangeThisWeekBarButtonItem.Caption;
+            }
+            else if (Math.Abs((dateFrom - prevFirstDayOfWeek).TotalSeconds) < 1 &&
+                     Math.Abs((dateTo - prevLastDayEnd).TotalSeconds) < 1)
+            {
+                trackRangeBarSubItem.Caption = trackRangeLastWeekBarButtonItem.Caption;
+            }
+            else if (Math.Abs((dateFrom - firstDayOfMonth).TotalSeconds) < 1 &&
+                     Math.Abs((dateTo - lastDayOfMonthEnd).TotalSeconds) < 1)
+            {
+                trackRangeBarSubItem.Caption = trackRangeThisMonthBarButtonItem.Caption;
+            }
+            else if (Math.Abs((dateFrom - prevFirstDayOfMonth).TotalSeconds) < 1 &&
+                     Math.Abs((dateTo - prevLastDayOfMonthEnd).TotalSeconds) < 1)
+            {
+                trackRangeBarSubItem.Caption = trackRangeLastMonthBarButtonItem.Caption;
+            }
+            else if ((Math.Abs((dateFrom - last24hStart).TotalSeconds) < 1) &&
+                     (Math.Abs((dateTo - objectLastMessageTime).TotalSeconds) < 1))
+            {
+                trackRangeBarSubItem.Caption = trackRangeLast24BarButtonItem.Caption;
+            }
+            else
+            {
+                // Any range that matches no preset is labelled as custom.
+                trackRangeBarSubItem.Caption = Resources.TrackTimeSpanCustom;
+            }
+        }
+
+        #endregion
+
+        private async void TrackFindBarButtonItemItemClick(object sender, ItemClickEventArgs e)
+        {
+            await this.ShowTrackOnClick();
+        }
+
+        /// <summary>
+        /// Reads the interval from the editors and shows the tracks asynchronously. It stops
+        /// silently when there is no interval editor or the dates cannot be read. Other errors are
+        /// shown to the user in a message box.
+        /// </summary>
+        private async Task ShowTrackOnClick()
+        {
+            try
+            {
+                DateTime dateTimeFrom;
+                DateTime dateTimeTo;
+                CheckBoxEdit intervalEdit = GetIntervalEditors;
+
+                if (intervalEdit == null)
+                {
+                    return;
+                }
+
+                if (!GetTrackDates(intervalEdit, out dateTimeFrom, out dateTimeTo))
+                {
+                    return;
+                }
+
+                IEnumerable<Driver> drivers = ObjectsForm.SelectedDrivers.Where(x => x != null);
+                IEnumerable<CustomVehicle> objects = ObjectsForm.SelectedObjects.Where(x => x != null);
+
+                drivers = drivers.Where(driver => objects.Any(obj => obj.CurrentDriverId.GetValueOrDefault(-1L) == driver.Id));
+
+                Cursor.Current = Cursors.WaitCursor;
+
+                // Unlike the range dialog, these stored values are not passed on: the raw dates
+                // are given to the track form.
+                _dateFrom = DateTime.SpecifyKind(dateTimeFrom, DateTimeKind.Local);
+                _dateTo = DateTime.SpecifyKind(dateTimeTo, DateTimeKind.Local);
+
+                // show track
+                if (slideShowGoButton.IsOn && slideShowRewindButton.IsOn && slideShowPlayButton.IsOn)
+                {
+                    await TrackForm.ContinuousShowAsync(dateTimeFrom, dateTimeTo, drivers, ObjectsForm.GetVisibleRows(), objects);
+                }
+                else
+                {
+                    await TrackForm.ShowTrackSortedAsync(dateTimeFrom, dateTimeTo, drivers, ObjectsForm.GetVisibleRows(), objects);
+                }
+
+                Text = string.Format(CultureInfo.InvariantCulture, "{0}, {1} - {2}", Resources.MainTitle, dateTimeFrom,
+                    dateTimeTo);
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
+            finally
+            {
+                Cursor.Current = Cursors.Default;
+            }
+        }
+
+        /// <summary>
+        /// Builds the report query from the interval editors and the selection, then starts the
+        /// track report. Errors are only logged.
+        /// </summary>
+        private async void TrackReportBarButtonItemItemClick(object sender, ItemClickEventArgs e)
+        {
+            try
+            {
+                DateTime dateTimeFrom;
+                DateTime dateTimeTo;
+
+                if (!GetTrackDates(GetIntervalEditors, out dateTimeFrom, out dateTimeTo))
+                {
+                    return;
+                }
+
+                // ToLocalTime treats an Unspecified value as UTC, so the editors can show a
+                // shifted time unless the dates come back as UTC or Local.
+                dateFromEditor.EditValue = dateTimeFrom.ToLocalTime();
+                dateToEditor.EditValue = dateTimeTo.ToLocalTime();
+
+                // Unlike the track handlers, null entries are not filtered out here. A null
+                // vehicle or driver would throw inside the lambdas and end up in the error log.
+                IEnumerable<Driver> drivers = ObjectsForm.SelectedDrivers;
+                IEnumerable<CustomVehicle> objects = ObjectsForm.SelectedObjects;
+
+                IEnumerable<Driver> drivers2 = drivers.Where(driver => objects.Any(obj => obj.CurrentDriverId.GetValueOrDefault(-1L) == driver.Id));
+
+                // Vehicle ids are narrowed with Convert.ToInt32, which throws OverflowException
+                // for ids outside the Int32 range.
+                string perameters = this.BuildInitialQueryData(dateTimeFrom, dateTimeTo, drivers2.Select(x => x.Id), objects.Select(x => Convert.ToInt32(x.Id)));
+
+                if (Log.IsDebugEnabled)
+                {
+                    Log.DebugFormat("TrackReportBarButtonItemItemClick -> {0}", perameters);
+                }
+
+                StartTrackReport(perameters);
+            }
+            catch (Exception exception)
+            {
+                Log.Error("TrackReportBarButtonItemItemClick()", exception);
+            }
+        }
+
+        private void TrackAdvancedBarCheckItemCheckedChanged(object sender, ItemClickEventArgs e)
+        {
+            TrackForm.IsAdvancedTrack = trackAdvancedBarCheckItem.Checked;
+        }
+
+
+        #endregion
+
+        /// <summary>
+        /// Returns the GPS time of the first "Message" row for the object. It returns
+        /// DateTime.MaxValue when the objects form, its data set, the object row or the message row
+        /// is missing, so callers never receive null.
+        /// </summary>
+        private static DateTime GetObjectLastMessageTime(int objectId)
+        {
+            UserControls.FrmObjects frmObjects = Instance.ObjectsForm;
+            if (frmObjects == null)
+            {
+                return DateTime.MaxValue;
+            }
+
+            DataSet ds = frmObjects.LastObjectMessages;
+            if (ds == null)
+            {
+                return DateTime.MaxValue;
+            }
+
+            // Rows.Find needs a primary key on the "Object" table. The lookup only confirms that
+            // the object is known before its messages are scanned.
+            DataRow rowObject = ds.Tables["Object"].Rows.Find(objectId);
+            if (rowObject == null)
+            {
+                return DateTime.MaxValue;
+            }
+
+            DataRow rowMessage =
+                ds.Tables["Message"].Rows.OfType<DataRow>().FirstOrDefault(
+                    x => object.Equals(objectId, x["ObjectId"]));
+            if (rowMessage == null)
+            {
+                return DateTime.MaxValue;
+            }
+
+            DateTime lastMessageTime = Convert.ToDateTime(rowMessage["GpsTime"]);
+
+            return lastMessageTime;
+        }
+
+        /// <summary>
+        /// Applies a group selection: it checks exactly the vehicles in the group and unchecks all
+        /// others, then refreshes the driven-distance view. When the selection is cleared, it
+        /// reselects the current node instead.
+        /// </summary>
+        private async void SelectGroupLookupBarItemEditValueChanged(object sender, EventArgs e)
+        {
+            var smr = DevExpress.XtraSplashScreen.SplashScreenManager.Default;
+            object obj = null;
+            try
+            {
+                if (ObjectsForm == null || ObjectsForm.GroupModule == null)
+                {
+                    return;
+                }
+
+                Group selectedGroup = selectGroupLookupBarItem.EditValue as Group;
+
+                // The previous CheckSubGroups setting is read before it is overwritten, and that
+                // previous value is what is passed to SelectGroups.
+                bool nodeCheckEvtHand = SavedData.Default.CheckSubGroups;
+
+                SavedData.Default.CheckSubGroups = checkSubGroupsCheckBarItem.Checked;
+
+                ObjectsForm.SelectGroups(selectedGroup, nodeCheckEvtHand);
+
+                obj = selectGroupLookupBarItem.EditValue;
+                bool hasValue = false;
+
+                if (obj != null)
+                {
+                    if (smr != null)
+                    {
+                        smr.ShowWaitForm();
+                    }
+                    int groupId = 0;
+                    IEnumerable<int> groupIds;
+
+                    // A numeric value is treated as a group id and expanded with its subgroups.
+                    // Any other value falls back to the ids rendered by the selected group.
+                    hasValue = int.TryParse(obj.ToString(), out groupId);
+
+                    if (hasValue)
+                    {
+                        groupIds = await ObjectsForm.SelectedGroup.FillWithSubGroupIdsAsync(new List<int> { groupId });
+                    }
+                    else
+                    {
+                        groupIds = ObjectsForm.SelectedGroup.Render();
+                    }
+
+                    // Keyed by device id, so a duplicate id in groupIds would make Add throw. That
+                    // exception is caught and logged by the outer catch block.
+                    var objects = new Dictionary<int, Device>();
+
+                    foreach (var id in groupIds)
+                    {
+                        Device device = ObjectsForm.GetVehicle(id);
+                        if (device != null)
+                        {
+                            // Mock devices that appear in the group are turned into real ones, so
+                            // they can be checked.
+                            if (device.IsMock)
+                            {
+                                device.IsMock = false;
+                            }
+                            objects.Add(device.Id, device);
+                        }
+                    }
+
+                    // Checking and unchecking are queued as two updates and applied together by
+                    // Commit.
+                    ObjectsForm.IQuery.Update(x => objects.Values.Contains(x.Device), x => x.Checked = true);
+
+                    ObjectsForm.IQuery.Update(x => !objects.Values.Contains(x.Device), x => x.Checked = false);
+
+                    ObjectsForm.IQuery.Commit();
+
+                    drivenDistanceBarButtonItem_ItemClick(sender, null);
+
+                }
+                else if (ObjectsForm.SelectedNode != null)
+                {
+                    // Setting EditValue here raises this handler again, this time with a non-null
+                    // value.
+                    selectGroupLookupBarItem.EditValue = ObjectsForm.SelectedNode.Id;
+                    drivenDistanceBarButtonItem_ItemClick(sender, null);
+                }
+            }
+            catch (Exception exception)
+            {
+                Log.Error("SelectGroupLookupBarItemEditValueChanged()", exception);
+            }
+            finally
+            {
+                // The wait form is closed even on paths that never showed it, such as the early
+                // return or the null-value branch.
+                if (smr != null)
+                {
+                    smr.CloseWaitForm();
+                }
+            }
+        }
+
+        #region Lokacijos perkrovimas ///////////////////////////
+
+        private void reloadMapBarButtonItem_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            IInterMap map = MapsManager.Default.GetActiveMap();
+            if (map != null)
+            {
+                map.Reload();
+            }
+        }
+
+        #endregion
+
+        #region Backstage View Control ///////////////////////////
+
+        /// <summary>
+        /// Imports a binary data file chosen by the user. The stream is opened before the import
+        /// form and disposed after it closes. Errors from the form are logged, but errors from
+        /// opening the file are not caught here.
+        /// </summary>
+        private void avlDataImportBackstageViewButtonItem_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            OpenFileDialog openFileDialog = new OpenFileDialog();
+            openFileDialog.InitialDirectory = Environment.GetFolderPath(Environment.SpecialFolder.Desktop);
+            openFileDialog.Filter = "Binary Files (*.bin)|*.bin|All files (*.*)|*.*";
+
+            DialogResult dialogResult = openFileDialog.ShowDialog();
+
+            if (dialogResult == DialogResult.OK && File.Exists(openFileDialog.FileName))
+            {
+                using (FileStream fileStream = new FileStream(openFileDialog.FileName, FileMode.Open))
+                {
+                    // The import form reads through a 4 KB buffer over the file stream.
+                    using (BufferedStream bufferedStream = new BufferedStream(fileStream, 4 * 1024))
+                    {
+                        try
+                        {
+                            using (FrmAvlDataImport frm = new FrmAvlDataImport(bufferedStream))
+                            {
+                                frm.StartPosition = FormStartPosition.CenterParent;
+                                frm.ShowDialog();
+                            }
+                        }
+                        catch (Exception ex)
+                        {
+                            if (Log.IsErrorEnabled)
+                            {
+                                Log.Error("Error in FrmAvlDataImport", ex);
+                            }
+                        }
+                    }
+                }
+            }
+        }
+
+        private void userManualBackstageViewButtonItem_ItemClick(object sender, BackstageViewItemEventArgs e)
+        {
+            string userManualFile = GetUserManualFile();
+            OpenUserManual(userManualFile);
+        }
+
+        /// <summary>
+        /// A missing file is reported to the user before any attempt to open it. Process.Start
+        /// opens the file with its associated application.
+        /// </summary>
+        private void OpenUserManual(string file)
+        {
+            if (!File.Exists(file))
+            {
+                MessageBox.Show(Resources.FileNotFound);
+                return;
+            }
+
+            try
+            {
+                Process.Start(file);
+            }
+            catch (Exception e)
+            {
+                Log.ErrorFormat("OpenUserManual({0}) -> {1}", file, e.Message);
+                MessageBox.Show(Resources.Error);
+            }
+        }
+
+        /// <summary>
+        /// Looks for the manual in UserManual\&lt;two-letter language&gt; first, unless the UI
+        /// culture is exactly "en". It falls back to the UserManual folder itself.
+        /// </summary>
+        private string GetUserManualFile()
+        {
+            string userManualDir = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "UserManual");
+            CultureInfo currentUiCulture = CultureInfo.CurrentUICulture;
+            if (Equals(currentUiCulture, CultureInfo.GetCultureInfo("en")) == false)
+            {
+                string path = Path.Combine(userManualDir, currentUiCulture.TwoLetterISOLanguageName);
+                string file = CheckUserManualDir(path);
+                if (!string.IsNullOrEmpty(file))
+                {
+                    return file;
+                }
+            }
+            return CheckUserManualDir(userManualDir);
+        }
+
+        /// <summary>
+        /// Returns null when the folder is missing and an empty string when no file matches. The
+        /// caller tests both with IsNullOrEmpty.
+        /// </summary>
+        private string CheckUserManualDir(string userManualDir)
+        {
+            if (!Directory.Exists(userManualDir))
+            {
+                return null;
+            }
+
+            // The first match follows the order of the allowed extensions, then the order that
+            // Directory.GetFiles returns.
+            string userManualFileName = AllowedHelpFileTypes.SelectMany(ext => Directory.GetFiles(userManualDir, ext))
+                .FirstOrDefault();
+            if (userManualFileName == null)
+            {
+                return string.Empty;
+            }
+            // GetFiles already returns full paths, and Path.Combine returns a rooted second
+            // argument unchanged.
+            return Path.Combine(userManualDir, userManualFileName);
+        }
+
+        private void exitBackstageViewButtonItem_ItemClick(object sender, BackstageViewItemEventArgs e)
+        {
+            Close();
+        }
+
+        #endregion
+
+        #region MaintenanceService ///////////////////////////
+
+        private void maintenanceServiceBarButtonItem_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            if (!_userRights.CanUseMaintenanceServices())
+            {
+                return;
+            }
+
+            if (MaintenanceServiceManagementForm != null)
+            {
+                // The panel is shown when the button is a plain button, or when it is a toggle
+                // that is now pressed. In every other case the panel is hidden.
+                bool show = (!maintenanceServiceBarButtonItem.CanDown) || (maintenanceServiceBarButtonItem.Down);
+                if (show)
+                {
+                    ShowMaintenanceServiceManagement();
+                    return;
+                }
+            }
+            DockPanelExtensions.HideDock(MaintenanceServiceDockPanel);
+        }
+
+        #endregion
+
+        #region FM4 ///////////////////////////
+
+        private void driversBarButtonItem_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            using (FrmDrivers2 frm = new FrmDrivers2())
+            {
+                // The SMS form is read once into a local, so subscribing and unsubscribing use the
+                // same instance. The handler is removed after the modal dialog closes, so the
+                // dialog does not keep the SMS form referenced.
+                SmsXtraForm smsForm = _smsXtraForm;
+                if (smsForm != null)
+                {
+                    frm.DriversChanged += smsForm.DriversChanged;
+                }
+
+                frm.ShowDialog(this);
+
+                if (smsForm != null)
+                {
+                    frm.DriversChanged -= smsForm.DriversChanged;
+                }
+            }
+        }
+
+        private void usersBarButtonItem_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            using (var frm = new FrmUsers())
+            {
+                frm.ShowDialog(this);
+            }
+        }
+
+        private void commonSettingsBarButtonItem_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            FrmOptions frm = new FrmOptions();
+            // This dialog is not disposed here. The closed handler runs when ShowDialog returns.
+            frm.FormClosed += OnFrmOptionsClosed;
+            frm.ShowDialog(this);
+        }
+
+        private void workTimeBarButtonItem_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            using (WorkTimeForm frm = new WorkTimeForm())
+            {
+                frm.ShowDialog(this);
+            }
+        }
+
+        #endregion
+
+        #region Groups ///////////////////////////
+
+        private void groupsBarButtonItem_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            GroupManagementExplorer explorer = new GroupManagementExplorer();
+            // Returns without showing anything when a form with the same name is already open. The
+            // new explorer is simply not shown.
+            if (IsFormAlreadyOpened(explorer.Name))
+            {
+                return;
+            }
+            Application.DoEvents();
+            explorer.DataSource = new GroupManagementDataSource();
+            explorer.ShowDialog(this);
+        }
+
+        private void userGroupingBarButtonItem_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            using (LoginGroupingForm frm = new LoginGroupingForm())
+            {
+                frm.ShowDialog(this);
+            }
+        }
+
+        private void driverGroupingBarButtonItem_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            using (DriverGroupingForm frm = new DriverGroupingForm())
+            {
+                frm.ShowDialog(this);
+            }
+        }
+
+        private void objectGroupingBarButtonItem_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            using (ObjectGroupingForm frm = new ObjectGroupingForm())
+            {
+                frm.ShowDialog(this);
+            }
+        }
+
+        #endregion
+
+        #region Configuration
+
+        private void bulkConfigurationBarButtonItem_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            using (tavl.FM4Configuration.BulkConfigurationForm f = new tavl.FM4Configuration.BulkConfigurationForm())
+            {
+                f.ShowDialog(this);
+            }
+        }
+
+        #endregion
+
+        #region LookUpAddress ///////////////////////////
+
+        private void lookUpAddressBarButtonItem_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            // Reading Handle forces the form's window handle to be created. The check stops only
+            // when the handle stays zero.
+            if (LookUpAddressForm.Handle == IntPtr.Zero)
+            {
+                return;
+            }
+
+            bool show = (!lookUpAddressBarButtonItem.CanDown) || (lookUpAddressBarButtonItem.Down);
+            if (show)
+            {
+                DockPanelExtensions.ShowDockPanelLast(LookUpAddressDockPanel);
+                return;
+            }
+            DockPanelExtensions.HideDock(LookUpAddressDockPanel);
+        }
+
+        #endregion
+
+        #region Sendas ///////////////////////////
+
+        private void SmsBarButtonItemItemClick(object sender, ItemClickEventArgs e)
+        {
+            if (SmsXtraForm != null)
+            {
+                bool show = (!smsBarButtonItem.CanDown) || (smsBarButtonItem.Down);
+                if (show)
+                {
+                    DockPanelExtensions.ShowDockPanel(SmsMailBoxDockPanel);
+
+                    return;
+                }
+            }
+            DockPanelExtensions.HideDock(SmsMailBoxDockPanel);
+        }
+
+        #endregion
+
+        #region Garmin ///////////////////////////
+
+        private void sendGarminMessageBarButtonItem_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            if (!_userRights.CanUseGarminMessaging())
+            {
+                return;
+            }
+
+            using (SendGarminMessageForm frm = new SendGarminMessageForm())
+            {
+                frm.ShowDialog(this);
+            }
+        }
+
+        private void garminMailBoxBarButtonItem_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            bool show = (!garminMailBoxBarButtonItem.CanDown) || (garminMailBoxBarButtonItem.Down);
+            if (show)
+            {
+                ShowGarminMailBox();
+                return;
+            }
+            DockPanelExtensions.HideDock(GarminMailBoxDockPanel);
+        }
+
+        private void garminDestinationsBarButtonItem_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            if (!_userRights.CanUseGarminDestinations())
+            {
+                return;
+            }
+
+            using (FrmGarminDestinationList frm = new FrmGarminDestinationList())
+            {
+                frm.ShowDialog(this);
+            }
+        }
+
+        private void GarminEtaBarButtonItem_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            if (!_userRights.CanUseGarminEta())
+            {
+                return;
+            }
+
+            using (FrmGarminEtaRequest frm = new FrmGarminEtaRequest())
+            {
+                frm.ShowDialog(this);
+            }
+        }
+
+        #endregion
+
+        #region ExtraTracking ///////////////////////////
+
+        private void extraTrackingBarButtonItem_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            using (tavl.ExtraTracking.SmsExtraTrackingForm frm = new tavl.ExtraTracking.SmsExtraTrackingForm())
+            {
+                frm.ShowDialog(this);
+            }
+        }
+
+        #endregion
+
+        #region GPRS ///////////////////////////
+
+        private void gprsCommandsBarButtonItem_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        {
+            ShowFrmGprsObj();
+        }
+
+        private void gprsMailBoxBarButtonItem_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        {
+            ShowGprsMailBox();
+        }
+
+        #endregion
+
+        #region I-Button ///////////////////////////
+
+        private void iButtonBarButtonItem_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            bool show = false;
+
+            // The graphs panel is hidden first whenever it is visible, even when the I-Button
+            // panel is about to be hidden.
+            if (GraphsDockPanel.Visibility == DockVisibility.Visible)
+            {
+                DockPanelExtensions.HideDock(GraphsDockPanel);
+            }
+
+            if ((!iButtonBarButtonItem.CanDown) || (iButtonBarButtonItem.Down))
+            {
+                show = true;
+            }
+
+            if (show)
+            {
+                DockPanelExtensions.ShowDockPanel(IButtonDockPanel);
+                Activate();
+            }
+            else
+            {
+                DockPanelExtensions.HideDock(IButtonDockPanel);
+            }
+        }
+
+        #endregion
+
+        #region EventsAndZones Tree Actions ///////////////////////////
+
+        /// <summary>
+        /// Loads the events for the selected vehicles in the chosen interval. The device state
+        /// check in the finally block runs even after an early return or a failure.
+        /// </summary>
+        private async void eventsFindBarButtonItem_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            try
+            {
+                DateTime utcFrom;
+                DateTime utcTo;
+                CheckBoxEdit intervalEdit = GetIntervalEditors;
+                if (intervalEdit == null)
+                {
+                    return;
+                }
+
+                if (!GetTrackDates(intervalEdit, out utcFrom, out utcTo))
+                {
+                    return;
+                }
+
+                IEnumerable<CustomVehicle> objectModels = ObjectsForm.SelectedObjects;
+
+                Cursor.Current = Cursors.WaitCursor;
+                Application.UseWaitCursor = true;
+
+                await EventsMailForm.FillEvents(utcFrom, utcTo, objectModels);
+            }
+            catch (Exception exception)
+            {
+                if (Log.IsErrorEnabled)
+                {
+                    Log.Error("menuItemFindEvents_Click() error.", exception);
+                }
+            }
+            finally
+            {
+                Cursor.Current = Cursors.Default;
+                Application.UseWaitCursor = false;
+                Application.DoEvents();
+                CheckDeviceStateForObjects();
+            }
+        }
+
+        #endregion
+
+        #region WarningConsole ///////////////////////////
+
+        private void warningConsoleBarButtonItem_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            bool show = (!warningConsoleBarButtonItem.CanDown) || (warningConsoleBarButtonItem.Down);
+            if (show)
+            {
+                ShowWarningConsole();
+                return;
+            }
+            DockPanelExtensions.HideDock(WarningConsoleDockPanel);
+        }
+
+        #endregion
+
+        #region Geofencing ///////////////////////////
+
+        private void geofencingRulesBarButtonItem_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            ShowOldGeofencingRules();
+        }
+
+        private void zonesBarButtonItem_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            ShowZones();
+        }
+
+        private void zoneGroupBarButtonItem_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            ShowZoneGroups();
+        }
+
+        private void warningRecipientBarButtonItem_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            ShowWarningRecipients();
+        }
+
+        private void WarningPoliciesBarButtonItem_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            ShowWarningPolicies();
+        }
+
+        private void warningRulesBarButtonItem_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            ShowWarningRules();
+        }
+
+        #endregion
+
+        #region Report ///////////////////////////
+
+        /// <summary>
+        /// Opens the report stored in the clicked item's Tag. Items without a report description
+        /// are ignored.
+        /// </summary>
+        private void OnReportBarItemClicked(object sender, ItemClickEventArgs e)
+        {
+            ReportDescription reportDescription = e.Item.Tag as ReportDescription;
+            if (reportDescription == null)
+            {
+                if (Log.IsDebugEnabled)
+                {
+                    Log.DebugFormat("OnReportBarItemClicked() ReportBarItem {0} has no report set.", e.Item.Name);
+                }
+                return;
+            }
+
+            try
+            {
+                // A driven-distance form that is already created, hidden and not disposed is shown
+                // again instead of creating a new report.
+                if ((_drivenDistanceForm != null) && (!_drivenDistanceForm.Visible) &&
+                    (!_drivenDistanceForm.IsDisposed) && reportDescription.ReportId.Equals("REPORT.DRIVENDISTANCE"))
+                {
+                    _drivenDistanceForm.Show();
+                }
+                else
+                {
+                    // The driver logbook has its own window. The finally block still resets the
+                    // cursor after this return.
+                    if (reportDescription.ReportId.Equals("REPORT.DRIVERLOGBOOK"))
+                    {
+                        OpenDiverLogBook();
+                        return;
+                    }
+
+                    Cursor = Cursors.AppStarting;
+
+                    Report report = ReportManager.Instance.CreateReport(
+                        reportDescription.ReportId,
+                        SessionData.Service.Url,
+                        TrackData.ClientId,
+                        SessionData.Service.AuthHeaderValue.UserName,
+                        SessionData.Service.AuthHeaderValue.Password,
+                        SessionData.Service.SessionHeaderValue != null
+                            ? SessionData.Service.SessionHeaderValue.SessionID
+                            : null,
+                        AppConfig.Default.UseCustomProxyServer,
+                        AppConfig.Default.CustomProxyServerAddress,
+                        AppConfig.Default.CustomProxyServerPort,
+                        AppConfig.Default.CustomProxyServerReqAuth,
+                        AppConfig.Default.CustomProxyServerUserName,
+                        AppConfig.Default.CustomProxyServerPassword,
+                        AppConfig.Default.MeasurementSystem,
+                        AppConfig.Default.RememberLastReportPeriod);
+
+                    report.InitialQueryData = BuildInitialQueryData();
+
+                    ReportManager.Instance.ShowReport(reportDescription.ReportId, TrackData.ClientName);
+                }
+            }
+            finally
+            {
+                Cursor = Cursors.Default;
+            }
+        }
+        #endregion
+
+        #region Settings ///////////////////////////
+
+        private void filterObjectListBarButtonItem_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            using (Tavl.EventsAndZones.ObjectFilter frm = new Tavl.EventsAndZones.ObjectFilter(this))
+            {
+                frm.ShowDialog(this);
+            }
+        }
+
+        /// <summary>
+        /// Runs the chosen data filter on the vehicle list. Nothing happens when "all clients" is
+        /// off and no current client is set (ClientId -1). A client id of -1 is passed to mean all
+        /// clients.
+        /// </summary>
+        private void filterDataBarButtonItem_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            bool allClients = filterDataAllClientsBarCheckItem.Checked;
+            bool currentClientOnly = TrackData.ClientId != -1;
+
+            if (!allClients && !currentClientOnly)
+            {
+                return;
+            }
+
+            int clientId = allClients ? -1 : TrackData.ClientId;
+
+            // Convert.ToDateTime of a null value gives DateTime.MinValue. A non-date value throws.
+            DateTime dateFrom = DateTime.SpecifyKind(Convert.ToDateTime(filterDataFromBarEditItem.EditValue), DateTimeKind.Local);
+            DateTime dateTo = DateTime.SpecifyKind(Convert.ToDateTime(filterDataToBarEditItem.EditValue), DateTimeKind.Local);
+
+            DataChannel dataChannel = filterDataChannelGprsBarCheckItem.Checked ? DataChannel.Gprs : DataChannel.Sms;
+
+            SmsType smsType = filterDataTypeDeliveryReportBarCheckItem.Checked ? SmsType.DeliveryReport : SmsType.Default;
+            bool outgoing = filterDataOutgoingBarCheckItem.Checked;
+
+            int minMessageCount = Convert.ToInt32(filterDataMessageCountBarEditItem.EditValue);
+
+            // Runs after the values have been read, so this filter pass uses the values as they
+            // were before the check.
+            CheckFilterDataValues();
+
+            // Only one filter runs, in the order no-data, no-SMS, less-data. If none is checked,
+            // nothing is filtered.
+            if (filterDataNoDataBarCheckItem.Checked)
+            {
+                ObjectsForm.ShowObjectsWithoutData(clientId, dateFrom, dateTo, dataChannel);
+            }
+            else if (filterDataNoSmsBarCheckItem.Checked)
+            {
+                ObjectsForm.ShowObjectsWithoutSms(clientId, dateFrom, smsType, outgoing);
+            }
+            else if (filterDataLessDataBarCheckItem.Checked)
+            {
+                ObjectsForm.ShowObjectsWithLessData(clientId, dateFrom, dateTo, minMessageCount);
+            }
+        }
+
+        /// <summary>
+        /// Shows only the editors that the chosen filter type uses. No data needs from and to plus
+        /// a channel; no SMS needs from, a type and the outgoing flag; less data needs from, to and
+        /// a count.
+        /// </summary>
+        private void filterDataTypeBarCheckItem_CheckedChanged(object sender, ItemClickEventArgs e)
+        {
+            string tag = (e.Item.Tag ?? string.Empty).ToString();
+            switch (tag)
+            {
+                case "No Data":
+                    filterDataFromBarEditItem.Visibility = BarItemVisibility.OnlyInRuntime;
+                    filterDataToBarEditItem.Visibility = BarItemVisibility.OnlyInRuntime;
+                    filterDataChannelBarSubItem.Visibility = BarItemVisibility.Never;
+                    filterDataTypeBarSubItem.Visibility = BarItemVisibility.Never;
+                    filterDataOutgoingBarCheckItem.Visibility = BarItemVisibility.Never;
+                    filterDataMessageCountBarEditItem.Visibility = BarItemVisibility.Never;
+                    break;
+                case "No SMS":
+                    filterDataTypeBarSubItem.Visibility = BarItemVisibility.OnlyInRuntime;
+                    filterDataOutgoingBarCheckItem.Visibility = BarItemVisibility.OnlyInRuntime;
+                    filterDataFromBarEditItem.Visibility = BarItemVisibility.OnlyInRuntime;
+                    filterDataChannelBarSubItem.Visibility = BarItemVisibility.Never;
+                    filterDataToBarEditItem.Visibility = BarItemVisibility.Never;
+                    filterDataMessageCountBarEditItem.Visibility = BarItemVisibility.Never;
+                    break;
+                case "Less Data":
+                    filterDataToBarEditItem.Visibility = BarItemVisibility.OnlyInRuntime;
+                    filterDataMessageCountBarEditItem.Visibility = BarItemVisibility.OnlyInRuntime;
+                    filterDataFromBarEditItem.Visibility = BarItemVisibility.OnlyInRuntime;
+                    filterDataChannelBarSubItem.Visibility = BarItemVisibility.Never;
+                    filterDataTypeBarSubItem.Visibility = BarItemVisibility.Never;
+                    filterDataOutgoingBarCheckItem.Visibility = BarItemVisibility.Never;
+                    break;
+                // An unknown tag leaves the visibility and caption unchanged.
+                default:
+                    if (Log.IsWarnEnabled)
+                    {
+                        Log.WarnFormat("Unknown filter data type \"{0}\"", tag);
+                    }
+                    return;
+            }
+            CheckFilterDataValues();
+
+            filterTypeBarSubItem.Caption = e.Item.Caption;
+            filterTypeBarSubItem.Description = e.Item.Description;
+        }
+
+        #endregion
+
+    }
+}

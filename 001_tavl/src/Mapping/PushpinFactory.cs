@@ -1,0 +1,105 @@
+using Jalterex.Gps;
+using Jalterex.Mapping;
+using System;
+using System.Data;
+using System.Linq;
+using Telleza.Common;
+using tavl.Helpers;
+
+namespace tavl.Mapping
+{
+    public static class PushpinFactory
+    {
+        private static DataTable _outdatedObjects;
+
+        public static DataTable OutDatedObjects
+        {
+            set { _outdatedObjects = value; }
+        }
+
+        /// <summary>
+        /// Missing X, Y or Altitude values become zero, so a row with no coordinates yields a
+        /// location at 0,0.
+        /// </summary>
+        public static Jalterex.Gps.IGpsLocation GetLocationFromMessageRow(this DataRow dataRow)
+        {
+            double latitude = dataRow.Field<double?>("Y") ?? 0.0;
+            double longitude = dataRow.Field<double?>("X") ?? 0.0;
+            int altitude = dataRow.Field<int?>("Altitude") ?? 0;
+
+            return new GpsLocation(latitude, longitude, altitude);
+        }
+
+        // Creates pushpin from message datarow
+        public static Pushpin PushpinFromMessageRow(DataRow messageRow, Symbol symbol = Symbol.Normal)
+        {
+            var pushpin = new Pushpin
+                              {
+                                  Location = GetLocationFromMessageRow(messageRow),
+                                  Symbol = MapUtils.GetSymbol(messageRow),
+                                  SymbolState = MapUtils.GetSymbolState(messageRow),
+                                  Size = AppConfig.Default.MapSymbolSize
+                              };
+
+            if (messageRow.Table.Columns.Contains("Number")) // Set pushpin title
+            {
+                pushpin.Title = messageRow["Number"].ToString();
+            }
+            
+            // Any failure while building details leaves an empty string rather than stopping
+            // pushpin creation.
+            try // Set pushpin details
+            {
+                pushpin.Details = MapUtils.GetObjectPushpinDetails(messageRow);
+            }
+            catch (Exception)
+            {
+                pushpin.Details = "";
+            }
+
+            const bool blinkSymbol = true;
+
+            // If we are in nodatatimeout mode, then check whether symbol should blink or should not be blinking
+            // and set approprite pushpin properties
+            if (UserRights.GetInstance().CanUseNoDataTimeout() && symbol != Symbol.Active)
+            {
+                // With no outdated table, or an empty one, the pushpin keeps the symbol derived
+                // from the row.
+                if (_outdatedObjects != null && _outdatedObjects.Rows.Count > 0)
+                {
+                    var objectId = messageRow.Field<int>("ObjectId");
+
+                    // Takes the first row for this unit that has a non-null Status; rows with null
+                    // Status are skipped.
+                    var outdatedObject = _outdatedObjects.AsEnumerable().Where(x => objectId == x.Field<int>("ObjectId"))
+                                                         .Select(x => x.Field<bool?>("Status"))
+                                                         .FirstOrDefault(x => x.HasValue);
+
+                    if (outdatedObject.HasValue)
+                    {
+                        // False Status gives a steady violet dot, true gives a blinking dot; both
+                        // force the Active symbol.
+                        if (!outdatedObject.Value) // Not blink
+                        {
+                            pushpin.Symbol = Symbol.Active;
+                            pushpin.BlinkingSymbolUri = new Uri(Environment.CurrentDirectory + "\\Symbols\\VIOLETDOT.png");
+                        }
+                        else if(outdatedObject == blinkSymbol) // Blink
+                        {
+                            pushpin.Symbol = Symbol.Active;
+                            pushpin.BlinkingSymbolUri = new Uri(Environment.CurrentDirectory + "\\Symbols\\BLINKINGDOT.gif");
+                        }
+                    }
+                }
+            }
+            else if (symbol == Symbol.Active)
+            {
+                // If not in nodatatimeout mode - apply default behaviour
+                pushpin.Symbol = Symbol.Active;
+                pushpin.BlinkingSymbolUri = new Uri(Environment.CurrentDirectory + "\\Symbols\\BLINKINGDOT.gif");
+            }
+            
+            return pushpin;
+        }
+    }
+}

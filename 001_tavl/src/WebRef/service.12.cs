@@ -1,0 +1,646 @@
+#pragma warning disable 1591
+
+namespace tavl.WebRef {
+    using System;
+    using System.Web.Services;
+    using System.Web.Services.Protocols;
+    using System.Xml.Serialization;
+    using System.ComponentModel;
+
+    public partial class Service : System.Web.Services.Protocols.SoapHttpClientProtocol {
+        /// <summary>
+        /// Every event accessor in this class uses the same lock-free pattern: read the current
+        /// delegate, build a new combined delegate, and publish it with CompareExchange only if the
+        /// field still holds the value that was read. If another thread changed the field in
+        /// between, the loop retries with the fresh value, so no concurrent subscription is lost.
+        /// Delegates are immutable, so each attempt builds a new instance and never alters one
+        /// another thread may be invoking.
+        /// </summary>
+        public event GetClientLastRequestCompletedEventHandler GetClientLastRequestCompleted {
+            add {
+                GetClientLastRequestCompletedEventHandler handler = this.coo;
+                GetClientLastRequestCompletedEventHandler handler2;
+                // The loop ends only when CompareExchange returns the same reference that was read
+                // in this pass, which means the swap took effect. The casts to object force a
+                // reference comparison rather than delegate equality, which would also hold for
+                // two distinct delegates with identical invocation lists.
+                do {
+                    handler2 = handler;
+                    // Delegate.Combine accepts a null first argument and returns value itself, so
+                    // the first subscriber needs no special case. Adding the same handler twice
+                    // puts it in the list twice, and it is then called twice.
+                    GetClientLastRequestCompletedEventHandler value2 = (GetClientLastRequestCompletedEventHandler)System.Delegate.Combine(handler2, value);
+                    handler = System.Threading.Interlocked.CompareExchange(ref this.coo, value2, handler2);
+                } while ((object)handler != (object)handler2);
+            }
+            // Removal mirrors the add loop, so a concurrent add and remove cannot overwrite each
+            // other's result.
+            remove {
+                GetClientLastRequestCompletedEventHandler handler = this.coo;
+                GetClientLastRequestCompletedEventHandler handler2;
+                do {
+                    handler2 = handler;
+                    // Delegate.Remove drops only the last occurrence of value and returns the list
+                    // unchanged when value is absent, so an unknown handler is ignored silently.
+                    // Removing the last handler yields null, and the raising methods below treat a
+                    // null field as no subscribers.
+                    GetClientLastRequestCompletedEventHandler value2 = (GetClientLastRequestCompletedEventHandler)System.Delegate.Remove(handler2, value);
+                    handler = System.Threading.Interlocked.CompareExchange(ref this.coo, value2, handler2);
+                } while ((object)handler != (object)handler2);
+            }
+        }
+        /// <summary>
+        /// Same compare-and-swap subscription pattern as above, backing field cop.
+        /// </summary>
+        public event GetClientLastRequestByObjCompletedEventHandler GetClientLastRequestByObjCompleted {
+            add {
+                GetClientLastRequestByObjCompletedEventHandler handler = cop;
+                GetClientLastRequestByObjCompletedEventHandler handler2;
+                do {
+                    handler2 = handler;
+                    GetClientLastRequestByObjCompletedEventHandler value2 = (GetClientLastRequestByObjCompletedEventHandler)System.Delegate.Combine(handler2, value);
+                    handler = System.Threading.Interlocked.CompareExchange(ref cop, value2, handler2);
+                } while ((object)handler != (object)handler2);
+            }
+            remove {
+                GetClientLastRequestByObjCompletedEventHandler handler = cop;
+                GetClientLastRequestByObjCompletedEventHandler handler2;
+                do {
+                    handler2 = handler;
+                    GetClientLastRequestByObjCompletedEventHandler value2 = (GetClientLastRequestByObjCompletedEventHandler)System.Delegate.Remove(handler2, value);
+                    handler = System.Threading.Interlocked.CompareExchange(ref cop, value2, handler2);
+                } while ((object)handler != (object)handler2);
+            }
+        }
+        /// <summary>
+        /// Same compare-and-swap subscription pattern, backing field coq.
+        /// </summary>
+        public event SendRequestCommandCompletedEventHandler SendRequestCommandCompleted {
+            add {
+                SendRequestCommandCompletedEventHandler handler = coq;
+                SendRequestCommandCompletedEventHandler handler2;
+                do {
+                    handler2 = handler;
+                    SendRequestCommandCompletedEventHandler value2 = (SendRequestCommandCompletedEventHandler)System.Delegate.Combine(handler2, value);
+                    handler = System.Threading.Interlocked.CompareExchange(ref coq, value2, handler2);
+                } while ((object)handler != (object)handler2);
+            }
+            remove {
+                SendRequestCommandCompletedEventHandler handler = coq;
+                SendRequestCommandCompletedEventHandler handler2;
+                do {
+                    handler2 = handler;
+                    SendRequestCommandCompletedEventHandler value2 = (SendRequestCommandCompletedEventHandler)System.Delegate.Remove(handler2, value);
+                    handler = System.Threading.Interlocked.CompareExchange(ref coq, value2, handler2);
+                } while ((object)handler != (object)handler2);
+            }
+        }
+        /// <summary>
+        /// Same compare-and-swap subscription pattern, backing field cor.
+        /// </summary>
+        public event SendSpecifiedRequestCommandCompletedEventHandler SendSpecifiedRequestCommandCompleted {
+            add {
+                SendSpecifiedRequestCommandCompletedEventHandler handler = cor;
+                SendSpecifiedRequestCommandCompletedEventHandler handler2;
+                do {
+                    handler2 = handler;
+                    SendSpecifiedRequestCommandCompletedEventHandler value2 = (SendSpecifiedRequestCommandCompletedEventHandler)System.Delegate.Combine(handler2, value);
+                    handler = System.Threading.Interlocked.CompareExchange(ref cor, value2, handler2);
+                } while ((object)handler != (object)handler2);
+            }
+            remove {
+                SendSpecifiedRequestCommandCompletedEventHandler handler = cor;
+                SendSpecifiedRequestCommandCompletedEventHandler handler2;
+                do {
+                    handler2 = handler;
+                    SendSpecifiedRequestCommandCompletedEventHandler value2 = (SendSpecifiedRequestCommandCompletedEventHandler)System.Delegate.Remove(handler2, value);
+                    handler = System.Threading.Interlocked.CompareExchange(ref cor, value2, handler2);
+                } while ((object)handler != (object)handler2);
+            }
+        }
+        /// <summary>
+        /// Same compare-and-swap subscription pattern, backing field cos.
+        /// </summary>
+        public event SendSpecifiedRequestCommandsCompletedEventHandler SendSpecifiedRequestCommandsCompleted {
+            add {
+                SendSpecifiedRequestCommandsCompletedEventHandler handler = cos;
+                SendSpecifiedRequestCommandsCompletedEventHandler handler2;
+                do {
+                    handler2 = handler;
+                    SendSpecifiedRequestCommandsCompletedEventHandler value2 = (SendSpecifiedRequestCommandsCompletedEventHandler)System.Delegate.Combine(handler2, value);
+                    handler = System.Threading.Interlocked.CompareExchange(ref cos, value2, handler2);
+                } while ((object)handler != (object)handler2);
+            }
+            remove {
+                SendSpecifiedRequestCommandsCompletedEventHandler handler = cos;
+                SendSpecifiedRequestCommandsCompletedEventHandler handler2;
+                do {
+                    handler2 = handler;
+                    SendSpecifiedRequestCommandsCompletedEventHandler value2 = (SendSpecifiedRequestCommandsCompletedEventHandler)System.Delegate.Remove(handler2, value);
+                    handler = System.Threading.Interlocked.CompareExchange(ref cos, value2, handler2);
+                } while ((object)handler != (object)handler2);
+            }
+        }
+        /// <summary>
+        /// Same compare-and-swap subscription pattern, backing field cot.
+        /// </summary>
+        public event GetParametersCompletedEventHandler GetParametersCompleted {
+            add {
+                GetParametersCompletedEventHandler handler = cot;
+                GetParametersCompletedEventHandler handler2;
+                do {
+                    handler2 = handler;
+                    GetParametersCompletedEventHandler value2 = (GetParametersCompletedEventHandler)System.Delegate.Combine(handler2, value);
+                    handler = System.Threading.Interlocked.CompareExchange(ref cot, value2, handler2);
+                } while ((object)handler != (object)handler2);
+            }
+            remove {
+                GetParametersCompletedEventHandler handler = cot;
+                GetParametersCompletedEventHandler handler2;
+                do {
+                    handler2 = handler;
+                    GetParametersCompletedEventHandler value2 = (GetParametersCompletedEventHandler)System.Delegate.Remove(handler2, value);
+                    handler = System.Threading.Interlocked.CompareExchange(ref cot, value2, handler2);
+                } while ((object)handler != (object)handler2);
+            }
+        }
+        /// <summary>
+        /// Same compare-and-swap subscription pattern, backing field cou.
+        /// </summary>
+        public event SaveParametersCompletedEventHandler SaveParametersCompleted {
+            add {
+                SaveParametersCompletedEventHandler handler = cou;
+                SaveParametersCompletedEventHandler handler2;
+                do {
+                    handler2 = handler;
+                    SaveParametersCompletedEventHandler value2 = (SaveParametersCompletedEventHandler)System.Delegate.Combine(handler2, value);
+                    handler = System.Threading.Interlocked.CompareExchange(ref cou, value2, handler2);
+                } while ((object)handler != (object)handler2);
+            }
+            remove {
+                SaveParametersCompletedEventHandler handler = cou;
+                SaveParametersCompletedEventHandler handler2;
+                do {
+                    handler2 = handler;
+                    SaveParametersCompletedEventHandler value2 = (SaveParametersCompletedEventHandler)System.Delegate.Remove(handler2, value);
+                    handler = System.Threading.Interlocked.CompareExchange(ref cou, value2, handler2);
+                } while ((object)handler != (object)handler2);
+            }
+        }
+        /// <summary>
+        /// Same compare-and-swap subscription pattern, backing field cov.
+        /// </summary>
+        public event GetObjectInfoCompletedEventHandler GetObjectInfoCompleted {
+            add {
+                GetObjectInfoCompletedEventHandler handler = cov;
+                GetObjectInfoCompletedEventHandler handler2;
+                do {
+                    handler2 = handler;
+                    GetObjectInfoCompletedEventHandler value2 = (GetObjectInfoCompletedEventHandler)System.Delegate.Combine(handler2, value);
+                    handler = System.Threading.Interlocked.CompareExchange(ref cov, value2, handler2);
+                } while ((object)handler != (object)handler2);
+            }
+            remove {
+                GetObjectInfoCompletedEventHandler handler = cov;
+                GetObjectInfoCompletedEventHandler handler2;
+                do {
+                    handler2 = handler;
+                    GetObjectInfoCompletedEventHandler value2 = (GetObjectInfoCompletedEventHandler)System.Delegate.Remove(handler2, value);
+                    handler = System.Threading.Interlocked.CompareExchange(ref cov, value2, handler2);
+                } while ((object)handler != (object)handler2);
+            }
+        }
+        /// <summary>
+        /// Same compare-and-swap subscription pattern, backing field cow.
+        /// </summary>
+        public event GetDriverInfoCompletedEventHandler GetDriverInfoCompleted {
+            add {
+                GetDriverInfoCompletedEventHandler handler = cow;
+                GetDriverInfoCompletedEventHandler handler2;
+                do {
+                    handler2 = handler;
+                    GetDriverInfoCompletedEventHandler value2 = (GetDriverInfoCompletedEventHandler)System.Delegate.Combine(handler2, value);
+                    handler = System.Threading.Interlocked.CompareExchange(ref cow, value2, handler2);
+                } while ((object)handler != (object)handler2);
+            }
+            remove {
+                GetDriverInfoCompletedEventHandler handler = cow;
+                GetDriverInfoCompletedEventHandler handler2;
+                do {
+                    handler2 = handler;
+                    GetDriverInfoCompletedEventHandler value2 = (GetDriverInfoCompletedEventHandler)System.Delegate.Remove(handler2, value);
+                    handler = System.Threading.Interlocked.CompareExchange(ref cow, value2, handler2);
+                } while ((object)handler != (object)handler2);
+            }
+        }
+        /// <summary>
+        /// Same compare-and-swap subscription pattern, backing field cox.
+        /// </summary>
+        public event GetSmsCommandsCompletedEventHandler GetSmsCommandsCompleted {
+            add {
+                GetSmsCommandsCompletedEventHandler handler = cox;
+                GetSmsCommandsCompletedEventHandler handler2;
+                do {
+                    handler2 = handler;
+                    GetSmsCommandsCompletedEventHandler value2 = (GetSmsCommandsCompletedEventHandler)System.Delegate.Combine(handler2, value);
+                    handler = System.Threading.Interlocked.CompareExchange(ref cox, value2, handler2);
+                } while ((object)handler != (object)handler2);
+            }
+            remove {
+                GetSmsCommandsCompletedEventHandler handler = cox;
+                GetSmsCommandsCompletedEventHandler handler2;
+                do {
+                    handler2 = handler;
+                    GetSmsCommandsCompletedEventHandler value2 = (GetSmsCommandsCompletedEventHandler)System.Delegate.Remove(handler2, value);
+                    handler = System.Threading.Interlocked.CompareExchange(ref cox, value2, handler2);
+                } while ((object)handler != (object)handler2);
+            }
+        }
+        /// <summary>
+        /// Same compare-and-swap subscription pattern, backing field coy.
+        /// </summary>
+        public event GetObjectsFilterNoDataCompletedEventHandler GetObjectsFilterNoDataCompleted {
+            add {
+                GetObjectsFilterNoDataCompletedEventHandler handler = coy;
+                GetObjectsFilterNoDataCompletedEventHandler handler2;
+                do {
+                    handler2 = handler;
+                    GetObjectsFilterNoDataCompletedEventHandler value2 = (GetObjectsFilterNoDataCompletedEventHandler)System.Delegate.Combine(handler2, value);
+                    handler = System.Threading.Interlocked.CompareExchange(ref coy, value2, handler2);
+                } while ((object)handler != (object)handler2);
+            }
+            remove {
+                GetObjectsFilterNoDataCompletedEventHandler handler = coy;
+                GetObjectsFilterNoDataCompletedEventHandler handler2;
+                do {
+                    handler2 = handler;
+                    GetObjectsFilterNoDataCompletedEventHandler value2 = (GetObjectsFilterNoDataCompletedEventHandler)System.Delegate.Remove(handler2, value);
+                    handler = System.Threading.Interlocked.CompareExchange(ref coy, value2, handler2);
+                } while ((object)handler != (object)handler2);
+            }
+        }
+        /// <summary>
+        /// Same compare-and-swap subscription pattern, backing field coz.
+        /// </summary>
+        public event GetObjectsByLastRecordInPeriodOfTimeCompletedEventHandler GetObjectsByLastRecordInPeriodOfTimeCompleted {
+            add {
+                GetObjectsByLastRecordInPeriodOfTimeCompletedEventHandler handler = coz;
+                GetObjectsByLastRecordInPeriodOfTimeCompletedEventHandler handler2;
+                do {
+                    handler2 = handler;
+                    GetObjectsByLastRecordInPeriodOfTimeCompletedEventHandler value2 = (GetObjectsByLastRecordInPeriodOfTimeCompletedEventHandler)System.Delegate.Combine(handler2, value);
+                    handler = System.Threading.Interlocked.CompareExchange(ref coz, value2, handler2);
+                } while ((object)handler != (object)handler2);
+            }
+            remove {
+                GetObjectsByLastRecordInPeriodOfTimeCompletedEventHandler handler = coz;
+                GetObjectsByLastRecordInPeriodOfTimeCompletedEventHandler handler2;
+                do {
+                    handler2 = handler;
+                    GetObjectsByLastRecordInPeriodOfTimeCompletedEventHandler value2 = (GetObjectsByLastRecordInPeriodOfTimeCompletedEventHandler)System.Delegate.Remove(handler2, value);
+                    handler = System.Threading.Interlocked.CompareExchange(ref coz, value2, handler2);
+                } while ((object)handler != (object)handler2);
+            }
+        }
+        /// <summary>
+        /// Same compare-and-swap subscription pattern, backing field cpa.
+        /// </summary>
+        public event GetObjectsFilterNoSmsCompletedEventHandler GetObjectsFilterNoSmsCompleted {
+            add {
+                GetObjectsFilterNoSmsCompletedEventHandler handler = cpa;
+                GetObjectsFilterNoSmsCompletedEventHandler handler2;
+                do {
+                    handler2 = handler;
+                    GetObjectsFilterNoSmsCompletedEventHandler value2 = (GetObjectsFilterNoSmsCompletedEventHandler)System.Delegate.Combine(handler2, value);
+                    handler = System.Threading.Interlocked.CompareExchange(ref cpa, value2, handler2);
+                } while ((object)handler != (object)handler2);
+            }
+            remove {
+                GetObjectsFilterNoSmsCompletedEventHandler handler = cpa;
+                GetObjectsFilterNoSmsCompletedEventHandler handler2;
+                do {
+                    handler2 = handler;
+                    GetObjectsFilterNoSmsCompletedEventHandler value2 = (GetObjectsFilterNoSmsCompletedEventHandler)System.Delegate.Remove(handler2, value);
+                    handler = System.Threading.Interlocked.CompareExchange(ref cpa, value2, handler2);
+                } while ((object)handler != (object)handler2);
+            }
+        }
+        /// <summary>
+        /// Same compare-and-swap subscription pattern, backing field cpb.
+        /// </summary>
+        public event GetObjectsFilterLessDataCompletedEventHandler GetObjectsFilterLessDataCompleted {
+            add {
+                GetObjectsFilterLessDataCompletedEventHandler handler = cpb;
+                GetObjectsFilterLessDataCompletedEventHandler handler2;
+                do {
+                    handler2 = handler;
+                    GetObjectsFilterLessDataCompletedEventHandler value2 = (GetObjectsFilterLessDataCompletedEventHandler)System.Delegate.Combine(handler2, value);
+                    handler = System.Threading.Interlocked.CompareExchange(ref cpb, value2, handler2);
+                } while ((object)handler != (object)handler2);
+            }
+            remove {
+                GetObjectsFilterLessDataCompletedEventHandler handler = cpb;
+                GetObjectsFilterLessDataCompletedEventHandler handler2;
+                do {
+                    handler2 = handler;
+                    GetObjectsFilterLessDataCompletedEventHandler value2 = (GetObjectsFilterLessDataCompletedEventHandler)System.Delegate.Remove(handler2, value);
+                    handler = System.Threading.Interlocked.CompareExchange(ref cpb, value2, handler2);
+                } while ((object)handler != (object)handler2);
+            }
+        }
+        /// <summary>
+        /// Same compare-and-swap subscription pattern, backing field cpc.
+        /// </summary>
+        public event GetGoogleMapsCommonKeyCompletedEventHandler GetGoogleMapsCommonKeyCompleted {
+            add {
+                GetGoogleMapsCommonKeyCompletedEventHandler handler = cpc;
+                GetGoogleMapsCommonKeyCompletedEventHandler handler2;
+                do {
+                    handler2 = handler;
+                    GetGoogleMapsCommonKeyCompletedEventHandler value2 = (GetGoogleMapsCommonKeyCompletedEventHandler)System.Delegate.Combine(handler2, value);
+                    handler = System.Threading.Interlocked.CompareExchange(ref cpc, value2, handler2);
+                } while ((object)handler != (object)handler2);
+            }
+            remove {
+                GetGoogleMapsCommonKeyCompletedEventHandler handler = cpc;
+                GetGoogleMapsCommonKeyCompletedEventHandler handler2;
+                do {
+                    handler2 = handler;
+                    GetGoogleMapsCommonKeyCompletedEventHandler value2 = (GetGoogleMapsCommonKeyCompletedEventHandler)System.Delegate.Remove(handler2, value);
+                    handler = System.Threading.Interlocked.CompareExchange(ref cpc, value2, handler2);
+                } while ((object)handler != (object)handler2);
+            }
+        }
+        /// <summary>
+        /// Same compare-and-swap subscription pattern, backing field cpd.
+        /// </summary>
+        public event GetMessagesByInputTypesCompletedEventHandler GetMessagesByInputTypesCompleted {
+            add {
+                GetMessagesByInputTypesCompletedEventHandler handler = cpd;
+                GetMessagesByInputTypesCompletedEventHandler handler2;
+                do {
+                    handler2 = handler;
+                    GetMessagesByInputTypesCompletedEventHandler value2 = (GetMessagesByInputTypesCompletedEventHandler)System.Delegate.Combine(handler2, value);
+                    handler = System.Threading.Interlocked.CompareExchange(ref cpd, value2, handler2);
+                } while ((object)handler != (object)handler2);
+            }
+            remove {
+                GetMessagesByInputTypesCompletedEventHandler handler = cpd;
+                GetMessagesByInputTypesCompletedEventHandler handler2;
+                do {
+                    handler2 = handler;
+                    GetMessagesByInputTypesCompletedEventHandler value2 = (GetMessagesByInputTypesCompletedEventHandler)System.Delegate.Remove(handler2, value);
+                    handler = System.Threading.Interlocked.CompareExchange(ref cpd, value2, handler2);
+                } while ((object)handler != (object)handler2);
+            }
+        }
+        /// <summary>
+        /// The service reads the auth header from the request and exchanges the session header in
+        /// both directions, so whatever session value the server returns replaces
+        /// SessionHeaderValue after the call. The action URI and the namespaces must match the
+        /// service contract exactly, or the server will not route the request.
+        /// </summary>
+        [System.Web.Services.Protocols.SoapHeaderAttribute("AuthHeaderValue")]
+        [System.Web.Services.Protocols.SoapHeaderAttribute("SessionHeaderValue", Direction=System.Web.Services.Protocols.SoapHeaderDirection.InOut)]
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://localhost/webservices/map2/DeletePointOfInterest", RequestNamespace="http://localhost/webservices/map2", ResponseNamespace="http://localhost/webservices/map2", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public void DeletePointOfInterest(int pointId) {
+            // The argument array must follow the server's parameter order. A void operation
+            // returns no result, so the array Invoke returns is ignored. A SOAP fault is raised
+            // here as an exception.
+            this.Invoke("DeletePointOfInterest", new object[] {
+                        pointId});
+        }
+        
+        /// <summary>
+        /// Passing a null userState means the caller cannot tell this call apart from other pending
+        /// calls of the same operation.
+        /// </summary>
+        public void DeletePointOfInterestAsync(int pointId) {
+            this.DeletePointOfInterestAsync(pointId, null);
+        }
+        
+        public void DeletePointOfInterestAsync(int pointId, object userState) {
+            // The callback delegate is created lazily on first use and reused for every later
+            // call, so repeated async calls do not each allocate a new one.
+            if ((this.DeletePointOfInterestOperationCompleted == null)) {
+                this.DeletePointOfInterestOperationCompleted = new System.Threading.SendOrPostCallback(this.OnDeletePointOfInterestOperationCompleted);
+            }
+            // The request runs in the background, and the callback is posted to the context
+            // captured when the call starts, which on a UI thread is that thread.
+            this.InvokeAsync("DeletePointOfInterest", new object[] {
+                        pointId}, this.DeletePointOfInterestOperationCompleted, userState);
+        }
+        
+        /// <summary>
+        /// Runs once per finished async call. With no subscribers the result, including any error,
+        /// is dropped without notice.
+        /// </summary>
+        private void OnDeletePointOfInterestOperationCompleted(object arg) {
+            if ((this.cep != null)) {
+                // The base protocol always passes an InvokeCompletedEventArgs here, so the cast
+                // cannot fail for callbacks registered by this class.
+                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
+                // Since the operation returns nothing, only the error, the cancellation flag and
+                // the user state reach the handler.
+                this.cep(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            }
+        }
+        
+        /// <summary>
+        /// Attribute order has no effect; the headers and binding match the other operations.
+        /// </summary>
+        [System.Web.Services.Protocols.SoapHeaderAttribute("SessionHeaderValue", Direction=System.Web.Services.Protocols.SoapHeaderDirection.InOut)]
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://localhost/webservices/map2/GetPointOfInterestRoutes", RequestNamespace="http://localhost/webservices/map2", ResponseNamespace="http://localhost/webservices/map2", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [System.Web.Services.Protocols.SoapHeaderAttribute("AuthHeaderValue")]
+        public System.Data.DataSet GetPointOfInterestRoutes(int clientId) {
+            // Returns the routes for one client as an untyped DataSet, and its table layout is set
+            // by the server.
+            object[] results = this.Invoke("GetPointOfInterestRoutes", new object[] {
+                        clientId});
+            // The single return value is at index 0. A fault throws before this point, so the cast
+            // runs only on a successful reply.
+            return ((System.Data.DataSet)(results[0]));
+        }
+        
+        public void GetPointOfInterestRoutesAsync(int clientId) {
+            this.GetPointOfInterestRoutesAsync(clientId, null);
+        }
+        
+        /// <summary>
+        /// Same lazy callback setup and posting rules as the other async methods.
+        /// </summary>
+        public void GetPointOfInterestRoutesAsync(int clientId, object userState) {
+            if ((this.GetPointOfInterestRoutesOperationCompleted == null)) {
+                this.GetPointOfInterestRoutesOperationCompleted = new System.Threading.SendOrPostCallback(this.OnGetPointOfInterestRoutesOperationCompleted);
+            }
+            this.InvokeAsync("GetPointOfInterestRoutes", new object[] {
+                        clientId}, this.GetPointOfInterestRoutesOperationCompleted, userState);
+        }
+        
+        /// <summary>
+        /// The event args wrap the raw Results array. Their result accessor is expected to rethrow
+        /// Error when the call failed, so handlers should check Error first.
+        /// </summary>
+        private void OnGetPointOfInterestRoutesOperationCompleted(object arg) {
+            if ((this.ceq != null)) {
+                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
+                this.ceq(this, new GetPointOfInterestRoutesCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            }
+        }
+        
+        [System.Web.Services.Protocols.SoapHeaderAttribute("SessionHeaderValue", Direction=System.Web.Services.Protocols.SoapHeaderDirection.InOut)]
+        [System.Web.Services.Protocols.SoapHeaderAttribute("AuthHeaderValue")]
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://localhost/webservices/map2/CreatePointOfInterestRoute", RequestNamespace="http://localhost/webservices/map2", ResponseNamespace="http://localhost/webservices/map2", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public int CreatePointOfInterestRoute(System.Data.DataSet dataSet) {
+            object[] results = this.Invoke("CreatePointOfInterestRoute", new object[] {
+                        dataSet});
+            // The server's int reply is unboxed here. By its position it is the new route's
+            // identifier, but the shown code does not establish that.
+            return ((int)(results[0]));
+        }
+        
+        public void CreatePointOfInterestRouteAsync(System.Data.DataSet dataSet) {
+            this.CreatePointOfInterestRouteAsync(dataSet, null);
+        }
+        
+        /// <summary>
+        /// Same lazy callback setup and posting rules as the other async methods.
+        /// </summary>
+        public void CreatePointOfInterestRouteAsync(System.Data.DataSet dataSet, object userState) {
+            if ((this.CreatePointOfInterestRouteOperationCompleted == null)) {
+                this.CreatePointOfInterestRouteOperationCompleted = new System.Threading.SendOrPostCallback(this.OnCreatePointOfInterestRouteOperationCompleted);
+            }
+            this.InvokeAsync("CreatePointOfInterestRoute", new object[] {
+                        dataSet}, this.CreatePointOfInterestRouteOperationCompleted, userState);
+        }
+        
+        /// <summary>
+        /// Passes the boxed int result through to the handler only when subscribers exist.
+        /// </summary>
+        private void OnCreatePointOfInterestRouteOperationCompleted(object arg) {
+            if ((this.cer != null)) {
+                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
+                this.cer(this, new CreatePointOfInterestRouteCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            }
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://localhost/webservices/map2/UpdatePointOfInterestRoute", RequestNamespace="http://localhost/webservices/map2", ResponseNamespace="http://localhost/webservices/map2", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [System.Web.Services.Protocols.SoapHeaderAttribute("SessionHeaderValue", Direction=System.Web.Services.Protocols.SoapHeaderDirection.InOut)]
+        [System.Web.Services.Protocols.SoapHeaderAttribute("AuthHeaderValue")]
+        public void UpdatePointOfInterestRoute(System.Data.DataSet dataSet) {
+            this.Invoke("UpdatePointOfInterestRoute", new object[] {
+                        dataSet});
+        }
+        
+        public void UpdatePointOfInterestRouteAsync(System.Data.DataSet dataSet) {
+            this.UpdatePointOfInterestRouteAsync(dataSet, null);
+        }
+        
+        /// <summary>
+        /// Same lazy callback setup and posting rules as the other async methods.
+        /// </summary>
+        public void UpdatePointOfInterestRouteAsync(System.Data.DataSet dataSet, object userState) {
+            if ((this.UpdatePointOfInterestRouteOperationCompleted == null)) {
+                this.UpdatePointOfInterestRouteOperationCompleted = new System.Threading.SendOrPostCallback(this.OnUpdatePointOfInterestRouteOperationCompleted);
+            }
+            this.InvokeAsync("UpdatePointOfInterestRoute", new object[] {
+                        dataSet}, this.UpdatePointOfInterestRouteOperationCompleted, userState);
+        }
+        
+        /// <summary>
+        /// Completion carries only the error, cancellation and user state.
+        /// </summary>
+        private void OnUpdatePointOfInterestRouteOperationCompleted(object arg) {
+            if ((this.ces != null)) {
+                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
+                this.ces(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            }
+        }
+        
+        [System.Web.Services.Protocols.SoapHeaderAttribute("AuthHeaderValue")]
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://localhost/webservices/map2/DeletePointOfInterestRoute", RequestNamespace="http://localhost/webservices/map2", ResponseNamespace="http://localhost/webservices/map2", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [System.Web.Services.Protocols.SoapHeaderAttribute("SessionHeaderValue", Direction=System.Web.Services.Protocols.SoapHeaderDirection.InOut)]
+        public void DeletePointOfInterestRoute(int customerRouteId) {
+            this.Invoke("DeletePointOfInterestRoute", new object[] {
+                        customerRouteId});
+        }
+        
+        public void DeletePointOfInterestRouteAsync(int customerRouteId) {
+            this.DeletePointOfInterestRouteAsync(customerRouteId, null);
+        }
+        
+        /// <summary>
+        /// Same lazy callback setup and posting rules as the other async methods.
+        /// </summary>
+        public void DeletePointOfInterestRouteAsync(int customerRouteId, object userState) {
+            if ((this.DeletePointOfInterestRouteOperationCompleted == null)) {
+                this.DeletePointOfInterestRouteOperationCompleted = new System.Threading.SendOrPostCallback(this.OnDeletePointOfInterestRouteOperationCompleted);
+            }
+            this.InvokeAsync("DeletePointOfInterestRoute", new object[] {
+                        customerRouteId}, this.DeletePointOfInterestRouteOperationCompleted, userState);
+        }
+        
+        /// <summary>
+        /// Completion carries only the error, cancellation and user state.
+        /// </summary>
+        private void OnDeletePointOfInterestRouteOperationCompleted(object arg) {
+            if ((this.cet != null)) {
+                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
+                this.cet(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            }
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://localhost/webservices/map2/GetPointOfInterestRoutePointsByRoute", RequestNamespace="http://localhost/webservices/map2", ResponseNamespace="http://localhost/webservices/map2", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [System.Web.Services.Protocols.SoapHeaderAttribute("SessionHeaderValue", Direction=System.Web.Services.Protocols.SoapHeaderDirection.InOut)]
+        [System.Web.Services.Protocols.SoapHeaderAttribute("AuthHeaderValue")]
+        public System.Data.DataSet GetPointOfInterestRoutePointsByRoute(int routeId) {
+            // Returns the ordered points of one route as a DataSet.
+            object[] results = this.Invoke("GetPointOfInterestRoutePointsByRoute", new object[] {
+                        routeId});
+            return ((System.Data.DataSet)(results[0]));
+        }
+        
+        public void GetPointOfInterestRoutePointsByRouteAsync(int routeId) {
+            this.GetPointOfInterestRoutePointsByRouteAsync(routeId, null);
+        }
+        
+        /// <summary>
+        /// Same lazy callback setup and posting rules as the other async methods.
+        /// </summary>
+        public void GetPointOfInterestRoutePointsByRouteAsync(int routeId, object userState) {
+            if ((this.GetPointOfInterestRoutePointsByRouteOperationCompleted == null)) {
+                this.GetPointOfInterestRoutePointsByRouteOperationCompleted = new System.Threading.SendOrPostCallback(this.OnGetPointOfInterestRoutePointsByRouteOperationCompleted);
+            }
+            this.InvokeAsync("GetPointOfInterestRoutePointsByRoute", new object[] {
+                        routeId}, this.GetPointOfInterestRoutePointsByRouteOperationCompleted, userState);
+        }
+        
+        /// <summary>
+        /// The points DataSet is read lazily from Results by the event args.
+        /// </summary>
+        private void OnGetPointOfInterestRoutePointsByRouteOperationCompleted(object arg) {
+            if ((this.ceu != null)) {
+                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
+                this.ceu(this, new GetPointOfInterestRoutePointsByRouteCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            }
+        }
+        
+        [System.Web.Services.Protocols.SoapHeaderAttribute("SessionHeaderValue", Direction=System.Web.Services.Protocols.SoapHeaderDirection.InOut)]
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://localhost/webservices/map2/RewritePointOfInterestRoutePoints", RequestNamespace="http://localhost/webservices/map2", ResponseNamespace="http://localhost/webservices/map2", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [System.Web.Services.Protocols.SoapHeaderAttribute("AuthHeaderValue")]
+        public void RewritePointOfInterestRoutePoints(int routeId, System.Data.DataSet routePoints) {
+            this.Invoke("RewritePointOfInterestRoutePoints", new object[] {
+                        routeId,
+                        routePoints});
+        }
+        
+        /// <summary>
+        /// Forwards with a null userState to the three-argument overload.
+        /// </summary>
+        public void RewritePointOfInterestRoutePointsAsync(int routeId, System.Data.DataSet routePoints) {
+            this.RewritePointOfInterestRoutePointsAsync(routeId, routePoints, null);
+        }
+    }
+}
+
+#pragma warning restore 1591

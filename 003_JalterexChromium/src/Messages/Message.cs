@@ -1,0 +1,5 @@
+namespace Jalterex.Chromium.Messages
+{
+	using ProtoBuf;
+	using Xilium.CefGlue;
+}

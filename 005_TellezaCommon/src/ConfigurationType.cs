@@ -1,0 +1,12 @@
+namespace Telleza.Common
+{
+	/// <summary>
+	/// The values are implicit, so Normal is 0 and Geofencing is 1. Inserting a member renumbers
+	/// the ones after it.
+	/// </summary>
+	public enum ConfigurationType
+	{
+		Normal,
+		Geofencing
+	}
+}

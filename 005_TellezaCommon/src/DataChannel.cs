@@ -1,0 +1,12 @@
+namespace Telleza.Common
+{
+	/// <summary>
+	/// Any (0) places no restriction on the channel.
+	/// </summary>
+	public enum DataChannel
+	{
+		Any = 0,
+		GPRS = 1,
+		SMS = 2,
+	}
+}

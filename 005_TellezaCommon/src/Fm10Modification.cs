@@ -1,0 +1,7 @@
+namespace Telleza.Common
+{
+	public enum Fm10Modification
+	{
+		Base = 0,
+	}
+}

@@ -1,0 +1,7 @@
+namespace Telleza.Common
+{
+	public enum Fm36Modification
+	{
+		Base = 0,
+	}
+}

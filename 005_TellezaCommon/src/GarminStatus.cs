@@ -1,0 +1,10 @@
+namespace Telleza.Common
+{
+	/// <summary>
+	/// The values are implicit and run from OK = 0 to New = 5. Do not insert members in between.
+	/// </summary>
+	public enum GarminStatus
+	{
+		OK = 0, Processing, Failure, Requesting, Requested, New
+	}
+}

@@ -1,0 +1,23 @@
+namespace Telleza.Common {
+	/// <summary>
+	/// Parameter type enum
+	/// </summary>
+	public enum ParameterType {
+		None = 0,
+		DBParameter,
+		DataSourceAttribute,
+		QueryParameter,
+	}
+
+	/// <summary>
+	/// Parameter familiy type enum, it is required to correctly process parameters
+	/// </summary>
+	public enum ParameterFamily : short {
+		None = 0,
+
+		/// <summary>
+		/// The leading zero is ignored: in C#, 01 is plain decimal 1.
+		/// </summary>
+		Reports = 01,
+	}
+}

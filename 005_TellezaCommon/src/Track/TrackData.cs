@@ -1,0 +1,81 @@
+namespace Telleza.Common.Track
+{
+	public static class TrackData
+	{
+		public static double LtX = 0;
+		public static double LtY = 0;
+		public static double RbX = 0;
+		public static double RbY = 0;
+		
+		public static bool GeoSwitched = false;
+		public static int StatusId = 0;
+		public static double GeoBorder = 0;
+		public static bool GeoSelectFromMap = false;
+		
+		public static short GeoSwitchedOn = 0;
+		public static bool ActiveTrackWindow = false;
+
+		static TrackData()
+		{
+			UserName = "";
+			ClientCode = "";
+			SelectedObject = "";
+			ClientName = "";
+			ClientId = -1;
+		}
+
+		public static string UserName { get; set; }
+
+		public static int Role = 2;//default agent
+
+		public static int ClientId { get; set; }
+
+		public static string ClientName { get; set; }
+
+		public static string SelectedObject { get; set; }
+
+		public static string ClientCode { get; set; }
+			
+		public static bool MapUseMap = true;
+
+		public static int RefreshRate;
+
+		public static int SelectedClient;
+
+		public static int SelectedObjectGroupId { get; set; }
+
+		/// <summary>
+		/// Positive ids are real groups. Zero and negative ids map to special group codes that
+		/// depend on admin rights and role.
+		/// </summary>
+		public static int InterprettedGroupId
+		{
+			get
+			{
+				if (SelectedObjectGroupId > 0)
+				{
+					// Actual group
+					return SelectedObjectGroupId;
+				}
+
+				var rights = UserRights.GetInstance();
+				// When grouping is disabled, every user is treated as an admin here.
+				var isAdmin = !rights.GroupingEnabled() || ClientContext.Default.User.IsAdmin();
+
+				// Special groups
+				switch (SelectedObjectGroupId)
+				{
+					case -1:
+						return isAdmin ? -4 : -3;
+
+					case -2:
+						return isAdmin ? -2
+							: rights.Role == 0 ? -2 : 0;
+
+					default:
+						return isAdmin ? -4 : 0;
+				}
+			}
+		}
+	}
+}

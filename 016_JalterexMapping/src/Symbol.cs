@@ -1,0 +1,60 @@
+namespace Jalterex.Mapping
+{
+    public enum Symbol
+    {
+        None = 0,
+        Default = 1,
+        RedDot = 2,
+        YellowDot = 3,
+        GreenDot = 4,
+        North = 5,
+        NorthEast = 6,
+        East = 7,
+        SouthEast = 8,
+        South = 9,
+        SouthWest = 10,
+        West = 11,
+        NorthWest = 12,
+        Custom = 13,
+        CustomIcon = 14,
+        NotWorking = 15,
+        Blinking = 16,
+
+        /// <summary>
+        /// Stop values are 1000000 plus a three-digit number, matching Stop_000 to Stop_999 image
+        /// names.
+        /// </summary>
+        Stop000 = 1000000,
+        Stop001 = 1000001,
+        Stop999 = 1000999,
+    }
+
+    public enum SymbolSize
+    {
+        Small, Big, Modern
+    }
+
+    public enum SymbolCustom
+    {
+        CAR, MAN, BIKE
+    }
+
+    public enum SymbolSet
+    {
+        None,
+        Default,
+        Modern,
+        Active,
+        Pasive,
+        DefaultSmall,
+        ActiveSmall,
+        PasiveSmall,
+        ActiveModern,
+        PasiveModern
+    }
+
+    public enum SymbolState
+    {
+        None, Active, Pasive
+    }
+}
