@@ -521,7 +521,7 @@ namespace Jalterex.Mapping.GoogleMaps
                 return -1;
             // If useCustomIcon is true, pushpin.Symbol = Symbol.CustomSymbol.
             if (_useCustomIcon)
-                pushpin.Symbol = Symbol.CustomSymbol;
+                pushpin.Symbol = Symbol.CustomIcon;
             // A 16x16 size is used when the icon provider gives no size for this pushpin.
             var iconSize = _iconProvider.GetIconSize(pushpin) ?? new Size(16, 16);
             string iconUrl = _iconProvider.GetIconPath(pushpin);
@@ -588,7 +588,7 @@ namespace Jalterex.Mapping.GoogleMaps
             {
                 // If useCustomIcon is true, pushpin.Symbol = Symbol.CustomSymbol.
                 if (_useCustomIcon)
-                    pushpin.Symbol = Symbol.CustomSymbol;
+                    pushpin.Symbol = Symbol.CustomIcon;
                 var iconSize = _iconProvider.GetIconSize(pushpin) ?? new Size(16, 16);
                 string iconUrl = _iconProvider.GetIconPath(pushpin);
                 var pushpinId = b.Evaluate(
@@ -654,7 +654,7 @@ namespace Jalterex.Mapping.GoogleMaps
             {
                 // If useCustomIcon is true, pushpin.Symbol = Symbol.CustomSymbol.
                 if (_useCustomIcon)
-                    pushpin.Symbol = Symbol.CustomSymbol;
+                    pushpin.Symbol = Symbol.CustomIcon;
                 var iconSize = _iconProvider.GetIconSize(pushpin) ?? new Size(16, 16);
                 string iconUrl = _iconProvider.GetIconPath(pushpin);
                 var pushpinId = b.Evaluate(

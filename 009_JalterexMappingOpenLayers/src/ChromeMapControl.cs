@@ -48,7 +48,7 @@ namespace Jalterex.Mapping.OpenLayers
 			{
 				Log.Error("Initializing open layers.", ex);
 			}
-			IconProvider = new IconProvider();
+			IconProvider = new IconProvider(null, CompatibleSymbolFormat.Png);
 		}
 
 		/// <summary>
@@ -925,7 +925,7 @@ namespace Jalterex.Mapping.OpenLayers
 
 		/// <summary>
 		/// The script replies "lon;lat"; anything other than exactly two invariant-parsable parts
-		/// gives null. Both values are passed to GpsLocation in that order.
+		/// gives null.
 		/// </summary>
 		public IGpsLocation GetCenter()
 		{
@@ -949,7 +949,7 @@ namespace Jalterex.Mapping.OpenLayers
 			{
 				return null;
 			}
-			return new GpsLocation(longitude, latitude);
+			return new GpsLocation(latitude, longitude);
 		}
 
 		public int GetZoomLevel()

@@ -103,14 +103,14 @@ namespace Jalterex.Mapping.OpenLayers
     {
       switch( symbolSet )
       {
-        case SymbolSet.Small:
-        case SymbolSet.SmallPassive:
-        case SymbolSet.SmallActive:
+        case SymbolSet.DefaultSmall:
+        case SymbolSet.PasiveSmall:
+        case SymbolSet.ActiveSmall:
           return SmallFileNameMap;
 
         case SymbolSet.Modern:
-        case SymbolSet.ModernActive:
-        case SymbolSet.ModernPassive:
+        case SymbolSet.ActiveModern:
+        case SymbolSet.PasiveModern:
           return ModernFileNameMap;
 
         default:
@@ -122,14 +122,14 @@ namespace Jalterex.Mapping.OpenLayers
     {
       switch( symbolSet )
       {
-        case SymbolSet.NormalActive:
-        case SymbolSet.SmallActive:
-        case SymbolSet.ModernActive:
+        case SymbolSet.Active:
+        case SymbolSet.ActiveSmall:
+        case SymbolSet.ActiveModern:
           return ActiveBasePath;
 
-        case SymbolSet.NormalPassive:
-        case SymbolSet.SmallPassive:
-        case SymbolSet.ModernPassive:
+        case SymbolSet.Pasive:
+        case SymbolSet.PasiveSmall:
+        case SymbolSet.PasiveModern:
           return PassiveBasePath;
 
         default:

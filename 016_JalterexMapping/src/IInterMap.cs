@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using Jalterex.Gps;
 using Jalterex.Mapping.Shapes;
-using Jalterex.Mapping.Utils;
 
 namespace Jalterex.Mapping
 {

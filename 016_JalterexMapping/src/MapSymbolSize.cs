@@ -11,7 +11,25 @@ namespace Jalterex.Mapping
         Name,
         Balloon,
         AddToMyLocation,
-        Address
+        Address,
+        // The same states under the names that the program and the map controls use.
+        Hidden = None,
+        NotVisible = None,
+        Closed = None,
+        Minimized = Name,
+        Collapsed = Name,
+        Visible = Balloon,
+        Open = Balloon,
+        Expanded = Balloon,
+        Extended = Balloon,
+        Show = Balloon,
+        OpenedAlways = Address + 1,
+        KeepOpened = OpenedAlways,
+        ShownPermanently = OpenedAlways,
+        AlwaysVisible = OpenedAlways,
+        ShowWithClose = OpenedAlways,
+        OpenedSingleTime = Address + 2,
+        ShowWithAnimation = OpenedSingleTime
     }
 
     /// <summary>

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Linq;
-using GeoAPI.Geometries;
 using NetTopologySuite.Geometries;
 using Jalterex.Gps;
 
@@ -23,7 +22,7 @@ namespace Jalterex.Mapping {
             // about 0.000449°. This is only right along the north–south axis and gets rougher
             // further from the equator.
             diameter /= 111319.5f;
-            IGeometry geoapiGeometry = line.Buffer(diameter);
+            Geometry geoapiGeometry = line.Buffer(diameter);
             var geometry = geoapiGeometry as Polygon;
             if (geometry != null) {
                 // The first entry is always the outer ring and any holes follow it. If the buffer
@@ -32,7 +31,7 @@ namespace Jalterex.Mapping {
                 List<IGpsLocation> polygon = geometry.ExteriorRing.Coordinates.Select(GeoApiCoordinateToGpsLocation).ToList();
                 result.Add(polygon);
 
-                foreach (ILinearRing hole in geometry.Holes) {
+                foreach (LinearRing hole in geometry.Holes) {
                     var linearRing = (LinearRing)hole;
                     result.Add(LinearRingToGpsLocation(linearRing));
                 }

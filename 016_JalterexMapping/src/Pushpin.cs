@@ -59,7 +59,7 @@ namespace Jalterex.Mapping {
         /// </summary>
         public SymbolSet SymbolSet {
             get {
-                if (SymbolState == SymbolState.Default) {
+                if (SymbolState == SymbolState.None) {
                     if (Size == SymbolSize.Small) {
 
                         return SymbolSet.DefaultSmall;

@@ -489,27 +489,27 @@ namespace Jalterex.Mapping.MapPoint
         {
             if (DoubleClickHandlerAssigned)
             {
-                MouseButtons button = MouseButtons.None;
+                System.Windows.Forms.MouseButtons button = System.Windows.Forms.MouseButtons.None;
 
                 if ((e.button & 1) == 1)
                 {
-                    button |= MouseButtons.Left;
+                    button |= System.Windows.Forms.MouseButtons.Left;
                 }
                 if ((e.button & 4) == 4)
                 {
-                    button |= MouseButtons.Middle;
+                    button |= System.Windows.Forms.MouseButtons.Middle;
                 }
                 if ((e.button & 2) == 2)
                 {
-                    button |= MouseButtons.Right;
+                    button |= System.Windows.Forms.MouseButtons.Right;
                 }
                 if ((e.button & 8) == 8)
                 {
-                    button |= MouseButtons.XButton1;
+                    button |= System.Windows.Forms.MouseButtons.XButton1;
                 }
                 if ((e.button & 16) == 16)
                 {
-                    button |= MouseButtons.XButton2;
+                    button |= System.Windows.Forms.MouseButtons.XButton2;
                 }
 
                 MapPoint.Location loc = _mapPointControl.ActiveMap.XYToLocation(e.x, e.y);
@@ -549,7 +549,7 @@ namespace Jalterex.Mapping.MapPoint
 
             switch (_selectingZoneType)
             {
-                case GeoFenceZoneType.Rectangle:
+                case GeoFenceZoneType.Square:
                 case GeoFenceZoneType.Circle:
                     e.cancel = true;
                     switch (_points)
@@ -715,7 +715,7 @@ namespace Jalterex.Mapping.MapPoint
         {
             switch (_selectingZoneType)
             {
-                case GeoFenceZoneType.Rectangle:
+                case GeoFenceZoneType.Square:
                     // Any earlier zone is removed before drawing, so _selectingZoneId always
                     // refers to the single zone that is currently shown.
                     if (_selectingZoneId != -1)
@@ -791,7 +791,7 @@ namespace Jalterex.Mapping.MapPoint
             {
                 switch (_selectingZoneType)
                 {
-                    case GeoFenceZoneType.Rectangle:
+                    case GeoFenceZoneType.Square:
                         ClearRectangle(_selectingZoneId);
                         break;
                     case GeoFenceZoneType.Circle:
@@ -839,27 +839,27 @@ namespace Jalterex.Mapping.MapPoint
             if (!ClickHandlerAssigned)
                 return;
 
-            MouseButtons button = MouseButtons.None;
+            System.Windows.Forms.MouseButtons button = System.Windows.Forms.MouseButtons.None;
 
             if ((e.button & 1) == 1)
             {
-                button |= MouseButtons.Left;
+                button |= System.Windows.Forms.MouseButtons.Left;
             }
             if ((e.button & 4) == 4)
             {
-                button |= MouseButtons.Middle;
+                button |= System.Windows.Forms.MouseButtons.Middle;
             }
             if ((e.button & 2) == 2)
             {
-                button |= MouseButtons.Right;
+                button |= System.Windows.Forms.MouseButtons.Right;
             }
             if ((e.button & 8) == 8)
             {
-                button |= MouseButtons.XButton1;
+                button |= System.Windows.Forms.MouseButtons.XButton1;
             }
             if ((e.button & 16) == 16)
             {
-                button |= MouseButtons.XButton2;
+                button |= System.Windows.Forms.MouseButtons.XButton2;
             }
 
             MapPoint.Location loc = _mapPointControl.ActiveMap.XYToLocation(e.x, e.y);
@@ -1165,17 +1165,17 @@ namespace Jalterex.Mapping.MapPoint
         {
             switch (symbolSet)
             {
-                case SymbolSet.DefaultSymbols:
+                case SymbolSet.Default:
                     return _defaultSymbols;
-                case SymbolSet.ActiveSymbols:
+                case SymbolSet.Active:
                     return _activeSymbols;
-                case SymbolSet.PassiveSymbols:
+                case SymbolSet.Pasive:
                     return _pasiveSymbols;
-                case SymbolSet.DefaultSmallSymbols:
+                case SymbolSet.DefaultSmall:
                     return _defaultSmallSymbols;
-                case SymbolSet.ActiveSmallSymbols:
+                case SymbolSet.ActiveSmall:
                     return _activeSmallSymbols;
-                case SymbolSet.PassiveSmallSymbols:
+                case SymbolSet.PasiveSmall:
                     return _pasiveSmallSymbols;
                 default:
                     return null;

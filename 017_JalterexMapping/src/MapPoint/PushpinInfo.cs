@@ -6,6 +6,8 @@ using Icon = System.Drawing.Icon;
 
 namespace Jalterex.Mapping.MapPoint
 {
+    using Pushpin = global::MapPoint.Pushpin;
+
     /// <summary>
     /// Pushpin object.
     /// </summary>

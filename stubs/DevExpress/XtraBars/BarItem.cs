@@ -1,0 +1,644 @@
+// Stands in for DevExpress (DevExpress.XtraBars bar items and links): an item is a command with
+// a caption, images and state; each link of it (in a bar, menu, ribbon group or status bar) is
+// shown as a WinForms ToolStripItem that follows the item's state and clicks the item.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.Utils;
+using DevExpress.XtraBars.Ribbon;
+using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Controls;
+using DevExpress.XtraEditors.Repository;
+
+namespace DevExpress.XtraBars
+{
+    /// <summary>Where a link is shown; decides the kind of ToolStripItem and its image size.</summary>
+    internal enum BarViewKind { Toolbar, Menu, Ribbon, Status }
+
+    [ToolboxItem(false), DesignTimeVisible(false)]
+    public class BarItem : Component
+    {
+        readonly List<ToolStripItem> views = new List<ToolStripItem>();
+        string caption = "", description, hint;
+        Image glyph, largeGlyph;
+        int imageIndex = -1, largeImageIndex = -1;
+        bool enabled = true;
+        BarItemVisibility visibility = BarItemVisibility.Always;
+        SuperToolTip superTip;
+        BarManager manager;
+
+        public BarItem() { }
+        public BarItem(BarManager manager) : this() { manager?.Items.Add(this); }
+
+        public int Id { get; set; } = -1;
+        public string Name { get; set; }
+        public object Tag { get; set; }
+        public Guid CategoryGuid { get; set; }
+        public BarShortcut ItemShortcut { get; set; } = BarShortcut.Empty;
+        public BarItemLinkAlignment Alignment { get; set; }
+        public BarItemPaintStyle PaintStyle { get; set; }
+        public RibbonItemStyles RibbonStyle { get; set; } = RibbonItemStyles.All;
+        public bool AllowRightClickInMenu { get; set; } = true;
+        public int LargeImageIndexDisabled { get; set; } = -1;
+        public int ImageIndexDisabled { get; set; } = -1;
+        public int Width { get; set; }
+        public int GroupIndex { get; set; }
+
+        public BarManager Manager
+        {
+            get => manager;
+            set { if (manager == value) return; manager?.Items.Remove(this); if (value != null) value.Items.Add(this); else manager = null; }
+        }
+        internal void SetManager(BarManager value) { manager = value; Update(); }
+
+        public virtual string Caption { get => caption; set { caption = value ?? ""; Update(); } }
+        public string Description { get => description; set { description = value; Update(); } }
+        public string Hint { get => hint; set { hint = value; Update(); } }
+        public Image Glyph { get => glyph; set { glyph = value; Update(); } }
+        public Image LargeGlyph { get => largeGlyph; set { largeGlyph = value; Update(); } }
+        public int ImageIndex { get => imageIndex; set { imageIndex = value; Update(); } }
+        public int LargeImageIndex { get => largeImageIndex; set { largeImageIndex = value; Update(); } }
+        public SuperToolTip SuperTip { get => superTip; set { superTip = value; Update(); } }
+        public virtual bool Enabled { get => enabled; set { enabled = value; Update(); } }
+        public BarItemVisibility Visibility { get => visibility; set { visibility = value; Update(); } }
+        internal bool IsShown => visibility == BarItemVisibility.Always || visibility == BarItemVisibility.OnlyInRuntime;
+
+        /// <summary>Every link that shows this item.</summary>
+        public IEnumerable<BarItemLink> Links => views.Select(v => v.Tag).OfType<BarItemLink>().Distinct();
+
+        public event ItemClickEventHandler ItemClick;
+        public event ItemClickEventHandler ItemPress;
+
+        public void PerformClick() => OnClick(null);
+
+        /// <summary>A click on a link: the item's own reaction, then ItemClick.</summary>
+        internal virtual void OnClick(BarItemLink link)
+        {
+            if (!Enabled) return;
+            var e = new ItemClickEventArgs(this, link);
+            ItemPress?.Invoke(this, e);
+            RaiseItemClick(e);
+        }
+
+        protected void RaiseItemClick(ItemClickEventArgs e)
+        {
+            ItemClick?.Invoke(this, e);
+            manager?.RaiseItemClick(e);
+        }
+
+        public void Refresh() => Update();
+
+        internal Image SmallImage => glyph ?? BarManager.ImageAt(manager?.Images, imageIndex);
+        internal Image LargeImage => largeGlyph ?? BarManager.ImageAt(manager?.LargeImages, largeImageIndex);
+
+        /// <summary>A new ToolStripItem showing this item for a link; it follows the item until disposed.</summary>
+        internal ToolStripItem CreateView(BarItemLink link, BarViewKind kind)
+        {
+            var view = CreateViewCore(link, kind);
+            view.Tag = link;
+            views.Add(view);
+            view.Disposed += (s, e) => views.Remove(view);
+            ApplyState(view, link, kind);
+            return view;
+        }
+
+        protected void Update()
+        {
+            foreach (var view in views.ToArray())
+                if (view.Tag is BarItemLink link) ApplyState(view, link, KindOf(view));
+        }
+
+        internal static BarViewKind KindOf(ToolStripItem view)
+        {
+            var owner = view.Owner ?? view.OwnerItem?.Owner;
+            if (view.IsOnDropDown || owner is ToolStripDropDown) return BarViewKind.Menu;
+            if (owner is StatusStrip) return BarViewKind.Status;
+            return owner?.Tag is RibbonControl ? BarViewKind.Ribbon : BarViewKind.Toolbar;
+        }
+
+        internal virtual ToolStripItem CreateViewCore(BarItemLink link, BarViewKind kind)
+        {
+            ToolStripItem view = kind == BarViewKind.Menu ? new ToolStripMenuItem() : (ToolStripItem)new ToolStripButton();
+            view.Click += (s, e) => OnClick(link);
+            return view;
+        }
+
+        internal virtual void ApplyState(ToolStripItem view, BarItemLink link, BarViewKind kind)
+        {
+            var paint = link.PaintStyle != BarItemPaintStyle.Standard ? link.PaintStyle : PaintStyle;
+            var large = kind == BarViewKind.Ribbon && LargeImage != null && (RibbonStyle & RibbonItemStyles.Large) != 0;
+            var image = large ? LargeImage : SmallImage;
+            view.Text = link.Caption;
+            view.Image = image;
+            // a toolbar shows the glyph alone unless the paint style asks for the caption
+            view.DisplayStyle = image == null || (paint == BarItemPaintStyle.Caption && kind != BarViewKind.Menu) ? ToolStripItemDisplayStyle.Text
+                : kind == BarViewKind.Toolbar && paint == BarItemPaintStyle.Standard ? ToolStripItemDisplayStyle.Image
+                : ToolStripItemDisplayStyle.ImageAndText;
+            if (large)
+            {
+                view.TextImageRelation = TextImageRelation.ImageAboveText;
+                view.ImageScaling = ToolStripItemImageScaling.None;
+            }
+            view.Enabled = Enabled && (link.Owner?.OwnerEnabled ?? true);
+            view.Available = IsShown && link.Visible;
+            view.Alignment = Alignment == BarItemLinkAlignment.Right && kind != BarViewKind.Menu ? ToolStripItemAlignment.Right : ToolStripItemAlignment.Left;
+            view.ToolTipText = superTip != null ? string.Join(Environment.NewLine, new[] { superTip.Title, superTip.Body }.Where(t => !string.IsNullOrEmpty(t)))
+                : hint ?? (ItemShortcut.IsExist ? link.Caption + " (" + ItemShortcut + ")" : null);
+            if (view is ToolStripMenuItem menuItem && ItemShortcut.IsExist) menuItem.ShortcutKeyDisplayString = ItemShortcut.ToString();
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing) foreach (var view in views.ToArray()) view.Dispose();
+            base.Dispose(disposing);
+        }
+    }
+
+    /// <summary>The base of button-like items.</summary>
+    public class BarBaseButtonItem : BarItem
+    {
+        public BarBaseButtonItem() { }
+        public BarBaseButtonItem(BarManager manager) : base(manager) { }
+    }
+
+    public class BarButtonItem : BarBaseButtonItem
+    {
+        bool down;
+        BarButtonStyle buttonStyle;
+
+        public BarButtonItem() { }
+        public BarButtonItem(BarManager manager, string caption) : base(manager) { Caption = caption; }
+        /// <summary>Same as Down: whether a check button is pressed.</summary>
+        public bool Checked { get => Down; set => Down = value; }
+        public BarButtonItem(BarManager manager, string caption, int imageIndex) : this(manager, caption) { ImageIndex = imageIndex; }
+
+        public BarButtonStyle ButtonStyle { get => buttonStyle; set { buttonStyle = value; Update(); } }
+        public bool ActAsDropDown { get; set; }
+        /// <summary>A popup menu or control opened by the arrow of a drop-down button.</summary>
+        public object DropDownControl { get; set; }
+        public bool CanDown => buttonStyle == BarButtonStyle.Check || buttonStyle == BarButtonStyle.CheckDropDown;
+
+        /// <summary>Pressed state of a check button (kept by the item, shown on its links).</summary>
+        public bool Down
+        {
+            get => down;
+            set
+            {
+                if (down == value) return;
+                down = value;
+                if (value && GroupIndex != 0 && Manager != null)
+                    foreach (var other in Manager.Items.OfType<BarButtonItem>())
+                        if (other != this && other.GroupIndex == GroupIndex) other.Down = false;
+                Update();
+                DownChanged?.Invoke(this, new ItemClickEventArgs(this, null));
+            }
+        }
+
+        public event ItemClickEventHandler DownChanged;
+
+        internal override void OnClick(BarItemLink link)
+        {
+            if (!Enabled) return;
+            // a check button toggles; in a group (GroupIndex) it stays down like a radio button
+            if (CanDown) Down = GroupIndex != 0 || !down;
+            base.OnClick(link);
+        }
+
+        internal override ToolStripItem CreateViewCore(BarItemLink link, BarViewKind kind)
+        {
+            if ((buttonStyle == BarButtonStyle.DropDown || buttonStyle == BarButtonStyle.CheckDropDown) && DropDownControl is PopupMenu menu && kind != BarViewKind.Menu)
+            {
+                var split = new ToolStripSplitButton();
+                split.ButtonClick += (s, e) => OnClick(link);
+                split.DropDownOpening += (s, e) => menu.FillDropDown(split.DropDownItems);
+                split.DropDownItems.Add(new ToolStripSeparator());
+                return split;
+            }
+            return base.CreateViewCore(link, kind);
+        }
+
+        internal override void ApplyState(ToolStripItem view, BarItemLink link, BarViewKind kind)
+        {
+            base.ApplyState(view, link, kind);
+            if (view is ToolStripButton button) button.Checked = CanDown && down;
+            if (view is ToolStripMenuItem item) item.Checked = CanDown && down;
+        }
+    }
+
+    public class BarLargeButtonItem : BarButtonItem { }
+
+    public class BarCheckItem : BarBaseButtonItem
+    {
+        bool isChecked;
+
+        public BarCheckItem() { }
+        public BarCheckItem(BarManager manager) : base(manager) { }
+        public BarCheckItem(BarManager manager, bool check) : base(manager) { isChecked = check; }
+
+        public bool Visible { get => IsShown; set => Visibility = value ? BarItemVisibility.Always : BarItemVisibility.Never; }
+        public bool BeginGroup { get; set; }
+        public CheckBoxVisibility CheckBoxVisibility { get; set; }
+
+        public bool Checked
+        {
+            get => isChecked;
+            set
+            {
+                if (isChecked == value) return;
+                isChecked = value;
+                // check items of one group index act as radio buttons
+                if (value && GroupIndex != 0 && Manager != null)
+                    foreach (var other in Manager.Items.OfType<BarCheckItem>())
+                        if (other != this && other.GroupIndex == GroupIndex) other.Checked = false;
+                Update();
+                CheckedChanged?.Invoke(this, new ItemClickEventArgs(this, null));
+            }
+        }
+
+        public bool Down { get => Checked; set => Checked = value; }
+
+        public event ItemClickEventHandler CheckedChanged;
+
+        internal override void OnClick(BarItemLink link)
+        {
+            if (!Enabled) return;
+            Checked = GroupIndex != 0 || !isChecked;
+            base.OnClick(link);
+        }
+
+        internal override void ApplyState(ToolStripItem view, BarItemLink link, BarViewKind kind)
+        {
+            base.ApplyState(view, link, kind);
+            if (view is ToolStripButton button) button.Checked = isChecked;
+            if (view is ToolStripMenuItem item) item.Checked = isChecked;
+        }
+    }
+
+    public enum CheckBoxVisibility { None, BeforeText, AfterText }
+
+    /// <summary>Arguments of a sub-menu's GetItemData (raised before it opens).</summary>
+    public class BarSubItem : BarItem, IBarLinkOwner
+    {
+        public BarSubItem()
+        {
+            ItemLinks = new BarItemLinkCollection(this);
+            LinksPersistInfo = new LinksInfo(ItemLinks);
+        }
+        public BarSubItem(BarManager manager, string caption) : this() { manager?.Items.Add(this); Caption = caption; }
+        public BarSubItem(BarManager manager, string caption, BarItem[] items) : this(manager, caption) { AddItems(items); }
+
+        public BarItemLinkCollection ItemLinks { get; }
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
+        public LinksInfo LinksPersistInfo { get; }
+        public BarMenuAppearance MenuAppearance { get; } = new BarMenuAppearance();
+
+        /// <summary>Raised before the sub-menu opens, so handlers can fill it.</summary>
+        public event EventHandler GetItemData;
+        public event EventHandler Popup;
+        public event EventHandler CloseUp;
+
+        public BarItemLink AddItem(BarItem item) => ItemLinks.Add(item);
+        public void AddItems(BarItem[] items) { foreach (var item in items) ItemLinks.Add(item); }
+        public BarItemLink InsertItem(BarItemLink beforeLink, BarItem item) => ItemLinks.Insert(beforeLink, item);
+        public void ClearLinks() => ItemLinks.Clear();
+
+        bool IBarLinkOwner.OwnerEnabled => true;
+        void IBarLinkOwner.LinksChanged() => Update();
+
+        internal override ToolStripItem CreateViewCore(BarItemLink link, BarViewKind kind)
+        {
+            ToolStripDropDownItem view = kind == BarViewKind.Menu ? new ToolStripMenuItem() : (ToolStripDropDownItem)new ToolStripDropDownButton();
+            view.DropDownOpening += (s, e) =>
+            {
+                GetItemData?.Invoke(this, EventArgs.Empty);
+                Popup?.Invoke(this, EventArgs.Empty);
+                BarItemLinkCollection.Fill(view.DropDownItems, ItemLinks, BarViewKind.Menu);
+            };
+            view.DropDownClosed += (s, e) => CloseUp?.Invoke(this, EventArgs.Empty);
+            return view;
+        }
+
+        internal override void ApplyState(ToolStripItem view, BarItemLink link, BarViewKind kind)
+        {
+            base.ApplyState(view, link, kind);
+            // the drop-down needs an entry to show its arrow; it is refilled each time it opens
+            if (view is ToolStripDropDownItem dropDown && !dropDown.DropDown.Visible)
+                BarItemLinkCollection.Fill(dropDown.DropDownItems, ItemLinks, BarViewKind.Menu);
+        }
+    }
+
+    public class BarMenuAppearance
+    {
+        public AppearanceObject Menu { get; } = new AppearanceObject();
+        public AppearanceObject MenuCaption { get; } = new AppearanceObject();
+        public AppearanceObject SideStrip { get; } = new AppearanceObject();
+    }
+
+    /// <summary>Appearances of an item in its states (normal is what the item shows).</summary>
+    public class BarItemAppearances
+    {
+        public AppearanceObject Normal { get; } = new AppearanceObject();
+        public AppearanceObject Hovered { get; } = new AppearanceObject();
+        public AppearanceObject Pressed { get; } = new AppearanceObject();
+        public AppearanceObject Disabled { get; } = new AppearanceObject();
+    }
+
+    public class BarStaticItem : BarItem
+    {
+        StringAlignment textAlignment = StringAlignment.Center;
+        BarStaticItemSize autoSize = BarStaticItemSize.Content;
+
+        public BarStaticItem()
+        {
+            ItemAppearance.Normal.Changed += (s, e) => Update();
+            Appearance.Changed += (s, e) => Update();
+        }
+
+        public StringAlignment TextAlignment { get => textAlignment; set { textAlignment = value; Update(); } }
+        public BarStaticItemSize AutoSize { get => autoSize; set { autoSize = value; Update(); } }
+        public BorderStyles Border { get; set; }
+        public bool AllowHtmlText { get; set; }
+        public bool ShowImageInToolbar { get; set; } = true;
+        public BarItemAppearances ItemAppearance { get; } = new BarItemAppearances();
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+        public int LeftIndent { get; set; }
+        public int RightIndent { get; set; }
+
+        internal override ToolStripItem CreateViewCore(BarItemLink link, BarViewKind kind) =>
+            kind == BarViewKind.Menu ? new ToolStripMenuItem { Enabled = false } : (ToolStripItem)new ToolStripStatusLabel();
+
+        internal override void ApplyState(ToolStripItem view, BarItemLink link, BarViewKind kind)
+        {
+            base.ApplyState(view, link, kind);
+            view.DisplayStyle = view.Image == null ? ToolStripItemDisplayStyle.Text : ToolStripItemDisplayStyle.ImageAndText;
+            if (view is ToolStripStatusLabel label)
+            {
+                label.Spring = autoSize == BarStaticItemSize.Spring;
+                if (Width > 0 && autoSize == BarStaticItemSize.None) { label.AutoSize = false; label.Width = Width; }
+                label.TextAlign = textAlignment == StringAlignment.Near ? ContentAlignment.MiddleLeft
+                    : textAlignment == StringAlignment.Far ? ContentAlignment.MiddleRight : ContentAlignment.MiddleCenter;
+                label.BorderSides = Border == BorderStyles.NoBorder || Border == BorderStyles.Default ? ToolStripStatusLabelBorderSides.None : ToolStripStatusLabelBorderSides.All;
+            }
+            var appearance = ItemAppearance.Normal.Options.UseFont || ItemAppearance.Normal.Options.UseForeColor ? ItemAppearance.Normal : Appearance;
+            if (appearance.Options.UseFont) view.Font = appearance.Font;
+            if (appearance.Options.UseForeColor) view.ForeColor = appearance.ForeColor;
+        }
+    }
+
+    /// <summary>An item that hosts an editor made from its repository item (Edit) and keeps its EditValue.</summary>
+    public class BarEditItem : BarItem
+    {
+        RepositoryItem edit;
+        object editValue;
+        bool syncing;
+        int width = 100;
+
+        public BarEditItem() { }
+        public BarEditItem(BarManager manager) : base(manager) { }
+        public BarEditItem(BarManager manager, RepositoryItem edit) : base(manager) { Edit = edit; }
+
+        public RepositoryItem Edit { get => edit; set { edit = value; Rebuild(); } }
+        public int EditHeight { get; set; } = -1;
+        public new int Width { get => width; set { width = value; Update(); } }
+        public int EditWidth { get => width; set => Width = value; }
+        public int Height { get; set; }
+        public bool AutoFillWidth { get; set; }
+        public BorderStyles Border { get; set; }
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+        public bool CausesValidation { get; set; }
+
+        public object EditValue
+        {
+            get => editValue;
+            set
+            {
+                if (Equals(editValue, value)) return;
+                editValue = value;
+                syncing = true;
+                try { foreach (var editor in Editors) editor.EditValue = value; }
+                finally { syncing = false; }
+                EditValueChanged?.Invoke(this, EventArgs.Empty);
+            }
+        }
+
+        public event EventHandler EditValueChanged;
+        public event EventHandler ShowingEditor;
+        public event EventHandler ShownEditor;
+        public event EventHandler HiddenEditor;
+
+        readonly List<ToolStripControlHost> hosts = new List<ToolStripControlHost>();
+        IEnumerable<BaseEdit> Editors => hosts.Select(h => EditorOf(h)).Where(e => e != null);
+        static BaseEdit EditorOf(ToolStripControlHost host) => host.Control as BaseEdit ?? host.Control.Controls.OfType<BaseEdit>().FirstOrDefault();
+
+        /// <summary>The editor of the first shown link (like the active in-place editor).</summary>
+        public BaseEdit ActiveEditor => hosts.Where(h => h.Available).Select(EditorOf).FirstOrDefault();
+
+        void Rebuild()
+        {
+            foreach (var host in hosts.ToArray())
+            {
+                var old = EditorOf(host);
+                if (old != null) { old.Parent?.Controls.Remove(old); old.Dispose(); }
+                AttachEditor(host);
+            }
+        }
+
+        void AttachEditor(ToolStripControlHost host)
+        {
+            if (edit == null) return;
+            var editor = edit.CreateEditor();
+            editor.Width = width;
+            if (EditHeight > 0) editor.Height = EditHeight;
+            editor.EditValue = editValue;
+            editor.EditValueChanged += (s, e) =>
+            {
+                if (syncing) return;
+                EditValue = editor.EditValue;
+            };
+            editor.Enter += (s, e) => { ShowingEditor?.Invoke(this, EventArgs.Empty); ShownEditor?.Invoke(this, EventArgs.Empty); };
+            editor.Leave += (s, e) => HiddenEditor?.Invoke(this, EventArgs.Empty);
+            var panel = (Panel)host.Control;
+            editor.Dock = DockStyle.Right;
+            panel.Controls.Add(editor);
+            LayoutHost(host);
+        }
+
+        void LayoutHost(ToolStripControlHost host)
+        {
+            var panel = (Panel)host.Control;
+            var label = panel.Controls.OfType<Label>().First();
+            var editor = EditorOf(host);
+            int h = Math.Max(editor?.Height ?? 20, 20);
+            label.Width = label.Visible ? TextRenderer.MeasureText(label.Text, label.Font).Width + 6 + (label.Image != null ? label.Image.Width + 4 : 0) : 0;
+            panel.Size = new Size(label.Width + (editor?.Width ?? 0) + 2, h + 2);
+            host.Size = panel.Size;
+        }
+
+        internal override ToolStripItem CreateViewCore(BarItemLink link, BarViewKind kind)
+        {
+            var panel = new Panel { BackColor = SystemColors.Control, Height = 22 };
+            var label = new Label { AutoSize = false, TextAlign = ContentAlignment.MiddleLeft, Dock = DockStyle.Left, ImageAlign = ContentAlignment.MiddleLeft };
+            panel.Controls.Add(label);
+            var host = new ToolStripControlHost(panel) { AutoSize = false, Margin = new Padding(1) };
+            hosts.Add(host);
+            host.Disposed += (s, e) => hosts.Remove(host);
+            AttachEditor(host);
+            return host;
+        }
+
+        internal override void ApplyState(ToolStripItem view, BarItemLink link, BarViewKind kind)
+        {
+            var host = (ToolStripControlHost)view;
+            var label = host.Control.Controls.OfType<Label>().First();
+            var image = SmallImage;
+            label.Image = image;
+            label.Text = link.Caption;
+            label.TextAlign = image != null ? ContentAlignment.MiddleRight : ContentAlignment.MiddleLeft;
+            label.Visible = !string.IsNullOrEmpty(link.Caption) || image != null;
+            var editor = EditorOf(host);
+            if (editor != null) { editor.Width = width; editor.Enabled = Enabled; }
+            host.Enabled = Enabled && (link.Owner?.OwnerEnabled ?? true);
+            host.Available = IsShown && link.Visible;
+            host.Alignment = Alignment == BarItemLinkAlignment.Right && kind != BarViewKind.Menu ? ToolStripItemAlignment.Right : ToolStripItemAlignment.Left;
+            host.ToolTipText = SuperTip != null ? SuperTip.Body : Hint;
+            LayoutHost(host);
+        }
+    }
+
+    /// <summary>Items shown side by side as one link.</summary>
+    public class BarButtonGroup : BarItem, IBarLinkOwner
+    {
+        public BarButtonGroup() { ItemLinks = new BarItemLinkCollection(this); }
+        public BarButtonGroup(BarManager manager) : this() { manager?.Items.Add(this); }
+        public BarButtonGroup(BarManager manager, BarItem[] items) : this(manager) { foreach (var i in items) ItemLinks.Add(i); }
+
+        public BarItemLinkCollection ItemLinks { get; }
+        public void AddItem(BarItem item) => ItemLinks.Add(item);
+        public void AddItems(BarItem[] items) { foreach (var i in items) ItemLinks.Add(i); }
+        bool IBarLinkOwner.OwnerEnabled => Enabled;
+        void IBarLinkOwner.LinksChanged() => Update();
+    }
+
+    /// <summary>Something that holds links (a bar, menu, ribbon group, status bar or sub-menu).</summary>
+    internal interface IBarLinkOwner
+    {
+        bool OwnerEnabled { get; }
+        void LinksChanged();
+    }
+
+    /// <summary>One appearance of an item in a bar, menu, group or status bar.</summary>
+    public class BarItemLink
+    {
+        string caption;
+        bool visible = true, beginGroup;
+
+        internal BarItemLink(BarItem item, BarItemLinkCollection owner) { Item = item; Links = owner; }
+
+        public BarItem Item { get; }
+        public BarItemLinkCollection Links { get; }
+        internal IBarLinkOwner Owner => Links?.Owner;
+        public object Data { get; set; }
+
+        public string Caption { get => caption ?? Item.Caption; set { caption = value; Changed(); } }
+        public bool BeginGroup { get => beginGroup; set { beginGroup = value; Links?.RaiseChanged(); } }
+        internal void SetBeginGroup(bool value) => beginGroup = value;
+        public bool Visible { get => visible; set { visible = value; Changed(); } }
+        public BarItemPaintStyle PaintStyle { get; set; }
+        public int Width { get; set; }
+        public bool CanPress => Item.Enabled && visible && Item.IsShown;
+        public bool IsLinkInMenu => Links?.Owner is PopupMenu || Links?.Owner is BarSubItem;
+
+        /// <summary>Drops what was set on the link itself (caption, visibility, group start).</summary>
+        public void Reset()
+        {
+            caption = null;
+            visible = true;
+            Changed();
+        }
+
+        public void Focus() { }
+        public void PerformClick() => Item.OnClick(this);
+
+        void Changed() => Item.Refresh();
+    }
+
+    public class BarItemLinkCollection : IEnumerable<BarItemLink>, ICollection
+    {
+        readonly List<BarItemLink> links = new List<BarItemLink>();
+
+        internal BarItemLinkCollection(IBarLinkOwner owner) { Owner = owner; }
+        internal IBarLinkOwner Owner { get; }
+
+        public int Count => links.Count;
+        public BarItemLink this[int index] => links[index];
+        public BarItemLink this[BarItem item] => links.FirstOrDefault(l => l.Item == item);
+
+        public BarItemLink Add(BarItem item) => Insert(links.Count, item, false);
+        public BarItemLink Add(BarItem item, bool beginGroup) => Insert(links.Count, item, beginGroup);
+        public BarItemLink Add(BarItem item, string keyTip) => Add(item);
+        public BarItemLink Add(BarItem item, bool beginGroup, string keyTip) => Add(item, beginGroup);
+        public void AddRange(BarItem[] items) { foreach (var i in items) Insert(links.Count, i, false, false); RaiseChanged(); }
+        public BarItemLink Insert(int index, BarItem item) => Insert(index, item, false);
+        public BarItemLink Insert(BarItemLink beforeLink, BarItem item) => Insert(Math.Max(0, links.IndexOf(beforeLink)), item, false);
+
+        BarItemLink Insert(int index, BarItem item, bool beginGroup, bool raise = true)
+        {
+            if (item == null) return null;
+            var link = new BarItemLink(item, this);
+            links.Insert(Math.Max(0, Math.Min(index, links.Count)), link);
+            link.SetBeginGroup(beginGroup);
+            if (raise) RaiseChanged();
+            return link;
+        }
+
+        public void Remove(BarItemLink link) { if (links.Remove(link)) RaiseChanged(); }
+        public void Remove(BarItem item) { if (links.RemoveAll(l => l.Item == item) > 0) RaiseChanged(); }
+        public void RemoveAt(int index) { links.RemoveAt(index); RaiseChanged(); }
+        public void Clear() { if (links.Count == 0) return; links.Clear(); RaiseChanged(); }
+        public bool Contains(BarItemLink link) => links.Contains(link);
+        public int IndexOf(BarItemLink link) => links.IndexOf(link);
+
+        internal event EventHandler CollectionChanged;
+        internal void RaiseChanged()
+        {
+            Owner?.LinksChanged();
+            CollectionChanged?.Invoke(this, EventArgs.Empty);
+        }
+
+        public IEnumerator<BarItemLink> GetEnumerator() => links.GetEnumerator();
+        IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
+        void ICollection.CopyTo(Array array, int index) => ((ICollection)links).CopyTo(array, index);
+        object ICollection.SyncRoot => links;
+        bool ICollection.IsSynchronized => false;
+
+        /// <summary>Replaces the ToolStripItems of a strip or drop-down by views of the links.</summary>
+        internal static void Fill(ToolStripItemCollection target, IEnumerable<BarItemLink> links, BarViewKind kind)
+        {
+            foreach (var old in target.Cast<ToolStripItem>().ToArray()) old.Dispose();
+            target.Clear();
+            Append(target, links, kind);
+        }
+
+        /// <summary>Adds views of the links (a separator before each group start) and returns them.</summary>
+        internal static List<ToolStripItem> Append(ToolStripItemCollection target, IEnumerable<BarItemLink> links, BarViewKind kind)
+        {
+            var added = new List<ToolStripItem>();
+            bool first = true;
+            foreach (var link in links)
+            {
+                if (link.BeginGroup && !first) added.Add(new ToolStripSeparator());
+                first = false;
+                if (link.Item is BarButtonGroup group)
+                    foreach (var inner in group.ItemLinks) added.Add(inner.Item.CreateView(inner, kind));
+                else
+                    added.Add(link.Item.CreateView(link, kind));
+            }
+            foreach (var item in added) target.Add(item);
+            return added;
+        }
+    }
+}

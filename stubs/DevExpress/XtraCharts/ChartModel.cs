@@ -1,0 +1,372 @@
+// Stands in for DevExpress (DevExpress.XtraCharts series, views, diagrams and axes): the data
+// and settings a chart control draws. A series takes its points from a bound data table (or
+// its own point list); its view gives the colour and the Y axis it is drawn against.
+using System;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.ComponentModel;
+using System.Data;
+using System.Drawing;
+using System.Linq;
+using System.Runtime.CompilerServices;
+using DevExpress.Utils;
+
+namespace DevExpress.XtraCharts
+{
+    public enum ViewType { Line, Spline, Bar, Point, Area, SwiftPlot }
+    public enum ScaleType { Auto, Qualitative, Numerical, DateTime }
+    public enum SeriesSelectionMode { Series, Point, Argument }
+    public enum LegendAlignmentHorizontal { Left, LeftOutside, Center, Right, RightOutside }
+    public enum DateTimeMeasureUnit { Millisecond, Second, Minute, Hour, Day, Week, Month, Quarter, Year }
+    public enum DateTimeGridAlignment { Millisecond, Second, Minute, Hour, Day, Week, Month, Quarter, Year }
+    public enum DateTimeFormat { ShortDate, LongDate, ShortTime, LongTime, General, MonthAndDay, MonthAndYear, QuarterAndYear, Custom }
+
+    /// <summary>Raises PropertyChanged so data bindings (legend check boxes) follow the chart objects.</summary>
+    public abstract class ChartElement : INotifyPropertyChanged
+    {
+        public event PropertyChangedEventHandler PropertyChanged;
+        internal event EventHandler Changed;
+        protected void Set<T>(ref T field, T value, [CallerMemberName] string name = null)
+        {
+            if (EqualityComparer<T>.Default.Equals(field, value)) return;
+            field = value;
+            PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(name));
+            Changed?.Invoke(this, EventArgs.Empty);
+        }
+        protected void RaiseChanged() => Changed?.Invoke(this, EventArgs.Empty);
+    }
+
+    public class PaletteEntry
+    {
+        public PaletteEntry(Color color) : this(color, color) { }
+        public PaletteEntry(Color color, Color color2) { Color = color; Color2 = color2; }
+        public Color Color { get; }
+        public Color Color2 { get; }
+    }
+
+    public class SeriesLabelBase : ChartElement, ISupportInitialize
+    {
+        bool visible, lineVisible;
+        public bool Visible { get => visible; set => Set(ref visible, value); }
+        public bool LineVisible { get => lineVisible; set => Set(ref lineVisible, value); }
+        public string TextPattern { get; set; }
+        public void BeginInit() { }
+        public void EndInit() { }
+    }
+
+    public class PointSeriesLabel : SeriesLabelBase { }
+
+    public class RangeControlOptions
+    {
+        public bool Visible { get; set; } = true;
+    }
+
+    public abstract class SeriesViewBase : ChartElement, ISupportInitialize
+    {
+        Color color = Color.Empty;
+        public Color Color { get => color; set => Set(ref color, value); }
+        public RangeControlOptions RangeControlOptions { get; } = new RangeControlOptions();
+        internal virtual bool IsBar => false;
+        public void BeginInit() { }
+        public void EndInit() { }
+    }
+
+    public class LineSeriesView : SeriesViewBase
+    {
+        AxisBase axisY;
+        /// <summary>The Y axis the series is drawn against (null: the diagram's own Y axis).</summary>
+        public AxisBase AxisY { get => axisY; set => Set(ref axisY, value); }
+    }
+
+    public class SplineSeriesView : LineSeriesView { }
+    public class PointSeriesView : LineSeriesView { }
+    public class AreaSeriesView : LineSeriesView { }
+    public class SideBySideBarSeriesView : LineSeriesView { internal override bool IsBar => true; }
+    public class SwiftPlotSeriesView : LineSeriesView { }
+
+    public class SeriesPoint
+    {
+        public SeriesPoint(object argument, params double[] values) { Argument = argument; Values = values ?? new double[0]; }
+        public object Argument { get; }
+        public double[] Values { get; }
+        public DateTime DateTimeArgument => Argument is DateTime d ? d : DateTime.MinValue;
+        public double NumericalArgument => Argument is DateTime d ? d.ToOADate() : Convert.ToDouble(Argument);
+    }
+
+    public class SeriesPointCollection : Collection<SeriesPoint>
+    {
+        public void AddRange(SeriesPoint[] points) { foreach (var p in points) Add(p); }
+    }
+
+    public class SeriesBase : ChartElement
+    {
+        SeriesViewBase view;
+        public SeriesBase() { View = new LineSeriesView(); }
+        public ScaleType ArgumentScaleType { get; set; }
+        public ScaleType ValueScaleType { get; set; }
+        public SeriesLabelBase Label { get; set; } = new PointSeriesLabel();
+        public SeriesViewBase View
+        {
+            get => view;
+            set { if (view != null) view.Changed -= OnViewChanged; view = value; if (view != null) view.Changed += OnViewChanged; RaiseChanged(); }
+        }
+        void OnViewChanged(object sender, EventArgs e) => RaiseChanged();
+    }
+
+    public class Series : SeriesBase
+    {
+        string name = "";
+        bool visible = true;
+
+        public Series() { }
+        public Series(string name, ViewType viewType)
+        {
+            this.name = name ?? "";
+            View = viewType == ViewType.Bar ? new SideBySideBarSeriesView() : viewType == ViewType.SwiftPlot ? new SwiftPlotSeriesView()
+                : viewType == ViewType.Spline ? new SplineSeriesView() : viewType == ViewType.Point ? new PointSeriesView() : (SeriesViewBase)new LineSeriesView();
+        }
+
+        public string Name { get => name; set => Set(ref name, value ?? ""); }
+        public bool Visible { get => visible; set => Set(ref visible, value); }
+        public object Tag { get; set; }
+        public bool ShowInLegend { get; set; } = true;
+        public SeriesPointCollection Points { get; } = new SeriesPointCollection();
+        public object DataSource { get; set; }
+        public string ArgumentDataMember { get; set; }
+        public List<string> ValueDataMembers { get; } = new List<string>();
+
+        /// <summary>Takes the points from a data source: the argument column and the value column(s).</summary>
+        public void BindToData(object dataSource, string argumentDataMember, params string[] valueDataMembers)
+        {
+            DataSource = dataSource;
+            ArgumentDataMember = argumentDataMember;
+            ValueDataMembers.Clear();
+            ValueDataMembers.AddRange(valueDataMembers);
+            RaiseChanged();
+        }
+
+        public void ClearSelection() { }
+
+        /// <summary>The (argument, value) pairs to draw: the bound rows, else the points.</summary>
+        internal IEnumerable<SeriesPoint> DataPoints
+        {
+            get
+            {
+                var table = DataSource as DataTable ?? (DataSource as DataView)?.Table;
+                if (table == null || ArgumentDataMember == null || ValueDataMembers.Count == 0 || !table.Columns.Contains(ArgumentDataMember) || !table.Columns.Contains(ValueDataMembers[0]))
+                {
+                    foreach (var p in Points) yield return p;
+                    yield break;
+                }
+                foreach (DataRow row in table.Rows)
+                {
+                    if (row.RowState == DataRowState.Deleted) continue;
+                    var arg = row[ArgumentDataMember];
+                    var value = row[ValueDataMembers[0]];
+                    if (arg is DBNull || value is DBNull || value == null) continue;
+                    double number;
+                    try { number = Convert.ToDouble(value); } catch (Exception ex) when (ex is FormatException || ex is InvalidCastException) { continue; }
+                    yield return new SeriesPoint(arg, number);
+                }
+            }
+        }
+    }
+
+    public class SeriesCollection : Collection<Series>
+    {
+        internal event EventHandler Changed;
+        public void AddRange(Series[] series) { foreach (var s in series) Add(s); }
+        protected override void InsertItem(int index, Series item) { base.InsertItem(index, item); item.Changed += OnItemChanged; Changed?.Invoke(this, EventArgs.Empty); }
+        protected override void RemoveItem(int index) { this[index].Changed -= OnItemChanged; base.RemoveItem(index); Changed?.Invoke(this, EventArgs.Empty); }
+        protected override void ClearItems() { foreach (var s in this) s.Changed -= OnItemChanged; base.ClearItems(); Changed?.Invoke(this, EventArgs.Empty); }
+        void OnItemChanged(object sender, EventArgs e) => Changed?.Invoke(this, EventArgs.Empty);
+    }
+
+    /// <summary>A range of axis values; unset ends follow the data.</summary>
+    public class Range : ChartElement
+    {
+        object minValue, maxValue;
+        /// <summary>Gives the ends while they are unset (the whole range, or the data's extent).</summary>
+        internal Func<Tuple<object, object>> Fallback;
+        public object MinValue { get => minValue ?? Fallback?.Invoke()?.Item1; set => Set(ref minValue, value); }
+        public object MaxValue { get => maxValue ?? Fallback?.Invoke()?.Item2; set => Set(ref maxValue, value); }
+        public bool AlwaysShowZeroLevel { get; set; } = true;
+        public bool Auto { get => minValue == null && maxValue == null; set { if (value) { minValue = maxValue = null; RaiseChanged(); } } }
+        public void SetMinMaxValues(object min, object max) { minValue = min; maxValue = max; RaiseChanged(); }
+    }
+
+    /// <summary>A range of a date-time axis, with the ends as dates.</summary>
+    public class DateTimeRange : Range
+    {
+        public new DateTime MinValue { get => base.MinValue is DateTime d ? d : DateTime.MinValue; set => base.MinValue = value; }
+        public new DateTime MaxValue { get => base.MaxValue is DateTime d ? d : DateTime.MaxValue; set => base.MaxValue = value; }
+    }
+
+    public class DateTimeScaleOptions
+    {
+        public DateTimeMeasureUnit MeasureUnit { get; set; } = DateTimeMeasureUnit.Day;
+        public DateTimeGridAlignment GridAlignment { get; set; } = DateTimeGridAlignment.Day;
+        public bool AutoGrid { get; set; } = true;
+        public int GridOffset { get; set; }
+        public double GridSpacing { get; set; } = 1;
+    }
+
+    public class DateTimeOptions
+    {
+        public DateTimeFormat Format { get; set; } = DateTimeFormat.General;
+        public string FormatString { get; set; }
+    }
+
+    public class AxisLabel
+    {
+        public string TextPattern { get; set; }
+        public string BeginText { get; set; }
+        public string EndText { get; set; }
+        public DateTimeOptions DateTimeOptions { get; } = new DateTimeOptions();
+        public bool Visible { get; set; } = true;
+    }
+
+    public abstract class AxisBase : ChartElement
+    {
+        bool visible = true;
+        protected AxisBase()
+        {
+            VisualRange.Changed += (s, e) => RaiseChanged();
+            WholeRange.Changed += (s, e) => RaiseChanged();
+            VisualRange.Fallback = () => Tuple.Create(WholeRange.MinValue, WholeRange.MaxValue);
+            WholeRange.Fallback = () => DataExtent?.Invoke();
+        }
+        /// <summary>The smallest and largest value of the data drawn against this axis.</summary>
+        internal Func<Tuple<object, object>> DataExtent;
+        public string Name { get; set; }
+        /// <summary>The range shown (zoomed or scrolled); unset, it is the whole range.</summary>
+        public Range VisualRange { get; } = new DateTimeRange();
+        public Range WholeRange { get; } = new DateTimeRange();
+        public AxisLabel Label { get; } = new AxisLabel();
+        public DateTimeScaleOptions DateTimeScaleOptions { get; } = new DateTimeScaleOptions();
+        public bool Visible { get => visible; set => Set(ref visible, value); }
+        public DefaultBoolean Visibility { get => visible ? DefaultBoolean.True : DefaultBoolean.False; set => Visible = value != DefaultBoolean.False; }
+        public Color Color { get; set; } = Color.Empty;
+    }
+
+    public class SwiftPlotDiagramAxisX : AxisBase { }
+    public class SwiftPlotDiagramAxisY : AxisBase { }
+    public class SwiftPlotDiagramSecondaryAxisY : SwiftPlotDiagramAxisY
+    {
+        public SwiftPlotDiagramSecondaryAxisY() { }
+        public SwiftPlotDiagramSecondaryAxisY(string name) { Name = name; }
+    }
+
+    public class SecondaryAxisCollection<T> : Collection<T> where T : AxisBase
+    {
+        internal event EventHandler Changed;
+        protected override void InsertItem(int index, T item) { base.InsertItem(index, item); item.Changed += (s, e) => Changed?.Invoke(this, e); Changed?.Invoke(this, EventArgs.Empty); }
+        protected override void ClearItems() { base.ClearItems(); Changed?.Invoke(this, EventArgs.Empty); }
+        protected override void RemoveItem(int index) { base.RemoveItem(index); Changed?.Invoke(this, EventArgs.Empty); }
+    }
+
+    public class ZoomingOptions
+    {
+        public bool UseKeyboardWithMouse { get; set; }
+        public bool UseMouseWheel { get; set; } = true;
+    }
+
+    /// <summary>A point of the diagram in axis values.</summary>
+    public class DiagramCoordinates
+    {
+        internal DiagramCoordinates(object argument, double value) { Argument = argument; NumericalValue = value; }
+        public object Argument { get; }
+        public bool IsEmpty => Argument == null;
+        public DateTime DateTimeArgument => Argument is DateTime d ? d : DateTime.MinValue;
+        public double NumericalArgument => Argument is DateTime d ? d.ToOADate() : Argument == null ? 0 : Convert.ToDouble(Argument);
+        public double NumericalValue { get; }
+    }
+
+    public abstract class Diagram : ChartElement, ISupportInitialize
+    {
+        public string Name { get; set; }
+        internal ChartControl Chart { get; set; }
+        public void BeginInit() { }
+        public void EndInit() { }
+    }
+
+    public class XYDiagram2D : Diagram
+    {
+        protected readonly AxisBase axisX, axisY;
+
+        public XYDiagram2D() : this(new SwiftPlotDiagramAxisX(), new SwiftPlotDiagramAxisY()) { }
+        protected XYDiagram2D(AxisBase axisX, AxisBase axisY)
+        {
+            this.axisX = axisX; this.axisY = axisY;
+            axisX.Changed += (s, e) => RaiseChanged();
+            axisY.Changed += (s, e) => RaiseChanged();
+            SecondaryAxesY.Changed += (s, e) => RaiseChanged();
+        }
+
+        public AxisBase AxisX => axisX;
+        public AxisBase AxisY => axisY;
+        public SecondaryAxisCollection<SwiftPlotDiagramSecondaryAxisY> SecondaryAxesY { get; } = new SecondaryAxisCollection<SwiftPlotDiagramSecondaryAxisY>();
+        public bool EnableAxisXZooming { get; set; }
+        public bool EnableAxisXScrolling { get; set; }
+        public bool EnableAxisYZooming { get; set; }
+        public bool EnableAxisYScrolling { get; set; }
+        public ZoomingOptions ZoomingOptions { get; } = new ZoomingOptions();
+
+        /// <summary>The axis values at a point of the chart control (empty outside the plot).</summary>
+        public DiagramCoordinates PointToDiagram(Point p) => Chart?.PointToDiagram(p) ?? new DiagramCoordinates(null, 0);
+    }
+
+    public class SwiftPlotDiagram : XYDiagram2D
+    {
+        public new SwiftPlotDiagramAxisX AxisX => (SwiftPlotDiagramAxisX)axisX;
+        public new SwiftPlotDiagramAxisY AxisY => (SwiftPlotDiagramAxisY)axisY;
+    }
+
+    public class Legend
+    {
+        public bool Visible { get; set; } = true;
+        public LegendAlignmentHorizontal AlignmentHorizontal { get; set; } = LegendAlignmentHorizontal.RightOutside;
+    }
+
+    public class BorderOptions
+    {
+        public Color Color { get; set; } = SystemColors.ControlDark;
+        public int Thickness { get; set; } = 1;
+        public bool Visible { get; set; } = true;
+    }
+
+    public class ChartHitInfo
+    {
+        internal ChartHitInfo(Point point, Series series) { HitPoint = point; Series = series; }
+        public Point HitPoint { get; }
+        public Series Series { get; }
+        public bool InSeries => Series != null;
+    }
+
+    public class ChartZoomEventArgs : EventArgs { }
+    public class ChartScrollEventArgs : EventArgs { }
+    public delegate void ChartZoomEventHandler(object sender, ChartZoomEventArgs e);
+    public delegate void ChartScrollEventHandler(object sender, ChartScrollEventArgs e);
+}
+
+namespace DevExpress.XtraCharts.Localization
+{
+    public enum ChartStringId { DefaultSeriesName, IncorrectAxisRange }
+
+    public class ChartLocalizer
+    {
+        static readonly Dictionary<ChartStringId, string> Defaults = new Dictionary<ChartStringId, string>
+        {
+            { ChartStringId.DefaultSeriesName, "Series" },
+            { ChartStringId.IncorrectAxisRange, "The range of the axis is not correct." },
+        };
+
+        static ChartLocalizer active;
+
+        public static ChartLocalizer Active { get => active ?? (active = new ChartLocalizer()); set => active = value; }
+
+        public virtual string Language => "English";
+
+        public virtual string GetLocalizedString(ChartStringId id) => Defaults.TryGetValue(id, out var text) ? text : id.ToString();
+    }
+}

@@ -1,0 +1,302 @@
+// Stands in for DevExpress (DevExpress.XtraEditors.TextEdit and RepositoryItemTextEdit): a text
+// box editing EditValue, with masks, display/edit formats and null text.
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.Globalization;
+using System.Windows.Forms;
+using DevExpress.XtraEditors.Controls;
+using DevExpress.XtraEditors.Mask;
+using DevExpress.XtraEditors.Repository;
+
+namespace DevExpress.XtraEditors.Repository
+{
+    public class RepositoryItemTextEdit : RepositoryItem
+    {
+        int maxLength;
+        char passwordChar;
+        bool useSystemPasswordChar;
+        CharacterCasing characterCasing;
+
+        public RepositoryItemTextEdit()
+        {
+            Mask = new MaskProperties();
+            Mask.Changed += (s, e) => OnPropertiesChanged();
+        }
+
+        public override string EditorTypeName => "TextEdit";
+        protected override BaseEdit CreateEditorInstance() => new TextEdit();
+
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
+        public MaskProperties Mask { get; }
+        public string EditMask { get => Mask.EditMask; set => Mask.EditMask = value; }
+        public int MaxLength { get => maxLength; set { maxLength = value; OnPropertiesChanged(); } }
+        public char PasswordChar { get => passwordChar; set { passwordChar = value; OnPropertiesChanged(); } }
+        public bool UseSystemPasswordChar { get => useSystemPasswordChar; set { useSystemPasswordChar = value; OnPropertiesChanged(); } }
+        public CharacterCasing CharacterCasing { get => characterCasing; set { characterCasing = value; OnPropertiesChanged(); } }
+        public string NullValuePrompt { get; set; }
+        public bool NullValuePromptShowForEmptyValue { get; set; }
+        public bool ValidateOnEnterKey { get; set; }
+        /// <summary>Whether Ctrl+Delete or Ctrl+0 clears the value to null (Default: yes).</summary>
+        public Utils.DefaultBoolean AllowNullInput { get; set; }
+        public bool HideSelection { get; set; } = true;
+
+        public override void Assign(RepositoryItem item)
+        {
+            base.Assign(item);
+            if (item is RepositoryItemTextEdit source)
+            {
+                Mask.Assign(source.Mask);
+                maxLength = source.maxLength; passwordChar = source.passwordChar;
+                useSystemPasswordChar = source.useSystemPasswordChar; characterCasing = source.characterCasing;
+                NullValuePrompt = source.NullValuePrompt; NullValuePromptShowForEmptyValue = source.NullValuePromptShowForEmptyValue;
+                ValidateOnEnterKey = source.ValidateOnEnterKey; HideSelection = source.HideSelection; AllowNullInput = source.AllowNullInput;
+                OnPropertiesChanged();
+            }
+        }
+
+        protected override string FormatValue(Utils.FormatInfo format, object editValue)
+        {
+            if (editValue == null || editValue is DBNull) return NullText;
+            if (Mask.UseMaskAsDisplayFormat && (Mask.IsNumeric || Mask.IsDateTime)) return Mask.Format(editValue);
+            return base.FormatValue(format, editValue);
+        }
+
+        /// <summary>The value as text while it is being edited: the mask, else EditFormat.</summary>
+        internal virtual string GetEditText(object editValue)
+        {
+            if (editValue == null || editValue is DBNull) return "";
+            if (Mask.IsNumeric || Mask.IsDateTime) return Mask.Format(editValue);
+            return EditFormat.IsEmpty ? Convert.ToString(editValue, CultureInfo.CurrentCulture) : EditFormat.GetDisplayText(editValue);
+        }
+    }
+}
+
+namespace DevExpress.XtraEditors
+{
+    /// <summary>A text box editing EditValue: shows the display text, and the edit text while focused.</summary>
+    public class TextEdit : BaseEdit
+    {
+        internal readonly TextBox MaskBox;
+        bool updatingText;
+        Type valueType;
+
+        public TextEdit()
+        {
+            MaskBox = CreateTextBox();
+            MaskBox.BorderStyle = System.Windows.Forms.BorderStyle.None;
+            Controls.Add(MaskBox);
+            ForwardEvents(MaskBox);
+            MaskBox.TextChanged += (s, e) => OnMaskBoxTextChanged();
+            MaskBox.GotFocus += (s, e) => ShowEditText();
+            MaskBox.LostFocus += (s, e) => { ParsePendingText(out _); UpdateDisplay(); };
+            SetStyle(ControlStyles.Selectable, false);
+            BackColor = SystemColors.Window;
+            ApplyProperties();
+        }
+
+        protected virtual TextBox CreateTextBox() => new TextBox();
+        protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemTextEdit();
+
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
+        public new RepositoryItemTextEdit Properties => (RepositoryItemTextEdit)base.Properties;
+
+        public override object EditValue
+        {
+            get => base.EditValue;
+            set
+            {
+                if (value != null && !(value is DBNull) && !(value is string)) valueType = value.GetType();
+                base.EditValue = value;
+            }
+        }
+
+        public override string Text
+        {
+            get => MaskBox.Text;
+            set
+            {
+                MaskBox.Text = value ?? "";
+                ParsePendingText(out _);
+            }
+        }
+
+        public string SelectedText { get => MaskBox.SelectedText; set => MaskBox.SelectedText = value; }
+        public int SelectionStart { get => MaskBox.SelectionStart; set => MaskBox.SelectionStart = value; }
+        public int SelectionLength { get => MaskBox.SelectionLength; set => MaskBox.SelectionLength = value; }
+        public void SelectAll() => MaskBox.SelectAll();
+        public void DeselectAll() => MaskBox.DeselectAll();
+        public void Select(int start, int length) => MaskBox.Select(start, length);
+        public bool IsEditorActive => MaskBox.Focused;
+
+        protected override void OnGotFocus(EventArgs e)
+        {
+            base.OnGotFocus(e);
+            if (MaskBox.Visible && MaskBox.Enabled) MaskBox.Focus();
+        }
+
+        void OnMaskBoxTextChanged()
+        {
+            if (updatingText) return;
+            if (Properties.Mask.IsRegEx && !Properties.Mask.IsPartialMatch(MaskBox.Text))
+            {
+                if (Properties.Mask.BeepOnError) System.Media.SystemSounds.Beep.Play();
+                ShowText(Properties.GetEditText(EditValue));
+                return;
+            }
+            ParsePendingText(out _);
+            OnTextChanged(EventArgs.Empty);
+        }
+
+        protected override void OnKeyPress(KeyPressEventArgs e)
+        {
+            base.OnKeyPress(e);
+            if (e.Handled || char.IsControl(e.KeyChar) || !Properties.Mask.IsNumeric) return;
+            var nf = NumberFormatInfo.CurrentInfo;
+            bool ok = char.IsDigit(e.KeyChar) || nf.NegativeSign.IndexOf(e.KeyChar) >= 0
+                || (Properties.Mask.AllowsFraction && nf.NumberDecimalSeparator.IndexOf(e.KeyChar) >= 0);
+            if (!ok) { e.Handled = true; if (Properties.Mask.BeepOnError) System.Media.SystemSounds.Beep.Play(); }
+        }
+
+        protected override void OnKeyDown(KeyEventArgs e)
+        {
+            base.OnKeyDown(e);
+            if (!e.Handled && e.KeyCode == Keys.Enter && Properties.ValidateOnEnterKey) DoValidate();
+            if (!e.Handled && (e.KeyData == (Keys.Control | Keys.Delete) || e.KeyData == (Keys.Control | Keys.D0))
+                && Properties.AllowNullInput != Utils.DefaultBoolean.False && !Properties.ReadOnly)
+            {
+                e.Handled = true;
+                EditValue = null;
+            }
+        }
+
+        /// <summary>Reads the typed text into EditValue; false when it is not a value of the mask.</summary>
+        protected override bool ParsePendingText(out Exception error)
+        {
+            error = null;
+            if (!TryParseText(MaskBox.Text, out var value, out error)) return false;
+            if (!Equals(EditValue, value) && !ChangeEditValueFromText(value)) return true;
+            return true;
+        }
+
+        bool ChangeEditValueFromText(object value)
+        {
+            updatingText = true;
+            try { return ChangeEditValue(value); }
+            finally { updatingText = false; }
+        }
+
+        /// <summary>Text to value: numbers under a numeric mask (of the type EditValue had), else the text.</summary>
+        protected virtual bool TryParseText(string text, out object value, out Exception error)
+        {
+            error = null; value = text;
+            var mask = Properties.Mask;
+            if (mask.IsNumeric)
+            {
+                if (!mask.TryParseNumber(text, out var number)) { error = new FormatException("Invalid number: " + text); return false; }
+                value = number.HasValue ? ConvertTo(number.Value, valueType ?? typeof(decimal)) ?? number.Value : (object)null;
+                return true;
+            }
+            if (mask.IsRegEx && !mask.IsMatch(text)) { error = new FormatException("The value does not match the mask " + mask.EditMask); return false; }
+            if (mask.IsDateTime)
+            {
+                if (string.IsNullOrWhiteSpace(text)) { value = null; return true; }
+                if (!DateTime.TryParseExact(text, mask.EditMask, CultureInfo.CurrentCulture, DateTimeStyles.None, out var d)
+                    && !DateTime.TryParse(text, CultureInfo.CurrentCulture, DateTimeStyles.None, out d))
+                { error = new FormatException("Invalid date: " + text); return false; }
+                value = d;
+                return true;
+            }
+            if (valueType != null && valueType != typeof(string))
+            {
+                if (string.IsNullOrEmpty(text)) { value = null; return true; }
+                var converted = ConvertTo(text, valueType);
+                if (converted == null) { error = new FormatException("Invalid value: " + text); return false; }
+                value = converted;
+            }
+            return true;
+        }
+
+        protected override void UpdateDisplay()
+        {
+            if (MaskBox == null || updatingText) return;
+            if (MaskBox.Focused) ShowEditText();
+            else ShowText(DisplayText);
+        }
+
+        void ShowEditText()
+        {
+            if (!updatingText) ShowText(Properties.GetEditText(EditValue));
+        }
+
+        void ShowText(string text)
+        {
+            if (MaskBox.Text == text) return;
+            updatingText = true;
+            try { MaskBox.Text = text; }
+            finally { updatingText = false; }
+            OnTextChanged(EventArgs.Empty);
+        }
+
+        protected internal override void OnPropertiesChanged()
+        {
+            base.OnPropertiesChanged();
+            ApplyProperties();
+        }
+
+        protected virtual void ApplyProperties()
+        {
+            if (MaskBox == null) return;
+            var p = Properties;
+            MaskBox.MaxLength = p.MaxLength > 0 ? p.MaxLength : 32767;
+            MaskBox.PasswordChar = p.PasswordChar;
+            MaskBox.UseSystemPasswordChar = p.UseSystemPasswordChar;
+            MaskBox.CharacterCasing = p.CharacterCasing;
+            MaskBox.ReadOnly = p.ReadOnly;
+            MaskBox.HideSelection = p.HideSelection;
+            MaskBox.Enabled = p.Enabled;
+            if (p.Appearance.Options.UseTextOptions)
+                MaskBox.TextAlign = Utils.TextOptions.ToHorizontalAlignment(p.Appearance.TextOptions.HAlignment);
+            if (p.Appearance.Options.UseFont) MaskBox.Font = p.Appearance.Font;
+            if (p.Appearance.Options.UseForeColor) MaskBox.ForeColor = p.Appearance.ForeColor;
+            if (p.ReadOnly && p.AppearanceReadOnly.Options.UseBackColor) BackColor = p.AppearanceReadOnly.BackColor;
+            else if (p.Appearance.Options.UseBackColor) BackColor = p.Appearance.BackColor;
+            if (p.AutoHeight && !MaskBox.Multiline) Height = PreferredEditHeight;
+            PerformLayout();
+        }
+
+        protected override void OnBackColorChanged(EventArgs e) { base.OnBackColorChanged(e); if (MaskBox != null) MaskBox.BackColor = BackColor; }
+        protected override void OnForeColorChanged(EventArgs e) { base.OnForeColorChanged(e); if (MaskBox != null) MaskBox.ForeColor = ForeColor; }
+        protected override void OnFontChanged(EventArgs e) { base.OnFontChanged(e); if (MaskBox != null) { MaskBox.Font = Font; ApplyProperties(); } }
+
+        int BorderWidth => HasBorder ? 1 : 0;
+        internal int PreferredEditHeight => MaskBox.PreferredHeight + 2 * BorderWidth + 4;
+
+        protected override void SetBoundsCore(int x, int y, int width, int height, BoundsSpecified specified)
+        {
+            if (MaskBox != null && Properties.AutoHeight && !MaskBox.Multiline && Dock != DockStyle.Fill
+                && Dock != DockStyle.Left && Dock != DockStyle.Right && (Anchor & (AnchorStyles.Top | AnchorStyles.Bottom)) != (AnchorStyles.Top | AnchorStyles.Bottom))
+                height = PreferredEditHeight;
+            base.SetBoundsCore(x, y, width, height, specified);
+        }
+
+        /// <summary>The area left for the text box once buttons take their place.</summary>
+        protected virtual Rectangle LayoutButtons(Rectangle client) => client;
+
+        protected override void OnLayout(LayoutEventArgs e)
+        {
+            base.OnLayout(e);
+            if (MaskBox == null) return;
+            var client = ClientRectangle;
+            client.Inflate(-BorderWidth, -BorderWidth);
+            var textArea = LayoutButtons(client);
+            textArea.Inflate(-2, 0);
+            if (MaskBox.Multiline) MaskBox.Bounds = new Rectangle(textArea.X, textArea.Y + 1, Math.Max(0, textArea.Width), Math.Max(0, textArea.Height - 2));
+            else
+            {
+                int h = MaskBox.Height;
+                MaskBox.Bounds = new Rectangle(textArea.X, textArea.Y + Math.Max(0, (textArea.Height - h) / 2), Math.Max(0, textArea.Width), h);
+            }
+        }
+    }
+}

@@ -1,0 +1,67 @@
+using System.Drawing;
+using System.Linq;
+using Jalterex.Gps;
+using Jalterex.Mapping;
+using Jalterex.Mapping.GeoCalculation;
+using Xunit;
+
+namespace Tests.Mapping
+{
+    public class MappingTests
+    {
+        private static IGpsLocation[] Square(double lat, double lng, double size)
+        {
+            return new IGpsLocation[]
+            {
+                new GpsLocation(lat, lng), new GpsLocation(lat, lng + size),
+                new GpsLocation(lat + size, lng + size), new GpsLocation(lat + size, lng)
+            };
+        }
+
+        [Fact]
+        public void OverlapAreaOfTwoZonesIsInSquareDegrees()
+        {
+            var intersect = new PolygonIntersect();
+
+            Assert.Equal(1.0, System.Math.Abs(intersect.IntersectionArea(Square(0, 0, 2), Square(1, 1, 2))), 6);
+            Assert.True(intersect.IsAreasIntersecting(Square(0, 0, 2), Square(1, 1, 2)));
+            Assert.False(intersect.IsAreasIntersecting(Square(0, 0, 1), Square(5, 5, 1)));
+        }
+
+        [Fact]
+        public void RouteCorridorEnclosesTheRouteAndPolylineMeasuresIt()
+        {
+            var route = new IGpsLocation[] { new GpsLocation(54.0, 25.0), new GpsLocation(54.0, 25.1) };
+
+            // A 100 m wide corridor: a single ring around the line, within about 0.001° of it.
+            var rings = NetTopologySuiteHelper.CreatePolygon(route, 100);
+            var ring = rings.Single();
+            Assert.True(ring.Max(x => x.Lat) > 54.0 && ring.Max(x => x.Lat) < 54.001);
+            Assert.True(ring.Min(x => x.Long) < 25.0 && ring.Max(x => x.Long) > 25.1);
+
+            // 0.1° of longitude at 54° north is about 6.5 km.
+            Assert.Equal(6.54, new Polyline(route, Color.Red, 2).GetLength(), 2);
+        }
+
+        [Fact]
+        public void PushpinWithoutStateUsesTheDefaultSymbolSetForItsSize()
+        {
+            var small = new Pushpin(new GpsLocation(1, 2), "car", "", Symbol.Stop001, default(BalloonState), SymbolSize.Small, SymbolState.None);
+            var active = new Pushpin(new GpsLocation(1, 2), "car", "", Symbol.Stop001, default(BalloonState), SymbolSize.Modern, SymbolState.Active);
+
+            Assert.Equal(SymbolSet.DefaultSmall, small.SymbolSet);
+            Assert.Equal(SymbolSet.ActiveModern, active.SymbolSet);
+        }
+
+        [Fact]
+        public void MapInfoDialogOffersMapXFirstAndSwitchesToMapXtreme()
+        {
+            using (var dialog = new ChooseMapInfoMap())
+            {
+                Assert.True(dialog.MapXSelected);
+                dialog.MapXtremeSelected = true;
+                Assert.False(dialog.MapXSelected);
+            }
+        }
+    }
+}
