@@ -17,7 +17,7 @@ namespace Telleza.Common
             private static DisplayUnitsConverter _displayUnitsConverter;
             public AppConfig()
             {
-                MeasurementSystem = MeasurementSystem.ISO;
+                MeasurementSystem = MeasurementSystem.Metric;
                 // -1 appears to mark a filter value as unset, as opposed to zero.
                 MaxSpeedInTrack = -1;
                 MinSatellitesInTrack = -1;

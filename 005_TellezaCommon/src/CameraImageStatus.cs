@@ -17,5 +17,10 @@ namespace Telleza.Common
 		/// The pulling of the image failed.
 		/// </summary>
 		Failed = 255,
+
+		// Names the callers use for these values (new values numbered on from the last).
+		Available = Ok,
+		Image = Ok,
+		Error = Failed,
 	}
 }

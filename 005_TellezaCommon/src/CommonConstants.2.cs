@@ -1,4 +1,3 @@
-using Jalterex.Unit;
 
 namespace Telleza.Common
 {

@@ -7,6 +7,10 @@ namespace Telleza.Common
 	public enum ConfigurationType
 	{
 		Normal,
-		Geofencing
+		Geofencing,
+
+		// Names the callers use for these values (new values numbered on from the last).
+		FM53 = Geofencing,
+		GPS = Geofencing,
 	}
 }

@@ -8,5 +8,9 @@ namespace Telleza.Common
 		Any = 0,
 		GPRS = 1,
 		SMS = 2,
+
+		// Names the callers use for these values (new values numbered on from the last).
+		Gprs = GPRS,
+		Sms = SMS,
 	}
 }

@@ -8,5 +8,12 @@ namespace Telleza.Common
 		Tachograph = 0,
 		IButton = 1,
 		RFID = 2,
+
+		// Names the callers use for these values (new values numbered on from the last).
+		VehicleTachograph = Tachograph,
+		Ibutton = IButton,
+		iButton = IButton,
+		CanBluetooth = RFID,
+		iButton2 = RFID,
 	}
 }

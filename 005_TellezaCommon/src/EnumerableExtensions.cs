@@ -3,7 +3,7 @@ using System.Linq;
 using System;
 using System.Collections.Concurrent;
 using Jalterex.Common;
-using Telleza.Common.Annotations;
+using JetBrains.Annotations;
 using Jalterex.Logging;
 using Jalterex.Utils;
 

@@ -79,6 +79,10 @@ namespace Telleza.Common {
 		Driver_No1 = 1,
 
 		Driver_No2 = 2,
+
+		// Names the callers use for these values (new values numbered on from the last).
+		One = Driver_No1,
+		Two = Driver_No2,
 	}
 
 	[TypeConverter(typeof(GlobalEnumConverter))]
@@ -100,6 +104,9 @@ namespace Telleza.Common {
 		NotAvailable = 0x07,
 
 		Unknown = 0xFF,
+
+		// Names the callers use for these values (new values numbered on from the last).
+		Available = DriverAvailable,
 	}
 
 	[TypeConverter(typeof(GlobalEnumConverter))]
@@ -124,6 +131,9 @@ namespace Telleza.Common {
 		Error = 14, // non-documented
 
 		NotAvailable = 15, // non-documented
+
+		// Names the callers use for these values (new values numbered on from the last).
+		Unknown = 0xFF,
 	}
 
 	/// <summary>
@@ -134,6 +144,16 @@ namespace Telleza.Common {
 		Hw2 = 2,
 		Hw3 = 3,
 		Hw4 = 4,
+
+		// Names the callers use for these values (new values numbered on from the last).
+		Hardware1 = Hw1,
+		Hardware2 = Hw2,
+		Hardware3 = Hw3,
+		Hardware4 = Hw4,
+		EYE234_5 = 5,
+		EYE235_LGT = 6,
+		LVCAN = 7,
+		BeaconLVCAN = 8,
 	}
 
 	/// <summary>
@@ -265,6 +285,26 @@ namespace Telleza.Common {
 		Spreader_Humidity,
 		Spreader_Distance,
 		CameraImage,
+
+		// Names the callers use for these values (new values numbered on from the last).
+		SpreadingLeftSideWidth = CameraImage + 1,
+		SpreadingRightSideWidth = CameraImage + 2,
+		SpreadingLeftSideSprayingRate = CameraImage + 3,
+		SpreadingRightSideSprayingRate = CameraImage + 4,
+		SpreadingSpinnerRate = CameraImage + 5,
+		Gps = GPS,
+		None = Undefined,
+		Null = Undefined,
+		Unspecified = Undefined,
+		Ignition = Engine,
+		DigitalConnection_1 = Engine,
+		CanOdometr = CanDistance,
+		FuelCounter = CanFuelCounter,
+		FuelInputCalculated = Fuel,
+		FuelInputCounter = CanFuelCounter,
+		ObjectID = ClientId,
+		Password = ClientId,
+		DriverName = RFID,
 	}
 
 	/// <summary>
@@ -279,6 +319,14 @@ namespace Telleza.Common {
 		Alarm,
 		Expired,
 		Confirmed,
+
+		// Names the callers use for these values (new values numbered on from the last).
+		Active = Pending,
+		NotExpiredQuiet = Pending,
+		NotExpiredAlarmed = Alarm,
+		ExpiredAlarmed = Expired,
+		Passed = Alarm,
+		Stopped = Expired,
 	}
 
 	/// <summary>
@@ -291,6 +339,18 @@ namespace Telleza.Common {
 		MileageByCan,
 		MileageByOdometer,
 		MileageByGps,
+
+		// Names the callers use for these values (new values numbered on from the last).
+		Date = DateTime,
+		ServiceByDate = DateTime,
+		Runtime = EngineWorkTime,
+		ServiceByIgnitionWorkTime = EngineWorkTime,
+		Can = MileageByCan,
+		ServiceByCANMileage = MileageByCan,
+		Odometer = MileageByOdometer,
+		ServiceByOdometerMileage = MileageByOdometer,
+		Gps = MileageByGps,
+		ServiceByGPSMileage = MileageByGps,
 	}
 
 	/// <summary>
@@ -318,6 +378,14 @@ namespace Telleza.Common {
 		Moving,
 		Unknown,
 		OldData,
+
+		// Names the callers use for these values (new values numbered on from the last).
+		Driving = Moving,
+		Idle = Stopped,
+		SignalLost = Unknown,
+		NoSignal = OldData,
+		NotCommunicating = OldData,
+		NoData = OldData,
 	}
 
 	/// <summary>
@@ -326,6 +394,11 @@ namespace Telleza.Common {
 	public enum POIType : short {
 		POI = 0,
 		Customer = 1,
+
+		// Names the callers use for these values (new values numbered on from the last).
+		PointOfInterest = POI,
+		Custom = POI,
+		Client = Customer,
 	}
 
 	/// <summary>
@@ -374,5 +447,19 @@ namespace Telleza.Common {
 		EventMessageTemplate,
 		EventSendToConsole,
 		EventIncludeAllObjects,
+
+		// Names the callers use for these values (new values numbered on from the last).
+		ReceiveWarning = TypeMask,
+		ForwardMessageTime = TypeMask,
+		GenericEventClientDataSourceId = EventClientDataSource,
+		EventDataSource = EventClientDataSource,
+		ClientDataSourceId = EventClientDataSource,
+		GenericEventMessage = EventMessageTemplate,
+		EventCustomMessage = EventMessageTemplate,
+		Message = EventMessageTemplate,
+		GenericEventSendToConsole = EventSendToConsole,
+		Console = EventSendToConsole,
+		GenericEventIncludeAllObjects = EventIncludeAllObjects,
+		IncludeAllObjects = EventIncludeAllObjects,
 	}
 }

@@ -5,6 +5,10 @@ namespace Telleza.Common
 	/// </summary>
 	public enum GarminStatus
 	{
-		OK = 0, Processing, Failure, Requesting, Requested, New
+		OK = 0, Processing, Failure, Requesting, Requested, New,
+
+		// Names the callers use for these values (new values numbered on from the last).
+		Done = OK,
+		Fail = Failure,
 	}
 }

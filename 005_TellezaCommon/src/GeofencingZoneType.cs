@@ -9,5 +9,9 @@ namespace Telleza.Common
 		Circle = 1,
 		Polygon = 2,
 		Road = 3,
+
+		// Names the callers use for these values (new values numbered on from the last).
+		Rectangle = Square,
+		SinglePolygon = Polygon,
 	}
 }

@@ -9,6 +9,12 @@ namespace Telleza.Common
 		Processing = 1,
 		Failure = 2,
 		Requesting = 3,
-		SuccesfullySent = 4
+		SuccesfullySent = 4,
+
+		// Names the callers use for these values (new values numbered on from the last).
+		Created = Pending,
+		Waiting = Processing,
+		Accepted = Failure,
+		Delivered = SuccesfullySent,
 	}
 }

@@ -13,5 +13,9 @@ namespace Telleza.Common {
 		WriteAtConfig,
 		/// <summary>Read at status command.</summary>
 		ReadAtStatus,
+
+		// Names the callers use for these values (new values numbered on from the last).
+		GPRS = ReadAtLog,
+		Log = ReadAtLog,
 	}
 }

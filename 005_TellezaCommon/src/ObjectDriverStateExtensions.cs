@@ -4,7 +4,7 @@ using Telleza.Common.Domain;
 
 namespace Telleza.Common
 {
-    using Teltonika.Logging;
+    using Jalterex.Logging;
 
     public static class ObjectDriverStateExtensions
     {

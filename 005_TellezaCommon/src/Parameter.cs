@@ -7,7 +7,7 @@ using System.Resources;
 using System.Threading;
 using System.Xml;
 using Telleza.Common.Properties;
-using Teltonika.Logging;
+using Jalterex.Logging;
 
 namespace Telleza.Common
 {

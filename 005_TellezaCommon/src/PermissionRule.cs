@@ -48,6 +48,11 @@ namespace Telleza.Common {
 		/// <summary>
 		/// Bit means that user has to have given role to show this field
 		/// </summary>
-		UserRoleOptional = 1 << 6
+		UserRoleOptional = 1 << 6,
+
+		// Names the callers use for these values (new values numbered on from the last).
+		AdminEnabled = AdminRole,
+		SystemAdminEnabled = PowerUserRoleOptional,
+		UserEnabled = UserRoleOptional,
 	}
 }

@@ -10,5 +10,13 @@ namespace Telleza.Common {
 		ThisMonth,
 		LastMonth,
 		Last,
+
+		// Names the callers use for these values (new values numbered on from the last).
+		CurrentWeek = ThisWeek,
+		PreviousWeek = LastWeek,
+		CurrentMonth = ThisMonth,
+		PreviousMonth = LastMonth,
+		LastDateRange = Last,
+		LastInterval = Last,
 	}
 }

@@ -68,6 +68,6 @@ namespace Telleza.Common
             Released?.Invoke(this, EventArgs.Empty);
         }
 
-        private static readonly ILog Log = LogManager.GetLogger<RefCounter>();
+        private static readonly ILog Log = LogManager.GetLogger(typeof(RefCounter));
     }
 }

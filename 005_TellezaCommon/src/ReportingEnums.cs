@@ -7,6 +7,22 @@ namespace Telleza.Common {
 		DBParameter,
 		DataSourceAttribute,
 		QueryParameter,
+
+		// Names the callers use for these values (new values numbered on from the last).
+		ServerLevel = DBParameter,
+		String = QueryParameter,
+		Parameter = QueryParameter,
+		Inclusive = QueryParameter,
+		Output = QueryParameter,
+		Value = QueryParameter,
+		Table = QueryParameter,
+		Input = QueryParameter,
+		DisplayedProperty = QueryParameter,
+		Normal = QueryParameter,
+		Query = QueryParameter,
+		GET = QueryParameter,
+		ReportWithOneObject = QueryParameter,
+		TimeZoneId = QueryParameter,
 	}
 
 	/// <summary>

@@ -1,4 +1,3 @@
-using Telleza.Common.Gis;
 
 namespace Telleza.Common {
 	public enum RevGeocodingSource {

@@ -48,6 +48,14 @@ namespace Telleza.Common {
 		getgps_fm2,
 		get24_fm2,
 		flush_fm2,
-		getddd_fm4 = -1
+		getddd_fm4 = -1,
+
+		// Names the callers use for these values (new values numbered on from the last).
+		GetLocationConditionCheck = 51,
+		GetLocationNoConditionCheck = 52,
+		ReportWithoutStop = 53,
+		ReqWithoutStop = 54,
+		ReqWithoutStop2 = 55,
+		GPRSSMS24EXT = get24,
 	}
 }

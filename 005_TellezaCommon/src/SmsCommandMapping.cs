@@ -114,7 +114,7 @@ namespace Telleza.Common
         /// Returns the generic ID when the command has a generic form and its own ID otherwise, so
         /// both kinds share one integer space.
         /// </summary>
-        public static int ToInt32(SmsCommand smsCommand)
+        public static int ToInt32(this SmsCommand smsCommand)
         {
             var genericSmsCommand = ToGeneric(smsCommand);
 

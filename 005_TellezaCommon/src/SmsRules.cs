@@ -12,7 +12,16 @@ namespace Telleza.Common {
 		SendingEnabled = 2,
 		OutOfSms = 4,
 		SendingExpired = 8,
-		SendingExpiredOutOfSms = 22
+		SendingExpiredOutOfSms = 22,
+
+		// Names the callers use for these values (new values numbered on from the last).
+		CheckFailure = 0,
+		Allowed = SendingEnabled,
+		NotEnabled = SendingDisabled,
+		DisabledInDatabase = SendingDisabled,
+		LimitReached = OutOfSms,
+		Expired = SendingExpired,
+		ExpiredOutOfSms = SendingExpiredOutOfSms,
 	}
 
 	public enum SmsSourceType {

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Teltonika.Utils;
+using Jalterex.Utils;
 
 namespace Telleza.Common
 {

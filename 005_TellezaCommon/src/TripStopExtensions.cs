@@ -1,6 +1,6 @@
 using System;
 using System.Linq;
-using Teltonika.Utils;
+using Jalterex.Utils;
 using Telleza.Common.Reporting.DataSets;
 
 namespace Telleza.Common

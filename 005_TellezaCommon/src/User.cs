@@ -2,6 +2,15 @@ namespace Telleza.Common
 {
 	public class User : IUser
 	{
+		/// <summary>
+		/// The roles as UserRights names them: admin is the system admin, reseller the power user,
+		/// read-only the disabled user and limited user the web user.
+		/// </summary>
+		public const int ROLE_ADMIN = UserRoles.SystemAdmin;
+		public const int ROLE_RESELLER = UserRoles.PowerUser;
+		public const int ROLE_READONLY = UserRoles.DisabledUser;
+		public const int ROLE_LIMITED_USER = UserRoles.WebUser;
+
 		public User() { }
 
 		public User(int id, string name, int role, int client) 

@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using Jalterex.ScopedStorage;
+using AvlUsers = Telleza.Common.User;
 
 namespace Telleza.Common
 {
@@ -1284,7 +1285,7 @@ namespace Telleza.Common
         /// AVLPRO 2 Veiklos -> WebMapOSMTeltonika
         /// </summary>
         /// <returns></returns>
-        [AssociatedExtraFeature(ExtraFeature.WebMapOSMTeltonika)]
+        [AssociatedExtraFeature(ExtraFeature.WebMapOSMJalterex)]
         public bool CanUseWebMapOSMTeltonika()
         {
             if (_clientContext.User.Role == AvlUsers.ROLE_READONLY) // If user is Readonly then he has no permissions
@@ -1294,12 +1295,12 @@ namespace Telleza.Common
 
             bool limited;
 
-            if (_clientContext.TryGetIsExtraFeatureLimitedInMasterGroup(ExtraFeature.WebMapOSMTeltonika, out limited))
+            if (_clientContext.TryGetIsExtraFeatureLimitedInMasterGroup(ExtraFeature.WebMapOSMJalterex, out limited))
             {
-                return (!limited) && _clientContext.HasExtraFeature(ExtraFeature.WebMapOSMTeltonika);
+                return (!limited) && _clientContext.HasExtraFeature(ExtraFeature.WebMapOSMJalterex);
             }
 
-            if (_clientContext.HasExtraFeature(ExtraFeature.WebMapOSMTeltonika))
+            if (_clientContext.HasExtraFeature(ExtraFeature.WebMapOSMJalterex))
                 return true;
             return false;
         }
@@ -1753,7 +1754,7 @@ namespace Telleza.Common
         /// </summary>
         /// <returns></returns>
         [AssociatedExtraFeature(ExtraFeature.TrackHistory)]
-        public bool CanNotUseTrackHistory()
+        public bool CanUseTrackHistory()
         {
             if (_clientContext.User.Role == AvlUsers.ROLE_READONLY) // If user is Readonly then he has no permissions
             {
@@ -2638,7 +2639,7 @@ namespace Telleza.Common
         {
             // This check has no read-only refusal and no master-group limit. Any role that owns
             // the extra feature gets true.
-            if (_clientContext.User.Role == AvlUsers.ROLE_ADMIN || _clientContext.HasExtraFeature(ExtraFeature.Telleza3Routing))
+            if (_clientContext.User.Role == AvlUsers.ROLE_ADMIN || _clientContext.HasExtraFeature(ExtraFeature.Tavl3Routing))
                 return true;
             return false;
         }
@@ -2811,8 +2812,8 @@ namespace Telleza.Common
         /// AVLPRO 2 Veiklos -> DisableTelleza4OSM
         /// </summary>
         /// <returns></returns>
-        [AssociatedExtraFeature(ExtraFeature.DisableTelleza4OSM)]
-        public bool CanUseDisableTelleza4OSM()
+        [AssociatedExtraFeature(ExtraFeature.DisableTavl4OSM)]
+        public bool CanUseDisableTavl4OSM()
         {
             if (_clientContext.User.Role == AvlUsers.ROLE_READONLY) // If user is Readonly then he has no permissions
             {
@@ -2821,12 +2822,12 @@ namespace Telleza.Common
 
             bool limited;
 
-            if (_clientContext.TryGetIsExtraFeatureLimitedInMasterGroup(ExtraFeature.DisableTelleza4OSM, out limited))
+            if (_clientContext.TryGetIsExtraFeatureLimitedInMasterGroup(ExtraFeature.DisableTavl4OSM, out limited))
             {
-                return (!limited) && _clientContext.HasExtraFeature(ExtraFeature.DisableTelleza4OSM);
+                return (!limited) && _clientContext.HasExtraFeature(ExtraFeature.DisableTavl4OSM);
             }
 
-            if (_clientContext.HasExtraFeature(ExtraFeature.DisableTelleza4OSM))
+            if (_clientContext.HasExtraFeature(ExtraFeature.DisableTavl4OSM))
                 return true;
             return false;
         }

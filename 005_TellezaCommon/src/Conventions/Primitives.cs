@@ -26,7 +26,16 @@ namespace Telleza.Common.Conventions
 		/// <para>Defines HelpSent as alarm status description.</para>
 		/// <para>Represents alarm that was confirmed by sent help.</para>
 		/// </summary>
-		HelpSent
+		HelpSent,
+
+		// Names the callers use for these values (new values numbered on from the last).
+		NoAlarm = None,
+		Missing = None,
+		AlarmAccepted = New,
+		Notice = New,
+		AlarmHelpConfirming = Confirmed,
+		Alarm = Confirmed,
+		InactiveAlarm = HelpSent,
 	}
 
 	/// <summary>

@@ -8,7 +8,7 @@ using System.IO;
 
 using Jalterex.ModuleConfiguration;
 using Jalterex.ModuleConfiguration.AT1000;
-using Teltonika.Utils;
+using Jalterex.Utils;
 
 namespace Telleza.Common.ModuleConfiguration
 {

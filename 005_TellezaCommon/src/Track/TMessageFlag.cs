@@ -1,5 +1,4 @@
 namespace Telleza.Common.Track {
-	using Jalterex.TCoreLib.Telco;
 	using Telleza.Common;
 	using Telleza.Common.Gps;
 
@@ -10,5 +9,8 @@ namespace Telleza.Common.Track {
 		None = 0,
 		/// <summary>Defines that message has object activity state</summary>
 		ObjectActivityState = 1 << 0,
+
+		// Names the callers use for these values (new values numbered on from the last).
+		Activity = ObjectActivityState,
 	}
 }

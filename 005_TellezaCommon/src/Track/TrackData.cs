@@ -45,6 +45,18 @@ namespace Telleza.Common.Track
 		public static int SelectedObjectGroupId { get; set; }
 
 		/// <summary>
+		/// The role ids the user editor offers: SystemAdmin is the power user, Admin the system
+		/// admin, Inactive the disabled user.
+		/// </summary>
+		public static class UserRoleId
+		{
+			public const int Admin = UserRoles.SystemAdmin;
+			public const int SystemAdmin = UserRoles.PowerUser;
+			public const int User = UserRoles.User;
+			public const int Inactive = UserRoles.DisabledUser;
+		}
+
+		/// <summary>
 		/// Positive ids are real groups. Zero and negative ids map to special group codes that
 		/// depend on admin rights and role.
 		/// </summary>

@@ -39,9 +39,6 @@ namespace DevExpress.LookAndFeel
             set { style = value; OnStyleChanged(); }
         }
 
-        public string ActiveSkinName => SkinName;
-        public LookAndFeelStyle ActiveStyle => Style;
-
         public void SetSkinStyle(string skinName)
         {
             this.skinName = skinName;

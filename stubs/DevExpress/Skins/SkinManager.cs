@@ -1,12 +1,10 @@
 // Stands in for DevExpress (DevExpress.Skins and DevExpress.UserSkins): skin registration.
-// Forms are painted by WinForms, so these only record that skins were asked for.
+// WinForms paints the forms and controls itself, so there are no skins to switch on or register.
 namespace DevExpress.Skins
 {
     public static class SkinManager
     {
-        public static bool AllowFormSkins { get; private set; }
-        public static void EnableFormSkins() => AllowFormSkins = true;
-        public static void DisableFormSkins() => AllowFormSkins = false;
+        public static void EnableFormSkins() { }
     }
 }
 
@@ -14,7 +12,6 @@ namespace DevExpress.UserSkins
 {
     public static class BonusSkins
     {
-        public static bool Registered { get; private set; }
-        public static void Register() => Registered = true;
+        public static void Register() { }
     }
 }

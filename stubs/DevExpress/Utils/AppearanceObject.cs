@@ -12,12 +12,11 @@ namespace DevExpress.Utils
     public enum VertAlignment { Default, Top, Center, Bottom }
     public enum WordWrap { Default, Wrap, NoWrap }
     public enum Trimming { Default, None, Character, Word, EllipsisCharacter, EllipsisWord, EllipsisPath }
-    public enum HKeyPrefix { Default, None, Show, Hide }
 
     [TypeConverter(typeof(ExpandableObjectConverter))]
     public class AppearanceOptions
     {
-        bool useFont, useForeColor, useBackColor, useBorderColor, useTextOptions, useImage;
+        bool useFont, useForeColor, useBackColor, useBorderColor, useTextOptions;
         internal event EventHandler Changed;
         void Set(ref bool field, bool value) { if (field == value) return; field = value; Changed?.Invoke(this, EventArgs.Empty); }
         public bool UseFont { get => useFont; set => Set(ref useFont, value); }
@@ -25,20 +24,18 @@ namespace DevExpress.Utils
         public bool UseBackColor { get => useBackColor; set => Set(ref useBackColor, value); }
         public bool UseBorderColor { get => useBorderColor; set => Set(ref useBorderColor, value); }
         public bool UseTextOptions { get => useTextOptions; set => Set(ref useTextOptions, value); }
-        public bool UseImage { get => useImage; set => Set(ref useImage, value); }
     }
 
     [TypeConverter(typeof(ExpandableObjectConverter))]
     public class TextOptions
     {
-        HorzAlignment hAlignment; VertAlignment vAlignment; WordWrap wordWrap; Trimming trimming; HKeyPrefix hotkeyPrefix;
+        HorzAlignment hAlignment; VertAlignment vAlignment; WordWrap wordWrap; Trimming trimming;
         internal event EventHandler Changed;
         void Raise() => Changed?.Invoke(this, EventArgs.Empty);
         public HorzAlignment HAlignment { get => hAlignment; set { hAlignment = value; Raise(); } }
         public VertAlignment VAlignment { get => vAlignment; set { vAlignment = value; Raise(); } }
         public WordWrap WordWrap { get => wordWrap; set { wordWrap = value; Raise(); } }
         public Trimming Trimming { get => trimming; set { trimming = value; Raise(); } }
-        public HKeyPrefix HotkeyPrefix { get => hotkeyPrefix; set { hotkeyPrefix = value; Raise(); } }
 
         public StringFormat GetStringFormat()
         {
@@ -98,33 +95,10 @@ namespace DevExpress.Utils
         public Color ForeColor { get => foreColor; set { foreColor = value; Options.UseForeColor = !value.IsEmpty; OnChanged(); } }
         public Color BorderColor { get => borderColor; set { borderColor = value; Options.UseBorderColor = !value.IsEmpty; OnChanged(); } }
         public Font Font { get => font ?? System.Windows.Forms.Control.DefaultFont; set { font = value; Options.UseFont = value != null; OnChanged(); } }
-        public Image Image { get => image; set { image = value; Options.UseImage = value != null; OnChanged(); } }
+        public Image Image { get => image; set { image = value; OnChanged(); } }
         public LinearGradientMode GradientMode { get => gradientMode; set { gradientMode = value; OnChanged(); } }
 
         public StringFormat GetStringFormat() => TextOptions.GetStringFormat();
-
-        public Brush GetBackBrush(GraphicsCache cache) => GetBackBrush(cache, Rectangle.Empty);
-        public Brush GetBackBrush(GraphicsCache cache, Rectangle bounds)
-        {
-            if (!backColor2.IsEmpty && bounds.Width > 0 && bounds.Height > 0)
-                return new LinearGradientBrush(bounds, backColor, backColor2, gradientMode);
-            return cache.GetSolidBrush(backColor.IsEmpty ? SystemColors.Window : backColor);
-        }
-
-        public void FillRectangle(GraphicsCache cache, Rectangle bounds)
-        {
-            using (var brush = !backColor2.IsEmpty && bounds.Width > 0 && bounds.Height > 0
-                ? (Brush)new LinearGradientBrush(bounds, backColor, backColor2, gradientMode)
-                : new SolidBrush(backColor.IsEmpty ? SystemColors.Window : backColor))
-                cache.Graphics.FillRectangle(brush, bounds);
-        }
-
-        public void DrawString(GraphicsCache cache, string text, Rectangle bounds)
-        {
-            using (var format = GetStringFormat())
-            using (var brush = new SolidBrush(foreColor.IsEmpty ? SystemColors.ControlText : foreColor))
-                cache.Graphics.DrawString(text, Font, brush, bounds, format);
-        }
 
         public virtual void Assign(AppearanceObject source)
         {
@@ -133,7 +107,7 @@ namespace DevExpress.Utils
             borderColor = source.borderColor; font = source.font; image = source.image; gradientMode = source.gradientMode;
             Options.UseBackColor = source.Options.UseBackColor; Options.UseForeColor = source.Options.UseForeColor;
             Options.UseFont = source.Options.UseFont; Options.UseBorderColor = source.Options.UseBorderColor;
-            Options.UseImage = source.Options.UseImage; Options.UseTextOptions = source.Options.UseTextOptions;
+            Options.UseTextOptions = source.Options.UseTextOptions;
             TextOptions.HAlignment = source.TextOptions.HAlignment; TextOptions.VAlignment = source.TextOptions.VAlignment;
             TextOptions.WordWrap = source.TextOptions.WordWrap; TextOptions.Trimming = source.TextOptions.Trimming;
             OnChanged();
@@ -142,7 +116,7 @@ namespace DevExpress.Utils
         public virtual void Reset()
         {
             backColor = backColor2 = foreColor = borderColor = Color.Empty; font = null; image = null;
-            Options.UseBackColor = Options.UseForeColor = Options.UseFont = Options.UseBorderColor = Options.UseImage = Options.UseTextOptions = false;
+            Options.UseBackColor = Options.UseForeColor = Options.UseFont = Options.UseBorderColor = Options.UseTextOptions = false;
             OnChanged();
         }
 
@@ -195,7 +169,6 @@ namespace DevExpress.Utils
             return result;
         }
         public void FillRectangle(Brush brush, Rectangle r) => Graphics.FillRectangle(brush, r);
-        public void FillRectangle(Color color, Rectangle r) => Graphics.FillRectangle(GetSolidBrush(color), r);
         public void DrawString(string text, Font font, Brush brush, Rectangle r, StringFormat format) => Graphics.DrawString(text, font, brush, r, format);
         public void Dispose()
         {

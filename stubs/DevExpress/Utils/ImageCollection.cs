@@ -83,9 +83,6 @@ namespace DevExpress.Utils
             }
         }
 
-        public void AddImage(Image image) => Images.Add(image);
-        public void AddImage(Image image, string name) => Images.Add(image, name);
-
         /// <summary>Puts an image (one of the given resource class) at an index under a name.</summary>
         public void InsertImage(Image image, string name, Type resourceType, int index) => Images.Insert(index, image, name);
     }

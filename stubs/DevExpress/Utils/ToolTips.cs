@@ -11,7 +11,6 @@ using System.Windows.Forms;
 namespace DevExpress.Utils
 {
     public enum ToolTipIconType { None, Application, Asterisk, Error, Exclamation, Hand, Information, Question, Warning, WindLogo }
-    public enum ToolTipType { Default, Standard, SuperTip }
 
     public abstract class BaseToolTipItem
     {
@@ -43,8 +42,6 @@ namespace DevExpress.Utils
     public class SuperToolTip
     {
         public ToolTipItemCollection Items { get; } = new ToolTipItemCollection();
-        public int MaxWidth { get; set; }
-        public bool AllowHtmlText { get; set; }
 
         internal string Title => Items.OfType<ToolTipTitleItem>().Select(i => i.Text).FirstOrDefault();
         internal string Body => string.Join(Environment.NewLine,
@@ -84,7 +81,7 @@ namespace DevExpress.Utils
     /// </summary>
     public class ToolTipController : Component
     {
-        class Entry { public string Text, Title; public SuperToolTip SuperTip; public ToolTipIconType Icon; public DefaultBoolean AllowHtml; }
+        class Entry { public string Text, Title; public SuperToolTip SuperTip; public ToolTipIconType Icon; }
 
         static ToolTipController defaultController;
         readonly ToolTip toolTip = new ToolTip();
@@ -98,17 +95,18 @@ namespace DevExpress.Utils
         public static ToolTipController DefaultController => defaultController ?? (defaultController = new ToolTipController());
 
         public int AutoPopDelay { get => toolTip.AutoPopDelay; set => toolTip.AutoPopDelay = value; }
-        public int InitialDelay { get => toolTip.InitialDelay; set => toolTip.InitialDelay = value; }
-        public int ReshowDelay { get => toolTip.ReshowDelay; set => toolTip.ReshowDelay = value; }
         public bool Active { get => toolTip.Active; set => toolTip.Active = value; }
-        public bool AllowHtmlText { get; set; }
-        public ToolTipType ToolTipType { get; set; }
 
         public event ToolTipControllerGetActiveObjectInfoEventHandler GetActiveObjectInfo;
 
         Entry EntryOf(Control control)
         {
-            if (!entries.TryGetValue(control, out var entry)) entries[control] = entry = new Entry();
+            if (!entries.TryGetValue(control, out var entry))
+            {
+                entries[control] = entry = new Entry();
+                // A super tip may get its items after it is set: its text is read again as the pointer comes in.
+                control.MouseEnter += (s, e) => { if (entries.ContainsKey(control)) Apply(control); };
+            }
             return entry;
         }
 
@@ -116,10 +114,9 @@ namespace DevExpress.Utils
         public void SetTitle(Control control, string title) { if (control == null) return; EntryOf(control).Title = title; Apply(control); }
         public void SetSuperTip(Control control, SuperToolTip superTip) { if (control == null) return; EntryOf(control).SuperTip = superTip; Apply(control); }
         public void SetToolTipIconType(Control control, ToolTipIconType type) { if (control == null) return; EntryOf(control).Icon = type; Apply(control); }
-        public void SetAllowHtmlText(Control control, DefaultBoolean allow) { if (control == null) return; EntryOf(control).AllowHtml = allow; }
+        /// <summary>Tips are shown as plain text: HTML formatting is not rendered.</summary>
+        public void SetAllowHtmlText(Control control, DefaultBoolean allow) { }
 
-        public string GetToolTip(Control control) => control != null && entries.TryGetValue(control, out var e) ? e.Text : null;
-        public SuperToolTip GetSuperTip(Control control) => control != null && entries.TryGetValue(control, out var e) ? e.SuperTip : null;
 
         void Apply(Control control)
         {
@@ -136,13 +133,6 @@ namespace DevExpress.Utils
             if (control == null || !hooked.Add(control)) return;
             control.MouseMove += (s, e) => ShowActiveObject(control, e.Location);
             control.MouseLeave += (s, e) => { activeObject = null; toolTip.Hide(control); };
-        }
-
-        public void RemoveClientControl(Control control)
-        {
-            if (control == null) return;
-            hooked.Remove(control);
-            toolTip.SetToolTip(control, null);
         }
 
         void ShowActiveObject(Control control, Point position)

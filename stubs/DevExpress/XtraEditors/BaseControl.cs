@@ -137,8 +137,6 @@ namespace DevExpress.XtraEditors
         bool ISupportLookAndFeel.IgnoreChildren => false;
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
         public AppearanceObject Appearance { get; }
-        public bool AllowFormSkin { get; set; } = true;
-        public DefaultBoolean AllowMdiBar { get; set; }
     }
 
     public class XtraUserControl : UserControl, ISupportLookAndFeel

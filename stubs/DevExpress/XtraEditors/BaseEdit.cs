@@ -41,12 +41,10 @@ namespace DevExpress.XtraEditors
             set => ChangeEditValue(value);
         }
 
-        public object OldEditValue { get; private set; }
         /// <summary>The binding manager of the editor's first data binding (null when unbound).</summary>
         public BindingManagerBase BindingManager => DataBindings.Count > 0 ? DataBindings[0].BindingManagerBase : null;
         public bool IsModified { get; set; }
         public IDXMenuManager MenuManager { get; set; }
-        public bool EnterMoveNextControl { get; set; }
         public bool InplaceType { get; set; }
 
         public event EventHandler EditValueChanged;
@@ -63,7 +61,6 @@ namespace DevExpress.XtraEditors
             var e = new ChangingEventArgs(editValue, value);
             OnEditValueChanging(e);
             if (e.Cancel) { UpdateDisplay(); return false; }
-            OldEditValue = editValue;
             editValue = e.NewValue;
             IsModified = true;
             UpdateDisplay();
@@ -155,11 +152,6 @@ namespace DevExpress.XtraEditors
         {
             base.OnKeyDown(e);
             if (!e.Handled) properties.RaiseKeyDown(this, e);
-            if (!e.Handled && EnterMoveNextControl && e.KeyCode == Keys.Enter && e.Modifiers == Keys.None)
-            {
-                e.Handled = true;
-                Parent?.SelectNextControl(this, true, true, true, true);
-            }
         }
 
         protected override void OnEnabledChanged(EventArgs e) { base.OnEnabledChanged(e); Invalidate(); }

@@ -52,6 +52,31 @@ namespace DevExpress.XtraEditors.Repository
 
 namespace DevExpress.XtraEditors
 {
+    /// <summary>A button that draws its glyph itself: arrows as triangles, other signs as centred text.</summary>
+    internal sealed class GlyphButton : Button
+    {
+        public string Glyph { get; set; } = "";
+
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            if (Image != null || string.IsNullOrEmpty(Glyph)) return;
+            var c = new Point(Width / 2, Height / 2);
+            var brush = Enabled ? SystemBrushes.ControlText : SystemBrushes.GrayText;
+            switch (Glyph)
+            {
+                case "\u25BE": e.Graphics.FillPolygon(brush, new[] { new Point(c.X - 4, c.Y - 2), new Point(c.X + 4, c.Y - 2), new Point(c.X, c.Y + 2) }); break;
+                case "\u25B4": e.Graphics.FillPolygon(brush, new[] { new Point(c.X - 4, c.Y + 2), new Point(c.X + 4, c.Y + 2), new Point(c.X, c.Y - 2) }); break;
+                case "\u25C2": e.Graphics.FillPolygon(brush, new[] { new Point(c.X + 2, c.Y - 4), new Point(c.X + 2, c.Y + 4), new Point(c.X - 2, c.Y) }); break;
+                case "\u25B8": e.Graphics.FillPolygon(brush, new[] { new Point(c.X - 2, c.Y - 4), new Point(c.X - 2, c.Y + 4), new Point(c.X + 2, c.Y) }); break;
+                default:
+                    TextRenderer.DrawText(e.Graphics, Glyph, Font, ClientRectangle, Enabled ? ForeColor : SystemColors.GrayText,
+                        TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter | TextFormatFlags.NoPadding);
+                    break;
+            }
+        }
+    }
+
     public class ButtonEdit : TextEdit
     {
         readonly List<Control> buttonControls = new List<Control>();
@@ -105,18 +130,19 @@ namespace DevExpress.XtraEditors
                 if (!editorButton.Visible) continue;
                 var custom = CreateButtonControl(editorButton);
                 if (custom != null) { custom.Tag = editorButton; buttonControls.Add(custom); Controls.Add(custom); continue; }
-                var button = new Button
+                var button = new GlyphButton
                 {
-                    Text = editorButton.GlyphText,
+                    Glyph = editorButton.GlyphText,
                     Image = editorButton.Image,
                     Enabled = editorButton.Enabled && !Properties.ReadOnly,
-                    FlatStyle = FlatStyle.Flat,
+                    FlatStyle = FlatStyle.Popup,
+                    BackColor = SystemColors.Control,
+                    UseVisualStyleBackColor = false,
                     TabStop = false,
                     Tag = editorButton,
                     Margin = Padding.Empty,
                     Padding = Padding.Empty,
                 };
-                button.FlatAppearance.BorderSize = 0;
                 if (!string.IsNullOrEmpty(editorButton.ToolTip)) Utils.ToolTipController.DefaultController.SetToolTip(button, editorButton.ToolTip);
                 var pressed = editorButton;
                 button.Click += (s, e) => PerformClick(pressed);
@@ -137,7 +163,7 @@ namespace DevExpress.XtraEditors
                 var editorButton = (EditorButton)button.Tag;
                 int width = editorButton.Width > 0 ? editorButton.Width
                     : editorButton.Image != null ? editorButton.Image.Width + 6
-                    : Math.Max(17, TextRenderer.MeasureText(button.Text, button.Font).Width + 4);
+                    : button is GlyphButton glyph ? Math.Max(17, TextRenderer.MeasureText(glyph.Glyph, button.Font).Width + 4) : button.Width;
                 if (editorButton.IsLeft) { button.Bounds = new Rectangle(left, client.Top, width, client.Height); left += width; }
                 else { right -= width; button.Bounds = new Rectangle(right, client.Top, width, client.Height); }
             }

@@ -76,9 +76,8 @@ namespace DevExpress.XtraEditors
     {
         public SpinButtons(Action<int> spin)
         {
-            var up = new Button { Text = "\u25B4", FlatStyle = FlatStyle.Flat, TabStop = false, Padding = Padding.Empty, Margin = Padding.Empty };
-            var down = new Button { Text = "\u25BE", FlatStyle = FlatStyle.Flat, TabStop = false, Padding = Padding.Empty, Margin = Padding.Empty };
-            up.FlatAppearance.BorderSize = down.FlatAppearance.BorderSize = 0;
+            var up = new GlyphButton { Glyph = "\u25B4", FlatStyle = FlatStyle.Popup, BackColor = SystemColors.Control, TabStop = false };
+            var down = new GlyphButton { Glyph = "\u25BE", FlatStyle = FlatStyle.Popup, BackColor = SystemColors.Control, TabStop = false };
             up.Click += (s, e) => spin(1);
             down.Click += (s, e) => spin(-1);
             Controls.Add(up); Controls.Add(down);

@@ -15,8 +15,6 @@ namespace DevExpress.XtraEditors.Repository
     {
         int maxLength;
         char passwordChar;
-        bool useSystemPasswordChar;
-        CharacterCasing characterCasing;
 
         public RepositoryItemTextEdit()
         {
@@ -32,14 +30,10 @@ namespace DevExpress.XtraEditors.Repository
         public string EditMask { get => Mask.EditMask; set => Mask.EditMask = value; }
         public int MaxLength { get => maxLength; set { maxLength = value; OnPropertiesChanged(); } }
         public char PasswordChar { get => passwordChar; set { passwordChar = value; OnPropertiesChanged(); } }
-        public bool UseSystemPasswordChar { get => useSystemPasswordChar; set { useSystemPasswordChar = value; OnPropertiesChanged(); } }
-        public CharacterCasing CharacterCasing { get => characterCasing; set { characterCasing = value; OnPropertiesChanged(); } }
         public string NullValuePrompt { get; set; }
         public bool NullValuePromptShowForEmptyValue { get; set; }
-        public bool ValidateOnEnterKey { get; set; }
         /// <summary>Whether Ctrl+Delete or Ctrl+0 clears the value to null (Default: yes).</summary>
         public Utils.DefaultBoolean AllowNullInput { get; set; }
-        public bool HideSelection { get; set; } = true;
 
         public override void Assign(RepositoryItem item)
         {
@@ -48,9 +42,8 @@ namespace DevExpress.XtraEditors.Repository
             {
                 Mask.Assign(source.Mask);
                 maxLength = source.maxLength; passwordChar = source.passwordChar;
-                useSystemPasswordChar = source.useSystemPasswordChar; characterCasing = source.characterCasing;
                 NullValuePrompt = source.NullValuePrompt; NullValuePromptShowForEmptyValue = source.NullValuePromptShowForEmptyValue;
-                ValidateOnEnterKey = source.ValidateOnEnterKey; HideSelection = source.HideSelection; AllowNullInput = source.AllowNullInput;
+                AllowNullInput = source.AllowNullInput;
                 OnPropertiesChanged();
             }
         }
@@ -121,13 +114,8 @@ namespace DevExpress.XtraEditors
             }
         }
 
-        public string SelectedText { get => MaskBox.SelectedText; set => MaskBox.SelectedText = value; }
         public int SelectionStart { get => MaskBox.SelectionStart; set => MaskBox.SelectionStart = value; }
         public int SelectionLength { get => MaskBox.SelectionLength; set => MaskBox.SelectionLength = value; }
-        public void SelectAll() => MaskBox.SelectAll();
-        public void DeselectAll() => MaskBox.DeselectAll();
-        public void Select(int start, int length) => MaskBox.Select(start, length);
-        public bool IsEditorActive => MaskBox.Focused;
 
         protected override void OnGotFocus(EventArgs e)
         {
@@ -161,7 +149,6 @@ namespace DevExpress.XtraEditors
         protected override void OnKeyDown(KeyEventArgs e)
         {
             base.OnKeyDown(e);
-            if (!e.Handled && e.KeyCode == Keys.Enter && Properties.ValidateOnEnterKey) DoValidate();
             if (!e.Handled && (e.KeyData == (Keys.Control | Keys.Delete) || e.KeyData == (Keys.Control | Keys.D0))
                 && Properties.AllowNullInput != Utils.DefaultBoolean.False && !Properties.ReadOnly)
             {
@@ -250,10 +237,7 @@ namespace DevExpress.XtraEditors
             var p = Properties;
             MaskBox.MaxLength = p.MaxLength > 0 ? p.MaxLength : 32767;
             MaskBox.PasswordChar = p.PasswordChar;
-            MaskBox.UseSystemPasswordChar = p.UseSystemPasswordChar;
-            MaskBox.CharacterCasing = p.CharacterCasing;
             MaskBox.ReadOnly = p.ReadOnly;
-            MaskBox.HideSelection = p.HideSelection;
             MaskBox.Enabled = p.Enabled;
             if (p.Appearance.Options.UseTextOptions)
                 MaskBox.TextAlign = Utils.TextOptions.ToHorizontalAlignment(p.Appearance.TextOptions.HAlignment);

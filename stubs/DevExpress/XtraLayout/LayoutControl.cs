@@ -207,7 +207,8 @@ namespace DevExpress.XtraLayout
 
         void PaintGroup(Graphics g, LayoutGroup group)
         {
-            if (group.GroupBordersVisible)
+            var insets = group.Insets();
+            if (group.GroupBordersVisible && insets.Left >= 4)
             {
                 var r = group.ViewBounds;
                 var font = group.AppearanceGroup.Options.UseFont ? group.AppearanceGroup.Font : Font;

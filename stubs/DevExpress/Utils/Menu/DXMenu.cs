@@ -25,16 +25,13 @@ namespace DevExpress.Utils.Menu
         public bool BeginGroup { get; set; }
         public Image Image { get; set; }
         public object Tag { get; set; }
-        public Keys Shortcut { get; set; }
         public event EventHandler Click;
 
-        /// <summary>Raises Click as a press of the item does.</summary>
-        public virtual void GenerateClickEvent() => OnClick();
         protected virtual void OnClick() => Click?.Invoke(this, EventArgs.Empty);
 
         internal virtual ToolStripItem CreateToolStripItem()
         {
-            var item = new ToolStripMenuItem(Caption, Image) { Enabled = Enabled, ShortcutKeys = Shortcut };
+            var item = new ToolStripMenuItem(Caption, Image) { Enabled = Enabled };
             item.Click += (s, e) => OnClick();
             return item;
         }

@@ -32,7 +32,6 @@ namespace DevExpress.XtraBars.Docking
         {
             DockManager = manager;
             Size = new Size(200, 200);
-            new ToolTip().SetToolTip(closeButton, Localization.DockManagerLocalizer.Active.GetLocalizedString(DockManagerStringId.CommandClose));
             caption.Controls.Add(captionLabel);
             caption.Controls.Add(closeButton);
             closeButton.Click += (s, e) => (tabbed ? activeChild : this)?.Close();
@@ -345,7 +344,7 @@ namespace DevExpress.XtraBars.Docking
             floatForm.Text = Text;
             floatForm.Location = floatLocation;
             floatForm.ClientSize = floatSize.IsEmpty ? Size : floatSize;
-            if (floatForm.Owner == null && Environment.GetEnvironmentVariable("NOOWNER") == null) floatForm.Owner = DockManager?.Form?.FindForm();
+            if (floatForm.Owner == null) floatForm.Owner = DockManager?.Form?.FindForm();
             floatForm.Show();
         }
 
@@ -426,7 +425,8 @@ namespace DevExpress.XtraBars.Docking
             if (disposing)
             {
                 DockManager?.Forget(this);
-                floatForm?.Dispose();
+                // the float window may be what is disposing this panel
+                if (floatForm != null && !floatForm.Disposing && !floatForm.IsDisposed) floatForm.Dispose();
                 Splitter?.Dispose();
             }
             base.Dispose(disposing);

@@ -59,10 +59,7 @@ namespace DevExpress.XtraEditors.Repository
         public string NullText { get => nullText; set { nullText = value ?? ""; OnPropertiesChanged(); } }
         public string AccessibleName { get; set; }
         public string AccessibleDescription { get; set; }
-        public AccessibleRole AccessibleRole { get; set; }
         public EditValueChangedFiringMode EditValueChangedFiringMode { get; set; }
-        public int EditValueChangedDelay { get; set; }
-        public bool AllowFocused { get; set; } = true;
         public DefaultBoolean AllowHtmlDraw { get; set; }
         public ExportMode ExportMode { get; set; }
 
@@ -102,7 +99,7 @@ namespace DevExpress.XtraEditors.Repository
                 readOnly = item.readOnly; enabled = item.enabled; autoHeight = item.autoHeight;
                 borderStyle = item.borderStyle; nullText = item.nullText; Name = item.Name; Tag = item.Tag;
                 AccessibleName = item.AccessibleName; AccessibleDescription = item.AccessibleDescription;
-                EditValueChangedFiringMode = item.EditValueChangedFiringMode; AllowFocused = item.AllowFocused;
+                EditValueChangedFiringMode = item.EditValueChangedFiringMode;
                 Appearance.Assign(item.Appearance); AppearanceDisabled.Assign(item.AppearanceDisabled);
                 AppearanceFocused.Assign(item.AppearanceFocused); AppearanceReadOnly.Assign(item.AppearanceReadOnly);
                 DisplayFormat.Assign(item.DisplayFormat); EditFormat.Assign(item.EditFormat);

@@ -228,19 +228,61 @@ namespace DevExpress.XtraGrid.Views.Grid
         public override void LayoutChanged()
         {
             if (!IsShown) return;
+            Rebuild(true);
+        }
+
+        /// <summary>
+        /// Fills the DataGridView again (its columns too when asked), keeping the selected records,
+        /// the current cell and the scroll position.
+        /// </summary>
+        private void Rebuild(bool columns)
+        {
             HideEditor();
+            var selected = OptionsSelection.MultiSelect ? new HashSet<object>(GetSelectedRows().Where(IsDataRow).Select(h => RowKey(GetRow(h)))) : null;
+            int top = _grid.RowCount > 0 ? _grid.FirstDisplayedScrollingRowIndex : -1;
             _syncing = true;
+            _selectionLock++;
             try
             {
-                ApplyOptions();
-                SyncColumns();
+                if (columns)
+                {
+                    ApplyOptions();
+                    SyncColumns();
+                }
                 SyncRows();
             }
             finally
             {
                 _syncing = false;
+                _selectionLock--;
             }
             SyncCurrentCell();
+            RefreshCurrentCheckCell();
+            if (selected != null && selected.Count > 0)
+            {
+                _selectionLock++;
+                try
+                {
+                    _grid.ClearSelection();
+                    for (int h = 0; h < DataRowCount; h++)
+                    {
+                        if (!selected.Contains(RowKey(GetRow(h)))) continue;
+                        int index = DisplayIndex(h);
+                        if (index >= 0 && index < _grid.RowCount) _grid.Rows[index].Selected = true;
+                    }
+                }
+                finally
+                {
+                    _selectionLock--;
+                }
+            }
+            if (top >= 0) TopRowIndex = top;
+        }
+
+        private static object RowKey(object row)
+        {
+            var view = row as System.Data.DataRowView;
+            return view != null ? view.Row : row;
         }
 
         private void ApplyOptions()
@@ -352,22 +394,19 @@ namespace DevExpress.XtraGrid.Views.Grid
         protected internal override void OnRowsRebuilt()
         {
             if (!IsShown) return;
-            HideEditor();
-            _syncing = true;
-            try
-            {
-                SyncRows();
-            }
-            finally
-            {
-                _syncing = false;
-            }
+            Rebuild(false);
         }
 
         protected internal override void OnRowsChanged()
         {
             if (_grid == null) return;
-            // A check box cell that is current keeps the value it had when it became current.
+            RefreshCurrentCheckCell();
+            _grid.Invalidate();
+        }
+
+        /// <summary>A check box cell that is current keeps the value it had when it became current: make it current again.</summary>
+        private void RefreshCurrentCheckCell()
+        {
             if (_grid.CurrentCell is DataGridViewCheckBoxCell && !_syncing)
             {
                 var cell = _grid.CurrentCell;
@@ -387,7 +426,6 @@ namespace DevExpress.XtraGrid.Views.Grid
                     _syncing = false;
                 }
             }
-            _grid.Invalidate();
         }
 
         public override void Invalidate()

@@ -1,0 +1,16 @@
+using System.Data;
+
+// ReSharper disable once CheckNamespace
+namespace Telleza.Common.Reporting.DataSets.Geofence
+{
+	/// <summary>
+	/// Zone visit report data; its tables come with the report data.
+	/// </summary>
+	public class GeofencingGlobal : DataSet
+	{
+		public GeofencingGlobal()
+		{
+			DataSetName = "GeofencingGlobal";
+		}
+	}
+}
