@@ -8,13 +8,10 @@ namespace tavl.WebRef {
     using System.Xml.Serialization;
     using System.ComponentModel;
     using System.Data;    
+    using DataChannel = Telleza.Common.DataChannel;
+    using SmsType = Telleza.Common.SmsType;
     
     
-    /// <remarks/>
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.0.30319.34209")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Web.Services.WebServiceBindingAttribute(Name="ServiceSoap", Namespace="http://localhost/webservices/map2")]
     public partial class Service : System.Web.Services.Protocols.SoapHttpClientProtocol {
         
         private void OnGetObjectGeofencingOperationCompleted(object arg) {
@@ -140,9 +137,9 @@ namespace tavl.WebRef {
         }
         
         private void OnGetClientLastRequestOperationCompleted(object arg) {
-            if ((this.GetClientLastRequestCompleted != null)) {
+            if ((this.coo != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs args = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetClientLastRequestCompleted(this, new GetClientLastRequestCompletedEventArgs(args.Results, args.Error, args.Cancelled, args.UserState));
+                this.coo(this, new GetClientLastRequestCompletedEventArgs(args.Results, args.Error, args.Cancelled, args.UserState));
             }
         }
         
@@ -173,9 +170,9 @@ namespace tavl.WebRef {
         }
         
         private void OnGetClientLastRequestByObjOperationCompleted(object arg) {
-            if ((this.GetClientLastRequestByObjCompleted != null)) {
+            if ((this.cop != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs args = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetClientLastRequestByObjCompleted(this, new GetClientLastRequestByObjCompletedEventArgs(args.Results, args.Error, args.Cancelled, args.UserState));
+                this.cop(this, new GetClientLastRequestByObjCompletedEventArgs(args.Results, args.Error, args.Cancelled, args.UserState));
             }
         }
         
@@ -206,9 +203,9 @@ namespace tavl.WebRef {
         }
         
         private void OnSendRequestCommandOperationCompleted(object arg) {
-            if ((this.SendRequestCommandCompleted != null)) {
+            if ((this.coq != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs args = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.SendRequestCommandCompleted(this, new SendRequestCommandCompletedEventArgs(args.Results, args.Error, args.Cancelled, args.UserState));
+                this.coq(this, new SendRequestCommandCompletedEventArgs(args.Results, args.Error, args.Cancelled, args.UserState));
             }
         }
         
@@ -241,9 +238,9 @@ namespace tavl.WebRef {
         }
         
         private void OnSendSpecifiedRequestCommandOperationCompleted(object arg) {
-            if ((this.SendSpecifiedRequestCommandCompleted != null)) {
+            if ((this.cor != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs args = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.SendSpecifiedRequestCommandCompleted(this, new SendSpecifiedRequestCommandCompletedEventArgs(args.Results, args.Error, args.Cancelled, args.UserState));
+                this.cor(this, new SendSpecifiedRequestCommandCompletedEventArgs(args.Results, args.Error, args.Cancelled, args.UserState));
             }
         }
         
@@ -276,9 +273,9 @@ namespace tavl.WebRef {
         }
         
         private void OnSendSpecifiedRequestCommandsOperationCompleted(object arg) {
-            if ((this.SendSpecifiedRequestCommandsCompleted != null)) {
+            if ((this.cos != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs args = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.SendSpecifiedRequestCommandsCompleted(this, new SendSpecifiedRequestCommandsCompletedEventArgs(args.Results, args.Error, args.Cancelled, args.UserState));
+                this.cos(this, new SendSpecifiedRequestCommandsCompletedEventArgs(args.Results, args.Error, args.Cancelled, args.UserState));
             }
         }
         
@@ -311,9 +308,9 @@ namespace tavl.WebRef {
         }
         
         private void OnGetParametersOperationCompleted(object arg) {
-            if ((this.GetParametersCompleted != null)) {
+            if ((this.cot != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs args = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetParametersCompleted(this, new GetParametersCompletedEventArgs(args.Results, args.Error, args.Cancelled, args.UserState));
+                this.cot(this, new GetParametersCompletedEventArgs(args.Results, args.Error, args.Cancelled, args.UserState));
             }
         }
         
@@ -344,9 +341,9 @@ namespace tavl.WebRef {
         }
         
         private void OnSaveParametersOperationCompleted(object arg) {
-            if ((this.SaveParametersCompleted != null)) {
+            if ((this.cou != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs args = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.SaveParametersCompleted(this, new SaveParametersCompletedEventArgs(args.Results, args.Error, args.Cancelled, args.UserState));
+                this.cou(this, new SaveParametersCompletedEventArgs(args.Results, args.Error, args.Cancelled, args.UserState));
             }
         }
         
@@ -375,9 +372,9 @@ namespace tavl.WebRef {
         }
         
         private void OnGetObjectInfoOperationCompleted(object arg) {
-            if ((this.GetObjectInfoCompleted != null)) {
+            if ((this.cov != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs args = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetObjectInfoCompleted(this, new GetObjectInfoCompletedEventArgs(args.Results, args.Error, args.Cancelled, args.UserState));
+                this.cov(this, new GetObjectInfoCompletedEventArgs(args.Results, args.Error, args.Cancelled, args.UserState));
             }
         }
         
@@ -408,9 +405,9 @@ namespace tavl.WebRef {
         }
         
         private void OnGetDriverInfoOperationCompleted(object arg) {
-            if ((this.GetDriverInfoCompleted != null)) {
+            if ((this.cow != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs args = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetDriverInfoCompleted(this, new GetDriverInfoCompletedEventArgs(args.Results, args.Error, args.Cancelled, args.UserState));
+                this.cow(this, new GetDriverInfoCompletedEventArgs(args.Results, args.Error, args.Cancelled, args.UserState));
             }
         }
         
@@ -437,9 +434,9 @@ namespace tavl.WebRef {
         }
         
         private void OnGetSmsCommandsOperationCompleted(object arg) {
-            if ((this.GetSmsCommandsCompleted != null)) {
+            if ((this.cox != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs args = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetSmsCommandsCompleted(this, new GetSmsCommandsCompletedEventArgs(args.Results, args.Error, args.Cancelled, args.UserState));
+                this.cox(this, new GetSmsCommandsCompletedEventArgs(args.Results, args.Error, args.Cancelled, args.UserState));
             }
         }
         
@@ -474,9 +471,9 @@ namespace tavl.WebRef {
         }
         
         private void OnGetObjectsFilterNoDataOperationCompleted(object arg) {
-            if ((this.GetObjectsFilterNoDataCompleted != null)) {
+            if ((this.coy != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs args = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetObjectsFilterNoDataCompleted(this, new GetObjectsFilterNoDataCompletedEventArgs(args.Results, args.Error, args.Cancelled, args.UserState));
+                this.coy(this, new GetObjectsFilterNoDataCompletedEventArgs(args.Results, args.Error, args.Cancelled, args.UserState));
             }
         }
         
@@ -513,9 +510,9 @@ namespace tavl.WebRef {
         }
         
         private void OnGetObjectsByLastRecordInPeriodOfTimeOperationCompleted(object arg) {
-            if ((this.GetObjectsByLastRecordInPeriodOfTimeCompleted != null)) {
+            if ((this.coz != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs args = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetObjectsByLastRecordInPeriodOfTimeCompleted(this, new GetObjectsByLastRecordInPeriodOfTimeCompletedEventArgs(args.Results, args.Error, args.Cancelled, args.UserState));
+                this.coz(this, new GetObjectsByLastRecordInPeriodOfTimeCompletedEventArgs(args.Results, args.Error, args.Cancelled, args.UserState));
             }
         }
         
@@ -552,9 +549,9 @@ namespace tavl.WebRef {
         }
         
         private void OnGetObjectsFilterNoSmsOperationCompleted(object arg) {
-            if ((this.GetObjectsFilterNoSmsCompleted != null)) {
+            if ((this.cpa != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs args = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetObjectsFilterNoSmsCompleted(this, new GetObjectsFilterNoSmsCompletedEventArgs(args.Results, args.Error, args.Cancelled, args.UserState));
+                this.cpa(this, new GetObjectsFilterNoSmsCompletedEventArgs(args.Results, args.Error, args.Cancelled, args.UserState));
             }
         }
     }

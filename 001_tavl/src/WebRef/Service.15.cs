@@ -4,7 +4,7 @@ using System.Threading;
 using System.Threading.Tasks;
 using System.Web.Services.Description;
 using System.Web.Services.Protocols;
-using Teltonika.Logging;
+using Jalterex.Logging;
 
 namespace tavl.WebRef
 {
@@ -133,15 +133,6 @@ public partial class Service : SoapHttpClientProtocol
             InvokeCompletedEventArgs args = (InvokeCompletedEventArgs) arg;
             this.cpb(this, new GetObjectsFilterLessDataCompletedEventArgs(args.Results, args.Error, args.Cancelled, args.UserState));
         }
-    }
-
-    /// <summary>
-    /// Runs with a default token, so the call can't be cancelled.
-    /// </summary>
-    public async Task<T> InvokeAsync<T>(string methodName, object[] parameters)
-    {
-        object[] results = await this.InvokeCoreAsync(methodName, parameters, new CancellationToken());
-        return (T) results[0];
     }
 
     public async Task<T> InvokeAsync<T>(string methodName, object[] parameters, CancellationToken cancellationToken)

@@ -129,11 +129,6 @@ namespace tavl.WebRef {
             return this.InvokeCoreAsync(methodName, parameters, cancellationToken);
         }
         
-        public async System.Threading.Tasks.Task<T> InvokeAsync<T>(string methodName, object[] parameters, System.Threading.CancellationToken cancellationToken) {
-            object[] results = await this.InvokeCoreAsync(methodName, parameters, cancellationToken);
-            return ((T)(results[0]));
-        }
-        
         protected System.Threading.Tasks.Task<object[]> InvokeCoreAsync(string methodName, object[] parameters, System.Threading.CancellationToken cancellationToken) {
             System.Threading.Tasks.TaskCompletionSource<object[]> tcs = new System.Threading.Tasks.TaskCompletionSource<object[]>();
             System.Guid id = System.Guid.NewGuid();

@@ -8,11 +8,6 @@ namespace tavl.WebRef {
     using System.ComponentModel;
     
     
-    /// <remarks/>
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.0.30319.34209")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Web.Services.WebServiceBindingAttribute(Name="ServiceSoap", Namespace="http://localhost/webservices/map2")]
     public partial class Service : System.Web.Services.Protocols.SoapHttpClientProtocol {
         
         private UpdateWarningRecipientCompletedEventHandler UpdateWarningRecipientCompletedEvent;

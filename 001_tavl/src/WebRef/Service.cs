@@ -569,58 +569,58 @@ namespace tavl.WebRef {
         private bool useDefaultCredentialsSetExplicitly;
 
         /// <remarks/>
-        public event DeletePointOfInterestCompletedEventHandler DeletePointOfInterestCompleted;
+        private DeletePointOfInterestCompletedEventHandler cep;
 
         /// <remarks/>
-        public event GetPointOfInterestRoutesCompletedEventHandler GetPointOfInterestRoutesCompleted;
+        private GetPointOfInterestRoutesCompletedEventHandler ceq;
 
         /// <remarks/>
-        public event CreatePointOfInterestRouteCompletedEventHandler CreatePointOfInterestRouteCompleted;
+        private CreatePointOfInterestRouteCompletedEventHandler cer;
 
         /// <remarks/>
-        public event UpdatePointOfInterestRouteCompletedEventHandler UpdatePointOfInterestRouteCompleted;
+        private UpdatePointOfInterestRouteCompletedEventHandler ces;
 
         /// <remarks/>
-        public event DeletePointOfInterestRouteCompletedEventHandler DeletePointOfInterestRouteCompleted;
+        private DeletePointOfInterestRouteCompletedEventHandler cet;
 
         /// <remarks/>
-        public event GetPointOfInterestRoutePointsByRouteCompletedEventHandler GetPointOfInterestRoutePointsByRouteCompleted;
+        private GetPointOfInterestRoutePointsByRouteCompletedEventHandler ceu;
 
         /// <remarks/>
-        public event RewritePointOfInterestRoutePointsCompletedEventHandler RewritePointOfInterestRoutePointsCompleted;
+        private RewritePointOfInterestRoutePointsCompletedEventHandler cev;
 
         /// <remarks/>
-        public event ReadObjectPointOfInterestRoutesCompletedEventHandler ReadObjectPointOfInterestRoutesCompleted;
+        private ReadObjectPointOfInterestRoutesCompletedEventHandler cew;
 
         /// <remarks/>
-        public event UpdateObjectPointOfInterestRoutesCompletedEventHandler UpdateObjectPointOfInterestRoutesCompleted;
+        private UpdateObjectPointOfInterestRoutesCompletedEventHandler cex;
 
         /// <remarks/>
-        public event ImportAvlDataCompletedEventHandler ImportAvlDataCompleted;
+        private ImportAvlDataCompletedEventHandler cey;
 
         /// <remarks/>
-        public event GetClientGprsResponsesCompletedEventHandler GetClientGprsResponsesCompleted;
+        private GetClientGprsResponsesCompletedEventHandler cez;
 
         /// <remarks/>
-        public event GetObjectGprsCommandsCompletedEventHandler GetObjectGprsCommandsCompleted;
+        private GetObjectGprsCommandsCompletedEventHandler cfa;
 
         /// <remarks/>
-        public event GetClientGprsMessagesCompletedEventHandler GetClientGprsMessagesCompleted;
+        private GetClientGprsMessagesCompletedEventHandler cfb;
 
         /// <remarks/>
-        public event SendGprsCommandCompletedEventHandler SendGprsCommandCompleted;
+        private SendGprsCommandCompletedEventHandler cfc;
 
         /// <remarks/>
-        public event GetMobileOpertorsListCompletedEventHandler GetMobileOpertorsListCompleted;
+        private GetMobileOpertorsListCompletedEventHandler cfd;
 
         /// <remarks/>
-        public event GetGprsCommandsCompletedEventHandler GetGprsCommandsCompleted;
+        private GetGprsCommandsCompletedEventHandler cfe;
 
         /// <remarks/>
-        public event GetLoginLocationsCompletedEventHandler GetLoginLocationsCompleted;
+        private GetLoginLocationsCompletedEventHandler cff;
 
         /// <remarks/>
-        public event UpdateLoginLocationsCompletedEventHandler UpdateLoginLocationsCompleted;
+        private UpdateLoginLocationsCompletedEventHandler cfg;
 
         /// <remarks/>
         public event GetUserLocalGroupsByClientCompletedEventHandler GetUserLocalGroupsByClientCompleted;
@@ -699,84 +699,6 @@ namespace tavl.WebRef {
 
         /// <remarks/>
         public event GetReportDataCompletedEventHandler GetReportDataCompleted;
-
-        /// <remarks/>
-        public event UpdateWarningRecipientCompletedEventHandler UpdateWarningRecipientCompleted;
-
-        /// <remarks/>
-        public event DeleteWarningRecipientCompletedEventHandler DeleteWarningRecipientCompleted;
-
-        /// <remarks/>
-        public event GetClientWarningPoliciesCompletedEventHandler GetClientWarningPoliciesCompleted;
-
-        /// <remarks/>
-        public event CreateWarningPolicyCompletedEventHandler CreateWarningPolicyCompleted;
-
-        /// <remarks/>
-        public event UpdateWarningPolicyCompletedEventHandler UpdateWarningPolicyCompleted;
-
-        /// <remarks/>
-        public event DeleteWarningPolicyCompletedEventHandler DeleteWarningPolicyCompleted;
-
-        /// <remarks/>
-        public event GetClientGeofencingRulesCompletedEventHandler GetClientGeofencingRulesCompleted;
-
-        /// <remarks/>
-        public event CreateGeofencingRuleCompletedEventHandler CreateGeofencingRuleCompleted;
-
-        /// <remarks/>
-        public event UpdateGeofencingRuleCompletedEventHandler UpdateGeofencingRuleCompleted;
-
-        /// <remarks/>
-        public event DeleteGeofencingRuleCompletedEventHandler DeleteGeofencingRuleCompleted;
-
-        /// <remarks/>
-        public event GetClientAlarmRulesCompletedEventHandler GetClientAlarmRulesCompleted;
-
-        /// <remarks/>
-        public event CreateAlarmRuleCompletedEventHandler CreateAlarmRuleCompleted;
-
-        /// <remarks/>
-        public event UpdateAlarmRuleCompletedEventHandler UpdateAlarmRuleCompleted;
-
-        /// <remarks/>
-        public event DeleteAlarmRuleCompletedEventHandler DeleteAlarmRuleCompleted;
-
-        /// <remarks/>
-        public event GetClientConsoleWarningsCompletedEventHandler GetClientConsoleWarningsCompleted;
-
-        /// <remarks/>
-        public event GetConsoleWarningsByDateCompletedEventHandler GetConsoleWarningsByDateCompleted;
-
-        /// <remarks/>
-        public event ConfirmConsoleWarningCompletedEventHandler ConfirmConsoleWarningCompleted;
-
-        /// <remarks/>
-        public event GetConsoleWarningDetailsCompletedEventHandler GetConsoleWarningDetailsCompleted;
-
-        /// <remarks/>
-        public event GetWarningConfigurationCompletedEventHandler GetWarningConfigurationCompleted;
-
-        /// <remarks/>
-        public event UpdateWarningConfigurationCompletedEventHandler UpdateWarningConfigurationCompleted;
-
-        /// <remarks/>
-        public event GetSmsTemplatesCompletedEventHandler GetSmsTemplatesCompleted;
-
-        /// <remarks/>
-        public event CreateSmsTemplateCompletedEventHandler CreateSmsTemplateCompleted;
-
-        /// <remarks/>
-        public event UpdateSmsTemplateCompletedEventHandler UpdateSmsTemplateCompleted;
-
-        /// <remarks/>
-        public event DeleteSmsTemplateCompletedEventHandler DeleteSmsTemplateCompleted;
-
-        /// <remarks/>
-        public event GetWorkingTimeCompletedEventHandler GetWorkingTimeCompleted;
-
-        /// <remarks/>
-        public event UpdateWorkingTimeCompletedEventHandler UpdateWorkingTimeCompleted;
 
         /// <remarks/>
         public event ReadLastServiceStatusCompletedEventHandler ReadLastServiceStatusCompleted;
@@ -1346,51 +1268,51 @@ namespace tavl.WebRef {
         public event SetObjectGeofencing2CompletedEventHandler SetObjectGeofencing2Completed;
 
         /// <remarks/>
-        public event GetClientLastRequestCompletedEventHandler GetClientLastRequestCompleted;
+        private GetClientLastRequestCompletedEventHandler coo;
 
         /// <remarks/>
-        public event GetClientLastRequestByObjCompletedEventHandler GetClientLastRequestByObjCompleted;
+        private GetClientLastRequestByObjCompletedEventHandler cop;
 
         /// <remarks/>
-        public event SendRequestCommandCompletedEventHandler SendRequestCommandCompleted;
+        private SendRequestCommandCompletedEventHandler coq;
 
         /// <remarks/>
-        public event SendSpecifiedRequestCommandCompletedEventHandler SendSpecifiedRequestCommandCompleted;
+        private SendSpecifiedRequestCommandCompletedEventHandler cor;
 
         /// <remarks/>
-        public event SendSpecifiedRequestCommandsCompletedEventHandler SendSpecifiedRequestCommandsCompleted;
+        private SendSpecifiedRequestCommandsCompletedEventHandler cos;
 
         /// <remarks/>
-        public event GetParametersCompletedEventHandler GetParametersCompleted;
+        private GetParametersCompletedEventHandler cot;
 
         /// <remarks/>
-        public event SaveParametersCompletedEventHandler SaveParametersCompleted;
+        private SaveParametersCompletedEventHandler cou;
 
         /// <remarks/>
-        public event GetObjectInfoCompletedEventHandler GetObjectInfoCompleted;
+        private GetObjectInfoCompletedEventHandler cov;
 
         /// <remarks/>
-        public event GetDriverInfoCompletedEventHandler GetDriverInfoCompleted;
+        private GetDriverInfoCompletedEventHandler cow;
 
         /// <remarks/>
-        public event GetSmsCommandsCompletedEventHandler GetSmsCommandsCompleted;
+        private GetSmsCommandsCompletedEventHandler cox;
 
         /// <remarks/>
-        public event GetObjectsFilterNoDataCompletedEventHandler GetObjectsFilterNoDataCompleted;
+        private GetObjectsFilterNoDataCompletedEventHandler coy;
 
         /// <remarks/>
-        public event GetObjectsByLastRecordInPeriodOfTimeCompletedEventHandler GetObjectsByLastRecordInPeriodOfTimeCompleted;
+        private GetObjectsByLastRecordInPeriodOfTimeCompletedEventHandler coz;
 
         /// <remarks/>
-        public event GetObjectsFilterNoSmsCompletedEventHandler GetObjectsFilterNoSmsCompleted;
+        private GetObjectsFilterNoSmsCompletedEventHandler cpa;
 
         /// <remarks/>
-        public event GetObjectsFilterLessDataCompletedEventHandler GetObjectsFilterLessDataCompleted;
+        private GetObjectsFilterLessDataCompletedEventHandler cpb;
 
         /// <remarks/>
-        public event GetGoogleMapsCommonKeyCompletedEventHandler GetGoogleMapsCommonKeyCompleted;
+        private GetGoogleMapsCommonKeyCompletedEventHandler cpc;
 
         /// <remarks/>
-        public event GetMessagesByInputTypesCompletedEventHandler GetMessagesByInputTypesCompleted;
+        private GetMessagesByInputTypesCompletedEventHandler cpd;
     }
 }
