@@ -16,27 +16,25 @@ namespace DevExpress.LookAndFeel
         bool useDefaultLookAndFeel = true;
 
         public UserLookAndFeel() { }
-        public UserLookAndFeel(object owner) { Owner = owner; }
+        public UserLookAndFeel(object owner) { }
 
         public static UserLookAndFeel Default => defaultLookAndFeel ?? (defaultLookAndFeel = new UserLookAndFeel());
 
-        public object Owner { get; }
-        public event EventHandler StyleChanged;
 
         /// <summary>Until set otherwise, the settings of <see cref="Default"/> apply.</summary>
-        public bool UseDefaultLookAndFeel { get => useDefaultLookAndFeel; set { useDefaultLookAndFeel = value; OnStyleChanged(); } }
+        public bool UseDefaultLookAndFeel { get => useDefaultLookAndFeel; set => useDefaultLookAndFeel = value; }
         public bool UseWindowsXPTheme { get; set; }
 
         public string SkinName
         {
             get => UseDefaultLookAndFeel && this != Default ? Default.SkinName : skinName ?? "DevExpress Style";
-            set { skinName = value; OnStyleChanged(); }
+            set => skinName = value;
         }
 
         public LookAndFeelStyle Style
         {
             get => UseDefaultLookAndFeel && this != Default ? Default.Style : style;
-            set { style = value; OnStyleChanged(); }
+            set => style = value;
         }
 
         public void SetSkinStyle(string skinName)
@@ -44,23 +42,13 @@ namespace DevExpress.LookAndFeel
             this.skinName = skinName;
             style = LookAndFeelStyle.Skin;
             useDefaultLookAndFeel = false;
-            OnStyleChanged();
         }
 
         public void Assign(UserLookAndFeel source)
         {
             if (source == null) return;
             skinName = source.skinName; style = source.style; useDefaultLookAndFeel = source.useDefaultLookAndFeel;
-            OnStyleChanged();
         }
-
-        void OnStyleChanged()
-        {
-            StyleChanged?.Invoke(this, EventArgs.Empty);
-            if (this == Default) DefaultStyleChanged?.Invoke(this, EventArgs.Empty);
-        }
-
-        internal static event EventHandler DefaultStyleChanged;
     }
 
     /// <summary>A component whose LookAndFeel is the application's default one.</summary>
@@ -69,11 +57,5 @@ namespace DevExpress.LookAndFeel
         public DefaultLookAndFeel() { }
         public DefaultLookAndFeel(IContainer container) : this() { container?.Add(this); }
         public UserLookAndFeel LookAndFeel => UserLookAndFeel.Default;
-    }
-
-    public interface ISupportLookAndFeel
-    {
-        UserLookAndFeel LookAndFeel { get; }
-        bool IgnoreChildren { get; }
     }
 }

@@ -152,7 +152,6 @@ namespace DevExpress.Utils
     {
         readonly System.Collections.Generic.Dictionary<Color, SolidBrush> brushes = new System.Collections.Generic.Dictionary<Color, SolidBrush>();
         public GraphicsCache(Graphics graphics) { Graphics = graphics; }
-        public GraphicsCache(System.Windows.Forms.PaintEventArgs e) : this(e.Graphics) { }
         public Graphics Graphics { get; }
         public Brush GetSolidBrush(Color color)
         {

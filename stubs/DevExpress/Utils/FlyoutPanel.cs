@@ -24,7 +24,6 @@ namespace DevExpress.Utils
         public FlyoutPanelOptions Options { get; } = new FlyoutPanelOptions();
         public Control OwnerControl { get; set; }
         public new Form ParentForm { get; set; }
-        public bool IsPopupOpen => Visible;
 
         /// <summary>Shows the panel over its owner, placed by the anchor and indents (or at Options.Location).</summary>
         public void ShowPopup()
@@ -37,7 +36,6 @@ namespace DevExpress.Utils
             BringToFront();
         }
 
-        public void HidePopup() => HidePopup(false);
         public void HidePopup(bool immediate) => Visible = false;
 
         Point PlaceIn(Size owner)

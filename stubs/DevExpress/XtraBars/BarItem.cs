@@ -32,7 +32,7 @@ namespace DevExpress.XtraBars
         BarManager manager;
 
         public BarItem() { }
-        public BarItem(BarManager manager) : this() { manager?.Items.Add(this); }
+        protected BarItem(BarManager manager) : this() { manager?.Items.Add(this); }
 
         public int Id { get; set; } = -1;
         public string Name { get; set; }
@@ -41,11 +41,9 @@ namespace DevExpress.XtraBars
         public BarShortcut ItemShortcut { get; set; } = BarShortcut.Empty;
         public BarItemLinkAlignment Alignment { get; set; }
         public BarItemPaintStyle PaintStyle { get; set; }
-        public RibbonItemStyles RibbonStyle { get; set; } = RibbonItemStyles.All;
+        public RibbonItemStyles RibbonStyle { get; set; }
         public bool AllowRightClickInMenu { get; set; } = true;
         public int LargeImageIndexDisabled { get; set; } = -1;
-        public int ImageIndexDisabled { get; set; } = -1;
-        public int Width { get; set; }
         public int GroupIndex { get; set; }
 
         public BarManager Manager
@@ -67,27 +65,14 @@ namespace DevExpress.XtraBars
         public BarItemVisibility Visibility { get => visibility; set { visibility = value; Update(); } }
         internal bool IsShown => visibility == BarItemVisibility.Always || visibility == BarItemVisibility.OnlyInRuntime;
 
-        /// <summary>Every link that shows this item.</summary>
-        public IEnumerable<BarItemLink> Links => views.Select(v => v.Tag).OfType<BarItemLink>().Distinct();
-
         public event ItemClickEventHandler ItemClick;
-        public event ItemClickEventHandler ItemPress;
 
         public void PerformClick() => OnClick(null);
 
         /// <summary>A click on a link: the item's own reaction, then ItemClick.</summary>
         internal virtual void OnClick(BarItemLink link)
         {
-            if (!Enabled) return;
-            var e = new ItemClickEventArgs(this, link);
-            ItemPress?.Invoke(this, e);
-            RaiseItemClick(e);
-        }
-
-        protected void RaiseItemClick(ItemClickEventArgs e)
-        {
-            ItemClick?.Invoke(this, e);
-            manager?.RaiseItemClick(e);
+            if (Enabled) ItemClick?.Invoke(this, new ItemClickEventArgs(this));
         }
 
         public void Refresh() => Update();
@@ -130,7 +115,7 @@ namespace DevExpress.XtraBars
         internal virtual void ApplyState(ToolStripItem view, BarItemLink link, BarViewKind kind)
         {
             var paint = link.PaintStyle != BarItemPaintStyle.Standard ? link.PaintStyle : PaintStyle;
-            var large = kind == BarViewKind.Ribbon && LargeImage != null && (RibbonStyle & RibbonItemStyles.Large) != 0;
+            var large = kind == BarViewKind.Ribbon && LargeImage != null && (RibbonStyle == RibbonItemStyles.Default || (RibbonStyle & RibbonItemStyles.Large) != 0);
             var image = large ? LargeImage : SmallImage;
             view.Text = link.Caption;
             view.Image = image;
@@ -147,7 +132,7 @@ namespace DevExpress.XtraBars
             view.Available = IsShown && link.Visible;
             view.Alignment = Alignment == BarItemLinkAlignment.Right && kind != BarViewKind.Menu ? ToolStripItemAlignment.Right : ToolStripItemAlignment.Left;
             view.ToolTipText = superTip != null ? string.Join(Environment.NewLine, new[] { superTip.Title, superTip.Body }.Where(t => !string.IsNullOrEmpty(t)))
-                : hint ?? (ItemShortcut.IsExist ? link.Caption + " (" + ItemShortcut + ")" : null);
+                : hint ?? description ?? (ItemShortcut.IsExist ? link.Caption + " (" + ItemShortcut + ")" : null);
             if (view is ToolStripMenuItem menuItem && ItemShortcut.IsExist) menuItem.ShortcutKeyDisplayString = ItemShortcut.ToString();
         }
 
@@ -162,7 +147,7 @@ namespace DevExpress.XtraBars
     public class BarBaseButtonItem : BarItem
     {
         public BarBaseButtonItem() { }
-        public BarBaseButtonItem(BarManager manager) : base(manager) { }
+        protected BarBaseButtonItem(BarManager manager) : base(manager) { }
     }
 
     public class BarButtonItem : BarBaseButtonItem
@@ -170,17 +155,10 @@ namespace DevExpress.XtraBars
         bool down;
         BarButtonStyle buttonStyle;
 
-        public BarButtonItem() { }
-        public BarButtonItem(BarManager manager, string caption) : base(manager) { Caption = caption; }
         /// <summary>Same as Down: whether a check button is pressed.</summary>
         public bool Checked { get => Down; set => Down = value; }
-        public BarButtonItem(BarManager manager, string caption, int imageIndex) : this(manager, caption) { ImageIndex = imageIndex; }
-
         public BarButtonStyle ButtonStyle { get => buttonStyle; set { buttonStyle = value; Update(); } }
-        public bool ActAsDropDown { get; set; }
-        /// <summary>A popup menu or control opened by the arrow of a drop-down button.</summary>
-        public object DropDownControl { get; set; }
-        public bool CanDown => buttonStyle == BarButtonStyle.Check || buttonStyle == BarButtonStyle.CheckDropDown;
+        public bool CanDown => buttonStyle == BarButtonStyle.Check;
 
         /// <summary>Pressed state of a check button (kept by the item, shown on its links).</summary>
         public bool Down
@@ -194,11 +172,8 @@ namespace DevExpress.XtraBars
                     foreach (var other in Manager.Items.OfType<BarButtonItem>())
                         if (other != this && other.GroupIndex == GroupIndex) other.Down = false;
                 Update();
-                DownChanged?.Invoke(this, new ItemClickEventArgs(this, null));
             }
         }
-
-        public event ItemClickEventHandler DownChanged;
 
         internal override void OnClick(BarItemLink link)
         {
@@ -206,19 +181,6 @@ namespace DevExpress.XtraBars
             // a check button toggles; in a group (GroupIndex) it stays down like a radio button
             if (CanDown) Down = GroupIndex != 0 || !down;
             base.OnClick(link);
-        }
-
-        internal override ToolStripItem CreateViewCore(BarItemLink link, BarViewKind kind)
-        {
-            if ((buttonStyle == BarButtonStyle.DropDown || buttonStyle == BarButtonStyle.CheckDropDown) && DropDownControl is PopupMenu menu && kind != BarViewKind.Menu)
-            {
-                var split = new ToolStripSplitButton();
-                split.ButtonClick += (s, e) => OnClick(link);
-                split.DropDownOpening += (s, e) => menu.FillDropDown(split.DropDownItems);
-                split.DropDownItems.Add(new ToolStripSeparator());
-                return split;
-            }
-            return base.CreateViewCore(link, kind);
         }
 
         internal override void ApplyState(ToolStripItem view, BarItemLink link, BarViewKind kind)
@@ -229,19 +191,12 @@ namespace DevExpress.XtraBars
         }
     }
 
-    public class BarLargeButtonItem : BarButtonItem { }
-
     public class BarCheckItem : BarBaseButtonItem
     {
         bool isChecked;
 
         public BarCheckItem() { }
         public BarCheckItem(BarManager manager) : base(manager) { }
-        public BarCheckItem(BarManager manager, bool check) : base(manager) { isChecked = check; }
-
-        public bool Visible { get => IsShown; set => Visibility = value ? BarItemVisibility.Always : BarItemVisibility.Never; }
-        public bool BeginGroup { get; set; }
-        public CheckBoxVisibility CheckBoxVisibility { get; set; }
 
         public bool Checked
         {
@@ -255,7 +210,7 @@ namespace DevExpress.XtraBars
                     foreach (var other in Manager.Items.OfType<BarCheckItem>())
                         if (other != this && other.GroupIndex == GroupIndex) other.Checked = false;
                 Update();
-                CheckedChanged?.Invoke(this, new ItemClickEventArgs(this, null));
+                CheckedChanged?.Invoke(this, new ItemClickEventArgs(this));
             }
         }
 
@@ -278,9 +233,7 @@ namespace DevExpress.XtraBars
         }
     }
 
-    public enum CheckBoxVisibility { None, BeforeText, AfterText }
-
-    /// <summary>Arguments of a sub-menu's GetItemData (raised before it opens).</summary>
+    /// <summary>A sub-menu; GetItemData is raised before it opens.</summary>
     public class BarSubItem : BarItem, IBarLinkOwner
     {
         public BarSubItem()
@@ -288,23 +241,15 @@ namespace DevExpress.XtraBars
             ItemLinks = new BarItemLinkCollection(this);
             LinksPersistInfo = new LinksInfo(ItemLinks);
         }
-        public BarSubItem(BarManager manager, string caption) : this() { manager?.Items.Add(this); Caption = caption; }
-        public BarSubItem(BarManager manager, string caption, BarItem[] items) : this(manager, caption) { AddItems(items); }
 
         public BarItemLinkCollection ItemLinks { get; }
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
         public LinksInfo LinksPersistInfo { get; }
-        public BarMenuAppearance MenuAppearance { get; } = new BarMenuAppearance();
 
         /// <summary>Raised before the sub-menu opens, so handlers can fill it.</summary>
         public event EventHandler GetItemData;
-        public event EventHandler Popup;
-        public event EventHandler CloseUp;
 
         public BarItemLink AddItem(BarItem item) => ItemLinks.Add(item);
-        public void AddItems(BarItem[] items) { foreach (var item in items) ItemLinks.Add(item); }
-        public BarItemLink InsertItem(BarItemLink beforeLink, BarItem item) => ItemLinks.Insert(beforeLink, item);
-        public void ClearLinks() => ItemLinks.Clear();
 
         bool IBarLinkOwner.OwnerEnabled => true;
         void IBarLinkOwner.LinksChanged() => Update();
@@ -315,10 +260,8 @@ namespace DevExpress.XtraBars
             view.DropDownOpening += (s, e) =>
             {
                 GetItemData?.Invoke(this, EventArgs.Empty);
-                Popup?.Invoke(this, EventArgs.Empty);
                 BarItemLinkCollection.Fill(view.DropDownItems, ItemLinks, BarViewKind.Menu);
             };
-            view.DropDownClosed += (s, e) => CloseUp?.Invoke(this, EventArgs.Empty);
             return view;
         }
 
@@ -331,20 +274,10 @@ namespace DevExpress.XtraBars
         }
     }
 
-    public class BarMenuAppearance
-    {
-        public AppearanceObject Menu { get; } = new AppearanceObject();
-        public AppearanceObject MenuCaption { get; } = new AppearanceObject();
-        public AppearanceObject SideStrip { get; } = new AppearanceObject();
-    }
-
     /// <summary>Appearances of an item in its states (normal is what the item shows).</summary>
     public class BarItemAppearances
     {
         public AppearanceObject Normal { get; } = new AppearanceObject();
-        public AppearanceObject Hovered { get; } = new AppearanceObject();
-        public AppearanceObject Pressed { get; } = new AppearanceObject();
-        public AppearanceObject Disabled { get; } = new AppearanceObject();
     }
 
     public class BarStaticItem : BarItem
@@ -361,12 +294,8 @@ namespace DevExpress.XtraBars
         public StringAlignment TextAlignment { get => textAlignment; set { textAlignment = value; Update(); } }
         public BarStaticItemSize AutoSize { get => autoSize; set { autoSize = value; Update(); } }
         public BorderStyles Border { get; set; }
-        public bool AllowHtmlText { get; set; }
-        public bool ShowImageInToolbar { get; set; } = true;
         public BarItemAppearances ItemAppearance { get; } = new BarItemAppearances();
         public AppearanceObject Appearance { get; } = new AppearanceObject();
-        public int LeftIndent { get; set; }
-        public int RightIndent { get; set; }
 
         internal override ToolStripItem CreateViewCore(BarItemLink link, BarViewKind kind) =>
             kind == BarViewKind.Menu ? new ToolStripMenuItem { Enabled = false } : (ToolStripItem)new ToolStripStatusLabel();
@@ -378,7 +307,6 @@ namespace DevExpress.XtraBars
             if (view is ToolStripStatusLabel label)
             {
                 label.Spring = autoSize == BarStaticItemSize.Spring;
-                if (Width > 0 && autoSize == BarStaticItemSize.None) { label.AutoSize = false; label.Width = Width; }
                 label.TextAlign = textAlignment == StringAlignment.Near ? ContentAlignment.MiddleLeft
                     : textAlignment == StringAlignment.Far ? ContentAlignment.MiddleRight : ContentAlignment.MiddleCenter;
                 label.BorderSides = Border == BorderStyles.NoBorder || Border == BorderStyles.Default ? ToolStripStatusLabelBorderSides.None : ToolStripStatusLabelBorderSides.All;
@@ -399,17 +327,27 @@ namespace DevExpress.XtraBars
 
         public BarEditItem() { }
         public BarEditItem(BarManager manager) : base(manager) { }
-        public BarEditItem(BarManager manager, RepositoryItem edit) : base(manager) { Edit = edit; }
 
-        public RepositoryItem Edit { get => edit; set { edit = value; Rebuild(); } }
+        /// <summary>The settings of the hosted editors; when they change the editors are made again.</summary>
+        public RepositoryItem Edit
+        {
+            get => edit;
+            set
+            {
+                if (edit != null) edit.PropertiesChanged -= OnEditChanged;
+                edit = value;
+                if (edit != null) edit.PropertiesChanged += OnEditChanged;
+                Rebuild();
+            }
+        }
+
+        void OnEditChanged(object sender, EventArgs e) => Rebuild();
         public int EditHeight { get; set; } = -1;
-        public new int Width { get => width; set { width = value; Update(); } }
-        public int EditWidth { get => width; set => Width = value; }
+        public int Width { get => width; set { width = value; Update(); } }
         public int Height { get; set; }
         public bool AutoFillWidth { get; set; }
         public BorderStyles Border { get; set; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
-        public bool CausesValidation { get; set; }
 
         public object EditValue
         {
@@ -426,16 +364,10 @@ namespace DevExpress.XtraBars
         }
 
         public event EventHandler EditValueChanged;
-        public event EventHandler ShowingEditor;
-        public event EventHandler ShownEditor;
-        public event EventHandler HiddenEditor;
 
         readonly List<ToolStripControlHost> hosts = new List<ToolStripControlHost>();
         IEnumerable<BaseEdit> Editors => hosts.Select(h => EditorOf(h)).Where(e => e != null);
         static BaseEdit EditorOf(ToolStripControlHost host) => host.Control as BaseEdit ?? host.Control.Controls.OfType<BaseEdit>().FirstOrDefault();
-
-        /// <summary>The editor of the first shown link (like the active in-place editor).</summary>
-        public BaseEdit ActiveEditor => hosts.Where(h => h.Available).Select(EditorOf).FirstOrDefault();
 
         void Rebuild()
         {
@@ -459,8 +391,6 @@ namespace DevExpress.XtraBars
                 if (syncing) return;
                 EditValue = editor.EditValue;
             };
-            editor.Enter += (s, e) => { ShowingEditor?.Invoke(this, EventArgs.Empty); ShownEditor?.Invoke(this, EventArgs.Empty); };
-            editor.Leave += (s, e) => HiddenEditor?.Invoke(this, EventArgs.Empty);
             var panel = (Panel)host.Control;
             editor.Dock = DockStyle.Right;
             panel.Controls.Add(editor);
@@ -513,12 +443,13 @@ namespace DevExpress.XtraBars
     public class BarButtonGroup : BarItem, IBarLinkOwner
     {
         public BarButtonGroup() { ItemLinks = new BarItemLinkCollection(this); }
-        public BarButtonGroup(BarManager manager) : this() { manager?.Items.Add(this); }
-        public BarButtonGroup(BarManager manager, BarItem[] items) : this(manager) { foreach (var i in items) ItemLinks.Add(i); }
+        public BarButtonGroup(BarManager manager, BarItem[] items) : this()
+        {
+            manager?.Items.Add(this);
+            foreach (var i in items) ItemLinks.Add(i);
+        }
 
-        public BarItemLinkCollection ItemLinks { get; }
-        public void AddItem(BarItem item) => ItemLinks.Add(item);
-        public void AddItems(BarItem[] items) { foreach (var i in items) ItemLinks.Add(i); }
+        internal BarItemLinkCollection ItemLinks { get; }
         bool IBarLinkOwner.OwnerEnabled => Enabled;
         void IBarLinkOwner.LinksChanged() => Update();
     }
@@ -539,18 +470,14 @@ namespace DevExpress.XtraBars
         internal BarItemLink(BarItem item, BarItemLinkCollection owner) { Item = item; Links = owner; }
 
         public BarItem Item { get; }
-        public BarItemLinkCollection Links { get; }
+        internal BarItemLinkCollection Links { get; }
         internal IBarLinkOwner Owner => Links?.Owner;
-        public object Data { get; set; }
 
         public string Caption { get => caption ?? Item.Caption; set { caption = value; Changed(); } }
         public bool BeginGroup { get => beginGroup; set { beginGroup = value; Links?.RaiseChanged(); } }
         internal void SetBeginGroup(bool value) => beginGroup = value;
         public bool Visible { get => visible; set { visible = value; Changed(); } }
-        public BarItemPaintStyle PaintStyle { get; set; }
-        public int Width { get; set; }
-        public bool CanPress => Item.Enabled && visible && Item.IsShown;
-        public bool IsLinkInMenu => Links?.Owner is PopupMenu || Links?.Owner is BarSubItem;
+        internal BarItemPaintStyle PaintStyle { get; set; }
 
         /// <summary>Drops what was set on the link itself (caption, visibility, group start).</summary>
         public void Reset()
@@ -559,9 +486,6 @@ namespace DevExpress.XtraBars
             visible = true;
             Changed();
         }
-
-        public void Focus() { }
-        public void PerformClick() => Item.OnClick(this);
 
         void Changed() => Item.Refresh();
     }
@@ -575,15 +499,11 @@ namespace DevExpress.XtraBars
 
         public int Count => links.Count;
         public BarItemLink this[int index] => links[index];
-        public BarItemLink this[BarItem item] => links.FirstOrDefault(l => l.Item == item);
+        internal BarItemLink this[BarItem item] => links.FirstOrDefault(l => l.Item == item);
 
         public BarItemLink Add(BarItem item) => Insert(links.Count, item, false);
         public BarItemLink Add(BarItem item, bool beginGroup) => Insert(links.Count, item, beginGroup);
-        public BarItemLink Add(BarItem item, string keyTip) => Add(item);
-        public BarItemLink Add(BarItem item, bool beginGroup, string keyTip) => Add(item, beginGroup);
         public void AddRange(BarItem[] items) { foreach (var i in items) Insert(links.Count, i, false, false); RaiseChanged(); }
-        public BarItemLink Insert(int index, BarItem item) => Insert(index, item, false);
-        public BarItemLink Insert(BarItemLink beforeLink, BarItem item) => Insert(Math.Max(0, links.IndexOf(beforeLink)), item, false);
 
         BarItemLink Insert(int index, BarItem item, bool beginGroup, bool raise = true)
         {
@@ -596,18 +516,11 @@ namespace DevExpress.XtraBars
         }
 
         public void Remove(BarItemLink link) { if (links.Remove(link)) RaiseChanged(); }
-        public void Remove(BarItem item) { if (links.RemoveAll(l => l.Item == item) > 0) RaiseChanged(); }
+        internal void Remove(BarItem item) { if (links.RemoveAll(l => l.Item == item) > 0) RaiseChanged(); }
         public void RemoveAt(int index) { links.RemoveAt(index); RaiseChanged(); }
         public void Clear() { if (links.Count == 0) return; links.Clear(); RaiseChanged(); }
-        public bool Contains(BarItemLink link) => links.Contains(link);
-        public int IndexOf(BarItemLink link) => links.IndexOf(link);
 
-        internal event EventHandler CollectionChanged;
-        internal void RaiseChanged()
-        {
-            Owner?.LinksChanged();
-            CollectionChanged?.Invoke(this, EventArgs.Empty);
-        }
+        internal void RaiseChanged() => Owner?.LinksChanged();
 
         public IEnumerator<BarItemLink> GetEnumerator() => links.GetEnumerator();
         IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();

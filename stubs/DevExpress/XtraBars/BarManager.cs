@@ -18,7 +18,7 @@ namespace DevExpress.XtraBars
     {
         int initCount;
         Control form;
-        Bar statusBar, mainMenu;
+        Bar statusBar;
 
         public BarManager()
         {
@@ -41,11 +41,8 @@ namespace DevExpress.XtraBars
         public bool AllowMoveBarOnToolbar { get; set; } = true;
         public bool AllowShowToolbarsPopup { get; set; } = true;
         public bool CloseButtonAffectAllTabs { get; set; } = true;
-        public bool ShowFullMenus { get; set; }
-        public bool ShowScreenTipsInToolbars { get; set; } = true;
         public object Controller { get; set; }
-        public ToolTipController ToolTipController { get; set; }
-        public bool IsLoading => initCount > 0;
+        internal bool IsLoading => initCount > 0;
 
         /// <summary>The form whose bars these are; shortcuts of the items work on it.</summary>
         public Control Form
@@ -62,16 +59,9 @@ namespace DevExpress.XtraBars
         }
 
         public Bar StatusBar { get => statusBar; set { statusBar = value; if (value != null) value.IsStatusBar = true; LayoutBars(); } }
-        public Bar MainMenu { get => mainMenu; set { mainMenu = value; if (value != null) value.IsMainMenu = true; LayoutBars(); } }
-
-        public event ItemClickEventHandler ItemClick;
-        internal void RaiseItemClick(ItemClickEventArgs e) => ItemClick?.Invoke(this, e);
 
         public void BeginInit() => initCount++;
         public void EndInit() { if (initCount > 0) initCount--; LayoutBars(); }
-        public void BeginUpdate() => BeginInit();
-        public void EndUpdate() => EndInit();
-        public void ForceInitialize() => LayoutBars();
 
         void OnFormKeyDown(object sender, KeyEventArgs e)
         {
@@ -96,9 +86,8 @@ namespace DevExpress.XtraBars
 
         BarDockControl FindDockControl(BarDockStyle style)
         {
-            if (style == BarDockStyle.None || style == BarDockStyle.Standalone) return null;
-            var dock = style == BarDockStyle.Top ? DockStyle.Top : style == BarDockStyle.Bottom ? DockStyle.Bottom
-                : style == BarDockStyle.Left ? DockStyle.Left : DockStyle.Right;
+            if (style == BarDockStyle.Standalone) return null;
+            var dock = style == BarDockStyle.Top ? DockStyle.Top : DockStyle.Bottom;
             var control = DockControls.FirstOrDefault(d => !(d is StandaloneBarDockControl) && d.Dock == dock);
             if (control == null && form != null)
             {
@@ -140,8 +129,7 @@ namespace DevExpress.XtraBars
         internal BarManagerItems(BarManager manager) { this.manager = manager; }
 
         public void AddRange(BarItem[] items) { foreach (var i in items) if (i != null && !Contains(i)) Add(i); }
-        public BarItem this[string name] => this.FirstOrDefault(i => i.Name == name);
-        public BarItem FindById(int id) => this.FirstOrDefault(i => i.Id == id);
+        internal BarItem FindById(int id) => this.FirstOrDefault(i => i.Id == id);
 
         protected override void InsertItem(int index, BarItem item)
         {
@@ -166,7 +154,6 @@ namespace DevExpress.XtraBars
         internal Bars(BarManager manager) { this.manager = manager; }
 
         public void AddRange(Bar[] bars) { foreach (var b in bars) Add(b); }
-        public Bar this[string name] => this.FirstOrDefault(b => b.BarName == name);
 
         protected override void InsertItem(int index, Bar bar)
         {
@@ -198,16 +185,10 @@ namespace DevExpress.XtraBars
     public class BarOptions
     {
         public bool AllowQuickCustomization { get; set; } = true;
-        public bool AllowRename { get; set; }
         public bool DisableClose { get; set; }
         public bool DisableCustomization { get; set; }
         public bool DrawDragBorder { get; set; } = true;
-        public bool DrawSizeGrip { get; set; }
-        public bool MultiLine { get; set; }
         public bool UseWholeRow { get; set; }
-        public bool AllowCollapse { get; set; }
-        public bool AutoPopupMode { get; set; }
-        public bool Hidden { get; set; }
     }
 
     /// <summary>A toolbar, main menu or status bar: its links shown in a ToolStrip.</summary>
@@ -224,25 +205,20 @@ namespace DevExpress.XtraBars
             ItemLinks = new BarItemLinkCollection(this);
             LinksPersistInfo = new LinksInfo(ItemLinks);
         }
-        public Bar(BarManager manager) : this() { manager?.Bars.Add(this); }
-        public Bar(BarManager manager, string name) : this() { BarName = name; Text = name; manager?.Bars.Add(this); }
 
-        public BarManager Manager { get; internal set; }
+        internal BarManager Manager { get; set; }
         public string BarName { get; set; }
         public string Text { get => text; set { text = value ?? ""; if (strip != null) strip.Text = text; } }
         public int DockCol { get; set; }
         public int DockRow { get; set; }
-        public int Offset { get; set; }
         public Point FloatLocation { get; set; }
-        public Size FloatSize { get; set; }
-        public BarCanDockStyle CanDockStyle { get; set; } = BarCanDockStyle.All;
+        public BarCanDockStyle CanDockStyle { get; set; }
         public BarOptions OptionsBar { get; } = new BarOptions();
-        public BarItemLinkCollection ItemLinks { get; }
+        internal BarItemLinkCollection ItemLinks { get; }
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
         public LinksInfo LinksPersistInfo { get; }
-        public IEnumerable<BarItemLink> VisibleLinks => ItemLinks.Where(l => l.Visible && l.Item.IsShown);
+        public ReadOnlyCollection<BarItemLink> VisibleLinks => ItemLinks.Where(l => l.Visible && l.Item.IsShown).ToList().AsReadOnly();
         internal bool IsStatusBar { get; set; }
-        internal bool IsMainMenu { get; set; }
 
         StandaloneBarDockControl standalone;
         public StandaloneBarDockControl StandaloneBarDockControl
@@ -254,24 +230,16 @@ namespace DevExpress.XtraBars
         public BarDockStyle DockStyle { get => dockStyle; set { dockStyle = value; Manager?.LayoutBars(); } }
         public bool Visible { get => visible; set { visible = value; if (strip != null) strip.Visible = value; } }
 
-        public BarItemLink AddItem(BarItem item) => ItemLinks.Add(item);
-        public void AddItems(BarItem[] items) { foreach (var i in items) ItemLinks.Add(i); }
-        public BarItemLink InsertItem(BarItemLink beforeLink, BarItem item) => ItemLinks.Insert(beforeLink, item);
-        public void ClearLinks() => ItemLinks.Clear();
-        public void ApplyDockRowCol() => Manager?.LayoutBars();
-
         /// <summary>The strip showing this bar (made on first use).</summary>
         internal ToolStrip Strip
         {
             get
             {
                 if (strip != null) return strip;
-                strip = IsStatusBar ? new StatusStrip() : IsMainMenu ? new MenuStrip() : new ToolStrip();
+                strip = IsStatusBar ? new StatusStrip() : new ToolStrip();
                 strip.Text = text;
                 strip.Visible = visible;
                 strip.GripStyle = OptionsBar.DrawDragBorder && !IsStatusBar ? ToolStripGripStyle.Visible : ToolStripGripStyle.Hidden;
-                strip.CanOverflow = !OptionsBar.MultiLine;
-                if (OptionsBar.MultiLine) strip.LayoutStyle = ToolStripLayoutStyle.Flow;
                 strip.Tag = this;
                 BarItemLinkCollection.Fill(strip.Items, ItemLinks, IsStatusBar ? BarViewKind.Status : BarViewKind.Toolbar);
                 return strip;
@@ -307,9 +275,9 @@ namespace DevExpress.XtraBars
             Appearance.Changed += (s, e) => Appearance.ApplyTo(this);
         }
 
-        public BarManager Manager { get; set; }
+        internal BarManager Manager { get; set; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
-        public bool IsVertical => Dock == DockStyle.Left || Dock == DockStyle.Right;
+        internal bool IsVertical => Dock == DockStyle.Left || Dock == DockStyle.Right;
 
         internal void AddStrip(ToolStrip strip)
         {
@@ -339,8 +307,6 @@ namespace DevExpress.XtraBars
     /// <summary>A dock control placed anywhere on a form (or in a layout) holding its own bars.</summary>
     public class StandaloneBarDockControl : BarDockControl
     {
-        public bool AutoSizeInLayoutControl { get; set; }
-        public bool IsVerticalStandalone { get; set; }
         internal override void ArrangeBars()
         {
             foreach (var s in Controls.OfType<ToolStrip>()) { s.Dock = DockStyle.Top; s.GripStyle = ToolStripGripStyle.Hidden; }

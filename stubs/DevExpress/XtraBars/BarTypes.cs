@@ -8,44 +8,39 @@ using System.Windows.Forms;
 namespace DevExpress.XtraBars
 {
     public enum BarItemVisibility { Always, Never, OnlyInCustomizing, OnlyInRuntime }
-    public enum BarDockStyle { None, Left, Top, Right, Bottom, Standalone }
-    [Flags] public enum BarCanDockStyle { None = 0, Floating = 1, Left = 2, Top = 4, Right = 8, Bottom = 16, Standalone = 32, All = 63 }
-    public enum BarItemLinkAlignment { Default, Left, Right }
-    public enum BarItemPaintStyle { Standard, Caption, CaptionInMenu, CaptionGlyph }
-    public enum BarButtonStyle { Default, DropDown, Check, CheckDropDown }
-    public enum BarStaticItemSize { None, Content, Spring }
-    [Flags] public enum BarLinkUserDefines { None = 0, Caption = 1, Glyph = 2, PaintStyle = 4, Width = 8, KeyTip = 16 }
+    public enum BarDockStyle { Top, Bottom, Standalone }
+    [Flags] public enum BarCanDockStyle { Top = 4, Bottom = 16 }
+    public enum BarItemLinkAlignment { Default, Right }
+    public enum BarItemPaintStyle { Standard, Caption, CaptionGlyph }
+    public enum BarButtonStyle { Default, Check }
+    public enum BarStaticItemSize { Content, Spring }
+    [Flags] public enum BarLinkUserDefines { PaintStyle = 4 }
 
     public delegate void ItemClickEventHandler(object sender, ItemClickEventArgs e);
 
     /// <summary>The item (and the link of it) that was clicked.</summary>
     public class ItemClickEventArgs : EventArgs
     {
-        public ItemClickEventArgs(BarItem item, BarItemLink link) { Item = item; Link = link; }
+        internal ItemClickEventArgs(BarItem item) { Item = item; }
         public BarItem Item { get; }
-        public BarItemLink Link { get; }
     }
 
     /// <summary>A key combination that clicks an item from anywhere on its form.</summary>
     public class BarShortcut
     {
-        public static readonly BarShortcut Empty = new BarShortcut(Keys.None);
-        public BarShortcut() : this(Keys.None) { }
+        internal static readonly BarShortcut Empty = new BarShortcut(Keys.None);
         public BarShortcut(Keys key) { Key = key; }
-        public Keys Key { get; }
-        public bool IsExist => Key != Keys.None;
+        internal Keys Key { get; }
+        internal bool IsExist => Key != Keys.None;
         public override string ToString() => Key == Keys.None ? "" : new KeysConverter().ConvertToString(Key);
     }
 
     /// <summary>A named group of items of a bar manager (used by customization only).</summary>
     public class BarManagerCategory
     {
-        public BarManagerCategory() : this("", Guid.NewGuid()) { }
         public BarManagerCategory(string name, Guid guid) { Name = name; Guid = guid; }
-        public string Name { get; set; }
-        public Guid Guid { get; set; }
-        public string Caption { get => Name; set => Name = value; }
-        public override string ToString() => Name;
+        internal string Name { get; }
+        internal Guid Guid { get; }
     }
 
     public class BarManagerCategoryCollection : Collection<BarManagerCategory>
@@ -66,17 +61,10 @@ namespace DevExpress.XtraBars
         {
             UserDefine = userDefine; PaintStyle = paintStyle;
         }
-        public LinkPersistInfo(BarLinkUserDefines userDefine, BarItem item, string caption, bool beginGroup, bool visible, bool mostRecentlyUsed, int width, BarItemPaintStyle paintStyle) : this(item, beginGroup)
-        {
-            UserDefine = userDefine; UserCaption = caption; Visible = visible; Width = width; PaintStyle = paintStyle;
-        }
-        public BarItem Item { get; }
-        public bool BeginGroup { get; }
-        public bool Visible { get; } = true;
-        public BarLinkUserDefines UserDefine { get; }
-        public BarItemPaintStyle PaintStyle { get; }
-        public string UserCaption { get; }
-        public int Width { get; }
+        internal BarItem Item { get; }
+        internal bool BeginGroup { get; }
+        internal BarLinkUserDefines UserDefine { get; }
+        internal BarItemPaintStyle PaintStyle { get; }
     }
 
     /// <summary>The designer's link list: each entry is turned at once into a link of the owner.</summary>
@@ -90,9 +78,7 @@ namespace DevExpress.XtraBars
             base.InsertItem(index, info);
             if (info?.Item == null) return;
             var link = links.Add(info.Item, info.BeginGroup);
-            link.Visible = info.Visible;
             if ((info.UserDefine & BarLinkUserDefines.PaintStyle) != 0) link.PaintStyle = info.PaintStyle;
-            if ((info.UserDefine & BarLinkUserDefines.Caption) != 0 && info.UserCaption != null) link.Caption = info.UserCaption;
         }
     }
 }

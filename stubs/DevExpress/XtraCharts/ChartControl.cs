@@ -89,22 +89,8 @@ namespace DevExpress.XtraCharts
         public PaletteEntry[] GetPaletteEntries(int count) =>
             Enumerable.Range(0, Math.Max(0, count)).Select(i => new PaletteEntry(Palette[i % Palette.Length])).ToArray();
 
-        public ChartHitInfo CalcHitInfo(int x, int y) => CalcHitInfo(new Point(x, y));
-        public ChartHitInfo CalcHitInfo(Point point)
-        {
-            Series hit = null;
-            var xy = Diagram as XYDiagram2D;
-            if (xy != null && plot.Contains(point))
-            {
-                var x = XRange(xy);
-                foreach (var series in Series.Where(s => s.Visible))
-                {
-                    var y = YRange(xy, AxisOf(xy, series));
-                    if (series.DataPoints.Any(p => Math.Abs(ToX(Num(p.Argument), x) - point.X) < 4 && Math.Abs(ToY(p.Values.FirstOrDefault(), y) - point.Y) < 4)) { hit = series; break; }
-                }
-            }
-            return new ChartHitInfo(point, hit);
-        }
+        /// <summary>What is at a point of the control (the point, for PointToDiagram).</summary>
+        public ChartHitInfo CalcHitInfo(int x, int y) => new ChartHitInfo(new Point(x, y));
 
         static double Num(object value) => value is DateTime d ? d.ToOADate() : value == null ? double.NaN : Convert.ToDouble(value, CultureInfo.InvariantCulture);
         object FromNum(double value) => dateArgs ? (object)DateTime.FromOADate(Math.Max(-657434, Math.Min(2958465, value))) : value;
@@ -135,7 +121,7 @@ namespace DevExpress.XtraCharts
             double max = Num(axis.WholeRange.MaxValue is DateTime ? null : axis.WholeRange.MaxValue);
             if (double.IsNaN(min) || double.IsNaN(max))
             {
-                var values = Series.Where(s => s.Visible && AxisOf(xy, s) == axis).SelectMany(s => s.DataPoints).SelectMany(p => p.Values).Where(v => !double.IsNaN(v)).ToList();
+                var values = Series.Where(s => s.Visible && AxisOf(xy, s) == axis).SelectMany(s => s.DataPoints).Select(p => p.Value).Where(v => !double.IsNaN(v)).ToList();
                 if (axis.WholeRange.AlwaysShowZeroLevel) values.Add(0);
                 if (values.Count == 0) return Tuple.Create(0d, 1d);
                 min = values.Min(); max = values.Max();
@@ -151,13 +137,11 @@ namespace DevExpress.XtraCharts
         internal DiagramCoordinates PointToDiagram(Point p)
         {
             var xy = Diagram as XYDiagram2D;
-            if (xy == null || !plot.Contains(p)) return new DiagramCoordinates(null, 0);
+            if (xy == null || !plot.Contains(p)) return new DiagramCoordinates(null);
             ArgumentExtent();
             var x = XRange(xy);
-            var y = YRange(xy, xy.AxisY);
             double arg = x.Item1 + (p.X - plot.Left) * (x.Item2 - x.Item1) / plot.Width;
-            double value = y.Item1 + (plot.Bottom - p.Y) * (y.Item2 - y.Item1) / plot.Height;
-            return new DiagramCoordinates(FromNum(arg), value);
+            return new DiagramCoordinates(FromNum(arg));
         }
 
         /// <summary>An X label: a date when the visible range spans days, else the time of day too.</summary>
@@ -172,7 +156,7 @@ namespace DevExpress.XtraCharts
         {
             base.OnPaint(e);
             var g = e.Graphics;
-            if (BorderOptions.Visible && BorderOptions.Thickness > 0)
+            if (BorderOptions.Thickness > 0)
                 using (var pen = new Pen(BorderOptions.Color, BorderOptions.Thickness)) g.DrawRectangle(pen, 0, 0, Width - 1, Height - 1);
             var xy = Diagram as XYDiagram2D;
             if (xy == null) return;
@@ -208,13 +192,10 @@ namespace DevExpress.XtraCharts
                     var series = visible[i];
                     var color = series.View.Color.IsEmpty ? Palette[i % Palette.Length] : series.View.Color;
                     var y = YRange(xy, AxisOf(xy, series));
-                    var points = series.DataPoints.Where(p => p.Values.Length > 0 && !double.IsNaN(Num(p.Argument)))
-                        .Select(p => new PointF(ToX(Num(p.Argument), x), ToY(p.Values[0], y))).OrderBy(p => p.X).ToArray();
+                    var points = series.DataPoints.Where(p => !double.IsNaN(Num(p.Argument)))
+                        .Select(p => new PointF(ToX(Num(p.Argument), x), ToY(p.Value, y))).OrderBy(p => p.X).ToArray();
                     if (points.Length == 0) continue;
-                    if (series.View.IsBar)
-                        using (var brush = new SolidBrush(color))
-                            foreach (var p in points) g.FillRectangle(brush, p.X - 3, Math.Min(p.Y, ToY(0, y)), 6, Math.Abs(ToY(0, y) - p.Y));
-                    else if (points.Length == 1)
+                    if (points.Length == 1)
                         using (var brush = new SolidBrush(color)) g.FillEllipse(brush, points[0].X - 2, points[0].Y - 2, 4, 4);
                     else
                         using (var pen = new Pen(color, 1.5f)) g.DrawLines(pen, points);
@@ -245,7 +226,7 @@ namespace DevExpress.XtraCharts
             for (int i = 0; i <= 4; i++)
             {
                 double v = range.Item1 + (range.Item2 - range.Item1) * i / 4;
-                var text = axis.Label.BeginText + v.ToString("G4", CultureInfo.CurrentCulture) + axis.Label.EndText;
+                var text = v.ToString("G4", CultureInfo.CurrentCulture) + axis.Label.EndText;
                 var size = g.MeasureString(text, Font);
                 float py = ToY(v, range) - size.Height / 2;
                 g.DrawString(text, Font, brush, left ? at - size.Width - 2 : at + 2, py);

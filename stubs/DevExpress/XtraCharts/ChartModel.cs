@@ -13,13 +13,13 @@ using DevExpress.Utils;
 
 namespace DevExpress.XtraCharts
 {
-    public enum ViewType { Line, Spline, Bar, Point, Area, SwiftPlot }
-    public enum ScaleType { Auto, Qualitative, Numerical, DateTime }
-    public enum SeriesSelectionMode { Series, Point, Argument }
-    public enum LegendAlignmentHorizontal { Left, LeftOutside, Center, Right, RightOutside }
-    public enum DateTimeMeasureUnit { Millisecond, Second, Minute, Hour, Day, Week, Month, Quarter, Year }
-    public enum DateTimeGridAlignment { Millisecond, Second, Minute, Hour, Day, Week, Month, Quarter, Year }
-    public enum DateTimeFormat { ShortDate, LongDate, ShortTime, LongTime, General, MonthAndDay, MonthAndYear, QuarterAndYear, Custom }
+    public enum ViewType { SwiftPlot }
+    public enum ScaleType { Auto, DateTime }
+    public enum SeriesSelectionMode { Point }
+    public enum LegendAlignmentHorizontal { RightOutside }
+    public enum DateTimeMeasureUnit { Minute, Day }
+    public enum DateTimeGridAlignment { Minute, Day }
+    public enum DateTimeFormat { General }
 
     /// <summary>Raises PropertyChanged so data bindings (legend check boxes) follow the chart objects.</summary>
     public abstract class ChartElement : INotifyPropertyChanged
@@ -38,18 +38,14 @@ namespace DevExpress.XtraCharts
 
     public class PaletteEntry
     {
-        public PaletteEntry(Color color) : this(color, color) { }
-        public PaletteEntry(Color color, Color color2) { Color = color; Color2 = color2; }
+        internal PaletteEntry(Color color) { Color = color; }
         public Color Color { get; }
-        public Color Color2 { get; }
     }
 
     public class SeriesLabelBase : ChartElement, ISupportInitialize
     {
-        bool visible, lineVisible;
-        public bool Visible { get => visible; set => Set(ref visible, value); }
+        bool lineVisible;
         public bool LineVisible { get => lineVisible; set => Set(ref lineVisible, value); }
-        public string TextPattern { get; set; }
         public void BeginInit() { }
         public void EndInit() { }
     }
@@ -66,7 +62,6 @@ namespace DevExpress.XtraCharts
         Color color = Color.Empty;
         public Color Color { get => color; set => Set(ref color, value); }
         public RangeControlOptions RangeControlOptions { get; } = new RangeControlOptions();
-        internal virtual bool IsBar => false;
         public void BeginInit() { }
         public void EndInit() { }
     }
@@ -79,23 +74,14 @@ namespace DevExpress.XtraCharts
     }
 
     public class SplineSeriesView : LineSeriesView { }
-    public class PointSeriesView : LineSeriesView { }
-    public class AreaSeriesView : LineSeriesView { }
-    public class SideBySideBarSeriesView : LineSeriesView { internal override bool IsBar => true; }
     public class SwiftPlotSeriesView : LineSeriesView { }
 
-    public class SeriesPoint
+    /// <summary>One argument with its value.</summary>
+    internal class SeriesPoint
     {
-        public SeriesPoint(object argument, params double[] values) { Argument = argument; Values = values ?? new double[0]; }
-        public object Argument { get; }
-        public double[] Values { get; }
-        public DateTime DateTimeArgument => Argument is DateTime d ? d : DateTime.MinValue;
-        public double NumericalArgument => Argument is DateTime d ? d.ToOADate() : Convert.ToDouble(Argument);
-    }
-
-    public class SeriesPointCollection : Collection<SeriesPoint>
-    {
-        public void AddRange(SeriesPoint[] points) { foreach (var p in points) Add(p); }
+        internal SeriesPoint(object argument, double value) { Argument = argument; Value = value; }
+        internal object Argument { get; }
+        internal double Value { get; }
     }
 
     public class SeriesBase : ChartElement
@@ -103,7 +89,6 @@ namespace DevExpress.XtraCharts
         SeriesViewBase view;
         public SeriesBase() { View = new LineSeriesView(); }
         public ScaleType ArgumentScaleType { get; set; }
-        public ScaleType ValueScaleType { get; set; }
         public SeriesLabelBase Label { get; set; } = new PointSeriesLabel();
         public SeriesViewBase View
         {
@@ -118,51 +103,44 @@ namespace DevExpress.XtraCharts
         string name = "";
         bool visible = true;
 
-        public Series() { }
+        /// <summary>A series of a view type (the swift plot: a fast line).</summary>
         public Series(string name, ViewType viewType)
         {
             this.name = name ?? "";
-            View = viewType == ViewType.Bar ? new SideBySideBarSeriesView() : viewType == ViewType.SwiftPlot ? new SwiftPlotSeriesView()
-                : viewType == ViewType.Spline ? new SplineSeriesView() : viewType == ViewType.Point ? new PointSeriesView() : (SeriesViewBase)new LineSeriesView();
+            View = new SwiftPlotSeriesView();
         }
 
         public string Name { get => name; set => Set(ref name, value ?? ""); }
         public bool Visible { get => visible; set => Set(ref visible, value); }
         public object Tag { get; set; }
-        public bool ShowInLegend { get; set; } = true;
-        public SeriesPointCollection Points { get; } = new SeriesPointCollection();
-        public object DataSource { get; set; }
-        public string ArgumentDataMember { get; set; }
-        public List<string> ValueDataMembers { get; } = new List<string>();
+        object dataSource;
+        string argumentMember, valueMember;
 
-        /// <summary>Takes the points from a data source: the argument column and the value column(s).</summary>
+        /// <summary>Takes the points from a data table: the argument column and the value column.</summary>
         public void BindToData(object dataSource, string argumentDataMember, params string[] valueDataMembers)
         {
-            DataSource = dataSource;
-            ArgumentDataMember = argumentDataMember;
-            ValueDataMembers.Clear();
-            ValueDataMembers.AddRange(valueDataMembers);
+            this.dataSource = dataSource;
+            argumentMember = argumentDataMember;
+            valueMember = valueDataMembers.FirstOrDefault();
             RaiseChanged();
         }
 
+        /// <summary>Selection is not kept, so there is nothing to clear.</summary>
         public void ClearSelection() { }
 
-        /// <summary>The (argument, value) pairs to draw: the bound rows, else the points.</summary>
+        /// <summary>The (argument, value) pairs to draw: the bound rows.</summary>
         internal IEnumerable<SeriesPoint> DataPoints
         {
             get
             {
-                var table = DataSource as DataTable ?? (DataSource as DataView)?.Table;
-                if (table == null || ArgumentDataMember == null || ValueDataMembers.Count == 0 || !table.Columns.Contains(ArgumentDataMember) || !table.Columns.Contains(ValueDataMembers[0]))
-                {
-                    foreach (var p in Points) yield return p;
+                var table = dataSource as DataTable ?? (dataSource as DataView)?.Table;
+                if (table == null || argumentMember == null || valueMember == null || !table.Columns.Contains(argumentMember) || !table.Columns.Contains(valueMember))
                     yield break;
-                }
                 foreach (DataRow row in table.Rows)
                 {
                     if (row.RowState == DataRowState.Deleted) continue;
-                    var arg = row[ArgumentDataMember];
-                    var value = row[ValueDataMembers[0]];
+                    var arg = row[argumentMember];
+                    var value = row[valueMember];
                     if (arg is DBNull || value is DBNull || value == null) continue;
                     double number;
                     try { number = Convert.ToDouble(value); } catch (Exception ex) when (ex is FormatException || ex is InvalidCastException) { continue; }
@@ -175,7 +153,7 @@ namespace DevExpress.XtraCharts
     public class SeriesCollection : Collection<Series>
     {
         internal event EventHandler Changed;
-        public void AddRange(Series[] series) { foreach (var s in series) Add(s); }
+        internal void AddRange(Series[] series) { foreach (var s in series) Add(s); }
         protected override void InsertItem(int index, Series item) { base.InsertItem(index, item); item.Changed += OnItemChanged; Changed?.Invoke(this, EventArgs.Empty); }
         protected override void RemoveItem(int index) { this[index].Changed -= OnItemChanged; base.RemoveItem(index); Changed?.Invoke(this, EventArgs.Empty); }
         protected override void ClearItems() { foreach (var s in this) s.Changed -= OnItemChanged; base.ClearItems(); Changed?.Invoke(this, EventArgs.Empty); }
@@ -191,7 +169,6 @@ namespace DevExpress.XtraCharts
         public object MinValue { get => minValue ?? Fallback?.Invoke()?.Item1; set => Set(ref minValue, value); }
         public object MaxValue { get => maxValue ?? Fallback?.Invoke()?.Item2; set => Set(ref maxValue, value); }
         public bool AlwaysShowZeroLevel { get; set; } = true;
-        public bool Auto { get => minValue == null && maxValue == null; set { if (value) { minValue = maxValue = null; RaiseChanged(); } } }
         public void SetMinMaxValues(object min, object max) { minValue = min; maxValue = max; RaiseChanged(); }
     }
 
@@ -204,7 +181,7 @@ namespace DevExpress.XtraCharts
 
     public class DateTimeScaleOptions
     {
-        public DateTimeMeasureUnit MeasureUnit { get; set; } = DateTimeMeasureUnit.Day;
+        public DateTimeMeasureUnit MeasureUnit { get; set; }
         public DateTimeGridAlignment GridAlignment { get; set; } = DateTimeGridAlignment.Day;
         public bool AutoGrid { get; set; } = true;
         public int GridOffset { get; set; }
@@ -213,17 +190,14 @@ namespace DevExpress.XtraCharts
 
     public class DateTimeOptions
     {
-        public DateTimeFormat Format { get; set; } = DateTimeFormat.General;
-        public string FormatString { get; set; }
+        public DateTimeFormat Format { get; set; }
     }
 
     public class AxisLabel
     {
         public string TextPattern { get; set; }
-        public string BeginText { get; set; }
         public string EndText { get; set; }
         public DateTimeOptions DateTimeOptions { get; } = new DateTimeOptions();
-        public bool Visible { get; set; } = true;
     }
 
     public abstract class AxisBase : ChartElement
@@ -238,7 +212,7 @@ namespace DevExpress.XtraCharts
         }
         /// <summary>The smallest and largest value of the data drawn against this axis.</summary>
         internal Func<Tuple<object, object>> DataExtent;
-        public string Name { get; set; }
+        internal string Name { get; set; }
         /// <summary>The range shown (zoomed or scrolled); unset, it is the whole range.</summary>
         public Range VisualRange { get; } = new DateTimeRange();
         public Range WholeRange { get; } = new DateTimeRange();
@@ -246,14 +220,12 @@ namespace DevExpress.XtraCharts
         public DateTimeScaleOptions DateTimeScaleOptions { get; } = new DateTimeScaleOptions();
         public bool Visible { get => visible; set => Set(ref visible, value); }
         public DefaultBoolean Visibility { get => visible ? DefaultBoolean.True : DefaultBoolean.False; set => Visible = value != DefaultBoolean.False; }
-        public Color Color { get; set; } = Color.Empty;
     }
 
     public class SwiftPlotDiagramAxisX : AxisBase { }
     public class SwiftPlotDiagramAxisY : AxisBase { }
     public class SwiftPlotDiagramSecondaryAxisY : SwiftPlotDiagramAxisY
     {
-        public SwiftPlotDiagramSecondaryAxisY() { }
         public SwiftPlotDiagramSecondaryAxisY(string name) { Name = name; }
     }
 
@@ -268,18 +240,14 @@ namespace DevExpress.XtraCharts
     public class ZoomingOptions
     {
         public bool UseKeyboardWithMouse { get; set; }
-        public bool UseMouseWheel { get; set; } = true;
     }
 
     /// <summary>A point of the diagram in axis values.</summary>
     public class DiagramCoordinates
     {
-        internal DiagramCoordinates(object argument, double value) { Argument = argument; NumericalValue = value; }
-        public object Argument { get; }
-        public bool IsEmpty => Argument == null;
+        internal DiagramCoordinates(object argument) { Argument = argument; }
+        internal object Argument { get; }
         public DateTime DateTimeArgument => Argument is DateTime d ? d : DateTime.MinValue;
-        public double NumericalArgument => Argument is DateTime d ? d.ToOADate() : Argument == null ? 0 : Convert.ToDouble(Argument);
-        public double NumericalValue { get; }
     }
 
     public abstract class Diagram : ChartElement, ISupportInitialize
@@ -292,19 +260,17 @@ namespace DevExpress.XtraCharts
 
     public class XYDiagram2D : Diagram
     {
-        protected readonly AxisBase axisX, axisY;
+        internal readonly AxisBase axisX = new SwiftPlotDiagramAxisX(), axisY = new SwiftPlotDiagramAxisY();
 
-        public XYDiagram2D() : this(new SwiftPlotDiagramAxisX(), new SwiftPlotDiagramAxisY()) { }
-        protected XYDiagram2D(AxisBase axisX, AxisBase axisY)
+        public XYDiagram2D()
         {
-            this.axisX = axisX; this.axisY = axisY;
             axisX.Changed += (s, e) => RaiseChanged();
             axisY.Changed += (s, e) => RaiseChanged();
             SecondaryAxesY.Changed += (s, e) => RaiseChanged();
         }
 
         public AxisBase AxisX => axisX;
-        public AxisBase AxisY => axisY;
+        internal AxisBase AxisY => axisY;
         public SecondaryAxisCollection<SwiftPlotDiagramSecondaryAxisY> SecondaryAxesY { get; } = new SecondaryAxisCollection<SwiftPlotDiagramSecondaryAxisY>();
         public bool EnableAxisXZooming { get; set; }
         public bool EnableAxisXScrolling { get; set; }
@@ -313,34 +279,30 @@ namespace DevExpress.XtraCharts
         public ZoomingOptions ZoomingOptions { get; } = new ZoomingOptions();
 
         /// <summary>The axis values at a point of the chart control (empty outside the plot).</summary>
-        public DiagramCoordinates PointToDiagram(Point p) => Chart?.PointToDiagram(p) ?? new DiagramCoordinates(null, 0);
+        public DiagramCoordinates PointToDiagram(Point p) => Chart?.PointToDiagram(p) ?? new DiagramCoordinates(null);
     }
 
     public class SwiftPlotDiagram : XYDiagram2D
     {
         public new SwiftPlotDiagramAxisX AxisX => (SwiftPlotDiagramAxisX)axisX;
-        public new SwiftPlotDiagramAxisY AxisY => (SwiftPlotDiagramAxisY)axisY;
     }
 
     public class Legend
     {
         public bool Visible { get; set; } = true;
-        public LegendAlignmentHorizontal AlignmentHorizontal { get; set; } = LegendAlignmentHorizontal.RightOutside;
+        public LegendAlignmentHorizontal AlignmentHorizontal { get; set; }
     }
 
     public class BorderOptions
     {
         public Color Color { get; set; } = SystemColors.ControlDark;
         public int Thickness { get; set; } = 1;
-        public bool Visible { get; set; } = true;
     }
 
     public class ChartHitInfo
     {
-        internal ChartHitInfo(Point point, Series series) { HitPoint = point; Series = series; }
+        internal ChartHitInfo(Point point) { HitPoint = point; }
         public Point HitPoint { get; }
-        public Series Series { get; }
-        public bool InSeries => Series != null;
     }
 
     public class ChartZoomEventArgs : EventArgs { }
@@ -351,21 +313,18 @@ namespace DevExpress.XtraCharts
 
 namespace DevExpress.XtraCharts.Localization
 {
-    public enum ChartStringId { DefaultSeriesName, IncorrectAxisRange }
+    public enum ChartStringId { DefaultSeriesName }
 
     public class ChartLocalizer
     {
         static readonly Dictionary<ChartStringId, string> Defaults = new Dictionary<ChartStringId, string>
         {
             { ChartStringId.DefaultSeriesName, "Series" },
-            { ChartStringId.IncorrectAxisRange, "The range of the axis is not correct." },
         };
 
         static ChartLocalizer active;
 
         public static ChartLocalizer Active { get => active ?? (active = new ChartLocalizer()); set => active = value; }
-
-        public virtual string Language => "English";
 
         public virtual string GetLocalizedString(ChartStringId id) => Defaults.TryGetValue(id, out var text) ? text : id.ToString();
     }

@@ -73,7 +73,7 @@ namespace DevExpress.XtraEditors
     }
 
     /// <summary>Base of the editors and panels: appearance, look and feel, style controller and tool tips.</summary>
-    public class BaseControl : Control, ISupportLookAndFeel
+    public class BaseControl : Control
     {
         readonly ToolTipSettings toolTips;
         BorderStyles borderStyle = BorderStyles.Default;
@@ -91,7 +91,6 @@ namespace DevExpress.XtraEditors
         public AppearanceObject Appearance { get; }
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
         public UserLookAndFeel LookAndFeel { get; }
-        bool ISupportLookAndFeel.IgnoreChildren => false;
         public IStyleController StyleController { get; set; }
         /// <summary>Whether a layout control sizes its item to this control's preferred size.</summary>
         public bool AutoSizeInLayoutControl { get; set; }
@@ -123,7 +122,7 @@ namespace DevExpress.XtraEditors
     }
 
     /// <summary>A form; the look and feel is kept, painting is WinForms'.</summary>
-    public class XtraForm : Form, ISupportLookAndFeel
+    public class XtraForm : Form
     {
         public XtraForm()
         {
@@ -134,12 +133,11 @@ namespace DevExpress.XtraEditors
 
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
         public UserLookAndFeel LookAndFeel { get; }
-        bool ISupportLookAndFeel.IgnoreChildren => false;
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
         public AppearanceObject Appearance { get; }
     }
 
-    public class XtraUserControl : UserControl, ISupportLookAndFeel
+    public class XtraUserControl : UserControl
     {
         public XtraUserControl()
         {
@@ -150,7 +148,6 @@ namespace DevExpress.XtraEditors
 
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
         public UserLookAndFeel LookAndFeel { get; }
-        bool ISupportLookAndFeel.IgnoreChildren => false;
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
         public AppearanceObject Appearance { get; }
     }

@@ -17,6 +17,7 @@ namespace DevExpress.XtraEditors
         readonly RepositoryItem properties;
         object editValue;
         string errorText;
+        bool invalidValueShown;
 
         public BaseEdit()
         {
@@ -83,6 +84,14 @@ namespace DevExpress.XtraEditors
         /// <summary>Shows the current value (the editor's own controls follow EditValue).</summary>
         protected virtual void UpdateDisplay() => Invalidate();
 
+        internal void RefreshDisplay() => UpdateDisplay();
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing) properties.Dispose();
+            base.Dispose(disposing);
+        }
+
         /// <summary>The value as shown: Properties' display text of EditValue.</summary>
         public virtual string DisplayText => properties.GetDisplayText(editValue);
 
@@ -127,11 +136,17 @@ namespace DevExpress.XtraEditors
         {
             if (!ParsePendingText(out var error))
             {
-                var args = new InvalidValueExceptionEventArgs(error?.Message ?? "Invalid value", error, Text);
+                var args = new InvalidValueExceptionEventArgs(Localizer.Active.GetLocalizedString(StringId.InvalidValueText), error, Text);
                 InvalidValue?.Invoke(this, args);
-                if (args.ExceptionMode == ExceptionMode.DisplayError) ErrorText = args.ErrorText;
+                if (args.ExceptionMode == ExceptionMode.DisplayError) { ErrorText = args.ErrorText; invalidValueShown = true; }
                 if (args.ExceptionMode == ExceptionMode.ThrowException) throw error ?? new FormatException(args.ErrorText);
                 if (args.ExceptionMode != ExceptionMode.Ignore) { e.Cancel = true; return; }
+            }
+            else if (invalidValueShown)
+            {
+                // The value is good again: the error shown for the bad one goes.
+                invalidValueShown = false;
+                ErrorText = null;
             }
             base.OnValidating(e);
             properties.RaiseValidating(this, e);

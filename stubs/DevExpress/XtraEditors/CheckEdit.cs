@@ -28,9 +28,6 @@ namespace DevExpress.XtraEditors.Repository
         public bool AutoWidth { get => autoWidth; set { autoWidth = value; OnPropertiesChanged(); } }
         public bool AllowGrayed { get => allowGrayed; set { allowGrayed = value; OnPropertiesChanged(); } }
         public HorzAlignment GlyphAlignment { get => glyphAlignment; set { glyphAlignment = value; OnPropertiesChanged(); } }
-        public object ValueChecked { get; set; } = true;
-        public object ValueUnchecked { get; set; } = false;
-        public object ValueGrayed { get; set; }
         public string DisplayValueChecked { get; set; }
         public string DisplayValueUnchecked { get; set; }
         public string DisplayValueGrayed { get; set; }
@@ -47,8 +44,7 @@ namespace DevExpress.XtraEditors.Repository
             if (item is RepositoryItemCheckEdit s)
             {
                 caption = s.caption; checkStyle = s.checkStyle; radioGroupIndex = s.radioGroupIndex; autoWidth = s.autoWidth;
-                allowGrayed = s.allowGrayed; glyphAlignment = s.glyphAlignment; ValueChecked = s.ValueChecked;
-                ValueUnchecked = s.ValueUnchecked; ValueGrayed = s.ValueGrayed; DisplayValueChecked = s.DisplayValueChecked;
+                allowGrayed = s.allowGrayed; glyphAlignment = s.glyphAlignment; DisplayValueChecked = s.DisplayValueChecked;
                 DisplayValueUnchecked = s.DisplayValueUnchecked; DisplayValueGrayed = s.DisplayValueGrayed;
                 PictureChecked = s.PictureChecked; PictureUnchecked = s.PictureUnchecked; PictureGrayed = s.PictureGrayed;
                 CheckedChanged += s.CheckedChanged; CheckStateChanged += s.CheckStateChanged;
@@ -56,17 +52,15 @@ namespace DevExpress.XtraEditors.Repository
             }
         }
 
-        /// <summary>The check state a value stands for.</summary>
+        /// <summary>The check state a value stands for: true checked, false unchecked, anything else grayed (when allowed).</summary>
         public CheckState GetStateByValue(object value)
         {
-            if (RepositoryItemLookUpEditBase.ValuesEqual(value, ValueChecked)) return CheckState.Checked;
-            if (RepositoryItemLookUpEditBase.ValuesEqual(value, ValueUnchecked)) return CheckState.Unchecked;
             if (value is bool b) return b ? CheckState.Checked : CheckState.Unchecked;
             return allowGrayed ? CheckState.Indeterminate : CheckState.Unchecked;
         }
 
         public object GetValueByState(CheckState state) =>
-            state == CheckState.Checked ? ValueChecked : state == CheckState.Unchecked ? ValueUnchecked : ValueGrayed;
+            state == CheckState.Checked ? true : state == CheckState.Unchecked ? (object)false : null;
 
         protected override string FormatValue(FormatInfo format, object editValue)
         {

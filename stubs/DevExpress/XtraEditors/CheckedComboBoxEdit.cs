@@ -88,8 +88,8 @@ namespace DevExpress.XtraEditors.Repository
 
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
         public CheckedListBoxItemCollection Items { get; }
-        public char SeparatorChar { get; set; } = ',';
-        public bool SelectAllItemVisible { get; set; } = true;
+        /// <summary>Separates the checked values in EditValue.</summary>
+        internal const char SeparatorChar = ',';
         public int DropDownRows { get; set; } = 7;
 
         /// <summary>Rows whose ValueMember/DisplayMember fill the items (the items are rebuilt when it is set).</summary>
@@ -142,7 +142,7 @@ namespace DevExpress.XtraEditors.Repository
             base.Assign(item);
             if (item is RepositoryItemCheckedComboBoxEdit s)
             {
-                SeparatorChar = s.SeparatorChar; SelectAllItemVisible = s.SelectAllItemVisible; DropDownRows = s.DropDownRows;
+                DropDownRows = s.DropDownRows;
                 displayMember = s.displayMember; valueMember = s.valueMember;
                 Items.Clear();
                 foreach (var i in s.Items) Items.Add(new CheckedListBoxItem(i.Value, i.Description, i.CheckState, i.Enabled));
@@ -161,7 +161,7 @@ namespace DevExpress.XtraEditors.Popup
         {
             var p = ownerEdit.Properties;
             var list = new CheckedListBox { Dock = DockStyle.Fill, CheckOnClick = true, BorderStyle = BorderStyle.None, IntegralHeight = false };
-            bool withAll = p.SelectAllItemVisible && p.Items.Count > 0;
+            bool withAll = p.Items.Count > 0;
             if (withAll) list.Items.Add(Localizer.Active.GetLocalizedString(StringId.CheckedComboBoxSelectAll), p.Items.All(i => i.CheckState == CheckState.Checked));
             foreach (var item in p.Items) list.Items.Add(item, item.CheckState);
             bool syncing = false;
@@ -223,7 +223,7 @@ namespace DevExpress.XtraEditors
                 syncing = true;
                 try
                 {
-                    var wanted = new HashSet<string>((Convert.ToString(EditValue) ?? "").Split(Properties.SeparatorChar).Select(v => v.Trim()).Where(v => v.Length > 0));
+                    var wanted = new HashSet<string>((Convert.ToString(EditValue) ?? "").Split(RepositoryItemCheckedComboBoxEdit.SeparatorChar).Select(v => v.Trim()).Where(v => v.Length > 0));
                     Properties.Items.BeginUpdate();
                     foreach (var item in Properties.Items)
                         item.CheckState = wanted.Contains(Convert.ToString(item.Value)) ? CheckState.Checked : CheckState.Unchecked;
@@ -233,16 +233,6 @@ namespace DevExpress.XtraEditors
             }
             base.OnEditValueChanged();
         }
-
-        public void CheckAll()
-        {
-            Properties.Items.BeginUpdate();
-            foreach (var item in Properties.Items) if (item.Enabled) item.CheckState = CheckState.Checked;
-            Properties.Items.EndUpdate();
-        }
-
-        public void SetEditValue(object value) => EditValue = value;
-        public void RefreshEditValue() => SyncEditValueFromItems();
 
         protected override bool TryParseText(string text, out object value, out Exception error)
         {

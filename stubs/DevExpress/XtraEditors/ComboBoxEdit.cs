@@ -43,7 +43,11 @@ namespace DevExpress.XtraEditors.Controls
 
     public class ImageComboBoxItemCollection : Collection<ImageComboBoxItem>
     {
+        internal event EventHandler Changed;
         public void AddRange(ImageComboBoxItem[] items) { foreach (var i in items) Add(i); }
+        protected override void InsertItem(int index, ImageComboBoxItem item) { base.InsertItem(index, item); Changed?.Invoke(this, EventArgs.Empty); }
+        protected override void RemoveItem(int index) { base.RemoveItem(index); Changed?.Invoke(this, EventArgs.Empty); }
+        protected override void ClearItems() { base.ClearItems(); Changed?.Invoke(this, EventArgs.Empty); }
         public ImageComboBoxItem GetItem(object value) => this.FirstOrDefault(i => RepositoryItemLookUpEditBase.ValuesEqual(i.Value, value));
     }
 }
@@ -64,9 +68,6 @@ namespace DevExpress.XtraEditors.Repository
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
         public ComboBoxItemCollection Items { get; }
         public int DropDownRows { get; set; } = 7;
-        public bool Sorted { get; set; }
-        public bool CycleOnDblClick { get; set; } = true;
-        public bool AutoComplete { get; set; } = true;
 
         public event EventHandler SelectedIndexChanged;
         internal void RaiseSelectedIndexChanged(object sender, EventArgs e) => SelectedIndexChanged?.Invoke(sender, e);
@@ -77,7 +78,7 @@ namespace DevExpress.XtraEditors.Repository
             if (item is RepositoryItemComboBox s)
             {
                 Items.Clear(); Items.AddRange(s.Items.ToArray());
-                DropDownRows = s.DropDownRows; Sorted = s.Sorted; CycleOnDblClick = s.CycleOnDblClick; AutoComplete = s.AutoComplete;
+                DropDownRows = s.DropDownRows;
                 SelectedIndexChanged += s.SelectedIndexChanged;
             }
         }
@@ -95,6 +96,7 @@ namespace DevExpress.XtraEditors.Repository
         public RepositoryItemImageComboBox()
         {
             TextEditStyle = TextEditStyles.DisableTextEditor;
+            Items.Changed += (s, e) => OnPropertiesChanged();
         }
 
         public override string EditorTypeName => "ImageComboBoxEdit";
@@ -103,7 +105,6 @@ namespace DevExpress.XtraEditors.Repository
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
         public new ImageComboBoxItemCollection Items { get; } = new ImageComboBoxItemCollection();
         public object SmallImages { get; set; }
-        public object LargeImages { get; set; }
         public HorzAlignment GlyphAlignment { get; set; }
 
         public override void Assign(RepositoryItem item)
@@ -112,7 +113,7 @@ namespace DevExpress.XtraEditors.Repository
             if (item is RepositoryItemImageComboBox s)
             {
                 Items.Clear(); foreach (var i in s.Items) Items.Add(i);
-                SmallImages = s.SmallImages; LargeImages = s.LargeImages; GlyphAlignment = s.GlyphAlignment;
+                SmallImages = s.SmallImages; GlyphAlignment = s.GlyphAlignment;
             }
         }
 
@@ -211,7 +212,7 @@ namespace DevExpress.XtraEditors
         protected override void OnDoubleClick(EventArgs e)
         {
             base.OnDoubleClick(e);
-            if (Properties.CycleOnDblClick && !Properties.ReadOnly && Properties.ItemCount > 0 && Properties.TextEditStyle != TextEditStyles.Standard)
+            if (!Properties.ReadOnly && Properties.ItemCount > 0 && Properties.TextEditStyle != TextEditStyles.Standard)
                 SelectedIndex = (SelectedIndex + 1) % Properties.ItemCount;
         }
 

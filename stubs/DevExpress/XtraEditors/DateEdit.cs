@@ -37,21 +37,13 @@ namespace DevExpress.XtraEditors.Repository
         public RepositoryItemTimeEdit CalendarTimeProperties { get; }
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
         public RepositoryItemTimeEdit VistaTimeProperties { get; }
-        public DefaultBoolean VistaDisplayMode { get; set; }
-        public DefaultBoolean VistaEditTime { get; set; }
-        public DefaultBoolean CalendarTimeEditing { get; set; }
-        public bool ShowToday { get; set; } = true;
-        public bool ShowClear { get; set; } = true;
-        public DateTime NullDate { get; set; } = DateTime.MinValue;
 
         public override void Assign(RepositoryItem item)
         {
             base.Assign(item);
             if (item is RepositoryItemDateEdit s)
             {
-                minValue = s.minValue; maxValue = s.maxValue; VistaDisplayMode = s.VistaDisplayMode; VistaEditTime = s.VistaEditTime;
-                CalendarTimeEditing = s.CalendarTimeEditing; ShowToday = s.ShowToday; ShowClear = s.ShowClear;
-                NullDate = s.NullDate;
+                minValue = s.minValue; maxValue = s.maxValue;
                 CalendarTimeProperties.Assign(s.CalendarTimeProperties);
             }
         }
@@ -109,8 +101,8 @@ namespace DevExpress.XtraEditors.Popup
             }
             var buttons = new FlowLayoutPanel { Location = new Point(1, y), AutoSize = true, FlowDirection = FlowDirection.LeftToRight };
             if (timeBox != null) buttons.Controls.Add(MakeButton(Localizer.Active.GetLocalizedString(StringId.OK), () => OwnerEdit.ClosePopup()));
-            if (p.ShowToday) buttons.Controls.Add(MakeButton(Localizer.Active.GetLocalizedString(StringId.DateEditToday), () => { value = DateTime.Today; OwnerEdit.ClosePopup(); }));
-            if (p.ShowClear) buttons.Controls.Add(MakeButton(Localizer.Active.GetLocalizedString(StringId.DateEditClear), () => { value = null; OwnerEdit.ClosePopup(); }));
+            buttons.Controls.Add(MakeButton(Localizer.Active.GetLocalizedString(StringId.DateEditToday), () => { value = DateTime.Today; OwnerEdit.ClosePopup(); }));
+            buttons.Controls.Add(MakeButton(Localizer.Active.GetLocalizedString(StringId.DateEditClear), () => { value = null; OwnerEdit.ClosePopup(); }));
             panel.Controls.Add(buttons);
             Controls.Add(panel);
             Size = new Size(Math.Max(calendar.Width, buttons.PreferredSize.Width) + 4, y + buttons.PreferredSize.Height + 6);

@@ -17,12 +17,11 @@ namespace DevExpress.XtraEditors.Repository
 
         /// <summary>The view whose visible columns the popup shows.</summary>
         public GridView View { get; set; } = new GridView();
-        public int PopupWidth { get; set; }
 
         public override void Assign(RepositoryItem item)
         {
             base.Assign(item);
-            if (item is RepositoryItemGridLookUpEdit s) { View = s.View; PopupWidth = s.PopupWidth; }
+            if (item is RepositoryItemGridLookUpEdit s) View = s.View;
         }
 
         internal IList<LookUpColumnInfo> PopupColumns
@@ -47,6 +46,6 @@ namespace DevExpress.XtraEditors
         public new RepositoryItemGridLookUpEdit Properties => (RepositoryItemGridLookUpEdit)base.Properties;
 
         protected override PopupBaseForm CreatePopupForm() =>
-            new PopupLookUpEditForm(this, Properties.PopupColumns, true, true, 7, Properties.PopupWidth, null);
+            new PopupLookUpEditForm(this, Properties.PopupColumns, true, true, 7, null);
     }
 }

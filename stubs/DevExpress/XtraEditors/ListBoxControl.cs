@@ -31,7 +31,7 @@ namespace DevExpress.XtraEditors
     public delegate void ListBoxDrawItemEventHandler(object sender, ListBoxDrawItemEventArgs e);
 
     /// <summary>A list box; DrawItem handlers draw items themselves, or leave them to it (Handled false).</summary>
-    public class ListBoxControl : ListBox, ISupportInitialize, ISupportLookAndFeel
+    public class ListBoxControl : ListBox, ISupportInitialize
     {
         ListBoxDrawItemEventHandler drawItem;
 
@@ -47,19 +47,11 @@ namespace DevExpress.XtraEditors
         public AppearanceObject Appearance { get; }
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
         public UserLookAndFeel LookAndFeel { get; }
-        bool ISupportLookAndFeel.IgnoreChildren => false;
         public IStyleController StyleController { get; set; }
-        public bool HotTrackItems { get; set; }
 
         public int ItemCount => Items.Count;
         public string GetItemText(int index) => index >= 0 && index < Items.Count ? GetItemText(Items[index]) : "";
         public object GetItem(int index) => index >= 0 && index < Items.Count ? Items[index] : null;
-        public object GetItemValue(int index)
-        {
-            var item = GetItem(index);
-            if (item == null || string.IsNullOrEmpty(ValueMember)) return item;
-            return TypeDescriptor.GetProperties(item).Find(ValueMember, true)?.GetValue(item);
-        }
 
         public new event ListBoxDrawItemEventHandler DrawItem
         {
@@ -95,10 +87,10 @@ namespace DevExpress.XtraEditors
     }
 
     /// <summary>A list of check boxes; with a DataSource its rows are the items (shown by DisplayMember).</summary>
-    public class CheckedListBoxControl : CheckedListBox, ISupportInitialize, ISupportLookAndFeel
+    public class CheckedListBoxControl : CheckedListBox, ISupportInitialize
     {
         object dataSource;
-        string displayMember = "", valueMember = "";
+        string displayMember = "";
 
         public CheckedListBoxControl()
         {
@@ -113,24 +105,16 @@ namespace DevExpress.XtraEditors
         public AppearanceObject Appearance { get; }
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
         public UserLookAndFeel LookAndFeel { get; }
-        bool ISupportLookAndFeel.IgnoreChildren => false;
         public IStyleController StyleController { get; set; }
 
         public new object DataSource { get => dataSource; set { dataSource = value; FillItems(); } }
         public new string DisplayMember { get => displayMember; set { displayMember = value ?? ""; FillItems(); } }
-        public new string ValueMember { get => valueMember; set { valueMember = value ?? ""; } }
 
         /// <summary>Raised after an item's check changes: the index and its new state.</summary>
         public new event Controls.ItemCheckEventHandler ItemCheck;
 
         public int ItemCount => Items.Count;
         public object GetItem(int index) => index >= 0 && index < Items.Count ? Items[index] : null;
-        public object GetItemValue(int index)
-        {
-            var item = GetItem(index);
-            if (item == null || string.IsNullOrEmpty(valueMember)) return item;
-            return TypeDescriptor.GetProperties(item).Find(valueMember, true)?.GetValue(item);
-        }
 
         void FillItems()
         {

@@ -73,7 +73,26 @@ namespace DevExpress.XtraEditors.Repository
         public override string EditorTypeName => "LookUpEditBase";
 
         [AttributeProvider(typeof(IListSource))]
-        public object DataSource { get => dataSource; set { dataSource = value; OnPropertiesChanged(); } }
+        public object DataSource
+        {
+            get => dataSource;
+            set
+            {
+                if (ListBindingHelper.GetList(dataSource, null) is IBindingList old) old.ListChanged -= OnListChanged;
+                dataSource = value;
+                if (ListBindingHelper.GetList(dataSource, null) is IBindingList list) list.ListChanged += OnListChanged;
+                OnPropertiesChanged();
+            }
+        }
+
+        /// <summary>Rows added, changed or removed: the shown text is looked up again.</summary>
+        void OnListChanged(object sender, ListChangedEventArgs e) => OwnerEdit?.RefreshDisplay();
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && ListBindingHelper.GetList(dataSource, null) is IBindingList list) list.ListChanged -= OnListChanged;
+            base.Dispose(disposing);
+        }
         public string DisplayMember { get => displayMember; set { displayMember = value ?? ""; OnPropertiesChanged(); } }
         public string ValueMember { get => valueMember; set { valueMember = value ?? ""; OnPropertiesChanged(); } }
 
@@ -82,8 +101,8 @@ namespace DevExpress.XtraEditors.Repository
             base.Assign(item);
             if (item is RepositoryItemLookUpEditBase source)
             {
-                dataSource = source.dataSource; displayMember = source.displayMember; valueMember = source.valueMember;
-                OnPropertiesChanged();
+                displayMember = source.displayMember; valueMember = source.valueMember;
+                DataSource = source.dataSource;
             }
         }
 
@@ -113,7 +132,7 @@ namespace DevExpress.XtraEditors.Repository
             return a.GetType() != b.GetType() && string.Equals(Convert.ToString(a), Convert.ToString(b));
         }
 
-        public int GetIndexByKeyValue(object keyValue)
+        internal int GetIndexByKeyValue(object keyValue)
         {
             if (keyValue == null || keyValue is DBNull) return -1;
             var rows = Rows;
@@ -131,7 +150,7 @@ namespace DevExpress.XtraEditors.Repository
             return -1;
         }
 
-        public object GetDataSourceRowByKeyValue(object keyValue)
+        internal object GetDataSourceRowByKeyValue(object keyValue)
         {
             int index = GetIndexByKeyValue(keyValue);
             return index < 0 ? null : Rows[index];
@@ -150,13 +169,6 @@ namespace DevExpress.XtraEditors.Repository
             return rowIndex >= 0 && rowIndex < rows.Count ? GetFieldValue(rows[rowIndex], fieldName) : null;
         }
 
-        public object GetDisplayValueByKeyValue(object keyValue) => GetFieldValue(GetDataSourceRowByKeyValue(keyValue), displayMember);
-
-        public object GetKeyValueByDisplayText(string displayText)
-        {
-            var row = GetDataSourceRowByDisplayValue(displayText);
-            return row == null ? null : GetFieldValue(row, valueMember);
-        }
 
         protected override string FormatValue(FormatInfo format, object editValue)
         {
@@ -191,7 +203,6 @@ namespace DevExpress.XtraEditors.Repository
         public bool ShowFooter { get; set; } = true;
         public bool ShowLines { get; set; } = true;
         public int DropDownRows { get; set; } = 7;
-        public int PopupWidth { get; set; }
         public int SortColumnIndex { get; set; }
         public BestFitMode BestFitMode { get; set; }
 
@@ -203,7 +214,7 @@ namespace DevExpress.XtraEditors.Repository
                 Columns.Clear();
                 foreach (var c in source.Columns) Columns.Add(c);
                 ShowHeader = source.ShowHeader; ShowFooter = source.ShowFooter; ShowLines = source.ShowLines;
-                DropDownRows = source.DropDownRows; PopupWidth = source.PopupWidth; SortColumnIndex = source.SortColumnIndex;
+                DropDownRows = source.DropDownRows; SortColumnIndex = source.SortColumnIndex;
                 BestFitMode = source.BestFitMode;
                 AppearanceDropDownHeader.Assign(source.AppearanceDropDownHeader);
             }
@@ -231,13 +242,13 @@ namespace DevExpress.XtraEditors.Popup
 
         public PopupLookUpEditForm(LookUpEdit ownerEdit)
             : this(ownerEdit, ownerEdit.Properties.PopupColumns, ownerEdit.Properties.ShowHeader, ownerEdit.Properties.ShowLines,
-                   ownerEdit.Properties.DropDownRows, ownerEdit.Properties.PopupWidth, ownerEdit.Properties.AppearanceDropDownHeader)
+                   ownerEdit.Properties.DropDownRows, ownerEdit.Properties.AppearanceDropDownHeader)
         {
         }
 
         /// <summary>A popup listing the rows of a lookup's data source in the given columns.</summary>
         public PopupLookUpEditForm(LookUpEditBase ownerEdit, IList<LookUpColumnInfo> columns, bool showHeader, bool showLines,
-            int dropDownRows, int popupWidth, AppearanceObject headerAppearance) : base(ownerEdit)
+            int dropDownRows, AppearanceObject headerAppearance) : base(ownerEdit)
         {
             var p = ownerEdit.Properties;
             list = new ListView
@@ -279,7 +290,7 @@ namespace DevExpress.XtraEditors.Popup
 
             int rowHeight = Math.Max(list.Font.Height + 4, 17);
             int visibleRows = Math.Max(1, Math.Min(dropDownRows, Math.Max(1, items.Count)));
-            int width = popupWidth > 0 ? popupWidth : Math.Max(totalWidth + SystemInformation.VerticalScrollBarWidth + 4, ownerEdit.Width);
+            int width = Math.Max(totalWidth + SystemInformation.VerticalScrollBarWidth + 4, ownerEdit.Width);
             Size = new Size(width, visibleRows * rowHeight + (showHeader ? rowHeight + 4 : 0) + 6);
             if (columns.Count == 1) list.Columns[0].Width = width - SystemInformation.VerticalScrollBarWidth - 4;
         }
@@ -315,8 +326,6 @@ namespace DevExpress.XtraEditors
             set => EditValue = value >= 0 && value < Properties.Rows.Count ? Properties.GetFieldValue(Properties.Rows[value], Properties.ValueMember) : null;
         }
 
-        public object GetSelectedDataRow() => Properties.GetDataSourceRowByKeyValue(EditValue);
-        public object GetColumnValue(string fieldName) => Properties.GetFieldValue(GetSelectedDataRow(), fieldName);
 
         protected override PopupBaseForm CreatePopupForm() => throw new NotSupportedException();
 

@@ -8,23 +8,18 @@ namespace DevExpress.XtraEditors.Repository
     public class RepositoryItemMemoEdit : RepositoryItemTextEdit
     {
         ScrollBars scrollBars = ScrollBars.Vertical;
-        bool wordWrap = true, acceptsTab, acceptsReturn = true;
 
         public override string EditorTypeName => "MemoEdit";
         protected override BaseEdit CreateEditorInstance() => new MemoEdit();
 
         public ScrollBars ScrollBars { get => scrollBars; set { scrollBars = value; OnPropertiesChanged(); } }
-        public bool WordWrap { get => wordWrap; set { wordWrap = value; OnPropertiesChanged(); } }
-        public bool AcceptsTab { get => acceptsTab; set { acceptsTab = value; OnPropertiesChanged(); } }
-        public bool AcceptsReturn { get => acceptsReturn; set { acceptsReturn = value; OnPropertiesChanged(); } }
-        public int LinesCount { get; set; }
 
         public override void Assign(RepositoryItem item)
         {
             base.Assign(item);
             if (item is RepositoryItemMemoEdit s)
             {
-                scrollBars = s.scrollBars; wordWrap = s.wordWrap; acceptsTab = s.acceptsTab; acceptsReturn = s.acceptsReturn; LinesCount = s.LinesCount;
+                scrollBars = s.scrollBars;
                 OnPropertiesChanged();
             }
         }
@@ -54,9 +49,7 @@ namespace DevExpress.XtraEditors
             base.ApplyProperties();
             if (MaskBox == null || !MaskBox.Multiline) return;
             MaskBox.ScrollBars = Properties.ScrollBars;
-            MaskBox.WordWrap = Properties.WordWrap;
-            MaskBox.AcceptsTab = Properties.AcceptsTab;
-            MaskBox.AcceptsReturn = Properties.AcceptsReturn;
+            MaskBox.AcceptsReturn = true;
         }
     }
 }

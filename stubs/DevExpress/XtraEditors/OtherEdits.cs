@@ -78,29 +78,23 @@ namespace DevExpress.XtraEditors.Repository
         public override string EditorTypeName => "PictureEdit";
         protected override BaseEdit CreateEditorInstance() => new PictureEdit();
         public PictureSizeMode SizeMode { get => sizeMode; set { sizeMode = value; OnPropertiesChanged(); } }
-        public bool ShowMenu { get; set; } = true;
-        public ContentAlignment PictureAlignment { get; set; } = ContentAlignment.MiddleCenter;
         public override void Assign(RepositoryItem item)
         {
             base.Assign(item);
-            if (item is RepositoryItemPictureEdit s) { sizeMode = s.sizeMode; ShowMenu = s.ShowMenu; PictureAlignment = s.PictureAlignment; }
+            if (item is RepositoryItemPictureEdit s) sizeMode = s.sizeMode;
         }
     }
 
     public class RepositoryItemTrackBar : RepositoryItem
     {
-        int minimum, maximum = 10, smallChange = 1, largeChange = 5, tickFrequency = 1;
+        int minimum, maximum = 10;
         TickStyle tickStyle = TickStyle.BottomRight;
         public RepositoryItemTrackBar() { LabelAppearance = NewAppearance(); }
         public override string EditorTypeName => "TrackBarControl";
         protected override BaseEdit CreateEditorInstance() => new TrackBarControl();
         public int Minimum { get => minimum; set { minimum = value; OnPropertiesChanged(); } }
         public int Maximum { get => maximum; set { maximum = value; OnPropertiesChanged(); } }
-        public int SmallChange { get => smallChange; set { smallChange = value; OnPropertiesChanged(); } }
-        public int LargeChange { get => largeChange; set { largeChange = value; OnPropertiesChanged(); } }
-        public int TickFrequency { get => tickFrequency; set { tickFrequency = value; OnPropertiesChanged(); } }
         public TickStyle TickStyle { get => tickStyle; set { tickStyle = value; OnPropertiesChanged(); } }
-        public Orientation Orientation { get; set; }
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
         public AppearanceObject LabelAppearance { get; }
         public override void Assign(RepositoryItem item)
@@ -108,49 +102,28 @@ namespace DevExpress.XtraEditors.Repository
             base.Assign(item);
             if (item is RepositoryItemTrackBar s)
             {
-                minimum = s.minimum; maximum = s.maximum; smallChange = s.smallChange; largeChange = s.largeChange;
-                tickFrequency = s.tickFrequency; tickStyle = s.tickStyle; Orientation = s.Orientation;
+                minimum = s.minimum; maximum = s.maximum; tickStyle = s.tickStyle;
             }
         }
     }
 
-    public class RepositoryItemBaseProgressBar : RepositoryItem
-    {
-        public bool ShowTitle { get; set; }
-        public override void Assign(RepositoryItem item)
-        {
-            base.Assign(item);
-            if (item is RepositoryItemBaseProgressBar s) ShowTitle = s.ShowTitle;
-        }
-    }
-
-    public class RepositoryItemProgressBar : RepositoryItemBaseProgressBar
+    public class RepositoryItemProgressBar : RepositoryItem
     {
         public override string EditorTypeName => "ProgressBarControl";
         protected override BaseEdit CreateEditorInstance() => new ProgressBarControl();
-        public int Minimum { get; set; }
-        public int Maximum { get; set; } = 100;
-        public int Step { get; set; } = 10;
-        public bool PercentView { get; set; } = true;
-        public override void Assign(RepositoryItem item)
-        {
-            base.Assign(item);
-            if (item is RepositoryItemProgressBar s) { Minimum = s.Minimum; Maximum = s.Maximum; Step = s.Step; PercentView = s.PercentView; }
-        }
     }
 
-    public class RepositoryItemMarqueeProgressBar : RepositoryItemBaseProgressBar
+    public class RepositoryItemMarqueeProgressBar : RepositoryItem
     {
         bool stopped;
         public override string EditorTypeName => "MarqueeProgressBarControl";
         protected override BaseEdit CreateEditorInstance() => new MarqueeProgressBarControl();
         /// <summary>Whether the marquee stands still.</summary>
         public bool Stopped { get => stopped; set { stopped = value; OnPropertiesChanged(); } }
-        public int MarqueeAnimationSpeed { get; set; } = 100;
         public override void Assign(RepositoryItem item)
         {
             base.Assign(item);
-            if (item is RepositoryItemMarqueeProgressBar s) { stopped = s.stopped; MarqueeAnimationSpeed = s.MarqueeAnimationSpeed; }
+            if (item is RepositoryItemMarqueeProgressBar s) stopped = s.stopped;
         }
     }
 
@@ -158,12 +131,6 @@ namespace DevExpress.XtraEditors.Repository
     {
         public override string EditorTypeName => "ColorEdit";
         protected override BaseEdit CreateEditorInstance() => new ColorEdit();
-        public bool StoreColorAsInteger { get; set; }
-        public override void Assign(RepositoryItem item)
-        {
-            base.Assign(item);
-            if (item is RepositoryItemColorEdit s) StoreColorAsInteger = s.StoreColorAsInteger;
-        }
         protected override string FormatValue(FormatInfo format, object editValue)
         {
             var color = ColorEdit.ToColor(editValue);
@@ -381,8 +348,7 @@ namespace DevExpress.XtraEditors
         {
             var p = Properties;
             bar.Minimum = p.Minimum; bar.Maximum = Math.Max(p.Minimum, p.Maximum);
-            bar.SmallChange = p.SmallChange; bar.LargeChange = p.LargeChange; bar.TickFrequency = p.TickFrequency;
-            bar.TickStyle = p.TickStyle; bar.Orientation = p.Orientation; bar.Enabled = p.Enabled && !p.ReadOnly;
+            bar.TickStyle = p.TickStyle; bar.Enabled = p.Enabled && !p.ReadOnly;
             UpdateDisplay();
         }
 
@@ -411,8 +377,6 @@ namespace DevExpress.XtraEditors
         protected override void UpdateDisplay()
         {
             if (bar == null) return;
-            bar.Minimum = Properties.Minimum;
-            bar.Maximum = Math.Max(Properties.Minimum, Properties.Maximum);
             bar.Value = Math.Max(bar.Minimum, Math.Min(bar.Maximum, Position));
         }
     }
@@ -436,7 +400,6 @@ namespace DevExpress.XtraEditors
             base.OnPropertiesChanged();
             if (bar == null) return;
             bar.Style = Properties.Stopped ? ProgressBarStyle.Continuous : ProgressBarStyle.Marquee;
-            bar.MarqueeAnimationSpeed = Properties.MarqueeAnimationSpeed;
         }
 
         public override string Text { get => EditValue as string ?? ""; set => EditValue = value; }
@@ -451,7 +414,7 @@ namespace DevExpress.XtraEditors
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
         public new RepositoryItemColorEdit Properties => (RepositoryItemColorEdit)base.Properties;
 
-        public Color Color { get => ToColor(EditValue); set => EditValue = Properties.StoreColorAsInteger ? (object)value.ToArgb() : value; }
+        public Color Color { get => ToColor(EditValue); set => EditValue = value; }
 
         internal static Color ToColor(object value) =>
             value is Color c ? c : value is int argb ? Color.FromArgb(argb) : value is string s && s.Length > 0 ? Color.FromName(s) : Color.Empty;

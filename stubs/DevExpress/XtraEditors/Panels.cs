@@ -10,7 +10,7 @@ using DevExpress.XtraEditors.Controls;
 
 namespace DevExpress.XtraEditors
 {
-    public class PanelControl : Panel, ISupportLookAndFeel, ISupportInitialize
+    public class PanelControl : Panel, ISupportInitialize
     {
         readonly ToolTipSettings toolTips;
         BorderStyles borderStyle = BorderStyles.Default;
@@ -29,7 +29,6 @@ namespace DevExpress.XtraEditors
         public AppearanceObject Appearance { get; }
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
         public UserLookAndFeel LookAndFeel { get; }
-        bool ISupportLookAndFeel.IgnoreChildren => false;
         public string ToolTip { get => toolTips.ToolTip; set => toolTips.ToolTip = value; }
         public bool AllowTouchScroll { get; set; }
         public bool FireScrollEventOnMouseWheel { get; set; }
@@ -69,7 +68,6 @@ namespace DevExpress.XtraEditors
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
         public AppearanceObject AppearanceCaption { get; }
         public bool ShowCaption { get => showCaption; set { showCaption = value; UpdateCaption(); } }
-        public Locations CaptionLocation { get; set; }
 
         int CaptionHeight => showCaption ? CaptionFont.Height + 6 : 0;
         Font CaptionFont => AppearanceCaption.Options.UseFont ? AppearanceCaption.Font : Font;
@@ -113,8 +111,6 @@ namespace DevExpress.XtraEditors
     }
 
     public enum SplitPanelVisibility { Both, Panel1, Panel2 }
-    public enum SplitFixedPanel { None, Panel1, Panel2 }
-    public enum SplitCollapsePanel { None, Panel1, Panel2 }
 
     public class SplitGroupPanel : GroupControl
     {
@@ -125,7 +121,7 @@ namespace DevExpress.XtraEditors
 
     /// <summary>
     /// Two panels with a splitter between them; side by side when Horizontal (the default), else
-    /// one above the other. SplitterPosition is the size of the fixed panel (Panel1 by default).
+    /// one above the other. SplitterPosition is the size of Panel1.
     /// </summary>
     public class SplitContainerControl : BaseControl, ISupportInitialize
     {
@@ -133,7 +129,6 @@ namespace DevExpress.XtraEditors
         bool horizontal = true;
         int splitterPosition = 100;
         SplitPanelVisibility panelVisibility;
-        SplitFixedPanel fixedPanel = SplitFixedPanel.Panel1;
         int dragStart = -1, dragOrigin;
 
         public SplitContainerControl()
@@ -151,13 +146,8 @@ namespace DevExpress.XtraEditors
         public SplitGroupPanel Panel2 { get; }
 
         public bool Horizontal { get => horizontal; set { horizontal = value; PerformLayout(); Invalidate(); } }
-        public int SplitterPosition { get => splitterPosition; set { splitterPosition = Math.Max(0, value); PerformLayout(); SplitterPositionChanged?.Invoke(this, EventArgs.Empty); } }
+        public int SplitterPosition { get => splitterPosition; set { splitterPosition = Math.Max(0, value); PerformLayout(); } }
         public SplitPanelVisibility PanelVisibility { get => panelVisibility; set { panelVisibility = value; PerformLayout(); } }
-        public SplitFixedPanel FixedPanel { get => fixedPanel; set { fixedPanel = value; PerformLayout(); } }
-        public SplitCollapsePanel CollapsePanel { get; set; }
-        public bool ShowCaption { get; set; }
-        public bool IsSplitterFixed { get; set; }
-        public event EventHandler SplitterPositionChanged;
 
         int Extent => horizontal ? ClientSize.Width : ClientSize.Height;
 
@@ -169,7 +159,7 @@ namespace DevExpress.XtraEditors
             Panel2.Visible = panelVisibility != SplitPanelVisibility.Panel1;
             if (panelVisibility == SplitPanelVisibility.Panel1) { Panel1.Bounds = client; return; }
             if (panelVisibility == SplitPanelVisibility.Panel2) { Panel2.Bounds = client; return; }
-            int first = fixedPanel == SplitFixedPanel.Panel2 ? Extent - SplitterWidth - splitterPosition : splitterPosition;
+            int first = splitterPosition;
             first = Math.Max(Panel1.MinSize, Math.Min(first, Extent - SplitterWidth - Panel2.MinSize));
             first = Math.Max(0, first);
             int second = Math.Max(0, Extent - first - SplitterWidth);
@@ -191,17 +181,17 @@ namespace DevExpress.XtraEditors
         protected override void OnMouseMove(MouseEventArgs e)
         {
             base.OnMouseMove(e);
-            if (!BothVisible || IsSplitterFixed) return;
+            if (!BothVisible) return;
             Cursor = horizontal ? Cursors.VSplit : Cursors.HSplit;
             if (dragStart < 0) return;
             int delta = (horizontal ? e.X : e.Y) - dragStart;
-            SplitterPosition = fixedPanel == SplitFixedPanel.Panel2 ? dragOrigin - delta : dragOrigin + delta;
+            SplitterPosition = dragOrigin + delta;
         }
 
         protected override void OnMouseDown(MouseEventArgs e)
         {
             base.OnMouseDown(e);
-            if (!BothVisible || IsSplitterFixed || e.Button != MouseButtons.Left) return;
+            if (!BothVisible || e.Button != MouseButtons.Left) return;
             dragStart = horizontal ? e.X : e.Y;
             dragOrigin = splitterPosition;
             Capture = true;

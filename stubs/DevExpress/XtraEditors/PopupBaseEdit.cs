@@ -23,16 +23,10 @@ namespace DevExpress.XtraEditors.Repository
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
         public AppearanceObject AppearanceDropDown { get; }
         public Size PopupFormMinSize { get; set; }
-        public Size PopupFormSize { get; set; }
-        public bool PopupSizeable { get; set; } = true;
         public PopupBorderStyles PopupBorderStyle { get; set; }
         public KeyShortcut CloseUpKey { get; set; } = new KeyShortcut(Keys.F4);
-        public bool ShowPopupCloseButton { get; set; } = true;
 
-        public event CancelEventHandler QueryPopUp;
         public event EventHandler Popup;
-        public event CancelEventHandler QueryCloseUp;
-        public event CloseUpEventHandler CloseUp;
         public event ClosedEventHandler Closed;
 
         public override void Assign(RepositoryItem item)
@@ -41,17 +35,12 @@ namespace DevExpress.XtraEditors.Repository
             if (item is RepositoryItemPopupBase source)
             {
                 AppearanceDropDown.Assign(source.AppearanceDropDown);
-                PopupFormMinSize = source.PopupFormMinSize; PopupFormSize = source.PopupFormSize; PopupSizeable = source.PopupSizeable;
-                PopupBorderStyle = source.PopupBorderStyle; CloseUpKey = source.CloseUpKey; ShowPopupCloseButton = source.ShowPopupCloseButton;
-                QueryPopUp += source.QueryPopUp; Popup += source.Popup; QueryCloseUp += source.QueryCloseUp;
-                CloseUp += source.CloseUp; Closed += source.Closed;
+                PopupFormMinSize = source.PopupFormMinSize; PopupBorderStyle = source.PopupBorderStyle; CloseUpKey = source.CloseUpKey;
+                Popup += source.Popup; Closed += source.Closed;
             }
         }
 
-        internal void RaiseQueryPopUp(object sender, CancelEventArgs e) => QueryPopUp?.Invoke(sender, e);
         internal void RaisePopup(object sender, EventArgs e) => Popup?.Invoke(sender, e);
-        internal void RaiseQueryCloseUp(object sender, CancelEventArgs e) => QueryCloseUp?.Invoke(sender, e);
-        internal void RaiseCloseUp(object sender, CloseUpEventArgs e) => CloseUp?.Invoke(sender, e);
         internal void RaiseClosed(object sender, ClosedEventArgs e) => Closed?.Invoke(sender, e);
     }
 }
@@ -106,10 +95,7 @@ namespace DevExpress.XtraEditors
         public Control PopupWindow => popupForm;
         public bool IsPopupOpen => popupForm != null && popupForm.Visible;
 
-        public event CancelEventHandler QueryPopUp;
         public event EventHandler Popup;
-        public event CancelEventHandler QueryCloseUp;
-        public event CloseUpEventHandler CloseUp;
         public event ClosedEventHandler Closed;
 
         /// <summary>The popup window with its content.</summary>
@@ -120,13 +106,8 @@ namespace DevExpress.XtraEditors
         public virtual void ShowPopup()
         {
             if (IsPopupOpen || Properties.ReadOnly || !Enabled || !IsHandleCreated) return;
-            var q = new CancelEventArgs();
-            Properties.RaiseQueryPopUp(this, q);
-            QueryPopUp?.Invoke(this, q);
-            if (q.Cancel) return;
             popupForm = CreatePopupForm();
             var size = popupForm.Size;
-            if (!Properties.PopupFormSize.IsEmpty) size = Properties.PopupFormSize;
             size = new Size(Math.Max(size.Width, Math.Max(Width, Properties.PopupFormMinSize.Width)),
                             Math.Max(size.Height, Properties.PopupFormMinSize.Height));
             popupForm.Size = size;
@@ -148,10 +129,6 @@ namespace DevExpress.XtraEditors
         void ClosePopupCore(PopupCloseMode mode, bool accept)
         {
             if (popupForm == null || closing) return;
-            var q = new CancelEventArgs();
-            Properties.RaiseQueryCloseUp(this, q);
-            QueryCloseUp?.Invoke(this, q);
-            if (q.Cancel && mode != PopupCloseMode.Immediate) return;
             closing = true;
             try
             {
@@ -159,10 +136,7 @@ namespace DevExpress.XtraEditors
                 var form = popupForm;
                 popupForm = null;
                 form.Hide();
-                var e = new CloseUpEventArgs(accept, value, mode);
-                Properties.RaiseCloseUp(this, e);
-                CloseUp?.Invoke(this, e);
-                if (e.AcceptValue) EditValue = e.Value;
+                if (accept) EditValue = value;
                 var closed = new ClosedEventArgs(mode);
                 Properties.RaiseClosed(this, closed);
                 Closed?.Invoke(this, closed);

@@ -10,7 +10,7 @@ using DevExpress.XtraEditors.Controls;
 
 namespace DevExpress.XtraEditors
 {
-    public class SimpleButton : Button, ISupportLookAndFeel
+    public class SimpleButton : Button
     {
         readonly ToolTipSettings toolTips;
         ImageLocation imageLocation;
@@ -28,12 +28,10 @@ namespace DevExpress.XtraEditors
         public AppearanceObject Appearance { get; }
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
         public UserLookAndFeel LookAndFeel { get; }
-        bool ISupportLookAndFeel.IgnoreChildren => false;
         public IStyleController StyleController { get; set; }
         public BorderStyles ButtonStyle { get; set; }
         public DefaultBoolean AllowHtmlDraw { get; set; }
         public bool AutoWidthInLayoutControl { get; set; }
-        public bool AllowFocus { get => GetStyle(ControlStyles.Selectable); set => SetStyle(ControlStyles.Selectable, value); }
 
         public string ToolTip { get => toolTips.ToolTip; set => toolTips.ToolTip = value; }
         public string ToolTipTitle { get => toolTips.Title; set => toolTips.Title = value; }
@@ -90,15 +88,11 @@ namespace DevExpress.XtraEditors
             }
         }
 
-        public int GroupIndex { get; set; } = -1;
         public event EventHandler CheckedChanged;
 
         protected override void OnClick(EventArgs e)
         {
-            if (GroupIndex < 0 || !Checked) Checked = !Checked;
-            if (Checked && GroupIndex >= 0 && Parent != null)
-                foreach (Control c in Parent.Controls)
-                    if (c != this && c is CheckButton other && other.GroupIndex == GroupIndex) other.Checked = false;
+            Checked = !Checked;
             base.OnClick(e);
         }
     }
@@ -133,8 +127,6 @@ namespace DevExpress.XtraEditors
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
         public UserLookAndFeel LookAndFeel { get; }
         public IStyleController StyleController { get; set; }
-        public DefaultBoolean AllowHtmlString { get; set; }
-        public bool LineVisible { get; set; }
         public string ToolTip { get => toolTips.ToolTip; set => toolTips.ToolTip = value; }
         public SuperToolTip SuperTip { get => toolTips.SuperTip; set => toolTips.SuperTip = value; }
 

@@ -73,6 +73,7 @@ namespace DevExpress.XtraEditors
         internal readonly TextBox MaskBox;
         bool updatingText;
         Type valueType;
+        string acceptedText = "";
 
         public TextEdit()
         {
@@ -116,6 +117,7 @@ namespace DevExpress.XtraEditors
 
         public int SelectionStart { get => MaskBox.SelectionStart; set => MaskBox.SelectionStart = value; }
         public int SelectionLength { get => MaskBox.SelectionLength; set => MaskBox.SelectionLength = value; }
+        public void SelectAll() => MaskBox.SelectAll();
 
         protected override void OnGotFocus(EventArgs e)
         {
@@ -128,10 +130,14 @@ namespace DevExpress.XtraEditors
             if (updatingText) return;
             if (Properties.Mask.IsRegEx && !Properties.Mask.IsPartialMatch(MaskBox.Text))
             {
+                // A character that can never match is refused: the text goes back to what it was.
                 if (Properties.Mask.BeepOnError) System.Media.SystemSounds.Beep.Play();
-                ShowText(Properties.GetEditText(EditValue));
+                int caret = Math.Max(0, MaskBox.SelectionStart - 1);
+                ShowText(acceptedText);
+                MaskBox.SelectionStart = Math.Min(caret, MaskBox.Text.Length);
                 return;
             }
+            acceptedText = MaskBox.Text;
             ParsePendingText(out _);
             OnTextChanged(EventArgs.Empty);
         }
@@ -220,7 +226,7 @@ namespace DevExpress.XtraEditors
         {
             if (MaskBox.Text == text) return;
             updatingText = true;
-            try { MaskBox.Text = text; }
+            try { MaskBox.Text = text; acceptedText = text; }
             finally { updatingText = false; }
             OnTextChanged(EventArgs.Empty);
         }

@@ -22,9 +22,8 @@ namespace DevExpress.XtraGrid
     /// <summary>Shows the records of a data source through its main view.</summary>
     public class GridControl : Control, ISupportInitialize
     {
-        public const int InvalidRowHandle = int.MinValue;
-        public const int NewItemRowHandle = int.MinValue + 1;
-        public const int AutoFilterRowHandle = int.MinValue + 2;
+        internal const int InvalidRowHandle = int.MinValue;
+        internal const int NewItemRowHandle = int.MinValue + 1;
 
         private readonly GridDataGridView _grid;
         private readonly GridControlNavigator _navigator;
@@ -300,7 +299,6 @@ namespace DevExpress.XtraGrid
         }
 
         public string RelationName { get; set; }
-        public BaseView LevelTemplate { get; set; }
         public GridLevelNodeCollection Nodes { get; private set; }
     }
 

@@ -22,16 +22,6 @@ namespace DevExpress.XtraGrid
         public StyleFormatCondition()
         {
             Appearance = new AppearanceObject();
-            Enabled = true;
-        }
-
-        public StyleFormatCondition(FormatConditionEnum condition, GridColumn column, object tag, object value1)
-            : this()
-        {
-            Condition = condition;
-            Column = column;
-            Tag = tag;
-            Value1 = value1;
         }
 
         public AppearanceObject Appearance { get; private set; }
@@ -40,8 +30,6 @@ namespace DevExpress.XtraGrid
         public bool ApplyToRow { get; set; }
         public object Value1 { get; set; }
         public object Value2 { get; set; }
-        public object Tag { get; set; }
-        public bool Enabled { get; set; }
 
         /// <summary>The condition in the criteria language when Condition is Expression, e.g. "[Selected] == True".</summary>
         public string Expression
@@ -103,22 +91,10 @@ namespace DevExpress.XtraGrid
             _view = view;
         }
 
-        public StyleFormatCondition this[int index] { get { return (StyleFormatCondition)List[index]; } }
-
-        public int Add(StyleFormatCondition condition)
-        {
-            return List.Add(condition);
-        }
-
         public void AddRange(StyleFormatCondition[] conditions)
         {
             foreach (var condition in conditions) InnerList.Add(condition);
             _view.OnFormatConditionsChanged();
-        }
-
-        public void Remove(StyleFormatCondition condition)
-        {
-            List.Remove(condition);
         }
 
         protected override void OnInsertComplete(int index, object value)

@@ -16,17 +16,10 @@ namespace DevExpress.XtraLayout
     public class OptionsCustomizationForm
     {
         public Rectangle DesignTimeCustomizationFormPositionAndSize { get; set; }
-        public bool ShowPropertyGrid { get; set; }
-        public bool ShowLoadButton { get; set; } = true;
-        public bool ShowSaveButton { get; set; } = true;
     }
 
     public class LayoutAppearanceCollection
     {
-        public AppearanceObject Control { get; } = new AppearanceObject();
-        public AppearanceObject ControlDisabled { get; } = new AppearanceObject();
-        public AppearanceObject ControlFocused { get; } = new AppearanceObject();
-        public AppearanceObject ControlReadOnly { get; } = new AppearanceObject();
         public AppearanceObject DisabledLayoutGroupCaption { get; } = new AppearanceObject();
         public AppearanceObject DisabledLayoutItem { get; } = new AppearanceObject();
     }
@@ -73,25 +66,10 @@ namespace DevExpress.XtraLayout
         public OptionsCustomizationForm OptionsCustomizationForm { get; } = new OptionsCustomizationForm();
         public LayoutAppearanceCollection Appearance { get; } = new LayoutAppearanceCollection();
         public bool AllowCustomizationMenu { get; set; } = true;
-        public ReadOnlyCollection<BaseLayoutItem> Items => new ReadOnlyCollection<BaseLayoutItem>(AllItems(root).ToList());
-
-        static System.Collections.Generic.IEnumerable<BaseLayoutItem> AllItems(LayoutGroup group)
-        {
-            if (group == null) yield break;
-            foreach (var item in group.Items)
-            {
-                yield return item;
-                if (item is LayoutGroup inner) foreach (var i in AllItems(inner)) yield return i;
-            }
-        }
 
         public void BeginInit() => initCount++;
         public void EndInit() { if (initCount > 0) initCount--; Relayout(); }
-        public void BeginUpdate() => initCount++;
-        public void EndUpdate() => EndInit();
         public LayoutControlItem AddItem(string text, Control control) => root.AddItem(text, control);
-        public LayoutControlItem AddItem(string text, Control control, BaseLayoutItem baseItem, InsertType insertType) => root.AddItem(text, control, baseItem, insertType);
-        public LayoutControlItem GetItemByControl(Control control) => AllItems(root).OfType<LayoutControlItem>().FirstOrDefault(i => i.Control == control);
 
         internal void Relayout()
         {
@@ -140,7 +118,7 @@ namespace DevExpress.XtraLayout
                     h = Math.Max(h, item.MinSize.Height);
                 }
                 var itemBounds = new Rectangle(x, y, w, h);
-                bool itemShown = shown && item.IsShown && group.Expanded;
+                bool itemShown = shown && item.IsShown;
                 if (item is LayoutGroup inner) LayoutGroup(inner, itemBounds, itemShown);
                 else LayoutItem(item, itemBounds, itemShown);
             }

@@ -16,8 +16,8 @@ using LayoutPadding = DevExpress.XtraLayout.Utils.Padding;
 
 namespace DevExpress.XtraLayout
 {
-    public enum SizeConstraintsType { Default, SupportHorzAlignment, Custom }
-    public enum TextAlignModeItem { UseParentOptions, AutoSize, CustomSize, UseAlignmentInLayoutControl, UseAlignmentInGroup }
+    public enum SizeConstraintsType { Default, Custom }
+    public enum TextAlignModeItem { UseParentOptions, AutoSize, CustomSize }
 
     [ToolboxItem(false), DesignTimeVisible(false)]
     public abstract class BaseLayoutItem : Component, ISupportInitialize
@@ -36,7 +36,6 @@ namespace DevExpress.XtraLayout
         }
 
         public string Name { get; set; }
-        public object Tag { get; set; }
         public string CustomizationFormText { get; set; }
         public bool AllowHotTrack { get; set; } = true;
         public bool ShowInCustomizationForm { get; set; } = true;
@@ -45,19 +44,19 @@ namespace DevExpress.XtraLayout
         public TextAlignModeItem TextAlignMode { get; set; }
         public SizeConstraintsType SizeConstraintsType { get; set; }
         public AppearanceObject AppearanceItemCaption { get; }
-        public LayoutGroup Parent { get; internal set; }
+        internal LayoutGroup Parent { get; set; }
         internal LayoutControl OwnerControl { get; set; }
-        public LayoutControl Owner => OwnerControl ?? Parent?.Owner;
+        internal LayoutControl Owner => OwnerControl ?? Parent?.Owner;
         internal bool Placed { get; set; } = true;
 
         public virtual string Text { get => text; set { text = value ?? ""; Changed(); } }
         public Point Location { get => location; set { location = value; Changed(); } }
         public Size Size { get => size; set { size = value; Changed(); } }
-        public int Width { get => size.Width; set => Size = new Size(value, size.Height); }
-        public int Height { get => size.Height; set => Size = new Size(size.Width, value); }
-        public int X { get => location.X; set => Location = new Point(value, location.Y); }
-        public int Y { get => location.Y; set => Location = new Point(location.X, value); }
-        public Rectangle Bounds => new Rectangle(location, size);
+        internal int Width => size.Width;
+        internal int Height { get => size.Height; set => Size = new Size(size.Width, value); }
+        internal int X { get => location.X; set => Location = new Point(value, location.Y); }
+        internal int Y { get => location.Y; set => Location = new Point(location.X, value); }
+        internal Rectangle Bounds => new Rectangle(location, size);
         public Size MinSize { get => minSize; set { minSize = value; Changed(); } }
         public Size MaxSize { get => maxSize; set { maxSize = value; Changed(); } }
         public Size TextSize { get => textSize; set { textSize = value; Changed(); } }
@@ -67,9 +66,8 @@ namespace DevExpress.XtraLayout
         public LayoutVisibility Visibility { get => visibility; set { visibility = value; Changed(); } }
         public LayoutPadding Spacing { get => spacing; set { spacing = value; Changed(); } }
         public LayoutPadding Padding { get => padding; set { padding = value; Changed(); } }
-        public bool IsHidden => Owner != null && Owner.HiddenItems.Contains(this);
 
-        internal bool IsShown => visibility != LayoutVisibility.Never && visibility != LayoutVisibility.OnlyInCustomization;
+        internal bool IsShown => visibility != LayoutVisibility.Never;
 
         /// <summary>The pixel rectangle the item got at the last layout.</summary>
         internal Rectangle ViewBounds { get; set; }
@@ -92,7 +90,6 @@ namespace DevExpress.XtraLayout
         Control control;
 
         public LayoutControlItem() { }
-        public LayoutControlItem(LayoutControl layoutControl, Control control) : this() { Control = control; layoutControl?.Root.AddItem(this); }
 
         public Control Control
         {
@@ -107,8 +104,6 @@ namespace DevExpress.XtraLayout
 
         public ContentAlignment ControlAlignment { get; set; } = ContentAlignment.MiddleCenter;
         public bool FillControlToClientArea { get; set; } = true;
-        public Size ControlMaxSize { get; set; }
-        public Size ControlMinSize { get; set; }
     }
 
     public class LayoutItem : LayoutControlItem { }
@@ -134,35 +129,32 @@ namespace DevExpress.XtraLayout
         readonly List<BaseLayoutItem> items = new List<BaseLayoutItem>();
         internal LayoutGroupItemCollection(LayoutGroup owner) { this.owner = owner; }
 
-        public int Count => items.Count;
-        public BaseLayoutItem this[int index] => items[index];
-        public void Add(BaseLayoutItem item) => Insert(items.Count, item);
+        internal int Count => items.Count;
         public void AddRange(BaseLayoutItem[] range) { foreach (var i in range) Add(i); }
-        public void Insert(int index, BaseLayoutItem item)
+        internal void Add(BaseLayoutItem item)
         {
             if (item == null || items.Contains(item)) return;
             item.Parent?.Items.Remove(item);
-            items.Insert(Math.Max(0, Math.Min(index, items.Count)), item);
+            items.Add(item);
             item.Parent = owner;
             if (item is LayoutControlItem lci && lci.Control != null && owner.Owner != null && lci.Control.Parent != owner.Owner)
                 owner.Owner.Controls.Add(lci.Control);
             owner.Owner?.Relayout();
         }
-        public void Remove(BaseLayoutItem item)
+        internal void Remove(BaseLayoutItem item)
         {
             if (!items.Remove(item)) return;
             item.Parent = null;
             owner.Owner?.Relayout();
         }
-        public bool Contains(BaseLayoutItem item) => items.Contains(item);
-        public int IndexOf(BaseLayoutItem item) => items.IndexOf(item);
+        internal bool Contains(BaseLayoutItem item) => items.Contains(item);
         public IEnumerator<BaseLayoutItem> GetEnumerator() => items.GetEnumerator();
         IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
     }
 
     public class LayoutGroup : BaseLayoutItem
     {
-        bool groupBordersVisible = true, expanded = true;
+        bool groupBordersVisible = true;
         int updateCount;
 
         public LayoutGroup() { Items = new LayoutGroupItemCollection(this); Padding = new LayoutPadding(0); }
@@ -177,14 +169,12 @@ namespace DevExpress.XtraLayout
         public ContentAlignment ContentImageAlignment { get; set; }
         public bool Enabled { get; set; } = true;
         public bool GroupBordersVisible { get => groupBordersVisible; set { groupBordersVisible = value; Changed(); } }
-        public bool Expanded { get => expanded; set { expanded = value; Changed(); } }
         internal bool IsRoot => Owner != null && Owner.Root == this;
 
         public void BeginUpdate() => updateCount++;
         public void EndUpdate() { if (updateCount > 0) updateCount--; if (updateCount == 0) Changed(); }
         public void Invalidate() => Owner?.Invalidate();
 
-        public LayoutControlItem AddItem() => AddItem("");
         public LayoutControlItem AddItem(string text) => AddItem(text, null);
         public LayoutControlItem AddItem(string text, Control control) => AddItem(text, control, null, InsertType.Bottom);
 
@@ -196,9 +186,7 @@ namespace DevExpress.XtraLayout
             return item;
         }
 
-        public BaseLayoutItem AddItem(BaseLayoutItem item) => AddItem(item, null, DefaultLayoutType == LayoutType.Horizontal ? InsertType.Right : InsertType.Bottom);
-
-        public BaseLayoutItem AddItem(BaseLayoutItem item, BaseLayoutItem baseItem, InsertType insertType)
+        void AddItem(BaseLayoutItem item, BaseLayoutItem baseItem, InsertType insertType)
         {
             Insets();
             var shown = Items.Where(i => i.Placed).ToList();
@@ -222,7 +210,6 @@ namespace DevExpress.XtraLayout
             item.Placed = true;
             Items.Add(item);
             GrowToFit();
-            return item;
         }
 
         /// <summary>Takes an item out; the items below it move up into its place.</summary>
@@ -290,22 +277,21 @@ namespace DevExpress.XtraLayout
 
 namespace DevExpress.XtraLayout.Utils
 {
-    public enum LayoutVisibility { Always, Never, OnlyInCustomization, OnlyInRuntime }
-    public enum InsertType { Left, Top, Right, Bottom }
+    public enum LayoutVisibility { Always, Never, OnlyInRuntime }
+    public enum InsertType { Top, Right, Bottom }
     public enum LayoutType { Horizontal, Vertical }
 
     /// <summary>Space around a layout item; the constructor takes left, right, top, bottom.</summary>
     public struct Padding
     {
-        public Padding(int all) : this(all, all, all, all) { }
+        internal Padding(int all) : this(all, all, all, all) { }
         public Padding(int left, int right, int top, int bottom) { Left = left; Right = right; Top = top; Bottom = bottom; }
-        public int Left { get; set; }
-        public int Right { get; set; }
-        public int Top { get; set; }
-        public int Bottom { get; set; }
-        public int All { get => Left == Right && Left == Top && Left == Bottom ? Left : -1; set { Left = Right = Top = Bottom = value; } }
-        public int Width => Left + Right;
-        public int Height => Top + Bottom;
+        internal int Left { get; }
+        internal int Right { get; }
+        internal int Top { get; }
+        internal int Bottom { get; }
+        internal int Width => Left + Right;
+        internal int Height => Top + Bottom;
     }
 }
 

@@ -10,14 +10,13 @@ using System.Windows.Forms;
 
 namespace DevExpress.XtraNavBar
 {
-    public enum NavBarGroupStyle { Default, LargeIconsText, SmallIconsText, LargeIconsList, SmallIconsList, ControlContainer }
-    public enum NavBarViewKind { Default, ExplorerBar, SideBar, NavigationPane }
-    public enum SkinExplorerBarViewScrollStyle { Default, Buttons, ScrollBar }
+    public enum NavBarGroupStyle { Default, ControlContainer }
+    public enum NavBarViewKind { Default, ExplorerBar }
+    public enum SkinExplorerBarViewScrollStyle { Default, ScrollBar }
 
     public class NavPaneOptions
     {
         public int ExpandedWidth { get; set; }
-        public bool ShowExpandButton { get; set; } = true;
     }
 
     /// <summary>The panel that holds a group's controls.</summary>
@@ -26,20 +25,15 @@ namespace DevExpress.XtraNavBar
     public class NavBarGroup : Component
     {
         string caption = "";
-        bool expanded, visible = true;
+        bool expanded;
         int clientHeight = 100;
         NavBarGroupControlContainer container;
 
-        public NavBarGroup() { }
-        public NavBarGroup(string caption) { Caption = caption; }
-
         internal NavBarControl NavBar { get; set; }
         public string Name { get; set; }
-        public object Tag { get; set; }
         public NavBarGroupStyle GroupStyle { get; set; }
         public string Caption { get => caption; set { caption = value ?? ""; NavBar?.Arrange(); } }
         public bool Expanded { get => expanded; set { if (expanded == value) return; expanded = value; NavBar?.Arrange(); } }
-        public bool Visible { get => visible; set { visible = value; NavBar?.Arrange(); } }
         public int GroupClientHeight { get => clientHeight; set { clientHeight = value; NavBar?.Arrange(); } }
         public NavBarGroupControlContainer ControlContainer { get => container; set { container = value; NavBar?.Arrange(); } }
         internal Rectangle CaptionBounds { get; set; }
@@ -50,7 +44,6 @@ namespace DevExpress.XtraNavBar
         readonly NavBarControl owner;
         internal NavBarGroupCollection(NavBarControl owner) { this.owner = owner; }
         public void AddRange(NavBarGroup[] groups) { foreach (var g in groups) Add(g); }
-        public NavBarGroup Add() { var g = new NavBarGroup(); Add(g); return g; }
         protected override void InsertItem(int index, NavBarGroup item) { base.InsertItem(index, item); item.NavBar = owner; owner.Arrange(); }
         protected override void RemoveItem(int index) { this[index].NavBar = null; base.RemoveItem(index); owner.Arrange(); }
     }
@@ -62,7 +55,6 @@ namespace DevExpress.XtraNavBar
         public NavBarGroup Group { get; }
         public bool InGroupCaption { get; }
         public bool InGroupButton { get; }
-        public bool InGroup => Group != null;
     }
 
     public class NavBarControl : Panel, ISupportInitialize
@@ -96,7 +88,6 @@ namespace DevExpress.XtraNavBar
             foreach (var group in Groups)
             {
                 var container = group.ControlContainer;
-                if (!group.Visible) { if (container != null) container.Visible = false; continue; }
                 group.CaptionBounds = new Rectangle(0, y, width, CaptionHeight);
                 y += CaptionHeight;
                 if (container != null)
@@ -116,7 +107,7 @@ namespace DevExpress.XtraNavBar
 
         public NavBarHitInfo CalcHitInfo(Point point)
         {
-            var group = Groups.FirstOrDefault(g => g.Visible && g.CaptionBounds.Contains(point));
+            var group = Groups.FirstOrDefault(g => g.CaptionBounds.Contains(point));
             return new NavBarHitInfo(group, group != null, group != null && point.X >= group.CaptionBounds.Right - ButtonWidth);
         }
 
@@ -136,7 +127,7 @@ namespace DevExpress.XtraNavBar
         protected override void OnPaint(PaintEventArgs e)
         {
             base.OnPaint(e);
-            foreach (var group in Groups.Where(g => g.Visible))
+            foreach (var group in Groups)
             {
                 var r = group.CaptionBounds;
                 using (var brush = new SolidBrush(SystemColors.ControlLight)) e.Graphics.FillRectangle(brush, r);

@@ -20,16 +20,12 @@ namespace DevExpress.XtraSplashScreen
         {
             this.parentForm = parentForm;
             this.splashFormType = splashFormType;
-            UseFadeIn = useFadeIn;
-            UseFadeOut = useFadeOut;
         }
 
         /// <summary>The manager showing a form now (null when none is shown).</summary>
         public static SplashScreenManager Default { get; private set; }
 
-        public bool UseFadeIn { get; }
-        public bool UseFadeOut { get; }
-        public bool IsSplashFormVisible => form != null && !form.IsDisposed && form.Visible;
+        bool IsSplashFormVisible => form != null && !form.IsDisposed && form.Visible;
 
         public static void ShowForm(Form parentForm, Type type, bool useFadeIn, bool useFadeOut, bool throwExceptionIfAlreadyOpened)
         {
@@ -41,10 +37,6 @@ namespace DevExpress.XtraSplashScreen
             var manager = new SplashScreenManager(parentForm, type, useFadeIn, useFadeOut);
             manager.ShowWaitForm();
         }
-
-        public static void ShowForm(Type type) => ShowForm(null, type, true, true, false);
-
-        public static void CloseForm() => CloseForm(true);
 
         public static void CloseForm(bool throwExceptionIfAlreadyClosed)
         {
@@ -78,8 +70,6 @@ namespace DevExpress.XtraSplashScreen
         }
 
         public void SetWaitFormCaption(string caption) => OnForm(w => w.SetCaption(caption));
-        public void SetWaitFormDescription(string description) => OnForm(w => w.SetDescription(description));
-        public void SendCommand(Enum cmd, object arg) => OnForm(w => w.ProcessCommand(cmd, arg));
 
         void OnForm(Action<WaitForm> action)
         {

@@ -13,41 +13,29 @@ using DevExpress.XtraTab;
 
 namespace DevExpress.XtraTabbedMdi
 {
-    public enum CloseTabOnMiddleClick { Never, OnMouseDown, OnMouseUp }
+    public enum CloseTabOnMiddleClick { OnMouseDown, OnMouseUp }
 
     public class XtraMdiTabPage
     {
         string text;
         Image image;
 
-        public XtraMdiTabPage(XtraTabbedMdiManager manager, Form child) { Manager = manager; MdiChild = child; }
+        internal XtraMdiTabPage(XtraTabbedMdiManager manager, Form child) { Manager = manager; MdiChild = child; }
 
-        public XtraTabbedMdiManager Manager { get; }
+        internal XtraTabbedMdiManager Manager { get; }
         public Form MdiChild { get; }
         public string Text { get => text ?? MdiChild.Text; set { text = value; Manager.RefreshTabs(); } }
         public Image Image { get => image; set { image = value; Manager.RefreshTabs(); } }
-        public string Tooltip { get; set; }
-        public bool PageEnabled { get; set; } = true;
         internal TabPage Tab { get; set; }
     }
 
     public class XtraMdiTabPageCollection : IEnumerable<XtraMdiTabPage>
     {
         internal readonly List<XtraMdiTabPage> List = new List<XtraMdiTabPage>();
-        public int Count => List.Count;
-        public XtraMdiTabPage this[int index] => List[index];
-        public XtraMdiTabPage this[Form child] => List.FirstOrDefault(p => p.MdiChild == child);
-        public int IndexOf(XtraMdiTabPage page) => List.IndexOf(page);
+        internal XtraMdiTabPage this[Form child] => List.FirstOrDefault(p => p.MdiChild == child);
         public IEnumerator<XtraMdiTabPage> GetEnumerator() => List.GetEnumerator();
         IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
     }
-
-    public class MdiTabPageEventArgs : EventArgs
-    {
-        public MdiTabPageEventArgs(XtraMdiTabPage page) { Page = page; }
-        public XtraMdiTabPage Page { get; }
-    }
-    public delegate void MdiTabPageEventHandler(object sender, MdiTabPageEventArgs e);
 
     public class XtraTabbedMdiManager : Component, ISupportInitialize
     {
@@ -65,7 +53,6 @@ namespace DevExpress.XtraTabbedMdi
             tabs.MouseDown += (s, e) => { if (CloseTabOnMiddleClick == CloseTabOnMiddleClick.OnMouseDown) CloseTabAt(e); };
             tabs.MouseUp += (s, e) => { if (CloseTabOnMiddleClick == CloseTabOnMiddleClick.OnMouseUp) CloseTabAt(e); };
         }
-        public XtraTabbedMdiManager(IContainer container) : this() { container?.Add(this); }
 
         public XtraMdiTabPageCollection Pages { get; } = new XtraMdiTabPageCollection();
         public CloseTabOnMiddleClick CloseTabOnMiddleClick { get; set; } = CloseTabOnMiddleClick.OnMouseDown;
@@ -76,8 +63,6 @@ namespace DevExpress.XtraTabbedMdi
         public DefaultBoolean UseFormIconAsPageImage { get; set; }
 
         public event EventHandler SelectedPageChanged;
-        public event MdiTabPageEventHandler PageAdded;
-        public event MdiTabPageEventHandler PageRemoved;
 
         public void BeginInit() { }
         public void EndInit() => Attach();
@@ -143,7 +128,6 @@ namespace DevExpress.XtraTabbedMdi
             child.TextChanged += OnChildTextChanged;
             child.FormClosed += OnChildClosed;
             RefreshTabs();
-            PageAdded?.Invoke(this, new MdiTabPageEventArgs(page));
         }
 
         void RemovePage(Form child)
@@ -156,7 +140,6 @@ namespace DevExpress.XtraTabbedMdi
             page.Tab.Dispose();
             if (selected == page) selected = null;
             RefreshTabs();
-            PageRemoved?.Invoke(this, new MdiTabPageEventArgs(page));
         }
 
         void OnChildTextChanged(object sender, EventArgs e) => RefreshTabs();
@@ -190,13 +173,12 @@ namespace DevExpress.XtraTabbedMdi
                 foreach (var page in Pages)
                 {
                     page.Tab.Text = page.Text;
-                    page.Tab.ToolTipText = page.Tooltip;
                     if (page.Image != null) { images.Images.Add(page.Image); page.Tab.ImageIndex = images.Images.Count - 1; }
                     else page.Tab.ImageIndex = -1;
                     tabs.TabPages.Add(page.Tab);
                 }
                 if (selected != null) tabs.SelectedTab = selected.Tab;
-                tabs.Visible = Pages.Count > 0;
+                tabs.Visible = Pages.List.Count > 0;
             }
             finally { syncing = false; }
         }

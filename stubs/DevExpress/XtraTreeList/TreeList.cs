@@ -63,12 +63,10 @@ namespace DevExpress.XtraTreeList
         public TreeListOptionsView()
         {
             ShowIndicator = true;
-            ShowColumns = true;
         }
 
         public bool ShowCheckBoxes { get; set; }
         public bool ShowIndicator { get; set; }
-        public bool ShowColumns { get; set; }
     }
 
     /// <summary>Shows nodes as an indented tree with the text of the first visible column.</summary>
@@ -100,20 +98,15 @@ namespace DevExpress.XtraTreeList
 
         public event CheckNodeEventHandler BeforeCheckNode;
         public event NodeEventHandler AfterCheckNode;
-        public event FocusedNodeChangedEventHandler FocusedNodeChanged;
-
-        public TreeListNode FocusedNode
+        private TreeListNode FocusedNode
         {
             get { return _focusedNode; }
             set
             {
                 if (_focusedNode == value) return;
-                var old = _focusedNode;
                 _focusedNode = value;
                 EnsureVisible(value);
                 Invalidate();
-                var h = FocusedNodeChanged;
-                if (h != null) h(this, new FocusedNodeChangedEventArgs(old, value));
             }
         }
 
@@ -160,11 +153,6 @@ namespace DevExpress.XtraTreeList
             EndUpdate();
         }
 
-        public void ClearNodes()
-        {
-            Nodes.Clear();
-        }
-
         /// <summary>Works out the rows shown (visible nodes under expanded parents) again and repaints.</summary>
         internal void LayoutChanged()
         {
@@ -180,7 +168,7 @@ namespace DevExpress.XtraTreeList
 
         private int HeaderHeight
         {
-            get { return OptionsView.ShowColumns && Columns.Cast<TreeListColumn>().Count(c => c.Visible) > 1 ? RowHeight : 0; }
+            get { return Columns.Cast<TreeListColumn>().Count(c => c.Visible) > 1 ? RowHeight : 0; }
         }
 
         private void UpdateScroll()
@@ -393,17 +381,4 @@ namespace DevExpress.XtraTreeList
             if (_updateCount == 0) Invalidate();
         }
     }
-
-    public class FocusedNodeChangedEventArgs : EventArgs
-    {
-        public FocusedNodeChangedEventArgs(TreeListNode oldNode, TreeListNode node)
-        {
-            OldNode = oldNode;
-            Node = node;
-        }
-
-        public TreeListNode OldNode { get; private set; }
-        public TreeListNode Node { get; private set; }
-    }
-    public delegate void FocusedNodeChangedEventHandler(object sender, FocusedNodeChangedEventArgs e);
 }

@@ -23,7 +23,6 @@ namespace DevExpress.XtraWaitForm
 
         public virtual void SetCaption(string caption) { }
         public virtual void SetDescription(string description) { }
-        public virtual void ProcessCommand(Enum cmd, object arg) { }
 
         protected override void OnShown(EventArgs e)
         {
@@ -63,8 +62,6 @@ namespace DevExpress.XtraWaitForm
         public AppearanceObject AppearanceDescription { get; }
         public string Caption { get => caption; set { caption = value ?? ""; Relayout(); } }
         public string Description { get => description; set { description = value ?? ""; Relayout(); } }
-        public bool ShowCaption { get; set; } = true;
-        public bool ShowDescription { get; set; } = true;
         public int ImageHorzOffset { get; set; } = 20;
         public bool AutoHeight { get => autoHeight; set { autoHeight = value; Relayout(); } }
         public bool AutoWidth { get => autoWidth; set { autoWidth = value; Relayout(); } }
@@ -75,8 +72,8 @@ namespace DevExpress.XtraWaitForm
 
         void Relayout()
         {
-            var c = ShowCaption ? TextRenderer.MeasureText(caption, CaptionFont) : Size.Empty;
-            var d = ShowDescription ? TextRenderer.MeasureText(description, DescriptionFont) : Size.Empty;
+            var c = TextRenderer.MeasureText(caption, CaptionFont);
+            var d = TextRenderer.MeasureText(description, DescriptionFont);
             if (autoWidth) Width = TextLeft + Math.Max(c.Width, d.Width) + 8;
             if (autoHeight) Height = Math.Max(40, c.Height + d.Height + 12);
             marquee.Bounds = new Rectangle(ImageHorzOffset, (Height - 10) / 2, 32, 10);
@@ -89,17 +86,11 @@ namespace DevExpress.XtraWaitForm
         {
             base.OnPaint(e);
             int y = 6;
-            if (ShowCaption)
-            {
-                var fore = AppearanceCaption.Options.UseForeColor ? AppearanceCaption.ForeColor : ForeColor;
-                TextRenderer.DrawText(e.Graphics, caption, CaptionFont, new Point(TextLeft, y), fore);
-                y += TextRenderer.MeasureText(caption, CaptionFont).Height;
-            }
-            if (ShowDescription)
-            {
-                var fore = AppearanceDescription.Options.UseForeColor ? AppearanceDescription.ForeColor : ForeColor;
-                TextRenderer.DrawText(e.Graphics, description, DescriptionFont, new Point(TextLeft, y), fore);
-            }
+            var captionFore = AppearanceCaption.Options.UseForeColor ? AppearanceCaption.ForeColor : ForeColor;
+            TextRenderer.DrawText(e.Graphics, caption, CaptionFont, new Point(TextLeft, y), captionFore);
+            y += TextRenderer.MeasureText(caption, CaptionFont).Height;
+            var descriptionFore = AppearanceDescription.Options.UseForeColor ? AppearanceDescription.ForeColor : ForeColor;
+            TextRenderer.DrawText(e.Graphics, description, DescriptionFont, new Point(TextLeft, y), descriptionFore);
         }
     }
 }

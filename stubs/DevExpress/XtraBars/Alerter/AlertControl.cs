@@ -10,21 +10,15 @@ namespace DevExpress.XtraBars.Alerter
     public class AlertInfo
     {
         public AlertInfo(string caption, string text) { Caption = caption; Text = text; }
-        public string Caption { get; set; }
-        public string Text { get; set; }
+        internal string Caption { get; }
+        internal string Text { get; }
         public Image Image { get; set; }
     }
 
     public class AlertControl : Component
     {
-        public AlertControl() { }
-        public AlertControl(IContainer container) : this() { container?.Add(this); }
-
         /// <summary>How long (ms) a notice stays before it closes itself.</summary>
         public int AutoFormDelay { get; set; } = 7000;
-
-        public void Show(Form owner, string caption, string text) => Show(owner, new AlertInfo(caption, text));
-        public void Show(Form owner, string caption, string text, Image image) => Show(owner, new AlertInfo(caption, text) { Image = image });
 
         public void Show(Form owner, AlertInfo info)
         {

@@ -14,24 +14,24 @@ using System.Windows.Forms;
 
 namespace DevExpress.XtraBars.Docking
 {
-    public enum DockingStyle { Float, Top, Bottom, Left, Right, Fill }
-    public enum DockVisibility { Visible, Hidden, AutoHide }
+    public enum DockingStyle { Float, Bottom, Left, Right, Fill }
+    public enum DockVisibility { Visible, Hidden }
 
     public class DockPanelEventArgs : EventArgs
     {
-        public DockPanelEventArgs(DockPanel panel) { Panel = panel; }
+        internal DockPanelEventArgs(DockPanel panel) { Panel = panel; }
         public DockPanel Panel { get; }
     }
 
     public class DockPanelCancelEventArgs : DockPanelEventArgs
     {
-        public DockPanelCancelEventArgs(DockPanel panel) : base(panel) { }
+        internal DockPanelCancelEventArgs(DockPanel panel) : base(panel) { }
         public bool Cancel { get; set; }
     }
 
     public class VisibilityChangedEventArgs : DockPanelEventArgs
     {
-        public VisibilityChangedEventArgs(DockPanel panel, DockVisibility visibility, DockVisibility oldVisibility) : base(panel)
+        internal VisibilityChangedEventArgs(DockPanel panel, DockVisibility visibility, DockVisibility oldVisibility) : base(panel)
         {
             Visibility = visibility; OldVisibility = oldVisibility;
         }
@@ -46,19 +46,11 @@ namespace DevExpress.XtraBars.Docking
     public class DockingOptions
     {
         public bool CloseActiveFloatTabOnly { get; set; }
-        public bool CloseActiveTabOnly { get; set; } = true;
-        public bool ShowCloseButton { get; set; } = true;
-        public bool ShowAutoHideButton { get; set; } = true;
-        public bool ShowMaximizeButton { get; set; } = true;
-        public bool FloatOnDblClick { get; set; } = true;
-        public bool HideImmediatelyOnAutoHide { get; set; }
     }
 
     public class DockPanelCollection : ReadOnlyCollection<DockPanel>
     {
         internal DockPanelCollection(IList<DockPanel> list) : base(list) { }
-        public DockPanel this[Guid id] => this.FirstOrDefault(p => p.ID == id);
-        public DockPanel this[string name] => this.FirstOrDefault(p => p.Name == name);
     }
 
     /// <summary>The window a floating panel lives in.</summary>
@@ -94,18 +86,12 @@ namespace DevExpress.XtraBars.Docking
         public StringCollection TopZIndexControls { get; } = new StringCollection();
         public DockPanelCollection Panels => new DockPanelCollection(panels);
         public DockPanelCollection RootPanels => new DockPanelCollection(rootPanels);
-        public object Images { get; set; }
-        public object Controller { get; set; }
 
         public event DockPanelCancelEventHandler ClosingPanel;
         public event DockPanelEventHandler ClosedPanel;
-        public event DockPanelEventHandler ActivePanelChanged;
-        public event VisibilityChangedEventHandler VisibilityChanged;
 
         public void BeginInit() { }
         public void EndInit() => Arrange();
-        public void BeginUpdate() { }
-        public void EndUpdate() => Arrange();
 
         public DockPanel ActivePanel
         {
@@ -120,35 +106,17 @@ namespace DevExpress.XtraBars.Docking
                     value.ParentPanel?.ShowTab(value);
                     value.Select();
                 }
-                ActivePanelChanged?.Invoke(this, new DockPanelEventArgs(value));
             }
         }
 
         /// <summary>A new panel docked to an edge of the form (or floating).</summary>
-        public DockPanel AddPanel(DockingStyle dock) => AddPanel(dock, null);
-
-        public DockPanel AddPanel(DockingStyle dock, Control content)
+        public DockPanel AddPanel(DockingStyle dock)
         {
             var panel = new DockPanel(this);
             panels.Add(panel);
             rootPanels.Add(panel);
             panel.SetDock(dock == DockingStyle.Fill ? DockingStyle.Left : dock);
-            if (content != null) panel.Controls.Add(content);
             return panel;
-        }
-
-        public DockPanel AddPanel(Point floatLocation)
-        {
-            var panel = AddPanel(DockingStyle.Float);
-            panel.FloatLocation = floatLocation;
-            return panel;
-        }
-
-        public void RemovePanel(DockPanel panel)
-        {
-            panels.Remove(panel);
-            rootPanels.Remove(panel);
-            panel.Dispose();
         }
 
         internal void Register(DockPanel panel) { if (!panels.Contains(panel)) panels.Add(panel); }
@@ -173,7 +141,6 @@ namespace DevExpress.XtraBars.Docking
             return !e.Cancel;
         }
         internal void RaiseClosed(DockPanel panel) => ClosedPanel?.Invoke(this, new DockPanelEventArgs(panel));
-        internal void RaiseVisibilityChanged(VisibilityChangedEventArgs e) => VisibilityChanged?.Invoke(this, e);
 
         bool IsTopZ(Control c)
         {
@@ -213,14 +180,12 @@ namespace DevExpress.XtraBars.Docking
                     {
                         sub.SetValue("Dock", panel.Dock.ToString());
                         sub.SetValue("Visibility", panel.Visibility.ToString());
-                        sub.SetValue("Size", string.Format(CultureInfo.InvariantCulture, "{0},{1}", panel.Width, panel.Height));
+                        sub.SetValue("Size", string.Format(CultureInfo.InvariantCulture, "{0},{1}", panel.SizedPanel.Width, panel.SizedPanel.Height));
                         sub.SetValue("FloatLocation", string.Format(CultureInfo.InvariantCulture, "{0},{1}", panel.FloatLocation.X, panel.FloatLocation.Y));
                         sub.SetValue("FloatSize", string.Format(CultureInfo.InvariantCulture, "{0},{1}", panel.FloatSize.Width, panel.FloatSize.Height));
                     }
             }
         }
-
-        public void SaveLayoutToRegistry(string path) => SaveToRegistry(path);
 
         /// <summary>Applies what SaveToRegistry kept to the panels with the same IDs.</summary>
         public void RestoreLayoutFromRegistry(string path)
@@ -239,13 +204,11 @@ namespace DevExpress.XtraBars.Docking
                         if (floatSize != null && floatSize.Item1 > 0) panel.FloatSize = new Size(floatSize.Item1, floatSize.Item2);
                         if (panel.ParentPanel == null && Enum.TryParse(sub.GetValue("Dock") as string, out DockingStyle dock) && dock != DockingStyle.Fill)
                             panel.Dock = dock;
-                        if (size != null && size.Item1 > 0 && panel.Dock != DockingStyle.Float) panel.Size = new Size(size.Item1, size.Item2);
+                        if (size != null && size.Item1 > 0 && panel.Dock != DockingStyle.Float) panel.SizedPanel.Size = new Size(size.Item1, size.Item2);
                         if (Enum.TryParse(sub.GetValue("Visibility") as string, out DockVisibility visibility)) panel.Visibility = visibility;
                     }
             }
         }
-
-        public void RestoreFromRegistry(string path) => RestoreLayoutFromRegistry(path);
 
         static Tuple<int, int> ParsePair(string text)
         {

@@ -26,12 +26,14 @@ namespace DevExpress.XtraBars.Docking
         Size floatSize = new Size(250, 300);
         bool tabbed, addingInternal;
 
-        public DockPanel() : this(null) { }
+        static ToolTip closeTip;
+        static ToolTip CloseTip => closeTip ?? (closeTip = new ToolTip());
 
         internal DockPanel(DockManager manager)
         {
             DockManager = manager;
             Size = new Size(200, 200);
+            CloseTip.SetToolTip(closeButton, Localization.DockManagerLocalizer.Active.GetLocalizedString(DockManagerStringId.CommandClose));
             caption.Controls.Add(captionLabel);
             caption.Controls.Add(closeButton);
             closeButton.Click += (s, e) => (tabbed ? activeChild : this)?.Close();
@@ -43,17 +45,11 @@ namespace DevExpress.XtraBars.Docking
         public DockManager DockManager { get; }
         public Guid ID { get; set; }
         public DockPanel ParentPanel { get; private set; }
-        public DockPanel RootPanel => ParentPanel?.RootPanel ?? this;
         public int Count => children.Count;
-        public DockPanel this[int index] => children[index];
-        public DockPanel ActiveChild { get => activeChild; set { if (value != null && children.Contains(value)) ShowTab(value); } }
         public FloatForm FloatForm => floatForm;
-        public Size OriginalSize { get; set; }
-        public string Hint { get; set; }
-        public string TabText { get; set; }
-        public Image Image { get; set; }
-        public int ImageIndex { get; set; } = -1;
         internal Splitter Splitter { get; private set; }
+        /// <summary>The panel whose size is this one's place: the tab container when this is a tab.</summary>
+        internal DockPanel SizedPanel => ParentPanel != null && ParentPanel.tabbed ? ParentPanel : this;
         /// <summary>The control holding the panel's content (the panel itself here).</summary>
         public Control ControlContainer => this;
 
@@ -61,12 +57,6 @@ namespace DevExpress.XtraBars.Docking
         public event DockPanelEventHandler ClosedPanel;
         public event VisibilityChangedEventHandler VisibilityChanged;
         public event EventHandler DockChanged;
-
-        public bool Tabbed
-        {
-            get => tabbed;
-            set { tabbed = value; if (value) RefreshTabs(); }
-        }
 
         public override string Text
         {
@@ -124,7 +114,6 @@ namespace DevExpress.XtraBars.Docking
                 }
                 var e = new VisibilityChangedEventArgs(this, value, old);
                 VisibilityChanged?.Invoke(this, e);
-                DockManager?.RaiseVisibilityChanged(e);
             }
         }
 
@@ -146,7 +135,6 @@ namespace DevExpress.XtraBars.Docking
             }
         }
 
-        public void Show() => Visibility = DockVisibility.Visible;
         public new void Hide() => Visibility = DockVisibility.Hidden;
 
         /// <summary>Closes the panel (hides it) unless ClosingPanel cancels; then raises ClosedPanel.</summary>
@@ -160,9 +148,11 @@ namespace DevExpress.XtraBars.Docking
             DockManager?.RaiseClosed(this);
         }
 
-        public void MakeFloat() { if (ParentPanel == null && dock != DockingStyle.Float) Dock = DockingStyle.Float; }
-        public void Restore() { if (ParentPanel == null && dock == DockingStyle.Float) Dock = lastDock; }
-        void ToggleFloat() { if (dock == DockingStyle.Float) Restore(); else MakeFloat(); }
+        /// <summary>A double click on the caption floats a docked root panel, or docks a floating one back.</summary>
+        void ToggleFloat()
+        {
+            if (ParentPanel == null) Dock = dock == DockingStyle.Float ? lastDock : DockingStyle.Float;
+        }
 
         /// <summary>A new panel inside this one (docked at its bottom until told otherwise, or as a tab of a tab container).</summary>
         public DockPanel AddPanel()
@@ -183,10 +173,7 @@ namespace DevExpress.XtraBars.Docking
             return child;
         }
 
-        public void DockTo(DockingStyle style) { Detach(); DockManager?.SetRoot(this, true); SetDock(style); }
         public void DockTo(DockPanel panel) => DockAsTab(panel);
-        public void DockTo(DockPanel panel, int index) { DockAsTab(panel); Index = index; }
-        public void DockAsTab(DockPanel panel, int index) { DockAsTab(panel); Index = index; }
 
         /// <summary>Makes this panel a tab beside another (in the other's tab container, made when needed).</summary>
         public void DockAsTab(DockPanel panel)
@@ -328,7 +315,7 @@ namespace DevExpress.XtraBars.Docking
         }
 
         static DockStyle ToDockStyle(DockingStyle style) =>
-            style == DockingStyle.Top ? DockStyle.Top : style == DockingStyle.Bottom ? DockStyle.Bottom
+            style == DockingStyle.Bottom ? DockStyle.Bottom
             : style == DockingStyle.Right ? DockStyle.Right : style == DockingStyle.Fill ? DockStyle.Fill : DockStyle.Left;
 
         void EnsureFloatForm()
@@ -384,7 +371,7 @@ namespace DevExpress.XtraBars.Docking
             foreach (var old in tabStrip.Items.Cast<ToolStripItem>().ToArray()) old.Dispose();
             foreach (var child in children.Where(c => c.visibility != DockVisibility.Hidden))
             {
-                var tab = new ToolStripButton(string.IsNullOrEmpty(child.TabText) ? child.Text : child.TabText, child.Image) { Checked = child == activeChild };
+                var tab = new ToolStripButton(child.Text) { Checked = child == activeChild };
                 tab.Click += (s, e) => { ShowTab(child); if (DockManager != null) DockManager.ActivePanel = child; };
                 tabStrip.Items.Add(tab);
             }

@@ -8,12 +8,7 @@ namespace DevExpress.XtraBars.Localization
     {
         AddToToolbar,
         RemoveFromToolbar,
-        ToolbarShowBelowRibbon,
-        ToolbarShowAboveRibbon,
         MinimizeRibbon,
-        ExpandRibbon,
-        CustomizeToolbar,
-        Close,
         ResetBar,
     }
 
@@ -23,20 +18,13 @@ namespace DevExpress.XtraBars.Localization
         {
             { BarString.AddToToolbar, "Add to Quick Access Toolbar" },
             { BarString.RemoveFromToolbar, "Remove from Quick Access Toolbar" },
-            { BarString.ToolbarShowBelowRibbon, "Show Quick Access Toolbar Below the Ribbon" },
-            { BarString.ToolbarShowAboveRibbon, "Show Quick Access Toolbar Above the Ribbon" },
             { BarString.MinimizeRibbon, "Minimize the Ribbon" },
-            { BarString.ExpandRibbon, "Expand the Ribbon" },
-            { BarString.CustomizeToolbar, "Customize Quick Access Toolbar" },
-            { BarString.Close, "Close" },
             { BarString.ResetBar, "Reset" },
         };
 
         static BarLocalizer active;
 
         public static BarLocalizer Active { get => active ?? (active = new BarLocalizer()); set => active = value; }
-
-        public virtual string Language => "English";
 
         public virtual string GetLocalizedString(BarString id) => Defaults.TryGetValue(id, out var text) ? text : id.ToString();
     }

@@ -14,8 +14,7 @@ namespace DevExpress.XtraBars.Ribbon
 
     public class BackstageViewItemEventArgs : EventArgs
     {
-        public BackstageViewItemEventArgs(BackstageViewItemBase item) { Item = item; }
-        public BackstageViewItemBase Item { get; }
+        internal BackstageViewItemEventArgs() { }
     }
 
     public abstract class BackstageViewItemBase : Component
@@ -25,7 +24,6 @@ namespace DevExpress.XtraBars.Ribbon
         internal BackstageViewControl Owner { get; set; }
 
         public string Name { get; set; }
-        public object Tag { get; set; }
         public Image Glyph { get; set; }
         public string Caption { get => caption; set { caption = value ?? ""; Owner?.RefreshItems(); } }
         public bool Visible { get => visible; set { visible = value; Owner?.RefreshItems(); } }
@@ -37,7 +35,7 @@ namespace DevExpress.XtraBars.Ribbon
     public class BackstageViewButtonItem : BackstageViewItemBase
     {
         public event BackstageViewItemEventHandler ItemClick;
-        internal void RaiseItemClick() => ItemClick?.Invoke(this, new BackstageViewItemEventArgs(this));
+        internal void RaiseItemClick() => ItemClick?.Invoke(this, new BackstageViewItemEventArgs());
     }
 
     public class BackstageViewTabItem : BackstageViewItemBase
@@ -53,8 +51,6 @@ namespace DevExpress.XtraBars.Ribbon
             get => Owner?.SelectedTab == this;
             set { if (value && Owner != null) Owner.SelectedTab = this; }
         }
-        public event BackstageViewItemEventHandler SelectedChanged;
-        internal void RaiseSelectedChanged() => SelectedChanged?.Invoke(this, new BackstageViewItemEventArgs(this));
     }
 
     /// <summary>The panel holding one tab's content.</summary>
@@ -64,7 +60,6 @@ namespace DevExpress.XtraBars.Ribbon
     {
         readonly BackstageViewControl owner;
         internal BackstageViewItemCollection(BackstageViewControl owner) { this.owner = owner; }
-        public void AddRange(BackstageViewItemBase[] items) { foreach (var i in items) Add(i); }
         protected override void InsertItem(int index, BackstageViewItemBase item)
         {
             base.InsertItem(index, item);
@@ -89,10 +84,6 @@ namespace DevExpress.XtraBars.Ribbon
         public RibbonControl Ribbon { get; set; }
         public RibbonControlColorScheme ColorScheme { get; set; }
         public BackstageViewStyle Style { get; set; }
-        public bool IsShown => Visible;
-
-        public event EventHandler Shown;
-        public event EventHandler Hidden;
 
         public BackstageViewTabItem SelectedTab
         {
@@ -111,12 +102,11 @@ namespace DevExpress.XtraBars.Ribbon
                     content.BringToFront();
                 }
                 RefreshItems();
-                value?.RaiseSelectedChanged();
             }
         }
 
         /// <summary>Shows the view over the form below the ribbon's tabs.</summary>
-        public void ShowBackstage()
+        internal void ShowBackstage()
         {
             var form = FindForm();
             if (form == null) return;
@@ -130,17 +120,9 @@ namespace DevExpress.XtraBars.Ribbon
             Visible = true;
             BringToFront();
             Focus();
-            Shown?.Invoke(this, EventArgs.Empty);
         }
 
-        public void Close() => HideBackstage();
-
-        public void HideBackstage()
-        {
-            if (!Visible) return;
-            Visible = false;
-            Hidden?.Invoke(this, EventArgs.Empty);
-        }
+        internal void HideBackstage() => Visible = false;
 
         internal void RefreshItems()
         {

@@ -17,10 +17,10 @@ using DevExpress.XtraEditors;
 
 namespace DevExpress.XtraBars.Ribbon
 {
-    [Flags] public enum RibbonItemStyles { Default = 0, Large = 1, SmallWithText = 2, SmallWithoutText = 4, All = 7 }
-    public enum RibbonControlStyle { Default, Office2007, Office2010, Office2013, MacOffice, TabletOffice, OfficeUniversal }
-    public enum RibbonControlColorScheme { Default, Yellow, Orange, Green, Blue, Purple, DarkBlue }
-    public enum BackstageViewStyle { Default, Office2010, Office2013 }
+    [Flags] public enum RibbonItemStyles { Default = 0, Large = 1 }
+    public enum RibbonControlStyle { Default, Office2013 }
+    public enum RibbonControlColorScheme { Default }
+    public enum BackstageViewStyle { Default, Office2013 }
 
     public class RibbonForm : XtraForm
     {
@@ -32,8 +32,7 @@ namespace DevExpress.XtraBars.Ribbon
     /// <summary>The bar manager that keeps a ribbon's items.</summary>
     public class RibbonBarManager : BarManager
     {
-        internal RibbonBarManager(RibbonControl ribbon) { Ribbon = ribbon; }
-        public RibbonControl Ribbon { get; }
+        internal RibbonBarManager() { }
     }
 
     public class RibbonControl : Control, ISupportInitialize, IDXMenuManager, IBarLinkOwner
@@ -47,7 +46,7 @@ namespace DevExpress.XtraBars.Ribbon
 
         public RibbonControl()
         {
-            Manager = new RibbonBarManager(this);
+            Manager = new RibbonBarManager();
             Pages = new RibbonPageCollection(this);
             PageCategories = new RibbonPageCategoryCollection(this);
             PageHeaderItemLinks = new BarItemLinkCollection(this);
@@ -79,22 +78,15 @@ namespace DevExpress.XtraBars.Ribbon
         public Collection<RibbonMiniToolbar> MiniToolbars { get; } = new Collection<RibbonMiniToolbar>();
         public object ApplicationButtonDropDownControl { get; set; }
         public Image ApplicationIcon { get; set; }
-        public string ApplicationButtonText { get; set; }
         public bool AutoSizeItems { get; set; }
         public RibbonControlStyle RibbonStyle { get; set; }
         public DefaultBoolean ShowApplicationButton { get; set; }
         public DefaultBoolean ShowExpandCollapseButton { get; set; }
         public bool ShowToolbarCustomizeItem { get; set; } = true;
-        public bool ShowPageHeadersMode { get; set; }
         public RibbonStatusBar StatusBar { get; set; }
-        public ToolTipController ToolTipController { get; set; }
 
         public event EventHandler MinimizedChanged;
-        public event RibbonPageChangingEventHandler SelectedPageChanging;
-        public event EventHandler SelectedPageChanged;
         public event RibbonCustomizationMenuEventHandler ShowCustomizationMenu;
-        public event EventHandler ApplicationButtonClick;
-        public event ItemClickEventHandler ItemClick { add => Manager.ItemClick += value; remove => Manager.ItemClick -= value; }
 
         public BarAndDockingController GetController() => Manager.Controller as BarAndDockingController ?? (BarAndDockingController)(Manager.Controller = new BarAndDockingController());
 
@@ -113,7 +105,7 @@ namespace DevExpress.XtraBars.Ribbon
 
         /// <summary>The visible pages in order: own pages first, then those of the page categories.</summary>
         internal IEnumerable<RibbonPage> VisiblePages =>
-            Pages.Concat(PageCategories.Where(c => c.Visible).SelectMany(c => c.Pages)).Where(p => p.Visible);
+            Pages.Concat(PageCategories.SelectMany(c => c.Pages)).Where(p => p.Visible);
 
         public RibbonPage SelectedPage
         {
@@ -121,18 +113,13 @@ namespace DevExpress.XtraBars.Ribbon
             set
             {
                 if (value == null || value == SelectedPage) return;
-                var e = new RibbonPageChangingEventArgs(value);
-                SelectedPageChanging?.Invoke(this, e);
-                if (e.Cancel) return;
                 selectedPage = value;
                 RefreshRibbon();
-                SelectedPageChanged?.Invoke(this, EventArgs.Empty);
             }
         }
 
         public void BeginInit() { initCount++; Manager.BeginInit(); }
         public void EndInit() { Manager.EndInit(); if (initCount > 0) initCount--; RefreshRibbon(); }
-        public void ForceInitialize() => RefreshRibbon();
 
         bool IBarLinkOwner.OwnerEnabled => true;
         void IBarLinkOwner.LinksChanged() => RefreshRibbon();
@@ -145,7 +132,7 @@ namespace DevExpress.XtraBars.Ribbon
             BarItemLinkCollection.Fill(header.Items, Toolbar.ItemLinks, BarViewKind.Toolbar);
             if (ShowApplicationButton != DefaultBoolean.False && ApplicationButtonDropDownControl != null)
             {
-                var appButton = new ToolStripButton(ApplicationButtonText ?? "File", ApplicationIcon) { DisplayStyle = ToolStripItemDisplayStyle.ImageAndText, ImageScaling = ToolStripItemImageScaling.SizeToFit };
+                var appButton = new ToolStripButton("File", ApplicationIcon) { DisplayStyle = ToolStripItemDisplayStyle.ImageAndText, ImageScaling = ToolStripItemImageScaling.SizeToFit };
                 appButton.Click += (s, e) => OnApplicationButtonClick();
                 header.Items.Insert(0, appButton);
             }
@@ -189,13 +176,7 @@ namespace DevExpress.XtraBars.Ribbon
             if (Height != h) Height = h;
         }
 
-        void OnApplicationButtonClick()
-        {
-            ApplicationButtonClick?.Invoke(this, EventArgs.Empty);
-            if (ApplicationButtonDropDownControl is BackstageViewControl backstage) backstage.ShowBackstage();
-            else if (ApplicationButtonDropDownControl is PopupMenu menu) menu.ShowPopup(PointToScreen(new Point(0, header.Height)));
-            else if (ApplicationButtonDropDownControl is PopupControlContainer popup) popup.ShowPopup(PointToScreen(new Point(0, header.Height)));
-        }
+        void OnApplicationButtonClick() => (ApplicationButtonDropDownControl as BackstageViewControl)?.ShowBackstage();
 
         /// <summary>A right click opens the ribbon's menu (add to toolbar, minimize), which handlers may change.</summary>
         void OnStripMouseUp(object sender, MouseEventArgs e)
@@ -203,7 +184,7 @@ namespace DevExpress.XtraBars.Ribbon
             if (e.Button != MouseButtons.Right) return;
             var strip = (ToolStrip)sender;
             var under = strip.GetItemAt(e.Location);
-            var hit = new RibbonHitInfo { Page = SelectedPage };
+            var hit = new RibbonHitInfo();
             if (strip == content)
             {
                 var group = under != null && itemGroups.TryGetValue(under, out var g) ? g
@@ -213,14 +194,13 @@ namespace DevExpress.XtraBars.Ribbon
                 hit.ItemLink = under?.Tag as BarItemLink;
             }
             var menu = CreateCustomizationMenu(hit);
-            var args = new RibbonCustomizationMenuEventArgs(menu, hit);
-            ShowCustomizationMenu?.Invoke(this, args);
-            if (args.ShowCustomizationMenu) menu.ShowPopup(strip.PointToScreen(e.Location));
+            ShowCustomizationMenu?.Invoke(this, new RibbonCustomizationMenuEventArgs(menu, hit));
+            menu.ShowPopup(strip.PointToScreen(e.Location));
         }
 
         PopupMenu CreateCustomizationMenu(RibbonHitInfo hit)
         {
-            var menu = new PopupMenu(Manager) { Ribbon = this };
+            var menu = new PopupMenu { Manager = Manager, Ribbon = this };
             var text = BarLocalizer.Active;
             var add = new BarButtonItem { Caption = text.GetLocalizedString(BarString.AddToToolbar), Enabled = hit.Item != null && Toolbar.ItemLinks[hit.Item] == null };
             add.ItemClick += (s, a) => Toolbar.ItemLinks.Add(hit.Item);
@@ -230,9 +210,16 @@ namespace DevExpress.XtraBars.Ribbon
             reset.ItemClick += (s, a) => Toolbar.ResetLinks();
             var minimize = new BarCheckItem { Caption = text.GetLocalizedString(BarString.MinimizeRibbon), Checked = Minimized };
             minimize.ItemClick += (s, a) => Minimized = !Minimized;
-            menu.AddItems(new BarItem[] { add, remove, reset, minimize });
+            menu.ItemLinks.AddRange(new BarItem[] { add, remove, reset, minimize });
             menu.ItemLinks[3].BeginGroup = true;
             return menu;
+        }
+
+        /// <summary>The items' shortcuts work on the form the ribbon is on.</summary>
+        protected override void OnParentChanged(EventArgs e)
+        {
+            base.OnParentChanged(e);
+            Manager.Form = Parent as Form;
         }
 
         protected override void OnLayout(LayoutEventArgs e)
@@ -242,27 +229,15 @@ namespace DevExpress.XtraBars.Ribbon
         }
     }
 
-    public class BarAndDockingController : Component
-    {
-        public BarAndDockingController() { }
-        public BarAndDockingController(IContainer container) : this() { container?.Add(this); }
-    }
-
-    public delegate void RibbonPageChangingEventHandler(object sender, RibbonPageChangingEventArgs e);
-    public class RibbonPageChangingEventArgs : CancelEventArgs
-    {
-        public RibbonPageChangingEventArgs(RibbonPage page) { Page = page; }
-        public RibbonPage Page { get; }
-    }
+    /// <summary>The look settings bar managers share (nothing here changes painting).</summary>
+    public class BarAndDockingController : Component { }
 
     public delegate void RibbonCustomizationMenuEventHandler(object sender, RibbonCustomizationMenuEventArgs e);
     public class RibbonCustomizationMenuEventArgs : EventArgs
     {
-        public RibbonCustomizationMenuEventArgs(PopupMenu menu, RibbonHitInfo hitInfo) { CustomizationMenu = menu; HitInfo = hitInfo; }
+        internal RibbonCustomizationMenuEventArgs(PopupMenu menu, RibbonHitInfo hitInfo) { CustomizationMenu = menu; HitInfo = hitInfo; }
         public PopupMenu CustomizationMenu { get; }
         public RibbonHitInfo HitInfo { get; }
-        public bool ShowCustomizationMenu { get; set; } = true;
-        public BarItemLink Link => HitInfo.ItemLink;
     }
 
     /// <summary>The quick access toolbar: links shown in the ribbon header, kept in the registry on request.</summary>
@@ -279,7 +254,6 @@ namespace DevExpress.XtraBars.Ribbon
 
         public BarItemLinkCollection ItemLinks { get; }
         public bool ShowCustomizeItem { get; set; } = true;
-        public RibbonControl Ribbon => ribbon;
 
         bool IBarLinkOwner.OwnerEnabled => true;
         void IBarLinkOwner.LinksChanged() => ribbon.RefreshRibbon();
@@ -320,16 +294,12 @@ namespace DevExpress.XtraBars.Ribbon
         bool visible = true;
 
         public RibbonPage() { Groups = new RibbonPageGroupCollection(this); }
-        public RibbonPage(string text) : this() { Text = text; }
 
         public RibbonPageGroupCollection Groups { get; }
         public string Name { get; set; }
-        public object Tag { get; set; }
-        public int ImageIndex { get; set; } = -1;
-        public Image Image { get; set; }
-        public RibbonPageCategory Category { get; internal set; }
+        internal RibbonPageCategory Category { get; set; }
         internal RibbonControl OwnerRibbon { get; set; }
-        public RibbonControl Ribbon => OwnerRibbon ?? Category?.Ribbon;
+        internal RibbonControl Ribbon => OwnerRibbon ?? Category?.Ribbon;
         public string Text { get => text; set { text = value ?? ""; Ribbon?.RefreshRibbon(); } }
         public bool Visible { get => visible; set { visible = value; Ribbon?.RefreshRibbon(); } }
     }
@@ -342,7 +312,6 @@ namespace DevExpress.XtraBars.Ribbon
         internal RibbonPageCollection(RibbonPageCategory category) { this.category = category; }
 
         public void AddRange(RibbonPage[] pages) { foreach (var p in pages) Add(p); }
-        public RibbonPage this[string text] => this.FirstOrDefault(p => p.Text == text);
 
         RibbonControl Ribbon => ribbon ?? category?.Ribbon;
 
@@ -363,14 +332,11 @@ namespace DevExpress.XtraBars.Ribbon
 
     public class RibbonPageCategory : Component
     {
-        bool visible = true;
         public RibbonPageCategory() { Pages = new RibbonPageCollection(this); }
         public RibbonPageCollection Pages { get; }
         public string Name { get; set; }
         public string Text { get; set; }
-        public Color Color { get; set; }
-        public bool Visible { get => visible; set { visible = value; Ribbon?.RefreshRibbon(); } }
-        public RibbonControl Ribbon { get; internal set; }
+        internal RibbonControl Ribbon { get; set; }
     }
 
     public class RibbonPageCategoryCollection : Collection<RibbonPageCategory>
@@ -392,17 +358,13 @@ namespace DevExpress.XtraBars.Ribbon
         bool visible = true, enabled = true;
 
         public RibbonPageGroup() { ItemLinks = new BarItemLinkCollection(this); }
-        public RibbonPageGroup(string text) : this() { Text = text; }
 
         public BarItemLinkCollection ItemLinks { get; }
         public string Name { get; set; }
-        public object Tag { get; set; }
         public int ImageIndex { get; set; } = -1;
-        public Image Glyph { get; set; }
         public bool ShowCaptionButton { get; set; } = true;
-        public bool AllowTextClipping { get; set; } = true;
-        public RibbonPage Page { get; internal set; }
-        public RibbonControl Ribbon => Page?.Ribbon;
+        internal RibbonPage Page { get; set; }
+        internal RibbonControl Ribbon => Page?.Ribbon;
         public string Text { get => text; set { text = value ?? ""; Ribbon?.RefreshRibbon(); } }
         public bool Visible { get => visible; set { visible = value; Ribbon?.RefreshRibbon(); } }
         public bool Enabled { get => enabled; set { enabled = value; Ribbon?.RefreshRibbon(); } }
@@ -416,7 +378,6 @@ namespace DevExpress.XtraBars.Ribbon
         readonly RibbonPage page;
         internal RibbonPageGroupCollection(RibbonPage page) { this.page = page; }
         public void AddRange(RibbonPageGroup[] groups) { foreach (var g in groups) Add(g); }
-        public RibbonPageGroup GetGroupByName(string name) => this.FirstOrDefault(g => g.Name == name);
         protected override void InsertItem(int index, RibbonPageGroup group)
         {
             base.InsertItem(index, group);
@@ -430,27 +391,15 @@ namespace DevExpress.XtraBars.Ribbon
         }
     }
 
-    /// <summary>A small toolbar of links shown beside the mouse on request.</summary>
+    /// <summary>A small toolbar of links for a control (the form never opens it).</summary>
     public class RibbonMiniToolbar : Component, IBarLinkOwner
     {
-        ContextMenuStrip strip;
         public RibbonMiniToolbar() { ItemLinks = new BarItemLinkCollection(this); }
         public RibbonMiniToolbar(IContainer container) : this() { container?.Add(this); }
 
         public BarItemLinkCollection ItemLinks { get; }
         public bool AllowShowingWhenPopupIsOpen { get; set; }
         public Control ParentControl { get; set; }
-        public float Alignment { get; set; }
-
-        public void Show(Point screenPoint)
-        {
-            Hide();
-            strip = new ContextMenuStrip { LayoutStyle = ToolStripLayoutStyle.HorizontalStackWithOverflow };
-            BarItemLinkCollection.Fill(strip.Items, ItemLinks, BarViewKind.Toolbar);
-            strip.Show(screenPoint);
-        }
-
-        public void Hide() { strip?.Close(); strip?.Dispose(); strip = null; }
 
         bool IBarLinkOwner.OwnerEnabled => true;
         void IBarLinkOwner.LinksChanged() { }
@@ -467,7 +416,6 @@ namespace DevExpress.XtraBars.Ribbon
 
         public BarItemLinkCollection ItemLinks { get; }
         public RibbonControl Ribbon { get; set; }
-        public bool ShowSizeGrip { get => SizingGrip; set => SizingGrip = value; }
 
         bool IBarLinkOwner.OwnerEnabled => true;
         void IBarLinkOwner.LinksChanged() => BarItemLinkCollection.Fill(Items, ItemLinks, BarViewKind.Status);
@@ -479,13 +427,10 @@ namespace DevExpress.XtraBars.Ribbon.ViewInfo
     /// <summary>What a point of the ribbon is over.</summary>
     public class RibbonHitInfo
     {
-        public RibbonPage Page { get; internal set; }
         public RibbonPageGroup PageGroup { get; internal set; }
-        public BarItem Item { get; internal set; }
-        public BarItemLink ItemLink { get; internal set; }
+        internal BarItem Item { get; set; }
+        internal BarItemLink ItemLink { get; set; }
         public bool InPageGroup => PageGroup != null;
         public bool InPageItem => ItemLink != null;
-        public bool InPage => Page != null;
-        public bool InItem => ItemLink != null;
     }
 }

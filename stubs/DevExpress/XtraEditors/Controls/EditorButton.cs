@@ -30,7 +30,7 @@ namespace DevExpress.XtraEditors.Controls
             this.kind = kind; this.caption = caption ?? ""; Width = width; this.enabled = enabled; this.visible = visible;
             IsLeft = isLeft; ImageLocation = imageLocation; this.image = image; Shortcut = shortcut ?? KeyShortcut.Empty;
             if (appearance != null) Appearance.Assign(appearance);
-            ToolTip = toolTip; Tag = tag; SuperTip = superTip; EnableImageTransparency = enableImageTransparency;
+            ToolTip = toolTip; Tag = tag; SuperTip = superTip;
         }
 
         public ButtonPredefines Kind { get => kind; set { kind = value; OnChanged(); } }
@@ -46,7 +46,6 @@ namespace DevExpress.XtraEditors.Controls
         public string ToolTip { get; set; }
         public object Tag { get; set; }
         public SuperToolTip SuperTip { get; set; }
-        public bool EnableImageTransparency { get; set; }
         public int Index => Collection?.IndexOf(this) ?? -1;
         internal EditorButtonCollection Collection { get; set; }
 
@@ -126,7 +125,7 @@ namespace DevExpress.XtraEditors.Controls
             Clear();
             foreach (var b in source)
                 Add(new EditorButton(b.Kind, b.Caption, b.Width, b.Enabled, b.Visible, b.IsLeft, b.ImageLocation, b.Image,
-                    b.Shortcut, null, b.ToolTip, b.Tag, b.SuperTip, b.EnableImageTransparency));
+                    b.Shortcut, null, b.ToolTip, b.Tag, b.SuperTip, false));
         }
     }
 }

@@ -69,14 +69,6 @@ namespace DevExpress.XtraEditors.Controls
     }
     public delegate void ItemCheckEventHandler(object sender, ItemCheckEventArgs e);
 
-    public class ItemCheckingEventArgs : CancelEventArgs
-    {
-        public ItemCheckingEventArgs(int index, CheckState newValue, CheckState oldValue) { Index = index; NewValue = newValue; OldValue = oldValue; }
-        public int Index { get; }
-        public CheckState NewValue { get; set; }
-        public CheckState OldValue { get; }
-    }
-    public delegate void ItemCheckingEventHandler(object sender, ItemCheckingEventArgs e);
 
     public enum PopupCloseMode { Normal, Cancel, Immediate, ButtonClick, CloseUpKey }
 
@@ -87,14 +79,6 @@ namespace DevExpress.XtraEditors.Controls
     }
     public delegate void ClosedEventHandler(object sender, ClosedEventArgs e);
 
-    public class CloseUpEventArgs : EventArgs
-    {
-        public CloseUpEventArgs(bool acceptValue, object value, PopupCloseMode closeMode) { AcceptValue = acceptValue; Value = value; CloseMode = closeMode; }
-        public bool AcceptValue { get; set; }
-        public object Value { get; set; }
-        public PopupCloseMode CloseMode { get; }
-    }
-    public delegate void CloseUpEventHandler(object sender, CloseUpEventArgs e);
 
     public class CustomDisplayTextEventArgs : EventArgs
     {

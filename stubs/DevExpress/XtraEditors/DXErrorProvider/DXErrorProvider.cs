@@ -14,14 +14,12 @@ namespace DevExpress.XtraEditors.DXErrorProvider
     public class DXErrorProvider : Component, ISupportInitialize
     {
         readonly ErrorProvider provider = new ErrorProvider { BlinkStyle = ErrorBlinkStyle.NeverBlink };
-        readonly Dictionary<Control, ErrorType> errorTypes = new Dictionary<Control, ErrorType>();
 
         public DXErrorProvider() { }
         public DXErrorProvider(IContainer container) : this() { container?.Add(this); }
         public DXErrorProvider(ContainerControl parentControl) : this() { ContainerControl = parentControl; }
 
         public ContainerControl ContainerControl { get => provider.ContainerControl; set => provider.ContainerControl = value; }
-        public bool HasErrors => errorTypes.Count > 0;
 
         public void SetError(Control control, string errorText) => SetError(control, errorText, ErrorType.Default);
 
@@ -30,13 +28,9 @@ namespace DevExpress.XtraEditors.DXErrorProvider
         {
             if (control == null) return;
             bool clear = string.IsNullOrEmpty(errorText) || errorType == ErrorType.None;
-            if (clear) errorTypes.Remove(control); else errorTypes[control] = errorType;
             provider.SetError(control, clear ? "" : errorText);
         }
 
-        public string GetError(Control control) => control == null ? "" : provider.GetError(control);
-        public ErrorType GetErrorType(Control control) => control != null && errorTypes.TryGetValue(control, out var t) ? t : ErrorType.None;
-        public void ClearErrors() { foreach (var c in new List<Control>(errorTypes.Keys)) SetError(c, null); }
 
         public void BeginInit() { }
         public void EndInit() { }
@@ -64,17 +58,15 @@ namespace DevExpress.XtraEditors.DXErrorProvider
     public class ConditionValidationRule : ValidationRule
     {
         public ConditionValidationRule() { }
-        public ConditionValidationRule(ConditionOperator conditionOperator, object value1) { ConditionOperator = conditionOperator; Value1 = value1; }
 
         public ConditionOperator ConditionOperator { get; set; }
         public object Value1 { get; set; }
         public object Value2 { get; set; }
-        public bool CaseSensitive { get; set; }
 
         public override bool Validate(Control control, object value)
         {
             string text = value == null || value is DBNull ? "" : Convert.ToString(value);
-            var cmp = CaseSensitive ? StringComparison.CurrentCulture : StringComparison.CurrentCultureIgnoreCase;
+            var cmp = StringComparison.CurrentCultureIgnoreCase;
             string v1 = Convert.ToString(Value1) ?? "";
             switch (ConditionOperator)
             {
@@ -126,7 +118,6 @@ namespace DevExpress.XtraEditors.DXErrorProvider
             if (!hooked) control.Validating += (s, e) => { if (ValidationMode != ValidationMode.Manual && !Validate(control)) e.Cancel = true; };
         }
 
-        public ValidationRuleBase GetValidationRule(Control control) => control != null && rules.TryGetValue(control, out var r) ? r : null;
 
         /// <summary>Checks every rule; true when all pass.</summary>
         public bool Validate()
@@ -143,13 +134,6 @@ namespace DevExpress.XtraEditors.DXErrorProvider
             bool ok = rule.Validate(control, value);
             SetError(control, ok ? null : rule.ErrorText, ok ? ErrorType.None : rule.ErrorType);
             return ok;
-        }
-
-        public IList<Control> GetInvalidControls()
-        {
-            var list = new List<Control>();
-            foreach (var control in rules.Keys) if (GetErrorType(control) != ErrorType.None) list.Add(control);
-            return list;
         }
     }
 }

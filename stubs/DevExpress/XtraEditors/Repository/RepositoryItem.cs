@@ -60,8 +60,6 @@ namespace DevExpress.XtraEditors.Repository
         public string AccessibleName { get; set; }
         public string AccessibleDescription { get; set; }
         public EditValueChangedFiringMode EditValueChangedFiringMode { get; set; }
-        public DefaultBoolean AllowHtmlDraw { get; set; }
-        public ExportMode ExportMode { get; set; }
 
         public event EventHandler EditValueChanged;
         public event ChangingEventHandler EditValueChanging;
@@ -162,6 +160,4 @@ namespace DevExpress.XtraEditors.Repository
         protected internal virtual void RaiseMouseUp(object sender, MouseEventArgs e) => MouseUp?.Invoke(sender, e);
         protected internal virtual void RaiseMouseDown(object sender, MouseEventArgs e) => MouseDown?.Invoke(sender, e);
     }
-
-    public enum ExportMode { Default, Value, DisplayText }
 }

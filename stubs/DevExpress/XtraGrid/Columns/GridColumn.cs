@@ -34,7 +34,6 @@ namespace DevExpress.XtraGrid.Columns
             DisplayFormat = new FormatInfo();
             GroupFormat = new FormatInfo();
             AppearanceCell = new AppearanceObject();
-            AppearanceHeader = new AppearanceObject();
         }
 
         /// <summary>The view the column belongs to (null until added).</summary>
@@ -136,8 +135,6 @@ namespace DevExpress.XtraGrid.Columns
 
         public AppearanceObject AppearanceCell { get; private set; }
 
-        public AppearanceObject AppearanceHeader { get; private set; }
-
         public OptionsColumn OptionsColumn { get; private set; }
 
         public OptionsColumnFilter OptionsFilter { get; private set; }
@@ -186,9 +183,6 @@ namespace DevExpress.XtraGrid.Columns
             get { return _sortOrder; }
             set { _sortOrder = value; }
         }
-
-        /// <summary>The column's position in the view's column collection.</summary>
-        public int AbsoluteIndex { get { return View == null ? -1 : View.Columns.IndexOf(this); } }
 
         /// <summary>Sizes the column to its header and cell texts.</summary>
         public void BestFit()
@@ -284,16 +278,9 @@ namespace DevExpress.XtraGrid.Columns
                 ?? this.FirstOrDefault(c => string.Equals(c.FieldName, fieldName, StringComparison.OrdinalIgnoreCase));
         }
 
-        public GridColumn ColumnByName(string name)
+        internal GridColumn ColumnByName(string name)
         {
             return this.FirstOrDefault(c => c.Name == name);
-        }
-
-        public virtual GridColumn Add()
-        {
-            var column = View.CreateColumn();
-            Add(column);
-            return column;
         }
 
         public void Add(GridColumn column)
@@ -302,7 +289,7 @@ namespace DevExpress.XtraGrid.Columns
             List.Add(column);
         }
 
-        public GridColumn AddField(string fieldName)
+        internal GridColumn AddField(string fieldName)
         {
             var column = View.CreateColumn();
             column.FieldName = fieldName;
@@ -451,8 +438,6 @@ namespace DevExpress.XtraGrid.Columns
             _view = view;
         }
 
-        public GridColumnSortInfo this[int index] { get { return (GridColumnSortInfo)List[index]; } }
-
         /// <summary>The sort entry of a column; null when the view is not sorted by it.</summary>
         public GridColumnSortInfo this[GridColumn column]
         {
@@ -486,7 +471,7 @@ namespace DevExpress.XtraGrid.Columns
             OnChanged();
         }
 
-        public void Remove(GridColumn column)
+        internal void Remove(GridColumn column)
         {
             var info = this[column];
             if (info != null) List.Remove(info);

@@ -45,7 +45,7 @@ namespace DevExpress.XtraTreeList.Columns
         }
 
         /// <summary>The column's place in the tree's Columns (the index of its value in the nodes).</summary>
-        public int AbsoluteIndex { get { return TreeList == null ? -1 : TreeList.Columns.IndexOf(this); } }
+        internal int AbsoluteIndex { get { return TreeList == null ? -1 : TreeList.Columns.IndexOf(this); } }
     }
 
     public class TreeListColumnCollection : CollectionBase

@@ -151,10 +151,6 @@ namespace DevExpress.XtraTreeList.Nodes
 
         public TreeListNode this[int index] { get { return _nodes[index]; } }
 
-        public TreeListNode FirstNode { get { return _nodes.FirstOrDefault(); } }
-
-        public TreeListNode LastNode { get { return _nodes.LastOrDefault(); } }
-
         internal void Add(TreeListNode node)
         {
             node.Owner = this;

@@ -23,11 +23,6 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
             Bands = new GridBandCollection(this);
         }
 
-        public BandedGridView(GridControl grid) : this()
-        {
-            GridControl = grid;
-        }
-
         protected override GridOptionsView CreateOptionsView()
         {
             return new BandedGridOptionsView();
@@ -108,7 +103,7 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
                 SystemColors.ControlText, TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis | TextFormatFlags.NoPrefix);
             var state = e.Graphics.Save();
             e.Graphics.SetClip(new Rectangle(cell.X, cell.Y, cell.Width, bandHeight));
-            var back = Appearance.BandPanel.Options.UseBackColor ? Appearance.BandPanel.BackColor : grid.ColumnHeadersDefaultCellStyle.BackColor;
+            var back = grid.ColumnHeadersDefaultCellStyle.BackColor;
             using (var brush = new SolidBrush(back.IsEmpty ? SystemColors.Control : back))
                 e.Graphics.FillRectangle(brush, cell.X, cell.Y, cell.Width, bandHeight);
             e.Graphics.DrawLine(SystemPens.ControlDark, cell.X, cell.Y + bandHeight - 1, cell.Right, cell.Y + bandHeight - 1);
@@ -119,7 +114,7 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
             e.Handled = true;
         }
 
-        public override void LayoutChanged()
+        internal override void LayoutChanged()
         {
             base.LayoutChanged();
             var grid = InnerGrid;
@@ -176,7 +171,7 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
                 foreach (var columnElement in element.Elements("Column"))
                 {
                     var name = (string)columnElement.Attribute("Name");
-                    var column = (!string.IsNullOrEmpty(name) ? Columns.ColumnByName(name) : null) as BandedGridColumn
+                    var column = (!string.IsNullOrEmpty(name) ? ((GridColumnCollection)Columns).ColumnByName(name) : null) as BandedGridColumn
                         ?? Columns.ColumnByFieldName((string)columnElement.Attribute("FieldName"));
                     if (column == null) continue;
                     column.OwnerBand = band;
@@ -246,20 +241,6 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
             return (BandedGridColumn)base.ColumnByFieldName(fieldName);
         }
 
-        public new BandedGridColumn ColumnByName(string name)
-        {
-            return (BandedGridColumn)base.ColumnByName(name);
-        }
-
-        public new BandedGridColumn Add()
-        {
-            return (BandedGridColumn)base.Add();
-        }
-
-        public new BandedGridColumn AddField(string fieldName)
-        {
-            return (BandedGridColumn)base.AddField(fieldName);
-        }
     }
 
     /// <summary>A band: a captioned group of columns.</summary>
@@ -274,8 +255,6 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
         {
             Columns = new GridBandColumnCollection(this);
             Children = new GridBandCollection(null, this);
-            AppearanceHeader = new AppearanceObject();
-            OptionsBand = new OptionsBand();
         }
 
         public string Name { get; set; }
@@ -298,15 +277,9 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
 
         public int MinWidth { get; set; }
 
-        public AppearanceObject AppearanceHeader { get; private set; }
-
-        public OptionsBand OptionsBand { get; private set; }
-
         public GridBandColumnCollection Columns { get; private set; }
 
         public GridBandCollection Children { get; private set; }
-
-        public GridBand ParentBand { get; internal set; }
 
         /// <summary>The collection the band is in (the view's Bands or a parent's Children).</summary>
         internal GridBandCollection Collection { get; set; }
@@ -371,23 +344,6 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
         }
     }
 
-    public class OptionsBand
-    {
-        public OptionsBand()
-        {
-            AllowMove = true;
-            AllowSize = true;
-            AllowHotTrack = true;
-            ShowCaption = true;
-        }
-
-        public bool AllowMove { get; set; }
-        public bool AllowSize { get; set; }
-        public bool AllowHotTrack { get; set; }
-        public bool ShowCaption { get; set; }
-        public bool FixedWidth { get; set; }
-    }
-
     /// <summary>The bands of a view (or the child bands of a band).</summary>
     public class GridBandCollection : CollectionBase
     {
@@ -427,23 +383,9 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
             }
         }
 
-        public GridBand Add()
-        {
-            var band = new GridBand();
-            Add(band);
-            return band;
-        }
-
         public int Add(GridBand band)
         {
             return List.Add(band);
-        }
-
-        public GridBand AddBand(string caption)
-        {
-            var band = new GridBand { Caption = caption };
-            Add(band);
-            return band;
         }
 
         public void AddRange(GridBand[] bands)
@@ -451,19 +393,9 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
             foreach (var band in bands) Add(band);
         }
 
-        public void Remove(GridBand band)
-        {
-            List.Remove(band);
-        }
-
         public int IndexOf(GridBand band)
         {
             return List.IndexOf(band);
-        }
-
-        public bool Contains(GridBand band)
-        {
-            return List.Contains(band);
         }
 
         /// <summary>Moves a band of the collection to a position.</summary>
@@ -480,7 +412,6 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
         {
             var band = (GridBand)value;
             band.Collection = this;
-            band.ParentBand = _parent;
             Changed();
         }
 
@@ -488,7 +419,6 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
         {
             var band = (GridBand)value;
             band.Collection = null;
-            band.ParentBand = null;
             Changed();
         }
 
@@ -527,12 +457,6 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
             List.Add(column);
         }
 
-        public void Insert(int index, BandedGridColumn column)
-        {
-            if (column.OwnerBand != null && column.OwnerBand != _band) column.OwnerBand.Columns.Remove(column);
-            List.Insert(index, column);
-        }
-
         public void Remove(BandedGridColumn column)
         {
             if (List.Contains(column)) List.Remove(column);
@@ -541,11 +465,6 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
         public int IndexOf(BandedGridColumn column)
         {
             return List.IndexOf(column);
-        }
-
-        public bool Contains(BandedGridColumn column)
-        {
-            return List.Contains(column);
         }
 
         /// <summary>Moves a column of the band to a position.</summary>

@@ -44,12 +44,9 @@ namespace DevExpress.XtraGrid.Views.Base
         /// <summary>The data source of the grid control.</summary>
         public object DataSource { get { return _gridControl == null ? null : _gridControl.DataSource; } }
 
-        public bool IsInitializing { get { return _initCount > 0; } }
+        internal bool IsInitializing { get { return _initCount > 0; } }
 
         protected bool IsLockUpdate { get { return _updateCount > 0 || _initCount > 0; } }
-
-        /// <summary>Whether this is the view the grid control shows.</summary>
-        public bool IsFocusedView { get { return _gridControl != null && _gridControl.MainView == this; } }
 
         public event KeyEventHandler KeyDown;
         public event KeyEventHandler KeyUp;
@@ -59,8 +56,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public event MouseEventHandler MouseMove;
         public event EventHandler Click;
         public event EventHandler DoubleClick;
-        public event EventHandler GotFocus;
-        public event EventHandler LostFocus;
         public event LayoutUpgradeEventHandler LayoutUpgrade;
         public event EventHandler DataSourceChanged;
 
@@ -102,7 +97,7 @@ namespace DevExpress.XtraGrid.Views.Base
         }
 
         /// <summary>Rebuilds what the view shows from its settings.</summary>
-        public virtual void LayoutChanged()
+        internal virtual void LayoutChanged()
         {
         }
 
@@ -145,8 +140,6 @@ namespace DevExpress.XtraGrid.Views.Base
         protected internal virtual void RaiseMouseMove(MouseEventArgs e) { var h = MouseMove; if (h != null) h(this, e); }
         protected internal virtual void RaiseClick(EventArgs e) { var h = Click; if (h != null) h(this, e); }
         protected internal virtual void RaiseDoubleClick(EventArgs e) { var h = DoubleClick; if (h != null) h(this, e); }
-        protected internal virtual void RaiseGotFocus(EventArgs e) { var h = GotFocus; if (h != null) h(this, e); }
-        protected internal virtual void RaiseLostFocus(EventArgs e) { var h = LostFocus; if (h != null) h(this, e); }
 
         // Layout persistence: the view's state as XML (see ColumnView), kept in a file, a stream or the registry.
 
@@ -238,13 +231,10 @@ namespace DevExpress.XtraGrid
         {
             LayoutVersion = string.Empty;
             StoreDataSettings = true;
-            StoreVisualOptions = true;
         }
 
         public string LayoutVersion { get; set; }
         public bool StoreAppearance { get; set; }
         public bool StoreDataSettings { get; set; }
-        public bool StoreVisualOptions { get; set; }
-        public bool StoreAllOptions { get; set; }
     }
 }

@@ -73,9 +73,7 @@ namespace DevExpress.XtraGrid.Views.Base
             get { return new GridColumnReadOnlyCollection(GroupedColumnList.Concat(_sortInfo.Select(s => s.Column)).Distinct()); }
         }
 
-        public GridColumnReadOnlyCollection GroupedColumns { get { return new GridColumnReadOnlyCollection(GroupedColumnList); } }
-
-        public int GroupCount { get { return GroupedColumnList.Count; } }
+        internal int GroupCount { get { return GroupedColumnList.Count; } }
 
         private List<GridColumn> GroupedColumnList
         {
@@ -142,6 +140,10 @@ namespace DevExpress.XtraGrid.Views.Base
             }
         }
 
+        protected virtual void OnFocusedColumnChanged()
+        {
+        }
+
         // ---- options the data part reads (the grid view's option objects implement them) ----
 
         internal virtual bool AutoPopulateColumns { get { return true; } }
@@ -178,19 +180,12 @@ namespace DevExpress.XtraGrid.Views.Base
 
         public bool IsAnyFilterActive { get { return _filterEnabled && _filter != null; } }
 
-        public void ClearColumnsFilter()
-        {
-            ActiveFilterString = string.Empty;
-        }
-
         public event RowFilterEventHandler CustomRowFilter;
 
         // ---- events ----
 
         public event FocusedRowChangedEventHandler FocusedRowChanged;
-        public event EventHandler FocusedColumnChanged;
         public event CellValueChangedEventHandler CellValueChanged;
-        public event CellValueChangedEventHandler CellValueChanging;
         public event CustomColumnDisplayTextEventHandler CustomColumnDisplayText;
         public event ValidateRowEventHandler ValidateRow;
         public event InvalidRowExceptionEventHandler InvalidRowException;
@@ -199,15 +194,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public event EventHandler HiddenEditor;
         public event BaseContainerValidateEditorEventHandler ValidatingEditor;
         public event InvalidValueExceptionEventHandler InvalidValueException;
-        public event CancelEventHandler Validating;
-        public event EventHandler ColumnFilterChanged;
-        public event EventHandler RowCountChanged;
-
-        protected virtual void OnFocusedColumnChanged()
-        {
-            var h = FocusedColumnChanged;
-            if (h != null) h(this, EventArgs.Empty);
-        }
 
         protected internal bool RaiseShowingEditor()
         {
@@ -251,24 +237,28 @@ namespace DevExpress.XtraGrid.Views.Base
             return e.ExceptionMode;
         }
 
-        protected internal bool RaiseValidating()
+        private bool _focusedRowModified;
+
+        /// <summary>The focused row was edited (an editor posted a value, or it is a new row).</summary>
+        internal void MarkFocusedRowModified()
         {
-            var e = new CancelEventArgs();
-            var h = Validating;
-            if (h != null) h(this, e);
-            return !e.Cancel;
+            _focusedRowModified = true;
         }
 
-        /// <summary>Runs ValidateRow for a row being left; false (after InvalidRowException) keeps the user on it.</summary>
+        /// <summary>Runs ValidateRow for an edited row being left; false (after InvalidRowException) keeps the user on it.</summary>
         protected internal bool ValidateRowBeforeLeave(int rowHandle)
         {
-            if (!IsDataRow(rowHandle)) return true;
+            if (!IsDataRow(rowHandle) || !_focusedRowModified) return true;
             var h = ValidateRow;
             if (h == null) return true;
             var row = GetRow(rowHandle);
             var e = new ValidateRowEventArgs(rowHandle, row);
             h(this, e);
-            if (e.Valid) return true;
+            if (e.Valid)
+            {
+                _focusedRowModified = false;
+                return true;
+            }
             var error = new InvalidRowExceptionEventArgs(rowHandle, row, e.ErrorText ?? "Invalid row", null);
             error.WindowCaption = "Error";
             var eh = InvalidRowException;
@@ -280,11 +270,13 @@ namespace DevExpress.XtraGrid.Views.Base
                         error.WindowCaption, MessageBoxButtons.YesNo, MessageBoxIcon.Error) == DialogResult.No)
                     {
                         CancelRowEdit(rowHandle);
+                        _focusedRowModified = false;
                         return true;
                     }
                     return false;
                 case ExceptionMode.Ignore:
                     CancelRowEdit(rowHandle);
+                    _focusedRowModified = false;
                     return true;
                 case ExceptionMode.ThrowException:
                     throw new InvalidOperationException(error.ErrorText);
@@ -333,6 +325,7 @@ namespace DevExpress.XtraGrid.Views.Base
             }
             int previous = _focusedRowHandle;
             _focusedRowHandle = GridControl.InvalidRowHandle;
+            _focusedRowModified = false;
             BuildRows();
             OnRowsRebuilt();
             int focus = _rows.Count > 0 ? GetVisibleRowHandle(0) : GridControl.InvalidRowHandle;
@@ -379,7 +372,7 @@ namespace DevExpress.XtraGrid.Views.Base
         }
 
         /// <summary>Makes one visible column for each field of the data source.</summary>
-        public void PopulateColumns()
+        internal void PopulateColumns()
         {
             if (_properties == null) return;
             BeginUpdate();
@@ -469,7 +462,6 @@ namespace DevExpress.XtraGrid.Views.Base
             _rowsDirty = false;
             int previous = _focusedRowHandle;
             object focusedRow = IsDataRow(previous) ? GetRow(previous) : null;
-            int oldCount = _display.Count;
             BuildRows();
             int focus = GridControl.InvalidRowHandle;
             if (focusedRow != null)
@@ -487,11 +479,6 @@ namespace DevExpress.XtraGrid.Views.Base
             OnRowsRebuilt();
             OnFocusedRowHandleSet();
             if (focus != previous) RaiseFocusedRowChanged(previous, focus);
-            if (oldCount != _display.Count)
-            {
-                var h = RowCountChanged;
-                if (h != null) h(this, EventArgs.Empty);
-            }
         }
 
         private int IndexInList(object row)
@@ -658,12 +645,7 @@ namespace DevExpress.XtraGrid.Views.Base
             OnColumnLayoutChanged();
         }
 
-        public void ClearSorting()
-        {
-            _sortInfo.Clear();
-        }
-
-        public void ClearGrouping()
+        internal void ClearGrouping()
         {
             foreach (var column in _columns.Where(c => c.RawGroupIndex >= 0)) column.RawGroupIndex = -1;
             RefreshRows();
@@ -678,17 +660,17 @@ namespace DevExpress.XtraGrid.Views.Base
         /// <summary>The number of data rows that pass the filter.</summary>
         public int DataRowCount { get { return _rows.Count; } }
 
-        public bool IsDataRow(int rowHandle)
+        internal bool IsDataRow(int rowHandle)
         {
             return rowHandle >= 0 && rowHandle < _rows.Count;
         }
 
-        public bool IsGroupRow(int rowHandle)
+        internal bool IsGroupRow(int rowHandle)
         {
             return rowHandle < 0 && -rowHandle <= _groups.Count && rowHandle != GridControl.InvalidRowHandle;
         }
 
-        public bool IsValidRowHandle(int rowHandle)
+        internal bool IsValidRowHandle(int rowHandle)
         {
             return IsDataRow(rowHandle) || IsGroupRow(rowHandle);
         }
@@ -699,13 +681,13 @@ namespace DevExpress.XtraGrid.Views.Base
         }
 
         /// <summary>The handle of the row shown at a position (0 = top row).</summary>
-        public int GetVisibleRowHandle(int visibleIndex)
+        internal int GetVisibleRowHandle(int visibleIndex)
         {
             return visibleIndex >= 0 && visibleIndex < _display.Count ? _display[visibleIndex] : GridControl.InvalidRowHandle;
         }
 
         /// <summary>The position at which a row is shown, -1 when it is not shown.</summary>
-        public int GetVisibleIndex(int rowHandle)
+        internal int GetVisibleIndex(int rowHandle)
         {
             return _display.IndexOf(rowHandle);
         }
@@ -749,7 +731,7 @@ namespace DevExpress.XtraGrid.Views.Base
         }
 
         /// <summary>Opens or closes a group row.</summary>
-        public void SetRowExpanded(int rowHandle, bool expanded)
+        internal void SetRowExpanded(int rowHandle, bool expanded)
         {
             var group = GetGroup(rowHandle);
             if (group == null || group.Expanded == expanded) return;
@@ -758,24 +740,10 @@ namespace DevExpress.XtraGrid.Views.Base
             OnRowsRebuilt();
         }
 
-        public bool GetRowExpanded(int rowHandle)
+        internal bool GetRowExpanded(int rowHandle)
         {
             var group = GetGroup(rowHandle);
             return group != null && group.Expanded;
-        }
-
-        public void ExpandAllGroups()
-        {
-            foreach (var group in _groups) group.Expanded = true;
-            RebuildDisplay();
-            OnRowsRebuilt();
-        }
-
-        public void CollapseAllGroups()
-        {
-            foreach (var group in _groups) group.Expanded = false;
-            RebuildDisplay();
-            OnRowsRebuilt();
         }
 
         /// <summary>Commits pending edits of a data row (IEditableObject.EndEdit).</summary>
@@ -819,7 +787,7 @@ namespace DevExpress.XtraGrid.Views.Base
             MoveBy(-1);
         }
 
-        public void MoveBy(int delta)
+        private void MoveBy(int delta)
         {
             if (_display.Count == 0) return;
             int index = _display.IndexOf(_focusedRowHandle);
@@ -867,13 +835,6 @@ namespace DevExpress.XtraGrid.Views.Base
         {
             int handle = _rows.IndexOf(dataSourceIndex);
             return handle < 0 ? GridControl.InvalidRowHandle : handle;
-        }
-
-        /// <summary>The number of data rows under a group row (1 for a data row).</summary>
-        public int GetChildRowCount(int rowHandle)
-        {
-            var group = GetGroup(rowHandle);
-            return group == null ? 0 : group.DataRowCount;
         }
 
         // ---- cell values ----
@@ -955,16 +916,6 @@ namespace DevExpress.XtraGrid.Views.Base
             SetRowCellValueCore(rowHandle, fieldName, _columns.ColumnByFieldName(fieldName), value);
         }
 
-        public void SetFocusedRowCellValue(GridColumn column, object value)
-        {
-            SetRowCellValue(_focusedRowHandle, column, value);
-        }
-
-        public void SetFocusedRowCellValue(string fieldName, object value)
-        {
-            SetRowCellValue(_focusedRowHandle, fieldName, value);
-        }
-
         private void SetRowCellValueCore(int rowHandle, string fieldName, GridColumn column, object value)
         {
             if (rowHandle == GridControl.NewItemRowHandle) rowHandle = AddNewRowCore();
@@ -989,12 +940,6 @@ namespace DevExpress.XtraGrid.Views.Base
                 var h = CellValueChanged;
                 if (h != null) h(this, new CellValueChangedEventArgs(rowHandle, column, GetRowCellValue(rowHandle, column)));
             }
-        }
-
-        internal void RaiseCellValueChanging(int rowHandle, GridColumn column, object value)
-        {
-            var h = CellValueChanging;
-            if (h != null) h(this, new CellValueChangedEventArgs(rowHandle, column, value));
         }
 
         private static object ToPropertyType(object value, Type type)
@@ -1031,6 +976,7 @@ namespace DevExpress.XtraGrid.Views.Base
             if (handle < 0) return GridControl.InvalidRowHandle;
             int previous = _focusedRowHandle;
             _focusedRowHandle = handle;
+            _focusedRowModified = true;
             OnFocusedRowHandleSet();
             RaiseInitNewRow(handle);
             if (previous != handle) RaiseFocusedRowChanged(previous, handle);

@@ -11,7 +11,6 @@ namespace DevExpress.XtraGrid.Views.Grid
     [Flags] public enum ScrollStyleFlags { None = 0, LiveVertScroll = 1, LiveHorzScroll = 2 }
     public enum GridMenuType { User, Summary, Column, Group, Row, Footer }
     public enum RowVisibleState { Hidden, Visible, Partially }
-    public enum GridEditingMode { Default, Inplace, EditForm, EditFormInplace, EditFormInplaceHideCurrentRow }
 
     /// <summary>Option settings that tell their view when they change.</summary>
     [TypeConverter(typeof(ExpandableObjectConverter))]
@@ -32,7 +31,7 @@ namespace DevExpress.XtraGrid.Views.Grid
     {
         private bool _showGroupPanel = true, _showIndicator = true, _showColumnHeaders = true, _columnAutoWidth = true;
         private bool _enableAppearanceEvenRow, _enableAppearanceOddRow, _showViewCaption, _showDetailButtons = true;
-        private bool _showGroupExpandCollapseButtons = true, _showAutoFilterRow, _showFooter, _showHorizontalLines = true, _showVerticalLines = true;
+        private bool _showGroupExpandCollapseButtons = true;
         private int _bestFitMaxRowCount = -1;
         private NewItemRowPosition _newItemRowPosition;
         private ShowButtonModeEnum _showButtonMode;
@@ -47,10 +46,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool ShowViewCaption { get { return _showViewCaption; } set { Set(ref _showViewCaption, value); } }
         public bool ShowDetailButtons { get { return _showDetailButtons; } set { Set(ref _showDetailButtons, value); } }
         public bool ShowGroupExpandCollapseButtons { get { return _showGroupExpandCollapseButtons; } set { Set(ref _showGroupExpandCollapseButtons, value); } }
-        public bool ShowAutoFilterRow { get { return _showAutoFilterRow; } set { Set(ref _showAutoFilterRow, value); } }
-        public bool ShowFooter { get { return _showFooter; } set { Set(ref _showFooter, value); } }
-        public bool ShowHorizontalLines { get { return _showHorizontalLines; } set { Set(ref _showHorizontalLines, value); } }
-        public bool ShowVerticalLines { get { return _showVerticalLines; } set { Set(ref _showVerticalLines, value); } }
         public int BestFitMaxRowCount { get { return _bestFitMaxRowCount; } set { Set(ref _bestFitMaxRowCount, value); } }
         public NewItemRowPosition NewItemRowPosition { get { return _newItemRowPosition; } set { Set(ref _newItemRowPosition, value); } }
         public ShowButtonModeEnum ShowButtonMode { get { return _showButtonMode; } set { Set(ref _showButtonMode, value); } }
@@ -179,9 +174,6 @@ namespace DevExpress.XtraGrid.Views.Grid
             Row = new AppearanceObject();
             RowSeparator = new AppearanceObject();
             SelectedRow = new AppearanceObject();
-            TopNewRow = new AppearanceObject();
-            ViewCaption = new AppearanceObject();
-            BandPanel = new AppearanceObject();
         }
 
         public AppearanceObject ColumnFilterButton { get; private set; }
@@ -207,8 +199,5 @@ namespace DevExpress.XtraGrid.Views.Grid
         public AppearanceObject Row { get; private set; }
         public AppearanceObject RowSeparator { get; private set; }
         public AppearanceObject SelectedRow { get; private set; }
-        public AppearanceObject TopNewRow { get; private set; }
-        public AppearanceObject ViewCaption { get; private set; }
-        public AppearanceObject BandPanel { get; private set; }
     }
 }

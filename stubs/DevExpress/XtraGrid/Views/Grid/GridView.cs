@@ -53,11 +53,6 @@ namespace DevExpress.XtraGrid.Views.Grid
             NewItemRowText = string.Empty;
         }
 
-        public GridView(GridControl grid) : this()
-        {
-            GridControl = grid;
-        }
-
         protected virtual GridOptionsView CreateOptionsView()
         {
             return new GridOptionsView();
@@ -80,8 +75,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         public ScrollStyleFlags ScrollStyle { get; set; }
         public string NewItemRowText { get; set; }
         public ShowButtonModeEnum ShowButtonMode { get; set; }
-        public string ViewCaption { get; set; }
-        public GridEditingMode OptionsEditFormMode { get; set; }
 
         /// <summary>The width of the row indicator (row header) column; -1 for the default.</summary>
         public int IndicatorWidth
@@ -116,7 +109,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         public event CustomRowCellEditEventHandler CustomRowCellEdit;
         public event InitNewRowEventHandler InitNewRow;
         public event EventHandler ShowCustomizationForm;
-        public event EventHandler HideCustomizationForm;
         public event EventHandler SelectionChanged;
 
         protected internal override void RaiseInitNewRow(int rowHandle)
@@ -181,8 +173,6 @@ namespace DevExpress.XtraGrid.Views.Grid
             _grid.KeyDown += OnGridKeyDown;
             _grid.KeyUp += OnGridKeyUp;
             _grid.KeyPress += OnGridKeyPress;
-            _grid.GotFocus += OnGridGotFocus;
-            _grid.LostFocus += OnGridLostFocus;
             _grid.Scroll += OnGridScroll;
             _grid.DataError += OnGridDataError;
             _grid.ProcessKey = ProcessGridKey;
@@ -212,8 +202,6 @@ namespace DevExpress.XtraGrid.Views.Grid
             _grid.KeyDown -= OnGridKeyDown;
             _grid.KeyUp -= OnGridKeyUp;
             _grid.KeyPress -= OnGridKeyPress;
-            _grid.GotFocus -= OnGridGotFocus;
-            _grid.LostFocus -= OnGridLostFocus;
             _grid.Scroll -= OnGridScroll;
             _grid.DataError -= OnGridDataError;
             _grid.ProcessKey = null;
@@ -225,7 +213,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         private bool IsShown { get { return _grid != null && !IsLockUpdate; } }
 
         /// <summary>Builds the DataGridView's columns and rows again from the view.</summary>
-        public override void LayoutChanged()
+        internal override void LayoutChanged()
         {
             if (!IsShown) return;
             Rebuild(true);
@@ -294,9 +282,6 @@ namespace DevExpress.XtraGrid.Views.Grid
             _grid.AllowUserToOrderColumns = OptionsCustomization.AllowColumnMoving;
             _grid.AllowUserToResizeColumns = OptionsCustomization.AllowColumnResizing;
             _grid.AutoSizeColumnsMode = OptionsView.ColumnAutoWidth ? DataGridViewAutoSizeColumnsMode.Fill : DataGridViewAutoSizeColumnsMode.None;
-            _grid.CellBorderStyle = OptionsView.ShowHorizontalLines && OptionsView.ShowVerticalLines ? DataGridViewCellBorderStyle.Single
-                : OptionsView.ShowHorizontalLines ? DataGridViewCellBorderStyle.SingleHorizontal
-                : OptionsView.ShowVerticalLines ? DataGridViewCellBorderStyle.SingleVertical : DataGridViewCellBorderStyle.None;
             var scroll = ScrollBars.Both;
             if (HorzScrollVisibility == ScrollVisibility.Never) scroll &= ~ScrollBars.Horizontal;
             if (VertScrollVisibility == ScrollVisibility.Never) scroll &= ~ScrollBars.Vertical;
@@ -360,8 +345,6 @@ namespace DevExpress.XtraGrid.Views.Grid
                     ? DataGridViewTriState.True : DataGridViewTriState.False;
                 if (column.OptionsColumn.FixedWidth) gridColumn.AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
                 ApplyAppearance(column.AppearanceCell, gridColumn.DefaultCellStyle);
-                if (column.AppearanceHeader.Options.UseTextOptions || column.AppearanceHeader.Options.UseFont)
-                    ApplyAppearance(column.AppearanceHeader, gridColumn.HeaderCell.Style);
                 gridColumn.HeaderCell.SortGlyphDirection = column.SortOrder == ColumnSortOrder.Ascending ? SortOrder.Ascending
                     : column.SortOrder == ColumnSortOrder.Descending ? SortOrder.Descending : SortOrder.None;
                 _grid.Columns.Add(gridColumn);
@@ -566,7 +549,6 @@ namespace DevExpress.XtraGrid.Views.Grid
             Merge(appearance, column.AppearanceCell);
             foreach (var condition in FormatConditions)
             {
-                if (!condition.Enabled) continue;
                 if (!condition.ApplyToRow && condition.Column != null && condition.Column != column) continue;
                 var conditionColumn = condition.Column ?? column;
                 object conditionValue = conditionColumn == column ? value : GetRowCellValue(rowHandle, conditionColumn);
@@ -894,16 +876,6 @@ namespace DevExpress.XtraGrid.Views.Grid
             return false;
         }
 
-        private void OnGridGotFocus(object sender, EventArgs e)
-        {
-            RaiseGotFocus(e);
-        }
-
-        private void OnGridLostFocus(object sender, EventArgs e)
-        {
-            RaiseLostFocus(e);
-        }
-
         private void OnGridScroll(object sender, ScrollEventArgs e)
         {
             if (_editor != null) CloseEditor();
@@ -1053,7 +1025,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         }
 
         /// <summary>Shows the form listing the hidden columns; checking one shows it again.</summary>
-        public void ShowCustomization()
+        internal void ShowCustomization()
         {
             if (GridControl == null) return;
             if (_customizationForm == null || _customizationForm.IsDisposed)
@@ -1076,11 +1048,6 @@ namespace DevExpress.XtraGrid.Views.Grid
                     else column.Visible = e.NewValue == CheckState.Checked;
                 };
                 form.Controls.Add(list);
-                form.FormClosed += (s, e) =>
-                {
-                    var hide = HideCustomizationForm;
-                    if (hide != null) hide(this, EventArgs.Empty);
-                };
                 var owner = GridControl.FindForm();
                 var screen = GridControl.PointToScreen(new Point(GridControl.Width - form.Width, GridControl.Height - form.Height));
                 form.Location = screen;
@@ -1096,7 +1063,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             }
         }
 
-        public void HideCustomization()
+        private void HideCustomization()
         {
             if (_customizationForm != null && !_customizationForm.IsDisposed) _customizationForm.Close();
             _customizationForm = null;
@@ -1255,13 +1222,6 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         public int SelectedRowsCount { get { return GetSelectedRows().Length; } }
 
-        public bool IsRowSelected(int rowHandle)
-        {
-            if (!OptionsSelection.MultiSelect || _grid == null) return rowHandle == FocusedRowHandle;
-            int index = DisplayIndex(rowHandle);
-            return index >= 0 && index < _grid.RowCount && _grid.Rows[index].Selected;
-        }
-
         public void SelectRow(int rowHandle)
         {
             SetSelected(rowHandle, true);
@@ -1356,15 +1316,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         /// <summary>The editor open in the focused cell, null when none is open.</summary>
         public BaseEdit ActiveEditor { get { return _editor; } }
 
-        public bool IsEditing { get { return _editor != null; } }
-
-        /// <summary>The value in the open editor.</summary>
-        public object EditingValue
-        {
-            get { return _editor == null ? null : _editor.EditValue; }
-            set { if (_editor != null) _editor.EditValue = value; }
-        }
-
         /// <summary>Opens an editor (the column's repository item) in the focused cell.</summary>
         public bool ShowEditor()
         {
@@ -1396,7 +1347,6 @@ namespace DevExpress.XtraGrid.Views.Grid
             editor.Properties.Assign(item);
             editor.IsModified = false;
             editor.Bounds = bounds;
-            editor.EditValueChanged += OnEditorValueChanged;
             editor.KeyDown += OnEditorKeyDown;
             editor.Leave += OnEditorLeave;
             _editor = editor;
@@ -1406,11 +1356,6 @@ namespace DevExpress.XtraGrid.Views.Grid
             editor.Focus();
             RaiseShownEditor();
             return true;
-        }
-
-        private void OnEditorValueChanged(object sender, EventArgs e)
-        {
-            if (sender == _editor) RaiseCellValueChanging(_editorRowHandle, _editorColumn, _editor.EditValue);
         }
 
         private void OnEditorKeyDown(object sender, KeyEventArgs e)
@@ -1467,7 +1412,10 @@ namespace DevExpress.XtraGrid.Views.Grid
             int handle = _editorRowHandle;
             var column = _editorColumn;
             if (!Equals(GetRowCellValue(handle, column), value) || handle == GridControl.NewItemRowHandle)
+            {
                 SetRowCellValue(handle, column, value);
+                MarkFocusedRowModified();
+            }
             editor.IsModified = false;
             return true;
         }
@@ -1482,13 +1430,12 @@ namespace DevExpress.XtraGrid.Views.Grid
         }
 
         /// <summary>Closes the open editor without saving its value.</summary>
-        public void HideEditor()
+        internal void HideEditor()
         {
             if (_editor == null) return;
             var editor = _editor;
             _editor = null;
             _editorColumn = null;
-            editor.EditValueChanged -= OnEditorValueChanged;
             editor.KeyDown -= OnEditorKeyDown;
             editor.Leave -= OnEditorLeave;
             bool hadFocus = editor.ContainsFocus;

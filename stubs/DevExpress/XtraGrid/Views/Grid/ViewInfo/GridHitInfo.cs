@@ -4,7 +4,7 @@ using DevExpress.XtraGrid.Columns;
 
 namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
 {
-    public enum GridHitTest { None, EmptyRow, Column, ColumnEdge, ColumnPanel, RowIndicator, RowCell, Row, GroupPanel, VScrollBar, HScrollBar }
+    internal enum GridHitTest { None, EmptyRow, Column, ColumnPanel, RowIndicator, RowCell, Row, VScrollBar, HScrollBar }
 
     /// <summary>What is under a point of a grid view: a row, a cell, a column header.</summary>
     public class GridHitInfo
@@ -16,22 +16,18 @@ namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
 
         internal GridHitInfo(Point point, GridHitTest hitTest, int rowHandle, GridColumn column)
         {
-            HitPoint = point;
             HitTest = hitTest;
             RowHandle = rowHandle;
             Column = column;
         }
 
-        public Point HitPoint { get; private set; }
-        public GridHitTest HitTest { get; private set; }
+        internal GridHitTest HitTest { get; private set; }
         public int RowHandle { get; private set; }
         public GridColumn Column { get; private set; }
 
-        public bool IsValid { get { return HitTest != GridHitTest.None; } }
         public bool InRow { get { return HitTest == GridHitTest.Row || HitTest == GridHitTest.RowCell || HitTest == GridHitTest.RowIndicator; } }
         public bool InRowCell { get { return HitTest == GridHitTest.RowCell; } }
-        public bool InColumn { get { return HitTest == GridHitTest.Column || HitTest == GridHitTest.ColumnEdge; } }
-        public bool InColumnPanel { get { return InColumn || HitTest == GridHitTest.ColumnPanel; } }
-        public bool InGroupRow { get { return InRow && RowHandle < 0 && RowHandle != GridControl.InvalidRowHandle && RowHandle != GridControl.NewItemRowHandle; } }
+        internal bool InColumnPanel { get { return HitTest == GridHitTest.Column || HitTest == GridHitTest.ColumnPanel; } }
+        internal bool InGroupRow { get { return InRow && RowHandle < 0 && RowHandle != GridControl.InvalidRowHandle && RowHandle != GridControl.NewItemRowHandle; } }
     }
 }
