@@ -1,11 +1,70 @@
 #!/usr/bin/env bash
-# Starts the program: the stand-in server on a free loopback port, then tavl.exe under Mono.
+# Starts the program: the stand-in tracking server (stubs/TavlServer) with its data file on a free
+# loopback port, then tavl.exe under Mono pointed at that server; the server stops when tavl.exe
+# exits. Arguments go to tavl.exe (e.g. /user:demo@demo /password:demo /lang:en).
 set -eo pipefail
 cd "$(dirname "$0")"
-exe=001_tavl/bin/Debug/net48/tavl.exe
+root=$(pwd)
+
+# The output folder of a project (see Directory.Build.props).
+out() {
+  if [ -n "$TAVL_BUILD_DIR" ]; then echo "$TAVL_BUILD_DIR/bin/$2/Debug/net48"; else echo "$root/$1/bin/Debug/net48"; fi
+}
+exe=$(out 001_tavl tavl)/tavl.exe
+server=$(out stubs/TavlServer TavlServer)/TavlServer.exe
+
+if [ ! -f "$server" ]; then dotnet build stubs/TavlServer/TavlServer.csproj -nologo -v:q; fi
+if [ ! -f "$exe" ]; then
+  build_log=$(mktemp "${TMPDIR:-/tmp}/tavl-build.XXXXXX.log")
+  echo "Building tavl.exe (log: $build_log)..."
+  dotnet build 001_tavl/tavl.csproj -nologo -v:q > "$build_log" 2>&1 || true
+fi
 if [ ! -f "$exe" ]; then
   echo "tavl.exe is not yet built: part 001 does not compile yet (see README, 'Left out of the build')." >&2
   exit 1
 fi
+
+# The server picks a free port and prints "Serving <file> on <service address>" first.
+log=$(mktemp "${TMPDIR:-/tmp}/tavl-server.XXXXXX.log")
+mono "$server" 0 "$root/stubs/TavlServer/data.xml" > "$log" 2>&1 &
+server_pid=$!
+trap 'kill $server_pid 2>/dev/null || true' EXIT
+url=
+for _ in $(seq 100); do
+  url=$(sed -n 's/^Serving .* on \(http:[^ ]*\)$/\1/p' "$log")
+  if [ -n "$url" ] || ! kill -0 $server_pid 2>/dev/null; then break; fi
+  sleep 0.1
+done
+if [ -z "$url" ]; then cat "$log" >&2; echo "The stand-in server did not start." >&2; exit 1; fi
+entry=${url%%/webservices/*}/tavlentry/tavlentry.asmx
+echo "Stand-in server: $url (its log: $log)"
+
+# Point the program's settings at the server: tavl.exe.config, and the user.config of this
+# tavl.exe, where Mono reads user-scoped settings from (it leaves those of tavl.exe.config unread).
+sed -i -e "/<setting name=\"tavl_WebRef_Service\"/{n;s|<value>.*</value>|<value>$url</value>|}" \
+       -e "/<setting name=\"tavl_Tavlentry_Tavlentry\"/{n;s|<value>.*</value>|<value>$entry</value>|}" "$exe.config"
+exe_path=$(readlink -f "$exe")
+user_dir="${XDG_DATA_HOME:-$HOME/.local/share}/tavl/tavl.exe_Url_$(printf 'file://%s' "$exe_path" | sha1sum | cut -c1-40)"
+mkdir -p "$user_dir"
+cat > "$user_dir/user.config" <<EOF
+<?xml version="1.0" encoding="utf-8"?>
+<configuration>
+  <configSections>
+    <sectionGroup name="userSettings" type="System.Configuration.UserSettingsGroup, System, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b77a5c561934e089">
+      <section name="tavl.Properties.Settings" type="System.Configuration.ClientSettingsSection, System, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b77a5c561934e089" allowExeDefinition="MachineToLocalUser" requirePermission="false" />
+    </sectionGroup>
+  </configSections>
+  <userSettings>
+    <tavl.Properties.Settings>
+      <setting name="tavl_WebRef_Service" serializeAs="String"><value>$url</value></setting>
+      <setting name="tavl_Tavlentry_Tavlentry" serializeAs="String"><value>$entry</value></setting>
+    </tavl.Properties.Settings>
+  </userSettings>
+</configuration>
+EOF
+
 export MONO_IOMAP=all
-if [ -n "$DISPLAY" ]; then mono "$exe" "$@"; else xvfb-run -a mono "$exe" "$@"; fi
+export no_proxy="127.0.0.1,localhost${no_proxy:+,$no_proxy}"
+status=0
+if [ -n "$DISPLAY" ]; then mono "$exe" "$@" || status=$?; else xvfb-run -a mono "$exe" "$@" || status=$?; fi
+exit $status

@@ -1,0 +1,100 @@
+// Stand-in for the tracking server: the tables of its database, with the column names and types
+// the client reads (name:type, type i int, l long, s short, d double, b bool, t time; text
+// otherwise). A data file may leave any table or column out.
+namespace TavlServer
+{
+    using System;
+    using System.Collections.Generic;
+
+    internal static class Schema
+    {
+        public static readonly Dictionary<string, string> Tables = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase)
+        {
+            { "Client", "ClientId:i Code Name Features ExtraFeatures smsSendingEnabled:b SmsSendingStatus TrackTimeInterval DemoExpires:t" },
+            { "Login", "LoginId:i ClientId:i Name Password Role:i Comment Features MasterGroupId:i" },
+            { "Group", "GroupId:i ClientId:i Name" },
+            { "GroupObject", "GroupId:i ObjectId:i" },
+            { "LocalGroup", "LocalGroupId:i LoginId:i ClientId:i Name" },
+            { "LocalGroupObject", "LocalGroupId:i ObjectId:i" },
+            { "Object", "ObjectId:i Number Comment ClientId:i VIN" },
+            { "Module", "ModuleId:i Imei ModuleTypeId:i ModuleTypeModificationId:i SerialNumber ImletVersion ModuleHwVersion" },
+            { "ModuleObject", "ModuleId:i ObjectId:i" },
+            { "ModuleType", "ModuleTypeId:i Name" },
+            { "SimCard", "SimCardId:i GsmNumber IpAddress GprsConfigurationId:i" },
+            { "SimCardModule", "ModuleId:i SimCardId:i Slot:i" },
+            { "GprsConfiguration", "GprsConfigurationId:i Apn GprsLogin GprsPassword" },
+            { "Device", "DeviceId:i DeviceTypeId:i Name" },
+            { "DeviceType", "DeviceTypeId:i Name" },
+            { "ObjectDevice", "ObjectDeviceId:i ObjectId:i DeviceId:i" },
+            { "ClientDataSource", "ClientDataSourceId:i ClientId:i Name Type:s Interpret:b Synthesize:b VDSDL Digital:b" },
+            { "DataSource", "DataSourceId:i ObjectId:i ClientDataSourceId:i Name Units Format Type:s Min:d Max:d SourceNameId:i" },
+            { "DataSourceInterpretation", "DataSourceInterpretationId:i ClientDataSourceId:i MinValue:d MaxValue:d Meaning" },
+            { "KeyDescription", "KeyDescriptionId:i ClientId:i Name" },
+            { "Key", "KeyId:i KeyDescriptionId:i Name Code" },
+            { "ObjectKey", "ObjectId:i KeyId:i" },
+            { "Driver", "DriverId:i ClientId:i Name GsmNumber Notes IButtonId:l IButtonExpirationDate:t TachoDriverId TachoDriverIdExpirationDate:t RFID:l RfidExpirationDate:t" },
+            { "Message", "MessageId:l ObjectId:i GpsTime:t X:d Y:d Altitude:i VectorAngle:i VectorSpeed:i VisibleSatelites:i Flag:d" },
+            { "Data", "MessageId:l DataSourceId:i Value:d" },
+            { "EventLog", "EventLogId:l ObjectId:i MessageId:l DateTime:t Name DataSourceId:i Value:d Low:d High:d IsAlarm:b LoginId:i HelpSentLoginId:i" },
+            { "Parameter", "ParameterId:i ClientId:i LoginId:i Family:i Subfamily Name Type Comment ParamValue" },
+            { "WarningConfiguration", "LoginId:i Enabled:b RefreshRate:i OnNew:s Allways:b" },
+            { "WarningType", "WarningTypeId:i Name Restrict:i" },
+            { "SubscribedWarning", "LoginId:i WarningTypeId:i" },
+            { "SubscribedWarningZone", "LoginId:i ZoneId:i" },
+            { "Setting", "Name Value" },
+            { "Feature", "FeatureId:i Name" },
+            { "SmsTemplate", "UserSmsId:i ClientId:i Description Text" },
+            { "SmsMessage", "SmsMessageId:i ClientId:i DriverId:i LoginId:i Number Text TimeStamp:t" },
+            { "SmsCommand", "CommandId:i ModuleTypeId:i Description Command" },
+            { "CommandLog", "CommandLogId:i ObjectId:i CommandId:i LoginId:i Parameter Channel SentTime:t" },
+            { "Request", "ObjectId:i CommandId:i RequestTime:t ResponseTime:t" },
+            { "LoginLocation", "LoginId:i Ordinal:i Title Address Latitude:d Longitude:d" },
+            { "ObjectSettings", "ObjectId:i Value" },
+            { "ConsoleWarning", "WarningId:i ClientId:i WarningTypeId:i ObjectId:i MessageId:l MessageText CreationTime:t SourceTime:t RelatedData:i Confirmation:b ConfirmedLoginId:i" },
+            { "WarningRecipient", "WarningRecipientId:i ClientId:i Name Type:i Address ValidHourFrom:i ValidHourTo:i" },
+            { "WarningPolicy", "WarningPolicyId:i ClientId:i Name" },
+            { "GeofencingRule", "GeofencingRuleId:i ClientId:i Name AllObjects:b AllZones:b AllGeoZones:b Enabled:b" },
+            { "GRuleZone", "GeofencingRuleId:i ZoneId:i" },
+            { "GRuleZoneGroup", "GeofencingRuleId:i ZoneGroupId:i" },
+            { "GRuleObject", "GeofencingRuleId:i ObjectId:i" },
+            { "GRuleWarning", "GRuleWarningId:i GeofencingRuleId:i WarningRecipientId:i WarningPolicyId:i Transition:i Console:b Confirmation:b MaxSpeed:i MaxStopDuration:i RejectStale:b ValidFrom:t ValidTo:t" },
+            { "AlarmRule", "WarningRuleId:i ClientId:i Name Type:i Comment Enabled:b" },
+            { "ARuleSettings", "WarningRuleId:i Name Value" },
+            { "Recipient", "WarningRuleId:i RecipientId:i" },
+            { "ObjectDriver", "ObjectId:i DriverId:i" },
+            { "Zone", "ZoneId:i ClientId:i Name Type:i Margin:d Enabled:b Restricted:b GroupId:i ZoneGroupId:i" },
+            { "CircleZone", "ZoneId:i CentreX:d CentreY:d Radius:d" },
+            { "SquareZone", "ZoneId:i LeftTopX:d LeftTopY:d RightBottomX:d RightBottomY:d" },
+            { "PolygonZone", "PolygonZoneId:i ZoneId:i X:d Y:d Order:i" },
+            { "RoadZone", "RoadZoneId:i ZoneId:i X:d Y:d Order:i" },
+            { "ZoneParameter", "ZoneParameterId:i ZoneId:i ParameterTypeId:i NumericValue:d" },
+            { "ZoneGroup", "ZoneGroupId:i ClientId:i Name" },
+        };
+
+        public static Type TypeOf(string table, string column)
+        {
+            string columns;
+            if (Tables.TryGetValue(table, out columns))
+                foreach (var spec in columns.Split(' '))
+                {
+                    var parts = spec.Split(':');
+                    if (string.Equals(parts[0], column, StringComparison.OrdinalIgnoreCase))
+                        return parts.Length == 1 ? typeof(string) : Types[parts[1]];
+                }
+            return typeof(string);
+        }
+
+        public static IEnumerable<string> Columns(string table)
+        {
+            string columns;
+            if (Tables.TryGetValue(table, out columns))
+                foreach (var spec in columns.Split(' '))
+                    yield return spec.Split(':')[0];
+        }
+
+        private static readonly Dictionary<string, Type> Types = new Dictionary<string, Type>
+        {
+            { "i", typeof(int) }, { "l", typeof(long) }, { "s", typeof(short) }, { "d", typeof(double) }, { "b", typeof(bool) }, { "t", typeof(DateTime) }
+        };
+    }
+}

@@ -1,0 +1,316 @@
+// Stand-in for the tracking server: objects (vehicles), their modules and last positions, groups,
+// local groups, alarms and parameters.
+namespace TavlServer
+{
+    using System;
+    using System.Collections.Generic;
+    using System.Data;
+    using System.Globalization;
+    using System.Linq;
+
+    public sealed partial class Service
+    {
+        private static readonly string[] ObjectColumns = { "ObjectId", "Number", "Comment", "ClientId", "VIN" };
+        private static readonly string[] MessageColumns = { "MessageId", "ObjectId", "VectorAngle", "VectorSpeed", "Altitude", "GpsTime", "X", "Y", "VisibleSatelites", "Flag" };
+        private static readonly string[] DataSourceColumns = { "DataSourceId", "ObjectId", "Units", "Format", "Type", "Min", "Max", "Name", "SourceNameId", "ClientDataSourceId" };
+
+        /// <summary>
+        /// The objects of a client in a group: a real group id gives its members, -2 the objects
+        /// in no group, the other special ids (-1 all, -3, -4, 0) every object of the client.
+        /// </summary>
+        private IEnumerable<DataRow> ObjectRows(int clientId, int groupId)
+        {
+            var rows = _store.Rows("Object").Where(r => r.Field<int>("ClientId") == clientId || (clientId == -1 && IsSystemAdmin));
+            if (groupId > 0)
+            {
+                var members = new HashSet<int>(_store.Rows("GroupObject").Where(r => r.Field<int>("GroupId") == groupId).Select(r => r.Field<int>("ObjectId")));
+                rows = rows.Where(r => members.Contains(r.Field<int>("ObjectId")));
+            }
+            else if (groupId == -2)
+            {
+                var grouped = new HashSet<int>(_store.Rows("GroupObject").Select(r => r.Field<int>("ObjectId")));
+                rows = rows.Where(r => !grouped.Contains(r.Field<int>("ObjectId")));
+            }
+            return rows.OrderBy(r => r.Field<int>("ObjectId")).ToList();
+        }
+
+        private DataRow ObjectRow(int objectId)
+        {
+            var row = _store.Find("Object", "ObjectId", objectId);
+            if (row == null)
+                throw new ServiceFault(ServiceFault.Application, "Object " + objectId + " does not exist.");
+            CheckClient(row.Field<int>("ClientId"));
+            return row;
+        }
+
+        /// <summary>The newest track record of each object.</summary>
+        private Dictionary<int, DataRow> LastMessages(IEnumerable<int> objectIds)
+        {
+            var ids = new HashSet<int>(objectIds);
+            return _store.Rows("Message").Where(r => ids.Contains(r.Field<int>("ObjectId")))
+                .GroupBy(r => r.Field<int>("ObjectId"))
+                .ToDictionary(g => g.Key, g => g.OrderByDescending(r => r.Field<DateTime>("GpsTime")).First());
+        }
+
+        /// <summary>
+        /// The object list with the last position of each object, as the object panel reads it:
+        /// the active alarms first, then Object, Module, Message, Data (sensor values of the last
+        /// records), DataSource, ObjectKey, LocalGroup and LocalGroupObject.
+        /// </summary>
+        private DataSet LastMessageSet(IList<DataRow> objects)
+        {
+            var ids = objects.Select(r => r.Field<int>("ObjectId")).ToList();
+            var idSet = new HashSet<int>(ids);
+            var messages = LastMessages(ids).Values.ToList();
+            var messageIds = new HashSet<long>(messages.Select(r => r.Field<long>("MessageId")));
+            var moduleObjects = _store.Rows("ModuleObject").Where(r => idSet.Contains(r.Field<int>("ObjectId"))).ToList();
+            var module = _store.Table("Module");
+            var modules = _store.Copy("Module", "ModuleObject", moduleObjects, "ModuleId", "ObjectId");
+            foreach (var column in new[] { "ModuleTypeId", "ModuleTypeModificationId", "Imei" })
+                modules.Columns.Add(column, module.Columns[column].DataType);
+            foreach (DataRow row in modules.Rows)
+            {
+                var moduleRow = _store.Find("Module", "ModuleId", row["ModuleId"]);
+                if (moduleRow != null)
+                    foreach (var column in new[] { "ModuleTypeId", "ModuleTypeModificationId", "Imei" })
+                        row[column] = moduleRow[column];
+            }
+            var localGroups = _store.Copy("LocalGroup", "LocalGroup", r => r.Field<int>("LoginId") == LoginId, "LocalGroupId", "LoginId", "ClientId", "Name");
+            var localGroupIds = new HashSet<int>(localGroups.AsEnumerable().Select(r => r.Field<int>("LocalGroupId")));
+            var dataSet = NewDataSet(
+                Alarms(idSet),
+                _store.Copy("Object", "Object", objects, ObjectColumns),
+                modules,
+                _store.Copy("Message", "Message", messages, MessageColumns),
+                _store.Copy("Data", "Data", r => messageIds.Contains(r.Field<long>("MessageId")), "MessageId", "DataSourceId", "Value"),
+                _store.Copy("DataSource", "DataSource", r => idSet.Contains(r.Field<int>("ObjectId")), DataSourceColumns),
+                _store.Copy("ObjectKey", "ObjectKey", r => idSet.Contains(r.Field<int>("ObjectId")), "ObjectId", "KeyId"),
+                localGroups,
+                _store.Copy("LocalGroupObject", "LocalGroupObject", r => localGroupIds.Contains(r.Field<int>("LocalGroupId")), "LocalGroupId", "ObjectId"));
+            return dataSet;
+        }
+
+        /// <summary>Alarm events of the objects not yet handled: confirmed (LoginId) or with help sent (HelpSentLoginId) are still listed until both are done.</summary>
+        private DataTable Alarms(ICollection<int> objectIds)
+        {
+            var alarms = _store.Rows("EventLog")
+                .Where(r => r.Field<bool?>("IsAlarm") == true && objectIds.Contains(r.Field<int>("ObjectId")))
+                .Where(r => r.IsNull("LoginId") || r.IsNull("HelpSentLoginId"))
+                .GroupBy(r => r.Field<int>("ObjectId"))
+                .Select(g => g.OrderByDescending(r => r.Field<DateTime>("DateTime")).First());
+            return _store.Copy("AlarmInfo", "EventLog", alarms, "ObjectId", "MessageId", "EventLogId", "DateTime", "LoginId", "HelpSentLoginId");
+        }
+
+        public DataSet GetClientLastMsg(int clientId, int groupId, bool flag1, bool flag2)
+        {
+            Client(clientId);
+            return LastMessageSet(ObjectRows(clientId, groupId).ToList());
+        }
+
+        /// <summary>As GetClientLastMsg, for the listed objects only.</summary>
+        public DataSet GetClientLastMsgByFilter(int clientId, int groupId, int[] objectIds, bool flag1, long[] lastMessageIds)
+        {
+            Client(clientId);
+            var ids = new HashSet<int>(objectIds ?? new int[0]);
+            return LastMessageSet(ObjectRows(clientId, groupId).Where(r => ids.Contains(r.Field<int>("ObjectId"))).ToList());
+        }
+
+        /// <summary>
+        /// The objects whose newest record is not among the message ids the client holds, and
+        /// (Removed = 1) the objects of those ids that left the list.
+        /// </summary>
+        public DataSet GetClientLastMsgDiff(int clientId, int groupId, long[] lastMessageIds, bool flag1, bool flag2)
+        {
+            Client(clientId);
+            var known = new HashSet<long>(lastMessageIds ?? new long[0]);
+            var objects = ObjectRows(clientId, groupId).ToList();
+            var last = LastMessages(objects.Select(r => r.Field<int>("ObjectId")));
+            var changed = objects.Where(r =>
+            {
+                DataRow message;
+                return last.TryGetValue(r.Field<int>("ObjectId"), out message) && !known.Contains(message.Field<long>("MessageId"));
+            }).ToList();
+            var dataSet = LastMessageSet(changed);
+            var objectTable = dataSet.Tables["Object"];
+            objectTable.Columns.Add("Removed", typeof(int));
+            foreach (DataRow row in objectTable.Rows)
+                row["Removed"] = 0;
+            var listed = new HashSet<int>(objects.Select(r => r.Field<int>("ObjectId")));
+            var removed = _store.Rows("Message").Where(r => known.Contains(r.Field<long>("MessageId")) && !listed.Contains(r.Field<int>("ObjectId")))
+                .Select(r => r.Field<int>("ObjectId")).Distinct();
+            foreach (var objectId in removed)
+            {
+                var row = objectTable.NewRow();
+                row["ObjectId"] = objectId;
+                row["Removed"] = 1;
+                objectTable.Rows.Add(row);
+            }
+            return dataSet;
+        }
+
+        public DataSet ReadLastAlarms(int clientId, int groupId)
+        {
+            Client(clientId);
+            return NewDataSet(Alarms(new HashSet<int>(ObjectRows(clientId, groupId).Select(r => r.Field<int>("ObjectId")))));
+        }
+
+        /// <summary>The objects of a client (ObjectId, Number, Comment first) with their groups (relation Object_GroupObject).</summary>
+        public DataSet GetObjects(int clientId)
+        {
+            Client(clientId);
+            var objects = ObjectRows(clientId, -1).ToList();
+            var ids = new HashSet<int>(objects.Select(r => r.Field<int>("ObjectId")));
+            var dataSet = NewDataSet(
+                _store.Copy("OBJECT", "Object", objects, ObjectColumns),
+                _store.Copy("GROUPOBJECT", "GroupObject", r => ids.Contains(r.Field<int>("ObjectId")), "GroupId", "ObjectId"));
+            dataSet.Relations.Add("Object_GroupObject", dataSet.Tables["OBJECT"].Columns["ObjectId"], dataSet.Tables["GROUPOBJECT"].Columns["ObjectId"], false);
+            return dataSet;
+        }
+
+        /// <summary>
+        /// The objects of a client with their modules, SIM cards and GPRS settings, devices and
+        /// module types (object export, GPRS command and Garmin object pickers).
+        /// </summary>
+        public DataSet GetClientObjectsExt(int clientId, bool flag)
+        {
+            Client(clientId);
+            var objects = ObjectRows(clientId, -1).ToList();
+            var dataSet = ObjectDetails(objects);
+            dataSet.Tables.Add(_store.Copy("Client", "Client", r => r.Field<int>("ClientId") == clientId, "ClientId", "Name", "Code"));
+            return dataSet;
+        }
+
+        /// <summary>One object with its modules, SIM cards, devices, client and module type (object info and details).</summary>
+        public DataSet GetObjectInfo(int objectId)
+        {
+            var row = ObjectRow(objectId);
+            var dataSet = ObjectDetails(new[] { row });
+            int clientId = row.Field<int>("ClientId");
+            dataSet.Tables.Add(_store.Copy("Client", "Client", r => r.Field<int>("ClientId") == clientId, "ClientId", "Name", "Code"));
+            return dataSet;
+        }
+
+        private DataSet ObjectDetails(IList<DataRow> objects)
+        {
+            var ids = new HashSet<int>(objects.Select(r => r.Field<int>("ObjectId")));
+            var moduleObjects = _store.Rows("ModuleObject").Where(r => ids.Contains(r.Field<int>("ObjectId"))).ToList();
+            var moduleIds = new HashSet<int>(moduleObjects.Select(r => r.Field<int>("ModuleId")));
+            var modules = _store.Rows("Module").Where(r => moduleIds.Contains(r.Field<int>("ModuleId"))).ToList();
+            var moduleTypeIds = new HashSet<int>(modules.Where(r => !r.IsNull("ModuleTypeId")).Select(r => r.Field<int>("ModuleTypeId")));
+            Func<int, List<DataRow>> simCardModules = slot => _store.Rows("SimCardModule").Where(r => moduleIds.Contains(r.Field<int>("ModuleId")) && r.Field<int>("Slot") == slot).ToList();
+            Func<List<DataRow>, HashSet<int>> simCardIds = rows => new HashSet<int>(rows.Select(r => r.Field<int>("SimCardId")));
+            var slot1 = simCardModules(1);
+            var slot2 = simCardModules(2);
+            var simCards1 = _store.Rows("SimCard").Where(r => simCardIds(slot1).Contains(r.Field<int>("SimCardId"))).ToList();
+            var simCards2 = _store.Rows("SimCard").Where(r => simCardIds(slot2).Contains(r.Field<int>("SimCardId"))).ToList();
+            Func<List<DataRow>, HashSet<int>> gprsIds = rows => new HashSet<int>(rows.Where(r => !r.IsNull("GprsConfigurationId")).Select(r => r.Field<int>("GprsConfigurationId")));
+            var objectDevices = _store.Rows("ObjectDevice").Where(r => ids.Contains(r.Field<int>("ObjectId"))).ToList();
+            var deviceIds = new HashSet<int>(objectDevices.Select(r => r.Field<int>("DeviceId")));
+            var devices = _store.Rows("Device").Where(r => deviceIds.Contains(r.Field<int>("DeviceId"))).ToList();
+            return NewDataSet(
+                _store.Copy("Object", "Object", objects, ObjectColumns),
+                _store.Copy("ModuleObject", "ModuleObject", moduleObjects, "ModuleId", "ObjectId"),
+                _store.Copy("Module", "Module", modules, "ModuleId", "Imei", "ModuleTypeId", "ModuleTypeModificationId", "SerialNumber", "ImletVersion", "ModuleHwVersion"),
+                _store.Copy("ModuleType", "ModuleType", r => moduleTypeIds.Contains(r.Field<int>("ModuleTypeId")), "ModuleTypeId", "Name"),
+                _store.Copy("SimCardModule", "SimCardModule", slot1, "ModuleId", "SimCardId"),
+                _store.Copy("SimCard", "SimCard", simCards1, "SimCardId", "GsmNumber", "IpAddress", "GprsConfigurationId"),
+                _store.Copy("GprsConfig1", "GprsConfiguration", r => gprsIds(simCards1).Contains(r.Field<int>("GprsConfigurationId")), "GprsConfigurationId", "Apn", "GprsLogin", "GprsPassword"),
+                _store.Copy("SimCard2Module", "SimCardModule", slot2, "ModuleId", "SimCardId"),
+                _store.Copy("SimCard2", "SimCard", simCards2, "SimCardId", "GsmNumber", "IpAddress", "GprsConfigurationId"),
+                _store.Copy("GprsConfig2", "GprsConfiguration", r => gprsIds(simCards2).Contains(r.Field<int>("GprsConfigurationId")), "GprsConfigurationId", "Apn", "GprsLogin", "GprsPassword"),
+                _store.Copy("ObjectDevice", "ObjectDevice", objectDevices, "ObjectDeviceId", "ObjectId", "DeviceId"),
+                _store.Copy("Device", "Device", devices, "DeviceId", "DeviceTypeId", "Name"),
+                _store.Copy("DeviceType", "DeviceType", r => true, "DeviceTypeId", "Name"));
+        }
+
+        /// <summary>Saves the number and comment (and VIN) of an edited object.</summary>
+        public void ObjectUpdate(DataSet dataSet)
+        {
+            foreach (DataRow row in dataSet.Tables["Object"].Rows)
+                ObjectRow(Convert.ToInt32(row["ObjectId", row.RowState == DataRowState.Deleted ? DataRowVersion.Original : DataRowVersion.Current], CultureInfo.InvariantCulture));
+            var objects = dataSet.Tables["Object"].Copy();
+            foreach (var column in objects.Columns.Cast<DataColumn>().Where(c => !ObjectColumns.Contains(c.ColumnName) || c.ColumnName == "ClientId").ToList())
+                objects.Columns.Remove(column);
+            _store.Save("Object", objects, "ObjectId");
+        }
+
+        /// <summary>Adds (Added rows) and removes (Deleted rows) filter keys of objects.</summary>
+        public void ObjectKeySave(DataSet dataSet)
+        {
+            _store.Save("ObjectKey", dataSet.Tables["ObjectKey"], "ObjectId", "KeyId");
+        }
+
+        public DataSet GetClientGroupList(int clientId)
+        {
+            Client(clientId);
+            return NewDataSet(_store.Copy("GROUP", "Group", r => r.Field<int>("ClientId") == clientId, "GroupId", "ClientId", "Name"));
+        }
+
+        public DataSet GetUserLocalGroupsByClient(int clientId)
+        {
+            Client(clientId);
+            var groups = _store.Copy("LOCALGROUP", "LocalGroup", r => r.Field<int>("LoginId") == LoginId && r.Field<int>("ClientId") == clientId, "LocalGroupId", "LoginId", "ClientId", "Name");
+            var ids = new HashSet<int>(groups.AsEnumerable().Select(r => r.Field<int>("LocalGroupId")));
+            return NewDataSet(groups, _store.Copy("LOCALGROUPOBJECT", "LocalGroupObject", r => ids.Contains(r.Field<int>("LocalGroupId")), "LocalGroupId", "ObjectId"));
+        }
+
+        /// <summary>Adds the local groups added to the set with their objects; each group gets the next free id.</summary>
+        public void CreateUserLocalGroupsByClient(DataSet dataSet)
+        {
+            var groupIds = new Dictionary<int, int>();
+            foreach (DataRow row in dataSet.Tables["LOCALGROUP"].Rows.Cast<DataRow>().Where(r => r.RowState == DataRowState.Added))
+            {
+                var groups = _store.Table("LocalGroup", "LocalGroupId", "LoginId", "ClientId", "Name");
+                int id = (int)_store.NextId("LocalGroup", "LocalGroupId");
+                groupIds[row.Field<int>("LocalGroupId")] = id;
+                groups.Rows.Add(id, LoginId, row["ClientId"], row["Name"]);
+            }
+            if (dataSet.Tables.Contains("LOCALGROUPOBJECT"))
+                foreach (DataRow row in dataSet.Tables["LOCALGROUPOBJECT"].Rows.Cast<DataRow>().Where(r => r.RowState == DataRowState.Added))
+                {
+                    int id;
+                    AddUserLocalGroupObject(groupIds.TryGetValue(row.Field<int>("LocalGroupId"), out id) ? id : row.Field<int>("LocalGroupId"), row.Field<int>("ObjectId"));
+                }
+        }
+
+        public void AddUserLocalGroupObject(int localGroupId, int objectId)
+        {
+            ObjectRow(objectId);
+            _store.Table("LocalGroupObject", "LocalGroupId", "ObjectId").Rows.Add(localGroupId, objectId);
+        }
+
+        public void DeleteUserLocalGroupObject(int localGroupId, int objectId)
+        {
+            foreach (var row in _store.Rows("LocalGroupObject").Where(r => r.Field<int>("LocalGroupId") == localGroupId && r.Field<int>("ObjectId") == objectId).ToList())
+                row.Table.Rows.Remove(row);
+        }
+
+        /// <summary>
+        /// Parameters of a family (and subfamily, when one is given) that hold for the client: the
+        /// general ones (no ClientId), the client's, and the user's own (LoginId).
+        /// </summary>
+        public DataSet GetParameters(int clientId, short family, string subfamily)
+        {
+            Client(clientId);
+            return NewDataSet(_store.Copy("Parameter", "Parameter", r =>
+                    (r.IsNull("ClientId") || r.Field<int>("ClientId") == clientId)
+                    && (r.IsNull("LoginId") || r.Field<int>("LoginId") == LoginId)
+                    && r.Field<int>("Family") == family
+                    && (string.IsNullOrEmpty(subfamily) || string.Equals(r.Field<string>("Subfamily"), subfamily, StringComparison.OrdinalIgnoreCase)),
+                ParameterColumns));
+        }
+
+        private static readonly string[] ParameterColumns = { "ParameterId", "ClientId", "LoginId", "Family", "Subfamily", "Name", "Type", "Comment", "ParamValue" };
+
+        /// <summary>Saves the parameters of the first table; added rows get new ids. Gives the number of rows saved.</summary>
+        public int SaveParameters(int clientId, DataSet parameters)
+        {
+            Client(clientId);
+            var table = parameters.Tables[0].GetChanges() ?? parameters.Tables[0].Clone();
+            _store.Save("Parameter", table, "ParameterId");
+            return table.Rows.Count;
+        }
+
+        private const int WarningParameterFamily = 4;
+    }
+}

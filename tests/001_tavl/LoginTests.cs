@@ -1,0 +1,84 @@
+using System;
+using System.Configuration;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading.Tasks;
+using Jalterex.ScopedStorage;
+using tavl;
+using tavl.CommandLine.Utility;
+using Telleza.Common.Track;
+using Xunit;
+
+namespace Tests.Start
+{
+    /// <summary>
+    /// The program's command-line login and the object list it loads next, against the stand-in
+    /// server (stubs/TavlServer) started on a free port with the data of data/server.xml.
+    /// </summary>
+    public class LoginTests : IDisposable
+    {
+        readonly TavlServer.SoapServer _server;
+
+        public LoginTests()
+        {
+            ScopedStorageProvider.Current = new AppDomainScopedStorage();
+            _server = TavlServer.Program.Start(0, Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "001_tavl", "data", "server.xml"));
+            // The service address is a user setting of the program, internal to it.
+            var settings = (ApplicationSettingsBase)typeof(tavl.Login).Assembly.GetType("tavl.Properties.Settings")
+                .GetProperty("Default", BindingFlags.Public | BindingFlags.Static).GetValue(null);
+            settings["tavl_WebRef_Service"] = "http://127.0.0.1:" + _server.Port + "/" + TavlServer.Program.ServicePath;
+        }
+
+        public void Dispose()
+        {
+            _server.Dispose();
+        }
+
+        static async Task<bool> LogIn(string user, string password)
+        {
+            var login = await Task.Run(() =>
+            {
+                var l = new tavl.Login(new Arguments(new[] { "/user:" + user, "/password:" + password, "/lang:en" }));
+                l.CheckLogin();
+                return l;
+            });
+            for (int i = 0; i < 300 && !login.Completed; i++)
+                await Task.Delay(100);
+            Assert.True(login.Completed);
+            return (bool)typeof(tavl.Login).GetField("IsValidLogin", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(login);
+        }
+
+        [Fact]
+        public async Task LoginWithTheDataFileUserGivesTheClientAndAWrongPasswordIsRefused()
+        {
+            Assert.False(await LogIn("anna@test", "wrong"));
+
+            Assert.True(await LogIn("anna@test", "secret"));
+            Assert.Equal(7, TrackData.ClientId);
+            Assert.Equal("Test Fleet", SessionData.ClientContext.ClientName);
+            Assert.Equal(3, SessionData.ClientContext.User.Id);
+            Assert.Equal("Vans", SessionData.ClientContext.Generic.Tables["GROUP"].Rows[0]["Name"]);
+            Assert.False(string.IsNullOrEmpty(SessionData.Service.SessionHeaderValue.SessionID));
+        }
+
+        [Fact]
+        public async Task ObjectListIsFilledWithTheObjectsAndTheirLastPositions()
+        {
+            Assert.True(await LogIn("anna@test", "secret"));
+
+            var devices = await Task.Run(() => SessionData.Service.SetSelectedGroup(-1));
+            DataSet objects = await Task.Run(() => SessionData.Service.GetClientLastMsg(TrackData.ClientId, -1, false, false));
+            ObjectMessages.AddObjectRelations(objects);
+
+            Assert.Equal(new[] { 11, 12 }, devices.OrderBy(x => x).ToArray());
+            var positions = objects.Tables["Object"].Rows.Cast<DataRow>().ToDictionary(
+                r => (string)r["Number"], r => r.GetChildRows("Object_Message").Single());
+            Assert.Equal(102L, positions["VAN-1"]["MessageId"]);
+            Assert.Equal(25.2, (double)positions["VAN-1"]["X"], 5);
+            Assert.Equal(54.8, (double)positions["VAN-2"]["Y"], 5);
+            Assert.Equal(13, objects.Tables["Module"].Rows[0]["ModuleTypeId"]);
+        }
+    }
+}
