@@ -131,9 +131,9 @@ namespace Telleza.Reporting.Reports
             // text and SelectedValue must equal it exactly to select an item.
             dataSource = new List<KeyValuePair<string, string>>
             {
-                new KeyValuePair<string, string>(((int)DriverIdentificationSource.Tachograph).ToString(CultureInfo.InvariantCulture), Properties.Resources.Tachograph),
-                new KeyValuePair<string, string>(((int)DriverIdentificationSource.iButton).ToString(CultureInfo.InvariantCulture), DriverIdentificationType.iButton.ToString()),
-                new KeyValuePair<string, string>(((int)DriverIdentificationSource.iButton2).ToString(CultureInfo.InvariantCulture), DriverIdentificationType.iButton2.ToString())
+                new KeyValuePair<string, string>(((int)DriverIdentificationType.Tachograph).ToString(CultureInfo.InvariantCulture), Properties.Resources.Tachograph),
+                new KeyValuePair<string, string>(((int)DriverIdentificationType.iButton).ToString(CultureInfo.InvariantCulture), DriverIdentificationType.iButton.ToString()),
+                new KeyValuePair<string, string>(((int)DriverIdentificationType.iButton2).ToString(CultureInfo.InvariantCulture), DriverIdentificationType.iButton2.ToString())
             };
             rowFilter = String.Format(CultureInfo.InvariantCulture, "Name = '{0}'", String.Format(CultureInfo.InvariantCulture, "{0}_{1}", _paramNamePrefix, "DRIVERIDTYPE"));
             AddComboBoxDataBindings(RP_TRIPSTOP_DRIVERIDTYPEComboBox, dataSource, rowFilter);

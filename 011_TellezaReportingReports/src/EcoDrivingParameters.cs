@@ -7,7 +7,6 @@ using System.Windows.Forms;
 
 using Jalterex.Globalization;
 using Telleza.Reporting.Reports.Properties;
-using TavlReports;
 
 namespace Telleza.Reporting.Reports
 {

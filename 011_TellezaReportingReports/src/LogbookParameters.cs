@@ -11,7 +11,6 @@ using System.Windows.Forms;
 using Telleza.Common;
 using Telleza.Reporting.Reports.Properties;
 
-using Jalterex.DevExpress.Extensions.Forms;
 using Jalterex.Windows.Forms;
 
 #endregion

@@ -251,7 +251,7 @@ namespace Telleza.Reporting.Reports
         private IDictionary<int, string> GetObjectsWithoutGroup()
         {
             // A hash set keeps the membership test linear in the number of vehicles.
-            var groupedObjectIds = GroupObjects.SelectMany(gx => gx.Value).Distinct().ToHashSet();
+            var groupedObjectIds = CollectionExtensions.ToHashSet(GroupObjects.SelectMany(gx => gx.Value).Distinct());
             return AllObjects.Where(o => !groupedObjectIds.Contains(o.Key))
                 .ToDictionary(ox => ox.Key, ox => ox.Value);
         }

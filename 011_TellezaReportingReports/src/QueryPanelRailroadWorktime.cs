@@ -5,7 +5,7 @@ namespace Telleza.Reporting.Reports
 	using System.Windows.Forms;
 	using System.Xml;
 	using CrystalDecisions.CrystalReports.Engine;
-	using Logging;
+	using Jalterex.Logging;
 
 	/// <summary>
 	/// Query panel for a single day and one vehicle, with a minimum work time kept in the shared

@@ -118,7 +118,7 @@ namespace Telleza.Reporting.Reports {
                           select new NamedValue<string, int>(x.Field<string>("Name"), x.Field<int>("DriverId"))).OrderBy(d => d.Name).Distinct().ToList();
 
             objectsComboBox.Properties.DisplayMember = "Name";
-            objectsComboBox.Properties.ValueMember = "DriverId";
+            objectsComboBox.Properties.ValueMember = "Value";
             objectsComboBox.Properties.DataSource = objectList;
 
             var data = QueryData.Tables["INITQUERYDATA"];

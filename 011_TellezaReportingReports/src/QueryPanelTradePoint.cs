@@ -5,7 +5,7 @@ namespace Telleza.Reporting.Reports
 	using System.Windows.Forms;
 	using System.Xml;
 	using CrystalDecisions.CrystalReports.Engine;
-	using Logging;
+	using Jalterex.Logging;
 
 	/// <summary>
 	/// Query panel for a single day, an optional vehicle and an optional supervisor vehicle.

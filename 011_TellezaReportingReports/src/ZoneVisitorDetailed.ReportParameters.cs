@@ -4,7 +4,6 @@ using System.Data;
 using System.Windows.Forms;
 using System.Globalization;
 using Telleza.Common;
-using Jalterex.Misc;
 namespace Telleza.Reporting.Reports
 {
     public partial class ZoneVisitorDetailedParameters : ReportParametersBase

@@ -8,7 +8,7 @@ namespace Telleza.Reporting
     public delegate DataSet QueryDataRequiredHandler(object sender, QueryDataRequiredEventArgs e);
     public delegate void GenerateReportHandler(object sender, GenerateReportEventArgs e);
 
-    public enum ReportState { Ready, Unprepared, Executing }
+    public enum ReportState { Ready, Unprepared, Executing, Error }
 
     public interface IReportSource
     {

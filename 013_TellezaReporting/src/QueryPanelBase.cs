@@ -308,7 +308,7 @@ namespace Telleza.Reporting
         {
             RequestParameters = new Dictionary<string, IParameter>()
             {
-                {"TimeZoneId", new Parameter("TimeZoneId", typeof (TimeZoneInfo), ParameterType.TimeZoneId, TimeZoneInfo.Local.Id)}
+                {"TimeZoneId", new Parameter("TimeZoneId", typeof (System.TimeZoneInfo), ParameterType.TimeZoneId, System.TimeZoneInfo.Local.Id)}
             };
         }
 

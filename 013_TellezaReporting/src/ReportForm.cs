@@ -441,7 +441,7 @@ namespace Telleza.Reporting
             crystalReportViewer.ReportSource = _report.ReportDocument;
         }
 
-        private void crystalReportViewer_Error(object source, ExceptionEventArgs e)
+        private void crystalReportViewer_Error(object source, CrystalDecisions.Windows.Forms.ExceptionEventArgs e)
         {
             Log.Error("Error in ReportForm", e.Exception);
         }

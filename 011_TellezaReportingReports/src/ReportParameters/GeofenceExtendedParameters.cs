@@ -5,7 +5,6 @@ using System.Data;
 using System.Globalization;
 using System.Windows.Forms;
 using Telleza.Common;
-using Telleza.Reporting.Reports.Support;
 using Telleza.Reporting.Reports.Properties;
 using Jalterex.Globalization;
 using DevExpress.XtraEditors;

@@ -1,8 +1,4 @@
 namespace Telleza.Reporting.Reports.WebService {
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.0.30319.1")]
-    [System.Web.Services.WebServiceBindingAttribute(Name="ServiceSoap", Namespace="http://localhost/webservices/map2")]
     public partial class Service : System.Web.Services.Protocols.SoapHttpClientProtocol {
         
         public event RemoveLoginObjectCompletedEventHandler RemoveLoginObjectCompleted {

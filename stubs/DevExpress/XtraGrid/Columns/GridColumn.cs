@@ -20,6 +20,7 @@ namespace DevExpress.XtraGrid.Columns
         private int _visibleIndex = -1;
         private int _width = 75;
         private int _minWidth = 20;
+        private int _maxWidth;
         private int _groupIndex = -1;
         private ColumnSortOrder _sortOrder = ColumnSortOrder.None;
         private RepositoryItem _columnEdit;
@@ -67,10 +68,10 @@ namespace DevExpress.XtraGrid.Columns
             set
             {
                 if (value == Visible) return;
-                if (value)
-                    SetVisibleIndex(View == null ? int.MaxValue : View.VisibleColumns.Count);
+                if (View != null && !View.IsInitializing)
+                    View.SetColumnVisible(this, value);
                 else
-                    SetVisibleIndex(-1);
+                    SetVisibleIndex(value ? (View == null ? int.MaxValue : View.VisibleColumnList.Count) : -1);
             }
         }
 
@@ -107,13 +108,26 @@ namespace DevExpress.XtraGrid.Columns
         public int Width
         {
             get { return _width; }
-            set { _width = Math.Max(value, _minWidth); Changed(false); }
+            set { _width = Limit(value); Changed(false); }
         }
 
         /// <summary>The width as the user sized it, without rebuilding the view.</summary>
         internal int RawWidth
         {
-            set { _width = Math.Max(value, _minWidth); }
+            set { _width = Limit(value); }
+        }
+
+        private int Limit(int width)
+        {
+            if (MaxWidth > 0) width = Math.Min(width, MaxWidth);
+            return Math.Max(width, _minWidth);
+        }
+
+        /// <summary>The largest width the column may take; 0 for no limit.</summary>
+        public int MaxWidth
+        {
+            get { return _maxWidth; }
+            set { _maxWidth = value; _width = Limit(_width); Changed(false); }
         }
 
         public int MinWidth
@@ -283,10 +297,12 @@ namespace DevExpress.XtraGrid.Columns
             return this.FirstOrDefault(c => c.Name == name);
         }
 
-        public void Add(GridColumn column)
+        /// <summary>Adds a column and returns its index in the collection.</summary>
+        public int Add(GridColumn column)
         {
-            if (column == null || List.Contains(column)) return;
-            List.Add(column);
+            if (column == null) return -1;
+            if (List.Contains(column)) return List.IndexOf(column);
+            return List.Add(column);
         }
 
         internal GridColumn AddField(string fieldName)

@@ -51,6 +51,14 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
             return Bands.Cast<GridBand>().SelectMany(b => b.VisibleColumnsDeep()).Cast<GridColumn>().ToList();
         }
 
+        /// <summary>Shows or hides a column in its place in its band.</summary>
+        internal override void SetColumnVisible(GridColumn column, bool visible)
+        {
+            column.RawVisibleIndex = visible ? 0 : -1;
+            ResetVisibleColumns();
+            OnColumnLayoutChanged();
+        }
+
         internal override void MoveVisibleColumn(GridColumn column, int index)
         {
             var banded = column as BandedGridColumn;

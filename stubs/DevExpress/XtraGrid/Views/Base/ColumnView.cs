@@ -107,6 +107,12 @@ namespace DevExpress.XtraGrid.Views.Base
                 .OrderBy(c => c.RawVisibleIndex).ThenByDescending(c => c.IndexStamp).ToList();
         }
 
+        /// <summary>Shows a column after the visible ones, or hides it.</summary>
+        internal virtual void SetColumnVisible(GridColumn column, bool visible)
+        {
+            MoveVisibleColumn(column, visible ? VisibleColumnList.Count : -1);
+        }
+
         internal virtual void MoveVisibleColumn(GridColumn column, int index)
         {
             var list = VisibleColumnList.ToList();

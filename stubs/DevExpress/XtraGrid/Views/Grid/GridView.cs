@@ -341,9 +341,10 @@ namespace DevExpress.XtraGrid.Views.Grid
                 gridColumn.Width = Math.Max(gridColumn.MinimumWidth, column.Width);
                 gridColumn.FillWeight = Math.Max(1, column.Width);
                 gridColumn.SortMode = DataGridViewColumnSortMode.Programmatic;
+                if (column.MaxWidth > 0) gridColumn.Width = Math.Min(gridColumn.Width, Math.Max(gridColumn.MinimumWidth, column.MaxWidth));
                 gridColumn.Resizable = column.OptionsColumn.AllowSize && !column.OptionsColumn.FixedWidth && OptionsCustomization.AllowColumnResizing
                     ? DataGridViewTriState.True : DataGridViewTriState.False;
-                if (column.OptionsColumn.FixedWidth) gridColumn.AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
+                if (column.OptionsColumn.FixedWidth || column.MaxWidth > 0) gridColumn.AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
                 ApplyAppearance(column.AppearanceCell, gridColumn.DefaultCellStyle);
                 gridColumn.HeaderCell.SortGlyphDirection = column.SortOrder == ColumnSortOrder.Ascending ? SortOrder.Ascending
                     : column.SortOrder == ColumnSortOrder.Descending ? SortOrder.Descending : SortOrder.None;
@@ -981,7 +982,20 @@ namespace DevExpress.XtraGrid.Views.Grid
         {
             if (_syncing) return;
             var column = e.Column.Tag as GridColumn;
-            if (column != null && _grid.AutoSizeColumnsMode != DataGridViewAutoSizeColumnsMode.Fill) column.RawWidth = e.Column.Width;
+            if (column == null || (_grid.AutoSizeColumnsMode == DataGridViewAutoSizeColumnsMode.Fill && e.Column.AutoSizeMode != DataGridViewAutoSizeColumnMode.None)) return;
+            column.RawWidth = e.Column.Width;
+            if (e.Column.Width != column.Width)
+            {
+                _syncing = true;
+                try
+                {
+                    e.Column.Width = column.Width;
+                }
+                finally
+                {
+                    _syncing = false;
+                }
+            }
         }
 
         private void OnColumnDisplayIndexChanged(object sender, DataGridViewColumnEventArgs e)

@@ -9,7 +9,7 @@ namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
     /// <summary>What is under a point of a grid view: a row, a cell, a column header.</summary>
     public class GridHitInfo
     {
-        public GridHitInfo()
+        internal GridHitInfo()
         {
             RowHandle = GridControl.InvalidRowHandle;
         }

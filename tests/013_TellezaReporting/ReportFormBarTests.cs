@@ -1,0 +1,40 @@
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraBars;
+using Jalterex.ScopedStorage;
+using Telleza.Common;
+using Telleza.Reporting;
+using Xunit;
+
+namespace Tests.TellezaReporting
+{
+    /// <summary>The first commit's report window, run on the DevExpress stand-in's bars.</summary>
+    public class ReportFormBarTests
+    {
+        [Fact]
+        public void ReportWindowShowsItsToolbarAtTheTopWithOnlyTheButtonsMeantToShow()
+        {
+            ScopedStorageProvider.Current = new AppDomainScopedStorage();
+            var context = ClientContext.Default;
+            context.User = new User(1, "user", UserRoles.User, 7);
+            context.Features = new int[0];
+            context.ExtraFeatures = new int[0];
+            new UserRights(context);
+
+            using (var form = new ReportForm())
+            {
+                form.Show();
+                Application.DoEvents();
+
+                var bar = Descendants(form).OfType<ToolStrip>().Single(s => s.Parent is BarDockControl);
+                Assert.True(bar.Visible && bar.Parent.Dock == DockStyle.Top && bar.Height > 0);
+                // Parameters and Cancel show; the export menu (never) and the progress bar
+                // (customizing only) do not.
+                Assert.Equal(2, bar.Items.Cast<ToolStripItem>().Count(i => i.Available));
+            }
+        }
+
+        static System.Collections.Generic.IEnumerable<Control> Descendants(Control control) =>
+            control.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(Descendants(c)));
+    }
+}
