@@ -11,7 +11,7 @@ namespace tavl
     using System.Threading;
 
     using Jalterex;
-    using Teltonika.Logging;
+    using Jalterex.Logging;
     using Jalterex.Localization;
 
     using tavl.Filtering;
@@ -66,6 +66,12 @@ namespace tavl
                         true
                     );
         }
+
+        /// <summary>
+        /// Culture of the coordinates the placemarks service sends as text: the invariant one, so
+        /// the decimal point does not depend on the user's settings.
+        /// </summary>
+        public const string CoordinateParserCulture = "";
 
         public static Jalterex.Globalization.DisplayUnitsConverter CurrentDisplayUnitsConverter
         {

@@ -6,7 +6,7 @@ using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 using Telleza.Common;
-using Tavl.Formatting;
+using tavl.Formatting;
 using Jalterex.Logging;
 
 namespace tavl
@@ -86,7 +86,7 @@ namespace tavl
 		{
 			if (Columns.Any())
 			{
-				var userState = new UserState(cancellable: true);
+				var userState = new UserState(backgroundTask: false);
 
 				// Only one fetch runs at a time: the state is stored only if no operation is in
 				// progress, so a second call while updating returns at once without fetching.

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using Teltonika.Windows.Forms;
+using Jalterex.Windows.Forms;
 using System.Data;
 using System.Globalization;
 using Telleza.Common;

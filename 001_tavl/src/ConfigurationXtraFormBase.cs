@@ -10,7 +10,6 @@ using System.Globalization;
 using Telleza.Common;
 using System.Text;
 using DevExpress.XtraEditors;
-using DevExpress.XtraGrid.Editors;
 using DevExpress.XtraBars;
 
 namespace tavl

@@ -127,7 +127,7 @@ namespace tavl
         }
 
         private async void OnCompleted(
-            object sender, GetDrivenDistanceInfoThisMonthCompletedEventArgs e)
+            object sender, WebRef.GetDrivenDistanceInfoThisMonthCompletedEventArgs e)
         {
             // The result table must be named DrivenDistance.
             await this.Complete(e, () => OnDataReceived(CollectValues(e.Result.GetTable("DrivenDistance"))));

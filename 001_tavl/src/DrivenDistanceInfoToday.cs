@@ -118,7 +118,7 @@ namespace tavl
         }
 
         private async void OnCompleted(
-            object sender, GetDrivenDistanceInfoTodayCompletedEventArgs e)
+            object sender, WebRef.GetDrivenDistanceInfoTodayCompletedEventArgs e)
         {
             // The result is read from the DrivenDistance table.
             await this.Complete(e, () => OnDataReceived(CollectValues(e.Result.GetTable("DrivenDistance"))));

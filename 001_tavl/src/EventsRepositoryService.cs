@@ -6,7 +6,7 @@ using System.Threading;
 using System.Threading.Tasks;
 using Telleza.Common;
 using Telleza.Common.Track;
-using Teltonika.Logging;
+using Jalterex.Logging;
 
 namespace tavl
 {

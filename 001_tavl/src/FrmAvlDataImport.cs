@@ -6,11 +6,11 @@ using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using System.ComponentModel;
-using Teltonika.Avl;
-using Teltonika.Avl.Data.Encoding;
-using Teltonika.IO;
-using Teltonika.Logging;
-using Teltonika.Windows.Forms;
+using Jalterex.Avl;
+using Jalterex.Avl.Data.Encoding;
+using Jalterex.IO;
+using Jalterex.Logging;
+using Jalterex.Windows.Forms;
 using tavl.Properties;
 using tavl.WebRef;
 

@@ -2140,10 +2140,10 @@ namespace tavl
             this.infoToolStripStatusLabel = ((System.Windows.Forms.ToolStripStatusLabel)(new System.Windows.Forms.ToolStripStatusLabel()));
             this.objectToolStripStatusLabel = ((System.Windows.Forms.ToolStripStatusLabel)(new System.Windows.Forms.ToolStripStatusLabel()));
             this.dataUpdatedAtToolStripStatusLabel = ((System.Windows.Forms.ToolStripStatusLabel)(new System.Windows.Forms.ToolStripStatusLabel()));
-            this.eventConfigurationErrorProvider = ((tavl.ErrorProviderFix)(new tavl.ErrorProviderFix(this.components)));
+            this.eventConfigurationErrorProvider = ((Jalterex.Windows.Forms.ErrorProviderFix)(new Jalterex.Windows.Forms.ErrorProviderFix(this.components)));
             this.saveAsTemplateButton = ((System.Windows.Forms.Button)(new System.Windows.Forms.Button()));
-            this.moduleConfigurationErrorProvider = ((tavl.ErrorProviderFix)(new tavl.ErrorProviderFix(this.components)));
-            this.eventTransportErrorProvider = ((tavl.ErrorProviderFix)(new tavl.ErrorProviderFix(this.components)));
+            this.moduleConfigurationErrorProvider = ((Jalterex.Windows.Forms.ErrorProviderFix)(new Jalterex.Windows.Forms.ErrorProviderFix(this.components)));
+            this.eventTransportErrorProvider = ((Jalterex.Windows.Forms.ErrorProviderFix)(new Jalterex.Windows.Forms.ErrorProviderFix(this.components)));
             this.tabCtrlConfiguration.SuspendLayout();
             this.tabPageEvent.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.eventsDataGrid)).BeginInit();

@@ -11,18 +11,14 @@ namespace tavl
 	using DevExpress.XtraGrid;
 	using DevExpress.XtraGrid.Columns;
 	using DevExpress.XtraGrid.Views.Base;
-	using DevExpress.XtraGrid.Views.Layout.ViewInfo;
-	using DevExpress.XtraGrid.Views.Base.ViewInfo;
-	using DevExpress.XtraGrid.Views.Layout;
 
-	using Tavl;
+	using tavl;
 
 	using Telleza.Common;
-	using Telleza.Common.Priveleges;
 	using Telleza.Common.Track;
 
 	using tavl.Properties;
-	using Jalterex.DevExpress.Extensions;
+	using Jalterex.DevExpressExtensions;
 
 	[Obsolete]
 	public sealed class FrmDrivers : XtraForm

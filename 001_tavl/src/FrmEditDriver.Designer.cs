@@ -1,5 +1,6 @@
 using System.Windows.Forms;
 using tavl.Properties;
+using Jalterex.Windows.Forms;
 
 namespace tavl
 {

@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using System.Data;
 using Jalterex.Logging;
 using DevExpress.XtraEditors;
+using telleza;
 
 namespace tavl
 {

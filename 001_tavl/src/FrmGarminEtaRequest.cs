@@ -6,7 +6,7 @@ using System.Drawing;
 using System.Globalization;
 using System.Linq;
 using System.Windows.Forms;
-using Tavl;
+using tavl;
 using DevExpress.XtraEditors;
 using tavl.WebRef;
 using Telleza.Common;
@@ -14,7 +14,7 @@ using Telleza.Common.Track;
 using Jalterex.Globalization;
 using Jalterex.Gps;
 using Jalterex.Mapping;
-using Teltonika.Windows.Forms;
+using Jalterex.Windows.Forms;
 using tavl.Mapping;
 using System.Linq.Expressions;
 namespace tavl
@@ -398,7 +398,7 @@ namespace tavl
                 {
                     // Divided by 1000 before the unit conversion, for example 2500 becomes 2.5.
                     var dist = Convert.ToDouble(childRows[0]["Distance"]) / 1000;
-                    e.Value = AppConfig.CurrentDisplayUnitsConverter.DisplayUnitsFrom(Units.Distance, dist).ToString();
+                    e.Value = AppConfig.CurrentDisplayUnitsConverter.DisplayUnitsFrom(Units.Km, dist).ToString();
                     e.FormattingApplied = true;
                 }
             }

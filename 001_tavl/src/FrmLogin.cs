@@ -32,7 +32,7 @@ namespace tavl {
 
             Text = Properties.BrandResources.LoginTitle;
 
-            Icon = Properties.BrandResources.Icon ?? Properties.Resources.teltonika_ico;
+            Icon = Properties.BrandResources.Icon ?? Properties.Resources.jalterex_ico;
 
             if (Properties.Settings.Default.ServerList == null) {
                 Properties.Settings.Default.ServerList = new System.Collections.Specialized.StringCollection();

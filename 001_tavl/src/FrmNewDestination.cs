@@ -7,6 +7,7 @@
   using tavl.WebRef;
   using Telleza.Common;
   using Telleza.Common.Track;
+  using telleza;
 
   namespace tavl
   {

@@ -10,6 +10,7 @@ using DevExpress.XtraEditors;
 using System.Media;
 using System.IO;
 using System.Configuration;
+using telleza;
 
 namespace tavl
 {

@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using System.Data;
 using System.Windows;
 using tavl.Properties;
-using Tavl;
+using tavl;
 using Telleza.Reporting;
 
 

@@ -11,7 +11,7 @@ using System.Windows.Forms;
 using Telleza.Common;
 using Telleza.Common.Track;
 using Telleza.SoapUtilities;
-using Teltonika.Windows.Forms;
+using Jalterex.Windows.Forms;
 
 namespace tavl
 {

@@ -5,7 +5,7 @@ using System.Data;
 using System.Globalization;
 using System.Windows.Forms;
 using DevExpress;
-using Teltonika.Windows.Forms;
+using Jalterex.Windows.Forms;
 using Telleza.Common.Track;
 
 namespace tavl

@@ -7,6 +7,7 @@ using System.Text;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using Jalterex.Logging;
+using Jalterex.Windows.Forms;
 namespace tavl
 {
     /// <summary>

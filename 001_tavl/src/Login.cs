@@ -13,7 +13,7 @@ using tavl.Tavlentry;
 using Telleza.Common;
 using Telleza.Common.Track;
 using Telleza.SoapUtilities;
-using Teltonika.Utils;
+using Jalterex.Utils;
 using AppSettings = tavl.Properties.Settings;
 
 namespace tavl
@@ -61,12 +61,12 @@ namespace tavl
             _server = cmdArgs.GetServer();
             _proxy = cmdArgs.GetProxy();
 
-            int port = StringUtils.ParsePortFromUrl(AppSettings.Default.tavl_Tavlentry_Tavlentry);
-            string protocol = StringUtils.ParseProtocolFromUrl(AppSettings.Default.tavl_Tavlentry_Tavlentry);
+            int port = StringUtils.ParsePortFromUrl(Properties.Settings.Default.tavl_Tavlentry_Tavlentry);
+            string protocol = StringUtils.ParseProtocolFromUrl(Properties.Settings.Default.tavl_Tavlentry_Tavlentry);
 
             // Default server is the host of the configured entry URL, with ":port" only when a
             // port was found.
-            string server = StringUtils.ParseServerFromUrl(AppSettings.Default.tavl_Tavlentry_Tavlentry) + (port != 0 ? ":" + port : "");
+            string server = StringUtils.ParseServerFromUrl(Properties.Settings.Default.tavl_Tavlentry_Tavlentry) + (port != 0 ? ":" + port : "");
 
             if (protocol.Equals("https"))
             {
@@ -85,13 +85,13 @@ namespace tavl
             string host = _server["server"];
 
             // The entry URL is rebuilt from the chosen host with http as the default protocol.
-            AppSettings.Default.tavl_Tavlentry_Tavlentry = StringUtils.BuildFullUrl(host,
-                DefaultProtocol, 0, AppSettings.Default.DefaultTavEntryVirtualUrl);
-            AppSettings.Default.ClientId = _user["clientcode"];
+            Properties.Settings.Default.tavl_Tavlentry_Tavlentry = StringUtils.BuildFullUrl(host,
+                DefaultProtocol, 0, Properties.Settings.Default.DefaultTavEntryVirtualUrl);
+            Properties.Settings.Default.ClientId = _user["clientcode"];
 
             try
             {
-                if (AppSettings.Default.DynamicUrl)
+                if (Properties.Settings.Default.DynamicUrl)
                 {
                     _tavlentry = new Tavlentry.Tavlentry();
                     _tavlentry.GetUrlCompleted += tavlentry_GetUrlCompleted;
@@ -125,7 +125,7 @@ namespace tavl
                     // current one.
                     _asyncOperation = Guid.NewGuid();
                     _tavlentry.GetUrlAsync( Application.ProductVersion, 
-                        AppSettings.Default.ClientId, _asyncOperation);
+                        Properties.Settings.Default.ClientId, _asyncOperation);
                 }
                 else
                 {
@@ -237,17 +237,17 @@ namespace tavl
 
         private void SetWebServiceUrl(string tavlWsUrl)
         {
-            AppSettings.Default.tavl_WebRef_Service = StringUtils.BuildFullUrl(tavlWsUrl, DefaultProtocol, 0, string.Empty);
+            Properties.Settings.Default.tavl_WebRef_Service = StringUtils.BuildFullUrl(tavlWsUrl, DefaultProtocol, 0, string.Empty);
 
             // A port on the entry URL overrides whatever port the returned service URL had.
-            _defaultPort = StringUtils.ParsePortFromUrl(AppSettings.Default.tavl_Tavlentry_Tavlentry);
+            _defaultPort = StringUtils.ParsePortFromUrl(Properties.Settings.Default.tavl_Tavlentry_Tavlentry);
             if (_defaultPort != 0)
             {
-                AppSettings.Default.tavl_WebRef_Service = StringUtils.ReplacePortInUrl(AppSettings.Default.tavl_WebRef_Service, _defaultPort);
+                Properties.Settings.Default.tavl_WebRef_Service = StringUtils.ReplacePortInUrl(Properties.Settings.Default.tavl_WebRef_Service, _defaultPort);
             }
 
             // Persists the new service URL to user settings.
-            AppSettings.Default.Save();
+            Properties.Settings.Default.Save();
         }
 
         private void Authorize()

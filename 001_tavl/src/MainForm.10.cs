@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Immutable;
 using System.Reactive.Linq;
-using System.Reactive.Windows.Forms;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using DevExpress.Utils;
@@ -9,37 +8,24 @@ using DevExpress.XtraBars;
 using DevExpress.XtraBars.Docking;
 using DevExpress.XtraBars.Ribbon;
 using Jalterex.IO;
-using Telleza.Common.Cache;
 using Telleza.Common.Track;
-using Telleza.Reporting.TrackDelays;
-using Tavl.TrackAnalysis;
-using Tavl.TrackLogic;
-using Tavl.Updater;
-using Tavl.Updater.Main;
-using Jalterex.BaseForms;
-using Jalterex.DevExpress.Utilities;
 using Jalterex.IO.Zones;
 using Jalterex.Logging;
 using Jalterex.Gps;
-using TCoreLib.Network.NTP;
 using System.Collections.Concurrent;
 using System.Web.Services.Protocols;
 using System.Net.NetworkInformation;
 using Jalterex.Chromium;
-using Tavl.Annotations;
 using Jalterex.Mapping;
 using Jalterex.Windows.Forms;
 using DevExpress.XtraGrid.Views.Grid;
-using Tavl.Dashboards;
 using tavl.CustomerRouting;
-using tavl.WebApi;
 
 namespace tavl
 {
 	internal partial class MainForm : RibbonForm
 	{
 
-        private delegate void CheckStopAsyncOperationsHandler();
 
         #region logic
 
@@ -88,17 +74,6 @@ namespace tavl
             }
         }
 
-        public async Task ShowTrack()
-        {
-            // The previous operation view is hidden before the track form opens, so its layer is
-            // cleared before the track draws.
-            await SetActiveOperationForm(TrackForm);
-            await _openTrackForm();
-            Activate();
-            // Runs after Activate so the selected object is brought into view once the form has
-            // focus.
-            ObjectsForm.EnsureSelectedObjectVisible();
-        }
 
         public async Task ShowEvents()
         {

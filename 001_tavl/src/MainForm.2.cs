@@ -9,7 +9,6 @@ using System.Linq;
 using System.Reactive.Linq;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using tavl.Controllers;
 using tavl.WebRef;
 using DevExpress.XtraBars.Localization;
 using DevExpress.XtraBars.Ribbon;
@@ -21,7 +20,6 @@ using Telleza.Common;
 using Telleza.Common.Track;
 using Telleza.Reporting;
 using Jalterex.Gps;
-using Jalterex.Windows.MapControl;
 using Jalterex.DevExpressExtensions.Layout.Reader;
 using Jalterex.DevExpressExtensions.Layout;
 using Jalterex.DevExpressExtensions.Layout.Services;
@@ -99,7 +97,7 @@ namespace tavl
 
             // System administrators never get the SMS sending notice; other users get it only
             // while the ShowSMSexpired setting is on.
-            if (!SessionData.ClientContext.User.IsSystemAdmin() && Properties.Settings.Default.ShowSMSexpired)
+            if (!SessionData.ClientContext.User.IsAdmin() && Properties.Settings.Default.ShowSMSexpired)
             {
                 _splash.NotifySmsSendingStatus();
             }
@@ -291,7 +289,7 @@ namespace tavl
             _autoRefreshSuspendResumeToggle = new SuspendResumeToggle(
                 () => AutoRefreshManager.Instance.Suspend(),
                 () => AutoRefreshManager.Instance.Resume(),
-                suspended: false
+                isSuspended: false
             );
 
             sw.Stop();
@@ -679,204 +677,9 @@ namespace tavl
             _tempFileList.Add(filePath);
         }
 
-        private async void MainFormLoad(object sender, EventArgs e)
+        private void MainFormLoad(object sender, EventArgs e)
         {
-            base.OnLoad(EventArgs.Empty);
-
-            // Loading object list
-            ObjectGroupList groupList;
-            int selectedGroupId;
-            bool showAll;
-            var ess = (Component) objectGridView.GridControl.EmbeddedNavigator;
-
-            groupList = null;
-            selectedGroupId = -1;
-            showAll = false;
-
-            // Each cancelled async operation nudges the splash forward by one. Once it reaches 89
-            // (100 - 11) it drops back to 80, keeping it below the 95 and 100 set at the end of
-            // loading.
-            var handler = new EventHandler((s, args) =>
-            {
-                _splash.UpdateProgress(_splash.Progress + 1);
-                if (_splash.Progress >= 100 - 11)
-                {
-                    _splash.UpdateProgress(80);
-                }
-            });
-
-            this.AsyncOperationCancelled += handler;
-
-            if (_userRights.CanShowAllObjects())
-            {
-                try
-                {
-                    await Task.Run(() =>
-                    {
-                        groupList = SessionData.Service.GetGroupList(_splash.StopLoadingCancellationToken);
-
-                        if (groupList.GroupId != -1)
-                        {
-                            selectedGroupId = groupList.GroupId;
-                            if (Log.IsDebugEnabled)
-                                Log.DebugFormat("User can show groups. GroupId is {0}, GroupName is '{1}'.",
-                                                selectedGroupId, groupList.GroupName);
-                        }
-
-                        if (Log.IsDebugEnabled)
-                            Log.Debug("User can show ALL objects, group is -1.");
-                    }, _splash.StopLoadingCancellationToken);
-
-                    // The group list is applied only when the grid has an embedded navigator.
-                    // groupList is not null here, because the task above would have thrown first.
-                    if (ess != null)
-                        _objectGroupBindingSource.DataSource = groupList.Groups;
-                }
-                catch (ObjectDisposedException)
-                {
-                    _splash.StopLoadingCancellationToken.ThrowIfCancellationRequested();
-                    throw;
-                }
-                finally
-                {
-                    this.AsyncOperationCancelled -= handler;
-                }
-            }
-            else
-            {
-                showAll = true;
-                if (Log.IsDebugEnabled)
-                    Log.Debug("User can not see all objects...");
-            }
-
-            ContextController.InitializeUndefinedGroup();
-
-            // Subscribed after the first DataSource assignment, so that initial load does not
-            // raise these handlers.
-            _objectGroupBindingSource.DataMemberChanged += ObjectGroupBindingSourceDataMemberChanged;
-            _objectGroupBindingSource.DataSourceChanged += ObjectGroupBindingSourceDataSourceChanged;
-
-            // apply
-            View_NavBarControl.DataSource = _objectGroupBindingSource;
-            View_NavBarControl.DisplayMember = "GroupName";
-            View_NavBarControl.CheckedMember = "Checked";
-
-            if (!DesignMode)
-            {
-                _isLayoutRestored = false;
-
-                if (Directory.Exists(LayoutRoot))
-                    RestoreCustomSettings();
-            }
-
-            #region load object list
-
-            // Loads the object list by reusing the grid's double-click handler, with the timer as
-            // sender.
-            _objectGridView_DoubleClick(_objectGridView_DoubleClickTimer, e);
-
-            #endregion
-
-            sbObjects.Tag = $"{{0}} ({AppConfig.Default.SelectedGroups.Count})";
-            _objectGroupBindingSource.ResetBindings(false);
-
-            if (Log.IsInfoEnabled)
-                Log.Info("Logged in group: " + TrackData.GroupName);
-
-            _splash.UpdateProgress(95);
-
-            if (showAll)
-            {
-                StartDefaultMap();
-
-                #region FILL DEVICE FOLDERS
-
-                // Device folders are built only when no object groups exist yet. Otherwise the
-                // splash is stopped only by the calls at the end of this method.
-                if (TrackData.ObjectGroups.Count == 0)
-                {
-                    var task = Task.Run(() =>
-                    {
-                        // This whole block runs on a pool thread, including the calls into the map
-                        // control.
-                        var xGroups = Operations.GetResultObjectGroups();
-
-                        ProducerControllers.MainProducer.Instance.ValidateGroups(xGroups);
-
-                        var ids = new List<int>();
-
-                        foreach (var xGroup in xGroups)
-                        {
-                            ids.AddRange(xGroup.ObjectsList);
-                            ((MapControl) DefaultMapForm.UI).InsertObjectGroups(xGroup);
-                        }
-
-                        var addedObjects = TrackDataController.Instance.AddDevicesToTrack(ids);
-
-                        ((MapControl) DefaultMapForm.UI).UpdateObjectGroups();
-
-                        foreach (var xGroup in xGroups)
-                        {
-                            ProducerControllers.MainProducer.Instance.AddUpdateOrDeleteGroup(xGroup);
-                        }
-
-                        return addedObjects;
-                    });
-
-                    // Resumes on the UI thread, so the grid updates below run there. task.Result
-                    // does not block after the await.
-                    await task.ConfigureAwait(continueOnCapturedContext: true);
-
-                    var validObjects = task.Result;
-
-                    _objectGridView.Tag = validObjects;
-
-                    UpdateObjectGridData(validObjects);
-                    if (Log.IsInfoEnabled)
-                        Log.Info("All objects loaded.");
-
-                    _objectsLoadMode = true;
-                    _splash.StopLoading("All objects has been successfully loaded.");
-
-                    if (Log.IsDebugEnabled)
-                        Log.Debug("Device folders generation OK.");
-                }
-
-                #endregion
-            }
-            else
-            {
-                _objectsLoadMode = true;
-
-                // The selected group is sent to the server when a group list was loaded or when no
-                // devices are tracked yet. selectedGroupId stays -1 unless the server returned a
-                // group.
-                if (groupList != null || TrackData.AllDevices.Count == 0)
-                {
-                    if (Log.IsDebugEnabled)
-                        Log.Debug(groupList != null ? "Clearing track data..." : "Receiving track data...");
-
-                    // This is a synchronous service call on the UI thread.
-                    devices = SessionData.Service.SetSelectedGroup(selectedGroupId);
-
-                    if (Log.IsDebugEnabled)
-                        Log.Debug("GetDevicesList complete, result count: " + devices.Count);
-
-                    StartDefaultMap();
-                    TrackDataController.Instance.AddDevicesToTrack(devices);
-
-                    _objectGridView.Tag = null;
-                    UpdateObjectGridData(null);
-                    _splash.StopLoading("Track data has been successfully loaded.");
-                }
-            }
-
-            _splash.UpdateProgress(100);
-            // Called unconditionally at the end, so the splash closes even on paths that skipped
-            // the earlier StopLoading calls.
-            _splash.StopLoading();
-            _objectListController.Initialize();
-            _filterController.Initialize();
+            InitializeAsyncCore();
         }
 
         private void MainFormShown(object sender, EventArgs e)

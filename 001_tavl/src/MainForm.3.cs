@@ -14,23 +14,19 @@ using DevExpress.XtraBars.Alerter;
 using DevExpress.XtraBars.Localization;
 using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraEditors;
-using Jalterex.Avl.Device;
 using Jalterex.Chromium;
-using Jalterex.DevExpress.Extensions;
-using Jalterex.Extensions;
+using Jalterex.DevExpressExtensions;
 using Jalterex.Gps;
 using Jalterex.Mapping;
 using Jalterex.Utils;
-using Jalterex.Utils.ComponentModel;
-using Jalterex.Utils.Configuration;
 using Jalterex.Windows.Forms;
 using tavl.Camera;
-using tavl.Mail;
 using tavl.Mapping;
 using tavl.Properties;
 using Telleza.Common;
 using Telleza.Common.Track;
 using Telleza.Reporting;
+using telleza;
 
 namespace tavl
 {
@@ -190,54 +186,12 @@ namespace tavl
 			}));
 		}
 
-		private async void OnClientListLookUpEditValueChanged(object sender, EventArgs e)
+		private void OnClientListLookUpEditValueChanged(object sender, EventArgs e)
 		{
-			RibbonButtonVisibilityContext.Value.ClientAuthenticate(AppConfig.Default.DefaultClientId);
-			ShowMouseWaitCursor();
-			int clientId = TrackData.ClientId;
-			// A client id of 0 or a missing client table means nothing to authenticate; the cursor
-			// is reset before returning.
-			if (clientId == 0 || ClientDataTable == null)
-			{
-				Log.Warn("No default client, or it wasn't loaded. Skip authenticating.");
-				Instance.ResetMouseCursor();
-				return;
-			}
-
-			if (clientId != -1)
-			{
-				Log.Info("Authenticating client ID " + clientId);
-				await LoginToClientAsync(clientId);
-				RaiseSelectedClientChanged();
-				// Rows.Find relies on the client table having a primary key; a missing row would
-				// throw here.
-				sendPrivilegeSMSBarStaticItem.Tag = ClientDataTable.Rows.Find(clientId)["smsSendingEnabled"];
-
-				// Group loading runs in the background and is not awaited, so the UI continues
-				// before groups are available.
-				Task.Run(() => {
-					ObjectGroupData.LoadClientGroups(clientId);
-					ObjectGroupData.LoadClientLocalGroups(clientId);
-				});
-
-				SetSearchString(ParametersData.SearchString);
-			}
-
-			ClearStatusLabelClientSelected();
-			using (CultureScope.NewThreadScope(ParametersData.LanguageCulture))
-				RefreshTexts();
+			ClientContextGenericChanged(sender, e);
 		}
 
 
-		void ClientContextGenericChanged(object sender, EventArgs e)
-		{
-			ShowObjectsGroupLookUp();
-			CheckWorkTimeMenuItem();
-			CheckGarminMenuItem();
-			CheckIButtonBarMenuItem();
-			CheckWarningMenuItem();
-			CheckMaintenanceServiceMenuItem();
-		}
 
 		private async void SelectLocalGroupLookupBarItemEditValueChanged(object sender, System.EventArgs e)
 		{
@@ -246,7 +200,7 @@ namespace tavl
 			// Re-selecting the same local group does nothing, avoiding a needless filter refresh.
 			if (_selectedLocalGroupId != localGroupId)
 			{
-				RibbonButtonVisibilityContext.Value.SelectedObjectGroupId = Convert.ToInt32(((DataRowView)_objectGroupBindingSource.Current)["GroupId"]);
+				TrackData.SelectedObjectGroupId = Convert.ToInt32(((DataRowView)_objectGroupBindingSource.Current)["GroupId"]);
 				_selectedLocalGroupId = localGroupId;
 
 				await SetObjectFilter(true);
@@ -263,73 +217,6 @@ namespace tavl
 			SetProgressBarProgress(e.PercentDone);
 		}
 
-		async void AppConfigPropertyChanged(object sender, PropertyChangedEventArgs e)
-		{
-			switch (e.PropertyName)
-			{
-				case ParametersData.PropNameExtendedObjectInfoPanel:
-					FrmObjInfo.ExtendedInfoPanelVisible = AppConfig.Default.ExtendedObjectInfoPanel;
-					break;
-
-				case ParametersData.PropNameShowEventMessageOnMap:
-					ShowEventMessageOnMap = AppConfig.Default.ShowEventMessageOnMap;
-					break;
-
-				case ParametersData.PropNameMinimumInfoWindowDisplayPeriod:
-					// Runs on a worker thread and assumes an active map exists; a null map would
-					// fault only that task.
-					Task.Run(() => MapsManager.Default.GetActiveMap().MinimumInfoWindowDisplayPeriod = AppConfig.Default.MinimumInfoWindowDisplayPeriod);
-					break;
-
-				case ParametersData.PropNameLanguage:
-					// A language change logs the user out; data is reloaded only if someone was
-					// logged in.
-					var wasAuthenticated = await UserLogOutAsync();
-
-					if (wasAuthenticated)
-					{
-						ControlExtensions.Invoke(this, UserAuthenticating);
-
-						LoadDataSourcesSync();
-
-						LoggedInUserName.Tag = SessionData.ClientContext.User;
-					}
-					var loadTasks = new List<Task>();
-					loadTasks.Add(LoadMapDisplaySpeedsAsync(true, true));
-					loadTasks.Add(LoadVehicleTypesFromServerAsync(true, true));
-					loadTasks.Add(LoadUserRoleAccessReportsAsync(true, true));
-					loadTasks.Add(LoadEventsConfigAsync(true, true));
-					loadTasks.Add(LoadPhoneNumberRegexFromServerAsync(true, true));
-					loadTasks.Add(LoadWorkTimeTypesAsync(true, true));
-					loadTasks.Add(LoadWarningTypesAsync(true, true));
-
-					// ConfigureAwait(false) means the text refresh below may run off the UI
-					// thread.
-					await Task.WhenAll(loadTasks).ConfigureAwait(false);
-					using (CultureScope.NewThreadScope(ParametersData.LanguageCulture))
-						RefreshTexts();
-					using (CultureScope.NewThreadScope(AppConfig.Default.Language))
-					{
-						RefreshMapMarkersAndZones(AppConfig.Default.Language);
-
-						// The track report is refreshed only when idle; if a report is being
-						// generated the refresh is skipped and only logged.
-						Work
-							.Match(async idle =>
-							{
-								await RefreshObjectTrackReportAsync();
-							},
-							(progress, reportId) =>
-							{
-								if (Log.IsDebugEnabled)
-									Log.Debug("Report " + reportId + " is currently generating");
-
-								return Task.Delay(0);
-							});
-					}
-					break;
-			}
-		}
 
 		#region Notify - helpers
 
@@ -343,7 +230,7 @@ namespace tavl
 				// A SOAP failure leaves the status as Allowed, so no notice is shown when the
 				// check itself fails.
 				SessionData.Service.CheckIfSmsSendingAllowed(TrackData.ClientId, out smsSendingStatusEnum);
-				smsSendingStatus = smsSendingStatusEnum;
+				smsSendingStatus = (SmsSendingStatus)smsSendingStatusEnum;
 
 				switch (smsSendingStatus)
 				{
@@ -504,54 +391,9 @@ namespace tavl
 
 		}
 
-		public async void CreateObjectsFilters(bool loadSavedSelections)
+		public void CreateObjectsFilters(bool loadSavedSelections)
 		{
-			var co = objectsFilterRibbonPageGroup.ItemLinks.ToList();
-			foreach (var control in co)
-			{
-				var barSubItem = control.Item as BarEditItem;
-				if (barSubItem != null)
-				{
-					if (barSubItem.Tag != null && barSubItem.Tag.ToString() == "1")
-					{
-						objectsFilterRibbonPageGroup.ItemLinks.Remove(control);
-						continue;
-					}
-				}
-			}
-
-			if (ObjectsForm.LastObjectMessages == null || !ObjectsForm.LastObjectMessages.Tables.Contains("ObjectKey") || ObjectsForm.LastObjectMessages.Tables["ObjectKey"].Rows.Count == 0)
-			{
-				return;
-			}
-			// With only one link left in the group there is nothing to attach filters to, so no
-			// key filters are built.
-			if (objectsFilterRibbonPageGroup.ItemLinks.Count == 1)
-			{
-				return;
-			}
-
-			var keyDescriptionTable = ObjectsForm.KeyDescriptionTable;
-
-			// The search box's Tag serves as its key description id, letting its saved value be
-			// stored alongside the key filters.
-			var filterBySearchString = this.FindSavedObjectFilterKey((int)SearchStringBarEdit.Tag);
-
-			foreach (DataRow filter in keyDescriptionTable.Rows)
-			{
-				var keyDescriptionId = (int)filter["KeyDescriptionId"];
-				var keyTable = ObjectsForm.KeysTable.Copy();
-				var filterByKey = loadSavedSelections ? this.FindSavedObjectFilterKey(keyDescriptionId) : -1;
-				var filterByObjectName = loadSavedSelections ? filterBySearchString : -1;
-
-				this.FilterKeyTable(keyTable);
-				AddFilterSubItems(keyDescriptionId, keyTable, Convert.ToString(filter["Name"], CultureInfo.InvariantCulture), filterByKey, filterByObjectName);
-			}
-
-			if (loadSavedSelections)
-			{
-				await this.SetObjectFilter(false);
-			}
+			SetKeyDropDowns(null, loadSavedSelections);
 		}
 
 		/// <summary>
@@ -807,21 +649,9 @@ namespace tavl
 			}
 		}
 
-		public async Task UpdateEventsMessageList()
+		public Task UpdateEventsMessageList()
 		{
-			// Grid updates are suspended during loading and always resumed in finally, even if the
-			// load throws.
-			_eventsMessageListDataGrid.BeginUpdate();
-			try
-			{
-				// Loads events from EventsTimeInterval days before LastDateTo up to it; an
-				// interval of 7 covers the last week.
-				await LoadEventsAsync(LastDateTo.Add(new TimeSpan(-ParametersData.EventsTimeInterval, 0, 0, 0)), LastDateTo);
-			}
-			finally
-			{
-				_eventsMessageListDataGrid.EndUpdate();
-			}
+			return MessageListFilterChanged(this, EventArgs.Empty);
 		}
 
 		#region Open geo location in Google maps

@@ -5,29 +5,17 @@ using DevExpress.XtraBars;
 using DevExpress.XtraBars.Docking;
 using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraGrid.Views.Grid;
-using TCore.XmlConfiguration;
 using Telleza.Common;
 using System;
 using System.ComponentModel;
 using System.Collections.Generic;
 using System.Threading;
 using System.Windows.Forms;
-using tavl.ClientObjects.Service;
-using tavl.DatabaseCommand;
-using tavl.DevExpressExtension;
-using Telleza.Common.FilterDataset;
 using tavl.UserControls;
-using Jalterex.Avl.Events.ObjectEvents;
 using tavl.Properties;
 using Telleza.Common.Track;
 using Jalterex.Logging;
-using Telleza.Common.Security;
-using Jalterex.Locations;
-using tavl.DataSet;
-using tavl.DataSetTableAdapters.ClientTableAdapters;
-using tavl.DataSetTableAdapters.ObjectTableAdapters;
 using Jalterex.Mapping;
-using Telleza.Common.Configuration;
 using tavl.Mapping;
 using Telleza.Reporting;
 
@@ -331,21 +319,8 @@ namespace tavl {
       }
     }
 
-    private async void ShowObjectsBarItemItemClick(object sender, ItemClickEventArgs e) {
-      // The button is disabled while the refresh is awaited, so repeated clicks cannot start
-      // overlapping refreshes.
-      showObjectsBarItem.Enabled = false;
-
-      await DataManager.Instance.RefreshData(new[] { RefreshableDataType.Objects });
-
-      ObjectsForm.RefreshObjectsData();
-      ObjectsForm.TreeListUpdate();
-
-      // The objects panel is expected to be the first dock panel.
-      var objectsDockPanel = (DockPanel) dockManager.Panels[0];
-      DockPanelExtensions.ShowDockPanel(objectsDockPanel);
-
-      showObjectsBarItem.Enabled = true;
+    private void ShowObjectsBarItemItemClick(object sender, ItemClickEventArgs e) {
+      BarItemShowObjectsClick();
     }
 
     /// <summary>
@@ -364,10 +339,8 @@ namespace tavl {
       }
     }
 
-    private async void RefreshObjectsBarButtonItemItemClick(object sender, ItemClickEventArgs e) {
-      refreshObjectsBarButtonItem.Enabled = false;
-      await DataManager.Instance.ManualRefreshData().FastConfigureAwait(Log);
-      refreshObjectsBarButtonItem.Enabled = true;
+    private void RefreshObjectsBarButtonItemItemClick(object sender, ItemClickEventArgs e) {
+      BtnRefreshClick();
     }
 
     private void AutomaticObjectsRefreshBarCheckItemCheckedChanged(object sender, ItemClickEventArgs e) {
@@ -414,20 +387,8 @@ namespace tavl {
       }
     }
 
-    private async void SetZoomMode(ObjectsZoomMode mode) {
-      // Calls made before the map exists are ignored.
-      if(gmap_Object == null) {
-        return;
-      }
-
-      // Errors from the asynchronous map call are logged here, because this async void method has
-      // no caller to observe them.
-      try {
-        await gmap_Object.SetObjectsZoomModeAsync(mode).ConfigureAwaitMainThread(Log);
-      }
-      catch(Exception exception) {
-        Log.Error("Failed update objects zoom mode", exception);
-      }
+    private void SetZoomMode(ObjectsZoomMode mode) {
+      BarItemZoomModeChecked(mode);
     }
 
     private void InitZoomModeBarCheckItem() {

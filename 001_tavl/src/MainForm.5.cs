@@ -18,14 +18,10 @@ namespace tavl
 
     using BalloonWindow;
 
-    using BalloonWindow.Configuration;
 
     using DevExpress.Utils;
     using DevExpress.XtraBars;
     using DevExpress.XtraBars.Docking;
-    using DevExpress.XtraBars.Docking2010;
-    using DevExpress.XtraBars.Docking2010.Customization;
-    using DevExpress.XtraBars.Docking2010.Views.WindowsUI;
     using DevExpress.XtraBars.Ribbon;
     using DevExpress.XtraBars.Ribbon.ViewInfo;
     using DevExpress.XtraEditors;
@@ -34,25 +30,15 @@ namespace tavl
 
     using Telleza.Common;
     using Telleza.Common.Track;
-    using Tavl.EventsAndZones;
     using Telleza.Reporting;
-    using Tavl.Services;
-    using Tavl.Services.Zones;
 
-    using TCPClientCommon;
 
     using Jalterex.Mapping;
-    using Jalterex.Mapping.GoogleMaps.WindowsForms;
-    using Jalterex.Windows.Forms.Trackbar;
 
-    using tavl.Actions;
-    using tavl.Groups;
     using tavl.Mapping;
     using tavl.Properties;
-    using tavl.Sms;
-    using tavl.Tracking;
-    using tavl.UI;
     using tavl.UserControls;
+    using telleza;
 
     using Timer = System.Windows.Forms.Timer;
 
@@ -238,63 +224,6 @@ namespace tavl
             await this.ShowTrackOnClick();
         }
 
-        /// <summary>
-        /// Reads the interval from the editors and shows the tracks asynchronously. It stops
-        /// silently when there is no interval editor or the dates cannot be read. Other errors are
-        /// shown to the user in a message box.
-        /// </summary>
-        private async Task ShowTrackOnClick()
-        {
-            try
-            {
-                DateTime dateTimeFrom;
-                DateTime dateTimeTo;
-                CheckBoxEdit intervalEdit = GetIntervalEditors;
-
-                if (intervalEdit == null)
-                {
-                    return;
-                }
-
-                if (!GetTrackDates(intervalEdit, out dateTimeFrom, out dateTimeTo))
-                {
-                    return;
-                }
-
-                IEnumerable<Driver> drivers = ObjectsForm.SelectedDrivers.Where(x => x != null);
-                IEnumerable<CustomVehicle> objects = ObjectsForm.SelectedObjects.Where(x => x != null);
-
-                drivers = drivers.Where(driver => objects.Any(obj => obj.CurrentDriverId.GetValueOrDefault(-1L) == driver.Id));
-
-                Cursor.Current = Cursors.WaitCursor;
-
-                // Unlike the range dialog, these stored values are not passed on: the raw dates
-                // are given to the track form.
-                _dateFrom = DateTime.SpecifyKind(dateTimeFrom, DateTimeKind.Local);
-                _dateTo = DateTime.SpecifyKind(dateTimeTo, DateTimeKind.Local);
-
-                // show track
-                if (slideShowGoButton.IsOn && slideShowRewindButton.IsOn && slideShowPlayButton.IsOn)
-                {
-                    await TrackForm.ContinuousShowAsync(dateTimeFrom, dateTimeTo, drivers, ObjectsForm.GetVisibleRows(), objects);
-                }
-                else
-                {
-                    await TrackForm.ShowTrackSortedAsync(dateTimeFrom, dateTimeTo, drivers, ObjectsForm.GetVisibleRows(), objects);
-                }
-
-                Text = string.Format(CultureInfo.InvariantCulture, "{0}, {1} - {2}", Resources.MainTitle, dateTimeFrom,
-                    dateTimeTo);
-            }
-            catch (Exception ex)
-            {
-                MessageBox.Show(ex.Message);
-            }
-            finally
-            {
-                Cursor.Current = Cursors.Default;
-            }
-        }
 
         /// <summary>
         /// Builds the report query from the interval editors and the selection, then starts the
@@ -389,109 +318,6 @@ namespace tavl
             return lastMessageTime;
         }
 
-        /// <summary>
-        /// Applies a group selection: it checks exactly the vehicles in the group and unchecks all
-        /// others, then refreshes the driven-distance view. When the selection is cleared, it
-        /// reselects the current node instead.
-        /// </summary>
-        private async void SelectGroupLookupBarItemEditValueChanged(object sender, EventArgs e)
-        {
-            var smr = DevExpress.XtraSplashScreen.SplashScreenManager.Default;
-            object obj = null;
-            try
-            {
-                if (ObjectsForm == null || ObjectsForm.GroupModule == null)
-                {
-                    return;
-                }
-
-                Group selectedGroup = selectGroupLookupBarItem.EditValue as Group;
-
-                // The previous CheckSubGroups setting is read before it is overwritten, and that
-                // previous value is what is passed to SelectGroups.
-                bool nodeCheckEvtHand = SavedData.Default.CheckSubGroups;
-
-                SavedData.Default.CheckSubGroups = checkSubGroupsCheckBarItem.Checked;
-
-                ObjectsForm.SelectGroups(selectedGroup, nodeCheckEvtHand);
-
-                obj = selectGroupLookupBarItem.EditValue;
-                bool hasValue = false;
-
-                if (obj != null)
-                {
-                    if (smr != null)
-                    {
-                        smr.ShowWaitForm();
-                    }
-                    int groupId = 0;
-                    IEnumerable<int> groupIds;
-
-                    // A numeric value is treated as a group id and expanded with its subgroups.
-                    // Any other value falls back to the ids rendered by the selected group.
-                    hasValue = int.TryParse(obj.ToString(), out groupId);
-
-                    if (hasValue)
-                    {
-                        groupIds = await ObjectsForm.SelectedGroup.FillWithSubGroupIdsAsync(new List<int> { groupId });
-                    }
-                    else
-                    {
-                        groupIds = ObjectsForm.SelectedGroup.Render();
-                    }
-
-                    // Keyed by device id, so a duplicate id in groupIds would make Add throw. That
-                    // exception is caught and logged by the outer catch block.
-                    var objects = new Dictionary<int, Device>();
-
-                    foreach (var id in groupIds)
-                    {
-                        Device device = ObjectsForm.GetVehicle(id);
-                        if (device != null)
-                        {
-                            // Mock devices that appear in the group are turned into real ones, so
-                            // they can be checked.
-                            if (device.IsMock)
-                            {
-                                device.IsMock = false;
-                            }
-                            objects.Add(device.Id, device);
-                        }
-                    }
-
-                    // Checking and unchecking are queued as two updates and applied together by
-                    // Commit.
-                    ObjectsForm.IQuery.Update(x => objects.Values.Contains(x.Device), x => x.Checked = true);
-
-                    ObjectsForm.IQuery.Update(x => !objects.Values.Contains(x.Device), x => x.Checked = false);
-
-                    ObjectsForm.IQuery.Commit();
-
-                    drivenDistanceBarButtonItem_ItemClick(sender, null);
-
-                }
-                else if (ObjectsForm.SelectedNode != null)
-                {
-                    // Setting EditValue here raises this handler again, this time with a non-null
-                    // value.
-                    selectGroupLookupBarItem.EditValue = ObjectsForm.SelectedNode.Id;
-                    drivenDistanceBarButtonItem_ItemClick(sender, null);
-                }
-            }
-            catch (Exception exception)
-            {
-                Log.Error("SelectGroupLookupBarItemEditValueChanged()", exception);
-            }
-            finally
-            {
-                // The wait form is closed even on paths that never showed it, such as the early
-                // return or the null-value branch.
-                if (smr != null)
-                {
-                    smr.CloseWaitForm();
-                }
-            }
-        }
 
         #region Lokacijos perkrovimas ///////////////////////////
 
@@ -1079,7 +905,7 @@ namespace tavl
 
         private void filterObjectListBarButtonItem_ItemClick(object sender, ItemClickEventArgs e)
         {
-            using (Tavl.EventsAndZones.ObjectFilter frm = new Tavl.EventsAndZones.ObjectFilter(this))
+            using (ObjectFilter frm = new ObjectFilter(this))
             {
                 frm.ShowDialog(this);
             }

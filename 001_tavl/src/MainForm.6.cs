@@ -15,32 +15,13 @@ using DevExpress.XtraBars;
 using DevExpress.XtraBars.Docking;
 using DevExpress.XtraTabbedMdi;
 using Telleza.Common;
-using Telleza.Common.AutoUpdate;
-using Telleza.Common.Cache;
-using Telleza.Common.EventArguments;
-using Telleza.Common.GoogleMaps;
 using Telleza.Common.Track;
 using tavl.GprsCommands;
-using tavl.GprsCommands.Presentation;
-using tavl.GprsCommands.View;
 using Jalterex.Avl;
-using Jalterex.Avl.LogDataSourceProviders;
-using Jalterex.DevExpressExtensions.Extensions;
 using Jalterex.DevExpressExtensions.Layout;
-using Jalterex.DevExpressExtensions.Layout.Configuration;
 using Jalterex.DevExpressExtensions.Layout.Extensions;
-using Jalterex.DevExpressExtensions.Layout.Serialization;
-using Jalterex.Geospatial;
 using Jalterex.Mapping;
-using Jalterex.Mapping.BingMaps;
 using Jalterex.Mapping.GoogleMaps;
-using Jalterex.Mapping.Twod;
-using Jalterex.Mapping.Twod._3dObjects;
-using Jalterex.Mapping.Twod._3dObjects.Task3d;
-using Jalterex.Mapping.Twod.Data;
-using Jalterex.Mapping.Twod.GooglePlugin;
-using Jalterex.Mapping.Twod.ObjectBitmapSupport;
-using Jalterex.Mapping.YandexMaps;
 using Jalterex.Windows.Forms;
 namespace tavl
 {
@@ -112,43 +93,6 @@ namespace tavl
             }
         }
 
-        /// <summary>
-        /// Hosts one operation form at a time inside OperationsDockPanel, replacing the previous
-        /// one. Throws on a disposed form because it could not be shown again.
-        /// </summary>
-        private async Task SetActiveOperationForm(Form form)
-        {
-            if (form.IsDisposed)
-                throw new ObjectDisposedException("The form is disposed.");
-            // All form changes run on the UI thread, because WinForms controls may only be touched
-            // from the thread that created them.
-            await Tasks.OnUiThread(this, () =>
-            {
-                // Close the previous operation form first; its FormClosed handler clears
-                // ActiveOperationForm before the new one is assigned.
-                if (ActiveOperationForm != null && !ActiveOperationForm.IsDisposed)
-                    ActiveOperationForm.Close();
-                ActiveOperationForm = form;
-
-                ActiveOperationForm.ClientSize = new Size(375, 500);
-                ActiveOperationForm.Text = string.Empty;
-                ActiveOperationForm.FormBorderStyle = FormBorderStyle.None;
-                // A form must stop being top-level before it can be added as a child control of
-                // the dock panel.
-                ActiveOperationForm.TopLevel = false;
-                // The form is attached to the panel only once it loads, and the check stops it
-                // from being added twice.
-                ActiveOperationForm.Load += (o, e) =>
-                {
-                    if (!ContainsControl(OperationsDockPanel.Controls, ActiveOperationForm))
-                        OperationsDockPanel.Controls.Add(ActiveOperationForm);
-                };
-                // Clears the slot when the form closes, so the next call does not try to close a
-                // form that is already gone.
-                ActiveOperationForm.FormClosed += (o, e) => { ActiveOperationForm = null; };
-                ActiveOperationForm.Show();
-            });
-        }
 
         #region Docking controls
 
@@ -691,93 +635,7 @@ namespace tavl
             return ShowObjects(Telleza.Common.Track.TrackData.ClientId > 0, repaint);
         }
 
-        private async Task ShowObjects(bool showObjectsForm, bool repaint)
-        {
-            if (ObjectsForm == null)
-                return;
 
-            // Skips updating when Objects is already open as its own window or the form has been
-            // disposed.
-            if (!await IsFormAlreadyOpenedAsync(ObjectsForm.Name) && !ObjectsForm.IsDisposed)
-            {
-                ObjectsDockPanel.ShowDockPanel();
-                Application.DoEvents();
-                var properties = ObjectProvider.Default.Properties;
-                properties.IsSubscribed = User.CurrentUser.IsSmsSubscriber;
-                properties.OrderBy = AppConfig.Default.ObjectsOrderBy;
-                properties.OrderAsc = AppConfig.Default.ObjectsAsc;
-
-                if (showObjectsForm)
-                {
-                    // Replaces any previous selection with the single track object.
-                    properties.Selected = new int[] { TrackData.ObjectId };
-                }
-
-                await ObjectProvider.Default.UpdateProperties(properties, repaint);
-            }
-        }
-
-        private Task ShowEvents()
-        {
-            return Tasks.OnUiThread<Task>(this, async () =>
-            {
-                Form activeForm;
-                // The new-events view uses its own floating panel and a UTC midnight start; the
-                // classic view starts at local midnight.
-                if (_isNewEvents)
-                {
-                    activeForm = NewEventsForm;
-                    NewEventsForm.Show();
-                    NewEventsDockPanel.ShowDockPanel();
-                }
-                else
-                {
-                    activeForm = EventsForm;
-                    EventsDockPanel.ShowDockPanel();
-                }
-
-                // The chosen form must implement IDataWarehouse; if it does not, the
-                // SetDataSourceAsync call below fails on null.
-                ActiveDataWarehouse = activeForm as IDataWarehouse;
-                Root.ArchiveType = ArchiveType.ActiveObjects;
-                var objectCount = ObjectProvider.Default.All.Count();
-                var objectGroupCount = ObjectProvider.Default.Groups.Count();
-                var start = !_isNewEvents ? DateTime.Now.LastMidnight() : DateTime.Now.LastMidnightUtc();
-                var end = DateTime.Now;
-                this.eventRefresher.StartDate = start;
-                this.eventRefresher.EndDate = end;
-                // The statistics record gives the event limit that the data source provider reads
-                // back for each query.
-                Statistics.Default.Event = new Telleza.Common.Statistics.EventStatisticsData(start, end, objectCount, objectGroupCount);
-
-                var builder = new Text.GeometryBasedWarningTextBuilder();
-                builder.CenterPointOnly = AppConfig.Default.IsCenterRadiusVisible;
-
-                // Every object shares one text builder, configured once from the center-radius
-                // setting.
-                Func<AvlObject, IWarningTextBuilder> warningTextBuilderDelegate = x => builder;
-                var eventDataSourceProvider = new EventDataSourceProvider(
-                    Root.ArchiveType,
-                    ObjectProvider.Default.DataProvider,
-                    x =>true,
-                    _ => Statistics.Default.Event.Limit,
-                    warningTextBuilderDelegate);
-
-                await ActiveDataWarehouse.SetDataSourceAsync(eventDataSourceProvider.CreateDataSource());
-
-                // The address column is set up from config only the first time the classic events
-                // view opens, so later changes the user makes are kept.
-                if (!_isNewEvents && InitializeAddressLookupVisibility)
-                {
-                    if (AppConfig.Default.ShowEventAddresses)
-                        ActiveDataWarehouse.ShowLookupColumn();
-
-                    InitializeAddressLookupVisibility = false;
-                }
-
-                activeForm.Focus();
-            });
-        }
 
         private void ShowMaintenanceServiceManagement()
         {
@@ -875,7 +733,7 @@ namespace tavl
             // is tried again on the next call.
             if (AppConfig.Default.RememberWindowsLayout)
             {
-                mainDockManager.RestoreLayoutFromRegistry(@"Software\Jalterex\Tavl\4\Layout");
+                mainDockManager.RestoreLayoutFromRegistry(@"Software\Velmora\Tavl\4\Layout");
 
                 var result = _mdiManagerLayoutReader.LoadLayout(new MdiManagerLayoutKey());
                 _isLayoutRestored = mainTabbedMdiManager.ApplyLayout(result);

@@ -12,61 +12,40 @@ using System.Resources;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
-using DevExpress.Accessibility;
 using DevExpress.Data;
 using DevExpress.Utils;
 using DevExpress.XtraBars;
 using DevExpress.XtraBars.Docking;
 using DevExpress.XtraBars.Ribbon;
-using DevExpress.XtraBars.Ribbon.Customization;
 using DevExpress.XtraBars.Ribbon.ViewInfo;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraTabbedMdi;
-using Microsoft.Runtime.CompilerServices;
 using Microsoft.Win32;
 using tavl.Controls;
 using tavl.Mapping;
-using tavl.Misc;
 using tavl.Routing;
-using tavl.Schedules;
-using tavl.Services;
-using tavl.Tracking.Playing;
 using tavl.UserControls;
 using tavl.Warnings;
-using tavl.Warnings.Engine;
-using tavl.Warnings.Engine.TaskProvider;
-using tavl.Warnings.Notifications;
-using tavl.Warnings.XtraGrid;
-using tavl.Warnings.Zones;
-using Tavl;
+using tavl;
 using Telleza.Common;
-using Tavl.Controllers;
-using Tavl.Misc;
 using Jalterex;
-using Teltonika.Avl;
-using Teltonika.Avl.Archive.Builder;
-using Teltonika.Avl.Avl12;
+using Jalterex.Avl;
 using Jalterex.DevExpressExtensions;
-using Jalterex.DevExpressExtensions.Grid;
 using Jalterex.DevExpressExtensions.Layout;
 using Jalterex.DevExpressExtensions.Layout.Extensions;
 using Jalterex.DevExpressExtensions.Layout.Store;
-using Teltonika.IO;
-using Teltonika.Logging;
+using Jalterex.IO;
+using Jalterex.Logging;
 using Jalterex.Mapping;
-using Teltonika.Schedule;
-using Teltonika.Windows.Forms;
+using Jalterex.Windows.Forms;
 using Path = System.IO.Path;
 using System.Reactive;
-using Tavl.UserControls;
-using Tavl.Warnings.Engine.GarminIntegration;
-using Tavl.Warnings.Engine.GeofenceProvider;
+using tavl.UserControls;
 
 using System.Reactive.Subjects;
 using System.Reactive.Concurrency;
-using System.Reactive.Windows.Forms;
 
 
 namespace tavl
@@ -545,7 +524,7 @@ namespace tavl
 
                 if (Telleza.Common.Track.TrackData.ClientId > 0)
                 {
-                    await ShowObjects();
+                    await ShowObjects(repaint: false);
                     exportViewButtonItem.Enabled = true;
                     exportObjectsBarButtonItem.Enabled = true;                    
                 }
@@ -659,7 +638,7 @@ namespace tavl
 
             filterObjectListBarButtonItem.Enabled = _userRights.CanModifyFilterKeys();
 
-            await ShowObjects();
+            await ShowObjects(repaint: false);
 
             ObjectsDockPanel.ShowDockPanel();
             MailBoxForm.Hide();

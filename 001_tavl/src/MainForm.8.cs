@@ -13,19 +13,13 @@ using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraEditors.Repository;
 
 using WeifenLuo.WinFormsUI.Docking;
-using Microsoft.Threading.Tasks;
 
 using Telleza.Common;
-using Telleza.Common.Local;
 using Telleza.Common.Track;
-using Tavl.Localization;
+using tavl.Localization;
 using tavl.Mapping;
-using Tavl.Presentation;
 using Telleza.Reporting;
-using Tavl.Tablet;
-using Tavl.Units;
 using tavl.Warnings;
-using Tavl.Widgets;
 
 using Jalterex.Mapping;
 using Jalterex.Windows.Forms;
@@ -44,7 +38,7 @@ namespace tavl
     {
         private async void SelectedLocalGroupChanged(object sender, EventArgs e)
         {
-            await tavl.Mapping.MapsManager.Default.ClearGPSLayer(ClearPushpinsMode.ClearAll, clearTrack: true);
+            await tavl.Mapping.MapsManager.Default.ClearGPSLayer(ClearPushpinsMode.ClearAll, forceAll: true);
 
             _selectedLocalGroupId = (int) selectLocalGroupLookupBarItem.EditValue;
 
@@ -111,7 +105,7 @@ namespace tavl
             }
             catch (Exception ex)
             {
-                AppLog.Log.Error(ex);
+                Log.Error(ex);
             }
         }
 
@@ -328,5 +322,6 @@ namespace tavl
             DockPanelExtensions.ShowDockPanel(TrackDockPanel);
             await TrackForm.UpdateMessageList();
         }
+
     }
 }

@@ -7,8 +7,6 @@ using System.Threading;
 using System.Windows.Forms;
 using DevExpress.XtraBars;
 using Jalterex.Mapping;
-using Microsoft.Runtime.CompilerServices;
-using tavl.DockForms;
 #endregion
 
 namespace tavl
@@ -302,7 +300,7 @@ namespace tavl
 
         #region Object filters
 
-        private async void ApplyObjectFilterItemClick(object sender, ItemClickEventArgs e)
+        private async void filterObjectsBarButtonItem_ItemClick(object sender, ItemClickEventArgs e)
         {
             await SetObjectFilter(true);
         }
@@ -310,7 +308,7 @@ namespace tavl
         /// <summary>
         /// Clears all object filter editors and reapplies the filter
         /// </summary>
-        private async void ClearObjectFilterItemClick(object sender, ItemClickEventArgs e)
+        private async void resetObjectsFilterBarButtonItem_ItemClick(object sender, ItemClickEventArgs e)
         {
             var itemLinks = objectsFilterRibbonPageGroup.ItemLinks;
 
@@ -346,8 +344,8 @@ namespace tavl
                 Location = menuArgs.Location,
                 Title = tavl.Properties.Resources.MapPointAddress,
                 Details = "",
-                Symbol = Symbol.Pin,
-                Size = SymbolSize.Medium,
+                Symbol = Symbol.Default,
+                Size = SymbolSize.Big,
                 BalloonState = BalloonState.Expanded,
                 Tag = menuArgs,
                 ShowAddress = true

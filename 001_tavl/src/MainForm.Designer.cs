@@ -236,7 +236,7 @@ namespace tavl {
 			// 
 			this.mainRibbonControl.ApplicationButtonDropDownControl = this.mainRibbonBackstageViewControl;
 			resources.ApplyResources(this.mainRibbonControl, "mainRibbonControl");
-			this.mainRibbonControl.ApplicationIcon = global::tavl.Properties.Resources.Teltonika_Icon2;
+			this.mainRibbonControl.ApplicationIcon = global::tavl.Properties.Resources.Jalterex_Icon2;
 			this.mainRibbonControl.AutoSizeItems = true;
 			this.mainRibbonControl.Categories.AddRange(new DevExpress.XtraBars.BarManagerCategory[] {
             ((DevExpress.XtraBars.BarManagerCategory)(resources.GetObject("mainRibbonControl.Categories")))});

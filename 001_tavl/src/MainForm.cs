@@ -24,6 +24,7 @@ namespace tavl
     using Jalterex.DevExpressExtensions.Layout;
     using Jalterex.DevExpressExtensions.Layout.Reader;
     using Jalterex.DevExpressExtensions.Layout.Store;
+    using telleza;
 
     internal partial class MainForm : RibbonForm
     {
@@ -108,10 +109,8 @@ namespace tavl
         #endregion //Fields
 
         #region Designer controls
-        private IContainer components;
         internal Timer timerMail;
         private SaveFileDialog saveFileCSV;
-        private RibbonControl mainRibbonControl;
         private RibbonPage mainRibbonPage;
         private RibbonStatusBar mainRibbonStatusBar;
         private BarStaticItem statusOnlineStaticItem;
@@ -296,19 +295,6 @@ namespace tavl
         #endregion //Extra controls
 
         #region Dockable Panels
-        private DockPanel _objectsDockPanel;
-        private DockPanel _trackDockPanel;
-        private DockPanel _eventsDockPanel;
-        private DockPanel _iButtonDockPanel;
-        private DockPanel _graphDockPanel;
-        private DockPanel _newEventsDockPanel;
-        private DockPanel _warningConsoleDockPanel;
-        private DockPanel _garminMailBoxDockPanel;
-        private DockPanel _lookupAddressDockPanel;
-        private DockPanel _detailsDockPanel;
-        private DockPanel _routeDockPanel;
-        private DockPanel _smsMailBoxDockPanel;
-        private DockPanel _maintenanceServiceDockPanel;
 
        
         private LookUpAddressForm _lookupAddressForm;

@@ -5,7 +5,7 @@ using System.Data;
 using System.Globalization;
 using System.Text;
 using System.Windows.Forms;
-using Teltonika.Windows.Forms;
+using Jalterex.Windows.Forms;
 
 namespace tavl
 {

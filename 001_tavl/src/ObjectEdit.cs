@@ -4,6 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using Telleza.Common;
+using Jalterex.Windows.Forms;
 
 namespace tavl
 {

@@ -11,7 +11,6 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using Telleza.Common;
 using Jalterex.Logging;
-using Jalterex.Win;
 using Jalterex.Windows.Forms;
 
 public sealed class ObjectExportService {

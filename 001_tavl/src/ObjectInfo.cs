@@ -48,7 +48,7 @@ namespace tavl
 			{
 				// Y is passed as the first coordinate and X as the second, so Y is taken as
 				// latitude and X as longitude.
-				Location = new GpsLocation(Convert.ToDouble(row["Y"]), Convert.ToDouble(row["X"]), Convert.ToInt32(row["Altitude"]));
+				Location = new GpsLocation(Convert.ToDouble(row["Y"]), Convert.ToDouble(row["X"]), Convert.ToInt32(row["Altitude"]), null);
 			}
 			if (columns.Contains("EngineOn"))
 			{

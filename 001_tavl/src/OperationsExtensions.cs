@@ -86,7 +86,7 @@ namespace tavl
         {
             // A new ResourceManager is built on every call. Lookup uses
             // Properties.Resources.Culture, not the culture set in the static constructor.
-            var resourceManager = new ResourceManager("Tavl.Properties.Resources", Assembly.GetExecutingAssembly());
+            var resourceManager = new ResourceManager("tavl.Properties.Resources", Assembly.GetExecutingAssembly());
             return resourceManager.GetString(resourceName, Properties.Resources.Culture) ?? string.Empty;
         }
 

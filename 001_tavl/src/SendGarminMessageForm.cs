@@ -6,7 +6,7 @@ using System.Text;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using Telleza.Common.Track;
-using Teltonika.Windows.Forms;
+using Jalterex.Windows.Forms;
 
 namespace tavl
 {

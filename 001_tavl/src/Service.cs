@@ -10,8 +10,7 @@ using System.Web.Services.Protocols;
 using System.Xml;
 using Telleza.Common;
 using Telleza.Common.Track;
-using Teltonika.Logging;
-using Teltonika.IO.Compress;
+using Jalterex.Logging;
 
 namespace tavl
 {
@@ -332,13 +331,13 @@ namespace tavl
             return this.InvokeAsync<System.Data.DataSet>("GetClientDrivers", args, cancellationToken);
         }
 
-        public Task<int> SaveObjectTrailerStatesAsync(int clientId, System.Data.DataTable dataTable, System.Threading.CancellationToken cancellationToken)
+        public Task<int> SaveObjectTrailerStatesAsync(int clientId, System.Data.DataTable dataTable, System.Threading.CancellationToken cancellationToken = default(System.Threading.CancellationToken))
         {
             object[] args = new object[] { clientId, dataTable };
             return this.InvokeAsync<int>("SaveObjectTrailerStates", args, cancellationToken);
         }
 
-        public Task<System.Data.DataSet> GetCameraImageMetadataListAsync(int clientId, int objectId, System.DateTime dateFrom, System.DateTime dateTo, System.Threading.CancellationToken cancellationToken)
+        public Task<System.Data.DataSet> GetCameraImageMetadataListAsync(int clientId, int objectId, System.DateTime dateFrom, System.DateTime dateTo, System.Threading.CancellationToken cancellationToken = default(System.Threading.CancellationToken))
         {
             object[] args = new object[] { clientId, objectId, dateFrom, dateTo };
             return this.InvokeAsync<System.Data.DataSet>("GetCameraImageMetadataList", args, cancellationToken);
@@ -356,13 +355,13 @@ namespace tavl
             return this.InvokeAsync<byte[]>("GetCameraImage", args, cancellationToken);
         }
 
-        public Task<System.Data.DataTable> GetCameraImageThumbnailListAsync(int[] cameraImageIdList, System.Threading.CancellationToken cancellationToken)
+        public Task<System.Data.DataTable> GetCameraImageThumbnailListAsync(int[] cameraImageIdList, System.Threading.CancellationToken cancellationToken = default(System.Threading.CancellationToken))
         {
             object[] args = new object[] { cameraImageIdList };
             return this.InvokeAsync<System.Data.DataTable>("GetCameraImageThumbnailList", args, cancellationToken);
         }
 
-        public Task<System.Data.DataTable> CreateCameraImageAsync(int clientId, int objectId, System.Threading.CancellationToken cancellationToken)
+        public Task<System.Data.DataTable> CreateCameraImageAsync(int clientId, int objectId, System.Threading.CancellationToken cancellationToken = default(System.Threading.CancellationToken))
         {
             object[] args = new object[] { clientId, objectId };
             return this.InvokeAsync<System.Data.DataTable>("CreateCameraImage", args, cancellationToken);

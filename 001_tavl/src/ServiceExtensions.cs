@@ -23,7 +23,7 @@ namespace tavl
             var revGeoSource = source ?? MapsManager.Default.RevGeocodingSource;
             // The public method takes latitude first but the service expects longitude first; the
             // arguments are swapped here.
-            return GetAddressAsync(service, TrackData.ClientId, ClientContext.Default.User.Id, longitude, latitude, (int)revGeoSource, cancellationToken);
+            return GetAddressAsync(service, TrackData.ClientId, Telleza.Common.ClientContext.Default.User.Id, longitude, latitude, (int)revGeoSource, cancellationToken);
         }
 
         private static Task<String> GetAddressAsync(this Service service, int clientId, int loginId, double lon, double lat, int revGeoSourceId, CancellationToken cancellationToken = new CancellationToken())

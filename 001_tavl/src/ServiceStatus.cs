@@ -7,7 +7,6 @@ namespace tavl {
 	using Telleza.Common;
 	using WebRef;
 
-	using Properties = tavl.Properties.Resources;
 
 	/// <summary>
 	/// Adds service status columns to object lists; columns exist only for users who can read
@@ -37,16 +36,16 @@ namespace tavl {
 			base.Register(dataSourceTable, visibleColumns);
 			if (UserRights.GetInstance().CanReadServiceHistory()) {
 				dataSourceTable.Column<string>("ServiceStatusType", c => {
-					c.Caption(() => Properties.ServiceStatusTypeColumnHeaderText);
+					c.Caption(() => Properties.Resources.ServiceStatusTypeColumnHeaderText);
 					// Each cell shows the "receiving" text until the asynchronous result replaces
 					// it.
-					c.Value(Properties.Receiving);
+					c.Value(Properties.Resources.Receiving);
 					c.Hidden(true);
 				});
 				if (SessionData.ClientContext.User.IsAdmin()) {
 					dataSourceTable.Column<string>("ServiceStatusComment", c => {
-						c.Caption(() => Properties.ServiceStatusCommentColumnHeaderText);
-						c.Value(Properties.Receiving);
+						c.Caption(() => Properties.Resources.ServiceStatusCommentColumnHeaderText);
+						c.Value(Properties.Resources.Receiving);
 						c.Hidden(true);
 					});
 				}
@@ -57,7 +56,7 @@ namespace tavl {
 			// A null client id is sent as -1 and a null group id as 0; the real result arrives
 			// through ReadLastServiceStatusCompleted, so the returned task is already complete.
 			SessionData.Service.ReadLastServiceStatusAsync(clientId ?? -1, groupId ?? 0, userState);
-			return TaskEx.FromResult(0);
+			return Task.FromResult(0);
 		}
 
 		private async void OnDataReceived(object sender, ReadLastServiceStatusCompletedEventArgs e) {

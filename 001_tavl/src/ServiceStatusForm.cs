@@ -3,7 +3,7 @@ namespace tavl {
 	using System.Windows.Forms;
 	using System.ComponentModel;
 	using System.Reflection;
-	using Teltonika.Logging;
+	using Jalterex.Logging;
 	using System.Data;
 	using WebRef;
 

@@ -4,10 +4,6 @@ using System.ComponentModel;
 using System.Web.Services.Protocols;
 using System.Windows.Forms;
 
-using Telleza.Common.Notification;
-using Tavl.Services;
-using Tavl.Windows.Common;
-using Tavl.Windows.Forms.Controls;
 
 namespace tavl
 {
@@ -147,7 +143,7 @@ namespace tavl
 
                 // The service enum is assigned straight to the common enum, so both must keep
                 // matching values.
-                status = serviceStatus;
+                status = (Telleza.Common.SmsSendingStatus)serviceStatus;
             }
             catch (SoapException exc)
             {

@@ -189,13 +189,13 @@ namespace tavl
             var leftTop = new GpsLocation(leftTop_Y, leftTop_X);
             var rightBottom = new GpsLocation(rightBottom_Y, rightBottom_X);
 
-            // The Enclosed bit is tested with a mask because the relation is a flags value and
+            // The Inside bit is tested with a mask because the relation is a flags value and
             // other bits may be set alongside it.
             var objectsInZone = from pair in objectLocations
                                 let p = new { pair, pair.Value }
                                 let q = new { p, p.pair.Key }
                                 let r = new { q, relation = GpsUtil.InsideRectangle(leftTop, rightBottom, q.p.Value, margin) }
-                                where ((r.relation & PointFenceRelation.Enclosed) == PointFenceRelation.Enclosed)
+                                where ((r.relation & PointFenceRelation.Inside) == PointFenceRelation.Inside)
                                 select r.q.Key;
 
             return objectsInZone;
@@ -223,7 +223,7 @@ namespace tavl
                                 let p = new { pair, pair.Value }
                                 let q = new { p, p.pair.Key }
                                 let r = new { q, relation = GpsUtil.InsideCircle(center, radius, q.p.Value, margin) }
-                                where ((r.relation & PointFenceRelation.Enclosed) == PointFenceRelation.Enclosed)
+                                where ((r.relation & PointFenceRelation.Inside) == PointFenceRelation.Inside)
                                 select r.q.Key;
 
             return objectsInZone;
@@ -248,7 +248,7 @@ namespace tavl
                                 let p = new { pair, pair.Value }
                                 let q = new { p, p.pair.Key }
                                 let r = new { q, relation = GpsUtil.InsidePolygon(polygonPoints, q.p.Value, margin) }
-                                where ((r.relation & PointFenceRelation.Enclosed) == PointFenceRelation.Enclosed)
+                                where ((r.relation & PointFenceRelation.Inside) == PointFenceRelation.Inside)
                                 select r.q.Key;
 
             return objectsInZone;
@@ -285,7 +285,7 @@ namespace tavl
                                 let p = new { pair, pair.Value }
                                 let q = new { p, p.pair.Key }
                                 let r = new { q, relation = Geofencing.Utilities.InsideRoad(roadPoints, q.p.Value, diameter, margin) }
-                                where ((r.relation & PointFenceRelation.Enclosed) == PointFenceRelation.Enclosed)
+                                where ((r.relation & PointFenceRelation.Inside) == PointFenceRelation.Inside)
                                 select r.q.Key;
 
             return objectsInZone;

@@ -13,7 +13,7 @@ using System.Net;
 using Telleza.Common;
 using tavl.WebRef;
 using tavl.Mapping;
-using WeifenLuo.WinFormsUI;
+using WeifenLuo.WinFormsUI.Docking;
 using System.Globalization;
 using DevExpress.XtraGrid.Views.Base;
 using Jalterex.Logging;
@@ -21,6 +21,7 @@ using Jalterex.Windows.Forms;
 using DevExpress.XtraGrid;
 using DevExpress.XtraEditors.Controls;
 using tavl.Properties;
+using telleza;
 
 namespace tavl
 {
@@ -293,7 +294,7 @@ namespace tavl
                 // Driver lookup goes through the shared client cache, not the DRIVER table of the
                 // response. With no match, the row still gets added, with DriverID left null and
                 // DriverName set to the NotAvailable text.
-                dependentrows = ClientContext.Default.Generic.Tables["Driver"].Select(string.Format(CultureInfo.InvariantCulture, "IButtonId = {0}", ibData["IButtonID"]));
+                dependentrows = Telleza.Common.ClientContext.Default.Generic.Tables["Driver"].Select(string.Format(CultureInfo.InvariantCulture, "IButtonId = {0}", ibData["IButtonID"]));
                 DataRow driver = null;
                 if (dependentrows != null && dependentrows.Length > 0)
                 {
@@ -792,11 +793,11 @@ namespace tavl
             resources.ApplyResources(this, "$this");
             this.Controls.Add(this.iButtonFormGroupControl);
             this.Controls.Add(this.iButtonFormFilterPanelControl);
-            this.DockableAreas = ((WeifenLuo.WinFormsUI.DockAreas)(((WeifenLuo.WinFormsUI.DockAreas.Float | WeifenLuo.WinFormsUI.DockAreas.DockLeft)
-            | WeifenLuo.WinFormsUI.DockAreas.DockRight)));
+            this.DockAreas = ((WeifenLuo.WinFormsUI.Docking.DockAreas)(((WeifenLuo.WinFormsUI.Docking.DockAreas.Float | WeifenLuo.WinFormsUI.Docking.DockAreas.DockLeft)
+            | WeifenLuo.WinFormsUI.Docking.DockAreas.DockRight)));
             this.HideOnClose = true;
             this.Name = "FrmIButton";
-            this.ShowHint = WeifenLuo.WinFormsUI.DockState.DockLeft;
+            this.ShowHint = WeifenLuo.WinFormsUI.Docking.DockState.DockLeft;
             this.Load += new System.EventHandler(this.FrmRF_Load);
             ((System.ComponentModel.ISupportInitialize)(this.iButtonFormFilterPanelControl)).EndInit();
             this.iButtonFormFilterPanelControl.ResumeLayout(false);

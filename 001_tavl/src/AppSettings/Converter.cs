@@ -4,7 +4,7 @@ using System.Globalization;
 using System.Linq;
 using System.Text.RegularExpressions;
 
-using Teltonika.Logging;
+using Jalterex.Logging;
 
 namespace tavl.AppSettings
 {

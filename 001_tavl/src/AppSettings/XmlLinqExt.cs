@@ -8,7 +8,7 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Xml;
 using System.Xml.Linq;
-using Teltonika.Logging;
+using Jalterex.Logging;
 
 
 namespace tavl.AppSettings

@@ -6,8 +6,9 @@ using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using TCoreLib;
 using tavl.Properties;
+
+using OperationAbortedException = System.OperationCanceledException;
 
 namespace tavl.Camera
 {

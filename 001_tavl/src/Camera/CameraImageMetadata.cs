@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using Jalterex.Avl.Commands;
-using TCoreLib;
 using Telleza.Common;
 using Telleza.Common.Track;
 

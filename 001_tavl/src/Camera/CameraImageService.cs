@@ -15,6 +15,8 @@ using LazyThreadSafetyMode = System.Threading.LazyThreadSafetyMode;
 using System.Drawing;
 using System.Collections.Immutable;
 
+using OperationAbortedException = System.OperationCanceledException;
+
 namespace tavl.Camera
 {
     public sealed class CameraImageService
@@ -171,7 +173,7 @@ namespace tavl.Camera
 
             // All thumbnails are saved concurrently; a failure in any one save faults the whole
             // wait.
-            await TaskEx.WhenAll(tasks.Select(x => ImageCacheService.Instance.SavePreviewImage(x.Metadata, x.Data)));
+            await Task.WhenAll(tasks.Select(x => ImageCacheService.Instance.SavePreviewImage(x.Metadata, x.Data)));
         }
 
         public async void ShowPreviewAsync(int objectId, int imageId, DateTime dateTime)
@@ -300,7 +302,7 @@ namespace tavl.Camera
                 if (ImageCacheService.Instance.ContainsPreview(metadata))
                     return await ImageCacheService.Instance.LoadPreviewImage(metadata, cancellationToken);
 
-                await System.Threading.Tasks.TaskEx.Delay(5000, cancellationToken);
+                await System.Threading.Tasks.Task.Delay(5000, cancellationToken);
             }
 
             return null;

@@ -79,7 +79,7 @@ namespace tavl.Camera
 		private static void CreateDirectory(string directoryPath)
 		{
 			var directoryInfo = new DirectoryInfo(directoryPath);
-			directoryInfo.CreateDirectory();
+			DirectoryUtils.CreateDirectory(directoryInfo);
 		}
 
 		/// <summary>

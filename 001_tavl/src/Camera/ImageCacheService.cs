@@ -59,7 +59,7 @@ namespace tavl.Camera
 			return SaveImageCore(_imagePreviewFileService, metadata, image, cancellationToken);
 		}
 
-		public Task SavePreviewImage(CameraImageMetadata metadata, byte[] image, CancellationToken cancellationToken)
+		public Task SavePreviewImage(CameraImageMetadata metadata, byte[] image, CancellationToken cancellationToken = default(CancellationToken))
 		{
 			return SaveImageCore(_imagePreviewFileService, metadata, image, cancellationToken);
 		}
@@ -69,7 +69,7 @@ namespace tavl.Camera
 			return SaveImageCore(_imageFileService, metadata, image, cancellationToken);
 		}
 
-		public Task SaveImage(CameraImageMetadata metadata, byte[] image, CancellationToken cancellationToken)
+		public Task SaveImage(CameraImageMetadata metadata, byte[] image, CancellationToken cancellationToken = default(CancellationToken))
 		{
 			return SaveImageCore(_imageFileService, metadata, image, cancellationToken);
 		}

@@ -5,6 +5,8 @@ using System.Threading;
 using System.Windows.Forms;
 using Telleza.Common;
 
+using OperationAbortedException = System.OperationCanceledException;
+
 namespace tavl.Camera
 {
 	public class PreviewImageUserControl : DevExpress.XtraEditors.XtraUserControl

@@ -8,15 +8,14 @@ namespace tavl.Commands
     using System.Threading.Tasks;
     using System.Windows.Forms;
 
-    using Teltonika.Avl;
-    using Teltonika.IO;
-    using Teltonika.Logging;
+    using Jalterex.Avl;
+    using Jalterex.IO;
+    using Jalterex.Logging;
     using Jalterex.Mapping;
-    using Teltonika.Windows.Forms;
+    using Jalterex.Windows.Forms;
 
     using Telleza.Common;
 
-    using tavl.Common;
 
     /// <summary>
     /// Read-only viewer for one command's returned data; decoding runs off the UI thread and the

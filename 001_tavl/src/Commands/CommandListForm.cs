@@ -14,14 +14,13 @@ namespace tavl.Commands
     using DevExpress.XtraEditors.Controls;
     using DevExpress.Utils;
 
-    using Teltonika.IO;
-    using Teltonika.Logging;
+    using Jalterex.IO;
+    using Jalterex.Logging;
     using Jalterex.Mapping;
-    using Teltonika.Windows.Forms;
+    using Jalterex.Windows.Forms;
 
     using Telleza.Common;
 
-    using tavl.Common;
     using tavl.WebRef;
     using tavl.Properties;
 

@@ -6,9 +6,7 @@ using System.Resources;
 using System.Text;
 using System.Threading.Tasks;
 using tavl.DataExplorer;
-using tavl.InterThreadCalling;
 using tavl.Mapping;
-using Telleza.Common.Deprecated;
 using Jalterex.Gps;
 using Jalterex.Mapping;
 

@@ -1,5 +1,6 @@
 using System.ComponentModel;
 using System.Windows.Forms;
+using Jalterex.Windows.Forms;
 
 namespace tavl.DataExplorer
 {

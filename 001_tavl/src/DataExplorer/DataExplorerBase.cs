@@ -8,7 +8,7 @@ using DevExpress.Data;
 using DevExpress.XtraEditors;
 using DevExpress.XtraTab;
 using tavl.Properties;
-using Jalterex.DevExpress.Extensions;
+using Jalterex.DevExpressExtensions;
 
 namespace tavl.DataExplorer
 {

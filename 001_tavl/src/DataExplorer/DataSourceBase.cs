@@ -4,10 +4,8 @@ using System.Data;
 using System.Globalization;
 using System.Linq;
 using System.Windows.Forms;
-using Telleza.Common.DataStructures.Client;
-using Telleza.Common.Deprecated;
 using tavl.Properties;
-using Teltonika.IO;
+using Jalterex.IO;
 
 namespace tavl.DataExplorer
 {

@@ -4,7 +4,7 @@ using System.Data;
 using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
-using Tavl;
+using tavl;
 
 namespace tavl.Devices
 {

@@ -4,7 +4,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq.Expressions;
 using System.Windows.Forms;
-using DevExpress.XtraBars.ViewInfo;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Mask;
@@ -54,6 +53,20 @@ namespace tavl.FM4Configuration
             string controlPropertyName = null)
         {
             return CreateParameterObject(control, id, name, category, typeof (T), controlPropertyName);
+        }
+
+        /// <summary>
+        /// The form the older panels call: the parameter keeps the default category.
+        /// </summary>
+        public static ConfigurationParameterObject CreateParameterObject(this Control control, int id, string propertyName, Type type = null,
+            string controlPropertyName = null)
+        {
+            return CreateParameterObject(control, id, propertyName, default(ConfigurationParameterCategory), type, controlPropertyName);
+        }
+
+        public static ConfigurationParameterObject CreateParameterObject<T>(this Control control, int id, string propertyName, string controlPropertyName = null)
+        {
+            return CreateParameterObject(control, id, propertyName, typeof (T), controlPropertyName);
         }
 
         public static string GetDefaultPropertyName(this Control control)

@@ -10,14 +10,15 @@ using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using System.Web.Services.Protocols;
 using Jalterex.Data;
-using Teltonika.Logging;
-using Teltonika.Windows.Forms;
+using Jalterex.Logging;
+using Jalterex.Windows.Forms;
 using Jalterex.Mapping;
 using Telleza.Common;
 using Telleza.Common.Track;
 using tavl.FM4Configuration.Fm42_112;
 using Telleza.SoapUtilities;
 using Telleza.Reporting;
+using telleza.FM4Configuration;
 
 namespace tavl.FM4Configuration
 {

@@ -11,10 +11,10 @@ using System.Text;
 using System.Windows.Forms;
 
 using Telleza.Common;
-using Teltonika.Logging;
+using Jalterex.Logging;
 using Telleza.Common.Track;
-using Teltonika.DevExpress.Extensions;
-using Teltonika.Windows.Forms;
+using Jalterex.DevExpressExtensions;
+using Jalterex.Windows.Forms;
 
 using Label = System.Windows.Forms.Label;
 

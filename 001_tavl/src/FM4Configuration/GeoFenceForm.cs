@@ -19,6 +19,7 @@ namespace tavl.FM4Configuration
 	using tavl.Mapping;
 	using Jalterex.IO;
 	using Jalterex.Windows.Forms;
+	using AppConfig = tavl.AppConfig;
 
 	public partial class GeoFenceForm : XtraForm
 	{
@@ -753,7 +754,7 @@ namespace tavl.FM4Configuration
 				// The handler is added only while capture mode is on and removed when it ends.
 				// This keeps the form from receiving zones after selection finishes.
 				MapsManager.Default.GeoFencingZoneEvent += this.MapsManager_GeoFencingZoneEvent;
-				MapsManager.Default.EnterGeoFencingCaptureMode(this.shapeComboBox.SelectedIndex == 0 ? GeoFenceZoneType.Circle : GeoFenceZoneType.Rectangle);
+				MapsManager.Default.EnterGeoFencingCaptureMode(this.shapeComboBox.SelectedIndex == 0 ? GeoFenceZoneType.Circle : GeoFenceZoneType.Square);
 			}
 			else
 			{
@@ -1126,7 +1127,7 @@ namespace tavl.FM4Configuration
 
 					this.ShowOnMap(false);
 				}
-				else if (e.GeoFenceZoneType == GeoFenceZoneType.Rectangle)
+				else if (e.GeoFenceZoneType == GeoFenceZoneType.Square)
 				{
 					this.rectangleWestTextBox.Focus();
 					this.rectangleWestTextBox.Text = e.RectangleTopLeft.Long.ToString(CultureInfo.CurrentCulture);

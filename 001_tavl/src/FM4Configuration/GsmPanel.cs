@@ -4,7 +4,7 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors.DXErrorProvider;
 using tavl.Properties;
 using Telleza.Common;
-using Jalterex.DevExpress.Extensions;
+using Jalterex.DevExpressExtensions;
 
 namespace tavl.FM4Configuration
 {
@@ -122,7 +122,7 @@ namespace tavl.FM4Configuration
                                                                         typeof(string),
                                                                         "Value")
                                                                 },
-                                                            bindAllParameters: true);
+                                                            true);
         }
     }
 }

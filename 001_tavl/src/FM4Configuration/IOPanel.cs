@@ -7,7 +7,6 @@ using System.Globalization;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
-using tavl.Common;
 using Telleza.Common;
 using tavl.Properties;
 

@@ -4,7 +4,7 @@ using System.Data;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 
-using Tavl;
+using tavl;
 using Telleza.Common;
 using tavl.Properties;
 

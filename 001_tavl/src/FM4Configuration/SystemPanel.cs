@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
 
-using Tavl;
+using tavl;
 using Telleza.Common;
 using tavl.Properties;
 

@@ -5,8 +5,6 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraEditors;
-using tavl.AT9.Properties;
-using tavl.AT9.Dialogs;
 using System.Reactive.Linq;
 
 namespace tavl.Firmwares

@@ -6,9 +6,8 @@ using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraCharts;
 using DevExpress.XtraEditors;
-using Tavl;
+using tavl;
 using Telleza.Common;
-using Tavl.Controls.Graph;
 using tavl.Properties;
 using Jalterex.Globalization;
 
@@ -138,18 +137,18 @@ namespace tavl.Graph
 
                 switch (units)
                 {
-                    case Jalterex.Globalization.Units.Kilometer:
-                    case Jalterex.Globalization.Units.Miles:
+                    case Jalterex.Globalization.Units.Km:
+                    case Jalterex.Globalization.Units.Mi:
                         return UnitType.Distance;
 
-                    case Jalterex.Globalization.Units.KilometersPerHour:
-                    case Jalterex.Globalization.Units.MilesPerHour:
+                    case Jalterex.Globalization.Units.Kmph:
+                    case Jalterex.Globalization.Units.Mph:
                         return UnitType.Speed;
 
-                    case Jalterex.Globalization.Units.Liter:
-                    case Jalterex.Globalization.Units.Gallon:
-                    case Jalterex.Globalization.Units.LitersPer100Km:
-                    case Jalterex.Globalization.Units.MilesPerGallons:
+                    case Jalterex.Globalization.Units.L:
+                    case Jalterex.Globalization.Units.Gal:
+                    case Jalterex.Globalization.Units.Lp100km:
+                    case Jalterex.Globalization.Units.Mpg:
                         return UnitType.Volume;
 
                     default:

@@ -10,22 +10,12 @@ using DevExpress.XtraCharts;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.Utils;
-using Tavl.Dal;
-using Tavl.Events;
-using Teltonika.Logging;
+using Jalterex.Logging;
 using ZedGraph;
 using Telleza.Common;
-using Tavl.Dal.DbUtilities.Group;
-using Tavl.Dal.DbUtilities.Imei;
-using Tavl.Dal.DbUtilities.User;
-using Tavl.Resources;
-using Tavl.SettingsControls;
-using tavl.Reporting;
 using Telleza.Reporting;
 using System.ComponentModel;
 using DevExpress.XtraLayout;
-using Tavl.Utilities;
-using DevExpress.XtraCharts.Native;
 
 namespace tavl.Graph
 {

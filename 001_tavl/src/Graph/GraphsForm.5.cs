@@ -11,8 +11,6 @@ using DevExpress.XtraLayout;
 using ZedGraph;
 using tavl.Properties;
 using Telleza.Common.Track;
-using Tavl.Models;
-using Tavl.WorkTimeCalculation;
 
 namespace tavl.Graph
 {

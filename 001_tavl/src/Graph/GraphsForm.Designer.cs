@@ -244,64 +244,6 @@ namespace tavl.Graph
             compareGraphRangeControl.RangeChanged += compareGraphRangeControl_RangeChanged;
         }
 
-        private async Task ClearChartControl()
-        {
-            compareGraphChartControl.Series.Clear();
-            _chartClient.Dispose();
-            _chartClient = null;
-            compareGraphChartControl.Dispose();
-            compareGraphChartControl = null;
-
-            compareGraphChartControl = new DevExpress.XtraCharts.ChartControl();
-            compareGraphChartControl.AllowDrop = false;
-            compareGraphChartControl.BackColor = System.Drawing.Color.White;
-            compareGraphChartControl.BorderOptions.Color = System.Drawing.Color.White;
-            compareGraphChartControl.BorderOptions.Thickness = 0;
-            compareGraphChartControl.Dock = DockStyle.Fill;
-            compareGraphChartControl.Name = "compareGraphChartControl";
-            compareGraphChartControl.ShowHelpLines = false;
-            compareGraphChartControl.ShowToolTips = false;
-
-            // 
-            // compareGraphDiagram
-            // 
-            compareGraphDiagram = new DevExpress.XtraCharts.XYDiagram2D();
-            compareGraphDiagram.AxisX.DateTimeScaleOptions.AutoGrid = false;
-            compareGraphDiagram.AxisX.DateTimeScaleOptions.GridAlignment = DevExpress.XtraCharts.DateTimeGridAlignment.Day;
-            compareGraphDiagram.AxisX.DateTimeScaleOptions.GridOffset = 1;
-            compareGraphDiagram.AxisX.DateTimeScaleOptions.GridSpacing = 1D;
-            compareGraphDiagram.AxisX.DateTimeScaleOptions.MeasureUnit = DevExpress.XtraCharts.DateTimeMeasureUnit.Day;
-            compareGraphDiagram.AxisX.Label.TextPattern = "{A}";
-            compareGraphDiagram.AxisX.Visibility = DevExpress.Utils.DefaultBoolean.True;
-            compareGraphDiagram.EnableAxisXScrolling = true;
-            compareGraphDiagram.EnableAxisXZooming = true;
-            compareGraphDiagram.EnableAxisYScrolling = false;
-            compareGraphDiagram.EnableAxisYZooming = false;
-            compareGraphDiagram.Name = "compareGraphDiagram";
-            compareGraphDiagram.ZoomingOptions.UseKeyboardWithMouse = true;
-
-            compareGraphChartControl.Diagram = compareGraphDiagram;
-            compareGraphChartControl.Dock = System.Windows.Forms.DockStyle.Fill;
-            compareGraphChartControl.DoubleClick += new System.EventHandler(OnCompareGraphChartControlDoubleClick);
-            compareGraphChartControl.KeyDown += new System.Windows.Forms.KeyEventHandler(OnCompareGraphChartControlKeyDown);
-            compareGraphChartControl.MouseClick += new System.Windows.Forms.MouseEventHandler(OnCompareGraphChartControlMouseClick);
-            compareGraphChartControl.KeyUp += new System.Windows.Forms.KeyEventHandler(OnCompareGraphChartControlKeyUp);
-            tabPage1.Controls.Add(compareGraphChartControl);
-
-            // 
-            // compareGraphControl
-            // 
-            compareGraphControl = ServiceProvider.GetChartClient(compareGraphChartControl);
-            compareGraphControl.Size = new System.Drawing.Size(1051, 450);
-            compareGraphControl.Dock = System.Windows.Forms.DockStyle.Fill;
-            compareGraphControl.Name = "compareGraphControl";
-            compareGraphControl.ContextMenu = compareGraphContexMenu;
-            compareGraphControl.ShowPointToolTips = true;
-            compareGraphControl.KeyDown += new System.Windows.Forms.KeyEventHandler(OnZedGraphKeyDown);
-            compareGraphControl.MouseDown += new System.Windows.Forms.MouseEventHandler(OnZedGraphMouseDown);
-            tabPage1.Controls.Add(compareGraphControl);
-            await TaskEx.Delay(1);
-        }
 
         private void SetUpChartControl(ICollection<DataSource> dataSources, DataTable messageTable)
         {

@@ -17,8 +17,6 @@ using NetTopologySuite.Geometries;
 using Telleza.Common;
 using Telleza.Common.Track;
 using System.Drawing;
-using Tavl.Helpers;
-using Tavl.Messages;
 using tavl.Properties;
 using System.Collections.Immutable;
 using ZedGraph;
@@ -62,28 +60,6 @@ namespace tavl.Graph
         private DataSource[] _dataSourcesByType;
         private readonly InputType[] _excludedInputTypes = new[] { InputType.DriverName };
         private bool _onGraphClick;
-        private IContainer components;
-        private TabPage tabPage1;
-        private TabPage tabPage2;
-        private ZedGraphControl altitudesGraph;
-        private ZedGraphControl speedGraph;
-        private TabPage tabPage3;
-        private TabControl tabControl;
-        private ZedGraphControl workTimeGraph;
-        private TabPage compareGraphTabPage;
-        private LayoutControl layoutControl1;
-        private ChartControl compareGraphChartControl;
-        private SwiftPlotDiagram compareGraphDiagram;
-        private LayoutControlItem compareGraphChartControlItem;
-        private EmptySpaceItem chartLegedEmptySpaceItem;
-        private LayoutControlGroup legendControlGroup;
-        private LayoutControlItem layoutControlItem1;
-        private CheckEdit showInformationCheckEdit;
-        private CheckEdit updateTrackCheckEdit;
-        private LayoutControlItem layoutControlItem2;
-        private RangeControl compareGraphRangeControl;
-        private LayoutControlItem compareGraphRangeLayoutControlItem;
-        private LayoutControlGroup rangeControlLayoutControlGroup;
 
         public GraphsForm()
         {
@@ -250,153 +226,7 @@ namespace tavl.Graph
             return SetData(_graphicsData);
         }
 
-        public Task SetData(DataSet graphicsData)
-        {
-            _graphicsData = graphicsData;
-            // Clear runs before the null check, so passing null empties the window and leaves it
-            // empty.
-            Clear();
-            if (graphicsData == null)
-            {
-                return Task.FromResult(default(object));
-            }
 
-            ClientDataSource[] clientDataSources = graphicsData.Tables["CLIENTDATASOURCE"].Rows.Cast<DataRow>()
-                .Select(x =>
-                        new ClientDataSource
-                        {
-                            ClientDataSourceId = x.Field<int>("ClientDataSourceId"),
-                            UnitId = x.Field<int>("UnitId"),
-                            Source = x.Field<string>("Source"),
-                            P = x.Field<double?>("Param1") ?? 0,
-                            L = x.Field<double?>("Param2") ?? 0,
-                            K = x.Field<double?>("Param3") ?? 0,
-                            H = x.Field<double?>("Param4") ?? 0,
-                            Type = (InputType)x.Field<int>("Type"),
-                            Name = x.Field<string>("Name"),
-                            Format = x.Field<string>("Format"),
-                            Units = x.Field<string>("Units"),
-                            Expr = x.Field<string>("Expr"),
-                            UnitName = x.Field<string>("UnitName"),
-                            ParamName = x.Field<string>("ParamName"),
-                            DataSourceId = x.Field<int?>("DataSourceId") ?? 0,
-                            ServerParameterId = x.Field<int?>("ServerParameterId") ?? 0,
-                        })
-                .Where(x => !_excludedInputTypes.Contains(x.Type))
-                .ToArray();
-
-            _clientDataSources = clientDataSources.ToDictionary(x => x.ClientDataSourceId, x => x);
-            IEnumerable<DataSource> allDataSources = MainForm.Instance.DataSources.Values;
-            _dataSourcesByType = allDataSources.ToArray();
-            // Only sources of type None are considered. Each is matched to the first global
-            // DataSource that wraps the same ClientDataSource and has no ParameterId. First()
-            // throws if no such source exists, so every None-type row must have a global
-            // counterpart.
-            DataSource[] dataSources = clientDataSources
-                .Where(x => x.Type == InputType.None)
-                .Select(x => allDataSources.Where(ds => ds.ClientDataSource == x && ds.ParameterId == null)
-                .Select(y =>
-                        {
-                            DataSource dds = y;
-                            // An Id of 0 marks a ClientDataSource that was never filled in. It
-                            // gets the row's values copied in once; one that is already populated
-                            // keeps its own fields.
-                            if (dds.ClientDataSource.ClientDataSourceId == 0)
-                            {
-                                dds.ClientDataSource.ClientDataSourceId = x.ClientDataSourceId;
-                                dds.ClientDataSource.Type = x.Type;
-                                dds.ClientDataSource.Min = x.Min;
-                                dds.ClientDataSource.Max = x.Max;
-                                dds.ClientDataSource.Format = x.Format;
-                                dds.ClientDataSource.Expr = x.Expr;
-                                dds.ClientDataSource.Name = x.Name;
-                                dds.ClientDataSource.Source = x.Source;
-                                dds.ClientDataSource.UnitId = x.UnitId;
-                            }
-                            // Only the part of Source before the first underscore is kept, so
-                            // "3_x" becomes "3". A null Source becomes "0". The loop below may
-                            // replace this value again.
-                            dds.ClientDataSource.Source = dds.ClientDataSource.Source == null ? "0" : dds.ClientDataSource.Source.Split('_')[0];
-                            return dds;
-                        })
-                .First())
-                .GroupBy(x => x.ClientDataSource, (x, y) => y.First())
-                .ToArray();
-
-            for (int i = 0; i < dataSources.Length; i++)
-            {
-                DataSource dataSource = dataSources[i];
-                // A MESSAGEPARAM row whose Name and Io_ID match overrides Source. When no row
-                // matches, the value trimmed above stays.
-                dataSource.ClientDataSource.Source = graphicsData.Tables["MESSAGEPARAM"].Rows.Cast<DataRow>()
-                    .Where(x => x.Field<string>("Name") == dataSource.ClientDataSource.Name &&
-                                x.Field<int>("Io_ID") == dataSource.ClientDataSource.DataSourceId)
-                    .Select(x => x.Field<string>("Source")).FirstOrDefault() ?? dataSource.ClientDataSource.Source;
-            }
-
-            // ToDictionary throws if two kept sources share a DataSourceId.
-            _dataSources = dataSources.ToDictionary(x => x.DataSourceId, x => x);
-
-            // Messages are loaded before the data sources are updated, and the current track
-            // message is selected last.
-            UpdateMessages();
-            UpdateDataSources();
-            return SelectMessage();
-        }
-
-        public Task Clear()
-        {
-            // Tab pages are removed from the end so the indices stay valid. The static tabs remain
-            // listed in _staticTabPages.
-            for (int i = tabControl.TabPages.Count - 1; i > -1; i--)
-            {
-                tabControl.TabPages.RemoveAt(i);
-            }
-            // int.MaxValue means no tab index has been remembered yet.
-            _selectedTabPageIndex = int.MaxValue;
-            _currentColor = 0;
-
-            if (_messages != null)
-            {
-                _messages.Clear();
-                _messages = null;
-            }
-
-            if (_messagesByDateTime != null)
-            {
-                _messagesByDateTime.Clear();
-                _messagesByDateTime = null;
-            }
-
-            // Marker curves are removed only from the static graph panes, which are the panes that
-            // receive markers.
-            if (_markers.Count > 0)
-            {
-                foreach (ZedGraphControl zedControl in _staticTabPages.SelectMany(p => p.Controls.OfType<ZedGraphControl>().Where(z => z.GraphPane != null)))
-                {
-                    zedControl.GraphPane.CurveList.RemoveAll(_markers.Contains);
-                    ReloadPane(zedControl, false);
-                }
-            }
-            _markers.Clear();
-            _markerPosition = default(XDate);
-            Text = Resources.Graphics;
-            // Compare items and series are hidden rather than removed, so they can be shown again
-            // without being rebuilt.
-            BindingList<OutputGraphItem> binding =
-            (BindingList<OutputGraphItem>)compareGraphRangeControl.Client.DataSource;
-            foreach (OutputGraphItem outputGraphItem in binding)
-            {
-                outputGraphItem.Show = false;
-            }
-            foreach (Series item in compareGraphChartControl.Series)
-            {
-                item.Visible = false;
-            }
-            outputsGraphListBoxControl.ClearSelected();
-
-            return Task.FromResult((object)null);
-        }
 
         public Task SelectMessage()
         {
@@ -460,9 +290,9 @@ namespace tavl.Graph
                 {
                     // The row number is one more than the count of messages strictly earlier,
                     // which makes it 1-based. Messages with equal timestamps share a number.
-                    toolTip += string.Format(CultureInfo.CurrentCulture, "{0} {1}\n", Resources.Row, _messagesByDateTime.Keys.TakeWhile(x => x < message.MessageDateTime).Count() + 1);
+                    toolTip += string.Format(CultureInfo.CurrentCulture, "{0} {1}\n", Resources.Row, _messagesByDateTime.Keys.TakeWhile(x => x < message.DateTime).Count() + 1);
                 }
-                toolTip += string.Format(CultureInfo.CurrentCulture, "{0} {1}", Resources.DateTime, message.MessageDateTime);
+                toolTip += string.Format(CultureInfo.CurrentCulture, "{0} {1}", Resources.DateTime, message.DateTime);
 
                 // When the track view is set to Fahrenheit, the tooltip also shows converted
                 // values: speed times 1.609344 and altitude times 0.304799, each rounded by adding

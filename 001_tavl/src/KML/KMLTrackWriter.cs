@@ -13,6 +13,10 @@ namespace tavl.KML {
         // [-- ======= const fields ======= --]
         private const string TITLE_FORMAT = "{0} ({1} - {2})";
         // =========== methods ==========
+        // [-- ======== public methods ======= --]
+        public KMLTrackWriter(string objectName, DateTime dateFrom, DateTime dateTo)
+            : base(String.Format(CultureInfo.CurrentCulture, TITLE_FORMAT, objectName, dateFrom, dateTo), String.Empty, true) { }
+        // =========== methods ==========
         // [-- ======= abtract methods ======= --]
         protected override void GenerateKML() {
             var lineColor = AppConfig.Default.MapLineColor;

@@ -25,7 +25,7 @@ namespace tavl.Mapping {
             var stopwatch = Stopwatch.StartNew();
             try {
                 while (!map.Enabled && !cancellationToken.IsCancellationRequested) {
-                    await TaskEx.Delay(500, cancellationToken);
+                    await Task.Delay(500, cancellationToken);
                 }
             }
             catch (OperationCanceledException) {

@@ -10,7 +10,7 @@ using tavl.Properties;
 using Jalterex.Globalization;
 using Jalterex.Mapping;
 using Telleza.Common;
-using Teltonika.Logging;
+using Jalterex.Logging;
 
 namespace tavl.Mapping {
   public class MapUtils {
@@ -25,40 +25,40 @@ namespace tavl.Mapping {
     static MapUtils() {
       SymbolNameMap = new Dictionary<Symbol, string>(Enum.GetValues(typeof(Symbol)).Length);
 
-      SymbolNameMap[Symbol.Car_Normal_E] = "GREENE.ICO";
-      SymbolNameMap[Symbol.Car_Normal_N] = "GREENN.ICO";
-      SymbolNameMap[Symbol.Car_Normal_NE] = "GREENNE.ICO";
-      SymbolNameMap[Symbol.Car_Normal_NW] = "GREENNW.ICO";
-      SymbolNameMap[Symbol.Car_Normal_S] = "GREENS.ICO";
-      SymbolNameMap[Symbol.Car_Normal_SE] = "GREENSE.ICO";
-      SymbolNameMap[Symbol.Car_Normal_SW] = "GREENSW.ICO";
-      SymbolNameMap[Symbol.Car_Normal_W] = "GREENW.ICO";
-      SymbolNameMap[Symbol.Car_Normal_None_Number] = "GREENDOT.ICO";
-      SymbolNameMap[Symbol.Car_Normal_Off] = "REDDOT.ICO";
-      SymbolNameMap[Symbol.Car_Red] = "YELLOWDOT.ICO";
-      SymbolNameMap[Symbol.Car_Normal_Old] = "GREENDOT.ICO";
+      SymbolNameMap[Symbol.East] = "GREENE.ICO";
+      SymbolNameMap[Symbol.North] = "GREENN.ICO";
+      SymbolNameMap[Symbol.NorthEast] = "GREENNE.ICO";
+      SymbolNameMap[Symbol.NorthWest] = "GREENNW.ICO";
+      SymbolNameMap[Symbol.South] = "GREENS.ICO";
+      SymbolNameMap[Symbol.SouthEast] = "GREENSE.ICO";
+      SymbolNameMap[Symbol.SouthWest] = "GREENSW.ICO";
+      SymbolNameMap[Symbol.West] = "GREENW.ICO";
+      SymbolNameMap[Symbol.GreenDot] = "GREENDOT.ICO";
+      SymbolNameMap[Symbol.RedDot] = "REDDOT.ICO";
+      SymbolNameMap[Symbol.YellowDot] = "YELLOWDOT.ICO";
+      SymbolNameMap[Symbol.Default] = "GREENDOT.ICO";
 
-      for (Symbol symbol = Symbol.Stop_001; symbol <= Symbol.Stop_999; symbol++) {
+      for (Symbol symbol = Symbol.Stop001; symbol <= Symbol.Stop999; symbol++) {
         SymbolNameMap[symbol] = string.Format("STOP_{0:000}.png", (int)symbol);
       }
 
 
       SymbolNameSmallMap = new Dictionary<Symbol, string>(Enum.GetValues(typeof(Symbol)).Length);
 
-      SymbolNameSmallMap[Symbol.Car_Normal_E] = "GREENESMALL.ICO";
-      SymbolNameSmallMap[Symbol.Car_Normal_N] = "GREENNSMALL.ICO";
-      SymbolNameSmallMap[Symbol.Car_Normal_NE] = "GREENNESMALL.ICO";
-      SymbolNameSmallMap[Symbol.Car_Normal_NW] = "GREENNWSMALL.ICO";
-      SymbolNameSmallMap[Symbol.Car_Normal_S] = "GREENSSMALL.ICO";
-      SymbolNameSmallMap[Symbol.Car_Normal_SE] = "GREENSESMALL.ICO";
-      SymbolNameSmallMap[Symbol.Car_Normal_SW] = "GREENSWSMALL.ICO";
-      SymbolNameSmallMap[Symbol.Car_Normal_W] = "GREENWSMALL.ICO";
-      SymbolNameSmallMap[Symbol.Car_Normal_None_Number] = "GREENDOTSMALL.ICO";
-      SymbolNameSmallMap[Symbol.Car_Normal_Off] = "REDDOTSMALL.ICO";
-      SymbolNameSmallMap[Symbol.Car_Red] = "YELLOWDOTSMALL.ICO";
-      SymbolNameSmallMap[Symbol.Car_Normal_Old] = "GREENDOTSMALL.ICO";
+      SymbolNameSmallMap[Symbol.East] = "GREENESMALL.ICO";
+      SymbolNameSmallMap[Symbol.North] = "GREENNSMALL.ICO";
+      SymbolNameSmallMap[Symbol.NorthEast] = "GREENNESMALL.ICO";
+      SymbolNameSmallMap[Symbol.NorthWest] = "GREENNWSMALL.ICO";
+      SymbolNameSmallMap[Symbol.South] = "GREENSSMALL.ICO";
+      SymbolNameSmallMap[Symbol.SouthEast] = "GREENSESMALL.ICO";
+      SymbolNameSmallMap[Symbol.SouthWest] = "GREENSWSMALL.ICO";
+      SymbolNameSmallMap[Symbol.West] = "GREENWSMALL.ICO";
+      SymbolNameSmallMap[Symbol.GreenDot] = "GREENDOTSMALL.ICO";
+      SymbolNameSmallMap[Symbol.RedDot] = "REDDOTSMALL.ICO";
+      SymbolNameSmallMap[Symbol.YellowDot] = "YELLOWDOTSMALL.ICO";
+      SymbolNameSmallMap[Symbol.Default] = "GREENDOTSMALL.ICO";
 
-      for (Symbol symbol = Symbol.Stop_001; symbol <= Symbol.Stop_999; symbol++) {
+      for (Symbol symbol = Symbol.Stop001; symbol <= Symbol.Stop999; symbol++) {
         SymbolNameSmallMap[symbol] = string.Format("STOP_{0:000}.png", (int)symbol);
       }
 
@@ -89,49 +89,49 @@ namespace tavl.Mapping {
       // symbol also wins whenever this message is listed in the MessageGoodGps table, regardless
       // of speed or engine state.
       if (speed == 255 && AppConfig.Default.ShowLastKnownLocation || MapsManager.Default.LastObjectMessages.GetTable("MessageGoodGps").Any(x => Equals(x["MessageId"], row["MessageId"])))
-        result = Symbol.Car_Red;
+        result = Symbol.YellowDot;
       else if (speed <= minSpeed || !engineOn)
-        result = Symbol.Car_Normal_Off;
+        result = Symbol.RedDot;
       else if (speed > minSpeed) {
         // Sectors are roughly 45 degrees wide around each compass point, e.g. 30 gives NE and 100
         // gives E. Boundary values are split between neighbours by the mix of strict and inclusive
         // comparisons.
         if (angle == -1)
-          result = Symbol.Car_Normal_None_Number;
+          result = Symbol.GreenDot;
         else if (angle >= 337 || angle <= 23)
-          result = Symbol.Car_Normal_N;
+          result = Symbol.North;
         else if (angle > 23 && angle < 67)
-          result = Symbol.Car_Normal_NE;
+          result = Symbol.NorthEast;
         else if (angle >= 67 && angle <= 112)
-          result = Symbol.Car_Normal_E;
+          result = Symbol.East;
         else if (angle > 112 && angle < 158)
-          result = Symbol.Car_Normal_SE;
+          result = Symbol.SouthEast;
         else if (angle >= 158 && angle <= 202)
-          result = Symbol.Car_Normal_S;
+          result = Symbol.South;
         else if (angle > 202 && angle < 248)
-          result = Symbol.Car_Normal_SW;
+          result = Symbol.SouthWest;
         else if (angle >= 248 && angle <= 292)
-          result = Symbol.Car_Normal_W;
+          result = Symbol.West;
         else if (angle > 292 && angle < 338)
-          result = Symbol.Car_Normal_NW;
+          result = Symbol.NorthWest;
       }
       // If none of the branches match, the enum default is returned.
       return result;
     }
 
     public static SymbolState GetSymbolState(DataRow row) {
-      var symbolState = SymbolState.Normal;
+      var symbolState = SymbolState.None;
       var objectSymbolDataSourceType = AppConfig.Default.ObjectSymbolClientDataSourceType;
 
       if (objectSymbolDataSourceType != (int)InputType.None) {
         var value = GetDataSourceValue(objectSymbolDataSourceType, row);
 
-        // Exactly zero means Off, a positive reading means On, and a negative value
-        // (GetDataSourceValue uses -1 for "no value") leaves the state Normal.
+        // Exactly zero means Pasive, a positive reading means Active, and a negative value
+        // (GetDataSourceValue uses -1 for "no value") leaves the state None.
         if (value.Equals(0.0))
-          symbolState = SymbolState.Off;
+          symbolState = SymbolState.Pasive;
         else if (value > 0)
-          symbolState = SymbolState.On;
+          symbolState = SymbolState.Active;
       }
 
       return symbolState;

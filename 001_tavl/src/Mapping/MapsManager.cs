@@ -10,28 +10,15 @@ using System.Reflection;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using GeoAPI.Geometries;
-using tavl.CaptureMarker;
 using tavl.Camera;
 using tavl.Filtering;
-using tavl.Identification.FriverShiftDrivers;
 using Telleza.Common;
 using Telleza.Common.Track;
-using Tavl.Mapping.ObjectInfo;
-using Tavl.Models;
-using Tavl.Services;
-using Tavl.Services.Fillers;
-using Tavl.Services.IdlingAndParkingInfo;
 using Jalterex.Gps;
-using Teltonika.Helpers;
-using Teltonika.Logging;
+using Jalterex.Logging;
 using Jalterex.Mapping;
 using Jalterex.Mapping.GoogleMaps;
-using Jalterex.Mapping.HereMaps;
-using Jalterex.Mapping.Polylines;
 using Jalterex.Mapping.Shapes;
-using Teltonika.Models;
-using Teltonika.Util;
 using Polyline = Jalterex.Mapping.Polyline;
 using Rectangle = Jalterex.Mapping.Shapes.Rectangle;
 
@@ -510,7 +497,7 @@ namespace tavl.Mapping
         /// </summary>
         public Dictionary<string, IInterMap> GetAvailableMaps(Dictionary<string, object> parameters)
         {
-            _maps = MapUtils.GetAvailableMaps(MappingDirectory, parameters);
+            _maps = Jalterex.Mapping.MapUtils.GetAvailableMaps(MappingDirectory, parameters);
 
             foreach (IInterMap map in GetAllMaps())
             {
@@ -744,7 +731,7 @@ namespace tavl.Mapping
         {
             if (!AppConfig.Default.ShowObjectsOnMap)
             {
-                return TaskEx.FromResult(0);
+                return Task.FromResult(0);
             }
 
             return CreateObjectsInGpsLayer(ObjectsBindingSource, Placemarks);
@@ -910,9 +897,9 @@ namespace tavl.Mapping
             pushpin.ShowAddress = AppConfig.Default.ShowAddressOnMap;
 
             // Without an object symbol data source the default symbol is forced.
-            if (AppConfig.Default.ObjectSymbolClientDataSourceType == DataSourceKind.None)
+            if (AppConfig.Default.ObjectSymbolClientDataSourceType == (int)InputType.None)
             {
-                pushpin.SymbolState = SymbolState.Default;
+                pushpin.SymbolState = SymbolState.None;
             }
 
             var suppressedMapRedrawing = SuppressMapRedrawing;

@@ -6,9 +6,8 @@ using System.Threading;
 using System.Threading.Tasks;
 using Jalterex.Logging;
 using Telleza.Common;
-using Tavl.Properties;
+using tavl.Properties;
 using Jalterex.Mapping;
-using Microsoft.Runtime.CompilerServices;
 
 namespace tavl.Mapping
 {

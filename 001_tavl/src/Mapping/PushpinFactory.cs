@@ -4,7 +4,6 @@ using System;
 using System.Data;
 using System.Linq;
 using Telleza.Common;
-using tavl.Helpers;
 
 namespace tavl.Mapping
 {
@@ -27,18 +26,18 @@ namespace tavl.Mapping
             double longitude = dataRow.Field<double?>("X") ?? 0.0;
             int altitude = dataRow.Field<int?>("Altitude") ?? 0;
 
-            return new GpsLocation(latitude, longitude, altitude);
+            return new GpsLocation(latitude, longitude, altitude, null);
         }
 
         // Creates pushpin from message datarow
-        public static Pushpin PushpinFromMessageRow(DataRow messageRow, Symbol symbol = Symbol.Normal)
+        public static Pushpin PushpinFromMessageRow(DataRow messageRow, Symbol symbol = Symbol.Default)
         {
             var pushpin = new Pushpin
                               {
                                   Location = GetLocationFromMessageRow(messageRow),
                                   Symbol = MapUtils.GetSymbol(messageRow),
                                   SymbolState = MapUtils.GetSymbolState(messageRow),
-                                  Size = AppConfig.Default.MapSymbolSize
+                                  Size = (SymbolSize)AppConfig.Default.MapSymbolSize
                               };
 
             if (messageRow.Table.Columns.Contains("Number")) // Set pushpin title

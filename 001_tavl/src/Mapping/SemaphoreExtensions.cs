@@ -10,7 +10,7 @@ namespace tavl.Mapping
         {
             // Wait blocks a thread-pool thread rather than the caller; a cancelled token throws
             // before action runs, so Release is never reached without a matching Wait.
-            return TaskEx.Run(async () =>
+            return Task.Run(async () =>
             {
                 semaphore.Wait(cancellationToken);
 
@@ -30,7 +30,7 @@ namespace tavl.Mapping
 
         public static Task<TResult> Run<TResult>(this SemaphoreSlim semaphore, Func<Task<TResult>> function, CancellationToken cancellationToken = default(CancellationToken))
         {
-            return TaskEx.Run(async () =>
+            return Task.Run(async () =>
             {
                 semaphore.Wait(cancellationToken);
 

@@ -4,10 +4,9 @@ using System.Diagnostics;
 using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
-using Teltonika.Logging;
+using Jalterex.Logging;
 using Jalterex.Mapping;
 using Jalterex.Mapping.Shapes;
-using Jalterex.Mapping.Utils;
 
 namespace tavl.Mapping
 {

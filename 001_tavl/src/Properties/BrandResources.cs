@@ -319,7 +319,7 @@ namespace tavl.Properties
                     // file.
                     return ResourceManager.GetObject("Icon", Culture) as Icon;
                 }
-                return Resources.teltonika_ico;
+                return Resources.jalterex_ico;
             }
         }
 

@@ -632,7 +632,7 @@ namespace tavl.Routing {
       pushpin.Size = SymbolSize.Small;
       pushpin.ShowAddress = AppConfig.Default.ShowAddressOnMap && AppConfig.Default.ShowAddressOnMapForStops;
 
-      var id = await MapsManager.Default.AddPushpinAsync(pushpin);
+      var id = await MapsManager.Default.AddPushpinAsync(pushpin, false);
 
       _routeStopPushpinMap[routeStop] = pushpin;
       _pushpinIdsMap[pushpin] = id;

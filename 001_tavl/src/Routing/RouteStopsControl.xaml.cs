@@ -5,11 +5,10 @@ using System.Reactive.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
-using tavl.UserControls.LookUpAddressForm;
+using static tavl.UserControls.LookUpAddressForm;
 using Jalterex.Mapping.GoogleMaps;
 using MouseEventArgs = System.Windows.Input.MouseEventArgs;
 using RoutedEventArgs = System.Windows.RoutedEventArgs;
-using tavl.Utilities;
 using Jalterex.Globalization;
 
 namespace tavl.Routing
@@ -182,7 +181,7 @@ namespace tavl.Routing
                 var distance = route.Distance / 1000.0;
                 var duration = route.Duration;
 
-                if (AppConfig.Default.MeasurementSystem== MeasurementSystem.Milage)
+                if (AppConfig.Default.MeasurementSystem != MeasurementSystem.Metric)
                 {
                     distance = UnitsConverter.MiFromKm(distance);
                 }

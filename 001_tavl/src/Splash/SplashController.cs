@@ -4,7 +4,7 @@ using DevExpress.UserSkins;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using DevExpress.XtraWaitForm;
-using Teltonika.Logging;
+using Jalterex.Logging;
 using DevExpress.LookAndFeel;
 using System;
 using System.Collections.Concurrent;

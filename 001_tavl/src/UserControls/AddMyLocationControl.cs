@@ -12,7 +12,7 @@ namespace tavl.UserControls {
     using Jalterex.Gps;
     using Jalterex.Nominatim.Geocoding;
 
-    using LookUpAddressForm;
+    using static tavl.UserControls.LookUpAddressForm;
 
     public partial class AddMyLocationControl : XtraUserControl {
         public event EventHandler SaveButtonClick;

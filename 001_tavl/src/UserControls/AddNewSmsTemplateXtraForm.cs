@@ -3,7 +3,7 @@ using System.Data;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using tavl.Properties;
-using Tavl;
+using tavl;
 using Telleza.Common.Track;
 using Jalterex.Windows.Forms;
 

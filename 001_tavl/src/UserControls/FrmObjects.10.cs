@@ -6,21 +6,16 @@ using System.Diagnostics;
 using System.Windows.Forms;
 using tavl.Mapping;
 using DevExpress.XtraBars;
-using DevExpress.XtraCharts.UserControls;
 using DevExpress.XtraEditors;
-using SMSInboxBoxXmlSerializer = tavl.WebRef.SMSInboxBoxXmlSerializer;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
-using TCore.XtraTab;
 using Jalterex.Mapping;
-using Tavl;
+using tavl;
 using tavl.WebRef;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
-using Jalterex.Mapping.Controls;
 using DevExpress.Utils;
 using System.Threading.Tasks;
-using tavl.Web;
 
 namespace tavl.UserControls
 {
@@ -180,7 +175,7 @@ namespace tavl.UserControls
 
 		private async Task RefreshInBackgroundAsync()
 		{
-			await TaskEx.Run(new Func<Task>(RefreshListsAsync));
+			await Task.Run(new Func<Task>(RefreshListsAsync));
 		}
 
 		private async Task delayedInvoke(bool drowPanAarea)

@@ -9,10 +9,7 @@ using System.Xml;
 using BalloonWindow;
 using DevExpress.LookAndFeel;
 using DevExpress.Utils;
-using DevExpress.Utils.Drawing;
-using DevExpress.Utils.Paint;
 using DevExpress.XtraEditors;
-using DevExpress.XtraEditors.Drawing;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
@@ -21,30 +18,17 @@ using DevExpress.XtraSplashScreen;
 using global::tavl.Formatting;
 using global::tavl.Formatting.Objects;
 using tavl.Mapping;
-using tavl.Policy;
 using tavl.Warnings;
 using tavl.WebRef;
-using tavl.Plugins.Security;
-using Tavl;
+using tavl;
 using Telleza.Common;
-using Telleza.Common.Alerts;
-using Telleza.Common.Localization;
 using Telleza.Common.Track;
-using Tavl.Contracts.Roles;
-using Tavl.Data;
 using System.Reactive.Linq;
-using TDeluxeLib.Objects;
-using Tavl.Utilities;
-using Tavl.ViewModels.Parameters;
 using Jalterex.Localization;
-using Jalterex.Mapping.Addons;
-using Jalterex.ObjectParameters;
 using tavl.Properties;
-using Zone = Tavl.Data.Zone;
 using GeometryCollection = NetTopologySuite.Geometries.GeometryCollection;
-using TDeluxeLib.Parameters;
 using System.Reactive.Disposables;
-using tavl.Networking.Rest;
+using JetBrains.Annotations;
 
 namespace tavl.UserControls
 {
@@ -121,47 +105,6 @@ namespace tavl.UserControls
 			_showZoneNamesChanged = false;
 			_geofencingAlwaysShow = false;
 			_mapSymbolSizeChaged = false;
-		}
-        private async Task UpdateGridIfOptionsChanged()
-		{
-			DataSet currentDataSet = _lastObjectMessages;
-			if ((currentDataSet != null) 
-			    && objectsGridView.DataSource is SafeBindingSource safeBindingSource 
-			    && safeBindingSource.DataSource is DataSourceTable currentDisplayedTable)
-			{
-				if (ObjectsDataSource.HasOptionsChanged(currentDataSet, currentDisplayedTable))
-				{
-					await UpdateGrid();
-				}
-			}
-
-        }
-        private async Task GetObjectsX(
-        [NotNull] DataSet dataSet)
-		{
-			try
-			{
-				FilterOutInvalidAlarms(dataSet);
-				// The first table is renamed so it replaces the existing AlarmInfo table when
-				// merged instead of being added beside it.
-				dataSet.Tables[0].TableName = "AlarmInfo";
-				// The old AlarmInfo table is dropped first so that rows from the previous fetch
-				// don't survive the merge.
-				if (_lastObjectMessages.Tables.Contains("AlarmInfo"))
-				{
-					_lastObjectMessages.Tables.Remove("AlarmInfo");
-				}
-				// Places new data into _lastObjectMessages
-				_lastObjectMessages.Merge(dataSet);
-				await UpdateGridByAlarms();
-			}
-			finally
-			{
-				MainForm.Instance.SetInfoStatusStrip(Resources.DataUpdated, Color.Black);
-				_refreshing = false;
-				EnableRefresh(true);
-				Operations.ReceivingObjectData.Stop();
-			}
 		}
 
 		private async void UpdateObjectsOnMap(object sender, WebRef.ReadLastAlarmsCompletedEventArgs e)

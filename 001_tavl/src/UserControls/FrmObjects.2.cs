@@ -6,16 +6,10 @@ using System.ComponentModel;
 using System.Data;
 using System.Threading;
 using System.Windows.Forms;
-using tavl.Helpers;
 using tavl.Mapping;
 using tavl.Properties;
-using TCoreLib;
-using Jalterex.CommonGui.Controls;
-using Jalterex.CommonGui.Interfaces;
 using Jalterex.Logging;
 using Jalterex.Mapping;
-using Jalterex.NetObjects;
-using Jalterex.Services;
 using Telleza.Common;
 using Telleza.Common.Track;
 using DevExpress.Utils.Menu;
@@ -28,7 +22,6 @@ using DevExpress.XtraGrid.Localization;
 using DevExpress.XtraGrid.Menu;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
-using DevExpress.XtraGrid.Views.Grid.Drawing;
 using RadioGroupItem = DevExpress.XtraEditors.Controls.RadioGroupItem;
 
 namespace tavl.UserControls
@@ -284,7 +277,7 @@ namespace tavl.UserControls
                     unknown.Add(Obj["Number"].ToString());
                     continue;
                 }
-                if (await TaskEx.Run(() => ObjectUtils.SendFlag(Convert.ToInt32(Obj["ObjectId"]), TaskControlFlags.TAKE_PICTURE)))
+                if (await Task.Run(() => ObjectUtils.SendFlag(Convert.ToInt32(Obj["ObjectId"]), TaskControlFlags.TAKE_PICTURE)))
                 {
                     madeCommand = true;
                 }
@@ -461,7 +454,7 @@ namespace tavl.UserControls
                     BarItemVisibility.Always : BarItemVisibility.Never;
                 _alarmBarSubItem.ItemLinks.Clear();
                 _alarmBarSubItem.Visibility = BarItemVisibility.Never;
-                List<string> localGroupObjectAssignemtInfo = await TaskEx.Run(() =>
+                List<string> localGroupObjectAssignemtInfo = await Task.Run(() =>
                 {
                     // "Stable" UI info
                     using (ObjectUtils.StableInfoProvider stableInfoProvider = new ObjectUtils.StableInfoProvider())

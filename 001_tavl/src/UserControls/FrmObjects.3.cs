@@ -11,7 +11,6 @@ using System.Web.Services;
 using System.Web.Services.Protocols;
 using System.Windows.Forms;
 using Jalterex.Logging;
-using Jalterex.Mapping.Win;
 using Telleza.Common;
 using Telleza.Common.Track;
 using DevExpress.XtraBars;
@@ -25,8 +24,6 @@ using tavl.Warnings;
 using Jalterex.Common;
 using tavl.Mapping;
 using tavl.Geofencing;
-using tavl.Ini;
-using Tavl.Models;
 
 namespace tavl.UserControls
 {
@@ -504,23 +501,6 @@ namespace tavl.UserControls
  				Utilities.Start(() => ZoneDataSource.Instance.ShowAllZones2());
 		}
 
-		/// <summary>
-		/// Selects the object.
-		/// </summary>
-		/// <remarks>
-		/// Is not reentrant.
-		/// </remarks>
-		internal Task SelectObject()
-		{
-			// Start at currently set index.
-			int index = _objectsBindingSource.Position;
-
-			// If no item is selected, start from top.
-			if (index == -1)
-				index = 0;
-
-			return SelectObject(index);
-		}
 
 		private Task SelectObject(int index)
 		{
@@ -556,28 +536,6 @@ namespace tavl.UserControls
 			return SelectObject(index, showOnMap);
 		}
 		
-		/// <summary>
-		/// Selects the object.
-		/// </summary>
-		/// <remarks>
-		/// Is not reentrant.
-		/// </remarks>
-		private Task SelectObject(int index, bool showOnMap)
-		{
-			// Escape if index is invalid.
-			if (index < 0)
-				return TaskEx.Delay(0);
-
-			// Escape if there is no item at the index.
-			if (_objectsBindingSource.Count <= index)
-                return TaskEx.Delay(0);
-
-			// Set selected index to current index.
-			_objectsBindingSource.Position = index;
-
-			// Returns an already-completed task, so callers can await every overload the same way.
-			return TaskEx.Delay(0);
-		}
 
 		/// <summary>
 		/// Selects the object by id.

@@ -187,7 +187,7 @@ namespace tavl.UserControls
         {
             // The whole table is replaced by the service result. The UserState for this call is
             // disposed before repainting.
-            _objectsTable = e.Result;
+            _objectsTable = e.Result.Tables["Object"];
             ((UserState)e.UserState).Dispose();
             await RepaintObjectsOnMap();
 
@@ -198,7 +198,7 @@ namespace tavl.UserControls
 
         private async void ws_GetClientLastMsgDiffCompleted(object sender, GetClientLastMsgDiffCompletedEventArgs e)
         {
-            DataTable diffTable = e.Result;
+            DataTable diffTable = e.Result.Tables["Object"];
 
             ((UserState)e.UserState).Dispose();
 
@@ -283,7 +283,7 @@ namespace tavl.UserControls
         {
             try
             {
-                _objectsTable = e.Result;
+                _objectsTable = e.Result.Tables["Object"];
                 ((UserState)e.UserState).Dispose();
 
                 MainForm.Instance.SetInfoStatusStrip(Properties.Resources.ReceivedObj);
@@ -324,7 +324,7 @@ namespace tavl.UserControls
             {
                 MainForm.Instance.SetInfoStatusStrip(Properties.Resources.ReceivedObj);
                 
-                _objectsTable = e.Result;
+                _objectsTable = e.Result.Tables["Object"];
 
                 ((UserState)e.UserState).Dispose();
                 await RepaintObjectsOnMap();
@@ -347,7 +347,7 @@ namespace tavl.UserControls
             try
             {
                 MainForm.Instance.SetInfoStatusStrip(Properties.Resources.ReceivedObj);
-                _objectsTable = e.Result;
+                _objectsTable = e.Result.Tables["Object"];
                 ((UserState)e.UserState).Dispose();
                 await RepaintObjectsOnMap();
                 MainForm.Instance.SetDefaultStatus();
@@ -369,7 +369,7 @@ namespace tavl.UserControls
             try
             {
                 MainForm.Instance.SetInfoStatusStrip(Properties.Resources.ReceivedObj);
-                _objectsTable = e.Result;
+                _objectsTable = e.Result.Tables["Object"];
                 ((UserState)e.UserState).Dispose();
                 await RepaintObjectsOnMap();
                 MainForm.Instance.SetDefaultStatus();
@@ -442,7 +442,7 @@ namespace tavl.UserControls
 
                     // The placemarks are fetched synchronously inside the operation and pushed to
                     // the main form before any pushpin is added.
-                    tavl.Placemarks.GetPlacemarksResult placemarks = SessionData.Service.GetPlacemarks(null, null);
+                    tavl.Placemarks.Placemark[] placemarks = SessionData.PlacemarksService != null ? SessionData.PlacemarksService.GetPlacemarks() : new tavl.Placemarks.Placemark[0];
                     MainForm.Instance.UpdatePlacemarks(placemarks);
 
                     await MainForm.Instance.MapProvider.AddPushpinsAsync(rows, isCancellationRequested, RepaintObjectAsync);

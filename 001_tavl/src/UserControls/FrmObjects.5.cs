@@ -8,7 +8,6 @@ using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Resources;
 using System.Windows.Forms;
-using DevExpress.Data.Filtering;
 using DevExpress.Utils;
 using DevExpress.XtraBars;
 using DevExpress.XtraGrid;
@@ -16,32 +15,22 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using Telleza.Common;
-using Telleza.Common.CommunicatorConfigurationPacket;
 using Telleza.Common.Conventions;
-using Telleza.Common.Report;
 using Telleza.Common.Track;
-using Tavl.Detection;
-using Tavl.Main;
 using Jalterex.Collections;
-using Jalterex.Drawing;
 using Jalterex.Gps;
-using Jalterex.IO.Reflection;
 using Jalterex.Logging;
 using Jalterex.Mapping;
-using Jalterex.PInvoke;
-using Jalterex.Tcp;
 using Jalterex.Windows.Forms;
-using tavl.NavigationForms;
 using tavl.Placemarks;
-using tavl.Popups;
 using tavl.Mapping;
 using tavl.Properties;
 using tavl.WebRef;
 using Timer = System.Windows.Forms.Timer;
-using tavl.UserControls.AlarmManagement;
 using DevExpress.Utils.Menu;
 using DevExpress.XtraEditors;
 using System.Threading.Tasks;
+using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 
 namespace tavl.UserControls
 {
@@ -491,7 +480,7 @@ namespace tavl.UserControls
 						}
 						finally
 						{
-							Operations.Stop(Operations.WritingObjectStatus);
+							Operations.WritingObjectStatus.Stop();
 						}
 					}
 					else if (String.Compare(column, "OutputOnOff", StringComparison.Ordinal) == 0 || String.Compare(column, "OutputOnOffColor", StringComparison.Ordinal) == 0 || String.Compare(column, "DoutValuesColor", StringComparison.Ordinal) == 0 || String.Compare(column, "DoutValues", StringComparison.Ordinal) == 0
@@ -569,7 +558,7 @@ namespace tavl.UserControls
 					    }
 					    finally
 					    {
-					        Operations.Stop(Operations.WritingObjectStatus);
+					        Operations.WritingObjectStatus.Stop();
 					    }
 					}
 				    else if (String.Compare(column, "Geofencing", StringComparison.Ordinal) == 0 || (_geofencingAlwaysShow && String.Compare(column, "Angle", StringComparison.Ordinal) == 0))
@@ -756,7 +745,7 @@ namespace tavl.UserControls
 			    {
 			        Log.Error("Failed to try update grid if options have changed.", ex);
 			    }
-				Operations.Stop(Operations.ReceivingObjectData);
+				Operations.ReceivingObjectData.Stop();
 				EnableRefresh(!_autoRefreshMode);
 				_refreshing = false;
 				this.Cursor = Cursors.Default;
@@ -960,7 +949,7 @@ namespace tavl.UserControls
 		    _refreshing = true;
 			await AddAlarms(e.Result);
 			await Task.Yield();
-			if (RefreshObjectsAfterRefreshAlarms && Telleza.Common.AppConfig.Default.AlarmEventRefreshEnabled)
+			if (RefreshObjectsAfterRefreshAlarms && AppConfig.Default.AlarmEventRefreshEnabled)
 			{
 				RefreshObjects(false);
 			}
@@ -1043,7 +1032,7 @@ namespace tavl.UserControls
 			}
 			finally
 			{
-				Operations.Stop(Operations.ReceivingObjectData);
+				Operations.ReceivingObjectData.Stop();
 			}
 		}
 
@@ -1062,30 +1051,6 @@ namespace tavl.UserControls
 			dataSet.AcceptChanges();
 		}
 
-		private async Task UpdateGridByAlarms()
-		{
-		    if (MainForm.Instance.TabObjectsActive)
-		        await Task.Yield();
-
-		    // Since firstAlarm starts as true, the loop stops on the current row at once and the
-		    // position does not move.
-		    if (_objectsBindingSource.Position != -1)
-		    {
-		        bool found = false, stop = false, firstAlarm = true;
-		        while (!found && !stop)
-		        {
-		            if (((bool)((DataRowView)_objectsBindingSource.Current)["ActiveAlarm"]) || firstAlarm)
-		            {
-		                found = true;
-		            }
-		            else
-		            {
-		                stop = _objectsBindingSource.MoveNext() == false;
-		                firstAlarm = false;
-		            }
-		        }
-		    }
-		}
 
 		private void OnGetAlarmSubMenuItems(object sender, EventArgs e)
 		{

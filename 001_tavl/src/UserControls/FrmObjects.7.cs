@@ -20,12 +20,13 @@ using tavl.Placemarks;
 using tavl.Properties;
 
 using Jalterex.Collections;
-using Jalterex.DevExpress.Extensions;
+using Jalterex.DevExpressExtensions;
 using Jalterex.Logging;
 using Jalterex.Mapping;
 using Jalterex.Windows.Forms;
+using telleza;
 
-using ZoomMode = tavl.UserControls.FrmObjects.ObjectsZoomMode;
+using ZoomMode = tavl.Mapping.ObjectsZoomMode;
 
 #endregion
 

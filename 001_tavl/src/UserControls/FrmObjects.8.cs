@@ -30,24 +30,7 @@ namespace tavl.UserControls
             await SelectObject(_objectsBindingSource.Position, showOnMap);
         }
 
-        private async Task SelectObject(string objectNumber, bool showOnMap)
-        {
-            int index = _objectsBindingSource.Find("Number", objectNumber);
-            await SelectObject(index, showOnMap);
-        }
 
-        private async Task SelectObjectById(int objectId, bool showOnMap)
-        {
-            int? index = IndexFromObjectId(objectId);
-            // Skips the work when the row and object are already selected, so repeated
-            // notifications for the same object do not reset the grid or move the map again.
-            if (index == null || index == _selectedObjectIndex && _selectedObjectId == objectId)
-            {
-                return;
-            }
-
-            await SelectObject(index.Value, showOnMap);
-        }
 
         private async Task SelectObject(int index, bool showOnMap)
         {

@@ -14,7 +14,6 @@ using System.Reactive.Threading.Tasks;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using DevExpress.Data;
-using DevExpress.Data.Filtering;
 using DevExpress.Utils;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
@@ -25,17 +24,13 @@ using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using Microsoft.Win32;
-using Teltonika.Avl;
+using Jalterex.Avl;
 using Jalterex.Gps;
-using Teltonika.GIS;
-using Teltonika.GIS.Images;
-using Teltonika.IO;
-using Teltonika.Logging;
-using Teltonika.Windows;
-using Teltonika.Windows.Charting;
+using Jalterex.IO;
+using Jalterex.Logging;
+using Jalterex.Windows;
 using Telleza.Common;
 using Telleza.Common.Track;
-using Tavl.Options;
 using tavl.Properties;
 using tavl.WebRef;
 using DevExpress.XtraBars.Localization;
@@ -151,7 +146,6 @@ namespace tavl.UserControls
         /// </summary>
         private readonly IList<GridColumn> _initiallyHiddenColumns = new List<GridColumn>();
 
-        private IContainer components;
 
         private GridView objectsGridView;
 
@@ -491,21 +485,6 @@ namespace tavl.UserControls
 
         #region PRIVATE METHODS
 
-        //update grid view after data received from server
-        private async Task UpdateGrid()
-        {
-            Contract.Assert(_objectsBindingSource != null);
-            // Without a client the grid is unbound and the refreshing flag is cleared so later
-            // refreshes are not blocked.
-            if (SessionData.Client == null)
-            {
-                _objectsBindingSource.DataSource = null;
-                _refreshing = false;
-                return;
-            }
-            MainForm.Instance.SetInfoStatusStrip(Resources.ListingObjects, Color.Maroon);
-            await Tasks.OnUiThreadAsync(SetBindingSource);
-        }
 
         public bool IsColumnVisible(string name)
         {
@@ -628,10 +607,6 @@ namespace tavl.UserControls
         {
         }
 
-        private async void objectsBindingSource_CurrentChanged(object sender, EventArgs e)
-        {
-            await ShowCurrentObjectOnMap().ConfigureAwait(true);
-        }
 
         private IEnumerable<int> GetSelectedIds()
         {

@@ -75,7 +75,7 @@ namespace tavl.UserControls
         /// </summary>
 		public async Task ShowTrack()
 		{
-            _lastClientId = Data.Instance.ClientDetails.SelectedClient;
+            _lastClientId = TrackData.ClientId;
             SetTrackViewLayout();
 		    await PerformClearing(false);
 		    GetObjectMessagesByDate();
@@ -350,20 +350,6 @@ namespace tavl.UserControls
             }
         }
 
-        /// <summary>
-        /// Clears current track data, limits and map events.
-        /// </summary>
-        /// <param name="clearMap">Clears map overlays when true.</param>
-		public async Task PerformClearing(bool clearMap = false)
-		{
-			MainForm.Instance.ClearAsyncOperations();
-			UnRegisterMapsEvents();
-			await MapsManager.Default.ResetTrack();
-            if (clearMap)
-            {
-                MapsManager.Default.ClearMap();
-            }			
-		}
 
         private void CalcAndShowTrackIntervalInfo(double[] distanceAndFuel)
         {
@@ -427,7 +413,7 @@ namespace tavl.UserControls
                             Log.DebugFormat("Getting object {0} basic track length and fuel by date {1} to {2}", TrackData.SelectedObjectId, 
                                 _lastDistanceAndFuelRequest[1], _lastDistanceAndFuelRequest[2]);
                         }
-                        SessionData.Service.GetTrackLengthAndFuelAsync(_lastDistanceAndFuelRequest[0].ToString(), TrackData.SelectedObjectId, (DateTime)_lastDistanceAndFuelRequest[1], (DateTime)_lastDistanceAndFuelRequest[2], trackLengthAndFuel);
+                        SessionData.Service.GetTrackLengthAndFuelAsync((int)_lastDistanceAndFuelRequest[0], TrackData.SelectedObjectId, (DateTime)_lastDistanceAndFuelRequest[1], (DateTime)_lastDistanceAndFuelRequest[2], trackLengthAndFuel);
                     }
                     else if(_lastDistanceAndFuelRequest != null)
                     {
@@ -447,7 +433,7 @@ namespace tavl.UserControls
                             Log.DebugFormat("Getting object {0} advanced track length and fuel by date {1} to {2}", TrackData.SelectedObjectId,
                                 _lastDistanceAndFuelRequest[1], _lastDistanceAndFuelRequest[2]);
                         }
-                        SessionData.Service.GetTrackLengthAndFuelAsync(_lastDistanceAndFuelRequest[0].ToString(), TrackData.SelectedObjectId, (DateTime)_lastDistanceAndFuelRequest[1], (DateTime)_lastDistanceAndFuelRequest[2], trackLengthAndFuel);
+                        SessionData.Service.GetTrackLengthAndFuelAsync((int)_lastDistanceAndFuelRequest[0], TrackData.SelectedObjectId, (DateTime)_lastDistanceAndFuelRequest[1], (DateTime)_lastDistanceAndFuelRequest[2], trackLengthAndFuel);
                         
 #if DEBUG
                         if (_lastDistanceAndFuelRequest != null && TrackBindingSource.Count > 0 && Log.IsDebugEnabled)
@@ -521,7 +507,7 @@ namespace tavl.UserControls
 		{
 			if (!_mapsEventsRegistered)
 			{
-				MapsManager.Default.TrackPointSelectedEvent += OnTrackPointSelected;
+				MapsManager.Default.TrackPointSelectedEvent += mapsmanager_TrackPointSelected;
 				_mapsEventsRegistered = true;
 			}
 		}
@@ -530,7 +516,7 @@ namespace tavl.UserControls
 		{
 			if (_mapsEventsRegistered)
 			{
-				MapsManager.Default.TrackPointSelectedEvent -= OnTrackPointSelected;
+				MapsManager.Default.TrackPointSelectedEvent -= mapsmanager_TrackPointSelected;
 				_mapsEventsRegistered = false;
 			}
 		}
@@ -621,7 +607,7 @@ namespace tavl.UserControls
 					double y = Convert.ToDouble(bindingSourceItem["Y"], CultureInfo.InvariantCulture);
 					_stopPushpin = new Pushpin(new GpsLocation(y, x), bindingSourceItem["Number"].ToString(), string.Empty, Symbol.StopPushpin)
 					{
-                        Size = AppConfig.Default.MapSymbolSize,
+                        Size = (SymbolSize)AppConfig.Default.MapSymbolSize,
                         BalloonState = AppConfig.Default.ShowInfoForAllStops ? BalloonState.Open : BalloonState.Closed,
 						ShowAddress = AppConfig.Default.ShowAddressOnMap && AppConfig.Default.ShowAddressOnMapForStops
 					};
@@ -870,39 +856,7 @@ namespace tavl.UserControls
             }
         }
 
-		private async Task ShowGraph()
-        {
-            OperationsExtensions.Start(Operations.CalculatingTrackGraph);
 
-            await MapsManager.Default.SetNativingGoogleMapObject(this);
-
-            if (AppConfig.Default.GraphUsage == (int) GraphType.GoogleChart)
-            {
-                zgcTrackTimeSpeedDiagramControl.Hide();
-                MapsManager.Default.ShowTrackMap();
-                await MapsManager.Default.DisplayData(trackView.DataTable, AppConfig.Default.ShowExtremes, false);
-            }
-            else
-            {
-                MapsManager.Default.SetSpeedSettings(tavl.MainForm.Instance.SpeedSettings);
-                MapsManager.Default.SetTrackEndFormValues(trackView);
-
-                await MapsManager.Default.SetTrackGraphControlSpeed(zgcTrackTimeSpeedDiagramControl, endPointsDiagramView,
-                    extremesDiagramView);
-            }
-
-            OperationsExtensions.Stop(Operations.CalculatingTrackGraph);
-        }
-
-		private async Task RefreshData()
-        {
-            TrackFilter.MinSpeedField = AppConfig.Default.StopSpeed;
-            trackView.CurrentState.ToList();
-            
-            await MapsManager.Default.DisplayData(((DataTable)TrackBindingSource.DataSource), AppConfig.Default.ShowExtremes, true);
-            trackView.SetCurrentState(trackView.CurrentState.ToList());
-            await MapsManager.Default.ShowPath();
-        }
 
         /// <summary>
         /// Shows location of selected track point on map.
@@ -918,60 +872,7 @@ namespace tavl.UserControls
             await ShowLocation(messageIndex);
 		}
 
-        /// <summary>
-        /// Shows location of track point with index <paramref name="messageIndex"/> on map.
-        /// </summary>
-        /// <param name="messageIndex">Track point index.</param>
-		private async Task ShowLocation(int messageIndex)
-		{
-			await ShowLocation(messageIndex, true);
-		}
 
-        /// <summary>
-        /// Shows location of track point with index <paramref name="messageIndex"/> on map.
-        /// </summary>
-        /// <param name="messageIndex">Track point index.</param>
-        /// <param name="clearPrevious">Is previous pushpin was cleared before, when show location of new track point</param>
-        public async Task ShowLocation(int messageIndex, bool clearPrevious)
-		{
-			try
-			{
-				DataRowView row = (DataRowView)TrackBindingSource[messageIndex];
-				int selectedObjectID = MainForm.Instance.ObjectsForm.SelectedObjectId;
-				if ((long)row["ObjectID"] != selectedObjectID)
-				{
-#if DEBUG
-					throw new Exception("ObjectID was incorrect!");
-#else
-					Log.Warn("Fixed: ObjectID in track and ObjectID from objects list are different.");
-					row["ObjectID"] = selectedObjectID;
-#endif
-				}
-
-				double x = Convert.ToDouble(row["X"], CultureInfo.InvariantCulture);
-				double y = Convert.ToDouble(row["Y"], CultureInfo.InvariantCulture);
-
-				if (clearPrevious)
-				{
-					await MapsManager.Default.ClearPushpin(MapsManager.Default.TrackPushpinId);
-					await MapsManager.Default.ClearPushpin(MapsManager.Default.StopPushpinId);
-					await MapsManager.Default.ClearPushpin(MapsManager.Default.GeoZonePushpinId);
-					await MapsManager.Default.ClearPushpin(MapsManager.Default.PolygonGeoZonePushpinId);
-				}
-
-				Telleza.Common.ObjectState state = (Telleza.Common.ObjectState)(int)row["Status"];
-				if (state == Telleza.Common.ObjectState.SignalLost)
-				{
-					state = Telleza.Common.ObjectState.Driving;
-				}
-
-				await MapsManager.Default.SetTrackPoint(new GpsLocation(y, x), row["DateTime"].ToString(), state);
-			}
-			catch (Exception exc)
-			{
-				Log.Debug("Error on ShowLocation()", exc);
-			}
-		}
 
         private void SetInfoText(string text)
         {

@@ -26,9 +26,8 @@ using DevExpress.XtraGrid.Views.Grid;
 using NetTopologySuite.IO;
 using Jalterex.Globalization;
 using Jalterex.Gps;
-using Teltonika.IO.Kml;
-using Teltonika.IO.Zones;
-using Teltonika.Logging;
+using Jalterex.IO.Zones;
+using Jalterex.Logging;
 using Jalterex.Mapping;
 using tavl.Camera;
 using Telleza.Common;
@@ -36,7 +35,6 @@ using Telleza.Common.Track;
 using tavl.Graph;
 using tavl.Mapping;
 using tavl.Properties;
-using tavl.Reporting;
 using tavl.Warnings;
 
 #endregion
@@ -158,7 +156,7 @@ public partial class FrmTrack : XtraForm, INotifyPropertyChanged {
           converter.DisplayUnitsFromKm(speed), "{0}"));
 
       pushpin.BalloonState = AppConfig.Default.TrackReplayShowInfoBalloon ? BalloonState.AlwaysVisible : BalloonState.NotVisible;
-      pushpin.Size = AppConfig.Default.MapSymbolSize;
+      pushpin.Size = (SymbolSize)AppConfig.Default.MapSymbolSize;
 
       UpdateLastPlayTrackPushpin(pushpin);
     }
@@ -286,7 +284,7 @@ public partial class FrmTrack : XtraForm, INotifyPropertyChanged {
       GraphsForm.Instance.Init(DateFrom, DateTo);
     }
 
-    MapsManager.Default.ClickEvent += OnMapClickEvent;
+    MapsManager.Default.ClickEvent += mapsmanager_MapClick;
     MainForm.Instance.SelectedClientChanged += OnClientChanged;
 
     speedGridColumn.ToolTip = new DisplayUnitsConverter(AppConfig.Default.MeasurementSystem).FormatSpeedUnits(speedGridColumn.ToolTip);
@@ -347,7 +345,7 @@ public partial class FrmTrack : XtraForm, INotifyPropertyChanged {
       // still owns them.
       await ClearMap();
       
-      MapsManager.Default.ClickEvent -= OnMapClickEvent;
+      MapsManager.Default.ClickEvent -= mapsmanager_MapClick;
       MainForm.Instance.SelectedClientChanged -= OnClientChanged;
       SettingsSection settingsSection = MainForm.Instance.Settings.Section;
       // Area labels and names are turned back on when the track form closes.
@@ -521,118 +519,12 @@ public partial class FrmTrack : XtraForm, INotifyPropertyChanged {
     ExportKml();
   }
 
-  private async void fillEmptyRecordsBarButtonItem_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e) {
-    if (!_extendedRecordsAvalaibale) {
-      return;
-    }
 
-    // Reverse is true when exactly one of two holds: the reverse option is checked, or the view is
-    // sorted descending on the "New" column.
-    bool reverse = reverseBarCheckItem.Checked ^ (((DataView)((SafeBindingSource)trackGridControl.DataSource).List).Sort == TrackType + "New" + " DESC");
-
-    var dataView = ((DataView)((SafeBindingSource)trackGridControl.DataSource).List);
-    // The first and last rows follow the current order so the time range runs from the earliest
-    // record to the latest.
-    var firstRow = reverse ? dataView.Table.Rows[dataView.Count - 1] : (DataRow)((DataRowView)((SafeBindingSource)trackGridControl.DataSource).List[0]).Row;
-    var lastRow = reverse ? (DataRow)((DataRowView)((SafeBindingSource)trackGridControl.DataSource).List[0]).Row : dataView.Table.Rows[dataView.Count - 1];
-    var timeFrom = (DateTime)firstRow["DateTime"];
-    var timeTo = (DateTime)lastRow["DateTime"];
-
-    showRealRecordsBarButtonItem.Checked = false;
-    // If this range was already loaded, the new rows are merged into the existing table instead of
-    // reloading everything.
-    if (timeFrom == _extendedMessagesDateFrom && timeTo == _extendedMessagesDateTo) {
-      var castDataTable = ((DataRowView)((SafeBindingSource)trackGridControl.DataSource).List[0]).DataView.Table;
-      var dt = GetDataTableFromWebservice(timeFrom, timeTo, null);
-      castDataTable.Merge(dt, false, MissingSchemaAction.Ignore);
-      trackGridControl.RefreshDataSource();
-    } else {
-      if (!await GetExtendedMessages(timeFrom, timeTo, null, GetExtendedMessagesCompleted)) {
-        return;
-      }
-      _extendedMessagesDateFrom = timeFrom;
-      _extendedMessagesDateTo = timeTo;
-
-      FillExtendedMessages();
-      TrackType = "New";
-      trackView.Focus();
-    }
-    Program.InitDataGridViewGridColumn(((SafeBindingSource)trackGridControl.DataSource).DataSource as DataTable, trackView);
-
-    showRealRecordsBarButtonItem.Checked = false;
-    fillEmptyRecordsBarButtonItem.Checked = true;
-
-    // A 1 ms UI timer retries collapsing on each tick until CollapseDisplayRecords returns true,
-    // once the grid has rebuilt.
-    System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 1 };
-    timer.Tick += delegate {
-      if (this.CollapseDisplayRecords(reverse, firstRow, lastRow)) {
-        timer.Stop();
-      }
-    };
-
-    timer.Start();
-  }
-
-  private async void showRealRecordsBarButtonItem_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e) {
-    if (!_extendedRecordsAvalaibale) {
-      return;
-    }
-    // Same as the fill handler, but tested against the "Old" sort column.
-    bool reverse = reverseBarCheckItem.Checked ^ (((DataView)((SafeBindingSource)trackGridControl.DataSource).List).Sort == TrackType + "Old" + " DESC");
-
-    var dataView = ((DataView)((SafeBindingSource)trackGridControl.DataSource).List);
-    var firstRow = reverse ? dataView.Table.Rows[dataView.Count - 1] : (DataRow)((DataRowView)((SafeBindingSource)trackGridControl.DataSource).List[0]).Row;
-    var lastRow = reverse ? (DataRow)((DataRowView)((SafeBindingSource)trackGridControl.DataSource).List[0]).Row : dataView.Table.Rows[dataView.Count - 1];
-    var timeFrom = (DateTime)firstRow["DateTime"];
-    var timeTo = (DateTime)lastRow["DateTime"];
-
-    fillEmptyRecordsBarButtonItem.Checked = false;
-    if (timeFrom == _extendedMessagesDateFrom && timeTo == _extendedMessagesDateTo) {
-      var castDataTable = ((DataRowView)((SafeBindingSource)trackGridControl.DataSource).List[0]).DataView.Table;
-      // 0xFF is passed as the filter value here, while the fill handler passes null.
-      var dt = GetDataTableFromWebservice(timeFrom, timeTo, 0xFF);
-      castDataTable.Merge(dt, false, MissingSchemaAction.Ignore);
-      trackGridControl.RefreshDataSource();
-      
-    } else {
-      if (!await GetExtendedMessages(timeFrom, timeTo, 0xFF, GetExtendedMessagesCompleted)) {
-        return;
-      }
-
-      _extendedMessagesDateFrom = timeFrom;
-      _extendedMessagesDateTo = timeTo;
-
-      FillExtendedMessages();
-      TrackType = "Old";
-      trackView.Focus();
-    }
-    Program.InitDataGridViewGridColumn(((SafeBindingSource)trackGridControl.DataSource).DataSource as DataTable, trackView);
-
-    showRealRecordsBarButtonItem.Checked = true;
-    fillEmptyRecordsBarButtonItem.Checked = false;
-
-    System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 1 };
-    timer.Tick += delegate {
-      if (this.CollapseDisplayRecords(reverse, firstRow, lastRow)) {
-        timer.Stop();
-      }
-    };
-
-    timer.Start();
-  }
 
   private async void OnOptionsFormClosed(object sender, FormClosedEventArgs e) {
     await UpdateTrackIfOptionsChanged();
   }
 
-  private async Task UpdateTrackIfOptionsChanged() {
-    // The track is reloaded only when the option that changes distance for navigation-only data
-    // was changed.
-    if (AppConfig.Default.DistanceWhenReceivingNavigationOnlyDataChanged) {
-      await StartReceivingTrackData();
-    }
-  }
 
   private DataTable GetTrackDataTable() {
     return (_trackBindingSource == null) ? null : _trackBindingSource.DataSource as DataTable;
@@ -653,111 +545,6 @@ public partial class FrmTrack : XtraForm, INotifyPropertyChanged {
     }
   }
 
-  private async void OnMapClickEvent(object sender, MapClickEventArgs e) {
-    var map = sender as IInterMap;
-    // Clicks on pushpins are handled by the pushpins themselves, so only clicks on empty map or on
-    // the track are handled here.
-    if (map == null || Pushpin.IsPushpin(e.TappedShape)) {
-      return;
-    }
-    try {
-      // Display track element info.
-      int geoZoneId;
-      var geoZoneTitle = WktGpsMessageExtentions.GetGeoZoneSafe(
-        new WKTReader(),
-        _zoneStateDataSet,
-        e.Location.Latitude,
-        e.Location.Longitude,
-        MainForm.Instance.Settings.Section.TrackZoneSearchDistance,
-        out geoZoneId);
-      // A zone id of 0 means no zone was found within the search distance.
-      if (geoZoneId != 0) {
-        map.SelectGeoFence(geoZoneId);
-        MainForm.Instance.SelectGeoFence(geoZoneId);
-        var fences = MainForm.Instance.Settings.Section.SelectedFences;
-        // The list is created on first use and then updated in place.
-        if (fences == null) {
-          fences = new List<int>();
-          MainForm.Instance.Settings.Section.SelectedFences = fences;
-        }
-        fences.Add(geoZoneId);
-      }
-      var formattedSpeed = ((DataRowView)_trackBindingSource.Current).Row.IsNull("Speed") ? Resources.Unknown : _trackBindingSource.Current.ToString();
-      BalloonWindow.BalloonIcon icon = BalloonWindow.BalloonIcon.Info;
-      int speed;
-      if (int.TryParse((string)((DataRowView)_trackBindingSource.Current)["Speed"], out speed)) {
-        // A speed below the exceeding limit shows Success, above the excessive limit Error, and
-        // between them Warning; a speed exactly at the exceeding limit stays Info.
-        if (speed < MainForm.Instance.Settings.Section.ExcedingSpeedKmph) {
-          icon = BalloonWindow.BalloonIcon.Success;
-        } else if (speed > MainForm.Instance.Settings.Section.ExcessiveSpeedKmph) {
-          icon = BalloonWindow.BalloonIcon.Error;
-        } else if (speed > MainForm.Instance.Settings.Section.ExcedingSpeedKmph) {
-          icon = BalloonWindow.BalloonIcon.Warning;
-        }
-      }
-      object eventRow = ((DataRowView)_trackBindingSource.Current)["IOElementValueEvent"];
-      // A null event value means a plain positioning record.
-      string server = Resources.TrackBalloonServer + (eventRow == DBNull.Value ? Resources.Positioning : GetEventName(Convert.ToInt32(eventRow)));
-      MainForm.Instance.ShowTrackPointBalloon(ConstUtils.AreaTitle, true, ConstUtils.LocationTitle, e.Location,
-        ConstUtils.DateTimeTitle, string.Concat(_trackBindingSource.Current, Resources.Data), icon,
-        ConstUtils.ServerTitle, server, ConstUtils.SpeedTitle, formattedSpeed,
-        ConstUtils.AltitudeTitle, ((DataRowView)_trackBindingSource.Current).Row.IsNull("Altitude") ? Resources.Unknown : ((DataRowView)_trackBindingSource.Current)["Altitude"].ToString(),
-        ConstUtils.HDOPTitle, ((DataRowView)_trackBindingSource.Current).Row.IsNull("HDOP") ? Resources.Unknown : ((DataRowView)_trackBindingSource.Current)["HDOP"].ToString(),
-        ConstUtils.PDOPTitle, ((DataRowView)_trackBindingSource.Current).Row.IsNull("PDOP") ? Resources.Unknown : ((DataRowView)_trackBindingSource.Current)["PDOP"].ToString());
-      SetTextLocalized(NavigationResult.Zone, "GEOZONE" + ((geoZoneId == 0) ? string.Empty : " [" + geoZoneTitle + "]"));
-      SetTextLocalized(NavigationResult.Dtm, "DTM: " + string.Format(Resources.PointLabel, ((DataRowView)_trackBindingSource.Current)["DateTime"], sender, formattedSpeed, _trackBindingSource.Current));
-      SetTextLocalized(NavigationResult.State, Resources.State + ((DataRowView)_trackBindingSource.Current)["Status"]);
-      SetTextLocalized(NavigationResult.Location, string.Concat(Resources.Location, sender, Resources.SymColon, _trackBindingSource.Current));
-
-      // Highlight track element.
-      var row = ((DataRowView)_trackBindingSource.Current);
-      int avlDataId;
-      if (WktGpsMessageExtentions.TryGetAvlDataIdSafe(row, out avlDataId)) {
-        // The grid is selected only when it is bound directly to the message table, so avlDataId
-        // matches its rows.
-        if (_trackBindingSource.DataSource == _objectMessagesDataTable) {
-          await DataGridViewSelectByMessageIdAsync(avlDataId);
-        }
-      }
-      GraphsForm.Instance.SelectMessage(row["MessageId"]);
-    } catch (Exception exception) {
-      Program.LogAndShowExeption(exception);
-    }
-  }
-
-  private async void OnTrackPointSelected(object sender, TrackPointSelectedEventArgs e) {
-    // Highlight track pushpin.
-    await DataGridViewSelectByMessageIdAsync((int)((DataRow[])e.UserState)[0]["AvlDataRecords.AvlData_Id"]);
-
-    // Display pushpin info.
-    SetTextLocalized(NavigationResult.Dtm, string.Format(Resources.PointLabel, e.Pushpin.DateTime, e.Pushpin.TowerId, e.Pushpin.Speed, e.Pushpin.Heading));
-    SetTextLocalized(NavigationResult.State, Resources.State + e.Pushpin.StateKiloMilage);
-    SetTextLocalized(NavigationResult.Location, string.Concat(Resources.Location, e.Pushpin.TowerId, Resources.SymColon, e.Pushpin.Heading));
-    BalloonWindow.BalloonIcon icon = BalloonWindow.BalloonIcon.Info;
-    int speed;
-    if (int.TryParse(e.Pushpin.Speed, out speed)) {
-      if (speed < MainForm.Instance.Settings.Section.ExcedingSpeedKmph) {
-        icon = BalloonWindow.BalloonIcon.Success;
-      } else if (speed > MainForm.Instance.Settings.Section.ExcessiveSpeedKmph) {
-        icon = BalloonWindow.BalloonIcon.Error;
-      } else if (speed > MainForm.Instance.Settings.Section.ExcedingSpeedKmph) {
-        icon = BalloonWindow.BalloonIcon.Warning;
-      }
-    }
-
-    DataRow row = ((DataRow[])e.UserState)[0];
-    object eventRow = row["IOElementValueEvent"];
-    string server = Resources.TrackBalloonServer + (eventRow == DBNull.Value ? Resources.Positioning : GetEventName(Convert.ToInt32(eventRow)));
-    // The balloon is shown only while replay is running or paused.
-    if (_isPlayingTrack || _isPlayingTrackPaused) {
-      MainForm.Instance.ShowTrackPointBalloon(ConstUtils.AreaTitle, true, ConstUtils.LocationTitle, e.Pushpin.Location,
-        ConstUtils.DateTimeTitle, String.Concat(e.Pushpin.DateTime, e.Pushpin.Data), icon,
-        ConstUtils.ServerTitle, server, ConstUtils.SpeedTitle, e.Pushpin.Speed,
-        ConstUtils.AltitudeTitle, e.Pushpin.Altitude, ConstUtils.HDOPTitle, e.Pushpin.Hdop,
-        ConstUtils.PDOPTitle, row.IsNull("PDOP") ? Resources.Unknown : row["PDOP"].ToString());
-    }
-  }
 
   private void OnGetTrackLengthAndFuelCompleted(object sender, WebRef.GetTrackLengthAndFuelCompletedEventArgs e) {
     // The guid is read before anything else so stale or cancelled replies can be matched to their
@@ -864,287 +651,6 @@ public partial class FrmTrack : XtraForm, INotifyPropertyChanged {
     MainForm.Instance.AddAsyncOperation(userState);
   }
 
-  private async void OnGetObjectMessagesCompleted(object sender, WebRef.GetObjectMessagesCompletedEventArgs e) {
-    // Map redrawing stays suppressed for the whole rebuild and is turned back on when the using
-    // block ends.
-    using (MapsManager.Default.SuppressMapRedrawingRegion()) {
-      // Suspend map redrawing until all is done, since clearing map can be long.
-      await ClearMap();
-
-      MainForm.Instance.RemoveAsyncOperation(e.UserState);
-      if (e.Error != null) {
-        throw e.Error;
-      }
-
-      if (e.Cancelled) {
-        if (Log.IsDebugEnabled) {
-          Log.Debug("Webservice request cancelled by user.");
-        }
-      } else {
-        StopReceivingTrackData();
-        Operations.ObjectTrackMapOperation.Start();
-        _objectMessagesDataTable = e.Result;
-
-        if (!Visible) {
-          Show(this);
-        }
-
-        // Show geozones of track.
-        Operations.ObjectTrackMapOperation.Change(Resources.AddTracksGeoZone);
-
-        // The map click handler is added again here and in the basic-track handler, so repeated
-        // loads add it more than once.
-        MapsManager.Default.ClickEvent += OnMapClickEvent;
-
-        await Task.Factory.StartNew(() => MainForm.Instance.AddTrackGeoZones(_objectMessagesDataTable));
-
-        // Show trace of track.
-        Operations.ObjectTrackMapOperation.Change(Resources.AddingTrackTrace);
-        await MainForm.Instance.ShowTrackAsync(SelectedObjectId, _objectMessagesDataTable, -1, null, OnGetTrackLengthAndFuelCompleted);
-        SortDataGridView();
-
-        // The graphs reference table is set only when none is set yet.
-        if (GraphsForm.Instance != null && GraphsForm.Instance.ReferenceTable == null) {
-          GraphsForm.Instance.ReferenceTable = _objectMessagesDataTable;
-        }
-
-        CheckPlayEnabled();
-
-        TrackType = TrackData.IsNewest ? "New" : "Old";
-
-        Operations.ObjectTrackMapOperation.StopIfStarted();
-        Operations.LoadingTrackForm.StopIfStarted();
-        MapsManager.Default.SuppressMapRedrawing = false;
-      }
-    }
-  }
-
-  private async void OnGetObjectTrackDataSetBinGZipCompleted(object sender, WebRef.GetObjectTrackDataSetBinGZipCompletedEventArgs e) {
-    using (MapsManager.Default.SuppressMapRedrawingRegion()) {
-      // Suspend map redrawing until all is done, since clearing map can be long.
-      await ClearMap();
-
-      MainForm.Instance.RemoveAsyncOperation(e.UserState);
-      if (e.Error != null) {
-        Log.Error(e.Error.Message, e.Error);
-        throw e.Error;
-      }
-
-      if (e.Cancelled) {
-        if (Log.IsDebugEnabled) {
-          Log.Debug("Webservice request cancelled by user.");
-        }
-        return;
-      }
-
-      StopReceivingTrackData();
-      // A new table is filled by Merge so the result's schema is copied and missing columns are
-      // ignored.
-      _objectMessagesDataTable = new DataTable("Track");
-      Operations.ObjectTrackMapOperation.Start();
-
-      await Task.Factory.StartNew(() => {
-        if (e.Result ==null) {
-          Log.Error("No data returned");
-        }
-
-        // The MessageLength column is removed before the merge so the track table never gets it.
-        if (e.Result.Columns.Contains("MessageLength")) {
-          e.Result.Columns.Remove("MessageLength");
-        }
-
-        _objectMessagesDataTable.Merge(e.Result, false, MissingSchemaAction.Ignore);
-
-        Operations.ObjectTrackMapOperation.Update();
-
-        // Changes are accepted before zone merging so its row edits start from an unchanged table.
-        _objectMessagesDataTable.AcceptChanges();
-        HashSet<DataRow> repeatedGeoZoneRows;
-        bool hasRepeatedGeoZones = _objectMessagesDataTable.TryMergeRepeatedGeoZones(out repeatedGeoZoneRows);
-        
-        Operations.ObjectTrackMapOperation.Update();
-        if (hasRepeatedGeoZones) {
-          // Duplicate zone rows are removed only after the loop over the table has finished.
-          foreach (var dataRow in repeatedGeoZoneRows) {
-            _objectMessagesDataTable.Rows.Remove(dataRow);
-          }
-          _objectMessagesDataTable.AcceptChanges();
-        }
-
-        InvokeIfRequired(() => {
-          if (e.Result.Columns.Contains(WebRef.WebServiceCaller._cameraImageColumnName) && !_objectMessagesDataTable.Columns.Contains(WebRef.WebServiceCaller._cameraImageColumnName)) {
-            // The camera id column is computed from the camera data column so the preview code can
-            // read it as a nullable int.
-            _objectMessagesDataTable.Columns.Add(WebRef.WebServiceCaller._cameraImageColumnName, typeof(int), "Convert(" + WebRef.WebServiceCaller._cameraDataColumnName + ", System.Int32)");
-          }
-
-          if (!Visible) {
-            Show(this);
-          }
-
-          // Show geozones of track.
-          Operations.ObjectTrackMapOperation.Change(Resources.AddTracksGeoZone);
-
-          MainForm.Instance.AddTrackGeoZones(_objectMessagesDataTable);
-
-          // Show trace of track.
-          this.Invoke(async () => {
-            Operations.ObjectTrackMapOperation.Change(Resources.AddingTrackTrace);
-            await MainForm.Instance.ShowTrackAsync(SelectedObjectId, _objectMessagesDataTable, -1, null, OnGetTrackLengthAndFuelCompleted);
-          });
-
-          try {
-            SortDataGridView();
-          } catch (Exception exception) {
-            Log.Error("Error while force refreshing and sorting track data.", exception);
-          }
-
-          if (GraphsForm.Instance != null && GraphsForm.Instance.ReferenceTable == null) {
-            GraphsForm.Instance.ReferenceTable = _objectMessagesDataTable;
-          }
-
-          CheckPlayEnabled();
-
-          TrackType = TrackData.IsNewest ? "New" : "Old";
-          Operations.ObjectTrackMapOperation.StopIfStarted();
-          Operations.LoadingTrackForm.StopIfStarted();
-
-          MapsManager.Default.SuppressMapRedrawing = false;
-        });
-      });
-    }
-  }
-
-  private async void OnGetObjectMessagesOnlyCompleted(object sender, WebRef.GetObjectMessagesOnlyWihoutDistCompletedEventArgs e) {
-    using (MapsManager.Default.SuppressMapRedrawingRegion()) {
-      // Suspend map redrawing until all is done, since clearing map can be long.
-      await ClearMap();
-
-      // Clears the main map's objects in addition to this form's track shapes.
-      MainForm.Instance.ClearMap();
-      MainForm.Instance.RemoveAsyncOperation(e.UserState);
-      if (e.Error != null) {
-        Log.Error(e.Error.Message, e.Error);
-        throw e.Error;
-      }
-
-
-      if (e.Cancelled) {
-        if (Log.IsDebugEnabled) {
-          Log.Debug("Webservice request cancelled by user.");
-        }
-        return;
-      }
-
-      StopReceivingTrackData();
-      Operations.ObjectTrackMapOperation.Start();
-      _objectMessagesDataTable = e.Result;
-
-      await Task.Factory.StartNew(() => {
-        Operations.ObjectTrackMapOperation.Update();
-
-        InvokeIfRequired(() => {
-          SortDataGridView();
-
-          if (!Visible) {
-            Show(this);
-          }
-
-          // Show geozones of track.
-          // Clears all geozones before showing selected ones.
-          MapsManager.Default.Map.ClearShapes(TrackTag.Tag.Instance);
-
-          MainForm.Instance.RaiseTrackingZonesRequested();
-          MainForm.Instance.ShowZones();
-
-          // Show trace of track.
-          Operations.ObjectTrackMapOperation.Change(Resources.AddingTrackTrace);
-          MainForm.Instance.AddExceedingSpeedTrackAsync(_objectMessagesDataTable);
-
-          SortDataGridView();
-
-          if (GraphsForm.Instance != null && GraphsForm.Instance.ReferenceTable == null) {
-            GraphsForm.Instance.ReferenceTable = _objectMessagesDataTable;
-          }
-
-          CheckPlayEnabled();
-
-          TrackType = TrackData.IsNewest ? "New" : "Old";
-          Operations.ObjectTrackMapOperation.StopIfStarted();
-          Operations.LoadingTrackForm.StopIfStarted();
-
-          MapsManager.Default.SuppressMapRedrawing = false;
-        });
-      });
-    }
-  }
-
-  private async void OnGetObjectBasicTrackCompleted(object sender, WebRef.GetObjectBasicTrackCompletedEventArgs e) {
-    using (MapsManager.Default.SuppressMapRedrawingRegion()) {
-      // Suspend map redrawing until all is done, since clearing map can be long.
-      await ClearMap();
-      MainForm.Instance.RemoveAsyncOperation(e.UserState);
-
-      if (e.Error != null) {
-        throw e.Error;
-      }
-
-      if (e.Cancelled) {
-        if (Log.IsDebugEnabled) {
-          Log.Debug("Webservice request cancelled by user.");
-        }
-      } else {
-        StopReceivingTrackData();
-        Operations.ObjectTrackMapOperation.Start();
-
-        _objectMessagesDataTable = e.Result;
-        // The status column at this fixed index is removed only when the table has enough columns
-        // to contain it.
-        if (EffectiveDataExtentions.STATUS_COLUMN_EFFECTIVE_DATA_ROW_NUMBER < _objectMessagesDataTable.Columns.Count) {
-          _objectMessagesDataTable.Columns.RemoveAt(EffectiveDataExtentions.STATUS_COLUMN_EFFECTIVE_DATA_ROW_NUMBER);
-        }
-        await Task.Factory.StartNew(() => {
-          Operations.ObjectTrackMapOperation.Update();
-
-          this.Invoke(() => {
-            SortDataGridView();
-
-            if (!Visible) {
-              Show(this);
-            }
-
-            // Show geozones of track.
-            Operations.ObjectTrackMapOperation.Change(Resources.AddTracksGeoZone);
-
-            MapsManager.Default.ClickEvent += OnMapClickEvent;
-
-            MainForm.Instance.RaiseTrackingZonesRequested();
-            MainForm.Instance.ShowZones();
-
-            MainForm.Instance.AddTrackGeoZones(_objectMessagesDataTable);
-
-            // Show trace of track.
-            Operations.ObjectTrackMapOperation.Change(Resources.AddingTrackTrace);
-            MainForm.Instance.AddExceedingSpeedTrackAsync(_objectMessagesDataTable);
-
-            SortDataGridView();
-
-            if (GraphsForm.Instance != null && GraphsForm.Instance.ReferenceTable == null) {
-              GraphsForm.Instance.ReferenceTable = _objectMessagesDataTable;
-            }
-
-            CheckPlayEnabled();
-
-            TrackType = TrackData.IsNewest ? "New" : "Old";
-            Operations.ObjectTrackMapOperation.StopIfStarted();
-            Operations.LoadingTrackForm.StopIfStarted();
-
-            MapsManager.Default.SuppressMapRedrawing = false;
-          });
-        });
-      }
-    }
-  }
 
   #endregion
 }

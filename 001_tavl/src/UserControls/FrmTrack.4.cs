@@ -16,13 +16,10 @@ using System.Windows.Forms;
 using System.Windows.Interop;
 using DevExpress.XtraBars;
 using DevExpress.XtraCharts;
-using DevExpress.XtraCharts.Designer;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.BandedGrid;
 using DevExpress.XtraGrid.Views.Base;
-using DevExpress.XtraPrinting;
-using ParallelOptionsExtensions;
 using tavl.Camera;
 using Telleza.Common;
 using Telleza.Common.Track;
@@ -30,14 +27,13 @@ using tavl.Graph;
 using tavl.Mapping;
 using tavl.Properties;
 using tavl.UserControls.Track;
-using TCoreLib;
 using Jalterex.DevExpressExtensions.Layout;
 using Jalterex.DevExpressExtensions.Layout.Extensions;
 using Jalterex.DevExpressExtensions.Layout.Reader;
 using Jalterex.DevExpressExtensions.Layout.Store;
-using Teltonika.Logging;
+using Jalterex.Logging;
 using Jalterex.Mapping;
-using Jalterex.Mapping.Core.Collections;
+using DevExpress.XtraPrinting;
 
 namespace tavl.UserControls
 {
@@ -45,7 +41,6 @@ namespace tavl.UserControls
     {
         #region INotifyPropertyChanged
 
-        public event PropertyChangedEventHandler PropertyChanged;
 
         private void RaisePropertyChanged(string propertyName)
         {
@@ -198,12 +193,12 @@ namespace tavl.UserControls
                                                      resultingMessages
                                                          .TakeWhile(row => {
                                                                                var currentTime = (DateTime)row["GpsTime"];
-                                                                               return currentTime.CompareTo(messageTo.GpsTime) <= 0;
+                                                                               return currentTime.CompareTo(messageTo.DateTime) <= 0;
                                                          })
                                                          .SkipWhile(row =>
                                                                           {
                                                                               var currentTime = (DateTime)row["GpsTime"];
-                                                                              return currentTime.CompareTo(messageFrom.GpsTime) < 0;
+                                                                              return currentTime.CompareTo(messageFrom.DateTime) < 0;
                                                                           })
                                                          .ForEachInParallel(
                                                              (row, rowState) =>

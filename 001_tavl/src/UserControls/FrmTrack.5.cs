@@ -17,18 +17,11 @@ using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using Telleza.Common;
 using Telleza.Common.Track;
-using Tavl.Geometry;
-using Tavl.Localization;
-using Tavl.Logging;
+using tavl.Localization;
 using tavl.Mapping;
-using tavl.Resource;
 using tavl.Splash;
-using tavl.Utilities;
-using Elnero.Avl;
-using Elnero.Services;
 using Jalterex.Logging;
 
-using Jalterex.Windows.Forms.Extensions;
 
 namespace tavl.UserControls
 {
@@ -37,18 +30,6 @@ namespace tavl.UserControls
         private static readonly ILog Log = LogManager.GetLogger(typeof(FrmTrack));
         private static readonly string LayoutRoot = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), @"Jalterex\TAVL\Layouts\Track_v2");
 
-        sealed class RowInterval
-        {
-            public RowInterval(int firstRow, int lastRow)
-            {
-                FirstRow = firstRow;
-                LastRow = lastRow;
-            }
-
-            public int FirstRow { get; private set; }
-
-            public int LastRow { get; set; }
-        }
 
         private void MoveToFirstRow()
         {
@@ -60,22 +41,6 @@ namespace tavl.UserControls
             trackView.MoveLast();
         }
 
-        public async Task PlayTrackStop()
-        {
-            Hide();
-            UnRegisterMapsEvents();
-
-            // Track point info is cleared only when _prevVisible is set; the map itself is always
-            // cleared before the window is marked inactive.
-            if (_prevVisible)
-            {
-                await MapsManager.Default.ClearTrackPointInfo();
-            }
-
-            await ClearMap();
-
-            TrackData.ActiveTrackWindow = false;
-        }
 
         public async Task ShowTrackGraphs(DateTime dateFrom, DateTime dateTo)
         {
@@ -142,7 +107,7 @@ namespace tavl.UserControls
             Operations.GeneratingTrack.Start();
             // Painting runs off the UI thread; the track is painted first and the geozone entries
             // after it.
-            await TaskEx.Run(() => PaintTrackTask());
+            await Task.Run(() => PaintTrackTask());
         }
 
         #region GenerateLogCode
@@ -227,43 +192,7 @@ namespace tavl.UserControls
         }
         #endregion GenerateLogCode
 
-        public async Task SetTrackViewLayout()
-        {
-            // BeginUpdate and EndUpdate bracket the fill so the grid repaints once; the focused
-            // row is moved to the last message before EndUpdate and scrolled into view after it.
-            trackView.BeginUpdate();
 
-            if (Log.IsDebugEnabled)
-                Log.DebugFormat("Start FillMessages @ {0}", DateTime.Now);
-            
-            await SetTrackDataTable();
-
-            ShowCameraImages();
-            
-            if (Log.IsDebugEnabled)
-                Log.DebugFormat("End FillMessages @ {0}", DateTime.Now);
-
-            // set last row
-            trackView.MoveLast();
-
-            trackView.EndUpdate();
-
-            // Make the focused row visible
-            ((GridView)trackView).MakeRowVisible(trackView.FocusedRowHandle);
-
-            // focus on first visible column
-            ((GridView)trackView).MakeColumnVisible(trackView.Columns["DateTime"]);
-        }
-
-        /// <summary>
-        /// Fills all track data to object messages table
-        /// </summary>
-        public async Task SetTrackDataTable()
-        {
-            await SetTrackDataTable(
-                dataTableFactory: GetObjectMessagesTable,
-                clearMapIfNeeded: false);
-        }
 
         /// <summary>
         /// Fills all track data to object messages table

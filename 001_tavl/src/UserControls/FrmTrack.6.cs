@@ -17,19 +17,13 @@ using DevExpress.XtraVerticalGrid.Rows;
 using NetTopologySuite.Geometries;
 
 using Telleza.Common;
-using Telleza.Common.Report;
 using Telleza.Common.Track;
-using Jalterex.Cache;
 using Jalterex.Gps;
 using Jalterex.Mapping;
-using Jalterex.Utility;
 using tavl.Extensions;
 using tavl.Filtering;
 using tavl.Mapping;
 using tavl.Properties;
-using tavl.Printing;
-using tavl.Reporting;
-using tavl.Services.StopReportService;
 
 
 namespace tavl.UserControls
@@ -40,11 +34,8 @@ namespace tavl.UserControls
   using System.Timers;
 
   using DevExpress.XtraGrid.Views.Grid;
-  using DevExpress.XtraPrinting;
 
-  using Jalterex.Utility.Color;
 
-  using tavl.Services.ObjectStopsReportSchedule;
 
   using Timer = System.Timers.Timer;
 
@@ -184,7 +175,7 @@ namespace tavl.UserControls
           TrackData.LtY,
           TrackData.RbX,
           TrackData.RbY,
-          isEditable: false);
+          false);
       }
 
       // Redrawing is paused while stop pushpins are created, so the map repaints once rather than
@@ -260,7 +251,7 @@ namespace tavl.UserControls
                                              zoneStateRow.IsNotDbNull("StateOutsideId")
                                                ? zoneStateRow.Field<DateTime>("TimeLast").ToString(CultureInfo.CurrentCulture)
                                                : Resources.TrackGeoZoneEntryEndUnavailable).AppendLine();
-            var pushpin = new Pushpin(location, name, details.ToString(), Symbol.Marker2) { Size = AppConfig.Default.MapSymbolSize };
+            var pushpin = new Pushpin(location, name, details.ToString(), Symbol.Marker2) { Size = (SymbolSize)AppConfig.Default.MapSymbolSize };
             return pushpin;
           });
 

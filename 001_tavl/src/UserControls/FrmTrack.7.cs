@@ -1,21 +1,17 @@
 using System;
 using System.Collections.Generic;
 using Jalterex.Mapping;
-using Jalterex.Mapping.Events;
 using tavl.Mapping;
 using tavl.Graph;
 using System.Data;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using Teltonika.Logging;
+using Jalterex.Logging;
 using DevExpress.XtraEditors;
-using Teltonika.BaseObject;
-using tavl.Remoting.Payload;
 using tavl.Controls;
 using DevExpress.XtraTab;
 using DevExpress.XtraGrid.Columns;
-using Teltonika.MsSql;
 
 using System.Threading.Tasks;
 
@@ -75,7 +71,7 @@ namespace tavl.UserControls
                     pushpinToShow.Title = ((DataRowView)TrackBindingSource.Current)["Number"].ToString();
                 }
                 pushpinToShow.BalloonState = BalloonState.Visible;
-                pushpinToShow.Size = AppConfig.Default.MapSymbolSize;
+                pushpinToShow.Size = (SymbolSize)AppConfig.Default.MapSymbolSize;
                 pushpinToShow.ShowAddress = AppConfig.Default.ShowAddressOnMap && AppConfig.Default.ShowAddressOnMapForStops;
 
                 // remove previous pushpins if any

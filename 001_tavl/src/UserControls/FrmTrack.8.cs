@@ -11,12 +11,13 @@ using DevExpress.XtraGrid.Views.Base;
 using Telleza.Common.Track;
 using tavl.Graph;
 using tavl.Mapping;
+using telleza;
 
 namespace tavl.UserControls
 {
    public partial class FrmTrack : XtraForm, INotifyPropertyChanged
    {
-      private async Task ShowLocation(int messageIndex, bool clearPrevious)
+      public async Task ShowLocation(int messageIndex, bool clearPrevious)
       {
          if (IsTrackSourceEmpty)
             return;
@@ -54,7 +55,7 @@ namespace tavl.UserControls
          }
       }
 
-      private async Task PerformClearing(bool concurrent)
+      public async Task PerformClearing(bool concurrent)
       {
          // Redrawing is suppressed for the whole clearing and restored to its prior value, so a
          // caller that had already suppressed it keeps that state.

@@ -16,23 +16,15 @@ using tavl.WebRef;
 using Microsoft;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Columns;
-using Teltonika.Reporting;
-using Teltonika.IO.Log;
-using Teltonika.IO.Telematics;
 using System.Globalization;
-using Teltonika.XtraUtils;
 using Jalterex.Mapping;
-using Teltonika.Utils.Threading;
 using DevExpress.XtraTreeList;
 using Jalterex.Gps;
 using System.Collections.Concurrent;
-using Teltonika.IO.Zones;
+using Jalterex.IO.Zones;
 using Telleza.Reporting;
-using Teltonika.Avl;
-using tavl.Alert;
-using tavl.Models;
+using Jalterex.Avl;
 using tavl.Properties;
-using tavl.Repositories;
 using System.Windows.Controls;
 
 namespace tavl.UserControls

@@ -15,17 +15,14 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraLayout.Utils;
 using IPAddressControlLib;
 using tavl.Mapping;
-using Teltonika.BinaryMessagePacking;
-using Teltonika.Btig;
 using Jalterex.DevExpressExtensions;
 using Jalterex.DevExpressExtensions.Layout;
 using Jalterex.DevExpressExtensions.Layout.Reader;
 using Jalterex.DevExpressExtensions.Layout.Services;
 using Jalterex.DevExpressExtensions.Layout.Store;
-using Teltonika.Logging;
+using Jalterex.Logging;
 using Jalterex.Mapping;
-using Jalterex.Mapping.Geometry;
-using Teltonika.Windows.Forms;
+using Jalterex.Windows.Forms;
 using WeifenLuo.WinFormsUI.Docking;
 
 namespace tavl.UserControls
@@ -82,7 +79,6 @@ namespace tavl.UserControls
 
         public event PropertyChangedEventHandler PropertyChanged;
 
-        private System.ComponentModel.IContainer components;
         private DevExpress.XtraGrid.GridControl trackGridControl;
         private DevExpress.XtraBars.BarManager trackBarManager;
         private DevExpress.XtraBars.Bar playTrackBar;
@@ -156,14 +152,14 @@ namespace tavl.UserControls
             fillEmptyRecordsBarButtonItem.Down = AppConfig.Default.FillTrackEmptyFields;
             showRealRecordsBarButtonItem.Down = !fillEmptyRecordsBarButtonItem.Down;
 
-            SessionData.Service.GetObjectMessagesCompleted += OnGetObjectMessagesCompleted;
-            SessionData.Service.GetObjectTrackDataSetBinGZipCompleted += OnGetObjectTrackDataSetBinGZipCompleted;
-            SessionData.Service.GetObjectMessagesOnlyWihoutDistCompleted += OnGetObjectMessagesOnlyCompleted;
+            SessionData.Service.GetObjectMessagesCompleted += deviceTrackService_GetObjectMessagesCompleted;
+            SessionData.Service.GetObjectTrackDataSetBinGZipCompleted += deviceTrackService_GetObjectTrackDataSetBinGZipCompleted;
+            SessionData.Service.GetObjectMessagesOnlyWihoutDistCompleted += deviceTrackService_GetObjectMessagesOnlyWihoutDistCompleted;
             SessionData.Service.GetGeoZoneEntriesCompleted += OnGetGeoZoneEntriesCompleted;
 
             SessionData.Service.GetTrackLengthAndFuelCompleted += OnGetTrackLengthAndFuelCompleted;
 
-            SessionData.Service.GetObjectBasicTrackCompleted += OnGetObjectBasicTrackCompleted;
+            SessionData.Service.GetObjectBasicTrackCompleted += deviceTrackService_GetObjectBasicTrackCompleted;
 
             MainForm.Instance.FrmOptionsClosed += OnOptionsFormClosed;
 
@@ -487,8 +483,8 @@ namespace tavl.UserControls
             // The column state is sent to the service only if the user agrees.
             if (XtraMessageBox.Show(tavl.Properties.Resources.SaveSettingPrompt, tavl.Properties.Resources.SaveSettingCaption, MessageBoxButtons.YesNo) == DialogResult.Yes)
             {
-                var client = FrmDistanceReview.Service;
-                await client.SaveTrackColumnsAsync(SessionData.Sid, TrackDataView.TrackView_OLD.GetState());
+                // The column state is kept in the client's track layout store.
+                OnLayoutChanged();
             }
         }
 
@@ -520,13 +516,13 @@ namespace tavl.UserControls
                 // The service expects UTC. The given dates are treated as local time.
                 DateTime dateFromUtc = TimeZoneInfo.ConvertTimeToUtc(dateFrom);
                 DateTime dateToUtc = TimeZoneInfo.ConvertTimeToUtc(dateTo);
-                var client = FrmDistanceReview.Service;
+                var client = SessionData.Service;
 
-                var objectTask = client.GetObjectMessagesOnlyWihoutDistAsync(SessionData.Sid, objectId, dateFromUtc, dateToUtc);
-                var zoneentryTask = client.GetGeoZoneEntriesAsync(SessionData.Sid, objectId, dateFromUtc, dateToUtc);
                 // Both requests run at once. Their data arrives through the Completed handlers
-                // subscribed in the constructor, not through these tasks.
-                await Task.WhenAll(objectTask, zoneentryTask);
+                // subscribed in the constructor.
+                client.GetObjectMessagesOnlyWihoutDistAsync(objectId, dateFromUtc, dateToUtc, 0);
+                client.GetGeoZoneEntriesAsync(objectId, dateFromUtc, dateToUtc);
+                await Task.CompletedTask;
             }
         }
 

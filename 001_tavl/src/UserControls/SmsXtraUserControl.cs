@@ -16,13 +16,13 @@ using DevExpress.XtraGrid.Views.Base;
 using Telleza.Common;
 using Telleza.Common.Track;
 using tavl.Properties;
-using Teltonika.Logging;
+using Jalterex.Logging;
 
 namespace tavl.UserControls
 {
     public partial class SmsXtraUserControl : XtraUserControl
     {
-        private static readonly ILog Log = LogManager.GetLogger<SmsXtraUserControl>();
+        private static readonly ILog Log = LogManager.GetLogger(typeof(SmsXtraUserControl));
         private const int SmsLength = 160;
         private DataTable _messageDataTable;
         private readonly List<int> _messagesRead = new List<int>();
@@ -60,7 +60,7 @@ namespace tavl.UserControls
             {
                 // The three loads run concurrently. If one fails, the others' bindings still
                 // apply, and the failure is only logged.
-                await TaskEx.WhenAll(UpdateDrivers(), UpdateTemplates(), UpdateMessages());
+                await Task.WhenAll(UpdateDrivers(), UpdateTemplates(), UpdateMessages());
             }
             catch (Exception exception)
             {

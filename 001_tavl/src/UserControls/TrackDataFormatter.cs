@@ -9,10 +9,10 @@ using System.Linq.Expressions;
 using tavl.Camera;
 using tavl.Properties;
 using Telleza.Common;
-using Telleza.Common.Reports;
 using Telleza.Common.Track;
 using Telleza.Common.Track.Filters;
 using Jalterex.Globalization;
+using DataSets = Telleza.Common.Reporting.DataSets;
 using Units = Jalterex.Globalization.Units;
 
 namespace tavl.UserControls
@@ -949,7 +949,7 @@ namespace tavl.UserControls
 				dataTable.AddMessageRowColumn<DateTime>(DataSets.Message.Columns.DateTime, DataSets.Message.Columns.GpsTime, null, BandType.Object);
 				// 255 marks an unknown speed and is shown as not available. Other speeds are
 				// converted from km/h to display units.
-				dataTable.AddMessageRowColumn<int>(DataSets.Message.Columns.Speed, DataSets.Message.Columns.VectorSpeed, x => x is int && (int)x != 255 ? options.Converter.DisplayUnitsFrom(Units.km, (int)x).ToString("0.#") : Resources.NotAvailable, BandType.Object);
+				dataTable.AddMessageRowColumn<int>(DataSets.Message.Columns.Speed, DataSets.Message.Columns.VectorSpeed, x => x is int && (int)x != 255 ? options.Converter.DisplayUnitsFrom(Units.Km, (int)x).ToString("0.#") : Resources.NotAvailable, BandType.Object);
 				dataTable.AddMessageRowColumn<double>(DataSets.Message.Columns.Latitude, null, null, BandType.Object);
 				dataTable.AddMessageRowColumn<double>(DataSets.Message.Columns.Longitude, null, null, BandType.Object);
 				dataTable.AddMessageRowColumn<int>(DataSets.Message.Columns.Altitude, null, null, BandType.Object);

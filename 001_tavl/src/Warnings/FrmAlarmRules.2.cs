@@ -17,7 +17,6 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using tavl.DataExplorer;
 using tavl.Properties;
-using tavl.Warnings.OtherWarningClasses;
 using Telleza.Common;
 using DevExpress.XtraGrid.Views.Grid;
 using Telleza.Common.Track;

@@ -19,6 +19,7 @@ using Telleza.Common;
 using Telleza.Common.Track;
 using tavl.Properties;
 using Jalterex.Logging;
+using System.ComponentModel;
 
 namespace tavl.Warnings
 {

@@ -5,8 +5,6 @@ using System.Drawing;
 using System.Text.RegularExpressions;
 using System.Xaml;
 
-using GeoAPI.Geometries;
-using NetTopologySuite.Geometries;
 
 using WeifenLuo.WinFormsUI.Docking;
 
@@ -17,19 +15,14 @@ using DevExpress.XtraEditors.Repository;
 using DevExpress.Utils;
 using DevExpress.XtraBars;
 using DevExpress.XtraCharts;
-using DevExpress.XtraCharts.UI;
 
 using Jalterex.Avl;
 using Jalterex.IO;
 using Jalterex.Mapping;
 using Jalterex.Mapping.GoogleMaps;
-using Jalterex.Mapping.Locators;
 
-using Tavl.Controls;
-using Tavl.Controls.Reports;
-using Tavl.ToolTipping;
+using tavl.Controls;
 
-using Message = Tavl.Localization.Message;
 using tavl.Properties;
 
 namespace tavl.Warnings

@@ -9,7 +9,7 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using tavl.DataExplorer;
 using Telleza.Common;
-using Teltonika.Windows.Forms;
+using Jalterex.Windows.Forms;
 
 namespace tavl.Warnings
 {

@@ -863,7 +863,7 @@ namespace tavl.Warnings {
         {
             double x = (b2 - b1) / (k1 - k2);
             double y = k1 * x + b1;
-            return new GpsLocation(y, x, 0);
+            return new GpsLocation(y, x, 0, null);
         }
         /// <summary>
         /// Returns the x at which y = k2*x + b2 reaches the given level. For example, y = 3, k2 =
@@ -872,7 +872,7 @@ namespace tavl.Warnings {
         private static GpsLocation GetIntersectionHor(double y, double k2, double b2)//finds if (y2-y3 y1-y2==0) x
         {
             double x = (y - b2) / k2;
-            return new GpsLocation(y, x, 0);
+            return new GpsLocation(y, x, 0, null);
         }
         /// <summary>
         /// Returns y = k2*x + b2 at a fixed x. For example, x = 2, k2 = 3, b2 = -1 gives y = 5.

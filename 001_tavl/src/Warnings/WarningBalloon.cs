@@ -3,12 +3,11 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Globalization;
 using System.Windows.Forms;
-using Rilling.Common.UI.Forms;
 using tavl.Properties;
 
 namespace tavl.Warnings
 {
-    public partial class WarningBalloon : BalloonWindow
+    public partial class WarningBalloon : BalloonWindow.BalloonWindow
     {
         /// <summary>
         /// Node whose pair is on screen; null when the list is empty, and every link is then

@@ -1,3 +1,4 @@
+using Jalterex.Windows.Forms;
 namespace tavl.Warnings
 {
 	partial class WarningConfigurationUserControl

@@ -24,12 +24,12 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using Telleza.Common;
 using Telleza.Common.Track;
-using Jalterex.Common.Extensions;
 using Jalterex.Globalization;
 using Jalterex.Logging;
 using Jalterex.Mapping;
 using Jalterex.Windows.Forms;
 using tavl.Mapping;
+using telleza;
 
 #endregion
 
@@ -738,11 +738,11 @@ namespace tavl.Warnings
             (int)messageRow["VectorSpeed"] == 255 ? Properties.Resources.NotAvailable
                 : displayUnitsConverter.DisplayUnitsFromKm((int)messageRow["VectorSpeed"]).ToString("0.#", CultureInfo.CurrentCulture), "{0}"));
                     pushpin.BalloonState = BalloonState.Extended;
-                    pushpin.Size = AppConfig.Default.MapSymbolSize;
+                    pushpin.Size = (SymbolSize)AppConfig.Default.MapSymbolSize;
                     pushpin.ShowAddress = AppConfig.Default.ShowAddressOnMap;
                     // Only the id of the most recently added pushpin is kept, so
                     // ClearWarningInfoFromMap removes just that one.
-                    _currentPushpinId = await MapsManager.Default.AddPushpinAsync(pushpin);
+                    _currentPushpinId = await MapsManager.Default.AddPushpinAsync(pushpin, true);
                 }
             }
         }
@@ -829,9 +829,9 @@ namespace tavl.Warnings
                                               ToString("0.#", CultureInfo.CurrentCulture),
                                     "{0}"));
                         pushpin.BalloonState = BalloonState.Extended;
-                        pushpin.Size = AppConfig.Default.MapSymbolSize;
+                        pushpin.Size = (SymbolSize)AppConfig.Default.MapSymbolSize;
                         pushpin.ShowAddress = AppConfig.Default.ShowAddressOnMap;
-                        _currentPushpinId = await MapsManager.Default.AddPushpinAsync(pushpin);
+                        _currentPushpinId = await MapsManager.Default.AddPushpinAsync(pushpin, true);
                     }
                 }
             }
@@ -1095,7 +1095,7 @@ namespace tavl.Warnings
                             // LastObjectMessages. An empty objectsDataView throws here.
                             lastObjectPushpin.Title = objectsDataView[0]["Number"].ToString();
                             lastObjectPushpin.ShowAddress = AppConfig.Default.ShowAddressOnMap;
-                            await MapsManager.Default.AddPushpinAsync(lastObjectPushpin);
+                            await MapsManager.Default.AddPushpinAsync(lastObjectPushpin, false);
                         }
                     }
                 }

@@ -14,6 +14,7 @@ using tavl;
 using System.Globalization;
 using Telleza.SoapUtilities;
 using System.Web.Services.Protocols;
+using Jalterex.Windows.Forms;
 
 namespace tavl.Warnings
 {

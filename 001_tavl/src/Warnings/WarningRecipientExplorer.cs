@@ -12,12 +12,12 @@ namespace tavl.Warnings
     using DevExpress.XtraEditors.DXErrorProvider;
 
     using tavl.DataExplorer;
-    using tavl.Model;
     using tavl.Properties;
 
-    using Tavl;
+    using tavl;
     using Telleza.Common;
     using Telleza.SoapUtilities;
+    using Jalterex.Windows.Forms;
 
     /// <summary>
     /// Data explorer for working with warning recipients.

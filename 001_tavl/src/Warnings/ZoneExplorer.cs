@@ -26,6 +26,7 @@ using Jalterex.Gps;
 using Jalterex.Globalization;
 using Jalterex.IO.Zones;
 using Jalterex.Mapping;
+using Jalterex.Windows.Forms;
 
 namespace tavl.Warnings
 {
@@ -1873,7 +1874,7 @@ namespace tavl.Warnings
 
 			for (var i = 1; i < pointsTrack.Count; i++)
 			{
-				var distanceBetweenLocations = pointsTrack[i - 1].Distance(pointsTrack[i]);
+				var distanceBetweenLocations = GpsUtil.Distance(pointsTrack[i - 1], pointsTrack[i]);
 				/*
 				 * If distance between locations is too small - zero, we need to eliminate it so no zero paths would distort zone shape.
 				 */

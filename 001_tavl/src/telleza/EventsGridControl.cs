@@ -13,10 +13,12 @@ using DevExpress.XtraGrid.Menu;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
-using telleza.Extensions;
-using telleza.Mapping;
-using telleza.Properties;
+using tavl.Extensions;
+using tavl.Mapping;
+using tavl.Properties;
 using System.Reactive.Linq;
+using System.Configuration;
+using tavl;
 
 namespace telleza {
   public partial class EventsGridControl : UserControl, IPersistComponentSettings {

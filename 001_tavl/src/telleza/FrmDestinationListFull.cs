@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
+using tavl;
 
 namespace telleza
 {
@@ -54,7 +55,7 @@ namespace telleza
 			SessionData.Service.GetGeofencingZoneCompleted -= Service_GetGeofencingZoneCompleted;
 		}
 
-		private void Service_GetGeofencingZoneCompleted(object sender, WebRef.GetGeofencingZoneCompletedEventArgs e)
+		private void Service_GetGeofencingZoneCompleted(object sender, tavl.WebRef.GetGeofencingZoneCompletedEventArgs e)
 		{
 			// Cleared only when this completion belongs to the tracked request.
 			if (_pendingOperationUserState == e.UserState)

@@ -9,9 +9,10 @@ using System.Net;
 using System.Windows.Forms;
 using Telleza.Common;
 using Telleza.Common.Track;
-using telleza.Properties;
-using telleza.WebRef;
-using WeifenLuo.WinFormsUI;
+using tavl.Properties;
+using tavl.WebRef;
+using WeifenLuo.WinFormsUI.Docking;
+using tavl;
 
 namespace telleza {
     internal class FrmMailBox : DockContent {
@@ -718,12 +719,12 @@ namespace telleza {
             this.Controls.Add(this.label1);
             this.Controls.Add(this.tbText);
             this.Controls.Add(this.btClose);
-            this.DockableAreas = ((WeifenLuo.WinFormsUI.DockAreas)(((WeifenLuo.WinFormsUI.DockAreas.Float | WeifenLuo.WinFormsUI.DockAreas.DockLeft) | WeifenLuo.WinFormsUI.DockAreas.DockRight)));
+            this.DockAreas = ((WeifenLuo.WinFormsUI.Docking.DockAreas)(((WeifenLuo.WinFormsUI.Docking.DockAreas.Float | WeifenLuo.WinFormsUI.Docking.DockAreas.DockLeft) | WeifenLuo.WinFormsUI.Docking.DockAreas.DockRight)));
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.SizableToolWindow;
             this.HideOnClose = true;
             this.MinimizeBox = false;
             this.Name = "FrmMailBox";
-            this.ShowHint = WeifenLuo.WinFormsUI.DockState.Float;
+            this.ShowHint = WeifenLuo.WinFormsUI.Docking.DockState.Float;
             this.ShowInTaskbar = false;
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FrmMailBox_FormClosing);
             this.Load += new System.EventHandler(this.FrmMailBox_Load);

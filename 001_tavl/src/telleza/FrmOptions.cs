@@ -11,6 +11,7 @@ using DevExpress.XtraVerticalGrid;
 using DevExpress.XtraVerticalGrid.Rows;
 using Telleza.Common;
 using Jalterex.Localization;
+using AppConfig = tavl.AppConfig;
 
 namespace telleza
 {

@@ -5,7 +5,8 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraSplashScreen;
 using DevExpress.XtraWaitForm;
-using telleza.Properties;
+using tavl;
+using tavl.Properties;
 using Timer = System.Timers.Timer;
 
 namespace telleza {

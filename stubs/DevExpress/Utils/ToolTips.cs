@@ -36,6 +36,12 @@ namespace DevExpress.Utils
             Add(item);
             return item;
         }
+        public ToolTipSeparatorItem AddSeparator()
+        {
+            var item = new ToolTipSeparatorItem();
+            Add(item);
+            return item;
+        }
     }
 
     /// <summary>A tool tip made of a title and text items.</summary>

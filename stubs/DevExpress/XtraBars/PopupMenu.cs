@@ -45,6 +45,13 @@ namespace DevExpress.XtraBars
             strip.Show(screenPoint);
         }
 
+        /// <summary>Opens the menu at a screen point, for the given bar manager.</summary>
+        public void ShowPopup(BarManager manager, Point screenPoint)
+        {
+            Manager = manager;
+            ShowPopup(screenPoint);
+        }
+
         bool IBarLinkOwner.OwnerEnabled => true;
         void IBarLinkOwner.LinksChanged() { if (strip != null) BarItemLinkCollection.Fill(strip.Items, ItemLinks, BarViewKind.Menu); }
 

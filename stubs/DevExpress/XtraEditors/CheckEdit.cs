@@ -10,13 +10,22 @@ using DevExpress.XtraEditors.Repository;
 
 namespace DevExpress.XtraEditors.Repository
 {
-    public class RepositoryItemCheckEdit : RepositoryItem
+    /// <summary>The check glyph's settings that check editors share.</summary>
+    public abstract class BaseRepositoryItemCheckEdit : RepositoryItem
+    {
+        bool autoWidth;
+        HorzAlignment glyphAlignment;
+
+        public bool AutoWidth { get => autoWidth; set { autoWidth = value; OnPropertiesChanged(); } }
+        public HorzAlignment GlyphAlignment { get => glyphAlignment; set { glyphAlignment = value; OnPropertiesChanged(); } }
+    }
+
+    public class RepositoryItemCheckEdit : BaseRepositoryItemCheckEdit
     {
         string caption = "";
         CheckStyles checkStyle;
         int radioGroupIndex = -1;
-        bool autoWidth, allowGrayed;
-        HorzAlignment glyphAlignment;
+        bool allowGrayed;
 
         public override string EditorTypeName => "CheckEdit";
         protected override BaseEdit CreateEditorInstance() => new CheckEdit();
@@ -25,9 +34,7 @@ namespace DevExpress.XtraEditors.Repository
         public CheckStyles CheckStyle { get => checkStyle; set { checkStyle = value; OnPropertiesChanged(); } }
         /// <summary>Radio-style check edits of one parent with the same index check one at a time.</summary>
         public int RadioGroupIndex { get => radioGroupIndex; set { radioGroupIndex = value; OnPropertiesChanged(); } }
-        public bool AutoWidth { get => autoWidth; set { autoWidth = value; OnPropertiesChanged(); } }
         public bool AllowGrayed { get => allowGrayed; set { allowGrayed = value; OnPropertiesChanged(); } }
-        public HorzAlignment GlyphAlignment { get => glyphAlignment; set { glyphAlignment = value; OnPropertiesChanged(); } }
         public string DisplayValueChecked { get; set; }
         public string DisplayValueUnchecked { get; set; }
         public string DisplayValueGrayed { get; set; }
@@ -43,8 +50,8 @@ namespace DevExpress.XtraEditors.Repository
             base.Assign(item);
             if (item is RepositoryItemCheckEdit s)
             {
-                caption = s.caption; checkStyle = s.checkStyle; radioGroupIndex = s.radioGroupIndex; autoWidth = s.autoWidth;
-                allowGrayed = s.allowGrayed; glyphAlignment = s.glyphAlignment; DisplayValueChecked = s.DisplayValueChecked;
+                caption = s.caption; checkStyle = s.checkStyle; radioGroupIndex = s.radioGroupIndex; AutoWidth = s.AutoWidth;
+                allowGrayed = s.allowGrayed; GlyphAlignment = s.GlyphAlignment; DisplayValueChecked = s.DisplayValueChecked;
                 DisplayValueUnchecked = s.DisplayValueUnchecked; DisplayValueGrayed = s.DisplayValueGrayed;
                 PictureChecked = s.PictureChecked; PictureUnchecked = s.PictureUnchecked; PictureGrayed = s.PictureGrayed;
                 CheckedChanged += s.CheckedChanged; CheckStateChanged += s.CheckStateChanged;

@@ -28,11 +28,16 @@ namespace DevExpress.XtraEditors.Controls
     public class RadioGroupItemCollection : Collection<RadioGroupItem>
     {
         internal event EventHandler Changed;
-        public void AddRange(RadioGroupItem[] items) { foreach (var i in items) Add(i); }
+        private int _updateCount;
+        public void AddRange(RadioGroupItem[] items) { BeginUpdate(); foreach (var i in items) Add(i); EndUpdate(); }
         public int GetItemIndexByValue(object value) => this.ToList().FindIndex(i => RepositoryItemLookUpEditBase.ValuesEqual(i.Value, value));
-        protected override void InsertItem(int index, RadioGroupItem item) { base.InsertItem(index, item); Changed?.Invoke(this, EventArgs.Empty); }
-        protected override void RemoveItem(int index) { base.RemoveItem(index); Changed?.Invoke(this, EventArgs.Empty); }
-        protected override void ClearItems() { base.ClearItems(); Changed?.Invoke(this, EventArgs.Empty); }
+        /// <summary>Holds the change notice back until the matching EndUpdate.</summary>
+        public void BeginUpdate() { _updateCount++; }
+        public void EndUpdate() { if (_updateCount > 0 && --_updateCount == 0) OnChanged(); }
+        private void OnChanged() { if (_updateCount == 0) Changed?.Invoke(this, EventArgs.Empty); }
+        protected override void InsertItem(int index, RadioGroupItem item) { base.InsertItem(index, item); OnChanged(); }
+        protected override void RemoveItem(int index) { base.RemoveItem(index); OnChanged(); }
+        protected override void ClearItems() { base.ClearItems(); OnChanged(); }
     }
 }
 

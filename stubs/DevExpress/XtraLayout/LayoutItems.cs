@@ -85,7 +85,10 @@ namespace DevExpress.XtraLayout
         }
     }
 
-    public class LayoutControlItem : BaseLayoutItem
+    /// <summary>A layout item; the control items derive from it.</summary>
+    public class LayoutItem : BaseLayoutItem { }
+
+    public class LayoutControlItem : LayoutItem
     {
         Control control;
 
@@ -105,8 +108,6 @@ namespace DevExpress.XtraLayout
         public ContentAlignment ControlAlignment { get; set; } = ContentAlignment.MiddleCenter;
         public bool FillControlToClientArea { get; set; } = true;
     }
-
-    public class LayoutItem : LayoutControlItem { }
 
     public class EmptySpaceItem : BaseLayoutItem
     {

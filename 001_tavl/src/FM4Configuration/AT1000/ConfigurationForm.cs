@@ -5,21 +5,20 @@ using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
 using tavl.Properties;
-using Tavl;
+using tavl;
 using Telleza.Common;
 using Telleza.Common.ModuleConfiguration;
 using Telleza.Common.Track;
 using Telleza.SoapUtilities;
 using Jalterex.Data;
-using Teltonika.Logging;
-using Teltonika.Windows.Forms;
+using Jalterex.Logging;
+using Jalterex.Windows.Forms;
 using System;
 using System.Globalization;
 using System.Linq;
 using System.Text.RegularExpressions;
 using Jalterex;
 using System.Web.Services.Protocols;
-using tavl.FM4Configuration.FMXXXX;
 
 namespace tavl.FM4Configuration.AT1000
 {
@@ -108,7 +107,7 @@ namespace tavl.FM4Configuration.AT1000
         private System.Windows.Forms.DataGridTextBoxColumn dataGridTextBoxColumn4;
         private System.Windows.Forms.DataGridTableStyle dataGridTableStyle2;
         private System.Windows.Forms.DataGridTextBoxColumn dataGridTextBoxColumn5;
-        private tavl.FM4Configuration.AT1000.DataGridComboBoxColumn eventTransportDataGridColumn;
+        private tavl.DataGridComboBoxColumn eventTransportDataGridColumn;
         private System.Windows.Forms.DataGridTextBoxColumn messageDataGridTextBoxColumn;
         private System.Windows.Forms.Button detailsButton;
         private ErrorProviderFix eventTransportErrorProvider;
@@ -1666,7 +1665,7 @@ namespace tavl.FM4Configuration.AT1000
             this.eventTransportDataGrid = new System.Windows.Forms.DataGrid();
             this.dataGridTableStyle2 = new System.Windows.Forms.DataGridTableStyle();
             this.dataGridTextBoxColumn5 = new System.Windows.Forms.DataGridTextBoxColumn();
-            this.eventTransportDataGridColumn = new tavl.FM4Configuration.AT1000.DataGridComboBoxColumn();
+            this.eventTransportDataGridColumn = new tavl.DataGridComboBoxColumn();
             this.messageDataGridTextBoxColumn = new System.Windows.Forms.DataGridTextBoxColumn();
             this.detailsButton = new System.Windows.Forms.Button();
             this.saveChangesButton = new System.Windows.Forms.Button();

@@ -11,8 +11,9 @@ namespace tavl.FM4Configuration.AT1000
     using Properties;
     using tavl.Mapping;
     using Jalterex.Mapping;
-    using Teltonika.Windows.Forms;
+    using Jalterex.Windows.Forms;
     using System.Drawing;
+    using AppConfig = tavl.AppConfig;
 
     public class GeoFenceForm : DevExpress.XtraEditors.XtraForm
     {
@@ -767,7 +768,7 @@ namespace tavl.FM4Configuration.AT1000
                 }
                 else
                 {
-                    MapsManager.Default.EnterGeoFencingCaptureMode(GeoFenceZoneType.Rectangle);
+                    MapsManager.Default.EnterGeoFencingCaptureMode(GeoFenceZoneType.Square);
                 }
             }
             else
@@ -1184,7 +1185,7 @@ namespace tavl.FM4Configuration.AT1000
 
                     this.showOnMap(false);
                 }
-                else if (e.GeoFenceZoneType == GeoFenceZoneType.Rectangle)
+                else if (e.GeoFenceZoneType == GeoFenceZoneType.Square)
                 {
                     // Top-left gives west and north, and bottom-right gives east and south. The
                     // north and south Validated handlers swap these before storing them.

@@ -9,7 +9,6 @@ using System.Windows.Forms;
 
 using DevExpress.XtraEditors;
 
-using tavl.FM4Common;
 
 namespace tavl.FM4Configuration.AT1000
 {

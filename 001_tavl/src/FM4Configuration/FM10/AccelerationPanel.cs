@@ -3,7 +3,7 @@ using System.Collections.Generic;
 
 namespace tavl.FM4Configuration.FM10
 {
-    public class AccelerationPanel : ConfigurationPanel
+    public partial class AccelerationPanel : ConfigurationPanel
     {
         private readonly Telleza.Common.Fm10Modification _fm10Modification;
 

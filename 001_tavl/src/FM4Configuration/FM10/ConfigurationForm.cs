@@ -19,7 +19,8 @@ using Telleza.Common.Track;
 using tavl.Properties;
 using Telleza.SoapUtilities;
 using Jalterex.Data;
-using Teltonika.Logging;
+using Jalterex.Logging;
+using TripPanel = tavl.FM4Configuration.FM34.TripPanel;
 
 namespace tavl.FM4Configuration.FM10
 {
@@ -145,14 +146,14 @@ namespace tavl.FM4Configuration.FM10
             }
 
             _logger = LogManager.GetLogger(GetType());
-            _iopanel = new IoPanel(ModuleTypeModification);
+            _iopanel = new IoPanel();
             _smsEventsNumbersPanel = new SmsEventsNumbersPanel();
             _smsEventUserControl = new SmsEventUserControl(this);
 
             if (UserRights.GetInstance().CanConfigureModule())
             {
                 _configurationList.Add(new KeyValuePair<string, IConfigurationPanel>(Resources.SystemLabel,
-                                                                                     new SystemPanel(ModuleTypeModification)));
+                                                                                     new SystemPanel()));
                 _configurationList.Add(new KeyValuePair<string, IConfigurationPanel>(Resources.RecordsLabel,
                                                                                      new RecordsPanel()));
                 _configurationList.Add(new KeyValuePair<string, IConfigurationPanel>(Resources.GPRSLabel,
@@ -180,8 +181,7 @@ namespace tavl.FM4Configuration.FM10
                                                                                         new ScenariosPanel(
                                                                                             ModuleTypeModification)));
                 _configurationList.Add(new KeyValuePair<string, IConfigurationPanel>(Resources.TripPanel,
-                                                                                     new TripPanel(
-                                                                                         ModuleTypeModification)));
+                                                                                     new TripPanel()));
                 _configurationList.Add(new KeyValuePair<string, IConfigurationPanel>(Resources.AutoGeofencingPanel,
                                                                                      new AutoGeofencingPanel()));
                 _configurationList.Add(new KeyValuePair<string, IConfigurationPanel>(Resources.IOLabel,

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using Telleza.Common;
-using tavl.Common;
 
 namespace tavl.FM4Configuration.FM10
 {

@@ -10,7 +10,7 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using Jalterex.Globalization;
 using Jalterex.Mapping;
-using Teltonika.Windows.Forms;
+using Jalterex.Windows.Forms;
 using Telleza.Common;
 using tavl.Mapping;
 
@@ -538,7 +538,7 @@ namespace tavl.FM4Configuration.FM10
                 // path that leaves selection mode goes through unchecking this box, so the handler
                 // is never left attached.
                 MapsManager.Default.GeoFencingZoneEvent += MapsManager_GeoFencingZoneEvent;
-                MapsManager.Default.EnterGeoFencingCaptureMode(shapeComboBox.SelectedIndex == (int)GeofencingShape.Circle ? GeoFenceZoneType.Circle : GeoFenceZoneType.Rectangle);
+                MapsManager.Default.EnterGeoFencingCaptureMode(shapeComboBox.SelectedIndex == (int)GeofencingShape.Circle ? GeoFenceZoneType.Circle : GeoFenceZoneType.Square);
             }
             else
             {
@@ -909,7 +909,7 @@ namespace tavl.FM4Configuration.FM10
                         selectOnMapCheckBox.Checked = false;
                         ShowOnMap(false);                        
                     }
-                    else if (e.GeoFenceZoneType == GeoFenceZoneType.Rectangle)
+                    else if (e.GeoFenceZoneType == GeoFenceZoneType.Square)
                     {
                         // The top-left corner gives west and north, and the bottom-right corner
                         // gives east and south.

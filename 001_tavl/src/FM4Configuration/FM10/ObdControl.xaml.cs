@@ -16,18 +16,18 @@ namespace tavl.FM4Configuration.FM10
 		/// </summary>
 		private readonly KeyValuePair<byte, string>[] _fuelConsumptionCalculationMethods = new[]
 		{
-			new KeyValuePair<byte, string>(0, Resources.Disabled),
-			new KeyValuePair<byte, string>(1, Resources.Auto),
-			new KeyValuePair<byte, string>(2, Resources.PidIfAvailable),
-			new KeyValuePair<byte, string>(3, Resources.CalculateByObdData),
-			new KeyValuePair<byte, string>(4, Resources.CalculateByNormValue)
+			new KeyValuePair<byte, string>(0, Properties.Resources.Disabled),
+			new KeyValuePair<byte, string>(1, Properties.Resources.Auto),
+			new KeyValuePair<byte, string>(2, Properties.Resources.PidIfAvailable),
+			new KeyValuePair<byte, string>(3, Properties.Resources.CalculateByObdData),
+			new KeyValuePair<byte, string>(4, Properties.Resources.CalculateByNormValue)
 		};
 
 		private readonly KeyValuePair<byte, string>[] _fuelTypes = new[]
 		{
-			new KeyValuePair<byte, string>(0, Resources.Gasoline),
-			new KeyValuePair<byte, string>(1, Resources.Diesel),
-			new KeyValuePair<byte, string>(2, Resources.Lpg),
+			new KeyValuePair<byte, string>(0, Properties.Resources.Gasoline),
+			new KeyValuePair<byte, string>(1, Properties.Resources.Diesel),
+			new KeyValuePair<byte, string>(2, Properties.Resources.Lpg),
 		};
 
 		private int _elementsUsed;
@@ -81,7 +81,7 @@ namespace tavl.FM4Configuration.FM10
 
 		public string CoefficientTitle
 		{
-			get { return FuelCalculationMethod != 4 ? Resources.Correction : Resources.NormValue; }
+			get { return FuelCalculationMethod != 4 ? Properties.Resources.Correction : Properties.Resources.NormValue; }
 		}
 
 		public string CoefficientUnits

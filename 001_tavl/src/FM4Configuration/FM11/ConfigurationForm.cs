@@ -17,16 +17,18 @@ using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Views.Base;
 
-using tavl.Configuration;
-using tavl.FM11Configuration.Common;
 using tavl.Properties;
 using Jalterex.Data;
-using Teltonika.Logging;
-using Teltonika.Tane.Utilities.Parameters;
-using Teltonika.Windows.Forms;
+using Jalterex.Logging;
+using Jalterex.Windows.Forms;
 
 using Telleza.Common;
 using Track = Telleza.Common.Track;
+using DataAcquisitionModePanel = tavl.FM4Configuration.FM10.DataAcquisitionModePanel;
+using Dout1ScenarioPanel = tavl.FM4Configuration.FM12.Dout1ScenarioPanel;
+using Dout2ScenarioPanel = tavl.FM4Configuration.FM12.Dout2ScenarioPanel;
+using RecordsPanel = tavl.FM4Configuration.FM12.RecordsPanel;
+using TripPanel = tavl.FM4Configuration.FM34.TripPanel;
 
 namespace tavl.FM4Configuration.FM11
 {
@@ -148,7 +150,7 @@ namespace tavl.FM4Configuration.FM11
 							new KeyValuePair<string, IConfigurationPanel>(
 								Resources.Data_Acquisition_Mode_Unknown, new DataAcquisitionModePanel(DataAcquisitionMode.Unknown)),
 							new KeyValuePair<string, IConfigurationPanel>(
-								Resources.Dout1ScenarioPanel, new Dout1ScenarioPanel(moduleTypeModification))
+								Resources.Dout1ScenarioPanel, new Dout1ScenarioPanel())
 						});
 				// FM6300 and FM6301 have no second digital output scenario panel; LvCan is offered
 				// only for FM3630 and FM3612.
@@ -160,7 +162,7 @@ namespace tavl.FM4Configuration.FM11
 				_configurationList.AddRange(new KeyValuePair<string, IConfigurationPanel>[]
 					                            {
 								new KeyValuePair<string, IConfigurationPanel>(
-									Resources.TripPanel, new TripPanel(moduleTypeModification)),
+									Resources.TripPanel, new TripPanel()),
 								new KeyValuePair<string, IConfigurationPanel>(
 									Resources.AutoGeofencingPanel, new AutoGeofencingPanel()),
 								new KeyValuePair<string, IConfigurationPanel>(

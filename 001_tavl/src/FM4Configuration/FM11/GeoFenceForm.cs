@@ -7,7 +7,7 @@ using DevExpress.XtraEditors;
 using tavl.Properties;
 using Telleza.Common;
 using Jalterex.Mapping;
-using Teltonika.Windows.Forms;
+using Jalterex.Windows.Forms;
 using tavl.Mapping;
 using Control = System.Windows.Forms.Control;
 
@@ -533,7 +533,7 @@ namespace tavl.FM4Configuration.FM11
 
 				else
 				{
-					MapsManager.Default.EnterGeoFencingCaptureMode(GeoFenceZoneType.Rectangle);
+					MapsManager.Default.EnterGeoFencingCaptureMode(GeoFenceZoneType.Square);
 				}
 			}
 			else
@@ -873,7 +873,7 @@ namespace tavl.FM4Configuration.FM11
                     selectOnMapCheckBox.Checked = false;
                     ShowOnMap(false);
                 }
-                else if (e.GeoFenceZoneType == Jalterex.Mapping.GeoFenceZoneType.Rectangle)
+                else if (e.GeoFenceZoneType == Jalterex.Mapping.GeoFenceZoneType.Square)
                 {
                     rectangleWestTextBox.Focus();
                     rectangleWestTextBox.Text = e.RectangleTopLeft.Long.ToString(CultureInfo.CurrentCulture);

@@ -8,7 +8,6 @@ using Telleza.Common;
 using System.Text.RegularExpressions;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid.Views.Base;
-using tavl.FuelDop;
 
 namespace tavl.FM4Configuration.FM11
 {

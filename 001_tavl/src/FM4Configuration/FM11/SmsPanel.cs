@@ -12,7 +12,6 @@ using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Views.Grid;
 using Telleza.Common;
 using tavl.Properties;
-using DataSet=Teltonika.IO.DataSet;
 
 #endregion
 

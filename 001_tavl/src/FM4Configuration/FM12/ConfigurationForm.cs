@@ -12,14 +12,14 @@ using System.Globalization;
 using System.Text;
 using System.Linq;
 
-using Teltonika.Logging;
+using Jalterex.Logging;
 using Jalterex.Data;
 using tavl.Properties;
-using Teltonika.DevExpress.Extensions;
-using Tavl;
+using Jalterex.DevExpressExtensions;
+using tavl;
 using Telleza.SoapUtilities;
 
-using Teltonika.Windows.Forms;
+using Jalterex.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
@@ -30,6 +30,11 @@ using DevExpress.XtraGrid.Views.Base;
 using DevExpress.Data;
 using Telleza.Common;
 using Telleza.Common.Track;
+using AutoGeofencingPanel = tavl.FM4Configuration.FM11.AutoGeofencingPanel;
+using DataAcquisitionModePanel = tavl.FM4Configuration.FM10.DataAcquisitionModePanel;
+using IButtonListPanel = tavl.FM4Configuration.FM11.IButtonListPanel;
+using SmsEventsNumbersPanel = tavl.FM4Configuration.FM10.SmsEventsNumbersPanel;
+using TripPanel = tavl.FM4Configuration.FM34.TripPanel;
 
 namespace tavl.FM4Configuration.FM12
 {
@@ -1471,7 +1476,7 @@ namespace tavl.FM4Configuration.FM12
                 a2,
                 a3});
             eventsGridView.GridControl = eventsGridControl;
-            eventsGridView.HorzScrollVisibility = ScrollVisibility.Always;
+            eventsGridView.HorzScrollVisibility = DevExpress.XtraGrid.Views.Base.ScrollVisibility.Always;
             eventsGridView.Name = "eventsGridView";
             eventsGridView.OptionsCustomization.AllowFilter = false;
             eventsGridView.OptionsMenu.EnableColumnMenu = false;
@@ -1648,7 +1653,7 @@ namespace tavl.FM4Configuration.FM12
                 eventTransportGridColumn,
                 messageGridColumn});
             eventTransportGridView.GridControl = eventTransportGridControl;
-            eventTransportGridView.HorzScrollVisibility = ScrollVisibility.Always;
+            eventTransportGridView.HorzScrollVisibility = DevExpress.XtraGrid.Views.Base.ScrollVisibility.Always;
             eventTransportGridView.Name = "eventTransportGridView";
             eventTransportGridView.OptionsBehavior.AllowAddRows = DevExpress.Utils.DefaultBoolean.True;
             eventTransportGridView.OptionsBehavior.AllowDeleteRows = DevExpress.Utils.DefaultBoolean.True;

@@ -5,6 +5,7 @@ using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
 using DevExpress.XtraEditors.Repository;
+using IButtonListPanel = tavl.FM4Configuration.FM11.IButtonListPanel;
 
 namespace tavl.FM4Configuration.FM12
 {

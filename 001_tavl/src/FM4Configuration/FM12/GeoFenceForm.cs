@@ -7,14 +7,12 @@ using System.Globalization;
 using System.Windows.Forms;
 
 using Telleza.Common;
-using Teltonika.AppStartup;
 using Jalterex.Globalization;
 using Jalterex.Mapping;
-using Teltonika.Windows.Forms;
-using Teltonika.Avl;
+using Jalterex.Windows.Forms;
 using tavl.Mapping;
 using tavl.Properties;
-using Teltonika.DevExpress.Extensions;
+using Jalterex.DevExpressExtensions;
 
 namespace tavl.FM4Configuration.FM12
 {
@@ -557,7 +555,7 @@ namespace tavl.FM4Configuration.FM12
 				// from holding a handler for this form.
 				MapsManager.Default.GeoFencingZoneEvent += MapsManager_GeoFencingZoneEvent;
 				MapsManager.Default.EnterGeoFencingCaptureMode(
-					shapeComboBox.SelectedIndex == 0 ? GeoFenceZoneType.Circle : GeoFenceZoneType.Rectangle);
+					shapeComboBox.SelectedIndex == 0 ? GeoFenceZoneType.Circle : GeoFenceZoneType.Square);
 			}
 			else
 			{
@@ -889,7 +887,7 @@ namespace tavl.FM4Configuration.FM12
 					selectOnMapCheckBox.Checked = false;
 					ShowOnMap(false);
 				}
-				else if (e.GeoFenceZoneType == GeoFenceZoneType.Rectangle)
+				else if (e.GeoFenceZoneType == GeoFenceZoneType.Square)
 				{
 					rectangleWestTextBox.Focus();
 					rectangleWestTextBox.Text = e.RectangleTopLeft.Long.ToString(CultureInfo.CurrentCulture);

@@ -11,14 +11,15 @@ namespace tavl.FM4Configuration.FM2
     using System.Text.RegularExpressions;
     using System.Web.Services.Protocols;
     using System.Windows.Forms;
-    using Tavl;
+    using tavl;
     using Jalterex.Data;
-    using Teltonika.Logging;
-    using Teltonika.Windows.Forms;
+    using Jalterex.Logging;
+    using Jalterex.Windows.Forms;
     using Telleza.Common;
     using Telleza.Common.Track;
     using Telleza.SoapUtilities;
     using Properties = tavl.Properties.Resources;
+    using telleza.FM4Configuration.FM2;
 
     /// <summary>
     /// Form for viewing and editing module and event configuration.
@@ -1510,14 +1511,14 @@ namespace tavl.FM4Configuration.FM2
             this.eventTransportDataGrid = new System.Windows.Forms.DataGrid();
             this.dataGridTableStyle2 = new System.Windows.Forms.DataGridTableStyle();
             this.dataGridTextBoxColumn5 = new System.Windows.Forms.DataGridTextBoxColumn();
-            this.eventTransportDataGridColumn = new tavl.FM4Configuration.FM2.DataGridComboBoxColumn();
+            this.eventTransportDataGridColumn = new tavl.DataGridComboBoxColumn();
             this.messageDataGridTextBoxColumn = new System.Windows.Forms.DataGridTextBoxColumn();
             this.detailsButton = new System.Windows.Forms.Button();
             this.saveChangesButton = new System.Windows.Forms.Button();
             this.sendMethodLabel = new System.Windows.Forms.Label();
             this.sendMethodComboBox = new System.Windows.Forms.ComboBox();
-            this.eventTransportErrorProvider = new tavl.ErrorProviderFix(this.components);
-            this.eventConfigurationErrorProvider = new tavl.ErrorProviderFix(this.components);
+            this.eventTransportErrorProvider = new Jalterex.Windows.Forms.ErrorProviderFix(this.components);
+            this.eventConfigurationErrorProvider = new Jalterex.Windows.Forms.ErrorProviderFix(this.components);
             this.tabControl.SuspendLayout();
             this.eventsTabPage.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.eventsDataGrid)).BeginInit();

@@ -583,7 +583,7 @@ namespace tavl.FM4Configuration.FM2
 			if (selectOnMapCheckBox.Checked)
 			{
 				MapsManager.Default.GeoFencingZoneEvent += MapsManager_GeoFencingZoneEvent;
-				var geoFenceZoneType = (shapeComboBox.SelectedIndex == 0) ? GeoFenceZoneType.Circle : GeoFenceZoneType.Rectangle;
+				var geoFenceZoneType = (shapeComboBox.SelectedIndex == 0) ? GeoFenceZoneType.Circle : GeoFenceZoneType.Square;
 				MapsManager.Default.EnterGeoFencingCaptureMode(geoFenceZoneType);
 			}
 			else
@@ -932,7 +932,7 @@ namespace tavl.FM4Configuration.FM2
 					ShowOnMap(false);
 				}
 
-				else if (e.GeoFenceZoneType == GeoFenceZoneType.Rectangle)
+				else if (e.GeoFenceZoneType == GeoFenceZoneType.Square)
 				{
 					rectangleWestTextBox.Focus();
 					rectangleWestTextBox.Text = e.RectangleTopLeft.Long.ToString(CultureInfo.CurrentCulture);

@@ -6,6 +6,7 @@ namespace tavl.FM4Configuration.FM33
     using DevExpress.Data;
     using global::tavl.Properties;
     using Telleza.Common;
+    using IButtonListPanel = tavl.FM4Configuration.FM11.IButtonListPanel;
 
     public partial class AutoGeofencingPanel : ConfigurationPanel
     {

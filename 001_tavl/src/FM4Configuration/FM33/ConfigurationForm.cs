@@ -18,11 +18,16 @@ using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using tavl.Properties;
 using Jalterex.Data;
-using Teltonika.Logging;
-using Teltonika.Windows.Forms;
+using Jalterex.Logging;
+using Jalterex.Windows.Forms;
 using Telleza.Common;
 using Telleza.Common.Track;
 using Telleza.SoapUtilities;
+using DataAcquisitionModePanel = tavl.FM4Configuration.FM10.DataAcquisitionModePanel;
+using IButtonListPanel = tavl.FM4Configuration.FM11.IButtonListPanel;
+using OperatorsListPanel = tavl.FM4Configuration.FM12.OperatorsListPanel;
+using RecordsPanel = tavl.FM4Configuration.FM12.RecordsPanel;
+using TripPanel = tavl.FM4Configuration.FM34.TripPanel;
 
 namespace tavl.FM4Configuration.FM33
 {

@@ -817,7 +817,7 @@ namespace tavl.FM4Configuration.FM33
                 // each check adds at most one handler.
                 MapsManager.Default.GeoFencingZoneEvent += MapsManager_GeoFencingZoneEvent;
                 MapsManager.Default.EnterGeoFencingCaptureMode((shapeComboBox.SelectedIndex == (int)EnumGeoFenceType.Circle) ?
-                                                                    GeoFenceZoneType.Circle : GeoFenceZoneType.Rectangle);
+                                                                    GeoFenceZoneType.Circle : GeoFenceZoneType.Square);
             }
             else
             {
@@ -1203,7 +1203,7 @@ namespace tavl.FM4Configuration.FM33
                     selectOnMapCheckBox.Checked = false;
                     ShowOnMap(false);
                 }
-                else if (e.GeoFenceZoneType == GeoFenceZoneType.Rectangle)
+                else if (e.GeoFenceZoneType == GeoFenceZoneType.Square)
                 {
                     rectangleWestTextBox.Focus();
                     rectangleWestTextBox.Text = e.RectangleTopLeft.Long.ToString(CultureInfo.CurrentCulture);

@@ -6,8 +6,6 @@ using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
 using Telleza.Common;
-using tavl.Configuration.FM34;
-using tavl.Presentation.Common;
 using tavl.Properties;
 
 namespace tavl.FM4Configuration.FM34

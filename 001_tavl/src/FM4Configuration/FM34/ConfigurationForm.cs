@@ -16,13 +16,15 @@ namespace tavl.FM4Configuration.FM34
     using DevExpress.XtraEditors;
     using DevExpress.XtraEditors.Controls;
     using DevExpress.XtraEditors.DXErrorProvider;
-    using Teltonika.Windows.Forms;
-    using Tavl;
+    using Jalterex.Windows.Forms;
+    using tavl;
     using Telleza.Common;
     using Telleza.Common.Track;
     using Telleza.SoapUtilities;
     using Jalterex.Data;
-    using Teltonika.Logging;
+    using Jalterex.Logging;
+    using Dout1ScenarioPanel = tavl.FM4Configuration.FM12.Dout1ScenarioPanel;
+    using Dout2ScenarioPanel = tavl.FM4Configuration.FM12.Dout2ScenarioPanel;
 
     #endregion
 

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using DevExpress.XtraLayout;
 using Telleza.Common;
-using Tavl.UI;
 
 namespace tavl.FM4Configuration.FM34
 {

@@ -1,7 +1,5 @@
 using System.Collections.Generic;
 using System.Windows.Forms;
-using tavl.Data;
-using tavl.Data.Tavl;
 using KeyValuePair = Telleza.Common.KeyValuePair;
 
 namespace tavl.FM4Configuration.FM34

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using DevExpress.XtraEditors.Controls;
 using Telleza.Common;
-using Jalterex.DevExpress.Extensions;
+using Jalterex.DevExpressExtensions;
 using KeyValuePair = Telleza.Common.KeyValuePair;
 
 namespace tavl.FM4Configuration.FM34
@@ -53,9 +53,9 @@ namespace tavl.FM4Configuration.FM34
 
         private void SetConfigurationControlsProperties()
         {
-            tripDetectionLookUpEdit.SetDataSource(KeyValuePair.Create(0, Properties.Resources.Disable), KeyValuePair.Create(1, Properties.Resources.Enable));
+            tripDetectionLookUpEdit.SetDataSource(new[] { KeyValuePair.Create(0, Properties.Resources.Disable), KeyValuePair.Create(1, Properties.Resources.Enable) });
 
-            tripContinuousDistanceCountingLookUpEdit.SetDataSource(KeyValuePair.Create(0, Properties.Resources.Not), KeyValuePair.Create(1, Properties.Resources.Continuous));
+            tripContinuousDistanceCountingLookUpEdit.SetDataSource(new[] { KeyValuePair.Create(0, Properties.Resources.Not), KeyValuePair.Create(1, Properties.Resources.Continuous) });
         }
 
         public override int GetUsedByteCount()

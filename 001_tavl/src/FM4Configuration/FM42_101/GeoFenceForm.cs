@@ -9,9 +9,8 @@ using Telleza.Common;
 using tavl.Mapping;
 using Jalterex.Globalization;
 using Jalterex.Gps;
-using Teltonika.Extensions;
 using Jalterex.Mapping;
-using Teltonika.Windows.Forms;
+using Jalterex.Windows.Forms;
 
 namespace tavl.FM4Configuration.FM42_101
 {
@@ -811,7 +810,7 @@ namespace tavl.FM4Configuration.FM42_101
 				}
 				else if (shapeComboBox.SelectedIndex == 1)
 				{
-					MapsManager.Default.EnterGeoFencingCaptureMode(Jalterex.Mapping.GeoFenceZoneType.Rectangle);
+					MapsManager.Default.EnterGeoFencingCaptureMode(Jalterex.Mapping.GeoFenceZoneType.Square);
 				}
 				else if (shapeComboBox.SelectedIndex == 2)
 				{
@@ -1171,7 +1170,7 @@ namespace tavl.FM4Configuration.FM42_101
 					SelectOnMapCheckBox.Checked = false;
 					ShowOnMap(false);
 				}
-				else if (e.GeoFenceZoneType == GeoFenceZoneType.Rectangle) 
+				else if (e.GeoFenceZoneType == GeoFenceZoneType.Square) 
 				{
 					rectangleWestTextBox.Focus();
 					rectangleWestTextBox.Text = e.RectangleTopLeft.Long.ToString();

@@ -11,14 +11,15 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using Telleza.Common;
 using Telleza.Common.Track;
-using Teltonika.Logging;
+using Jalterex.Logging;
 using System.Globalization;
 using Jalterex.Data;
-using System.Windows.Forms.Expansions;
 using System.Linq;
 using tavl.FM4Configuration.FM5302_78;
-using tavl.FM4Configuration.Panels;
 using Jalterex.Chromium;
+using telleza.FM4Configuration.FM53;
+using DataAcquisitionModePanel = tavl.FM4Configuration.FM55.DataAcquisitionModePanel;
+using TripPanel = tavl.FM4Configuration.FM34.TripPanel;
 
 namespace tavl.FM4Configuration.FM53
 {
@@ -125,13 +126,13 @@ namespace tavl.FM4Configuration.FM53
             if (UserRights.GetInstance().CanConfigureModule()) {
 
                 _configurationPanels.Add(new KeyValuePair<string, IConfigurationPanel>(Properties.Resources.SystemLabel, new SystemPanel()));
-                _configurationPanels.Add(new KeyValuePair<string, IConfigurationPanel>(Properties.Resources.GPRSLabel, new GprsPanel()));
+                _configurationPanels.Add(new KeyValuePair<string, IConfigurationPanel>(Properties.Resources.GPRSLabel, new FM55.GprsPanel()));
                 _configurationPanels.Add(new KeyValuePair<string, IConfigurationPanel>(Properties.Resources.SMSLabel, SmsPanel));
                 _configurationPanels.Add(new KeyValuePair<string, IConfigurationPanel>(Properties.Resources.OperatorsListPanel, new OperatorsListPanel()));
                 _configurationPanels.Add(new KeyValuePair<string, IConfigurationPanel>(Properties.Resources.DataAcquisitionModePanel, new DataAcquisitionModePanel()));
                 _configurationPanels.Add(new KeyValuePair<string, IConfigurationPanel>(Properties.Resources.Dout1ScenarioPanel, new Dout1ScenarioPanel()));
                 _configurationPanels.Add(new KeyValuePair<string, IConfigurationPanel>(Properties.Resources.Dout2ScenarioPanel, new Dout2ScenarioPanel(this)));
-                _configurationPanels.Add(new KeyValuePair<string, IConfigurationPanel>(Properties.Resources.TripPanel, new TripPanel(this)));
+                _configurationPanels.Add(new KeyValuePair<string, IConfigurationPanel>(Properties.Resources.TripPanel, new TripPanel()));
                 _configurationPanels.Add(new KeyValuePair<string, IConfigurationPanel>(Properties.Resources.AutoGeofencingPanel, new AutoGeofencingPanel(this)));
                 _configurationPanels.Add(new KeyValuePair<string, IConfigurationPanel>(Properties.Resources.IButtonListPanel, new IButtonListPanel()));
                 _configurationPanels.Add(new KeyValuePair<string, IConfigurationPanel>(Properties.Resources.IOLabel, _iopanel));
@@ -238,9 +239,9 @@ namespace tavl.FM4Configuration.FM53
                     configurationPanelPlaceHolder.Controls.Add(panel.PanelControl);
                     panel.PanelControl.Dock = DockStyle.Fill;
 
-                    if (panel.GetType() == typeof(GprsPanel))
+                    if (panel.GetType() == typeof(FM55.GprsPanel))
                     {
-                        ((GprsPanel)panel).RefreshAuthNumbers();
+                        ((FM55.GprsPanel)panel).RefreshAuthNumbers();
                     }
                 }
 

@@ -24,13 +24,13 @@ namespace tavl.FM4Configuration.FM53
 
         #endregion
 
-        private readonly ConfigurationForm _parentForm;
+        private readonly ConfigurationXtraFormBase _parentForm;
 
         /// <summary>
-        /// The parent form is kept only so the list button can switch panels. It is stored after
-        /// the setup calls, so nothing that those calls trigger can reach it yet.
+        /// The parent form is stored after the setup calls, so nothing that those calls trigger can
+        /// reach it yet.
         /// </summary>
-        public Dout2ScenarioPanel(ConfigurationForm parentForm)
+        public Dout2ScenarioPanel(ConfigurationXtraFormBase parentForm)
         {
             InitializeComponent();
             SetConfigurationControlsProperties();
@@ -84,7 +84,8 @@ namespace tavl.FM4Configuration.FM53
 
         private void ibuttonListButton_Click(object sender, EventArgs e)
         {
-            _parentForm.GoToPanel(typeof (IButtonListPanel));
+            // The FM53 and FM55 forms both open the requested panel on this event.
+            OnSelectConfigurationPanel(typeof (IButtonListPanel));
         }
 
         private void usageScenarioLookUpEdit_EditValueChanged(object sender, EventArgs e)

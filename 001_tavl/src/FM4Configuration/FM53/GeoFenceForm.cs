@@ -906,7 +906,7 @@ namespace tavl.FM4Configuration.FM53
                         zoneType = GeoFenceZoneType.Circle;
                         break;
                     case 1:
-                        zoneType = GeoFenceZoneType.Rectangle;
+                        zoneType = GeoFenceZoneType.Square;
                         break;
                     case 2:
                         zoneType = GeoFenceZoneType.Polygon;
@@ -1017,7 +1017,7 @@ namespace tavl.FM4Configuration.FM53
                             circle_radius /= 1000.0;
 
                             var circleId = MapsManager.Default.DrawCircle(circle_center_lon, circle_center_lat,
-                                    circle_radius);
+                                    circle_radius, false);
                             _circles.Add(circleId);
                             break;
                         case 1: // Rectangle
@@ -1043,7 +1043,7 @@ namespace tavl.FM4Configuration.FM53
                             }
 
                             var rectangleId = MapsManager.Default.DrawRectangle(rectangle_top_left_x,
-                                    rectangle_top_left_y, rectangle_height, rectangle_width);
+                                    rectangle_top_left_y, rectangle_height, rectangle_width, false);
                             _rectangles.Add(rectangleId);
                             break;
                         case 2: // Polygon
@@ -1324,7 +1324,7 @@ namespace tavl.FM4Configuration.FM53
                         circleRadiusTextBox.Text = new DisplayUnitsConverter(AppConfig.Default.MeasurementSystem).DisplayUnitsFromKm(e.CircleRadius)
                                                                                                                  .ToString(CultureInfo.CurrentCulture);
                         break;
-                    case GeoFenceZoneType.Rectangle:
+                    case GeoFenceZoneType.Square:
                         rectangleWestTextBox.Focus();
                         rectangleWestTextBox.Text = e.RectangleTopLeft.Long.ToString(CultureInfo.CurrentCulture);
                         rectangleNorthTextBox.Focus();

@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using DevExpress.Data.Filtering;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraEditors.Mask;
@@ -178,7 +177,7 @@ namespace tavl.FM4Configuration.FM53
 			}
 
 			// When text is both short and not hex, this message replaces the length message.
-			if (!s.IsHex())
+			if (!Converter.IsHex(s))
 			{
 				e.ErrorText = Resources.IButtonIDDoesNotMatchRequiredFormat;
 			}

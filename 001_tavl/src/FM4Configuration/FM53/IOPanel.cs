@@ -11,6 +11,9 @@ using DevExpress.XtraEditors.Controls;
 using Jalterex.Mapping;
 using tavl.Properties;
 using Convert = System.Convert;
+using telleza.FM4Configuration;
+using telleza.FM4Configuration.FM53;
+using Telleza.Common;
 
 namespace tavl.FM4Configuration.FM53
 {

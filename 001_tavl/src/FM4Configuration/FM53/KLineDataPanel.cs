@@ -9,7 +9,8 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
 using Telleza.Common;
-using Teltonika.Logging;
+using Jalterex.Logging;
+using telleza.FM4Configuration.FM53;
 
 namespace tavl.FM4Configuration.FM53
 {

@@ -9,10 +9,6 @@ using System.Windows.Forms.Layout;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using Telleza.Common.Exceptions;
-using tavl.CustomControls;
-using tavl.Forms;
-using tavl.Forms.Controls;
-using tavl.Forms.FM4Configuration;
 using tavl.Properties;
 using Jalterex.Windows.Forms;
 using Button = System.Windows.Forms.Button;
@@ -21,6 +17,7 @@ using Label = System.Windows.Forms.Label;
 using MessageBox = System.Windows.Forms.MessageBox;
 using Orientation = System.Windows.Forms.Orientation;
 using TextBox = System.Windows.Forms.TextBox;
+using telleza.FM4Configuration.FM53;
 
 namespace tavl.FM4Configuration.FM53
 {

@@ -97,7 +97,7 @@ namespace tavl.FM4Configuration.FM55
 						id: 295,
 						propertyName: "Radius")
 				},
-				isConfigurationPanel: true);
+				true);
 		}
 
 		private void SetConfigurationControlsProperties()

@@ -1,3 +1,5 @@
+using Jalterex.Windows.Forms;
+
 namespace tavl.FM4Configuration.FM55
 {
     partial class ConfigurationForm

@@ -20,9 +20,13 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using Jalterex.Data;
-using Teltonika.Logging;
+using Jalterex.Logging;
 using tavl.Properties;
-using Teltonika.Windows.Forms;
+using Jalterex.Windows.Forms;
+using telleza.FM4Configuration.FM55;
+using Dout2ScenarioPanel = tavl.FM4Configuration.FM53.Dout2ScenarioPanel;
+using GlobalStaticNavigationPanel = tavl.FM4Configuration.FM53.GlobalStaticNavigationPanel;
+using TripPanel = tavl.FM4Configuration.FM34.TripPanel;
 
 namespace tavl.FM4Configuration.FM55
 {
@@ -126,7 +130,7 @@ namespace tavl.FM4Configuration.FM55
                 _configurationPanels.Add(new KeyValuePair<string, IConfigurationPanel>(Resources.DataAcquisitionModePanel, new DataAcquisitionModePanel()));
                 _configurationPanels.Add(new KeyValuePair<string, IConfigurationPanel>(Resources.Dout1ScenarioPanel, new Dout1ScenarioPanel()));
                 _configurationPanels.Add(new KeyValuePair<string, IConfigurationPanel>(Resources.Dout2ScenarioPanel, new Dout2ScenarioPanel(this)));
-                _configurationPanels.Add(new KeyValuePair<string, IConfigurationPanel>(Resources.TripPanel, new TripPanel(this)));
+                _configurationPanels.Add(new KeyValuePair<string, IConfigurationPanel>(Resources.TripPanel, new TripPanel()));
                 _configurationPanels.Add(new KeyValuePair<string, IConfigurationPanel>(Resources.AutoGeofencingPanel, new AutoGeofencingPanel(this)));
                 _configurationPanels.Add(new KeyValuePair<string, IConfigurationPanel>(Resources.IButtonListPanel, new IButtonListPanel()));
                 _configurationPanels.Add(new KeyValuePair<string, IConfigurationPanel>(Resources.IOLabel, _iopanel));

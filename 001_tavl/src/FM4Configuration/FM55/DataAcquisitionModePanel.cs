@@ -86,7 +86,7 @@ namespace tavl.FM4Configuration.FM55
             // When the profile has no value for 16, the dialog is never shown.
             if (value == null)
                 return;
-            using (var sendWeekTime = new WeekDayMinutes(value.ToString()))
+            using (var sendWeekTime = new WeekDayMinutes(value.ToString(), ""))
             {
                 // Cancelling leaves the stored value untouched. The using block disposes the
                 // dialog on every path.

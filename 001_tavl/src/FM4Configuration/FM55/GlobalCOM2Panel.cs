@@ -194,10 +194,10 @@ namespace tavl.FM4Configuration.FM55
             com2ParityLookUpEdit.Initialize(Parity);
 			// The binary timeout accepts 1 to 255 and falls back to 10 when empty; the prefixes
 			// accept 0 to 255 and fall back to 0.
-			com2BinaryTimeoutSpinEdit.Numberize(1, 255, valueToSetIfNull: 10);
-			com2Prefix1SpinEdit.Numberize(0, 255, valueToSetIfNull: 0);
-			com2Prefix2SpinEdit.Numberize(0, 255, valueToSetIfNull: 0);
-			com2Prefix3SpinEdit.Numberize(0, 255, valueToSetIfNull: 0);
+			com2BinaryTimeoutSpinEdit.Numberize(1, 255, 1, 10);
+			com2Prefix1SpinEdit.Numberize(0, 255, 1, 0);
+			com2Prefix2SpinEdit.Numberize(0, 255, 1, 0);
+			com2Prefix3SpinEdit.Numberize(0, 255, 1, 0);
 
 			// Coefficients allow eight decimal places within plus or minus 9000000. a1 defaults to
 			// 1 and the rest to 0, so by default the output equals the input.

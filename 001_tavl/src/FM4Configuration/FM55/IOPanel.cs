@@ -13,8 +13,10 @@ using tavl.Properties;
 using Telleza.Common;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
-using Teltonika.Windows.Forms;
+using Jalterex.Windows.Forms;
 using Binding = System.Windows.Forms.Binding;
+using telleza.FM4Configuration;
+using FM55Constants = telleza.FM4Configuration.FM53.FM53Constants;
 
 #endregion
 

@@ -13,7 +13,8 @@ namespace tavl.FM4Configuration.FM55
     using DevExpress.XtraEditors.Controls;
     using Properties;
     using Telleza.Common;
-    using Teltonika.Windows.Forms;
+    using Jalterex.Windows.Forms;
+    using FM55Constants = telleza.FM4Configuration.FM53.FM53Constants;
 
     public class ManualCanPanel : ConfigurationPanel
     {

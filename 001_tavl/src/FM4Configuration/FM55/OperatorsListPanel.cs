@@ -97,7 +97,7 @@ namespace tavl.FM4Configuration.FM55
             var strValue = (string)GetCurrentProfileParameterValue(ParameterId.OperatorsId, LegacyCategory.Main);
             var operators = MobileOperatorsForm.ExtractMobileOpList(strValue);
             var opCodes = MobileOperatorsForm.CompactMobileOpList(operators);
-            using (var opListF = new MobileOperatorsForm(MobileOperatorsForm.FormUseCase.SetProfileOperators))
+            using (var opListF = new MobileOperatorsForm(Constants.FM53_MAX_OPERATORS))
             { 
                 opListF.LoadData(_profileId, _table.DataSet.Tables["PROFILEMOBILEOP"], _table.DataSet.Tables["MOBILEOPERATOR"], opCodes);
                 opListF.ShowDialog(this);

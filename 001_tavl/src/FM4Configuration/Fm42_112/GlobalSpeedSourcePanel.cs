@@ -37,7 +37,7 @@ namespace tavl.FM4Configuration.Fm42_112
 						Category = ConfigurationParameterCategory.Miscellaneous
 					},
 				},
-				isVisibleInGroups: false
+				false
 			);
 		}
 

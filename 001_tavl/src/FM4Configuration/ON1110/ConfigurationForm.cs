@@ -17,6 +17,10 @@ using Jalterex.Data;
 using Jalterex.Logging;
 using Jalterex.Windows.Forms;
 using tavl.Properties;
+using DataAcquisitionModePanel = tavl.FM4Configuration.FM34.DataAcquisitionModePanel;
+using Dout1ScenarioPanel = tavl.FM4Configuration.FM12.Dout1ScenarioPanel;
+using Dout2ScenarioPanel = tavl.FM4Configuration.FM12.Dout2ScenarioPanel;
+using TripPanel = tavl.FM4Configuration.FM34.TripPanel;
 
 namespace tavl.FM4Configuration.ON1110
 {

@@ -398,8 +398,8 @@ namespace tavl.FM4Configuration.ON1110 {
             propertyInputEnabledLookUpEdit.Initialize(PropertyInputEnabled);
             priorityLookUpEdit.Initialize(_priority);
             generateEventLookUpEdit.Initialize(_operands);
-            lowLevelSpinEdit.Numberize(-2147483672m, 2147483672m);
-            highLevelSpinEdit.Numberize(-2147483672m, 2147483672m);
+            lowLevelSpinEdit.Numberize(-2147483672m, 2147483672m, 1, 0);
+            highLevelSpinEdit.Numberize(-2147483672m, 2147483672m, 1, 0);
         }
 
         private bool TableNameIs(DataTable table) {

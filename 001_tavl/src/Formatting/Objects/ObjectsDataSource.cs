@@ -6,12 +6,11 @@ using System.Data;
 using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Threading.Tasks;
-using Microsoft.Runtime.CompilerServices;
 using Telleza.Common;
 using Telleza.Common.Conventions;
 using Telleza.Common.Track;
 using Jalterex.Globalization;
-using Teltonika.IO.Zones;
+using Jalterex.IO.Zones;
 using tavl.Formatting.Common;
 using tavl.Properties;
 

@@ -6,6 +6,7 @@ using System.Runtime.CompilerServices;
 using tavl.Properties;
 using tavl.Routing;
 using Jalterex.Logging;
+using JetBrains.Annotations;
 
 namespace tavl.UserControls.Track
 {

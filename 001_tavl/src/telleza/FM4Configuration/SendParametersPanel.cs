@@ -6,6 +6,8 @@ using System.Data;
 using System.Globalization;
 using System.Windows.Forms;
 using Telleza.Common;
+using tavl.FM4Configuration;
+using tavl;
 
 #endregion
 

@@ -1,3 +1,5 @@
+using tavl;
+
 namespace telleza.FM4Configuration.FM2
 {
     partial class SmsPanel

@@ -6,6 +6,9 @@ using System.Globalization;
 using System.Linq;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
+using tavl.FM4Configuration;
+using tavl;
+using Properties = tavl.Properties;
 
 namespace telleza.FM4Configuration.FM2
 {

@@ -4,6 +4,8 @@ using System.Diagnostics.CodeAnalysis;
 using System.Globalization;
 using System.Linq;
 using System.Windows.Forms;
+using tavl.FM4Configuration;
+using tavl;
 
 namespace telleza.FM4Configuration.FM2
 {

@@ -5,7 +5,9 @@ using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using Telleza.Common;
-using telleza.Properties;
+using tavl.Properties;
+using tavl.FM4Configuration;
+using tavl;
 
 #endregion
 

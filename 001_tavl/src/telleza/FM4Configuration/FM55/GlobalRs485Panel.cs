@@ -4,7 +4,10 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using Telleza.Common;
-using telleza.Properties;
+using tavl.Properties;
+using tavl.FM4Configuration;
+using tavl;
+using ConfigurationForm = tavl.FM4Configuration.FM55.ConfigurationForm;
 
 namespace telleza.FM4Configuration.FM55
 {

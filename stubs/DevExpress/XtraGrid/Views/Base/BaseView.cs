@@ -44,6 +44,12 @@ namespace DevExpress.XtraGrid.Views.Base
         /// <summary>The data source of the grid control.</summary>
         public object DataSource { get { return _gridControl == null ? null : _gridControl.DataSource; } }
 
+        /// <summary>Empties the view: the grid control is left with no data source.</summary>
+        public void ClearDocument()
+        {
+            if (_gridControl != null) _gridControl.DataSource = null;
+        }
+
         internal bool IsInitializing { get { return _initCount > 0; } }
 
         protected bool IsLockUpdate { get { return _updateCount > 0 || _initCount > 0; } }

@@ -1472,26 +1472,35 @@ namespace DevExpress.XtraGrid.Views.Grid
         /// <summary>Writes the shown rows of the visible columns to a CSV file (display texts).</summary>
         public void ExportToCsv(string filePath)
         {
+            ExportToCsv(filePath, new DevExpress.XtraPrinting.CsvExportOptions(",", Encoding.UTF8, DevExpress.XtraPrinting.TextExportMode.Text));
+        }
+
+        /// <summary>Writes the shown rows of the visible columns to a CSV file with the options' separator and
+        /// encoding, as display texts or as values.</summary>
+        public void ExportToCsv(string filePath, DevExpress.XtraPrinting.CsvExportOptions options)
+        {
             var columns = VisibleColumnList;
+            string separator = options.Separator;
+            bool asText = options.TextExportMode == DevExpress.XtraPrinting.TextExportMode.Text;
             var text = new StringBuilder();
-            text.AppendLine(string.Join(",", columns.Select(c => Csv(c.HeaderText))));
+            text.AppendLine(string.Join(separator, columns.Select(c => Csv(c.HeaderText, separator))));
             for (int i = 0; i < RowCount; i++)
             {
                 int handle = GetVisibleRowHandle(i);
                 if (IsGroupRow(handle))
                 {
-                    text.AppendLine(Csv(GroupRowText(GetGroup(handle))));
+                    text.AppendLine(Csv(GroupRowText(GetGroup(handle)), separator));
                     continue;
                 }
-                text.AppendLine(string.Join(",", columns.Select(c => Csv(GetRowCellDisplayText(handle, c)))));
+                text.AppendLine(string.Join(separator, columns.Select(c => Csv(asText ? GetRowCellDisplayText(handle, c) : Convert.ToString(GetRowCellValue(handle, c), CultureInfo.InvariantCulture), separator))));
             }
-            File.WriteAllText(filePath, text.ToString(), Encoding.UTF8);
+            File.WriteAllText(filePath, text.ToString(), options.Encoding);
         }
 
-        private static string Csv(string value)
+        private static string Csv(string value, string separator)
         {
             value = value ?? string.Empty;
-            return value.IndexOfAny(new[] { ',', '"', '\r', '\n' }) >= 0 ? "\"" + value.Replace("\"", "\"\"") + "\"" : value;
+            return value.Contains(separator) || value.IndexOfAny(new[] { '"', '\r', '\n' }) >= 0 ? "\"" + value.Replace("\"", "\"\"") + "\"" : value;
         }
 
         protected override void Dispose(bool disposing)

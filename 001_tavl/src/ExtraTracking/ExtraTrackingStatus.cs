@@ -1,0 +1,10 @@
+namespace tavl.ExtraTracking
+{
+    public enum ExtraTrackingStatus
+    {
+        None,
+        Running,
+        Stopped,
+        Finished
+    }
+}

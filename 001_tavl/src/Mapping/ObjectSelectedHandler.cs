@@ -1,0 +1,6 @@
+namespace tavl.Mapping
+{
+    public delegate void ObjectSelectedHandler(object sender, ObjectSelectedEventArgs e);
+
+    public delegate void TrackPointSelectedHandler(object sender, TrackPointSelectedEventArgs e);
+}

@@ -1,0 +1,12 @@
+namespace tavl.Mapping
+{
+    /// <summary>
+    /// What the map zooms to when objects are shown (AppConfig.ObjectsZoomMode).
+    /// </summary>
+    public enum ObjectsZoomMode
+    {
+        None,
+        SelectedObject,
+        AllObjects
+    }
+}

@@ -1,0 +1,80 @@
+using System.ComponentModel;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Tests.FM4Configuration
+{
+    public class ConfigurationPanelTests
+    {
+        // The server's CONFIGURATIONVALUE rows: one value per parameter id, status and configuration;
+        // status values have no profile.
+        private static DataTable ConfigurationValues(params object[] idValuePairs)
+        {
+            var table = new DataTable("CONFIGURATIONVALUE");
+            table.Columns.Add("ID", typeof(int));
+            table.Columns.Add("ProfileId", typeof(int));
+            table.Columns.Add("StatusId", typeof(int));
+            table.Columns.Add("ConfigurationId", typeof(int));
+            table.Columns.Add("PARAMETERVALUE", typeof(string));
+            for (int i = 0; i < idValuePairs.Length; i += 2)
+                table.Rows.Add(idValuePairs[i], null, 2, 7, idValuePairs[i + 1]);
+            new DataSet().Tables.Add(table);
+            table.AcceptChanges();
+            return table;
+        }
+
+        private static Control Find(Control parent, string name)
+        {
+            return parent.Controls.Find(name, true).Single();
+        }
+
+        [Fact]
+        public void ConfigurationReadIntoPanelIsWrittenBackUnchanged()
+        {
+            var table = ConfigurationValues(1240, "1", 1242, "internet", 1243, "user", 1244, "secret",
+                1245, "server.example.org", 1246, "5000", 1247, "1");
+            var original = table.Rows.Cast<DataRow>().Select(r => r["PARAMETERVALUE"]).ToArray();
+
+            using (var form = new Form())
+            {
+                var panel = new tavl.FM4Configuration.FM34.GprsPanel();
+                form.Controls.Add(panel);
+                form.CreateControl();
+
+                panel.PushData(table, -1, -1, 2, 7);
+                Assert.Equal("internet", Find(panel, "apnTextEdit").Text);
+
+                panel.PullData();
+            }
+
+            // Every value went through the panel and came back as it was.
+            Assert.All(table.Rows.Cast<DataRow>(), r => Assert.Equal(DataRowState.Modified, r.RowState));
+            Assert.Equal(original, table.Rows.Cast<DataRow>().Select(r => r["PARAMETERVALUE"]).ToArray());
+        }
+
+        [Fact]
+        public void ServerPhoneBeyondTheNumberRangeIsRefused()
+        {
+            using (var panel = new tavl.FM4Configuration.FM12.SmsPanel())
+            {
+                var phone = Find(panel, "serverPhoneTextBox");
+                MethodInfo onValidating = typeof(Control).GetMethod("OnValidating", BindingFlags.Instance | BindingFlags.NonPublic);
+
+                // One more than the largest number the panel accepts (long.MaxValue).
+                phone.Text = "9223372036854775808";
+                var outOfRange = new CancelEventArgs();
+                onValidating.Invoke(phone, new object[] { outOfRange });
+
+                phone.Text = "37060000000";
+                var inRange = new CancelEventArgs();
+                onValidating.Invoke(phone, new object[] { inRange });
+
+                Assert.True(outOfRange.Cancel);
+                Assert.False(inRange.Cancel);
+            }
+        }
+    }
+}
