@@ -64,6 +64,8 @@ namespace TavlServer
                 return XmlConvert.ToDateTime(text, XmlDateTimeSerializationMode.Local);
             if (type == typeof(bool))
                 return XmlConvert.ToBoolean(text.ToLowerInvariant());
+            if (type == typeof(byte[]))
+                return Convert.FromBase64String(text);
             return Convert.ChangeType(text, type, CultureInfo.InvariantCulture);
         }
 

@@ -1,6 +1,6 @@
 // Stand-in for the tracking server: the tables of its database, with the column names and types
-// the client reads (name:type, type i int, l long, s short, d double, b bool, t time; text
-// otherwise). A data file may leave any table or column out.
+// the client reads (name:type, type i int, l long, s short, y byte, d double, b bool, t time,
+// x bytes written in base64; text otherwise). A data file may leave any table or column out.
 namespace TavlServer
 {
     using System;
@@ -52,7 +52,7 @@ namespace TavlServer
             { "ObjectSettings", "ObjectId:i Value" },
             { "ConsoleWarning", "WarningId:i ClientId:i WarningTypeId:i ObjectId:i MessageId:l MessageText CreationTime:t SourceTime:t RelatedData:i Confirmation:b ConfirmedLoginId:i" },
             { "WarningRecipient", "WarningRecipientId:i ClientId:i Name Type:i Address ValidHourFrom:i ValidHourTo:i" },
-            { "WarningPolicy", "WarningPolicyId:i ClientId:i Name" },
+            { "WarningPolicy", "WarningPolicyId:i ClientId:i Name Retry:i RetryTimeout:i FloodTimeout:i" },
             { "GeofencingRule", "GeofencingRuleId:i ClientId:i Name AllObjects:b AllZones:b AllGeoZones:b Enabled:b" },
             { "GRuleZone", "GeofencingRuleId:i ZoneId:i" },
             { "GRuleZoneGroup", "GeofencingRuleId:i ZoneGroupId:i" },
@@ -69,6 +69,58 @@ namespace TavlServer
             { "RoadZone", "RoadZoneId:i ZoneId:i X:d Y:d Order:i" },
             { "ZoneParameter", "ZoneParameterId:i ZoneId:i ParameterTypeId:i NumericValue:d" },
             { "ZoneGroup", "ZoneGroupId:i ClientId:i Name" },
+            { "ObjectInfo", "ObjectInfoId:i ObjectId:i ObjectInfoTypeId:i Value" },
+            { "ObjectTrailerState", "ObjectId:i DateFrom:t TrailerId:i" },
+            { "IButtonData", "MessageId:l IButtonID:l Status:b" },
+            { "ObjectGeofencing", "ObjectId:i StatusId:i LT_X:d LT_Y:d RB_X:d RB_Y:d Border:d SwitchedON:d" },
+            { "ObjectGeofencingEvent", "ObjectId:i StatusId:i TransportId:i Address Message" },
+            // Device configurations: each Configuration row is an object's configuration (or a
+            // template, ObjectId empty) in one status; its values and events hang on ConfigurationId.
+            { "Configuration", "ConfigurationId:i ObjectId:i ClientId:i ModuleTypeId:i ModuleTypeModificationId:i StatusId:i Name ConfigTime:t Differential:b SendMethod:i Type:i PollParameter LoginId:i" },
+            { "ConfigurationStatus", "StatusId:i Name" },
+            { "ConfigurationValue", "ConfigurationId:i StatusId:i ProfileId:i ParameterId:i ID:s ParameterValue Name Regexp Comment" },
+            { "EventConfiguration", "EventConfigurationId:i ConfigurationId:i StatusId:i ClientDataSourceId:i SourceName Low:d High:d Condition:i Critical:b ActiveFrom:t ActiveTo:t" },
+            { "EventTransport", "EventTransportId:i EventConfigurationId:i Address TransportId:i Subject Message" },
+            { "ConfigurationParameter", "ParameterId:i ModuleTypeId:i Name Regexp ID:s Comment" },
+            { "Profile", "ProfileId:i ProfileNum:i Name ModuleTypeId:i MobileProfileId:i" },
+            { "MobileProfile", "MobileProfileId:i Name" },
+            { "MobileOperator", "MobileOperatorId:i Name Code:i Comment" },
+            { "ProfileMobileOp", "ProfileId:i MobileOperatorId:i" },
+            { "AllEventTransport", "TransportId:i TransportName Regexp Comment" },
+            { "ModuleTypeModification", "ModuleTypeId:i ModuleTypeModificationId:i Name" },
+            { "Fm4IoPropertyMapping", "DataSourceNameId:i IOProperty:i" },
+            { "Fm4CanInputMapping", "DataSourceNameId:i CANInput:i" },
+            { "Fm11IoPropertyMapping", "DataSourceNameId:i IOProperty:i" },
+            { "Fm53IoPropertyMapping", "DataSourceNameId:i IOProperty:i" },
+            { "Fm53CanInputMapping", "DataSourceNameId:i CANInput:i" },
+            { "At1000CommandLog", "CommandLogId:i ObjectId:i CommandTypeId:i Timestamp:t" },
+            { "At1000DebugLog", "DebugLogId:i CommandLogId:i Timestamp:t Text" },
+            { "Firmware", "Id:i ClientId:i DateCreated:t ModuleTypeId:i ModificationId:i Version Size:i Data:x" },
+            { "ObjectCommand", "Id:i ObjectId:i LoginId:i Type:i DateCreated:t DateCompleted:t Status:i DataLength:i Data:x FirmwareId:i" },
+            { "GprsCommand", "GprsCommandId:i ModuleTypeId:i Command Description HasAnswer:b NeedsValue:b" },
+            { "GprsMessage", "GprsMessageId:i GprsCommandId:i LoginId:i ObjectId:i Value TimeStamp:t DeliveryTime:t Status:s" },
+            { "GprsResponse", "GprsResponseId:i ObjectId:i Value TimeStamp:t" },
+            { "CameraImage", "CameraImageId:i ClientId:i ObjectId:i ImageId:i DateCreated:t LastReceived:t Status:y Error:y RetryCount:y Offset:i Size:i Data:x" },
+            { "GarminMessage", "GarminMessageId:i ObjectId:i LoginId:i Text TimeStamp:t DeliveryTime:t SuccessfullDelivery:b" },
+            { "EtaRequest", "EtaRequestId:i ObjectId:i LoginId:i Distance:d ETA:t Updated:t Status:i" },
+            { "GarminDestinationList", "DestinationListId:i ObjectId:i" },
+            { "GarminDestination", "DestinationId:i DestinationListId:i ZoneId:i Priority:i Comment" },
+            { "MaintenanceService", "MaintenanceServiceId:i ClientId:i Type:s Code Name" },
+            { "MaintenanceServiceObject", "MaintenanceServiceObjectId:i MaintenanceServiceId:i ObjectId:i DateCreated:t DateStatusChanged:t Status:y ExpirationLimit:l AlarmLimit:l" },
+            { "Point", "PointId:i ClientId:i Type:i Name X:d Y:d StatusId:i SegmentId:i Comment CustomerNo ContactNumber ContactPerson Depot City" },
+            { "PointRoute", "PointRouteId:i ClientId:i Name Color" },
+            { "PointRoutePoint", "PointRoutePointId:i PointRouteId:i PointId:i OrderIndex:i" },
+            { "TradeRoute", "TradeRouteId:i ClientId:i ObjectId:i DayOfWeek:i TradeRouteName" },
+            { "TradePoint", "TradePointId:i TradeRouteId:i ZoneId:i Index:i TradePointItemId:i" },
+            { "TradePointItem", "TradePointItemId:i ZoneId:i Name" },
+            { "Machinist", "MachinistId:i ClientId:i Name GsmNumber ObjectId:i Notes" },
+            { "RailroadStation", "RailroadStationId:i Name" },
+            { "WorkTimeWindow", "WorkTimeWindowId:i ClientId:i ObjectId:i DateFrom:t DateTo:t StartStation EndStation LoginId:i" },
+            { "WorkingTime", "WorkingTimeId:i ClientId:i Week:i WorkStartHour:i WorkStartMin:i WorkEndHour:i WorkEndMin:i" },
+            { "AnnualHolidays", "AnnualHolidayId:i WorkingTimeId:i Month:s Day:i Description" },
+            { "ExceptiveDay", "ExceptiveDayId:i WorkingTimeId:i Day:t WorkDay:b WorkStartHour:i WorkStartMin:i WorkEndHour:i WorkEndMin:i Description" },
+            { "ServiceStatusType", "ServiceStatusTypeId:i Name" },
+            { "ServiceStatus", "ServiceStatusId:i ServiceStatusTypeId:i ObjectId:i LoginId:i Comment DateCreated:t" },
         };
 
         public static Type TypeOf(string table, string column)
@@ -94,7 +146,8 @@ namespace TavlServer
 
         private static readonly Dictionary<string, Type> Types = new Dictionary<string, Type>
         {
-            { "i", typeof(int) }, { "l", typeof(long) }, { "s", typeof(short) }, { "d", typeof(double) }, { "b", typeof(bool) }, { "t", typeof(DateTime) }
+            { "i", typeof(int) }, { "l", typeof(long) }, { "s", typeof(short) }, { "d", typeof(double) }, { "b", typeof(bool) }, { "t", typeof(DateTime) },
+            { "y", typeof(byte) }, { "x", typeof(byte[]) }
         };
     }
 }

@@ -1,6 +1,7 @@
 // Stand-in for the tracking server: the operations of its "map2" web service (and of the
 // Tavlentry and Google Maps page locators on the same address), each answering from the
-// DataStore. This part: login sessions and the client's static data.
+// DataStore. This part: login sessions, the client's static data, and the access checks and
+// row writing the other parts share.
 namespace TavlServer
 {
     using System;
@@ -110,6 +111,80 @@ namespace TavlServer
             return dataSet;
         }
 
+        /// <summary>A user reaches a row of his own client: by its ClientId, else by its object.</summary>
+        private void CheckRow(DataRow row)
+        {
+            var version = row.RowState == DataRowState.Deleted ? DataRowVersion.Original : DataRowVersion.Current;
+            var client = row.Table.Columns["ClientId"];
+            var objectColumn = row.Table.Columns["ObjectId"];
+            if (client != null && !row.IsNull(client, version))
+                CheckClient(Convert.ToInt32(row[client, version], CultureInfo.InvariantCulture));
+            else if (objectColumn != null && !row.IsNull(objectColumn, version))
+                ObjectRow(Convert.ToInt32(row[objectColumn, version], CultureInfo.InvariantCulture));
+        }
+
+        /// <summary>The rows of a client in one table, under the name the client reads.</summary>
+        private DataSet ClientRows(string name, string table, int clientId)
+        {
+            Client(clientId);
+            return NewDataSet(_store.Copy(name, table, r => r.Field<int?>("ClientId") == clientId));
+        }
+
+        /// <summary>Adds the rows of a table the client sent under new ids (their own ids are the client's guesses); gives the last id.</summary>
+        private int Insert(string table, DataTable sent, string key)
+        {
+            var added = sent.Copy();
+            added.Constraints.Clear();
+            added.PrimaryKey = new DataColumn[0];
+            foreach (DataColumn column in added.Columns)
+                column.AllowDBNull = true;
+            foreach (DataRow row in added.Rows)
+                if (row.RowState != DataRowState.Deleted)
+                {
+                    CheckRow(row);
+                    row[key] = DBNull.Value;
+                }
+            return _store.Save(table, added, key);
+        }
+
+        /// <summary>Writes the rows of a table the client sent over the stored ones (deleted rows are removed).</summary>
+        private void Update(string table, DataTable sent, params string[] key)
+        {
+            foreach (DataRow row in sent.Rows)
+            {
+                CheckRow(row);
+                var version = row.RowState == DataRowState.Deleted ? DataRowVersion.Original : DataRowVersion.Current;
+                var stored = _store.Rows(table).FirstOrDefault(r => key.All(k => Equals(Convert.ToString(r[k], CultureInfo.InvariantCulture), Convert.ToString(row[k, version], CultureInfo.InvariantCulture))));
+                if (stored != null)
+                    CheckRow(stored);
+            }
+            _store.Save(table, sent, key);
+        }
+
+        /// <summary>Saves the changes of a table the client sent: added rows under new ids, the others over the stored ones.</summary>
+        private void SaveChanges(string table, DataTable sent, string key)
+        {
+            var added = sent == null ? null : sent.GetChanges(DataRowState.Added);
+            var changed = sent == null ? null : sent.GetChanges(DataRowState.Modified | DataRowState.Deleted);
+            if (added != null)
+                Insert(table, added, key);
+            if (changed != null)
+                Update(table, changed, key);
+        }
+
+        /// <summary>Removes a row by its id, with the rows of the child tables that hang on that id.</summary>
+        private void Delete(string table, string key, int id, params string[] children)
+        {
+            var row = _store.Find(table, key, id);
+            if (row == null)
+                throw new ServiceFault(ServiceFault.Application, table + " " + id + " does not exist.");
+            CheckRow(row);
+            foreach (var child in children)
+                foreach (var childRow in _store.Rows(child).Where(r => Equals(r[key], id)).ToList())
+                    childRow.Table.Rows.Remove(childRow);
+            row.Table.Rows.Remove(row);
+        }
+
         /// <summary>Times come in as the client sends them (UTC or local); the store keeps local time.</summary>
         private static DateTime Local(DateTime time)
         {
@@ -196,7 +271,8 @@ namespace TavlServer
 
         /// <summary>
         /// The lookup data of a client, which the client keeps as ClientContext.Generic: groups,
-        /// filter keys, data sources and their interpretations, drivers.
+        /// filter keys, data sources and their interpretations, drivers, facts about the objects
+        /// (ObjectInfo: which are trailers...).
         /// </summary>
         public DataSet ReadClientStatic(int clientId)
         {
@@ -214,7 +290,8 @@ namespace TavlServer
                 _store.Copy("DataSource", "DataSource", r => objectIds.Contains(r.Field<int>("ObjectId")), DataSourceColumns),
                 _store.Copy("DataSourceInterpretation", "DataSourceInterpretation", r => clientDataSourceIds.Contains(r.Field<int>("ClientDataSourceId")),
                     "DataSourceInterpretationId", "ClientDataSourceId", "MinValue", "MaxValue", "Meaning"),
-                _store.Copy("DRIVER", "Driver", r => r.Field<int>("ClientId") == clientId));
+                _store.Copy("DRIVER", "Driver", r => r.Field<int>("ClientId") == clientId),
+                _store.Copy("ObjectInfo", "ObjectInfo", r => objectIds.Contains(r.Field<int>("ObjectId"))));
         }
 
         /// <summary>The clients a user may choose: all for a system administrator, else his own.</summary>

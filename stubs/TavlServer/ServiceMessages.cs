@@ -27,13 +27,7 @@ namespace TavlServer
 
         public int CreateSmsTemplate(DataSet dataSet)
         {
-            var added = dataSet.Tables["USERSMS"].Copy();
-            foreach (DataRow row in added.Rows)
-            {
-                CheckClient(Convert.ToInt32(row["ClientId"]));
-                row["UserSmsId"] = DBNull.Value;
-            }
-            return _store.Save("SmsTemplate", added, "UserSmsId");
+            return Insert("SmsTemplate", dataSet.Tables["USERSMS"], "UserSmsId");
         }
 
         public void UpdateSmsTemplate(DataSet dataSet)

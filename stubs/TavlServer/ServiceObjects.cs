@@ -55,7 +55,8 @@ namespace TavlServer
         /// <summary>
         /// The object list with the last position of each object, as the object panel reads it:
         /// the active alarms first, then Object, Module, Message, Data (sensor values of the last
-        /// records), DataSource, ObjectKey, LocalGroup and LocalGroupObject.
+        /// records), DataSource, ObjectKey, LocalGroup, LocalGroupObject and ObjectTrailerState
+        /// (which trailer each object has had from when).
         /// </summary>
         private DataSet LastMessageSet(IList<DataRow> objects)
         {
@@ -86,7 +87,8 @@ namespace TavlServer
                 _store.Copy("DataSource", "DataSource", r => idSet.Contains(r.Field<int>("ObjectId")), DataSourceColumns),
                 _store.Copy("ObjectKey", "ObjectKey", r => idSet.Contains(r.Field<int>("ObjectId")), "ObjectId", "KeyId"),
                 localGroups,
-                _store.Copy("LocalGroupObject", "LocalGroupObject", r => localGroupIds.Contains(r.Field<int>("LocalGroupId")), "LocalGroupId", "ObjectId"));
+                _store.Copy("LocalGroupObject", "LocalGroupObject", r => localGroupIds.Contains(r.Field<int>("LocalGroupId")), "LocalGroupId", "ObjectId"),
+                _store.Copy("ObjectTrailerState", "ObjectTrailerState", r => idSet.Contains(r.Field<int>("ObjectId"))));
             return dataSet;
         }
 

@@ -147,13 +147,7 @@ namespace TavlServer
 
         public int CreateWarningRecipient(DataSet dataSet)
         {
-            var added = dataSet.Tables["WARNINGRECIPIENT"].Copy();
-            foreach (DataRow row in added.Rows)
-            {
-                CheckClient(Convert.ToInt32(row["ClientId"]));
-                row["WarningRecipientId"] = DBNull.Value;
-            }
-            return _store.Save("WarningRecipient", added, "WarningRecipientId");
+            return Insert("WarningRecipient", dataSet.Tables["WARNINGRECIPIENT"], "WarningRecipientId");
         }
 
         public void UpdateWarningRecipient(DataSet dataSet)
@@ -168,6 +162,21 @@ namespace TavlServer
                 CheckClient(row.Field<int>("ClientId"));
                 row.Table.Rows.Remove(row);
             }
+        }
+
+        public int CreateWarningPolicy(DataSet dataSet)
+        {
+            return Insert("WarningPolicy", dataSet.Tables["WARNINGPOLICY"], "WarningPolicyId");
+        }
+
+        public void UpdateWarningPolicy(DataSet dataSet)
+        {
+            Update("WarningPolicy", dataSet.Tables["WARNINGPOLICY"], "WarningPolicyId");
+        }
+
+        public void DeleteWarningPolicy(int warningPolicyId)
+        {
+            Delete("WarningPolicy", "WarningPolicyId", warningPolicyId);
         }
 
         /// <summary>Console warnings with the number of their object.</summary>

@@ -146,14 +146,7 @@ namespace TavlServer
 
         public void CreateGeofencingZoneGroup(DataSet dataSet)
         {
-            foreach (DataRow row in dataSet.Tables["ZoneGroup"].Rows)
-                if (row.RowState != DataRowState.Deleted)
-                    CheckClient(Convert.ToInt32(row["ClientId"]));
-            var added = dataSet.Tables["ZoneGroup"].Copy();
-            foreach (DataRow row in added.Rows)
-                if (row.RowState != DataRowState.Deleted)
-                    row["ZoneGroupId"] = DBNull.Value;
-            _store.Save("ZoneGroup", added, "ZoneGroupId");
+            Insert("ZoneGroup", dataSet.Tables["ZoneGroup"], "ZoneGroupId");
         }
 
         public void UpdateGeofencingZoneGroup(DataSet dataSet)
