@@ -60,6 +60,11 @@ namespace Telleza.Common
         public User User { get; set; }
 
         /// <summary>
+        /// How old the last message of a listed object may be; AllObjects until it is set.
+        /// </summary>
+        public MaxAge MaxAge { get; set; }
+
+        /// <summary>
         /// Feature IDs
         /// </summary>
         public int[] Features
@@ -449,6 +454,26 @@ namespace Telleza.Common
                 return -1;
 
             return row.Field<int>("ClientDataSourceId");
+        }
+
+        /// <summary>
+        /// The longest time, in minutes, the object goes between two records: its
+        /// MaximumReportingPeriod row of the client's ObjectInfo table in Generic. -1 when the
+        /// object has none.
+        /// </summary>
+        public int GetObjectMaximumReportingPeriod(int clientId, int objectId)
+        {
+            if (Generic == null || !Generic.Tables.Contains("ObjectInfo"))
+                return -1;
+
+            var row = Generic.Tables["ObjectInfo"].AsEnumerable()
+                .FirstOrDefault(x => x.Field<int>("ObjectId") == objectId &&
+                                     x.Field<int>("ObjectInfoTypeId") == (int)ObjectInfoType.MaximumReportingPeriod);
+            int minutes;
+            return row != null && int.TryParse(System.Convert.ToString(row["Value"], CultureInfo.InvariantCulture),
+                       NumberStyles.Integer, CultureInfo.InvariantCulture, out minutes)
+                ? minutes
+                : -1;
         }
 
         public DataRow GetObjectClientDataSourceRow(InputType inputType, int clientId, int objectId)

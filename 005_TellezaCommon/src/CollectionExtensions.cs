@@ -33,10 +33,12 @@ namespace Telleza.Common
 			items.AddTo(collection);
 			return collection;
 		}
-		public static HashSet<T> ToHashSet<T>(this IEnumerable<T> enumerable)
+		// Plain static methods: as extensions they would clash with System.Linq's ToHashSet of the
+		// same form, which gives the same set.
+		public static HashSet<T> ToHashSet<T>(IEnumerable<T> enumerable)
 			=> new HashSet<T>(enumerable);
 
-		public static HashSet<T> ToHashSet<T>(this IEnumerable<T> enumerable, IEqualityComparer<T> comparer)
+		public static HashSet<T> ToHashSet<T>(IEnumerable<T> enumerable, IEqualityComparer<T> comparer)
 			=> new HashSet<T>(enumerable, comparer);
 	}
 }

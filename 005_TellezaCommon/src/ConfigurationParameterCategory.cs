@@ -45,6 +45,7 @@ namespace Telleza.Common
 		Default = Profile,
 		Device = Profile,
 		DeviceExpansion = Profile,
+		Dout = Profile,
 		Dynamic = Profile,
 		Edit = Profile,
 		FM33 = Profile,

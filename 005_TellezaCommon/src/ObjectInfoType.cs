@@ -20,6 +20,10 @@ namespace Telleza.Common {
 		/// <summary>
 		/// Object is a trailer
 		/// </summary>
-		IsTrailer
+		IsTrailer,
+		/// <summary>
+		/// Longest time in minutes between two records of the object
+		/// </summary>
+		MaximumReportingPeriod
 	}
 }

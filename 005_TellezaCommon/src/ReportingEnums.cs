@@ -36,4 +36,12 @@ namespace Telleza.Common {
 		/// </summary>
 		Reports = 01,
 	}
+
+	/// <summary>
+	/// Where a set of stored parameters applies; the value is the parameter family they are kept
+	/// under, so the unit-specific report settings (REPORT.WORKTIME...) are the report family.
+	/// </summary>
+	public enum ParameterSourceType : short {
+		UnitSpecific = ParameterFamily.Reports,
+	}
 }

@@ -12,7 +12,7 @@ namespace Telleza.Common {
     private          int    _state;
 
 
-    public SuspendResumeToggle(Action onSuspend,Action onResume,bool isSuspended) {
+    public SuspendResumeToggle(Action onSuspend,Action onResume,bool suspended) {
       if (onSuspend==null) {
         throw new ArgumentNullException("onSuspend");
       }
@@ -22,7 +22,7 @@ namespace Telleza.Common {
       _onSuspend=onSuspend;
       _onResume=onResume;
       // State 0 means suspended and 1 means running.
-      _state=(isSuspended
+      _state=(suspended
                 ? 0
                 : 1);
     }

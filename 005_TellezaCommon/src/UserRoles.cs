@@ -7,7 +7,7 @@ namespace Telleza.Common
     /// </summary>
     [SuppressMessage("Microsoft.Design", "CA1027:MarkEnumsWithFlags", Justification = "This is not a flaggable enum.")]
     [SuppressMessage("Microsoft.Design", "CA1008:EnumsShouldHaveZeroValue", Justification = "This is not a flaggable enum.")]
-    public class UserRoles
+    public static class UserRoles
     {
         /// <summary>
         /// The system admin.
@@ -33,13 +33,6 @@ namespace Telleza.Common
         /// The web user.
         /// </summary>
         public const int WebUser = 3;
-
-        /// <summary>
-        /// Prevents a default instance of the <see cref="UserRoles"/> class from being created.
-        /// </summary> 
-        private UserRoles()
-        {
-        }
 
         /// <summary>
         /// Checks if specified role is system admin.
@@ -123,7 +116,7 @@ namespace Telleza.Common
         /// <returns>
         /// <see langword="true"/> if the users role is system admin or power user; <see langword="false"/> otherwise.
         /// </returns>
-        public static bool IsAdminOrPowerUser(IUser user)
+        public static bool IsAdminOrPowerUser(this IUser user)
         {
             // Role values -1 and 0 are the two administrative levels.
             return IsSystemAdmin(user) || IsPowerUser(user);

@@ -30,7 +30,7 @@ namespace Telleza.Common
             return daysOfWeek.Select(x => dayNames[(int)x]).JoinString(", ");
         }
 
-        public static int ToWorkWeek(IEnumerable<DayOfWeek> daysOfWeek)
+        public static int ToWorkWeek(this IEnumerable<DayOfWeek> daysOfWeek)
         {
             var workWeek = 0;
 

@@ -1,3 +1,5 @@
+using System.Drawing;
+
 namespace Telleza.Common.Track
 {
 	public static class TrackData
@@ -43,6 +45,44 @@ namespace Telleza.Common.Track
 		public static int SelectedClient;
 
 		public static int SelectedObjectGroupId { get; set; }
+
+		/// <summary>
+		/// The rows of the track (all of it, its stops, its zone borders) that are drawn;
+		/// SetTrackState sets those of the whole track.
+		/// </summary>
+		public static readonly TracksState AllTracksState = new TracksState();
+		public static readonly TracksState StopsTracksState = new TracksState();
+		public static readonly TracksState BorderTracksState = new TracksState();
+
+		public static void SetTrackState(int firstRow, int lastRow, bool shown)
+		{
+			AllTracksState.FirstRow = firstRow;
+			AllTracksState.LastRow = lastRow;
+			AllTracksState.Shown = shown;
+		}
+
+		public sealed class TracksState
+		{
+			public int FirstRow = -1;
+			public int LastRow = -1;
+			public bool Shown;
+
+			public void ResetParams()
+			{
+				FirstRow = -1;
+				LastRow = -1;
+				Shown = false;
+			}
+		}
+
+		/// <summary>
+		/// The object's icon as the track draws it: a copy, so the map can draw it on another
+		/// thread while the object list keeps its own.
+		/// </summary>
+		public static Image ImageForTrack(Image image)
+		{
+			return image == null ? null : new Bitmap(image);
+		}
 
 		/// <summary>
 		/// The role ids the user editor offers: SystemAdmin is the power user, Admin the system

@@ -10,6 +10,11 @@ namespace Telleza.Common.Track
 {
 	public sealed class TrackFilter : ITrackFilter
 	{
+		/// <summary>
+		/// The stop speed the track window paints with: slower records count as standing.
+		/// </summary>
+		public static int MinSpeedField { get; set; }
+
 		private readonly bool _optimize;
 
 		// From config
