@@ -75,6 +75,18 @@ namespace tavl
         }
 
 
+        public async Task ShowTrack()
+        {
+            // The previous operation view is hidden before the track form opens, so its layer is
+            // cleared before the track draws.
+            await SetActiveOperationForm(TrackForm);
+            await TrackForm.ShowTrack();
+            Activate();
+            // Runs after Activate so the selected object is brought into view once the form has
+            // focus.
+            ObjectsForm.EnsureSelectedObjectVisible();
+        }
+
         public async Task ShowEvents()
         {
             if (GraphsDockPanel.Visibility == DockVisibility.Visible)

@@ -289,7 +289,7 @@ namespace tavl
             _autoRefreshSuspendResumeToggle = new SuspendResumeToggle(
                 () => AutoRefreshManager.Instance.Suspend(),
                 () => AutoRefreshManager.Instance.Resume(),
-                isSuspended: false
+                suspended: false
             );
 
             sw.Stop();

@@ -51,8 +51,8 @@ namespace tavl
         #region Time-Range private values
 
         /// <summary>
-        /// Shows the tracks for the range picked in the dialog. The caption is updated only after
-        /// the finally block has restored the cursor, and only if showing the track did not throw.
+        /// Shows the track for the range picked in the dialog. The range goes through the track
+        /// editors, which pass it on to the track form and the range caption.
         /// </summary>
         private async void TrackRangeBarButtonItemItemClick(object sender, ItemClickEventArgs e)
         {
@@ -63,63 +63,21 @@ namespace tavl
                 return;
             }
 
-            // DoEvents lets the wait cursor paint before the synchronous track loading blocks the
-            // UI thread.
-            Cursor.Current = Cursors.WaitCursor;
-            Application.DoEvents();
-            Application.UseWaitCursor = true;
-
-            // The dialog values are marked as local time so later conversions treat them
-            // consistently. SpecifyKind only changes the kind flag; it does not shift the value.
             _dateFrom = DateTime.SpecifyKind(frmTrackRange.DateFrom, DateTimeKind.Local);
             _dateTo = DateTime.SpecifyKind(frmTrackRange.DateTo, DateTimeKind.Local);
 
-            // show track
+            trackFromBarEditItem.EditValue = _dateFrom;
+            trackToBarEditItem.EditValue = _dateTo;
+
+            Cursor.Current = Cursors.WaitCursor;
             try
             {
-                UserControls.FrmObjects frmObjects = ObjectsForm;
-                int? objectId = frmTrackRange.ObjectId;
-                // When several nodes are selected, or the dialog object differs from the selected
-                // one, the dialog's object is also checked in the tracking list before showing.
-                if ((frmObjects != null) && objectId.HasValue &&
-                    ((ObjectsForm.SelectedNodesCount > 1) || (ObjectsForm.SelectedObjectId != objectId.Value)))
-                {
-                    ObservableConnection.IsCheckedTrackObject(objectId.Value);
-                }
-
-                // show
-                var drivers = ObjectsForm.SelectedDrivers.Where(x => x != null);
-                var objects = ObjectsForm.SelectedObjects.Where(x => x != null);
-
-                // Keeps only drivers that are currently assigned to one of the selected vehicles.
-                // A vehicle with no driver maps to -1, which no driver id matches. This query is
-                // lazy, so it is evaluated when the track form enumerates it.
-                drivers = drivers.Where(driver => objects.Any(obj => obj.CurrentDriverId.GetValueOrDefault(-1L) == driver.Id));
-
-                // Continuous playback is used only when all three slideshow toggles are on.
-                // Otherwise the tracks are shown sorted.
-                if (slideShowGoButton.IsOn && slideShowRewindButton.IsOn && slideShowPlayButton.IsOn)
-                {
-                    TrackForm.ContinuousShow(_dateFrom, _dateTo, drivers, ObjectsForm.GetVisibleRows(), objects);
-                }
-                else
-                {
-                    TrackForm.ShowTrackSorted(_dateFrom, _dateTo, drivers, ObjectsForm.GetVisibleRows(), objects);
-                }
-
-                // InvariantCulture is passed as the format provider, so the dates in the window
-                // title follow invariant formatting.
-                Text = string.Format(CultureInfo.InvariantCulture, "{0}, {1} - {2}",
-                                     Resources.MainTitle, _dateFrom, _dateTo);
+                await ShowTrackOnClick();
             }
             finally
             {
                 Cursor.Current = Cursors.Default;
-                Application.DoEvents();
-                Application.UseWaitCursor = false;
             }
-
-            OnTrackRangeChanged(_dateFrom, _dateTo);
         }
 
         /// <summary>
@@ -225,49 +183,9 @@ namespace tavl
         }
 
 
-        /// <summary>
-        /// Builds the report query from the interval editors and the selection, then starts the
-        /// track report. Errors are only logged.
-        /// </summary>
-        private async void TrackReportBarButtonItemItemClick(object sender, ItemClickEventArgs e)
+        private void TrackReportBarButtonItemItemClick(object sender, ItemClickEventArgs e)
         {
-            try
-            {
-                DateTime dateTimeFrom;
-                DateTime dateTimeTo;
-
-                if (!GetTrackDates(GetIntervalEditors, out dateTimeFrom, out dateTimeTo))
-                {
-                    return;
-                }
-
-                // ToLocalTime treats an Unspecified value as UTC, so the editors can show a
-                // shifted time unless the dates come back as UTC or Local.
-                dateFromEditor.EditValue = dateTimeFrom.ToLocalTime();
-                dateToEditor.EditValue = dateTimeTo.ToLocalTime();
-
-                // Unlike the track handlers, null entries are not filtered out here. A null
-                // vehicle or driver would throw inside the lambdas and end up in the error log.
-                IEnumerable<Driver> drivers = ObjectsForm.SelectedDrivers;
-                IEnumerable<CustomVehicle> objects = ObjectsForm.SelectedObjects;
-
-                IEnumerable<Driver> drivers2 = drivers.Where(driver => objects.Any(obj => obj.CurrentDriverId.GetValueOrDefault(-1L) == driver.Id));
-
-                // Vehicle ids are narrowed with Convert.ToInt32, which throws OverflowException
-                // for ids outside the Int32 range.
-                string perameters = this.BuildInitialQueryData(dateTimeFrom, dateTimeTo, drivers2.Select(x => x.Id), objects.Select(x => Convert.ToInt32(x.Id)));
-
-                if (Log.IsDebugEnabled)
-                {
-                    Log.DebugFormat("TrackReportBarButtonItemItemClick -> {0}", perameters);
-                }
-
-                StartTrackReport(perameters);
-            }
-            catch (Exception exception)
-            {
-                Log.Error("TrackReportBarButtonItemItemClick()", exception);
-            }
+            trackReportBarButtonItem_DownChanged(sender, e);
         }
 
         private void TrackAdvancedBarCheckItemCheckedChanged(object sender, ItemClickEventArgs e)
@@ -737,48 +655,9 @@ namespace tavl
 
         #region EventsAndZones Tree Actions ///////////////////////////
 
-        /// <summary>
-        /// Loads the events for the selected vehicles in the chosen interval. The device state
-        /// check in the finally block runs even after an early return or a failure.
-        /// </summary>
         private async void eventsFindBarButtonItem_ItemClick(object sender, ItemClickEventArgs e)
         {
-            try
-            {
-                DateTime utcFrom;
-                DateTime utcTo;
-                CheckBoxEdit intervalEdit = GetIntervalEditors;
-                if (intervalEdit == null)
-                {
-                    return;
-                }
-
-                if (!GetTrackDates(intervalEdit, out utcFrom, out utcTo))
-                {
-                    return;
-                }
-
-                IEnumerable<CustomVehicle> objectModels = ObjectsForm.SelectedObjects;
-
-                Cursor.Current = Cursors.WaitCursor;
-                Application.UseWaitCursor = true;
-
-                await EventsMailForm.FillEvents(utcFrom, utcTo, objectModels);
-            }
-            catch (Exception exception)
-            {
-                if (Log.IsErrorEnabled)
-                {
-                    Log.Error("menuItemFindEvents_Click() error.", exception);
-                }
-            }
-            finally
-            {
-                Cursor.Current = Cursors.Default;
-                Application.UseWaitCursor = false;
-                Application.DoEvents();
-                CheckDeviceStateForObjects();
-            }
+            await MessageListFilterChanged(sender, e);
         }
 
         #endregion

@@ -591,43 +591,6 @@ namespace tavl
             }
         }
 
-        private async Task ShowTrack()
-        {
-            var canTrackHistory = _userRights.CanUseTrackHistory();
-            // Track history counts only when a track exists, it has a positive object id and the
-            // user has the right. If it does not count, the track is hidden and Objects is shown
-            // without preselecting a track object.
-            var existTrackHistory = TrackForm.Track != null && Track.TrackData.ObjectId > 0 &&
-                                    canTrackHistory;
-
-            // Objects refresh and the track show/hide run at the same time; WhenAll passes on a
-            // failure from either one.
-            var tasks = new[]
-            {
-                ShowObjects(!existTrackHistory, false),
-                Tasks.OnUiThread(this, () =>
-                {
-                    if (existTrackHistory)
-                    {
-                        if (!canTrackHistory)
-                        {
-                            throw new InvalidOperationException("Track history not allowed for current user.");
-                        }
-
-                        // Switch back to the master player service before replaying, in case
-                        // another service is active.
-                        if (TrackPlayerService.TrackService != MasterTrackPlayerService)
-                            TrackPlayerService = MasterTrackPlayerService;
-                        ShowTrack(TrackData.ObjectId, TrackData.StartDate, TrackData.EndDate);
-                    }
-                    else
-                    {
-                        HideTrack();
-                    }
-                })
-            };
-            await Task.WhenAll(tasks);
-        }
 
         private Task ShowObjects(bool repaint = false)
         {

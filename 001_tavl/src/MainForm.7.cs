@@ -336,38 +336,8 @@ namespace tavl
 
         private void MapsManagerContextMenuItemClickEvent(object sender, MapContextMenuItemClickEventArgs e)
         {
-            // The handler body is run through this form's Invoke, so its UI work happens on the
-            // form's thread even if the map manager raises the event elsewhere.
-            ControlExtensions.Invoke(this, (Action)async delegate
-            {
-                var location = new DevExpressExtensions.Dialogs.AddressLookUpFormLocation(e.Latitude, e.Longitude);
-                var locationName = e.Location;                
-
-                var addressLookUpForm = await DialogControllers.ShowLookUpAddressFormAsync(new DevExpressExtensions.Dialogs.AddressLookUpFormOptions()
-                {
-                    Location = location,
-                    SearchQuery = locationName,
-                    SearchPerformedAutomatically = !location.WithinRange()  
-                });
-
-                // The map operation is completed and set to 100% only on success. A cancelled
-                // lookup leaves the callback unreported.
-                if (addressLookUpForm.Success && addressLookUpForm.ShowObjects)
-                {
-                    var latitude = addressLookUpForm.SelectedAddress.Lat;
-                    var longitude = addressLookUpForm.SelectedAddress.Lng;
-                    var addressName = addressLookUpForm.SelectedAddress.Name;
-
-                    // Only the currently selected object group is shown before the map moves to
-                    // the chosen address.
-                    ShowObjectGroupsInMap(new List<int> { Telleza.Common.Track.TrackData.SelectedObjectGroupId });
-
-                    await ShowSelectedObjectLocationAsync(latitude, longitude, addressName);
-
-                    e.OperationCallback.OperationCompleted(new MapsOperationCompletedArgs(addressName, null));
-                    e.OperationCallback.OperationProgressChanged(100);
-                }
-            });
+            // The map manager may raise the event off the UI thread.
+            ControlExtensions.Invoke(this, (Action)(() => OnMapContextMenuCommand(e)));
         }
 
         /// <summary>

@@ -1,6 +1,10 @@
+using System;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using DevExpress.XtraBars.Ribbon;
+using Telleza.Common.Track;
+using Telleza.Reporting;
 
 namespace tavl
 {
@@ -75,6 +79,53 @@ namespace tavl
         private void OnTrackVisibleChanged(object sender, System.EventArgs e)
         {
             trackReportBarButtonItem.Enabled = TrackDockPanel.IsVisible();
+        }
+    
+        /// <summary>
+        /// The last-24-hours range is counted from the selected object's last message, so the
+        /// range caption is matched again when another object is selected.
+        /// </summary>
+        private void ObjectsForm_SelectedObjectChanged(object sender, EventArgs e)
+        {
+            OnTrackRangeChanged(
+                Convert.ToDateTime(trackFromBarEditItem.EditValue, Thread.CurrentThread.CurrentCulture),
+                Convert.ToDateTime(trackToBarEditItem.EditValue, Thread.CurrentThread.CurrentCulture));
+        }
+
+        /// <summary>
+        /// The driver logbook report opens in its own window, made once and shown again.
+        /// </summary>
+        private void OpenDiverLogBook()
+        {
+            if (_driverLogbook == null || _driverLogbook.IsDisposed)
+            {
+                Report report = ReportManager.Instance.CreateReport(
+                    "REPORT.DRIVERLOGBOOK",
+                    SessionData.Service.Url,
+                    TrackData.ClientId,
+                    SessionData.Service.AuthHeaderValue.UserName,
+                    SessionData.Service.AuthHeaderValue.Password,
+                    SessionData.Service.SessionHeaderValue != null
+                        ? SessionData.Service.SessionHeaderValue.SessionID
+                        : null,
+                    AppConfig.Default.UseCustomProxyServer,
+                    AppConfig.Default.CustomProxyServerAddress,
+                    AppConfig.Default.CustomProxyServerPort,
+                    AppConfig.Default.CustomProxyServerReqAuth,
+                    AppConfig.Default.CustomProxyServerUserName,
+                    AppConfig.Default.CustomProxyServerPassword,
+                    AppConfig.Default.MeasurementSystem,
+                    AppConfig.Default.RememberLastReportPeriod);
+                report.InitialQueryData = BuildInitialQueryData();
+                _driverLogbook = new FrmDriverLogbook(report);
+            }
+
+            if (!_driverLogbook.Visible)
+            {
+                _driverLogbook.Show(this);
+            }
+
+            _driverLogbook.Activate();
         }
     }
 }

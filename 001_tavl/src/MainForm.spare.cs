@@ -103,18 +103,6 @@ namespace tavl
 		}
         // from MainForm.10.cs
         private delegate void CheckStopAsyncOperationsHandler();
-        // from MainForm.10.cs
-        public async Task ShowTrack()
-        {
-            // The previous operation view is hidden before the track form opens, so its layer is
-            // cleared before the track draws.
-            await SetActiveOperationForm(TrackForm);
-            await _openTrackForm();
-            Activate();
-            // Runs after Activate so the selected object is brought into view once the form has
-            // focus.
-            ObjectsForm.EnsureSelectedObjectVisible();
-        }
         // from MainForm.3.cs
 		async void AppConfigPropertyChanged(object sender, PropertyChangedEventArgs e)
 		{
@@ -816,5 +804,240 @@ namespace tavl
         Log.Error("Failed update objects zoom mode", exception);
       }
     }
+        // from MainForm.7.cs (kept out: it calls DialogControllers, ShowObjectGroupsInMap, ShowSelectedObjectLocationAsync and members of MapContextMenuItemClickEventArgs that exist nowhere; the built handler runs the map menu commands through OnMapContextMenuCommand)
+        private void MapsManagerContextMenuItemClickEvent(object sender, MapContextMenuItemClickEventArgs e)
+        {
+            // The handler body is run through this form's Invoke, so its UI work happens on the
+            // form's thread even if the map manager raises the event elsewhere.
+            ControlExtensions.Invoke(this, (Action)async delegate
+            {
+                var location = new DevExpressExtensions.Dialogs.AddressLookUpFormLocation(e.Latitude, e.Longitude);
+                var locationName = e.Location;                
+
+                var addressLookUpForm = await DialogControllers.ShowLookUpAddressFormAsync(new DevExpressExtensions.Dialogs.AddressLookUpFormOptions()
+                {
+                    Location = location,
+                    SearchQuery = locationName,
+                    SearchPerformedAutomatically = !location.WithinRange()  
+                });
+
+                // The map operation is completed and set to 100% only on success. A cancelled
+                // lookup leaves the callback unreported.
+                if (addressLookUpForm.Success && addressLookUpForm.ShowObjects)
+                {
+                    var latitude = addressLookUpForm.SelectedAddress.Lat;
+                    var longitude = addressLookUpForm.SelectedAddress.Lng;
+                    var addressName = addressLookUpForm.SelectedAddress.Name;
+
+                    // Only the currently selected object group is shown before the map moves to
+                    // the chosen address.
+                    ShowObjectGroupsInMap(new List<int> { Telleza.Common.Track.TrackData.SelectedObjectGroupId });
+
+                    await ShowSelectedObjectLocationAsync(latitude, longitude, addressName);
+
+                    e.OperationCallback.OperationCompleted(new MapsOperationCompletedArgs(addressName, null));
+                    e.OperationCallback.OperationProgressChanged(100);
+                }
+            });
+        }
+        // from MainForm.6.cs (kept out: it calls TrackPlayerService, MasterTrackPlayerService, FrmTrack.Track and TrackData members that exist nowhere; MainForm.10 ShowTrack is built)
+        private async Task ShowTrack()
+        {
+            var canTrackHistory = _userRights.CanUseTrackHistory();
+            // Track history counts only when a track exists, it has a positive object id and the
+            // user has the right. If it does not count, the track is hidden and Objects is shown
+            // without preselecting a track object.
+            var existTrackHistory = TrackForm.Track != null && Track.TrackData.ObjectId > 0 &&
+                                    canTrackHistory;
+
+            // Objects refresh and the track show/hide run at the same time; WhenAll passes on a
+            // failure from either one.
+            var tasks = new[]
+            {
+                ShowObjects(!existTrackHistory, false),
+                Tasks.OnUiThread(this, () =>
+                {
+                    if (existTrackHistory)
+                    {
+                        if (!canTrackHistory)
+                        {
+                            throw new InvalidOperationException("Track history not allowed for current user.");
+                        }
+
+                        // Switch back to the master player service before replaying, in case
+                        // another service is active.
+                        if (TrackPlayerService.TrackService != MasterTrackPlayerService)
+                            TrackPlayerService = MasterTrackPlayerService;
+                        ShowTrack(TrackData.ObjectId, TrackData.StartDate, TrackData.EndDate);
+                    }
+                    else
+                    {
+                        HideTrack();
+                    }
+                })
+            };
+            await Task.WhenAll(tasks);
+        }
+        // from MainForm.5.cs (kept out: it calls GetIntervalEditors, GetTrackDates, CustomVehicle, EventsMailForm and CheckDeviceStateForObjects that exist nowhere; the built handler loads the events of the events editors through MessageListFilterChanged)
+        /// <summary>
+        /// Loads the events for the selected vehicles in the chosen interval. The device state
+        /// check in the finally block runs even after an early return or a failure.
+        /// </summary>
+        private async void eventsFindBarButtonItem_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            try
+            {
+                DateTime utcFrom;
+                DateTime utcTo;
+                CheckBoxEdit intervalEdit = GetIntervalEditors;
+                if (intervalEdit == null)
+                {
+                    return;
+                }
+
+                if (!GetTrackDates(intervalEdit, out utcFrom, out utcTo))
+                {
+                    return;
+                }
+
+                IEnumerable<CustomVehicle> objectModels = ObjectsForm.SelectedObjects;
+
+                Cursor.Current = Cursors.WaitCursor;
+                Application.UseWaitCursor = true;
+
+                await EventsMailForm.FillEvents(utcFrom, utcTo, objectModels);
+            }
+            catch (Exception exception)
+            {
+                if (Log.IsErrorEnabled)
+                {
+                    Log.Error("menuItemFindEvents_Click() error.", exception);
+                }
+            }
+            finally
+            {
+                Cursor.Current = Cursors.Default;
+                Application.UseWaitCursor = false;
+                Application.DoEvents();
+                CheckDeviceStateForObjects();
+            }
+        }
+        // from MainForm.5.cs (kept out: after the dialog it calls ObservableConnection, slide-show buttons, FrmTrack.ContinuousShow/ShowTrackSorted and FrmObjects.SelectedDrivers/SelectedObjects that exist nowhere; the built handler gives the dialog range to the track editors and shows the track through ShowTrackOnClick)
+        /// <summary>
+        /// Shows the tracks for the range picked in the dialog. The caption is updated only after
+        /// the finally block has restored the cursor, and only if showing the track did not throw.
+        /// </summary>
+        private async void TrackRangeBarButtonItemItemClick(object sender, ItemClickEventArgs e)
+        {
+            FormTrackRange frmTrackRange = new FormTrackRange(TrackForm, ObjectsForm.SelectedObjectId);
+
+            if (frmTrackRange.ShowDialog() != DialogResult.OK)
+            {
+                return;
+            }
+
+            // DoEvents lets the wait cursor paint before the synchronous track loading blocks the
+            // UI thread.
+            Cursor.Current = Cursors.WaitCursor;
+            Application.DoEvents();
+            Application.UseWaitCursor = true;
+
+            // The dialog values are marked as local time so later conversions treat them
+            // consistently. SpecifyKind only changes the kind flag; it does not shift the value.
+            _dateFrom = DateTime.SpecifyKind(frmTrackRange.DateFrom, DateTimeKind.Local);
+            _dateTo = DateTime.SpecifyKind(frmTrackRange.DateTo, DateTimeKind.Local);
+
+            // show track
+            try
+            {
+                UserControls.FrmObjects frmObjects = ObjectsForm;
+                int? objectId = frmTrackRange.ObjectId;
+                // When several nodes are selected, or the dialog object differs from the selected
+                // one, the dialog's object is also checked in the tracking list before showing.
+                if ((frmObjects != null) && objectId.HasValue &&
+                    ((ObjectsForm.SelectedNodesCount > 1) || (ObjectsForm.SelectedObjectId != objectId.Value)))
+                {
+                    ObservableConnection.IsCheckedTrackObject(objectId.Value);
+                }
+
+                // show
+                var drivers = ObjectsForm.SelectedDrivers.Where(x => x != null);
+                var objects = ObjectsForm.SelectedObjects.Where(x => x != null);
+
+                // Keeps only drivers that are currently assigned to one of the selected vehicles.
+                // A vehicle with no driver maps to -1, which no driver id matches. This query is
+                // lazy, so it is evaluated when the track form enumerates it.
+                drivers = drivers.Where(driver => objects.Any(obj => obj.CurrentDriverId.GetValueOrDefault(-1L) == driver.Id));
+
+                // Continuous playback is used only when all three slideshow toggles are on.
+                // Otherwise the tracks are shown sorted.
+                if (slideShowGoButton.IsOn && slideShowRewindButton.IsOn && slideShowPlayButton.IsOn)
+                {
+                    TrackForm.ContinuousShow(_dateFrom, _dateTo, drivers, ObjectsForm.GetVisibleRows(), objects);
+                }
+                else
+                {
+                    TrackForm.ShowTrackSorted(_dateFrom, _dateTo, drivers, ObjectsForm.GetVisibleRows(), objects);
+                }
+
+                // InvariantCulture is passed as the format provider, so the dates in the window
+                // title follow invariant formatting.
+                Text = string.Format(CultureInfo.InvariantCulture, "{0}, {1} - {2}",
+                                     Resources.MainTitle, _dateFrom, _dateTo);
+            }
+            finally
+            {
+                Cursor.Current = Cursors.Default;
+                Application.DoEvents();
+                Application.UseWaitCursor = false;
+            }
+
+            OnTrackRangeChanged(_dateFrom, _dateTo);
+        }
+        // from MainForm.5.cs (kept out: it calls GetIntervalEditors, GetTrackDates, dateFromEditor, Driver, CustomVehicle and StartTrackReport that exist nowhere; the built handler runs trackReportBarButtonItem_DownChanged, the track reports of the check button)
+        /// <summary>
+        /// Builds the report query from the interval editors and the selection, then starts the
+        /// track report. Errors are only logged.
+        /// </summary>
+        private async void TrackReportBarButtonItemItemClick(object sender, ItemClickEventArgs e)
+        {
+            try
+            {
+                DateTime dateTimeFrom;
+                DateTime dateTimeTo;
+
+                if (!GetTrackDates(GetIntervalEditors, out dateTimeFrom, out dateTimeTo))
+                {
+                    return;
+                }
+
+                // ToLocalTime treats an Unspecified value as UTC, so the editors can show a
+                // shifted time unless the dates come back as UTC or Local.
+                dateFromEditor.EditValue = dateTimeFrom.ToLocalTime();
+                dateToEditor.EditValue = dateTimeTo.ToLocalTime();
+
+                // Unlike the track handlers, null entries are not filtered out here. A null
+                // vehicle or driver would throw inside the lambdas and end up in the error log.
+                IEnumerable<Driver> drivers = ObjectsForm.SelectedDrivers;
+                IEnumerable<CustomVehicle> objects = ObjectsForm.SelectedObjects;
+
+                IEnumerable<Driver> drivers2 = drivers.Where(driver => objects.Any(obj => obj.CurrentDriverId.GetValueOrDefault(-1L) == driver.Id));
+
+                // Vehicle ids are narrowed with Convert.ToInt32, which throws OverflowException
+                // for ids outside the Int32 range.
+                string perameters = this.BuildInitialQueryData(dateTimeFrom, dateTimeTo, drivers2.Select(x => x.Id), objects.Select(x => Convert.ToInt32(x.Id)));
+
+                if (Log.IsDebugEnabled)
+                {
+                    Log.DebugFormat("TrackReportBarButtonItemItemClick -> {0}", perameters);
+                }
+
+                StartTrackReport(perameters);
+            }
+            catch (Exception exception)
+            {
+                Log.Error("TrackReportBarButtonItemItemClick()", exception);
+            }
+        }
 }
 }

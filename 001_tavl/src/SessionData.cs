@@ -10,7 +10,7 @@ namespace tavl {
     /// Holds the single web service session for the process: credentials, proxy setup and the
     /// optional placemarks service.
     /// </summary>
-    public static class SessionData
+    public static partial class SessionData
     {
         private static Service _service;
         private static string _userName;

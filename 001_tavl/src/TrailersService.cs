@@ -293,7 +293,7 @@ namespace tavl
             Initialize();
 
             return SessionData.ClientContext.Generic.GetTable("ObjectInfo")
-                .Where(x => x.Field<int>("ObjectInfoTypeId") == (int)ObjectInfoType.Trailer)
+                .Where(x => x.Field<int>("ObjectInfoTypeId") == (int)ObjectInfoType.IsTrailer)
                 .Where(IsTrailer)
                 .Select(x => x.Field<int>("ObjectId"))
                 .ToHashSet();

@@ -14,7 +14,7 @@ namespace tavl
     /// Represents a structure, which is given to asynchronous methods as an argument.
     /// </summary>
     [Serializable]
-    public sealed class UserState : IEquatable<UserState>
+    public sealed partial class UserState : IEquatable<UserState>
     {
         /// <summary>
         /// Unique identifier of an asynchronous operation.

@@ -183,10 +183,17 @@ namespace Jalterex.Mapping
                 case Symbol.West:
                     return "GREENW";
                 case Symbol.GreenDot:
+                case Symbol.Green:
+                case Symbol.ClosedCrossGreen:
+                case Symbol.Dyn49:
                     return "GREENDOT";
                 case Symbol.RedDot:
+                case Symbol.Stop:
+                case Symbol.Dyn50:
                     return "REDDOT";
                 case Symbol.YellowDot:
+                case Symbol.Marker2:
+                case Symbol.FlagSmall:
                     return "YELLOWDOT";
                 // Default shares the green dot file with GreenDot.
                 case Symbol.Default:

@@ -50,6 +50,8 @@ namespace Jalterex.Mapping
         Circle,
         Polygon,
         Road,
-        None
+        None,
+        // The square zone under the name the geofencing window uses.
+        Rectangle = Square
     }
 }

@@ -12,6 +12,10 @@ namespace Jalterex.Mapping {
             Geocoding = string.Empty;
         }
 
+        /// <summary>A pushpin drawn with its own symbol (CustomSymbolUri), as placemarks are.</summary>
+        public Pushpin(IGpsLocation location, string title, string details) : this(location, title, details, Symbol.Custom) {
+        }
+
         public Pushpin(IGpsLocation location, string title, string details, Symbol symbol) : this() {
             Title = title;
             Location = location;
@@ -89,5 +93,46 @@ namespace Jalterex.Mapping {
         public SymbolCustom SymbolCustom { get; set; }
 
         public bool ShowAddress { get; set; }
+
+        /// <summary>The text shown when the pointer rests on the pushpin: its title.</summary>
+        public string ToolTipText {
+            get { return Title; }
+            set { Title = value; }
+        }
+
+        /// <summary>The pushpin's position in degrees.</summary>
+        public GeoCoordinates Coordinates {
+            get { return new GeoCoordinates(Location == null ? 0 : Location.Lat, Location == null ? 0 : Location.Long); }
+        }
+
+        /// <summary>The rendered symbol and text images, when a map keeps them.</summary>
+        public PushpinImage SymbolImage { get; set; }
+
+        public PushpinImage TextImage { get; set; }
+
+        /// <summary>
+        /// A copy to put on a map while this pushpin stays as it is; the location and images are
+        /// shared.
+        /// </summary>
+        public Pushpin Clone() {
+            return (Pushpin)MemberwiseClone();
+        }
+    }
+
+    /// <summary>A position in degrees.</summary>
+    public struct GeoCoordinates {
+        public GeoCoordinates(double latitude, double longitude) {
+            Latitude = latitude;
+            Longitude = longitude;
+        }
+
+        public double Latitude { get; }
+
+        public double Longitude { get; }
+    }
+
+    /// <summary>An image that a map rendered for a pushpin.</summary>
+    public class PushpinImage {
+        public System.Drawing.Image Picture { get; set; }
     }
 }

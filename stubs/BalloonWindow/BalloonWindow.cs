@@ -70,10 +70,17 @@ namespace BalloonWindow
         }
 
         /// <summary>
+        /// False while the program keeps balloons away (Show then does nothing).
+        /// </summary>
+        public bool CanShow { get; set; } = true;
+
+        /// <summary>
         /// Shows the balloon with its pointer at the given screen point.
         /// </summary>
         public void Show(Point anchorPoint)
         {
+            if (!CanShow)
+                return;
             Location = new Point(anchorPoint.X - Width + AnchorMargin, anchorPoint.Y - Height);
             Show();
         }

@@ -1,4 +1,6 @@
 using System;
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Views.Grid;
 using tavl.Formatting;
 using Xunit;
 
@@ -46,6 +48,28 @@ namespace Tests.ObjectList
             Assert.Equal("40 km/h", table.GetDisplayText(speed, table.Rows[1]));
             Assert.Equal("-", table.GetDisplayText(name, table.Rows[0]));
             Assert.Equal("A", table.GetDisplayText(name, table.Rows[1]));
+        }
+
+        [Fact]
+        public void TheGridShowsTheColumnsThatHoldDataThroughTheirDisplayTexts()
+        {
+            var table = new DataSourceTable<Item>("Objects");
+            table.Column<int>("Id", c => c.Value(x => (object)x.Id).Display<int>((row, v) => "#" + v));
+            table.Column<string>("Comment", c => c.Value(x => (object)x.Name));
+            table.Fill(new[] { new Item { Id = 7 } });
+
+            using (var grid = new GridControl())
+            {
+                var view = new GridView();
+                grid.MainView = view;
+                DataSourceTable.SetDataSourceView(view, table);
+                grid.DataSource = new tavl.SafeBindingSource(table, "");
+
+                // A column with no value in any row stays hidden, yet can be shown by the user.
+                Assert.True(view.Columns.ColumnByFieldName("Id").Visible);
+                Assert.False(view.Columns.ColumnByFieldName("Comment").Visible);
+                Assert.Equal("#7", view.GetRowCellDisplayText(0, "Id"));
+            }
         }
 
         [Fact]

@@ -24,7 +24,7 @@ namespace Tests.Start
         public LoginTests()
         {
             ScopedStorageProvider.Current = new AppDomainScopedStorage();
-            _server = TavlServer.Program.Start(0, Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "001_tavl", "data", "server.xml"));
+            _server = TavlServer.Program.Start(0, Path.Combine(Path.GetDirectoryName(typeof(LoginTests).Assembly.Location), "001_tavl", "data", "server.xml"));
             // The service address is a user setting of the program, internal to it.
             var settings = (ApplicationSettingsBase)typeof(tavl.Login).Assembly.GetType("tavl.Properties.Settings")
                 .GetProperty("Default", BindingFlags.Public | BindingFlags.Static).GetValue(null);

@@ -54,6 +54,17 @@ namespace Tests.Mapping
         }
 
         [Fact]
+        public void ActiveAndPlacemarkPushpinsAreDrawnWithTheirOwnImages()
+        {
+            var icons = new IconProvider(null, CompatibleSymbolFormat.Png);
+            var blinking = new Pushpin(new GpsLocation(1, 2), "car", "", Symbol.Active) { BlinkingSymbolUri = new System.Uri("file:///symbols/BLINKINGDOT.gif") };
+            var placemark = new Pushpin(new GpsLocation(1, 2), "depot", "") { CustomSymbolUri = new System.Uri("file:///icons/depot.png") };
+
+            Assert.Equal("file:///symbols/BLINKINGDOT.gif", icons.GetIconPath(blinking));
+            Assert.Equal("file:///icons/depot.png", icons.GetIconPath(placemark));
+        }
+
+        [Fact]
         public void MapInfoDialogOffersMapXFirstAndSwitchesToMapXtreme()
         {
             using (var dialog = new ChooseMapInfoMap())

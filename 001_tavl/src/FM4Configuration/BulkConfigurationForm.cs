@@ -184,6 +184,11 @@ namespace tavl.FM4Configuration
 		/// </summary>
 		private void ApplyObjectListFilter()
 		{
+			// Mono raises PositionChanged while the form is still being built, before the status
+			// list is bound; the filter is applied once it is.
+			if (this.statusBindingSource.Current == null)
+				return;
+
 			var filter = new StringBuilder();
 
 			// Prepare a filter which selects all objects with specified config status id.

@@ -103,6 +103,22 @@ namespace tavl.Formatting
                 UpdateView();
             });
         }
+        /// <summary>
+        /// Makes the grid view show the table: its columns are offered to the view, value changes
+        /// refresh it, and the cells show the columns' display texts.
+        /// </summary>
+        public static void SetDataSourceView(GridView view, DataSourceTable table)
+        {
+            if (view == null || table == null)
+            {
+                return;
+            }
+            table._updateView = view.RefreshData;
+            table._getGridColumn = view.Columns.ColumnByFieldName;
+            table.InitView(view);
+            view.CustomColumnDisplayText -= OnGetDisplayText;
+            view.CustomColumnDisplayText += OnGetDisplayText;
+        }
         public string GetDisplayText(DataColumn dataColumn, DataRow dataRow)
         {
             var str = GetDisplayTextSelector(dataColumn)(dataRow, dataRow[dataColumn]);

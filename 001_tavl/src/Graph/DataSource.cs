@@ -106,6 +106,11 @@ namespace tavl.Graph
 
         public bool HasData { get; set; }
 
+        /// <summary>
+        /// The source's values by the id of the message they were read in, in message order.
+        /// </summary>
+        public SortedDictionary<long, double> MessageIdSortedSessionReadGroups { get; } = new SortedDictionary<long, double>();
+
         public string FormattedName => HasUnits
             ? String.Format("{0} ({1})", Name, Units)
             : Name;

@@ -252,7 +252,7 @@ namespace tavl.Graph
             // Order matters: values are filled before gap marking, states are found from the
             // result, then edges are extended and short states merged.
             var filledMessages = FillEmptyValues(workTimeMessages).ToArray();
-            var adjustedMessages = AdjustForNoDataTimeout(filledMessages).ToArray();
+            var adjustedMessages = AdjustForNoDataTimeout(filledMessages, objectId).ToArray();
             var detectedStates = DetectStates(adjustedMessages).ToArray();
             var adjustedStates = AdjustStateRanges(detectedStates).ToArray();
             var workTimeStates = RemoveShortStates(adjustedStates).ToArray();
@@ -323,9 +323,9 @@ namespace tavl.Graph
             }
         }
 
-        private IEnumerable<WorkTimeMessage> AdjustForNoDataTimeout(IEnumerable<WorkTimeMessage> workTimeMessages)
+        private IEnumerable<WorkTimeMessage> AdjustForNoDataTimeout(IEnumerable<WorkTimeMessage> workTimeMessages, int objectId)
         {
-            var max = SessionData.ClientContext.GetObjectMaximumReportingPeriod(ClientInfo.clientid,
+            var max = SessionData.ClientContext.GetObjectMaximumReportingPeriod(TrackData.ClientId,
                                                                                 objectId) * 60 + 10*60;
             // A result of -2 means the reporting period came back as -1 (-60 + 600 would not
             // match), so gap detection is skipped and messages pass through unchanged.

@@ -522,7 +522,7 @@ namespace tavl.Graph
             if (graphControl != workTimeGraph && graphControl != altitudesGraph && graphControl != speedGraph)
             {
                 var showActivitySpans = new ToolStripMenuItem(tavl.Properties.Resources.GraphMenuItem_ShowActivitySpans,
-                null, graphControl_ShowActivitySpansMenuItem_Click);
+                null, showActivitySpansToolStripMenuItem_Click);
                 if (graphControl.GraphPane.Tag != null)
                 {
                     showActivitySpans.Checked = GetConfigurationBoolValue(graphControl.GraphPane.Tag.ToString(), GraphicConfigurationShowActivitySpans);
@@ -667,84 +667,6 @@ namespace tavl.Graph
             }
         }
 
-        /// <summary>
-        /// The check state and the configuration flag are toggled first. The pane objects are then
-        /// rebuilt or cleared.
-        /// </summary>
-        private async void graphControl_ShowActivitySpansMenuItem_Click(object sender, EventArgs e)
-        {
-            var clickedItem = sender as ToolStripMenuItem;
-            if (clickedItem != null)
-            {
-                clickedItem.Checked = !clickedItem.Checked;
-
-                var graphControl = GetCurrentZedGraphControl();
-                if (graphControl != null && graphControl.GraphPane.Tag != null)
-                {
-                    var key = graphControl.GraphPane.Tag.ToString();
-                    if (clickedItem.Checked)
-                    {
-                        if (_graphicsData == null)
-                        {
-                            _graphicsData = RefreshGraphics();
-                        }
-
-                        PointPairList dataSourceCurve = null;
-                        LineItem dataSourceLine = null;
-                        foreach (var item in graphControl.GraphPane.CurveList)
-                        {
-                            if (item.GetType() != typeof(LineItem))
-                            {
-                                continue;
-                            }
-
-                            var curveLine = (LineItem)item;
-                            if (curveLine.Label.Text == key)
-                            {
-                                // The source curve is the line whose label equals the pane Tag. If
-                                // there is none, the method returns without saving the
-                                // configuration or redrawing.
-                                dataSourceCurve = (PointPairList)item.Points;
-                                dataSourceLine = curveLine;
-                                break;
-                            }
-                        }
-
-                        if (dataSourceCurve == null)
-                        {
-                            return;
-                        }
-
-                        CalculateActivitySpans(dataSourceCurve, dataSourceLine, graphControl.GraphPane, false);
-                    }
-                    else
-                    {
-                        // Unchecking clears every graph object on the pane, not just the span
-                        // labels.
-                        graphControl.GraphPane.GraphObjList.Clear();
-                    }
-                    SetConfigurationValue(graphControl.GraphPane.Tag.ToString(), GraphicConfigurationShowActivitySpans, clickedItem.Checked);
-                    try
-                    {
-                        // The work time pane's totals are rebuilt with onlyTotals. Single throws
-                        // InvalidOperationException when zero or several panes have that title. In
-                        // that case the method returns before any redraw.
-                        workTimeGraph.MasterPane.PaneList.Single(x => x.Title.Text == tavl.Properties.Resources.WorkTimeTitle).GraphObjList.Clear();
-                        CalculateActivitySpans(Data.ActiveTime, Data.ActiveTimeLine, workTimeGraph.MasterPane.PaneList.Single(x => x.Title.Text == tavl.Properties.Resources.WorkTimeTitle), true);
-                    }
-                    catch (InvalidOperationException)
-                    {
-                        return;
-                    }
-                    
-                    workTimeGraph.AxisChange();
-                    workTimeGraph.Invalidate();
-
-                    graphControl.AxisChange();
-                    graphControl.Invalidate();
-                }
-            }
-        }
 
         private void graphControl_MouseWheel(object sender, MouseEventArgs e)
         {

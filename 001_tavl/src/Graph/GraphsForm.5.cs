@@ -115,7 +115,7 @@ namespace tavl.Graph
             await ClearChartControl();
         }
 
-        public async Task ShowMessage(long messageId, bool clearPreviouse)
+        public async Task SelectMessage(long messageId, bool clearPreviouse)
         {
             // A click on the graph has already picked the point, so here the track form shows the
             // location instead of the graph moving again.

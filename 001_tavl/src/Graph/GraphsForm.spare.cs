@@ -279,5 +279,203 @@ namespace tavl.Graph
             tabPage1.Controls.Add(compareGraphControl);
             await TaskEx.Delay(1);
         }
+
+        // From GraphsForm.cs: GraphsForm.5.cs gives this member again (as ShowMessage, renamed
+        // SelectMessage there), and that one is built.
+        public async Task SelectMessage(long messageId, bool clearPreviouse)
+        {
+            // Previous selections are dropped on every normal call. With clearPreviouse false,
+            // they are dropped only when there is no marker and Ctrl is not held; that is the path
+            // that allows several messages to be marked at once.
+            if (clearPreviouse || (_markerPosition == null && !_ctrlKey))
+            {
+                if (_curveColors.Length > 0)
+                {
+                    _currentColor = new Random().Next(_curveColors.Length);
+                }
+                foreach (OutputGraphItem outputGraphItem in (BindingList<OutputGraphItem>)compareGraphRangeControl.Client.DataSource)
+                {
+                    // A compare item stays shown only when a marker exists and the item sits
+                    // exactly at the marker's X position.
+                    if(_markerPosition == null || _markerPosition != outputGraphItem.XValue)
+                    {
+                        outputGraphItem.Show = false;
+                    }
+                    if(outputGraphItem.Show && outputGraphItem.XValue != _markerPosition)
+                    {
+                        outputGraphItem.Show = false;
+                    }
+                }
+            }
+            // The compare items are reset even when there are no messages or selection is
+            // disabled; only the marker drawing is skipped.
+            if (_messages == null || !SelectMessageEnabled)
+            {
+                return;
+            }
+
+            Message message;
+            if (messageId == -1) // no message is selected in track view
+            {
+                // -1 means nothing is selected in the track list, so the last entry of the
+                // dictionary is marked instead.
+                message = _messages.LastOrDefault().Value;
+            }
+            else
+            {
+                _messages.TryGetValue(messageId, out message);
+            }
+
+            if (message != null)
+            {
+                string toolTip = string.Empty;
+                if (_messagesByDateTime != null)
+                {
+                    // The row number is one more than the count of messages strictly earlier,
+                    // which makes it 1-based. Messages with equal timestamps share a number.
+                    toolTip += string.Format(CultureInfo.CurrentCulture, "{0} {1}\n", Resources.Row, _messagesByDateTime.Keys.TakeWhile(x => x < message.DateTime).Count() + 1);
+                }
+                toolTip += string.Format(CultureInfo.CurrentCulture, "{0} {1}", Resources.DateTime, message.DateTime);
+
+                // When the track view is set to Fahrenheit, the tooltip also shows converted
+                // values: speed times 1.609344 and altitude times 0.304799, each rounded by adding
+                // 0.5 before formatting. Temperature comes from IO 72 when it is present and
+                // non-zero, otherwise from IO 71, otherwise 0. It is divided by 10 and converted
+                // with *1.8+32, so a raw value of 250 shows as 25.0 and 77.0.
+                if (MainForm.Instance.TrackForm != null && MainForm.Instance.TrackForm.TemperatureUnit == TemperatureConverterFactory.TemperatureUnit.F)
+                {
+                    toolTip += "\n" + string.Format(CultureInfo.CurrentCulture,
+                        messageId == -1 ? tavl.Properties.Resources.GraphicsWindowToolTipConvertedFormatNote : tavl.Properties.Resources.GraphicsWindowToolTipConvertedFormat,
+                                                                  message.Speed, (message.Speed * 1.609344 + 0.5).ToString("f0"),
+                                                                  message.Altitude, (message.Altitude * 0.304799 + 0.5).ToString("f0"),
+                                                                  ((message.Sensors.IoValues.TryGetValue(72) != null && message.Sensors.IoValues.TryGetValue(72) != 0) ? (float)(int)message.Sensors.IoValues.TryGetValue(72) / 10.0f : ((message.Sensors.IoValues.TryGetValue(71) != null) ? (float)(int)message.Sensors.IoValues.TryGetValue(71) / 10.0f : 0)), ((message.Sensors.IoValues.TryGetValue(72) != null && message.Sensors.IoValues.TryGetValue(72) != 0) ? (((float)(int)message.Sensors.IoValues.TryGetValue(72) / 10.0f) * 1.8f + 32).ToString("f1") : ((message.Sensors.IoValues.TryGetValue(71) != null) ? ((((float)(int)message.Sensors.IoValues.TryGetValue(71)) / 10.0f) * 1.8f + 32).ToString("f1") : 0.ToString("f1"))));
+                }
+
+                ZedGraphControl[] zedControls = _staticTabPages.SelectMany(p => p.Controls.OfType<ZedGraphControl>().Where(z => z.GraphPane != null)).ToArray();
+                // The markers are removed from the panes before the list is cleared. Clearing
+                // first would leave orphan curves on the graphs.
+                if (clearPreviouse)
+                {
+                    RemoveCurveLable(zedControls, _markers);
+                    _markers.Clear();
+                }
+
+                foreach (ZedGraphControl zedControl in zedControls)
+                {
+                    ReloadPane(zedControl, clearPreviouse, toolTip);
+                }
+
+                UpdateCompGraph(true);
+                foreach (OutputGraphItem outputGraphItem in (BindingList<OutputGraphItem>)compareGraphRangeControl.Client.DataSource)
+                {
+                    outputGraphItem.CreateSeries(compareGraphChartControl.Series, outputGraphItem.XValue);
+                }
+                foreach (TabPage tabPage in this.tabControl.TabPages)
+                {
+                    if (tabPage.Controls[0] is ZedGraphControl)
+                    {
+                        ZedGraphControl graph = (ZedGraphControl)tabPage.Controls[0];
+                        // The X range is padded by 5 units on each side of a curve's first and
+                        // last points. Each curve overwrites the previous one, so the last curve
+                        // in the pane decides the range. A curve with no points throws here.
+                        foreach (CurveItem curve in graph.MasterPane.PaneList[0].CurveList)
+                        {
+                        graph.MasterPane.PaneList[0].XAxis.Scale.Max = curve.Points[curve.Points.Count - 1].X + 5;
+                        graph.MasterPane.PaneList[0].XAxis.Scale.Min = curve.Points[0].X - 5;
+                        }
+                        graph.MasterPane.PaneList[0].AxisChange();
+                    }
+                }
+                _onGraphClick = false;
+            }
+            else
+            {
+                foreach (ZedGraphControl zedControl in _staticTabPages.SelectMany(p => p.Controls.OfType<ZedGraphControl>().Where(z => z.GraphPane != null)))
+                {
+                    ReloadPane(zedControl, clearPreviouse);
+                }
+            }
+        }
+
+        // From GraphsForm.3.cs: showActivitySpansToolStripMenuItem_Click (GraphsForm.5.cs) gives it again
+        // (it saves the setting and rebuilds the graphs), and that one is wired.
+        /// <summary>
+        /// The check state and the configuration flag are toggled first. The pane objects are then
+        /// rebuilt or cleared.
+        /// </summary>
+        private async void graphControl_ShowActivitySpansMenuItem_Click(object sender, EventArgs e)
+        {
+            var clickedItem = sender as ToolStripMenuItem;
+            if (clickedItem != null)
+            {
+                clickedItem.Checked = !clickedItem.Checked;
+
+                var graphControl = GetCurrentZedGraphControl();
+                if (graphControl != null && graphControl.GraphPane.Tag != null)
+                {
+                    var key = graphControl.GraphPane.Tag.ToString();
+                    if (clickedItem.Checked)
+                    {
+                        if (_graphicsData == null)
+                        {
+                            _graphicsData = RefreshGraphics();
+                        }
+
+                        PointPairList dataSourceCurve = null;
+                        LineItem dataSourceLine = null;
+                        foreach (var item in graphControl.GraphPane.CurveList)
+                        {
+                            if (item.GetType() != typeof(LineItem))
+                            {
+                                continue;
+                            }
+
+                            var curveLine = (LineItem)item;
+                            if (curveLine.Label.Text == key)
+                            {
+                                // The source curve is the line whose label equals the pane Tag. If
+                                // there is none, the method returns without saving the
+                                // configuration or redrawing.
+                                dataSourceCurve = (PointPairList)item.Points;
+                                dataSourceLine = curveLine;
+                                break;
+                            }
+                        }
+
+                        if (dataSourceCurve == null)
+                        {
+                            return;
+                        }
+
+                        CalculateActivitySpans(dataSourceCurve, dataSourceLine, graphControl.GraphPane, false);
+                    }
+                    else
+                    {
+                        // Unchecking clears every graph object on the pane, not just the span
+                        // labels.
+                        graphControl.GraphPane.GraphObjList.Clear();
+                    }
+                    SetConfigurationValue(graphControl.GraphPane.Tag.ToString(), GraphicConfigurationShowActivitySpans, clickedItem.Checked);
+                    try
+                    {
+                        // The work time pane's totals are rebuilt with onlyTotals. Single throws
+                        // InvalidOperationException when zero or several panes have that title. In
+                        // that case the method returns before any redraw.
+                        workTimeGraph.MasterPane.PaneList.Single(x => x.Title.Text == tavl.Properties.Resources.WorkTimeTitle).GraphObjList.Clear();
+                        CalculateActivitySpans(Data.ActiveTime, Data.ActiveTimeLine, workTimeGraph.MasterPane.PaneList.Single(x => x.Title.Text == tavl.Properties.Resources.WorkTimeTitle), true);
+                    }
+                    catch (InvalidOperationException)
+                    {
+                        return;
+                    }
+                    
+                    workTimeGraph.AxisChange();
+                    workTimeGraph.Invalidate();
+
+                    graphControl.AxisChange();
+                    graphControl.Invalidate();
+                }
+            }
+        }
     }
 }

@@ -59,12 +59,14 @@ namespace tavl.Graph
                 if (!value.HasValue || !dataSource.IsValid(value))
                 {
                     _data.Remove(dataSource);
+                    dataSource.MessageIdSortedSessionReadGroups.Remove(MessageId);
                     return;
                 }
 
                 // The stored value is already converted to display units; reading it back does not
                 // convert again.
                 _data[dataSource] = dataSource.GetValue(value.Value);
+                dataSource.MessageIdSortedSessionReadGroups[MessageId] = _data[dataSource];
                 // HasData is set and never cleared here, so it means the source got a valid value
                 // from at least one message.
                 dataSource.HasData = true;

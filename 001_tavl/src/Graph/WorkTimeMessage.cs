@@ -9,7 +9,7 @@ namespace tavl.Graph
     public class WorkTimeMessage
     {
         readonly DateTime _dateTime;
-        public WorkTimeMessage(DateTime dateTime, bool? ignition, int? speed)
+        public WorkTimeMessage(DateTime dateTime, bool? ignition, int? speed = null)
         {
             _dateTime = dateTime;
             Ignition = ignition;

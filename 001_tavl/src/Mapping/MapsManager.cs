@@ -24,7 +24,7 @@ using Rectangle = Jalterex.Mapping.Shapes.Rectangle;
 
 namespace tavl.Mapping
 {
-    public class MapsManager
+    public partial class MapsManager
     {
         #region Constants and Statics
         private static readonly ILog Log = Jalterex.Logging.LogManager.GetLogger(MethodBase.GetCurrentMethod().DeclaringType);

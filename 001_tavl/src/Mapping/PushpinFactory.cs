@@ -16,6 +16,29 @@ namespace tavl.Mapping
             set { _outdatedObjects = value; }
         }
 
+        private static readonly System.Collections.Generic.List<Pushpin> _placemarkPins = new System.Collections.Generic.List<Pushpin>();
+
+        /// <summary>The placemark pushpins shown on the map by a click in the placemark list.</summary>
+        public static System.Collections.Generic.List<Pushpin> PlacemarkPins
+        {
+            get { return _placemarkPins; }
+        }
+
+        /// <summary>
+        /// Creates the pushpin of a placemark, titled with its name, and keeps it in
+        /// <see cref="PlacemarkPins"/>.
+        /// </summary>
+        public static Pushpin CreatePlacemarkPushpin(string name, IGpsLocation location)
+        {
+            var pushpin = new Pushpin(location, name, name, Symbol.Default)
+            {
+                BalloonState = BalloonState.Name,
+                Size = (SymbolSize)AppConfig.Default.MapSymbolSize
+            };
+            _placemarkPins.Add(pushpin);
+            return pushpin;
+        }
+
         /// <summary>
         /// Missing X, Y or Altitude values become zero, so a row with no coordinates yields a
         /// location at 0,0.

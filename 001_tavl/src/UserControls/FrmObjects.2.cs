@@ -5,6 +5,7 @@ using System.Linq;
 using System.ComponentModel;
 using System.Data;
 using System.Threading;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using tavl.Mapping;
 using tavl.Properties;

@@ -95,7 +95,7 @@ namespace tavl.UserControls
 				subMenu.AddItem(submenu);
 			}
 
-			IList<int> trailers = TrailersService.GetTrailers();
+			ISet<int> trailers = TrailersService.GetTrailers();
 			if (trailers.Count == 0) return;
 
 			// Get a collection of all accessible objects with their ObjectId and name

@@ -416,8 +416,8 @@ namespace tavl.UserControls
                         await MainForm.Instance.MapProvider.AddTextMarkerAsync(row, index);
 
                         Tuple<double, double> doubles = new Tuple<double, double>(
-                            (double)row["XPos"],
-                            (double)row["YPos"]
+                            (double)row["X"],
+                            (double)row["Y"]
                             );
 
                         if (true == MainForm.Instance.ToolVisualOptions.ShowTransitions)

@@ -457,7 +457,7 @@ namespace tavl.UserControls
 					{
 						// Only one device call runs at a time. A second double-click while one is
 						// in progress is ignored without notice.
-						if (Operations.CallInProgress())
+						if (Communicator.CallInProgress())
 						{
 							return;
 						}
@@ -522,7 +522,7 @@ namespace tavl.UserControls
 					else if (String.Compare(column, "Odometer", StringComparison.Ordinal) == 0 ||
                              String.Compare(column, "Odometer2", StringComparison.Ordinal) == 0)
 					{
-					    if (Operations.CallInProgress())
+					    if (Communicator.CallInProgress())
 					    {
 					        return;
 					    }

@@ -11,6 +11,7 @@ using tavl.Devices;
 using tavl.Properties;
 using Telleza.Common;
 using Telleza.Common.Track;
+using Conventions = Telleza.Common.Conventions;
 
 namespace tavl.UserControls
 {

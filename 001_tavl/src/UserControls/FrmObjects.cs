@@ -34,6 +34,7 @@ using Telleza.Common.Track;
 using tavl.Properties;
 using tavl.WebRef;
 using DevExpress.XtraBars.Localization;
+using Pushpin = Jalterex.Mapping.Pushpin;
 
 namespace tavl.UserControls
 {
@@ -233,15 +234,15 @@ namespace tavl.UserControls
             }
             if (SessionData.PlacemarksService != null)
             {
-                SessionData.PlacemarksService.GetPlacemarksCompleted += PlacemarksService_GetPlacemarksCompleted;
+                SessionData.PlacemarksService.GetPlacemarksCompleted += PlacemarksServiceGetPlacemarksCompletedAsync;
             }
 
-            SessionData.Service.GetClientLastMsgCompleted += ws_GetClientLastMsgCompleted;
-            SessionData.Service.GetClientLastMsgDiffCompleted += ws_GetClientLastMsgDiffCompleted;
-            SessionData.Service.GetClientLastMsgByFilterCompleted += ws_GetClientLastMsgByFilterCompleted;
-            SessionData.Service.GetObjectsByLastRecordInPeriodOfTimeCompleted += ws_GetObjectsByLastRecordInPeriodOfTimeCompleted;
-            SessionData.Service.GetObjectsFilterLessDataCompleted += ws_GetObjectsFilterLessDataCompleted;
-            SessionData.Service.GetObjectsFilterNoSmsCompleted += ws_GetObjectsFilterNoSmsCompleted;
+            SessionData.Service.GetClientLastMsgCompleted += MtsGetClientLastMsgCompletedAsync;
+            SessionData.Service.GetClientLastMsgDiffCompleted += MtsClientLastMsgDiffCompletedAsync;
+            SessionData.Service.GetClientLastMsgByFilterCompleted += ObjectsService_GetClientLastMsgByFilterCompleted;
+            SessionData.Service.GetObjectsByLastRecordInPeriodOfTimeCompleted += ObjectsService_GetObjectsByLastRecordInPeriodOfTimeCompleted;
+            SessionData.Service.GetObjectsFilterLessDataCompleted += ObjectsService_GetObjectsFilterLessDataCompleted;
+            SessionData.Service.GetObjectsFilterNoSmsCompleted += ObjectsService_GetObjectsFilterNoSmsCompleted;
             SessionData.Service.ReadLastAlarmsCompleted += ws_ReadLastAlarmsCompleted;
             SessionData.Service.ConfirmHelpSentCompleted += ws_ConfirmHelpSentCompleted;
             SessionData.Service.ConfirmAlarmEventLogCompleted += ws_ConfirmAlarmEventLogCompleted;
@@ -439,8 +440,7 @@ namespace tavl.UserControls
 
         public Task ShowObjectList()
         {
-            // OnUiThread returns a task that wraps the async lambda's task, and Unwrap lets
-            // callers await the inner work.
+            // OnUiThread returns a task that ends when the async lambda's work ends.
             return Tasks.OnUiThread(this, async () =>
             {
                 await ReloadObjectListTable()
@@ -454,7 +454,7 @@ namespace tavl.UserControls
 
                 // The menus must exist before UpdateGrid binds the data, because SetBindingSource
                 // reads the local grouping data.
-                CurrentChanged = false;
+                _currentChanged = false;
                 await UpdateGrid()
                      .ConfigureAwait(true);
 
@@ -479,7 +479,7 @@ namespace tavl.UserControls
                 _currentChanged = false;
                 _objectsBindingSource.ResetCurrentItem();
                 objectsGridView.RowClick += objectsGridView_RowClick;
-            }).Unwrap();
+            });
         }
         #endregion PUBLIC METHODS
 

@@ -116,7 +116,7 @@ namespace tavl.UserControls
 			}
 			SetInfoText(info);
 
-			await SetTrackDataTable(() => tavl.Extensions.DataTableExtensions.EnhanceExtremeSpeedBehavior(_objectMessagesDataSet.Tables[0]));
+			await SetTrackDataTable();
         }
 
         #endregion
@@ -125,95 +125,12 @@ namespace tavl.UserControls
         {
         }
 
-        private async Task FillMessages()
-        {
-			await Task.Run(() =>
-			{
-	            OperationsExtensions.Start(Operations.CalculatingTrack, Operations.ReceivingTrackData, 0.99);
-
-	            MainForm.Instance.SetProgressToZero();
-	            SetTrackDataTable();
-	            try
-	            {
-					Image img = AppConfig.Default.ShowObjectIconOnTrack
-									? ((XImage) MainForm.Instance.ObjectsForm.SelectedItem["AlertImageField"]).Image !=
-									  null
-										  ? TrackData.ImageForTrack((Image) ((XImage) MainForm.Instance
-											  .ObjectsForm.SelectedItem["AlertImageField"]).Image)
-										  : TrackData.ImageForTrack((Image) ((XImage) MainForm.Instance
-											  .ObjectsForm
-											  .SelectedItem["DefaultImageField"]).Image)
-									: null;
-                    Func<int, bool> ignitionShown = i => AppConfig.Default.ShowIgnition;
-
-                    // Draw track with speed coloring
-                    MapsManager.Default.DrawObjectMessages(_objectMessagesDataSet, AppConfig.Default.UseSpeedColorizing,
-                                                           MainForm.Instance.SpeedSettings, img, ignitionShown);
-
-	                PaintGeozoneEntries();
-	                OperationsExtensions.Stop(Operations.CalculatingTrack);
-	            }
-	            catch (OperationCanceledException)
-	            {
-	                OperationsExtensions.Stop(Operations.CalculatingTrack);
-	            }
-			});
-
-            PaintTrack();
-
-            CheckPlayEnabled();
-        }
 
         private Task SetTrackDataTable()
         {
-            return SetTrackDataTable(() => TrackDataFormatter.Format(_objectMessagesDataSet, IsAdvancedTrack));
+            return SetTrackDataTable(() => TrackDataFormatter.Format(_objectMessagesDataSet, IsAdvancedTrack), true);
         }
 
-        private async Task SetTrackDataTable(Func<DataTable> dataTableFactory)
-        {
-            IList<ObjectInfo> state = trackView.CurrentState;
-
-            trackView.BeginDataUpdate();
-            try
-            {
-                DataTable dataTable = dataTableFactory();
-
-                if (dataTable != null && dataTable.Columns["Point"] != null)
-                {
-                    dataTable.SetExtremeSpeedDataColumnName("ExtremeObdSpeedMessage");
-                    dataTable.SetExtremeSpeedDataType(ExtremeSpeedDataType.Obd);
-                }
-
-                if (dataTable != null && dataTable.Columns["Point"] == null)
-                {
-                    dataTable.Columns.Add("Point", typeof (int));                    
-                }
-
-                dataTable.SetExtremeSpeedDataInfo(AppConfig.Default.SpeedLimit, AppConfig.Default.ExtremeSpeedColor, tavl.Properties.Resources.Speed);                
-
-                TrackBindingSource = new BindingSource(dataTable, null);
-
-                // We cannot just set the DataSource property, because the grid view does not refetch its columns this way
-                await TrackDataView.ApplyDataToGridView(dataTableFactory, dt => TrackBindingSource = new BindingSource(dt, null), trackView);
-
-                trackView.UpdateExtremeSpeedDataTip(AppConfig.Default.SpeedLimit, z => z + 1);
-            }
-            finally
-            {
-                trackView.EndDataUpdate();
-            }
-
-            trackView.SetCurrentState(state);
-            TrackDataView.SetColums(trackView);
-            SetTrackViewLayout();
-
-            if (Log.IsDebugEnabled && TrackBindingSource != null)
-            {
-                Log.DebugFormat("Got {0} rows", TrackBindingSource.Count);
-            }
-            trackView.IsFocusTrackViewFocusedRowHandle = true;
-            FocusTrackView();
-        }
         
         /// <summary>
         /// This method removes redundant data from filter.
@@ -378,130 +295,6 @@ namespace tavl.UserControls
             MainForm.Instance.ShowMessage(details, label);
         }
 
-        private async Task GetAsyncMessagesByDate(DataSet objectMessages)
-		{
-			_objectMessagesDataSet = objectMessages;
-			if (_objectMessagesDataSet != null)
-			{
-				try
-				{
-					await RefreshMessagesGrid();
-                    
-                    MainForm.Instance.CalculateMileageOfTrackState = AppConfig.Default.AutoEnableMileageCalculation;
-				    MainForm.Instance.TrackFormSelectedObjectId = TrackData.SelectedObjectId;
-                    MainForm.Instance.UpdateStatisticsForTrack();
-				    GetRouteListReportData();
-
-                    if (IsBasicTrack)
-                    {
-                        SetDistanceText(new[] { double.MinValue, double.MinValue });
-
-                        double minSkipDistance = Utilities.ToKilometers(MinSkipDistance);
-
-                        if (Log.IsDebugEnabled)
-                        {
-                            Log.DebugFormat("Getting object {0} basic track by date {1} to {2}, skip distance {3}", TrackData.SelectedObjectId, 
-                                _lastDistanceAndFuelRequest[1], _lastDistanceAndFuelRequest[2], minSkipDistance);
-                        }
-
-						SessionData.Service.GetObjectBasicTrackAsync(TrackData.SelectedObjectId, (DateTime)_lastDistanceAndFuelRequest[1], (DateTime)_lastDistanceAndFuelRequest[2], minSkipDistance, new UserState());
-
-                        UserState trackLengthAndFuel = new UserState();
-                        _lastDistanceRequest = trackLengthAndFuel.Guid;
-                        if (Log.IsDebugEnabled)
-                        {
-                            Log.DebugFormat("Getting object {0} basic track length and fuel by date {1} to {2}", TrackData.SelectedObjectId, 
-                                _lastDistanceAndFuelRequest[1], _lastDistanceAndFuelRequest[2]);
-                        }
-                        SessionData.Service.GetTrackLengthAndFuelAsync((int)_lastDistanceAndFuelRequest[0], TrackData.SelectedObjectId, (DateTime)_lastDistanceAndFuelRequest[1], (DateTime)_lastDistanceAndFuelRequest[2], trackLengthAndFuel);
-                    }
-                    else if(_lastDistanceAndFuelRequest != null)
-                    {
-                        double minSkipDistance = Utilities.ToKilometers(MinSkipDistance);
-                        
-                        if (Log.IsDebugEnabled)
-                        {
-                            Log.DebugFormat("Getting object {0} advanced track by date {1} to {2}, skip distance {3}", TrackData.SelectedObjectId,
-                                _lastDistanceAndFuelRequest[1], _lastDistanceAndFuelRequest[2], minSkipDistance);
-                        }
-						SessionData.Service.GetObjectTrackDataSetBinGZipAsync(TrackData.SelectedObjectId, (DateTime)_lastDistanceAndFuelRequest[1], (DateTime)_lastDistanceAndFuelRequest[2], minSkipDistance, new UserState());
-
-                        UserState trackLengthAndFuel = new UserState();
-                        _lastDistanceRequest = trackLengthAndFuel.Guid;
-                        if (Log.IsDebugEnabled)
-                        {
-                            Log.DebugFormat("Getting object {0} advanced track length and fuel by date {1} to {2}", TrackData.SelectedObjectId,
-                                _lastDistanceAndFuelRequest[1], _lastDistanceAndFuelRequest[2]);
-                        }
-                        SessionData.Service.GetTrackLengthAndFuelAsync((int)_lastDistanceAndFuelRequest[0], TrackData.SelectedObjectId, (DateTime)_lastDistanceAndFuelRequest[1], (DateTime)_lastDistanceAndFuelRequest[2], trackLengthAndFuel);
-                        
-#if DEBUG
-                        if (_lastDistanceAndFuelRequest != null && TrackBindingSource.Count > 0 && Log.IsDebugEnabled)
-                        {
-                            Log.DebugFormat("First GPS fix: {0} -> {1}",
-                                            ((DataRowView) TrackBindingSource[0])["DateTime"],
-                                            ((DataRowView) TrackBindingSource[0])["gx1"]);
-
-                            for (int i = TrackBindingSource.Count - 1; i >= 0; i--)
-                            {
-                                DataRowView dataRowView = (DataRowView) TrackBindingSource[i];
-                                short newGpsFix = (short) dataRowView["gx1"];
-                                if (newGpsFix <= 0)
-                                    continue;
-                                Log.DebugFormat("Last GPS fix at {0}: {1}", dataRowView["DateTime"], dataRowView["gx1"]);
-                                break;
-                            }
-                        }
-#endif
-                    }
-
-				    await MapsManager.Default.ShowPath();
-				    // Select first track message.
-					if (TrackBindingSource.Count > 0)
-					{
-						TrackData.TrackActivated = true;
-					    trackView.TopRowIndex = 0;
-						trackView.FocusedRowHandle = 0;
-						trackView.UpdateSelectionAccordingToFocusedRow();
-                        TrackData.AllTracksState.ResetParams();
-                        TrackData.StopsTracksState.ResetParams();
-                        TrackData.BorderTracksState.ResetParams();
-                        TrackData.SetTrackState(0, MaxRowsInTrackField - 1, true);
-
-                        if (TrackBindingSource != null && TrackBindingSource.Count > 0)
-                        {
-                            long fromDate = (long) (((DataRowView)TrackBindingSource[0]).Row[0]).ToUnixTime();
-                            long toDate = (long) (((DataRowView)TrackBindingSource[TrackBindingSource.Count - 1]).Row[0]).ToUnixTime();
-                            MainForm.Instance.TrackEndTimeAddress = trackView.GetRowCellDisplayText(trackView.RowCount - 1, "ColumnAddress");
-                            
-							await MapsManager.Default.AddGoogleChartMarkers(trackView.DataTable, fromDate, toDate, Convert.ToString(MainForm.Instance.ObjectsForm.SelectedObjectId));
-                        }
-                    }                    
-                    
-                    _objectMessagesDataSet = null;
-                    if(MainForm.Instance.InitializeOnStartup)
-                    {
-						MainForm.Instance.SaveS3mFileMenuPerform();
-                    }
-				}
-				catch (Exception exc)
-				{
-					Log.Debug("Error GetAsyncMessagesByDate()", exc);
-				}
-				finally
-				{
-					EnableRefresh(true);
-				}
-			}
-			else
-			{
-				if(TrackBindingSource != null)
-					TrackBindingSource.Clear();
-				MainForm.Instance.AlertPanel.Clear();
-				EnableRefresh(true);
-				MainForm.Instance.SetOnlineStatus(false);
-			}
-		}
 
         private void RegisterMapsEvents()
 		{
@@ -538,43 +331,7 @@ namespace tavl.UserControls
 			return neaterMessageIndex;
 		}
 
-        private async Task PaintGeozoneEntries()
-        {
-            DateTime geoZoneEntriesGetStart = DateTime.Now;
-            await MapsManager.Default.SetTrackGeoZone(_zoneStateDataSet);
-            if (Log.IsDebugEnabled)
-            {
-                Log.DebugFormat("Painted geoZone in {0:s}", DateTime.Now - geoZoneEntriesGetStart);
-            }
 
-            _zoneStateDataSet = null;
-        }
-
-		private async Task PaintTrack()
-		{
-			try
-			{
-				DateTime trackPaintStart = DateTime.Now;
-				TrackFilter.MinSpeedField = AppConfig.Default.StopSpeed;
-
-				if (!trackView.IsAnyFilterActive)
-				{
-					await MapsManager.Default.SetTrackColorDepth(!MapsManager.TracksTransparencyEnabled);
-				}
-                if (Log.IsDebugEnabled)
-                {
-                    Log.DebugFormat("Drawn track in {0:s}", DateTime.Now - trackPaintStart);
-                }
-
-                await CreateStopPushpins();
-                
-                RegisterMapsEvents();
-            }
-            catch (Exception ex)
-            {
-                Log.Error("Error on PaintTrack()", ex);
-            }
-        }
         
         private async Task CreateStopPushpins()
         {
@@ -687,9 +444,9 @@ namespace tavl.UserControls
             RowInterval interval = _stopPushpins[pushpinToCopy].Clone();
 		    Pushpin pushpin = pushpinToCopy.Clone();
 
-			pushpin.BalloonText = GetStopPushpinDetails(interval);
+			pushpin.Details = GetStopPushpinDetails(interval);
 
-		    int pushpinId = await MapsManager.Default.SetPushpin(pushpin);
+		    int pushpinId = await MapsManager.Default.AddPushpinAsync(pushpin, false);
 
             // used for stop messages export
             _stopPushpins.Add(pushpin, interval);
@@ -821,40 +578,6 @@ namespace tavl.UserControls
 			OperationsExtensions.Stop(Operations.ReceivingTrackData);
 		}
 
-		private async Task RefreshMessagesGrid()
-		{
-            if (!IsBasicTrack)
-            {
-                await MapsManager.Default.ResetTrack();
-            }
-            
-            await SetTrackDataTable();
-			
-			if (_objectMessagesDataSet.Tables.Count > 0)
-			{
-				for (int i = 0; i < _objectMessagesDataSet.Tables[0].Rows.Count; i++)
-				{
-					DataRow row = _objectMessagesDataSet.Tables[0].Rows[i];
-					double x = Convert.ToDouble(row["X"], CultureInfo.InvariantCulture);
-					double y = Convert.ToDouble(row["Y"], CultureInfo.InvariantCulture);
-
-					if (!GpsUtil.LatitudeValid(y) && !GpsUtil.LongitudeValid(x))
-					{
-                        Log.WarnFormat("Invalid GPS coordinates @ objectId:{0} {1},{2}", MainForm.Instance.ObjectsForm.SelectedObjectId, x, y);
-						StatusResponse();
-						return;
-					}
-				} // for MessagesDataSet Rows count
-
-            await FillMessages();
-            OperationsExtensions.Stop(Operations.CalculatingTrack);
-			}
-            else
-            {
-                XtraMessageBox.Show(Resources.NoData + "\n(" + TrackData.SelectedObject + ")", 
-                    BrandResources.Application, MessageBoxButtons.OK, MessageBoxIcon.Warning);
-            }
-        }
 
 
 
@@ -868,7 +591,7 @@ namespace tavl.UserControls
 				return;
 			}
 
-			int messageIndex = Telleza.Common.Track.TrackData.GetTrackBindingSourceIndex(trackView, trackView.FocusedRowHandle);
+			int messageIndex = trackView.GetDataSourceRowIndex(trackView.FocusedRowHandle);
             await ShowLocation(messageIndex);
 		}
 

@@ -243,7 +243,7 @@ public partial class FrmTrack : XtraForm, INotifyPropertyChanged {
     // are.
     using (_lastDistanceAndFuelRequest == null ? MapsManager.Default.SuppressMapRedrawingRegion() : MainForm.Instance.ActiveMap.SuppressMapRedrawingRegion()) {
       // Suspend map redrawing until all is done, since clearing map can be long.
-      await Task.Factory.StartNew(MainForm.Instance.MapsObjects.ClearTag<TrackTag>);
+      await MapsManager.Default.ClearGPSLayer(ClearPushpinsMode.LeaveObjectsAndPlacemarks);
     }
   }
 
@@ -359,7 +359,7 @@ public partial class FrmTrack : XtraForm, INotifyPropertyChanged {
 
   private async void OnClientChanged(object sender, EventArgs e) {
     try {
-      this.CloseClose();
+      this.Close();
     } catch (Exception exception) {
       Program.LogAndShowExeption(exception);
     }

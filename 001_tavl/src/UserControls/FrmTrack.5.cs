@@ -245,7 +245,7 @@ namespace tavl.UserControls
 
                     TrackBindingSource = bindingSource;
 
-                    await RefreshMessagesGrid();
+                    trackGridControl.RefreshDataSource();
 
                     // Update the info
                     string text = string.Format(tavl.Properties.Resources.TrackUpdatedParams, DateTime.Now.ToLongTimeString());
@@ -323,8 +323,8 @@ namespace tavl.UserControls
         private async Task PaintTrackTask()
         {
             CheckPlayEnabled();
-            await PaintTrack();
-            await PaintGeozoneEntries();
+            await InitializeTrack();
+            await FillZoneStates();
         }
     }
 }

@@ -106,7 +106,8 @@ namespace tavl.UserControls
 
       ControlExtensions.BeginInvoke(this, new Action(StatusResponse));
 
-      await this.FillMessages();
+      await this.SetTrackDataTable();
+      await this.GenerateLogThread();
     }
 
     private async Task PopulateStopPushpins()
@@ -162,7 +163,7 @@ namespace tavl.UserControls
     {
       await MapsManager.Default.ClearGPSLayer(ClearPushpinsMode.ClearAll);
 
-      MapsManager.Default.CreateTrackInGPSLayer();
+      MapsManager.Default.CreateTrackInGPSLayer(true, false);
 
       // The rectangle is drawn only when geo filtering is on and all four corners are non-zero. A
       // zero coordinate is treated as unset.
@@ -256,7 +257,7 @@ namespace tavl.UserControls
           });
 
       var queryList = query.ToList();
-      await MapsManager.Default.AddPushpinsAsync(queryList);
+      await MapsManager.Default.AddPushpinsAsync(queryList, false);
     }
   }
 }

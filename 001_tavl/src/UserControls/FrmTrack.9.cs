@@ -106,7 +106,7 @@ namespace tavl.UserControls
             else
             {
                 TrackType = "Basic";
-                await GetAsyncMessagesByDate(e.Result);
+                await Bind(e.Result);
             }
         }
 
@@ -139,7 +139,7 @@ namespace tavl.UserControls
                     var bf = new BinaryFormatter();
                     var result = (DataSet)bf.Deserialize(zipStream);
                     TrackType = "Advanced";
-                    await GetAsyncMessagesByDate(result);
+                    await Bind(result);
                 }
             }
         }
@@ -168,7 +168,7 @@ namespace tavl.UserControls
             else
             {
                 TrackType = "Basic";
-                await GetAsyncMessagesByDate(e.Result);
+                await Bind(e.Result);
             }
         }
 
@@ -196,7 +196,7 @@ namespace tavl.UserControls
             else
             {
                 TrackType = "Basic";
-                await GetAsyncMessagesByDate(e.Result);
+                await Bind(e.Result);
             }
         }
 

@@ -754,5 +754,364 @@ namespace tavl.UserControls
       }
     }
   }
+
+        // From FrmTrack.4.cs: FrmTrack.9.cs gives this member again (BuildTrackWithHighlightedInterval,
+        // which draws the highlighted interval through MapsManager), and that one is built.
+        public async Task SelectMessages(tavl.Graph.Message messageFrom, tavl.Graph.Message messageTo, Color color = default(Color))
+        {
+            var task = Task.Factory.StartNew(() =>
+                                                 {
+                                                     // Only rows that have serialized XY points and both
+                                                     // coordinates can be drawn as a route.
+                                                     var resultingMessages = _objectMessagesDataTable.AsEnumerable()
+                                                         .Where(m => m["_$$XY_Column"] != DBNull.Value
+                                                                                       && m["Long"] != DBNull.Value
+                                                                                       && m["Lat"] != DBNull.Value);
+
+                                                     var index = 0;
+                                                     // TakeWhile and SkipWhile assume the rows are
+                                                     // already sorted by ascending GpsTime. Both bounds
+                                                     // are inclusive. For example, with from = 10:00 and
+                                                     // to = 10:05, the rows at 10:00 and 10:05 are both
+                                                     // drawn, and reading stops at the first row after
+                                                     // 10:05.
+                                                     resultingMessages
+                                                         .TakeWhile(row => {
+                                                                               var currentTime = (DateTime)row["GpsTime"];
+                                                                               return currentTime.CompareTo(messageTo.DateTime) <= 0;
+                                                         })
+                                                         .SkipWhile(row =>
+                                                                          {
+                                                                              var currentTime = (DateTime)row["GpsTime"];
+                                                                              return currentTime.CompareTo(messageFrom.DateTime) < 0;
+                                                                          })
+                                                         .ForEachInParallel(
+                                                             (row, rowState) =>
+                                                             {
+                                                                 ++index;
+                                                                 var array = (Byte[])row["_$$XY_Column"];
+
+                                                                 Point[] points;
+                                                                 using (var memoryStream = new MemoryStream(array))
+                                                                 {
+                                                                     points = SpecialisedCollectionServices.Deserialize<Point>(memoryStream).ToArray();
+                                                                 }
+
+                                                                 return new { points, index };
+                                                             },
+                                                             (valueTuple, rowState) =>
+                                                             {
+                                                                 // When no colour is passed in, each segment gets the
+                                                                 // track colour for its running index. An explicit
+                                                                 // colour paints the whole selection in one colour.
+                                                                 var fillColor = default(Color) == color
+                                                                                     ? TrackData.GetTrackColor(valueTuple.index)
+                                                                                     : color;
+                                                                 GMap.NET.WindowsForms.MapRoute route;
+                                                                 
+                                                                 ViewForm.TracksOverlay.Polygons.Add(
+                                                                                  route = new GMap.NET.WindowsForms.MapRoute(
+                                                                                      GMapPointConverter.Convert(valueTuple.points),
+                                                                                      string.Empty,
+                                                                                      fillColor));
+                                                                 // The colour and an 8-pixel pen are set after the
+                                                                 // route is added, so both its fill and its stroke
+                                                                 // use fillColor.
+                                                                 route.Color = fillColor;
+                                                                 route.Stroke = new Pen(fillColor, 8);
+                                                             });
+                                                 },
+                                                 TaskCreationOptions.LongRunning);
+            await task;
+            }
+
+        // From FrmTrack.2.cs: Bind (FrmTrack.6.cs) takes the received messages instead, and the .9 handlers call it.
+        private async Task GetAsyncMessagesByDate(DataSet objectMessages)
+		{
+			_objectMessagesDataSet = objectMessages;
+			if (_objectMessagesDataSet != null)
+			{
+				try
+				{
+					await RefreshMessagesGrid();
+                    
+                    MainForm.Instance.CalculateMileageOfTrackState = AppConfig.Default.AutoEnableMileageCalculation;
+				    MainForm.Instance.TrackFormSelectedObjectId = TrackData.SelectedObjectId;
+                    MainForm.Instance.UpdateStatisticsForTrack();
+				    GetRouteListReportData();
+
+                    if (IsBasicTrack)
+                    {
+                        SetDistanceText(new[] { double.MinValue, double.MinValue });
+
+                        double minSkipDistance = Utilities.ToKilometers(MinSkipDistance);
+
+                        if (Log.IsDebugEnabled)
+                        {
+                            Log.DebugFormat("Getting object {0} basic track by date {1} to {2}, skip distance {3}", TrackData.SelectedObjectId, 
+                                _lastDistanceAndFuelRequest[1], _lastDistanceAndFuelRequest[2], minSkipDistance);
+                        }
+
+						SessionData.Service.GetObjectBasicTrackAsync(TrackData.SelectedObjectId, (DateTime)_lastDistanceAndFuelRequest[1], (DateTime)_lastDistanceAndFuelRequest[2], minSkipDistance, new UserState());
+
+                        UserState trackLengthAndFuel = new UserState();
+                        _lastDistanceRequest = trackLengthAndFuel.Guid;
+                        if (Log.IsDebugEnabled)
+                        {
+                            Log.DebugFormat("Getting object {0} basic track length and fuel by date {1} to {2}", TrackData.SelectedObjectId, 
+                                _lastDistanceAndFuelRequest[1], _lastDistanceAndFuelRequest[2]);
+                        }
+                        SessionData.Service.GetTrackLengthAndFuelAsync((int)_lastDistanceAndFuelRequest[0], TrackData.SelectedObjectId, (DateTime)_lastDistanceAndFuelRequest[1], (DateTime)_lastDistanceAndFuelRequest[2], trackLengthAndFuel);
+                    }
+                    else if(_lastDistanceAndFuelRequest != null)
+                    {
+                        double minSkipDistance = Utilities.ToKilometers(MinSkipDistance);
+                        
+                        if (Log.IsDebugEnabled)
+                        {
+                            Log.DebugFormat("Getting object {0} advanced track by date {1} to {2}, skip distance {3}", TrackData.SelectedObjectId,
+                                _lastDistanceAndFuelRequest[1], _lastDistanceAndFuelRequest[2], minSkipDistance);
+                        }
+						SessionData.Service.GetObjectTrackDataSetBinGZipAsync(TrackData.SelectedObjectId, (DateTime)_lastDistanceAndFuelRequest[1], (DateTime)_lastDistanceAndFuelRequest[2], minSkipDistance, new UserState());
+
+                        UserState trackLengthAndFuel = new UserState();
+                        _lastDistanceRequest = trackLengthAndFuel.Guid;
+                        if (Log.IsDebugEnabled)
+                        {
+                            Log.DebugFormat("Getting object {0} advanced track length and fuel by date {1} to {2}", TrackData.SelectedObjectId,
+                                _lastDistanceAndFuelRequest[1], _lastDistanceAndFuelRequest[2]);
+                        }
+                        SessionData.Service.GetTrackLengthAndFuelAsync((int)_lastDistanceAndFuelRequest[0], TrackData.SelectedObjectId, (DateTime)_lastDistanceAndFuelRequest[1], (DateTime)_lastDistanceAndFuelRequest[2], trackLengthAndFuel);
+                        
+#if DEBUG
+                        if (_lastDistanceAndFuelRequest != null && TrackBindingSource.Count > 0 && Log.IsDebugEnabled)
+                        {
+                            Log.DebugFormat("First GPS fix: {0} -> {1}",
+                                            ((DataRowView) TrackBindingSource[0])["DateTime"],
+                                            ((DataRowView) TrackBindingSource[0])["gx1"]);
+
+                            for (int i = TrackBindingSource.Count - 1; i >= 0; i--)
+                            {
+                                DataRowView dataRowView = (DataRowView) TrackBindingSource[i];
+                                short newGpsFix = (short) dataRowView["gx1"];
+                                if (newGpsFix <= 0)
+                                    continue;
+                                Log.DebugFormat("Last GPS fix at {0}: {1}", dataRowView["DateTime"], dataRowView["gx1"]);
+                                break;
+                            }
+                        }
+#endif
+                    }
+
+				    await MapsManager.Default.ShowPath();
+				    // Select first track message.
+					if (TrackBindingSource.Count > 0)
+					{
+						TrackData.TrackActivated = true;
+					    trackView.TopRowIndex = 0;
+						trackView.FocusedRowHandle = 0;
+						trackView.UpdateSelectionAccordingToFocusedRow();
+                        TrackData.AllTracksState.ResetParams();
+                        TrackData.StopsTracksState.ResetParams();
+                        TrackData.BorderTracksState.ResetParams();
+                        TrackData.SetTrackState(0, MaxRowsInTrackField - 1, true);
+
+                        if (TrackBindingSource != null && TrackBindingSource.Count > 0)
+                        {
+                            long fromDate = (long) (((DataRowView)TrackBindingSource[0]).Row[0]).ToUnixTime();
+                            long toDate = (long) (((DataRowView)TrackBindingSource[TrackBindingSource.Count - 1]).Row[0]).ToUnixTime();
+                            MainForm.Instance.TrackEndTimeAddress = trackView.GetRowCellDisplayText(trackView.RowCount - 1, "ColumnAddress");
+                            
+							await MapsManager.Default.AddGoogleChartMarkers(trackView.DataTable, fromDate, toDate, Convert.ToString(MainForm.Instance.ObjectsForm.SelectedObjectId));
+                        }
+                    }                    
+                    
+                    _objectMessagesDataSet = null;
+                    if(MainForm.Instance.InitializeOnStartup)
+                    {
+						MainForm.Instance.SaveS3mFileMenuPerform();
+                    }
+				}
+				catch (Exception exc)
+				{
+					Log.Debug("Error GetAsyncMessagesByDate()", exc);
+				}
+				finally
+				{
+					EnableRefresh(true);
+				}
+			}
+			else
+			{
+				if(TrackBindingSource != null)
+					TrackBindingSource.Clear();
+				MainForm.Instance.AlertPanel.Clear();
+				EnableRefresh(true);
+				MainForm.Instance.SetOnlineStatus(false);
+			}
+		}
+
+        // From FrmTrack.2.cs: SetTrackDataTable(Func<DataTable>, bool) in FrmTrack.5.cs gives it again.
+        private async Task SetTrackDataTable(Func<DataTable> dataTableFactory)
+        {
+            IList<ObjectInfo> state = trackView.CurrentState;
+
+            trackView.BeginDataUpdate();
+            try
+            {
+                DataTable dataTable = dataTableFactory();
+
+                if (dataTable != null && dataTable.Columns["Point"] != null)
+                {
+                    dataTable.SetExtremeSpeedDataColumnName("ExtremeObdSpeedMessage");
+                    dataTable.SetExtremeSpeedDataType(ExtremeSpeedDataType.Obd);
+                }
+
+                if (dataTable != null && dataTable.Columns["Point"] == null)
+                {
+                    dataTable.Columns.Add("Point", typeof (int));                    
+                }
+
+                dataTable.SetExtremeSpeedDataInfo(AppConfig.Default.SpeedLimit, AppConfig.Default.ExtremeSpeedColor, tavl.Properties.Resources.Speed);                
+
+                TrackBindingSource = new BindingSource(dataTable, null);
+
+                // We cannot just set the DataSource property, because the grid view does not refetch its columns this way
+                await TrackDataView.ApplyDataToGridView(dataTableFactory, dt => TrackBindingSource = new BindingSource(dt, null), trackView);
+
+                trackView.UpdateExtremeSpeedDataTip(AppConfig.Default.SpeedLimit, z => z + 1);
+            }
+            finally
+            {
+                trackView.EndDataUpdate();
+            }
+
+            trackView.SetCurrentState(state);
+            TrackDataView.SetColums(trackView);
+            SetTrackViewLayout();
+
+            if (Log.IsDebugEnabled && TrackBindingSource != null)
+            {
+                Log.DebugFormat("Got {0} rows", TrackBindingSource.Count);
+            }
+            trackView.IsFocusTrackViewFocusedRowHandle = true;
+            FocusTrackView();
+        }
+
+        // From FrmTrack.2.cs: the table is filled by SetTrackDataTable and the track drawn by GenerateLogThread (FrmTrack.5.cs), which Bind calls.
+        private async Task FillMessages()
+        {
+			await Task.Run(() =>
+			{
+	            OperationsExtensions.Start(Operations.CalculatingTrack, Operations.ReceivingTrackData, 0.99);
+
+	            MainForm.Instance.SetProgressToZero();
+	            SetTrackDataTable();
+	            try
+	            {
+					Image img = AppConfig.Default.ShowObjectIconOnTrack
+									? ((XImage) MainForm.Instance.ObjectsForm.SelectedItem["AlertImageField"]).Image !=
+									  null
+										  ? TrackData.ImageForTrack((Image) ((XImage) MainForm.Instance
+											  .ObjectsForm.SelectedItem["AlertImageField"]).Image)
+										  : TrackData.ImageForTrack((Image) ((XImage) MainForm.Instance
+											  .ObjectsForm
+											  .SelectedItem["DefaultImageField"]).Image)
+									: null;
+                    Func<int, bool> ignitionShown = i => AppConfig.Default.ShowIgnition;
+
+                    // Draw track with speed coloring
+                    MapsManager.Default.DrawObjectMessages(_objectMessagesDataSet, AppConfig.Default.UseSpeedColorizing,
+                                                           MainForm.Instance.SpeedSettings, img, ignitionShown);
+
+	                PaintGeozoneEntries();
+	                OperationsExtensions.Stop(Operations.CalculatingTrack);
+	            }
+	            catch (OperationCanceledException)
+	            {
+	                OperationsExtensions.Stop(Operations.CalculatingTrack);
+	            }
+			});
+
+            PaintTrack();
+
+            CheckPlayEnabled();
+        }
+
+        // From FrmTrack.2.cs: the older load pipeline; Bind (FrmTrack.6.cs) gives it again.
+		private async Task RefreshMessagesGrid()
+		{
+            if (!IsBasicTrack)
+            {
+                await MapsManager.Default.ResetTrack();
+            }
+            
+            await SetTrackDataTable();
+			
+			if (_objectMessagesDataSet.Tables.Count > 0)
+			{
+				for (int i = 0; i < _objectMessagesDataSet.Tables[0].Rows.Count; i++)
+				{
+					DataRow row = _objectMessagesDataSet.Tables[0].Rows[i];
+					double x = Convert.ToDouble(row["X"], CultureInfo.InvariantCulture);
+					double y = Convert.ToDouble(row["Y"], CultureInfo.InvariantCulture);
+
+					if (!GpsUtil.LatitudeValid(y) && !GpsUtil.LongitudeValid(x))
+					{
+                        Log.WarnFormat("Invalid GPS coordinates @ objectId:{0} {1},{2}", MainForm.Instance.ObjectsForm.SelectedObjectId, x, y);
+						StatusResponse();
+						return;
+					}
+				} // for MessagesDataSet Rows count
+
+            await FillMessages();
+            OperationsExtensions.Stop(Operations.CalculatingTrack);
+			}
+            else
+            {
+                XtraMessageBox.Show(Resources.NoData + "\n(" + TrackData.SelectedObject + ")", 
+                    BrandResources.Application, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            }
+        }
+
+        // From FrmTrack.2.cs: InitializeTrack (FrmTrack.6.cs) gives it again.
+		private async Task PaintTrack()
+		{
+			try
+			{
+				DateTime trackPaintStart = DateTime.Now;
+				TrackFilter.MinSpeedField = AppConfig.Default.StopSpeed;
+
+				if (!trackView.IsAnyFilterActive)
+				{
+					await MapsManager.Default.SetTrackColorDepth(!MapsManager.TracksTransparencyEnabled);
+				}
+                if (Log.IsDebugEnabled)
+                {
+                    Log.DebugFormat("Drawn track in {0:s}", DateTime.Now - trackPaintStart);
+                }
+
+                await CreateStopPushpins();
+                
+                RegisterMapsEvents();
+            }
+            catch (Exception ex)
+            {
+                Log.Error("Error on PaintTrack()", ex);
+            }
+        }
+
+        // From FrmTrack.2.cs: FillZoneStates (FrmTrack.6.cs) gives it again.
+        private async Task PaintGeozoneEntries()
+        {
+            DateTime geoZoneEntriesGetStart = DateTime.Now;
+            await MapsManager.Default.SetTrackGeoZone(_zoneStateDataSet);
+            if (Log.IsDebugEnabled)
+            {
+                Log.DebugFormat("Painted geoZone in {0:s}", DateTime.Now - geoZoneEntriesGetStart);
+            }
+
+            _zoneStateDataSet = null;
+        }
     }
 }

@@ -12,6 +12,8 @@ using DevExpress.XtraVerticalGrid.Rows;
 using Telleza.Common;
 using Jalterex.Localization;
 using AppConfig = tavl.AppConfig;
+using tavl;
+using Properties = tavl.Properties;
 
 namespace telleza
 {

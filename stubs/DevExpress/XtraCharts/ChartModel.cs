@@ -77,11 +77,12 @@ namespace DevExpress.XtraCharts
     public class SwiftPlotSeriesView : LineSeriesView { }
 
     /// <summary>One argument with its value.</summary>
-    internal class SeriesPoint
+    public class SeriesPoint
     {
         internal SeriesPoint(object argument, double value) { Argument = argument; Value = value; }
-        internal object Argument { get; }
-        internal double Value { get; }
+        public object Argument { get; }
+        public double Value { get; }
+        public DateTime DateTimeArgument => Argument is DateTime d ? d : DateTime.MinValue;
     }
 
     public class SeriesBase : ChartElement
@@ -127,6 +128,9 @@ namespace DevExpress.XtraCharts
 
         /// <summary>Selection is not kept, so there is nothing to clear.</summary>
         public void ClearSelection() { }
+
+        /// <summary>The points of the series, in the order of the bound rows.</summary>
+        public IList<SeriesPoint> Points => DataPoints.ToList();
 
         /// <summary>The (argument, value) pairs to draw: the bound rows.</summary>
         internal IEnumerable<SeriesPoint> DataPoints

@@ -84,7 +84,7 @@ namespace DevExpress.XtraEditors
             Appearance = new AppearanceObject();
             Appearance.Changed += (s, e) => OnAppearanceChanged();
             LookAndFeel = new UserLookAndFeel(this);
-            SetStyle(ControlStyles.ResizeRedraw | ControlStyles.OptimizedDoubleBuffer | ControlStyles.AllPaintingInWmPaint | ControlStyles.UserPaint, true);
+            SetStyle(ControlStyles.ResizeRedraw | ControlStyles.OptimizedDoubleBuffer | ControlStyles.AllPaintingInWmPaint | ControlStyles.UserPaint | ControlStyles.SupportsTransparentBackColor, true);
         }
 
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]

@@ -1,0 +1,51 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+using DevExpress.XtraBars;
+using Telleza.Common.Track;
+
+namespace tavl.UserControls
+{
+    /// <summary>An alarm read from the server for one object's message, with what the alarm menu needs.</summary>
+    internal sealed class AlarmTableItem
+    {
+        public int ObjectId { get; set; }
+
+        public long MessageId { get; set; }
+
+        public MainForm MainForm { get; set; }
+
+        public BindingSource ObjectsBindingSource { get; set; }
+
+        public Action<int, string> OpenObjectGeofencing { get; set; }
+
+        public BarSubItem AlarmBarSubItem { get; set; }
+
+        public DateTime Received { get; } = DateTime.Now;
+
+        /// <summary>The object's row in the list, or null when the list does not hold it.</summary>
+        public DataRowView FindObjectRow()
+        {
+            return ObjectsBindingSource == null
+                ? null
+                : ObjectsBindingSource.Cast<DataRowView>().FirstOrDefault(x => x.Row.Field<int>("ObjectId") == ObjectId);
+        }
+    }
+
+    /// <summary>Reads the objects' last messages from the server.</summary>
+    internal static class MsgService
+    {
+        /// <summary>The last messages of the selected client's objects, with their relations.</summary>
+        public static Task<DataSet> GetLastObjectMessagesAsync()
+        {
+            return Task.Run(() =>
+            {
+                var dataSet = SessionData.Service.GetClientLastMsg(TrackData.ClientId, TrackData.SelectedObjectGroupId, false, false);
+                ObjectMessages.AddObjectRelations(dataSet);
+                return dataSet;
+            });
+        }
+    }
+}
