@@ -53,8 +53,16 @@ namespace tavl
         /// </summary>
         public static bool SetWindowParent(IntPtr window, IntPtr parent)
         {
-            // The handle is cast to int, so on a 64-bit process only the low 32 bits are passed.
-            return SetWindowLong(window, GWL_HWNDPARENT, (int)parent) != 0 || true;
+            try
+            {
+                // The handle is cast to int, so on a 64-bit process only the low 32 bits are passed.
+                return SetWindowLong(window, GWL_HWNDPARENT, (int)parent) != 0 || true;
+            }
+            catch (EntryPointNotFoundException)
+            {
+                // Mono's user32 has no SetWindowLong: the window keeps no owner.
+                return true;
+            }
         }
 
         [DllImport("user32.dll", SetLastError = true)]
@@ -63,8 +71,30 @@ namespace tavl
         [DllImport("User32.dll")]
         public static extern bool ShowWindow(IntPtr window, ShowWindowCommands command);
 
-        [DllImport("User32.dll")]
-        public static extern bool ShowWindowAsync(IntPtr window, ShowWindowCommands command);
+        [DllImport("User32.dll", EntryPoint = "ShowWindowAsync")]
+        private static extern bool ShowWindowAsyncNative(IntPtr window, ShowWindowCommands command);
+
+        public static bool ShowWindowAsync(IntPtr window, ShowWindowCommands command)
+        {
+            try
+            {
+                return ShowWindowAsyncNative(window, command);
+            }
+            catch (EntryPointNotFoundException)
+            {
+                // Mono's user32 has no ShowWindowAsync: the window is shown or hidden through its
+                // control, on the thread that owns it.
+                var control = System.Windows.Forms.Control.FromHandle(window);
+                if (control == null)
+                {
+                    return false;
+                }
+
+                var visible = command != ShowWindowCommands.Hide;
+                control.BeginInvoke((Action)(() => control.Visible = visible));
+                return true;
+            }
+        }
 
         [DllImport("User32.dll")]
         public static extern bool SetWindowPos(IntPtr window, IntPtr insertAfterWindow, int x, int y, int width, int height, ShowWindowPositionFlags flags);

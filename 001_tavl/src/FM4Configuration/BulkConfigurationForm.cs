@@ -184,9 +184,10 @@ namespace tavl.FM4Configuration
 		/// </summary>
 		private void ApplyObjectListFilter()
 		{
-			// Mono raises PositionChanged while the form is still being built, before the status
-			// list is bound; the filter is applied once it is.
-			if (this.statusBindingSource.Current == null)
+			// Mono raises PositionChanged with no current status (while the form is built, and
+			// when the status list is bound, before its first item is current); the filter is
+			// applied once there is one.
+			if (this.statusBindingSource.Position < 0)
 				return;
 
 			var filter = new StringBuilder();

@@ -68,17 +68,13 @@ namespace tavl.Mapping
             await _mapsManager.AddPushpinsAsync(pushpins, false);
         }
 
-        /// <summary>Redraws the pushpins of the given objects (all when null).</summary>
+        /// <summary>
+        /// Redraws the pushpins of the given objects; when null, the whole layer (placemarks and
+        /// every object) is cleared and drawn again.
+        /// </summary>
         public async Task UpdatePushpinIconsAsync(IEnumerable<int> objectIds)
         {
-            if (objectIds == null)
-            {
-                await _mapsManager.ClearGPSLayer(ClearPushpinsMode.ClearObjectsLeavePlacemarks);
-            }
-            else
-            {
-                await _mapsManager.ClearGPSLayer(objectIds.ToList());
-            }
+            await _mapsManager.ClearGPSLayer(objectIds == null ? null : objectIds.ToList());
             await _mapsManager.CreateObjectsInGpsLayer();
         }
 

@@ -868,12 +868,11 @@ namespace tavl.Properties {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Push {0} is sent to {1} object(s). Check return data for details. In case of success, data was sent to server..
+        ///   Looks up a localized string similar to Data from server updated: {0}.
         /// </summary>
         public static string DataFromServUpdated {
             get {
-                // Two format arguments: {0} is the push and {1} is the object count. For example,
-                // ("X", 3) fills both slots; passing only one argument throws FormatException.
+                // One format argument: {0} is the time the data came from the server.
                 return ResourceManager.GetString("DataFromServUpdated", resourceCulture);
             }
         }

@@ -1,3 +1,5 @@
+using System;
+using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using System.Windows.Forms.Integration;
 
@@ -10,6 +12,20 @@ namespace tavl.Routing
     public class RouteControl : UserControl
     {
         public RouteControl()
+        {
+            try
+            {
+                AddRouteStops();
+            }
+            catch (Exception ex)
+            {
+                // Without WPF (as under Mono) the route stops view cannot be shown; the panel says why.
+                Controls.Add(new Label { Text = ex.Message, Dock = DockStyle.Fill });
+            }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void AddRouteStops()
         {
             var host = new ElementHost
             {

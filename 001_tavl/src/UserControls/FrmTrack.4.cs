@@ -347,25 +347,26 @@ namespace tavl.UserControls
                 // second window from being opened.
                 barButtonItemTrackColoring.Enabled = false;
 
-                _trackColoring = new TrackColoring(MapsManager.Default.GetActiveMapName())
+                var trackColoring = new TrackColoring(MapsManager.Default.GetActiveMapName())
                                      {
                                          WindowStartupLocation = System.Windows.WindowStartupLocation.Manual
                                      };
+                _trackColoring = trackColoring;
 
                 // Removing the handler before adding it ensures it is attached only once.
-                _trackColoring.TrackColoringColosing -= _trackColoring_TrackColoringColosing;
-                _trackColoring.TrackColoringColosing += _trackColoring_TrackColoringColosing;
+                trackColoring.TrackColoringColosing -= _trackColoring_TrackColoringColosing;
+                trackColoring.TrackColoringColosing += _trackColoring_TrackColoringColosing;
                 {
-                    var wih = new WindowInteropHelper(_trackColoring);
+                    var wih = new WindowInteropHelper(trackColoring);
                     // The WPF window is owned by the last active map form, so it stays above that
                     // form.
                     wih.Owner = MapsManager.Default.LastActiveMapForm.Handle;
                     Log.DebugFormat("ShowTrackColoring(MapEventArgs e) _trackColoring.Show() at: {0}",
                                     sw.ElapsedMilliseconds);
-                    _trackColoring.Show();
+                    trackColoring.Show();
                     // The window's layout is applied only after Show, and it uses the map event.
                     // The event is null when the window is opened from the button.
-                    _trackColoring.SetTrackColoringWindowLayout(e);
+                    trackColoring.SetTrackColoringWindowLayout(e);
                     Log.DebugFormat(
                         "ShowTrackColoring(MapEventArgs e) _trackColoring.SetTrackColoringWindowLayout(e) finished at: {0}",
                         sw.ElapsedMilliseconds);
@@ -402,7 +403,7 @@ namespace tavl.UserControls
         {
             if (_trackColoring != null)
             {
-                _trackColoring.Close();
+                ((TrackColoring)_trackColoring).Close();
                 _trackColoring = null;
             }
 

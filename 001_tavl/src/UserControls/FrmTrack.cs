@@ -71,7 +71,8 @@ namespace tavl.UserControls
         private bool _isShowingTachographData = false;
 
         private bool _cameraImageLoadEventAdded;
-        private tavl.UserControls.Track.TrackColoring _trackColoring;
+        // The WPF colouring window, typed object so that the form loads where WPF is missing (Mono).
+        private object _trackColoring;
         private string _trackType;
         private readonly ISuspendableLayoutStore<BandedGridViewLayout> _layoutStore;
         private readonly ILayoutReader<BandedGridViewLayout> _layoutReader;

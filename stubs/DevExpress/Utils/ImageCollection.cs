@@ -62,7 +62,7 @@ namespace DevExpress.Utils
         IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
     }
 
-    public class ImageCollection : Component
+    public class ImageCollection : Component, ISupportInitialize
     {
         ImageCollectionStreamer stream;
 
@@ -85,5 +85,9 @@ namespace DevExpress.Utils
 
         /// <summary>Puts an image (one of the given resource class) at an index under a name.</summary>
         public void InsertImage(Image image, string name, Type resourceType, int index) => Images.Insert(index, image, name);
+
+        // The images are usable as soon as they are set: initialization holds nothing back.
+        public void BeginInit() { }
+        public void EndInit() { }
     }
 }
