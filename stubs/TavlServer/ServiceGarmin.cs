@@ -80,6 +80,21 @@ namespace TavlServer
             return ids.Length;
         }
 
+        /// <summary>
+        /// The client's objects with a navigator (OBJECT: ObjectId, Number), their destination
+        /// lists (DESTINATIONLIST) and the destinations on them (DESTINATION).
+        /// </summary>
+        public DataSet GetClientGarminDestinations(int clientId)
+        {
+            Client(clientId);
+            var withDevice = new HashSet<int>(_store.Rows("ObjectDevice").Select(r => r.Field<int>("ObjectId")));
+            var objects = _store.Copy("OBJECT", "Object", ObjectRows(clientId, -1).Where(r => withDevice.Contains(r.Field<int>("ObjectId"))), "ObjectId", "Number");
+            var objectIds = new HashSet<int>(objects.AsEnumerable().Select(r => r.Field<int>("ObjectId")));
+            var lists = _store.Copy("DESTINATIONLIST", "GarminDestinationList", r => objectIds.Contains(r.Field<int>("ObjectId")));
+            var listIds = new HashSet<int>(lists.AsEnumerable().Select(r => r.Field<int>("DestinationListId")));
+            return NewDataSet(objects, lists, _store.Copy("DESTINATION", "GarminDestination", r => listIds.Contains(r.Field<int>("DestinationListId"))));
+        }
+
         /// <summary>Adds a zone to an object's destination list (made when it has none); gives the destination's id.</summary>
         public int AddGarminDestination(int clientId, int? destinationListId, int objectId, int zoneId, int priority, string comment)
         {

@@ -248,6 +248,66 @@ namespace TavlServer
             return NewDataSet(_store.Copy("GROUP", "Group", r => r.Field<int>("ClientId") == clientId, "GroupId", "ClientId", "Name"));
         }
 
+        public int CreateGroup(DataSet dataSet)
+        {
+            return Insert("Group", dataSet.Tables[0], "GroupId");
+        }
+
+        public void UpdateGroup(DataSet dataSet)
+        {
+            Update("Group", dataSet.Tables[0], "GroupId");
+        }
+
+        public void DeleteGroup(int groupId)
+        {
+            Delete("Group", "GroupId", groupId, GroupMemberTables.Select(m => m[0]).ToArray());
+        }
+
+        /// <summary>The tables of the members of a group by member type (object, driver, login): link table, member table, member key.</summary>
+        private static readonly string[][] GroupMemberTables =
+        {
+            new[] { "GroupObject", "Object", "ObjectId" }, new[] { "GroupDriver", "Driver", "DriverId" }, new[] { "GroupLogin", "Login", "LoginId" }
+        };
+
+        /// <summary>The member tables of a member type, once the group is found to be of the user's client.</summary>
+        private string[] GroupMembers(int groupId, int memberType)
+        {
+            var group = _store.Find("Group", "GroupId", groupId);
+            if (group == null)
+                throw new ServiceFault(ServiceFault.Application, "Group " + groupId + " does not exist.");
+            CheckRow(group);
+            if (memberType < 0 || memberType >= GroupMemberTables.Length)
+                throw new ServiceFault(ServiceFault.Application, "Unknown group member type " + memberType + ".");
+            return GroupMemberTables[memberType];
+        }
+
+        /// <summary>The members of one type in a group (GroupId, MemberId).</summary>
+        public DataSet GetGroupMembers(int groupId, int memberType)
+        {
+            var tables = GroupMembers(groupId, memberType);
+            var members = _store.Copy("GROUPMEMBER", tables[0], r => r.Field<int>("GroupId") == groupId, "GroupId", tables[2]);
+            members.Columns[tables[2]].ColumnName = "MemberId";
+            return NewDataSet(members);
+        }
+
+        public void AddGroupMember(int groupId, int memberType, int memberId)
+        {
+            var tables = GroupMembers(groupId, memberType);
+            var member = _store.Find(tables[1], tables[2], memberId);
+            if (member == null)
+                throw new ServiceFault(ServiceFault.Application, tables[1] + " " + memberId + " does not exist.");
+            CheckRow(member);
+            if (!_store.Rows(tables[0], "GroupId", tables[2]).Any(r => r.Field<int>("GroupId") == groupId && r.Field<int>(tables[2]) == memberId))
+                _store.Table(tables[0]).Rows.Add(groupId, memberId);
+        }
+
+        public void DeleteGroupMember(int groupId, int memberType, int memberId)
+        {
+            var tables = GroupMembers(groupId, memberType);
+            foreach (var row in _store.Rows(tables[0]).Where(r => r.Field<int>("GroupId") == groupId && r.Field<int>(tables[2]) == memberId).ToList())
+                row.Table.Rows.Remove(row);
+        }
+
         public DataSet GetUserLocalGroupsByClient(int clientId)
         {
             Client(clientId);

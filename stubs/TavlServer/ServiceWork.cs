@@ -1,5 +1,5 @@
-// Stand-in for the tracking server: the work around the objects: maintenance services, service
-// status notes, machinists, railroad stations and work time windows, the client's working time,
+// Stand-in for the tracking server: the work around the objects: maintenance services, planned
+// actions, service status notes, machinists, railroad stations and work time windows, the client's working time,
 // iButton (driver key) records, trailers, the geofence of a device, and the object list filtered
 // by how much data the objects sent.
 namespace TavlServer
@@ -45,6 +45,16 @@ namespace TavlServer
             Update("MaintenanceServiceObject", dataSet.Tables[0], "MaintenanceServiceObjectId");
         }
 
+        public int CreateMaintenanceService(DataSet dataSet)
+        {
+            return Insert("MaintenanceService", dataSet.Tables[0], "MaintenanceServiceId");
+        }
+
+        public void UpdateMaintenanceService(DataSet dataSet)
+        {
+            Update("MaintenanceService", dataSet.Tables[0], "MaintenanceServiceId");
+        }
+
         public void DeleteMaintenanceService(int maintenanceServiceId)
         {
             Delete("MaintenanceService", "MaintenanceServiceId", maintenanceServiceId, "MaintenanceServiceObject");
@@ -53,6 +63,28 @@ namespace TavlServer
         public void DeleteMaintenanceServiceObject(int maintenanceServiceObjectId)
         {
             Delete("MaintenanceServiceObject", "MaintenanceServiceObjectId", maintenanceServiceObjectId);
+        }
+
+        /// <summary>The actions planned for an object (PlannedAction), edited one row at a time.</summary>
+        public DataSet GetPlannedActionsByObject(int objectId)
+        {
+            ObjectRow(objectId);
+            return NewDataSet(_store.Copy("PlannedAction", "PlannedAction", r => r.Field<int>("ObjectId") == objectId));
+        }
+
+        public int CreatePlannedActions(DataSet dataSet)
+        {
+            return Insert("PlannedAction", dataSet.Tables[0], "PlannedActionId");
+        }
+
+        public void UpdatePlannedActions(DataSet dataSet)
+        {
+            Update("PlannedAction", dataSet.Tables[0], "PlannedActionId");
+        }
+
+        public void DeletePlannedActions(int plannedActionId)
+        {
+            Delete("PlannedAction", "PlannedActionId", plannedActionId);
         }
 
         public DataSet ReadServiceStatusTypeList()

@@ -176,26 +176,30 @@ namespace tavl.UserControls
         /// The grid is built again from the last messages; a table that a server call returned
         /// (it carries its data set) is first merged into them.
         /// </summary>
-        private async Task UpdateGridByDataTable(bool repaintObjectsOnMap, bool keepSelection)
+        private Task UpdateGridByDataTable(bool repaintObjectsOnMap, bool keepSelection)
         {
-            var dataSet = _objectsTable == null ? null : _objectsTable.DataSet;
-            if (dataSet != null && dataSet != _lastObjectMessages && dataSet.Tables.Contains("Object"))
+            // The auto refresh calls this from a timer thread; the grid is changed on the UI thread.
+            return Tasks.OnUiThread(this, async () =>
             {
-                await LastObjectMessagesCompletedAsync(dataSet);
-            }
-            else
-            {
-                var selectedIds = keepSelection ? GetSelectedIds().ToArray() : new int[0];
-                await UpdateGrid();
-                if (keepSelection)
+                var dataSet = _objectsTable == null ? null : _objectsTable.DataSet;
+                if (dataSet != null && dataSet != _lastObjectMessages && dataSet.Tables.Contains("Object"))
                 {
-                    SelectObjectRows(selectedIds);
+                    await LastObjectMessagesCompletedAsync(dataSet);
                 }
-            }
-            if (repaintObjectsOnMap)
-            {
-                await RepaintObjectsOnMap();
-            }
+                else
+                {
+                    var selectedIds = keepSelection ? GetSelectedIds().ToArray() : new int[0];
+                    await UpdateGrid();
+                    if (keepSelection)
+                    {
+                        SelectObjectRows(selectedIds);
+                    }
+                }
+                if (repaintObjectsOnMap)
+                {
+                    await RepaintObjectsOnMap();
+                }
+            });
         }
 
         /// <summary>
