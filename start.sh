@@ -66,5 +66,7 @@ EOF
 export MONO_IOMAP=all
 export no_proxy="127.0.0.1,localhost${no_proxy:+,$no_proxy}"
 status=0
+# The program finds its map plug-ins and report files in the current folder.
+cd "$(dirname "$exe")"
 if [ -n "$DISPLAY" ]; then mono "$exe" "$@" || status=$?; else xvfb-run -a mono "$exe" "$@" || status=$?; fi
 exit $status

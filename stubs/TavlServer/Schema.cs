@@ -8,6 +8,9 @@ namespace TavlServer
 
     internal static class Schema
     {
+        private const string IoPropertyMapping = "IOProperty:i DataSourceNameId:i Name";
+        private const string CanInputMapping = "CANInput:i DataSourceNameId:i Name";
+
         public static readonly Dictionary<string, string> Tables = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase)
         {
             { "Client", "ClientId:i Code Name Features ExtraFeatures smsSendingEnabled:b SmsSendingStatus TrackTimeInterval DemoExpires:t" },
@@ -90,11 +93,21 @@ namespace TavlServer
             { "ProfileMobileOp", "ProfileId:i MobileOperatorId:i" },
             { "AllEventTransport", "TransportId:i TransportName Regexp Comment" },
             { "ModuleTypeModification", "ModuleTypeId:i ModuleTypeModificationId:i Name" },
-            { "Fm4IoPropertyMapping", "DataSourceNameId:i IOProperty:i" },
-            { "Fm4CanInputMapping", "DataSourceNameId:i CANInput:i" },
-            { "Fm11IoPropertyMapping", "DataSourceNameId:i IOProperty:i" },
-            { "Fm53IoPropertyMapping", "DataSourceNameId:i IOProperty:i" },
-            { "Fm53CanInputMapping", "DataSourceNameId:i CANInput:i" },
+            // IO properties and CAN inputs of the module types mapped to data sources (by SourceNameId), with their names.
+            { "Fm4IoPropertyMapping", IoPropertyMapping },
+            { "Fm4CanInputMapping", CanInputMapping },
+            { "Fm4GeoFencePropertyMapping", IoPropertyMapping },
+            { "Fm10IoPropertyMapping", IoPropertyMapping },
+            { "Fm11IoPropertyMapping", IoPropertyMapping },
+            { "Fm12IoPropertyMapping", IoPropertyMapping },
+            { "Fm33IoPropertyMapping", IoPropertyMapping },
+            { "Fm34IoPropertyMapping", IoPropertyMapping },
+            { "Fm53IoPropertyMapping", IoPropertyMapping },
+            { "Fm53CanInputMapping", CanInputMapping },
+            { "Fm55IoPropertyMapping", IoPropertyMapping },
+            { "Fm55CanInputMapping", CanInputMapping },
+            { "On1110IoPropertyMapping", IoPropertyMapping },
+            { "At1000IoPropertyMapping", IoPropertyMapping },
             { "At1000CommandLog", "CommandLogId:i ObjectId:i CommandTypeId:i Timestamp:t" },
             { "At1000DebugLog", "DebugLogId:i CommandLogId:i Timestamp:t Text" },
             { "Firmware", "Id:i ClientId:i DateCreated:t ModuleTypeId:i ModificationId:i Version Size:i Data:x" },

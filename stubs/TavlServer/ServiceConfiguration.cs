@@ -25,7 +25,7 @@ namespace TavlServer
 
         /// <summary>
         /// The lookup tables every configuration answer carries (rows of other module types left
-        /// out), besides the store's *Mapping tables (IO property and CAN input mappings).
+        /// out), besides the store's *Mapping tables (IO property, CAN input and geofence property mappings).
         /// </summary>
         private static readonly string[] ConfigurationLookups = { "Profile", "MobileProfile", "MobileOperator", "ProfileMobileOp", "AllEventTransport", "ConfigurationParameter", "ModuleTypeModification" };
 
@@ -47,9 +47,10 @@ namespace TavlServer
         /// <summary>
         /// The configurations with their content as the configuration forms read them: CONFIGURATION,
         /// STATUS (with the status Name and the configuration's own ConfigurationName), the content
-        /// tables, the lookups of the module type, and the object's data sources.
+        /// tables, the lookups of the module type (MODULETYPEMODIFICATION: the modification given),
+        /// and the object's data sources (SourceName: the name the IO panels show for them).
         /// </summary>
-        private DataSet ConfigurationSet(IEnumerable<DataRow> configurations, int clientId, int? moduleType, int? objectId)
+        private DataSet ConfigurationSet(IEnumerable<DataRow> configurations, int clientId, int? moduleType, object modification, int? objectId)
         {
             var list = configurations.OrderByDescending(r => r.Field<DateTime?>("ConfigTime")).ToList();
             var ids = new HashSet<int>(list.Select(r => r.Field<int>("ConfigurationId")));
@@ -68,8 +69,13 @@ namespace TavlServer
             var eventIds = new HashSet<int>(dataSet.Tables["EVENTCONFIGURATION"].AsEnumerable().Select(r => r.Field<int>("EventConfigurationId")));
             dataSet.Tables.Add(_store.Copy("EVENTTRANSPORT", "EventTransport", r => eventIds.Contains(r.Field<int>("EventConfigurationId"))));
             foreach (var table in ConfigurationLookups.Concat(_store.Data.Tables.Cast<DataTable>().Select(t => t.TableName).Where(t => t.EndsWith("Mapping", StringComparison.Ordinal))))
-                dataSet.Tables.Add(_store.Copy(table.ToUpperInvariant(), table, r => !r.Table.Columns.Contains("ModuleTypeId") || r.IsNull("ModuleTypeId") || r.Field<int>("ModuleTypeId") == moduleType));
-            dataSet.Tables.Add(_store.Copy("DATASOURCE", "DataSource", r => r.Field<int>("ObjectId") == objectId, DataSourceColumns));
+                dataSet.Tables.Add(_store.Copy(table.ToUpperInvariant(), table, r => (!r.Table.Columns.Contains("ModuleTypeId") || r.IsNull("ModuleTypeId") || r.Field<int>("ModuleTypeId") == moduleType)
+                    && (table != "ModuleTypeModification" || Equals(r["ModuleTypeModificationId"], modification))));
+            var dataSources = _store.Copy("DATASOURCE", "DataSource", r => r.Field<int>("ObjectId") == objectId, DataSourceColumns);
+            dataSources.Columns.Add("SourceName", typeof(string));
+            foreach (DataRow row in dataSources.Rows)
+                row["SourceName"] = row["Name"];
+            dataSet.Tables.Add(dataSources);
             dataSet.Tables.Add(_store.Copy("CLIENTDATASOURCE", "ClientDataSource", r => r.Field<int>("ClientId") == clientId));
             return dataSet;
         }
@@ -88,7 +94,7 @@ namespace TavlServer
                 || (r.IsNull("ObjectId") && r.Field<int?>("ClientId") == clientId
                     && (r.Field<int>("StatusId") == StatusTemplate || r.Field<int>("StatusId") == StatusGlobalTemplate)
                     && (r.IsNull("ModuleTypeId") || r.Field<int>("ModuleTypeId") == moduleType)));
-            return ConfigurationSet(configurations, clientId, moduleType, objectId);
+            return ConfigurationSet(configurations, clientId, moduleType, module == null ? null : module["ModuleTypeModificationId"], objectId);
         }
 
         public DataSet GetConfiguration2(int objectId)
@@ -107,9 +113,9 @@ namespace TavlServer
             var template = _store.Rows("Configuration").FirstOrDefault(r => r.Field<int>("ConfigurationId") == configurationId
                 && r.Field<int>("StatusId") == StatusGlobalTemplate && r.Field<int?>("ClientId") == clientId);
             if (template != null)
-                return ConfigurationSet(new[] { template }, clientId, moduleType, null);
+                return ConfigurationSet(new[] { template }, clientId, moduleType, template["ModuleTypeModificationId"], null);
             var defaults = _store.Rows("Configuration").Where(r => r.Field<int>("StatusId") == StatusDefault && r.Field<int?>("ModuleTypeId") == moduleType).Take(1).ToList();
-            var dataSet = ConfigurationSet(defaults, clientId, moduleType, null);
+            var dataSet = ConfigurationSet(defaults, clientId, moduleType, moduleTypeModification, null);
             if (defaults.Count == 0)
                 dataSet.Tables["CONFIGURATION"].Rows.Add(dataSet.Tables["CONFIGURATION"].NewRow());
             if (dataSet.Tables["STATUS"].Rows.Count == 0)
@@ -340,7 +346,7 @@ namespace TavlServer
         public int SaveBulkConfiguration(int configurationId, bool differential, int sendMethod, int[] objectIds)
         {
             var template = ConfigurationRow(configurationId);
-            var content = ConfigurationSet(new[] { template }, template.Field<int>("ClientId"), template.Field<int?>("ModuleTypeId"), null);
+            var content = ConfigurationSet(new[] { template }, template.Field<int>("ClientId"), template.Field<int?>("ModuleTypeId"), template["ModuleTypeModificationId"], null);
             var ids = objectIds ?? new int[0];
             foreach (var objectId in ids)
                 SaveForObject(objectId, content, differential, sendMethod, null);
