@@ -324,6 +324,7 @@ namespace DevExpress.XtraBars
         object editValue;
         bool syncing;
         int width = 100;
+        int editorHeight = 20;
 
         public BarEditItem() { }
         public BarEditItem(BarManager manager) : base(manager) { }
@@ -385,6 +386,7 @@ namespace DevExpress.XtraBars
             var editor = edit.CreateEditor();
             editor.Width = width;
             if (EditHeight > 0) editor.Height = EditHeight;
+            editorHeight = editor.Height;
             editor.EditValue = editValue;
             editor.EditValueChanged += (s, e) =>
             {
@@ -402,7 +404,8 @@ namespace DevExpress.XtraBars
             var panel = (Panel)host.Control;
             var label = panel.Controls.OfType<Label>().First();
             var editor = EditorOf(host);
-            int h = Math.Max(editor?.Height ?? 20, 20);
+            // the editor's own height: docked in the panel, its current height follows the panel's
+            int h = Math.Max(editor != null ? editorHeight : 20, 20);
             label.Width = label.Visible ? TextRenderer.MeasureText(label.Text, label.Font).Width + 6 + (label.Image != null ? label.Image.Width + 4 : 0) : 0;
             panel.Size = new Size(label.Width + (editor?.Width ?? 0) + 2, h + 2);
             host.Size = panel.Size;
@@ -410,14 +413,20 @@ namespace DevExpress.XtraBars
 
         internal override ToolStripItem CreateViewCore(BarItemLink link, BarViewKind kind)
         {
-            var panel = new Panel { BackColor = SystemColors.Control, Height = 22 };
+            var panel = new HostPanel { BackColor = SystemColors.Control, Height = 22 };
             var label = new Label { AutoSize = false, TextAlign = ContentAlignment.MiddleLeft, Dock = DockStyle.Left, ImageAlign = ContentAlignment.MiddleLeft };
             panel.Controls.Add(label);
-            var host = new ToolStripControlHost(panel) { AutoSize = false, Margin = new Padding(1) };
+            var host = new ToolStripControlHost(panel) { Margin = new Padding(1) };
             hosts.Add(host);
             host.Disposed += (s, e) => hosts.Remove(host);
             AttachEditor(host);
             return host;
+        }
+
+        /// <summary>The caption and editor of a link: its preferred size is the one LayoutHost gives, which the host keeps.</summary>
+        sealed class HostPanel : Panel
+        {
+            public override Size GetPreferredSize(Size proposedSize) => Size;
         }
 
         internal override void ApplyState(ToolStripItem view, BarItemLink link, BarViewKind kind)

@@ -16,7 +16,7 @@ namespace DevExpress.XtraCharts
     public enum ViewType { SwiftPlot }
     public enum ScaleType { Auto, DateTime }
     public enum SeriesSelectionMode { Point }
-    public enum LegendAlignmentHorizontal { RightOutside }
+    public enum LegendAlignmentHorizontal { RightOutside, Right }
     public enum DateTimeMeasureUnit { Minute, Day }
     public enum DateTimeGridAlignment { Minute, Day }
     public enum DateTimeFormat { General }

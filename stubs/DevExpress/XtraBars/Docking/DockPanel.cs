@@ -169,6 +169,7 @@ namespace DevExpress.XtraBars.Docking
             AddInternal(child);
             AddInternal(child.Splitter);
             child.ApplyNestedDock();
+            child.ApplyVisible();
             ArrangeChildren();
             return child;
         }
