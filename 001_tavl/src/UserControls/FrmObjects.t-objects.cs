@@ -133,23 +133,15 @@ namespace tavl.UserControls
         }
 
         /// <summary>
-        /// Takes a server answer into the list (merged with the objects already listed) and paints
-        /// the objects on the maps.
+        /// Takes a server answer into the list (merged with the objects already listed), then loads
+        /// the grid and the maps from it, which ends the receiving operation.
         /// </summary>
         private async Task RefreshMapsByProviders(DataSet lastObjectMsg)
         {
             await Tasks.OnUiThread(this, async () =>
             {
                 await LastObjectMessagesCompletedAsync(lastObjectMsg);
-                // Painting ends the refresh operation itself; without a map it is ended here.
-                if (MainForm.Instance.ActiveOperationForm == this && _repaintObjectsOnMap && MapsManager.Default.GetAllMaps().Any())
-                {
-                    await PaintObjectsOnMapAsync();
-                }
-                else
-                {
-                    OnRefreshRepaintOperationEnded();
-                }
+                await FrmObjects_Load(this, EventArgs.Empty);
             });
         }
 

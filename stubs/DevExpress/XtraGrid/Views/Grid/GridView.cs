@@ -290,9 +290,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             ApplyAppearance(Appearance.HeaderPanel, _grid.ColumnHeadersDefaultCellStyle);
             _grid.EnableHeadersVisualStyles = !Appearance.HeaderPanel.Options.UseBackColor;
             if (Appearance.Empty.Options.UseBackColor && Appearance.Empty.BackColor.A == 255) _grid.BackgroundColor = Appearance.Empty.BackColor;
-            if (Appearance.Row.Options.UseBackColor) _grid.DefaultCellStyle.BackColor = Appearance.Row.BackColor;
-            if (Appearance.Row.Options.UseForeColor) _grid.DefaultCellStyle.ForeColor = Appearance.Row.ForeColor;
-            if (Appearance.Row.Options.UseFont) _grid.DefaultCellStyle.Font = Appearance.Row.Font;
+            ApplyAppearance(Appearance.Row, _grid.DefaultCellStyle);
         }
 
         private static void ApplyAppearance(AppearanceObject appearance, DataGridViewCellStyle style)
