@@ -49,15 +49,11 @@ mkdir -p "$user_dir"
 cat > "$user_dir/user.config" <<EOF
 <?xml version="1.0" encoding="utf-8"?>
 <configuration>
-  <configSections>
-    <sectionGroup name="userSettings" type="System.Configuration.UserSettingsGroup, System, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b77a5c561934e089">
-      <section name="tavl.Properties.Settings" type="System.Configuration.ClientSettingsSection, System, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b77a5c561934e089" allowExeDefinition="MachineToLocalUser" requirePermission="false" />
-    </sectionGroup>
-  </configSections>
   <userSettings>
     <tavl.Properties.Settings>
       <setting name="tavl_WebRef_Service" serializeAs="String"><value>$url</value></setting>
       <setting name="tavl_Tavlentry_Tavlentry" serializeAs="String"><value>$entry</value></setting>
+      <setting name="ClientId" serializeAs="String"><value>demo</value></setting>
     </tavl.Properties.Settings>
   </userSettings>
 </configuration>
