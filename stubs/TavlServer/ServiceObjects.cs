@@ -79,7 +79,6 @@ namespace TavlServer
             var localGroups = _store.Copy("LocalGroup", "LocalGroup", r => r.Field<int>("LoginId") == LoginId, "LocalGroupId", "LoginId", "ClientId", "Name");
             var localGroupIds = new HashSet<int>(localGroups.AsEnumerable().Select(r => r.Field<int>("LocalGroupId")));
             var dataSet = NewDataSet(
-                Alarms(idSet),
                 _store.Copy("Object", "Object", objects, ObjectColumns),
                 modules,
                 _store.Copy("Message", "Message", messages, MessageColumns),
