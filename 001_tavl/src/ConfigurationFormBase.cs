@@ -149,7 +149,7 @@ namespace tavl
                     }
                     break;
                 case ConfigurationStatus.New:
-                    if (item.Text.Equals(ConfigurationStatus.New.ToString(), StringComparison.InvariantCultureIgnoreCase))
+                    if (item.Text.Equals(nameof(ConfigurationStatus.New), StringComparison.InvariantCultureIgnoreCase))
                     {
                         item.Text = Properties.Resources.New;
                     }
@@ -161,7 +161,7 @@ namespace tavl
                     }
                     break;
                 case ConfigurationStatus.Template:
-                    if (item.Text.Equals(ConfigurationStatus.Template.ToString(), StringComparison.InvariantCultureIgnoreCase))
+                    if (item.Text.Equals(nameof(ConfigurationStatus.Template), StringComparison.InvariantCultureIgnoreCase))
                     {
                         item.Text = Properties.Resources.Template;
                     }
@@ -169,7 +169,7 @@ namespace tavl
                     item.ToolTipText = Properties.Resources.ConfigurationForm_ConfigTemplateTooltip;
                     break;
                 case ConfigurationStatus.GlobalTemplate:
-                    if (item.Text.Equals(ConfigurationStatus.GlobalTemplate.ToString(), StringComparison.InvariantCultureIgnoreCase))
+                    if (item.Text.Equals(nameof(ConfigurationStatus.GlobalTemplate), StringComparison.InvariantCultureIgnoreCase))
                     {
                         item.Text = Properties.Resources.GlobalTemplate;
                     }

@@ -249,7 +249,7 @@ namespace tavl
                     row["ToolTipText"] = Properties.Resources.ConfigurationForm_ConfigTemplateTooltip;
                     break;
                 case ConfigurationStatus.GlobalTemplate:
-                    if (row["StatusName"].ToString().Equals(ConfigurationStatus.GlobalTemplate.ToString(), StringComparison.InvariantCultureIgnoreCase))
+                    if (row["StatusName"].ToString().Equals(nameof(ConfigurationStatus.GlobalTemplate), StringComparison.InvariantCultureIgnoreCase))
                     {
                         row["ConfigurationName"] = Properties.Resources.GlobalTemplate;
                     }

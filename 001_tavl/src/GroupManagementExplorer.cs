@@ -31,6 +31,9 @@ namespace tavl
 
             Name = "GroupManagementExplorer";
             ListDataGridView = groupManagementExplorerGrid;
+            // The main window gives the data source before it shows the explorer, and the base
+            // class marshals its toolbar updates to this form's handle.
+            CreateHandle();
         }
 
         protected override void AddDetailsDataBindings()

@@ -6,6 +6,7 @@ namespace tavl.Warnings
     using System.Data;
     using System.Drawing;
     using System.Globalization;
+    using System.Linq;
     using System.Web.Services.Protocols;
     using System.Windows.Forms;
 
@@ -279,7 +280,7 @@ namespace tavl.Warnings
             tmpTable.Columns.Add("Name", typeof(string));
 
             Array arrayOfTypeValues = Enum.GetValues(typeof(WarningNotificationType));
-            foreach (WarningNotificationType type in arrayOfTypeValues)
+            foreach (WarningNotificationType type in arrayOfTypeValues.Cast<WarningNotificationType>().Distinct())
             {
                 // Each enum member becomes one row that stores its numeric value as a short. The
                 // "Type" field on the bound record is matched against this value.
