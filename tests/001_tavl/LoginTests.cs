@@ -1,10 +1,14 @@
 using System;
+using System.Collections.Generic;
 using System.Configuration;
 using System.Data;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
 using System.Threading.Tasks;
+using System.Windows.Forms;
+using Jalterex.Chromium;
 using Jalterex.ScopedStorage;
 using tavl;
 using tavl.CommandLine.Utility;
@@ -79,6 +83,70 @@ namespace Tests.Start
             Assert.Equal(25.2, (double)positions["VAN-1"]["X"], 5);
             Assert.Equal(54.8, (double)positions["VAN-2"]["Y"], 5);
             Assert.Equal(13, objects.Tables["Module"].Rows[0]["ModuleTypeId"]);
+        }
+
+        [Fact]
+        public async Task MainWindowListsTheObjectsWithTheirLastPositions()
+        {
+            Assert.True(await LogIn("anna@test", "secret"));
+
+            // The main window (internal to the program) as Program.Main opens it after the login,
+            // on a thread of its own whose messages the loop below handles.
+            Dictionary<string, DataRowView> rows = null;
+            object runningOperation = null;
+            Exception failure = null;
+            var ui = new Thread(() =>
+            {
+                // Mono's WinForms synchronization context posts every continuation to one control,
+                // made on the first thread that used WinForms in this process (an earlier test's):
+                // while this window runs, that control is one of this thread.
+                var invokeControlField = typeof(WindowsFormsSynchronizationContext).GetField("invoke_control", BindingFlags.NonPublic | BindingFlags.Static);
+                var invokeControl = invokeControlField.GetValue(null);
+                var threadControl = new Control();
+                threadControl.CreateControl();
+                invokeControlField.SetValue(null, threadControl);
+                try
+                {
+                    var mainFormType = typeof(tavl.Login).Assembly.GetType("tavl.MainForm");
+                    using (new ChromiumRuntime())
+                    using (var form = (Form)Activator.CreateInstance(mainFormType))
+                    {
+                        form.Show();
+                        var objects = (tavl.UserControls.FrmObjects)mainFormType.GetProperty("ObjectsForm").GetValue(form);
+                        // The "please wait" splash of the loading operations, which the load ends.
+                        var splashType = typeof(tavl.Splash.SplashController<>).MakeGenericType(typeof(tavl.UserControls.FrmWaiting));
+                        var splash = splashType.GetProperty("Instance").GetValue(null);
+                        Func<string, object> splashField = name => splashType.GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(splash);
+                        for (int i = 0; i < 600 && (objects.ObjectsBindingSource == null || objects.ObjectsBindingSource.Count < 2 || splashField("_current") != null); i++)
+                        {
+                            Application.DoEvents();
+                            Thread.Sleep(50);
+                        }
+                        // The splash runs its own message loop on a foreground thread that only the
+                        // window's closing (which asks for a confirmation) ends: it is made a
+                        // background thread, so the test run can end.
+                        ((Control)splashField("_splashForm")).Invoke(new Action(() => Thread.CurrentThread.IsBackground = true));
+                        runningOperation = splashField("_current");
+                        rows = objects.ObjectsBindingSource.Cast<DataRowView>().ToDictionary(r => (string)r["Number"]);
+                    }
+                }
+                catch (Exception ex)
+                {
+                    failure = ex;
+                }
+                finally
+                {
+                    invokeControlField.SetValue(null, invokeControl);
+                }
+            });
+            ui.SetApartmentState(ApartmentState.STA);
+            ui.Start();
+            ui.Join();
+
+            Assert.Null(failure);
+            Assert.Null(runningOperation);
+            Assert.Equal(new[] { "VAN-1", "VAN-2" }, rows.Keys.OrderBy(x => x).ToArray());
+            Assert.Equal(25.2, (double)rows["VAN-1"]["X"], 5);
         }
     }
 }
