@@ -86,6 +86,19 @@ namespace Tests.Start
         }
 
         [Fact]
+        public async Task GroupsWindowListsTheClientsGroups()
+        {
+            Assert.True(await LogIn("anna@test", "secret"));
+
+            // As the main window's Groups item gives it: the data source before the window shows.
+            using (var explorer = new GroupManagementExplorer())
+            {
+                explorer.DataSource = new GroupManagementDataSource();
+                Assert.Equal(new[] { "Vans" }, explorer.DataSource.BindingSource.Cast<DataRowView>().Select(r => (string)r["Name"]).ToArray());
+            }
+        }
+
+        [Fact]
         public async Task MainWindowListsTheObjectsWithTheirLastPositions()
         {
             Assert.True(await LogIn("anna@test", "secret"));
