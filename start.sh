@@ -46,10 +46,7 @@ sed -i -e "/<setting name=\"tavl_WebRef_Service\"/{n;s|<value>.*</value>|<value>
 exe_path=$(readlink -f "$exe")
 user_dir="${XDG_DATA_HOME:-$HOME/.local/share}/tavl/tavl.exe_Url_$(printf 'file://%s' "$exe_path" | sha1sum | cut -c1-40)"
 mkdir -p "$user_dir"
-# The program saves its own settings there too: an existing file keeps them, with the addresses set.
-if grep -q 'name="tavl_WebRef_Service"' "$user_dir/user.config" 2>/dev/null; then
-  perl -0pi -e "s|(name=\"tavl_WebRef_Service\"[^>]*>\\s*<value>)[^<]*|\${1}$url|; s|(name=\"tavl_Tavlentry_Tavlentry\"[^>]*>\\s*<value>)[^<]*|\${1}$entry|" "$user_dir/user.config"
-else
+# Written anew each start: Mono saves the program's other settings there with empty values.
 cat > "$user_dir/user.config" <<EOF
 <?xml version="1.0" encoding="utf-8"?>
 <configuration>
@@ -62,7 +59,6 @@ cat > "$user_dir/user.config" <<EOF
   </userSettings>
 </configuration>
 EOF
-fi
 
 export MONO_IOMAP=all
 export no_proxy="127.0.0.1,localhost${no_proxy:+,$no_proxy}"
