@@ -1,0 +1,50 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+
+namespace Tests
+{
+    /// <summary>
+    /// Checks a window as laid out by its designer code and resources: every visible control the
+    /// designer names lies inside its parent's client area, is covered by no visible sibling and
+    /// has a size; a user control is shown in a form of its own size.
+    /// </summary>
+    static class LayoutCheck
+    {
+        public static List<string> Problems(Control view)
+        {
+            var form = view as Form ?? new Form { ClientSize = view.Size, Controls = { view } };
+            var problems = new List<string>();
+            try
+            {
+                form.Show();
+                Application.DoEvents();
+                Check(form, view.GetType().Name, problems);
+            }
+            finally
+            {
+                form.Dispose();
+            }
+            return problems;
+        }
+
+        static void Check(Control parent, string path, List<string> problems)
+        {
+            var named = parent.Controls.Cast<Control>().Where(c => c.Visible && !string.IsNullOrEmpty(c.Name)).ToList();
+            foreach (var c in named)
+            {
+                string name = path + "/" + c.Name;
+                if (c.Width <= 0 || c.Height <= 0)
+                    problems.Add(name + " has no size");
+                else if (!(parent is ScrollableControl s && s.AutoScroll) && !parent.ClientRectangle.Contains(c.Bounds))
+                    problems.Add(name + " " + c.Bounds + " lies outside " + parent.ClientRectangle);
+                if (!(parent is TabControl))
+                    foreach (var other in named.Where(o => o != c && o.Bounds.IntersectsWith(c.Bounds) && parent.Controls.GetChildIndex(o) < parent.Controls.GetChildIndex(c)))
+                        problems.Add(name + " lies under " + other.Name);
+                Check(c, name, problems);
+            }
+        }
+    }
+}
