@@ -2,9 +2,9 @@
 // whose root holds one element a row, named by its table, with one attribute a column, e.g.
 // <Object ObjectId="1" ClientId="1" Number="LY-101" />. The tables and column types are those of
 // Schema (every table there exists, empty when the file has none of its rows). Times are written
-// in UTC ("...Z"); all of them are moved on by whole days so that the newest track record falls on
-// the day the server starts (the day before when its hour has not come yet), which keeps "today"
-// and "last 24 h" meaningful. Changes the client sends stay in memory.
+// in UTC ("...Z"); all of them are moved on so that the newest track record is at the minute the
+// server starts (columns holding dates only, by whole days to today), which keeps "today",
+// "yesterday" and "last 24 h" meaningful. Changes the client sends stay in memory.
 namespace TavlServer
 {
     using System;
@@ -75,14 +75,18 @@ namespace TavlServer
             if (messages == null || messages.Rows.Count == 0)
                 return;
             var newest = messages.AsEnumerable().Max(r => r.Field<DateTime>("GpsTime"));
+            var now = DateTime.Now;
+            var shift = TimeSpan.FromMinutes(Math.Floor((new DateTime(now.Year, now.Month, now.Day, now.Hour, now.Minute, 0) - newest).TotalMinutes));
             int days = (DateTime.Today - newest.Date).Days;
-            if (newest.AddDays(days) > DateTime.Now)
-                days--;
             foreach (DataTable table in Data.Tables)
                 foreach (DataColumn column in table.Columns.Cast<DataColumn>().Where(c => c.DataType == typeof(DateTime)).ToList())
+                {
+                    // A column of dates only (no time of day in any row) keeps them dates.
+                    bool dates = table.AsEnumerable().All(r => r.IsNull(column) || ((DateTime)r[column]).TimeOfDay == TimeSpan.Zero);
                     foreach (DataRow row in table.Rows)
                         if (!row.IsNull(column))
-                            row[column] = ((DateTime)row[column]).AddDays(days);
+                            row[column] = dates ? ((DateTime)row[column]).AddDays(days) : (DateTime)row[column] + shift;
+                }
         }
 
         /// <summary>The table of that name, made empty (with the given columns) when the file has none.</summary>

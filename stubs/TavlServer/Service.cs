@@ -282,8 +282,11 @@ namespace TavlServer
             var keyDescriptionIds = new HashSet<int>(keyDescriptions.AsEnumerable().Select(r => r.Field<int>("KeyDescriptionId")));
             var clientDataSources = _store.Copy("ClientDataSource", "ClientDataSource", r => r.Field<int>("ClientId") == clientId);
             var clientDataSourceIds = new HashSet<int>(clientDataSources.AsEnumerable().Select(r => r.Field<int>("ClientDataSourceId")));
+            // The groups are keyed by GroupId, as the group pickers find them (and add their "no group" row).
+            var groups = _store.Copy("GROUP", "Group", r => r.Field<int>("ClientId") == clientId, "GroupId", "ClientId", "Name");
+            groups.PrimaryKey = new[] { groups.Columns["GroupId"] };
             return NewDataSet(
-                _store.Copy("GROUP", "Group", r => r.Field<int>("ClientId") == clientId, "GroupId", "ClientId", "Name"),
+                groups,
                 keyDescriptions,
                 _store.Copy("Key", "Key", r => keyDescriptionIds.Contains(r.Field<int>("KeyDescriptionId")), "KeyId", "KeyDescriptionId", "Name", "Code"),
                 clientDataSources,
@@ -298,7 +301,7 @@ namespace TavlServer
         public DataSet GetClientList()
         {
             return NewDataSet(_store.Copy("Client", "Client", r => IsSystemAdmin || r.Field<int>("ClientId") == Login.Field<int>("ClientId"),
-                "ClientId", "Name", "Code", "smsSendingEnabled"));
+                "ClientId", "Name", "Code", "Address", "Contact", "smsSendingEnabled"));
         }
 
         public bool CheckIfSmsSendingAllowed(int clientId, out SmsSendingStatus status)

@@ -3,6 +3,7 @@
 namespace TavlServer
 {
     using System;
+    using System.Collections.Generic;
     using System.Data;
     using System.Globalization;
     using System.Linq;
@@ -12,10 +13,18 @@ namespace TavlServer
         /// <summary>Longest driving before a break and in a day (seconds), as the driver details count them down.</summary>
         private const int DrivingBeforeBreak = 4 * 3600 + 1800, DrivingInDay = 9 * 3600;
 
+        /// <summary>The drivers with the history of their keys (relations Driver_DriverIButton, Driver_DriverTachoId).</summary>
         public DataSet GetClientDrivers(int clientId)
         {
             Client(clientId);
-            return NewDataSet(_store.Copy("DRIVER", "Driver", r => r.Field<int>("ClientId") == clientId));
+            var drivers = _store.Copy("DRIVER", "Driver", r => r.Field<int>("ClientId") == clientId);
+            var ids = new HashSet<int>(drivers.AsEnumerable().Select(r => r.Field<int>("DriverId")));
+            var dataSet = NewDataSet(drivers,
+                _store.Copy("DRIVERIBUTTON", "DriverIButton", r => ids.Contains(r.Field<int>("DriverId"))),
+                _store.Copy("DRIVERTACHOID", "DriverTachoId", r => ids.Contains(r.Field<int>("DriverId"))));
+            dataSet.Relations.Add("Driver_DriverIButton", drivers.Columns["DriverId"], dataSet.Tables["DRIVERIBUTTON"].Columns["DriverId"], false);
+            dataSet.Relations.Add("Driver_DriverTachoId", drivers.Columns["DriverId"], dataSet.Tables["DRIVERTACHOID"].Columns["DriverId"], false);
+            return dataSet;
         }
 
         private DataRow DriverRow(int driverId)
@@ -52,17 +61,36 @@ namespace TavlServer
             SetDriver(DriverRow(id), name, gsmNumber, notes, iButton, iButtonExpirationDate, driverId, driverIdExpirationDate, rfid, rfidExpirationDate);
         }
 
-        private static void SetDriver(DataRow row, string name, string gsmNumber, string notes, long iButton, DateTime iButtonExpirationDate, string driverId, DateTime driverIdExpirationDate, long rfid, DateTime rfidExpirationDate)
+        private void SetDriver(DataRow row, string name, string gsmNumber, string notes, long iButton, DateTime iButtonExpirationDate, string driverId, DateTime driverIdExpirationDate, long rfid, DateTime rfidExpirationDate)
         {
             row["Name"] = name;
             row["GsmNumber"] = gsmNumber;
             row["Notes"] = notes;
-            row["IButtonId"] = Id(iButton);
-            row["IButtonExpirationDate"] = Expiry(iButtonExpirationDate);
-            row["TachoDriverId"] = string.IsNullOrEmpty(driverId) ? (object)DBNull.Value : driverId;
-            row["TachoDriverIdExpirationDate"] = Expiry(driverIdExpirationDate);
+            SetKey(row, "DriverIButton", "IButtonId", Id(iButton), Expiry(iButtonExpirationDate));
+            SetKey(row, "DriverTachoId", "TachoDriverId", string.IsNullOrEmpty(driverId) ? (object)DBNull.Value : driverId, Expiry(driverIdExpirationDate));
             row["RFID"] = Id(rfid);
-            row["RfidExpirationDate"] = Expiry(rfidExpirationDate);
+            row["RfidRemoveTime"] = Expiry(rfidExpirationDate);
+        }
+
+        /// <summary>
+        /// Gives the driver a key (and its remove time); a new key ends the open history row of
+        /// the old one now and starts one of its own.
+        /// </summary>
+        private void SetKey(DataRow driver, string history, string column, object key, object removeTime)
+        {
+            var open = _store.Rows(history).Where(r => Equals(r["DriverId"], driver["DriverId"]) && (r.IsNull("RemoveTime") || r.Field<DateTime>("RemoveTime") > DateTime.Now)).ToList();
+            if (!Equals(driver[column], key))
+            {
+                foreach (var old in open)
+                    old["RemoveTime"] = DateTime.Now;
+                if (key != DBNull.Value)
+                    _store.Table(history).Rows.Add(driver["DriverId"], key, DateTime.Now, removeTime);
+            }
+            else
+                foreach (var current in open)
+                    current["RemoveTime"] = removeTime;
+            driver[column] = key;
+            driver[column + "RemoveTime"] = removeTime;
         }
 
         public void DeleteClientDriver(int driverId)

@@ -87,8 +87,44 @@ namespace TavlServer
                 _store.Copy("ObjectKey", "ObjectKey", r => idSet.Contains(r.Field<int>("ObjectId")), "ObjectId", "KeyId"),
                 localGroups,
                 _store.Copy("LocalGroupObject", "LocalGroupObject", r => localGroupIds.Contains(r.Field<int>("LocalGroupId")), "LocalGroupId", "ObjectId"),
-                _store.Copy("ObjectTrailerState", "ObjectTrailerState", r => idSet.Contains(r.Field<int>("ObjectId"))));
+                _store.Copy("ObjectTrailerState", "ObjectTrailerState", r => idSet.Contains(r.Field<int>("ObjectId"))),
+                Places(messages));
+            // The relations the object list follows when it replaces the rows of refreshed objects.
+            dataSet.Relations.Add("Object_Message", dataSet.Tables["Object"].Columns["ObjectId"], dataSet.Tables["Message"].Columns["ObjectId"], false);
+            dataSet.Relations.Add("Message_Data", dataSet.Tables["Message"].Columns["MessageId"], dataSet.Tables["Data"].Columns["MessageId"], false);
+            dataSet.Relations.Add("Object_RGeoInfo", dataSet.Tables["Object"].Columns["ObjectId"], dataSet.Tables["RGeoInfo"].Columns["ObjectId"], false);
             return dataSet;
+        }
+
+        /// <summary>
+        /// The nearest place of each last record (RGeoInfo): the name of the client's nearest
+        /// point of interest and its distance in km.
+        /// </summary>
+        private DataTable Places(IEnumerable<DataRow> messages)
+        {
+            var places = new DataTable("RGeoInfo") { Locale = CultureInfo.InvariantCulture };
+            places.Columns.Add("ObjectId", typeof(int));
+            places.Columns.Add("MessageId", typeof(long));
+            places.Columns.Add("Place", typeof(string));
+            places.Columns.Add("Distance", typeof(string));
+            foreach (var message in messages)
+            {
+                int clientId = ObjectRow(message.Field<int>("ObjectId")).Field<int>("ClientId");
+                double x = message.Field<double>("X"), y = message.Field<double>("Y");
+                var nearest = _store.Rows("Point").Where(r => r.Field<int?>("ClientId") == clientId)
+                    .Select(r => new { Name = r.Field<string>("Name"), Km = Km(x, y, r.Field<double>("X"), r.Field<double>("Y")) })
+                    .OrderBy(p => p.Km).FirstOrDefault();
+                if (nearest != null)
+                    places.Rows.Add(message["ObjectId"], message["MessageId"], nearest.Name, nearest.Km.ToString("0.0 km", CultureInfo.InvariantCulture));
+            }
+            return places;
+        }
+
+        /// <summary>The distance in km between two positions (longitude x, latitude y).</summary>
+        private static double Km(double x1, double y1, double x2, double y2)
+        {
+            double dx = (x2 - x1) * 111.32 * Math.Cos((y1 + y2) / 2 * Math.PI / 180), dy = (y2 - y1) * 110.57;
+            return Math.Sqrt(dx * dx + dy * dy);
         }
 
         /// <summary>Alarm events of the objects not yet handled: confirmed (LoginId) or with help sent (HelpSentLoginId) are still listed until both are done.</summary>

@@ -115,8 +115,10 @@ namespace TavlServer
                     var part = rows.GetRange(start, Math.Min(i + 1, rows.Count) - start);
                     var duration = part[part.Count - 1].Field<DateTime>("GpsTime") - part[0].Field<DateTime>("GpsTime");
                     double length = moving ? Length(part) : 0;
+                    // The part ends at the first record of the next trip or stop (its end time); the
+                    // max speed is of the part's own records only, so a stop's is 0.
                     tripStops.Rows.Add(row["ObjectId"], part[0]["MessageId"], moving, part[0]["GpsTime"], part[part.Count - 1]["GpsTime"], duration,
-                        Math.Round(length, 2), part.Max(r => r.Field<int>("VectorSpeed")), part[0]["X"], part[0]["Y"]);
+                        Math.Round(length, 2), part.Take(i - start).Max(r => r.Field<int>("VectorSpeed")), part[0]["X"], part[0]["Y"]);
                     if (moving)
                         driving += duration;
                     else

@@ -85,8 +85,8 @@ namespace TavlServer
 
         private static readonly string[] GeofencingRuleTables = { "GeofencingRule", "GRuleZone", "GRuleZoneGroup", "GRuleObject", "GRuleWarning" };
         private static readonly string[] GeofencingRuleWire = { "GEOFENCINGRULE", "GRULEZONE", "GRULEZONEGROUP", "GRULEOBJECT", "GRULEWARNING" };
-        private static readonly string[] AlarmRuleTables = { "AlarmRule", "ARuleSettings", "Recipient" };
-        private static readonly string[] AlarmRuleWire = { "ALARMRULE", "ARuleSettings", "RECIPIENT" };
+        private static readonly string[] AlarmRuleTables = { "AlarmRule", "ARuleSettings", "ARuleObject", "ARuleRecipient", "ARuleMaintenanceService" };
+        private static readonly string[] AlarmRuleWire = { "ALARMRULE", "ARuleSettings", "ARULEOBJECT", "ARULERECIPIENT", "ARULEMAINTENANCESERVICE" };
 
         public DataSet GetClientGeofencingRules(int clientId)
         {
@@ -111,11 +111,43 @@ namespace TavlServer
             DeleteRule(geofencingRuleId, "GeofencingRuleId", GeofencingRuleTables);
         }
 
+        /// <summary>
+        /// The alarm rules as the alarm rule window reads them: the rules (ALARMRULE, keyed) with
+        /// their settings, the objects (OBJECT, with Enabled, and GroupObject) and recipients
+        /// (RECIPIENT: the warning recipients, RecipientId first, in their column order) to
+        /// choose from, and the chosen ones of each rule (ARULEOBJECT, ARULERECIPIENT,
+        /// ARULEMAINTENANCESERVICE, keyed as the window finds them).
+        /// </summary>
         public DataSet GetClientAlarmRules(int clientId)
         {
             var dataSet = RuleSet(clientId, "WarningRuleId", AlarmRuleTables, AlarmRuleWire);
-            dataSet.Tables.Add(_store.Copy("WARNINGRECIPIENT", "WarningRecipient", r => r.Field<int>("ClientId") == clientId));
+            var objects = ObjectRows(clientId, -1).ToList();
+            var objectIds = new HashSet<int>(objects.Select(r => r.Field<int>("ObjectId")));
+            var objectTable = _store.Copy("OBJECT", "Object", objects, "ObjectId", "Number", "Comment", "ClientId", "Enabled");
+            foreach (DataRow row in objectTable.Rows)
+                if (row.IsNull("Enabled"))
+                    row["Enabled"] = true;
+            var recipients = _store.Copy("RECIPIENT", "WarningRecipient", r => r.Field<int>("ClientId") == clientId);
+            recipients.Columns["WarningRecipientId"].ColumnName = "RecipientId";
+            dataSet.Tables.AddRange(new[]
+            {
+                objectTable, recipients,
+                _store.Copy("GroupObject", "GroupObject", r => objectIds.Contains(r.Field<int>("ObjectId"))),
+                _store.Copy("WARNINGRECIPIENT", "WarningRecipient", r => r.Field<int>("ClientId") == clientId)
+            });
+            Key(dataSet, "ALARMRULE", "WarningRuleId");
+            Key(dataSet, "OBJECT", "ObjectId");
+            Key(dataSet, "RECIPIENT", "RecipientId");
+            Key(dataSet, "ARULEOBJECT", "ObjectId", "WarningRuleId");
+            Key(dataSet, "ARULERECIPIENT", "RecipientId", "WarningRuleId");
+            Key(dataSet, "ARULEMAINTENANCESERVICE", "WarningRuleId", "MaintenanceServiceId");
             return dataSet;
+        }
+
+        private static void Key(DataSet dataSet, string table, params string[] columns)
+        {
+            var t = dataSet.Tables[table];
+            t.PrimaryKey = columns.Select(c => t.Columns[c]).ToArray();
         }
 
         public int CreateAlarmRule(DataSet dataSet)

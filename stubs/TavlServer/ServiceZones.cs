@@ -144,9 +144,10 @@ namespace TavlServer
             return NewDataSet(_store.Copy("ZoneGroup", "ZoneGroup", r => r.Field<int>("ClientId") == clientId));
         }
 
-        public void CreateGeofencingZoneGroup(DataSet dataSet)
+        /// <summary>Adds the zone group of the set under a new id and gives the id.</summary>
+        public int CreateGeofencingZoneGroup(DataSet dataSet)
         {
-            Insert("ZoneGroup", dataSet.Tables["ZoneGroup"], "ZoneGroupId");
+            return Insert("ZoneGroup", dataSet.Tables["ZoneGroup"], "ZoneGroupId");
         }
 
         public void UpdateGeofencingZoneGroup(DataSet dataSet)
