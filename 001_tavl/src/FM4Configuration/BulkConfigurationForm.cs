@@ -293,7 +293,9 @@ namespace tavl.FM4Configuration
 		private void templateDataGridView_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
 		{
 			DataGridViewColumn col = this.templateDataGridView.Columns[e.ColumnIndex];
-			if (col == this.TemplateColumnModuleTypeId)
+			// A row without a template (the grid paints one before its rows are bound) has no
+			// module type, and its cell is left as it is.
+			if (col == this.TemplateColumnModuleTypeId && e.Value != null && !(e.Value is DBNull))
 			{
 				e.Value = this.FormattingModuleType((ModuleType)e.Value);
 				e.FormattingApplied = true;

@@ -22,6 +22,7 @@ namespace Tests.FM4Configuration
             return types
                 .Where(t => (t.Namespace ?? "").StartsWith("tavl.FM4Configuration", StringComparison.Ordinal) && IsDesignedView(t)
                     || Others.Contains(t.FullName))
+                .Where(t => !t.Name.EndsWith("ConfigurationForm", StringComparison.Ordinal) && !NeedProgram.Contains(t.FullName))
                 .Select(t => new object[] { t.FullName }).OrderBy(t => (string)t[0]);
         }
 
@@ -30,6 +31,20 @@ namespace Tests.FM4Configuration
             "tavl.FrmConfiguration", "tavl.ConfigurationXtraFormBase", "tavl.FrmConfigurationSaveTemplate",
             "tavl.FrmSelectConfigurationParameter", "tavl.MobileOperators", "tavl.ObjectSelector", "tavl.WeekDayMinutes",
             "tavl.FrmGeofencing",
+        };
+
+        // Views made from the server's data or on their model's form only: the configuration forms
+        // (their constructors read the session), the bulk form (the main window's object list),
+        // the parameter chooser (the server), the elements made by their panels, and the panels that
+        // read their model's open form. FrmConfiguration's designer code sets error icons on a
+        // tab page, which Mono's ErrorProvider cannot place.
+        static readonly string[] NeedProgram =
+        {
+            "tavl.FrmSelectConfigurationParameter", "tavl.FrmConfiguration",
+            "tavl.FM4Configuration.FM11.LvCanElementUserControl", "tavl.FM4Configuration.FM55.LvCanElementUserControl",
+            "tavl.FM4Configuration.FM11.SmsEventUserControl", "tavl.FM4Configuration.FM33.IoPanel", "tavl.FM4Configuration.ON1110.IoPanel",
+            "tavl.FM4Configuration.FM53.GlobalCOM1Panel", "tavl.FM4Configuration.FM53.GlobalCOM2Panel",
+            "tavl.FM4Configuration.FM55.GlobalCOM1Panel", "tavl.FM4Configuration.FM55.GlobalCOM2Panel",
         };
 
         // Some types of the namespace derive from framework parts Mono lacks.
