@@ -57,16 +57,10 @@ namespace tavl.Splash
 
             #endregion
 
-            #region Run thread
-
-            // A foreground STA thread owns the splash form and its message loop. It keeps the
-            // process alive until Close calls Application.ExitThread.
-            var thread = new Thread(OnRunThread) {IsBackground = false};
-            thread.SetApartmentState(ApartmentState.STA);
-            thread.CurrentCulture = thread.CurrentUICulture;
-            thread.Start();
-
-            #endregion
+            // The splash form lives on the main form's thread: under Mono's X11 driver a second
+            // UI thread with a message loop of its own hangs the main one and kept the process
+            // alive after exit. Show and Hide reach the form by BeginInvoke from any thread.
+            OnRunThread();
         }
 
         public static SplashController<T> Instance
@@ -198,20 +192,10 @@ namespace tavl.Splash
                 }
 
                 #endregion
-
-                // Runs the message loop without a main form; it only ends through
-                // Application.ExitThread in Close.
-                Application.Run();
             }
             catch (Exception ex)
             {
                 Log.ErrorFormat("Thread: {0}", ex);
-            }
-            finally
-            {
-                SystemEventsController.Instance.Starting -= OnStarting;
-                SystemEventsController.Instance.Pausing -= OnPausing;
-                SystemEventsController.Instance.Stopping -= OnStopping;
             }
         }
 
@@ -239,7 +223,9 @@ namespace tavl.Splash
                 var temp = _splashForm;
                 _splashForm = null;
                 temp.Close();
-                Application.ExitThread();
+                SystemEventsController.Instance.Starting -= OnStarting;
+                SystemEventsController.Instance.Pausing -= OnPausing;
+                SystemEventsController.Instance.Stopping -= OnStopping;
             }
             catch (Exception ex)
             {
@@ -282,7 +268,6 @@ namespace tavl.Splash
 
         private void OnMainFormClosed(object sender, FormClosedEventArgs e)
         {
-            // Close must run on the splash thread that owns the form.
             _splashForm.Invoke(Close);
         }
 
