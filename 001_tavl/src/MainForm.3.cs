@@ -101,7 +101,17 @@ namespace tavl
 					ParametersData.LastMapZoomLevel = map.GetZoomLevel();
 				}
 
-				ParametersData.Instance.SaveAsynch();
+				// Saved before the session ends below: started asynchronously next to
+				// EndLoginSessionAsync, the save could reach the server after the session ended.
+				// A failed save is only logged, so the settings below are still saved.
+				try
+				{
+					ParametersData.Instance.Save();
+				}
+				catch (Exception ex)
+				{
+					Log.Error("Saving parameters failed.", ex);
+				}
 
 				mainRibbonControl.Toolbar.SaveLayoutToRegistry("Jalterex\\QuickAccessToolbar\\MainLayout");
 
