@@ -41,13 +41,17 @@ echo "Stand-in server: $url (its log: $log)"
 
 # Point the program's settings at the server: tavl.exe.config, and the user.config of this
 # tavl.exe, where Mono reads user-scoped settings from (it leaves those of tavl.exe.config unread).
-sed -i -e "/<setting name=\"tavl_WebRef_Service\"/{n;s|<value>.*</value>|<value>$url</value>|}" \
-       -e "/<setting name=\"tavl_Tavlentry_Tavlentry\"/{n;s|<value>.*</value>|<value>$entry</value>|}" "$exe.config"
 exe_path=$(readlink -f "$exe")
 user_dir="${XDG_DATA_HOME:-$HOME/.local/share}/tavl/tavl.exe_Url_$(printf 'file://%s' "$exe_path" | sha1sum | cut -c1-40)"
+# A first start with tavl.exe.imported.config beside tavl.exe leaves user.config to the program,
+# which copies that file there: the server settings are pointed at the server in that file instead.
+imported=
+if [ -f "$exe_path.imported.config" ] && [ ! -f "$user_dir/user.config" ]; then imported=$exe_path.imported.config; fi
+sed -i -e "/<setting name=\"tavl_WebRef_Service\"/{/<value>/!n;s|<value>.*</value>|<value>$url</value>|}" \
+       -e "/<setting name=\"tavl_Tavlentry_Tavlentry\"/{/<value>/!n;s|<value>.*</value>|<value>$entry</value>|}" "$exe.config" ${imported:+"$imported"}
 mkdir -p "$user_dir"
 # Written anew each start: Mono saves the program's other settings there with empty values.
-cat > "$user_dir/user.config" <<EOF
+[ -n "$imported" ] || cat > "$user_dir/user.config" <<EOF
 <?xml version="1.0" encoding="utf-8"?>
 <configuration>
   <userSettings>

@@ -76,8 +76,7 @@ namespace tavl
         }
 
         /// <summary>
-        /// Reads settings from an exported XML file into the user's settings: each setting of the
-        /// file replaces the value of the same setting, and the settings are then read again.
+        /// Reads settings from an exported XML file the user chooses into the user's settings.
         /// </summary>
         private void barButtonItemImportSettings_ItemClick(object sender, ItemClickEventArgs e)
         {
@@ -86,30 +85,7 @@ namespace tavl
                 if (dialog.ShowDialog(this) != DialogResult.OK)
                     return;
 
-                var imported = dialog.LoadFromFile().ToDictionary(x => x.Name);
-                if (imported.Count == 0)
-                    return;
-
-                // The current settings are saved first, so the user settings file holds every
-                // setting that can be replaced.
-                AppConfig.Default.Save();
-                string path = System.Configuration.ConfigurationManager
-                    .OpenExeConfiguration(System.Configuration.ConfigurationUserLevel.PerUserRoamingAndLocal).FilePath;
-                XDocument userSettings = XDocument.Load(path);
-                foreach (XElement element in userSettings.Descendants("setting"))
-                {
-                    var name = element.Attribute("name");
-                    Setting setting;
-                    if (name == null || !imported.TryGetValue(name.Value, out setting) || setting.Value == null)
-                        continue;
-
-                    if (setting.Type == typeof(Array))
-                        element.ChangeArray(setting);
-                    else
-                        element.ChangeValue(setting);
-                }
-                userSettings.Save(path);
-                AppConfig.Default.Reload();
+                Helpers.Import(dialog);
             }
         }
 

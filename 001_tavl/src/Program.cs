@@ -219,12 +219,11 @@ namespace tavl
         {
             try
             {
-                var configFilePath = ConfigurationManager
-                    .OpenExeConfiguration(ConfigurationUserLevel.PerUserRoamingAndLocal).FilePath;
+                var configFilePath = AppSettings.Helpers.GetUserSettingsPath();
                 // The user config directory is the config file path without its file name; it is
                 // created so the copy cannot fail on a missing folder.
-                var targetDir = configFilePath.Replace("\\user.config", "");
-                var configFile = Path.GetDirectoryName(Application.ExecutablePath) + "\\tavl.exe.imported.config";
+                var targetDir = Path.GetDirectoryName(configFilePath);
+                var configFile = Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "tavl.exe.imported.config");
 
 
                 if (!Directory.Exists(targetDir))
