@@ -1,7 +1,7 @@
 // Stands in for DevExpress (DevExpress.XtraBars.Ribbon.RibbonControl, RibbonForm): a ribbon
 // built from WinForms ToolStrips. The header strip holds the application button, the quick
 // access toolbar, one tab button per visible page and the page header links; the content strip
-// shows the selected page's groups (group caption, then the group's links).
+// shows the selected page's groups (group caption, then the group's links) in as many rows as its width needs.
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -37,8 +37,8 @@ namespace DevExpress.XtraBars.Ribbon
 
     public class RibbonControl : Control, ISupportInitialize, IDXMenuManager, IBarLinkOwner
     {
-        readonly ToolStrip header = new ToolStrip { GripStyle = ToolStripGripStyle.Hidden, Dock = DockStyle.Top, CanOverflow = true };
-        readonly ToolStrip content = new ToolStrip { GripStyle = ToolStripGripStyle.Hidden, Dock = DockStyle.Top, CanOverflow = true, ImageScalingSize = new Size(32, 32) };
+        readonly ToolStrip header = new RibbonStrip { GripStyle = ToolStripGripStyle.Hidden, Dock = DockStyle.Top, CanOverflow = true };
+        readonly ToolStrip content = new RibbonStrip { GripStyle = ToolStripGripStyle.Hidden, Dock = DockStyle.Top, LayoutStyle = ToolStripLayoutStyle.Flow, ImageScalingSize = new Size(32, 32) };
         readonly Dictionary<ToolStripItem, RibbonPageGroup> itemGroups = new Dictionary<ToolStripItem, RibbonPageGroup>();
         RibbonPage selectedPage;
         bool minimized;
@@ -226,6 +226,28 @@ namespace DevExpress.XtraBars.Ribbon
         {
             base.OnLayout(e);
             UpdateHeight();
+        }
+
+        /// <summary>A strip of the ribbon: its height takes in all rows of a flow layout (the content strip's groups flow into as many
+        /// rows as the width needs, so every item of a page is reachable). Mono sizes a new item before it places it (an image counts
+        /// once placed), so a second pass lays the items out at their placed sizes.</summary>
+        sealed class RibbonStrip : ToolStrip
+        {
+            public override Size GetPreferredSize(Size proposedSize)
+            {
+                var size = base.GetPreferredSize(proposedSize);
+                if (LayoutStyle != ToolStripLayoutStyle.Flow) return size;
+                var bottom = Items.Cast<ToolStripItem>().Where(i => i.Placement == ToolStripItemPlacement.Main).Select(i => i.Bounds.Bottom + i.Margin.Bottom).DefaultIfEmpty(0).Max();
+                return new Size(size.Width, Math.Max(size.Height, bottom + Padding.Bottom + 1));
+            }
+
+            protected override void OnLayout(LayoutEventArgs e)
+            {
+                base.OnLayout(e);
+                base.OnLayout(e);
+                var h = PreferredSize.Height;
+                if (Height != h) Height = h;
+            }
         }
     }
 
