@@ -81,7 +81,7 @@ namespace DevExpress.XtraEditors.Popup
         {
             var p = ownerEdit.Properties;
             value = ownerEdit.EditValue is DateTime d ? d : (DateTime?)null;
-            calendar = new MonthCalendar { MaxSelectionCount = 1, Location = new Point(1, 1) };
+            calendar = new MonthCalendar { MaxSelectionCount = 1, Location = new Point(1, 1), Font = FittingFont(ownerEdit.Font) };
             if (p.MinValue != DateTime.MinValue) calendar.MinDate = p.MinValue.Date;
             if (p.MaxValue != DateTime.MinValue) calendar.MaxDate = p.MaxValue.Date;
             if (value.HasValue && value.Value >= calendar.MinDate && value.Value <= calendar.MaxDate) calendar.SetDate(value.Value.Date);
@@ -106,6 +106,21 @@ namespace DevExpress.XtraEditors.Popup
             panel.Controls.Add(buttons);
             Controls.Add(panel);
             Size = new Size(Math.Max(calendar.Width, buttons.PreferredSize.Width) + 4, y + buttons.PreferredSize.Height + 6);
+        }
+
+        /// <summary>Mono's calendar draws each day in a cell as high as Font.Height and leaves out a line taller than that
+        /// (DejaVu Sans at 8.25 pt draws no day at all), so the calendar takes the nearest size from the editor's up whose line fits.</summary>
+        static Font FittingFont(Font font)
+        {
+            using (var bitmap = new Bitmap(1, 1))
+            using (var g = Graphics.FromImage(bitmap))
+                for (float size = font.SizeInPoints; size <= font.SizeInPoints + 2; size += 0.25f)
+                {
+                    var candidate = new Font(font.FontFamily, size, font.Style);
+                    if (g.MeasureString("30", candidate, PointF.Empty, StringFormat.GenericTypographic).Height <= candidate.Height) return candidate;
+                    candidate.Dispose();
+                }
+            return font;
         }
 
         static Button MakeButton(string text, Action click)
@@ -147,6 +162,15 @@ namespace DevExpress.XtraEditors
         {
             get => EditValue is DateTime d ? d : DateTime.MinValue;
             set => EditValue = value;
+        }
+
+        /// <summary>A date being typed is read when accepted: its first digits are a date already (12/1 of 12/15/2026).</summary>
+        internal override bool TakesTextWhileTyping => false;
+
+        protected override void OnKeyDown(KeyEventArgs e)
+        {
+            base.OnKeyDown(e);
+            if (!e.Handled && e.KeyCode == Keys.Enter) ParsePendingText(out _);
         }
 
         protected override PopupBaseForm CreatePopupForm() => new PopupDateEditForm(this);

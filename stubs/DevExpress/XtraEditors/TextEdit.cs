@@ -138,9 +138,12 @@ namespace DevExpress.XtraEditors
                 return;
             }
             acceptedText = MaskBox.Text;
-            ParsePendingText(out _);
+            if (TakesTextWhileTyping) ParsePendingText(out _);
             OnTextChanged(EventArgs.Empty);
         }
+
+        /// <summary>Whether typed text goes into EditValue at each change; else when it is accepted (Enter, leaving the editor).</summary>
+        internal virtual bool TakesTextWhileTyping => true;
 
         protected override void OnKeyPress(KeyPressEventArgs e)
         {
