@@ -765,8 +765,33 @@ namespace DevExpress.XtraGrid.Views.Base
 
         protected void RaiseFocusedRowChanged(int previous, int current)
         {
+            var manager = BoundCurrencyManager();
+            int index = GetDataSourceRowIndex(current);
+            if (manager != null && index >= 0 && index < manager.Count && manager.Position != index) manager.Position = index;
             var h = FocusedRowChanged;
             if (h != null) h(this, new FocusedRowChangedEventArgs(previous, current));
+        }
+
+        private CurrencyManager _currencyManager;
+
+        /// <summary>The currency manager of the grid's data source in its form: its position follows the focused row, and a
+        /// position set on it focuses that row, so bound controls and BindingSource.Current show the focused record.</summary>
+        private CurrencyManager BoundCurrencyManager()
+        {
+            var grid = GridControl;
+            var manager = grid == null || grid.DataSource == null || grid.BindingContext == null ? null
+                : grid.BindingContext[grid.DataSource, grid.DataMember] as CurrencyManager;
+            if (manager == _currencyManager) return manager;
+            if (_currencyManager != null) _currencyManager.PositionChanged -= OnCurrencyPositionChanged;
+            _currencyManager = manager;
+            if (manager != null) manager.PositionChanged += OnCurrencyPositionChanged;
+            return manager;
+        }
+
+        private void OnCurrencyPositionChanged(object sender, EventArgs e)
+        {
+            int handle = IsLockUpdate || _currencyManager.Count != (_list == null ? 0 : _list.Count) ? GridControl.InvalidRowHandle : GetRowHandle(_currencyManager.Position);
+            if (handle != GridControl.InvalidRowHandle) FocusedRowHandle = handle;
         }
 
         public bool IsFirstRow { get { return _display.Count > 0 && _display.IndexOf(_focusedRowHandle) == 0; } }
