@@ -1,0 +1,104 @@
+using System;
+using System.Configuration;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading.Tasks;
+using System.Xml;
+using System.Xml.Serialization;
+using Jalterex.ScopedStorage;
+using tavl;
+using tavl.CommandLine.Utility;
+using Telleza.Reporting;
+using Xunit;
+
+namespace Tests.Reporting
+{
+    /// <summary>
+    /// The report jobs (82): the reports the program lists, each run against the stand-in server
+    /// (data/reports.xml: a client with every right) as the main window's report items run them.
+    /// </summary>
+    public class ReportJobsTests : IDisposable
+    {
+        readonly TavlServer.SoapServer _server;
+        readonly string _url;
+
+        public ReportJobsTests()
+        {
+            ScopedStorageProvider.Current = new AppDomainScopedStorage();
+            _server = TavlServer.Program.Start(0, Path.Combine(Path.GetDirectoryName(typeof(ReportJobsTests).Assembly.Location), "001_tavl", "data", "reports.xml"));
+            _url = "http://127.0.0.1:" + _server.Port + "/" + TavlServer.Program.ServicePath;
+            var settings = (ApplicationSettingsBase)typeof(tavl.Login).Assembly.GetType("tavl.Properties.Settings")
+                .GetProperty("Default", BindingFlags.Public | BindingFlags.Static).GetValue(null);
+            settings["tavl_WebRef_Service"] = _url;
+        }
+
+        public void Dispose()
+        {
+            _server.Dispose();
+        }
+
+        static async Task LogIn()
+        {
+            var login = await Task.Run(() =>
+            {
+                var l = new tavl.Login(new Arguments(new[] { "/user:anna@test", "/password:secret", "/lang:en" }));
+                l.CheckLogin();
+                return l;
+            });
+            for (int i = 0; i < 300 && !login.Completed; i++)
+                await Task.Delay(100);
+            Assert.True(login.Completed);
+        }
+
+        static DataSet Query(params int[] objectIds)
+        {
+            var query = new DataSet("Query");
+            var table = query.Tables.Add("Query");
+            table.Columns.Add("Key", typeof(string));
+            table.Columns.Add("Value", typeof(string));
+            table.Rows.Add("DateFrom", XmlConvert.ToString(DateTime.Today.AddDays(-20), XmlDateTimeSerializationMode.Local));
+            table.Rows.Add("DateTo", XmlConvert.ToString(DateTime.Now.AddHours(1), XmlDateTimeSerializationMode.Local));
+            for (int i = 0; i < objectIds.Length; i++)
+                table.Rows.Add("ObjectId" + i, XmlConvert.ToString(objectIds[i]));
+            return query;
+        }
+
+        [Fact]
+        public async Task EveryReportIsListedOpensItsQueryPanelAndIsFilledFromTheServer()
+        {
+            await LogIn();
+            // The description files as the report list reads them from the program's Reports
+            // folder (the test runner's start folder is not the program's).
+            var serializer = new XmlSerializer(typeof(ReportDescription));
+            var descriptions = Directory.GetFiles(Path.Combine(Path.GetDirectoryName(typeof(ReportJobsTests).Assembly.Location), ReportManager.ReportSubDir), "*.rpt.xml")
+                .Select(f => { using (var reader = new StreamReader(f)) return (ReportDescription)serializer.Deserialize(reader); }).ToList();
+
+            // Every report id the code names has its description (the logbook and driven
+            // distance included), and each names a resource set that exists.
+            Assert.Equal(83, descriptions.Select(d => d.ReportId).Distinct().Count());
+            Assert.Contains("REPORT.DRIVERLOGBOOK", descriptions.Select(d => d.ReportId));
+            Assert.Contains("REPORT.DRIVENDISTANCE", descriptions.Select(d => d.ReportId));
+            var assembly = typeof(Telleza.Reporting.Reports.TavlReportSource).Assembly;
+            Assert.Empty(descriptions.Where(d => assembly.GetManifestResourceInfo(d.ResourceBaseName + ".resources") == null).Select(d => d.ReportId));
+
+            foreach (var description in descriptions)
+            {
+                Report report = new Report(description);
+                report.IReportDataSource.SetWebService(_url, 7, "anna@test", "secret", tavl.SessionData.Service.SessionHeaderValue.SessionID);
+                using (var panel = report.CreateQueryPanel())
+                    Assert.NotNull(panel);
+                // The empty report the panel shows first, then the report of two objects.
+                typeof(Report).GetMethod("panel_InitReport", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(report, new object[] { null, EventArgs.Empty });
+                try { report.GetReportData(Query(11, 12)); } catch (Exception e) { throw new Exception(description.ReportId, e); }
+                Assert.True(report.ReportData.Tables.Count > 1, description.ReportId);
+            }
+
+            Report workTime = new Report(descriptions.Single(d => d.ReportId == "REPORT.WORKTIME"));
+            workTime.IReportDataSource.SetWebService(_url, 7, "anna@test", "secret", tavl.SessionData.Service.SessionHeaderValue.SessionID);
+            workTime.GetReportData(Query(11));
+            Assert.Equal("00:10:00", workTime.ReportData.Tables["WorkTime"].Rows.Cast<DataRow>().Single()["WorkTime"]);
+        }
+    }
+}
