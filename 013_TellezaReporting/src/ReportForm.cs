@@ -329,7 +329,10 @@ namespace Telleza.Reporting
             _report.CancelToken = false;
             var query = new DataSet("Query") { Locale = CultureInfo.InvariantCulture };
 
-            if (QueryPanel != null)
+            // The field is tested here: each read of the QueryPanel getter runs the period check,
+            // and the check (against DateTo clamped to now, which moves on while its question is
+            // open) asked again on a second read; the one read below runs it once a load.
+            if (_queryPanel != null)
             {
                 // This replaces the empty invariant-culture DataSet. That DataSet is only what
                 // gets sent when there is no query panel.
@@ -480,7 +483,7 @@ namespace Telleza.Reporting
                 {
                     crystalReportViewer.ReportSource = _report.ReportDocument;
                 }
-                EnableOperations(QueryPanel.ReportState);
+                EnableOperations(_queryPanel.ReportState);
             }
         }
 

@@ -5,6 +5,7 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Threading.Tasks;
+using System.Windows.Forms;
 using System.Xml;
 using System.Xml.Serialization;
 using Jalterex.ScopedStorage;
@@ -65,15 +66,64 @@ namespace Tests.Reporting
             return query;
         }
 
+        /// <summary>
+        /// The description files as the report list reads them from the program's Reports folder
+        /// (the test runner's start folder is not the program's).
+        /// </summary>
+        static System.Collections.Generic.List<ReportDescription> Descriptions()
+        {
+            var serializer = new XmlSerializer(typeof(ReportDescription));
+            return Directory.GetFiles(Path.Combine(Path.GetDirectoryName(typeof(ReportJobsTests).Assembly.Location), ReportManager.ReportSubDir), "*.rpt.xml")
+                .Select(f => { using (var reader = new StreamReader(f)) return (ReportDescription)serializer.Deserialize(reader); }).ToList();
+        }
+
+        Report NewReport(ReportDescription description)
+        {
+            var report = new Report(description);
+            report.IReportDataSource.SetWebService(_url, 7, "anna@test", "secret", tavl.SessionData.Service.SessionHeaderValue.SessionID);
+            report.InitialQueryData = new InitialQueryData { SelectedObject = 11, UserName = "anna" };
+            return report;
+        }
+
+        [Fact]
+        public async Task PeriodLongerThanTheTrackIntervalIsAskedAboutOnceARefresh()
+        {
+            await LogIn();
+            ReportManager.Instance.TimeMaxInterval = "31.00:00:00";
+            int questions = 0;
+            // Each question is answered OK after more than a second, as a user would.
+            var answer = new Timer { Interval = 1200 };
+            answer.Tick += (sender, e) =>
+            {
+                foreach (var box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList())
+                {
+                    questions++;
+                    ((IButtonControl)box.AcceptButton).PerformClick();
+                }
+            };
+            using (var form = new ReportForm(NewReport(Descriptions().Single(d => d.ReportId == "REPORT.STOPS")), "Test Fleet"))
+            {
+                form.Show();
+                Application.DoEvents();
+                var panel = Descendants(form).OfType<QueryPanelBase>().Single();
+                panel.SetDateTimeRange(DateTime.Today.AddDays(-60), DateTime.Today.AddDays(1).AddSeconds(-1));
+                answer.Start();
+                // The viewer's Refresh button.
+                Descendants(form).OfType<CrystalDecisions.Windows.Forms.CrystalReportViewer>().Single().RefreshReport();
+                answer.Stop();
+                Assert.Equal(1, questions);
+                Assert.True(DateTime.Now.AddDays(-31).AddMinutes(-1) < ((QueryPanelWithTimeRange)panel).DateFrom);
+            }
+        }
+
+        static System.Collections.Generic.IEnumerable<Control> Descendants(Control control) =>
+            control.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(Descendants(c)));
+
         [Fact]
         public async Task EveryReportIsListedOpensItsQueryPanelAndIsFilledFromTheServer()
         {
             await LogIn();
-            // The description files as the report list reads them from the program's Reports
-            // folder (the test runner's start folder is not the program's).
-            var serializer = new XmlSerializer(typeof(ReportDescription));
-            var descriptions = Directory.GetFiles(Path.Combine(Path.GetDirectoryName(typeof(ReportJobsTests).Assembly.Location), ReportManager.ReportSubDir), "*.rpt.xml")
-                .Select(f => { using (var reader = new StreamReader(f)) return (ReportDescription)serializer.Deserialize(reader); }).ToList();
+            var descriptions = Descriptions();
 
             // Every report id the code names has its description (the logbook and driven
             // distance included), and each names a resource set that exists.
@@ -85,8 +135,7 @@ namespace Tests.Reporting
 
             foreach (var description in descriptions)
             {
-                Report report = new Report(description);
-                report.IReportDataSource.SetWebService(_url, 7, "anna@test", "secret", tavl.SessionData.Service.SessionHeaderValue.SessionID);
+                Report report = NewReport(description);
                 using (var panel = report.CreateQueryPanel())
                     Assert.NotNull(panel);
                 // The empty report the panel shows first, then the report of two objects.
@@ -95,8 +144,7 @@ namespace Tests.Reporting
                 Assert.True(report.ReportData.Tables.Count > 1, description.ReportId);
             }
 
-            Report workTime = new Report(descriptions.Single(d => d.ReportId == "REPORT.WORKTIME"));
-            workTime.IReportDataSource.SetWebService(_url, 7, "anna@test", "secret", tavl.SessionData.Service.SessionHeaderValue.SessionID);
+            Report workTime = NewReport(descriptions.Single(d => d.ReportId == "REPORT.WORKTIME"));
             workTime.GetReportData(Query(11));
             Assert.Equal("00:10:00", workTime.ReportData.Tables["WorkTime"].Rows.Cast<DataRow>().Single()["WorkTime"]);
         }
