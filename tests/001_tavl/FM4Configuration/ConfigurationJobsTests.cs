@@ -1,0 +1,107 @@
+using System;
+using System.Configuration;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+using Jalterex.ScopedStorage;
+using tavl;
+using tavl.CommandLine.Utility;
+using Telleza.Common;
+using Xunit;
+
+namespace Tests.FM4Configuration
+{
+    /// <summary>
+    /// The device configuration jobs (72-80) against the stand-in server (data/reports.xml: an
+    /// FM_TWO object with its configuration), as the objects list's Configuration item runs them.
+    /// </summary>
+    public class ConfigurationJobsTests : IDisposable
+    {
+        readonly TavlServer.SoapServer _server;
+
+        public ConfigurationJobsTests()
+        {
+            ScopedStorageProvider.Current = new AppDomainScopedStorage();
+            _server = TavlServer.Program.Start(0, Path.Combine(Path.GetDirectoryName(typeof(ConfigurationJobsTests).Assembly.Location), "001_tavl", "data", "reports.xml"));
+            var settings = (ApplicationSettingsBase)typeof(tavl.Login).Assembly.GetType("tavl.Properties.Settings")
+                .GetProperty("Default", BindingFlags.Public | BindingFlags.Static).GetValue(null);
+            settings["tavl_WebRef_Service"] = "http://127.0.0.1:" + _server.Port + "/" + TavlServer.Program.ServicePath;
+        }
+
+        public void Dispose()
+        {
+            _server.Dispose();
+        }
+
+        static async Task LogIn()
+        {
+            var login = await Task.Run(() =>
+            {
+                var l = new tavl.Login(new Arguments(new[] { "/user:anna@test", "/password:secret", "/lang:en" }));
+                l.CheckLogin();
+                return l;
+            });
+            for (int i = 0; i < 300 && !login.Completed; i++)
+                await Task.Delay(100);
+            Assert.True(login.Completed);
+        }
+
+        static System.Collections.Generic.IEnumerable<Control> Descendants(Control control) =>
+            control.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(Descendants(c)));
+
+        static T Panel<T>(Form form) where T : class
+        {
+            var panels = (System.Collections.Generic.List<System.Collections.Generic.KeyValuePair<string, tavl.FM4Configuration.IConfigurationPanel>>)
+                form.GetType().GetField("_configurationList", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+            return panels.Select(p => p.Value).OfType<T>().Single();
+        }
+
+        static Control Find(Control parent, string name) => parent.Controls.Find(name, true).Single();
+
+        // The tab (panel) chosen in the editor's list, as a user clicks it.
+        static Control Show<T>(Form form) where T : class
+        {
+            ((TabControl)Find(form, "tabControl")).SelectedTab = (TabPage)Find(form, "moduleTabPage");
+            var list = (ListBox)Find(form, "configurationListBox");
+            list.SelectedIndex = Enumerable.Range(0, list.Items.Count).Single(i => list.Items[i] is System.Collections.Generic.KeyValuePair<string, tavl.FM4Configuration.IConfigurationPanel> item && item.Value is T);
+            Application.DoEvents();
+            return (Control)(object)Panel<T>(form);
+        }
+
+        [Fact]
+        public async Task Fm4ConfigurationChangedOnTwoTabsIsSavedAndReadBackOnReopening()
+        {
+            await LogIn();
+            // The save question is answered Yes.
+            var answer = new Timer { Interval = 300 };
+            answer.Tick += (sender, e) =>
+            {
+                foreach (var box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList())
+                    Descendants(box).OfType<Button>().Single(b => b.Text == "Yes").PerformClick();
+            };
+            using (var form = new tavl.FM4Configuration.ConfigurationForm(13, "CFG-FM4", ModuleType.FM_TWO, 0))
+            {
+                form.Show();
+                Application.DoEvents();
+                ((NumericUpDown)Find(Show<tavl.FM4Configuration.GpsPanel>(form), "minPeriodNumericUpDown")).Value = 120;
+                var apn = Find(Show<tavl.FM4Configuration.GprsPanel>(form), "apnTextBox");
+                Assert.Equal("internet.test", apn.Text);
+                apn.Text = "internet.changed";
+                answer.Start();
+                ((Button)Find(form, "saveFullButton")).PerformClick();
+                answer.Stop();
+            }
+
+            using (var form = new tavl.FM4Configuration.ConfigurationForm(13, "CFG-FM4", ModuleType.FM_TWO, 0))
+            {
+                form.Show();
+                Application.DoEvents();
+                Assert.Equal(120, ((NumericUpDown)Find(Show<tavl.FM4Configuration.GpsPanel>(form), "minPeriodNumericUpDown")).Value);
+                Assert.Equal("internet.changed", Find(Show<tavl.FM4Configuration.GprsPanel>(form), "apnTextBox").Text);
+            }
+        }
+    }
+}
