@@ -126,8 +126,14 @@ namespace tavl.FM4Configuration
 				row["Selected"] = false;
 			}
 
+			// Under Mono a grid bound before its columns got their data property names shows no
+			// values after a reset of its binding source; the grids are bound again to the
+			// sources once these hold the data.
+			this.objectDataGridView.DataSource = this.templateDataGridView.DataSource = null;
 			this.objectBindingSource.DataSource = new DataView(objectDt);
 			this.templateBindingSource.DataSource = new DataView(configDt);
+			this.objectDataGridView.DataSource = this.objectBindingSource;
+			this.templateDataGridView.DataSource = this.templateBindingSource;
 
 			// With no templates the object grid is read-only, which also makes SelectAllObjects do
 			// nothing.
