@@ -152,7 +152,7 @@ namespace CrystalDecisions.CrystalReports.Engine
         }
 
         /// <summary>The tables as lines of text: the table name, its column names, then its rows.</summary>
-        private static List<string> Lines(DataSet data)
+        internal static List<string> Lines(DataSet data)
         {
             var lines = new List<string>();
             foreach (DataTable table in Tables(data))

@@ -1,9 +1,11 @@
 // Stand-in for the Crystal Reports viewer control (CrystalDecisions.Windows.Forms): the report
 // engine is a renderer that is not available here. This control shows the tables of its report
-// document's DataSet, one tab and grid each, under a tool strip with export and refresh buttons.
+// document's DataSet, one tab and grid each, under a tool strip with export, print and refresh
+// buttons; printing prints the rows of its tables as lines of text.
 using System;
 using System.Data;
 using System.Drawing;
+using System.Drawing.Printing;
 using System.Windows.Forms;
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Shared;
@@ -36,10 +38,12 @@ namespace CrystalDecisions.Windows.Forms
     public class CrystalReportViewer : UserControl
     {
         private const int ExportImageIndex = 8;
+        private const int PrintImageIndex = 9;
         private const int RefreshImageIndex = 12;
 
         private readonly ToolStrip _toolStrip = new ToolStrip();
         private readonly ToolStripButton _exportButton;
+        private readonly ToolStripButton _printButton;
         private readonly ToolStripButton _refreshButton;
         private readonly TabControl _tables = new TabControl();
         private object _reportSource;
@@ -58,9 +62,12 @@ namespace CrystalDecisions.Windows.Forms
 
             _exportButton = new ToolStripButton("Export") { ImageIndex = ExportImageIndex, DisplayStyle = ToolStripItemDisplayStyle.Text };
             _exportButton.Click += (sender, e) => ExportReport();
+            _printButton = new ToolStripButton("Print") { ImageIndex = PrintImageIndex, DisplayStyle = ToolStripItemDisplayStyle.Text };
+            _printButton.Click += (sender, e) => PrintReport();
             _refreshButton = new ToolStripButton("Refresh") { ImageIndex = RefreshImageIndex, DisplayStyle = ToolStripItemDisplayStyle.Text };
             _refreshButton.Click += (sender, e) => RefreshReport();
             _toolStrip.Items.Add(_exportButton);
+            _toolStrip.Items.Add(_printButton);
             _toolStrip.Items.Add(_refreshButton);
 
             _tables.Dock = DockStyle.Fill;
@@ -147,6 +154,46 @@ namespace CrystalDecisions.Windows.Forms
                 try
                 {
                     document.ExportToDisk(formats[dialog.FilterIndex - 1], dialog.FileName);
+                }
+                catch (Exception exception)
+                {
+                    OnError(exception);
+                }
+            }
+        }
+
+        /// <summary>Prints the report shown on the printer the user picks.</summary>
+        public void PrintReport()
+        {
+            var document = _reportSource as ReportDocument;
+            if (document == null)
+            {
+                return;
+            }
+
+            using (var printDocument = new PrintDocument { DocumentName = document.FileName ?? "Report" })
+            using (var dialog = new PrintDialog { Document = printDocument, AllowPrintToFile = true, UseEXDialog = true })
+            {
+                if (dialog.ShowDialog(this) != DialogResult.OK)
+                {
+                    return;
+                }
+
+                var lines = TableExport.Lines(document.DataSource ?? new DataSet());
+                int next = 0;
+                printDocument.PrintPage += (sender, e) =>
+                {
+                    float y = e.MarginBounds.Top, height = Font.GetHeight(e.Graphics);
+                    for (; next < lines.Count && y + height <= e.MarginBounds.Bottom; next++, y += height)
+                    {
+                        e.Graphics.DrawString(lines[next], Font, Brushes.Black, e.MarginBounds.Left, y);
+                    }
+
+                    e.HasMorePages = next < lines.Count;
+                };
+                try
+                {
+                    printDocument.Print();
                 }
                 catch (Exception exception)
                 {
