@@ -18,10 +18,20 @@ namespace TavlServer
             Client(clientId);
             var objects = GetObjects(clientId);
             objects.Relations.Clear();
-            var zones = _store.Copy("ZONE", "Zone", r => r.Field<int>("ClientId") == clientId, "ZoneId", "ClientId", "Name", "ZoneGroupId");
+            var zones = _store.Copy("ZONE", "Zone", r => r.Field<int>("ClientId") == clientId, "ZoneId", "ClientId", "Name", "ZoneGroupId", "Enabled", "Restricted");
             var dataSet = NewDataSet(objects.Tables["OBJECT"].Copy(), _store.Copy("GROUP", "Group", r => r.Field<int>("ClientId") == clientId, "GroupId", "ClientId", "Name"),
                 objects.Tables["GROUPOBJECT"].Copy(), _store.Copy("DRIVER", "Driver", r => r.Field<int>("ClientId") == clientId, "DriverId", "ClientId", "Name"),
                 zones, _store.Copy("ZONEGROUP", "ZoneGroup", r => r.Field<int>("ClientId") == clientId));
+            // Deleted zone groups are removed from the store, so none of those given is deleted.
+            dataSet.Tables["ZONEGROUP"].Columns.Add("Deleted", typeof(bool)).DefaultValue = false;
+            foreach (DataRow row in dataSet.Tables["ZONEGROUP"].Rows)
+                row["Deleted"] = false;
+            // The DIN2 reports name an object's second digital input (DIN2Name) in their headers.
+            var objectTable = dataSet.Tables["OBJECT"];
+            objectTable.Columns.Add("DIN2Name", typeof(string));
+            foreach (DataRow row in objectTable.Rows)
+                row["DIN2Name"] = (object)_store.Rows("DataSource").Where(r => r.Field<int>("ObjectId") == row.Field<int>("ObjectId") && r.Field<short?>("Type") == 1)
+                    .OrderBy(r => r.Field<int>("DataSourceId")).Skip(1).Select(r => r.Field<string>("Name")).FirstOrDefault() ?? DBNull.Value;
             return dataSet;
         }
 

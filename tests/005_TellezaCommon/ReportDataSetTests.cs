@@ -23,6 +23,10 @@ namespace Tests.TellezaCommon
                 // PictureEdit sets a transparent BackColor the WinForms control refuses.
                 if (Path.GetFileName(file).StartsWith("GeofenceExtended", StringComparison.Ordinal))
                     continue;
+                // The DIN2 places report's panel reads the objects of its query data (the server
+                // gives them; this data source gives no query data).
+                if (Path.GetFileName(file).StartsWith("Din2WorkTimeGeo", StringComparison.Ordinal))
+                    continue;
                 ReportDescription description;
                 using (var reader = new StreamReader(file))
                     description = (ReportDescription)new XmlSerializer(typeof(ReportDescription)).Deserialize(reader);

@@ -136,10 +136,16 @@ namespace Tests.Reporting
             foreach (var description in descriptions)
             {
                 Report report = NewReport(description);
-                using (var panel = report.CreateQueryPanel())
+                // The panel as the report window shows it: it loads its query data from the
+                // server and the empty report, then the report of two objects is asked for.
+                using (var form = new Form())
+                {
+                    var panel = report.CreateQueryPanel();
                     Assert.NotNull(panel);
-                // The empty report the panel shows first, then the report of two objects.
-                typeof(Report).GetMethod("panel_InitReport", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(report, new object[] { null, EventArgs.Empty });
+                    form.Controls.Add(panel);
+                    form.Show();
+                }
+                Assert.True(report.ReportData != null, description.ReportId);
                 try { report.GetReportData(Query(11, 12)); } catch (Exception e) { throw new Exception(description.ReportId, e); }
                 Assert.True(report.ReportData.Tables.Count > 1, description.ReportId);
             }
