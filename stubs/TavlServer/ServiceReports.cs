@@ -1,6 +1,7 @@
 // Stand-in for the tracking server: reports. The report layouts are the client's; the server
 // gives the lists a report's query is chosen from and the report's data for the query (driven
-// distance, trips and stops, or the records of the period), counted from the track records.
+// distance, trips and stops, work time, zone stays, fuel level changes, or the records of the
+// period with the warnings), counted from the track records.
 namespace TavlServer
 {
     using System;
@@ -37,9 +38,11 @@ namespace TavlServer
 
         /// <summary>
         /// The data of a report for its query (Query table: Key/Value rows, values as XML text;
-        /// DateFrom, DateTo, ObjectId, ObjectId0.., DriverId0..): driven distance reports give the
-        /// objects' distance by day, trip and stop reports the trips and stops of each object,
-        /// the others the records of the period.
+        /// DateFrom, DateTo, ObjectId, ObjectId0.., DriverId0..), under the table names its report
+        /// reads: distance reports give the objects' distance by day, trip, stop and logbook
+        /// reports the trips and stops of each object (by day for the daily ones), work time
+        /// reports the time moving by object and day, zone reports the stays in the zones, fuel
+        /// reports the fuel level changes, the others the records of the period.
         /// </summary>
         public DataSet GetReportData(int clientId, string reportId, DataSet query)
         {
