@@ -56,6 +56,13 @@ namespace tavl
         /// </summary>
         private async void TrackRangeBarButtonItemItemClick(object sender, ItemClickEventArgs e)
         {
+            // A preset item (its Tag names the range) sets its own range.
+            if (e.Item.Tag != null)
+            {
+                SelectPeriodItemClick(sender, e);
+                return;
+            }
+
             FormTrackRange frmTrackRange = new FormTrackRange(TrackForm, ObjectsForm.SelectedObjectId);
 
             if (frmTrackRange.ShowDialog() != DialogResult.OK)

@@ -950,8 +950,8 @@ namespace tavl.UserControls
 				// 255 marks an unknown speed and is shown as not available. Other speeds are
 				// converted from km/h to display units.
 				dataTable.AddMessageRowColumn<int>(DataSets.Message.Columns.Speed, DataSets.Message.Columns.VectorSpeed, x => x is int && (int)x != 255 ? options.Converter.DisplayUnitsFrom(Units.Km, (int)x).ToString("0.#") : Resources.NotAvailable, BandType.Object);
-				dataTable.AddMessageRowColumn<double>(DataSets.Message.Columns.Latitude, null, null, BandType.Object);
-				dataTable.AddMessageRowColumn<double>(DataSets.Message.Columns.Longitude, null, null, BandType.Object);
+				dataTable.AddMessageRowColumn<double>("Y", null, null, BandType.Object);
+				dataTable.AddMessageRowColumn<double>("X", null, null, BandType.Object);
 				dataTable.AddMessageRowColumn<int>(DataSets.Message.Columns.Altitude, null, null, BandType.Object);
 				dataTable.AddMessageRowColumn<int>(DataSets.Message.Columns.Course, DataSets.Message.Columns.VectorAngle, null, BandType.Object);
 				dataTable.AddStatusDataColumn(options, dataSources);
