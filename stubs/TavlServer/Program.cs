@@ -35,6 +35,7 @@ namespace TavlServer
             {
                 server.Log = Console.Out;
                 Console.WriteLine("Serving {0} on http://127.0.0.1:{1}/{2}", args[1], server.Port, ServicePath);
+                Console.WriteLine("Geocoder and directions (ServiceGeo) through the HTTP proxy http://127.0.0.1:{0}/", server.Geo.Port);
                 Console.Out.Flush();
                 Thread.Sleep(Timeout.Infinite);
             }
@@ -54,6 +55,8 @@ namespace TavlServer
             }
             var server = new SoapServer(new Service(store, "http://127.0.0.1:" + port + "/" + ServicePath), port);
             server.Start();
+            server.Geo = new ServiceGeo(store, 0);
+            server.Geo.Start();
             return server;
         }
     }

@@ -38,6 +38,9 @@ namespace TavlServer
 
         public int Port { get; private set; }
 
+        /// <summary>The outside geocoder and directions services, on a proxy port of their own.</summary>
+        public ServiceGeo Geo { get; set; }
+
         /// <summary>Text lines about each call go here (the console in the program), or nowhere when null.</summary>
         public TextWriter Log { get; set; }
 
@@ -50,6 +53,8 @@ namespace TavlServer
         public void Dispose()
         {
             _listener.Close();
+            if (Geo != null)
+                Geo.Dispose();
         }
 
         private void OnContext(IAsyncResult ar)
