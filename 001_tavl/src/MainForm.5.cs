@@ -193,6 +193,42 @@ namespace tavl
         private void TrackReportBarButtonItemItemClick(object sender, ItemClickEventArgs e)
         {
             trackReportBarButtonItem_DownChanged(sender, e);
+            if (trackReportBarButtonItem.Down)
+            {
+                StartTrackReport(BuildInitialQueryData());
+            }
+        }
+
+        /// <summary>
+        /// Opens the work time report of the selected objects and drivers for the period of the
+        /// track editors, through the report manager as the Reports menu opens a report.
+        /// </summary>
+        private void StartTrackReport(InitialQueryData queryData)
+        {
+            const string reportId = "REPORT.WORKTIME";
+            if (!ReportManager.Instance.ReportDescriptions.ContainsKey(reportId))
+            {
+                return;
+            }
+            ReportManager.LastDateFrom = (DateTime)trackFromBarEditItem.EditValue;
+            ReportManager.LastDateTo = (DateTime)trackToBarEditItem.EditValue;
+            Report report = ReportManager.Instance.CreateReport(
+                reportId,
+                SessionData.Service.Url,
+                TrackData.ClientId,
+                SessionData.Service.AuthHeaderValue.UserName,
+                SessionData.Service.AuthHeaderValue.Password,
+                SessionData.Service.SessionHeaderValue != null ? SessionData.Service.SessionHeaderValue.SessionID : null,
+                AppConfig.Default.UseCustomProxyServer,
+                AppConfig.Default.CustomProxyServerAddress,
+                AppConfig.Default.CustomProxyServerPort,
+                AppConfig.Default.CustomProxyServerReqAuth,
+                AppConfig.Default.CustomProxyServerUserName,
+                AppConfig.Default.CustomProxyServerPassword,
+                AppConfig.Default.MeasurementSystem,
+                true);
+            report.InitialQueryData = queryData;
+            ReportManager.Instance.ShowReport(reportId, TrackData.ClientName);
         }
 
         private void TrackAdvancedBarCheckItemCheckedChanged(object sender, ItemClickEventArgs e)

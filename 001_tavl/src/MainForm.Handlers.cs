@@ -57,8 +57,7 @@ namespace tavl
             if (args == null || args.Location == null)
                 return;
 
-            string url = string.Format(CultureInfo.InvariantCulture, "https://maps.google.com/maps?q={0},{1}", args.Location.Lat, args.Location.Long);
-            Process.Start(url);
+            OpenInGoogleMaps(args.Location);
         }
 
         /// <summary>

@@ -86,8 +86,9 @@ namespace Xilium.CefGlue
         /// </summary>
         internal void Load()
         {
+            _mainFrame.Context = new CefV8Context(_mainFrame);
             if (_renderProcessHandler != null)
-                _renderProcessHandler.OnContextCreated(this, _mainFrame, new CefV8Context(_mainFrame));
+                _renderProcessHandler.OnContextCreated(this, _mainFrame, _mainFrame.Context);
             var loadHandler = _client.GetLoadHandler();
             if (loadHandler != null)
                 loadHandler.OnLoadEnd(this, _mainFrame, 200);
@@ -109,6 +110,17 @@ namespace Xilium.CefGlue
         public ReadOnlyCollection<string> Scripts
         {
             get { return _scripts.AsReadOnly(); }
+        }
+
+        internal CefV8Context Context { get; set; }
+
+        /// <summary>
+        /// The script context of the page loaded last, through which the page's own scripts call
+        /// the functions given to it (such as the host object's callbacks).
+        /// </summary>
+        public CefV8Context GetV8Context()
+        {
+            return Context;
         }
 
         public void ExecuteJavaScript(string code, string url, int line)

@@ -1,6 +1,7 @@
 // Stand-in for Xilium.CefGlue (the .NET binding of the Chromium Embedded Framework): script values
 // and contexts. The blank page defines no functions of its own: a script run in its context is
-// kept by the frame and gives undefined.
+// kept by the frame and gives undefined. A function the application gives the page (its host
+// object's callbacks) is called as the page's scripts would call it (GetValue, ExecuteFunction).
 namespace Xilium.CefGlue
 {
     using System;
@@ -51,6 +52,11 @@ namespace Xilium.CefGlue
     public abstract class CefV8Handler
     {
         protected abstract bool Execute(string name, CefV8Value obj, CefV8Value[] arguments, out CefV8Value returnValue, out string exception);
+
+        internal bool Run(string name, CefV8Value obj, CefV8Value[] arguments, out CefV8Value returnValue, out string exception)
+        {
+            return Execute(name, obj, arguments, out returnValue, out exception);
+        }
     }
 
     public abstract class CefV8Accessor
@@ -81,6 +87,7 @@ namespace Xilium.CefGlue
         private readonly object _value;
         private readonly CefV8Value[] _items;
         private readonly Dictionary<string, CefV8Value> _properties;
+        private string _name;
 
         private CefV8Value(Kind kind, object value)
         {
@@ -106,7 +113,7 @@ namespace Xilium.CefGlue
         public static CefV8Value CreateString(string value) { return new CefV8Value(Kind.String, value); }
         public static CefV8Value CreateArray(int length) { return new CefV8Value(length); }
         public static CefV8Value CreateObject(CefV8Accessor accessor) { return new CefV8Value(Kind.Object, accessor); }
-        public static CefV8Value CreateFunction(string name, CefV8Handler handler) { return new CefV8Value(Kind.Function, handler); }
+        public static CefV8Value CreateFunction(string name, CefV8Handler handler) { return new CefV8Value(Kind.Function, handler) { _name = name }; }
 
         public bool IsValid { get { return true; } }
         public bool IsUndefined { get { return _kind == Kind.Undefined; } }
@@ -143,6 +150,29 @@ namespace Xilium.CefGlue
                 return false;
             _properties[key] = value;
             return true;
+        }
+
+        /// <summary>
+        /// The property of that name of an object (undefined when it has none).
+        /// </summary>
+        public CefV8Value GetValue(string key)
+        {
+            CefV8Value value;
+            return _properties != null && _properties.TryGetValue(key, out value) ? value : CreateUndefined();
+        }
+
+        /// <summary>
+        /// Calls a function as a page script calls it: a function given by the application runs
+        /// its handler; its return value (or undefined) comes back.
+        /// </summary>
+        public CefV8Value ExecuteFunction(CefV8Value obj, CefV8Value[] arguments)
+        {
+            var handler = _value as CefV8Handler;
+            CefV8Value returnValue = null;
+            string exception;
+            if (_kind == Kind.Function && handler != null)
+                handler.Run(_name, obj, arguments ?? new CefV8Value[0], out returnValue, out exception);
+            return returnValue ?? CreateUndefined();
         }
 
         private bool IsWhole(double min, double max)

@@ -1,0 +1,73 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Globalization;
+using Jalterex.Gps;
+using Jalterex.Mapping.GoogleMaps;
+using Jalterex.Nominatim.Geocoding;
+using Tests.Track;
+using Xunit;
+
+namespace Tests.Map
+{
+    public class MapJobsTests : IDisposable
+    {
+        readonly MainWindowRun _run = new MainWindowRun("track.xml");
+        readonly IWebProxy _systemProxy = WebRequest.DefaultWebProxy;
+
+        public MapJobsTests()
+        {
+            // The program's own requests to outside services take the system proxy: here the
+            // stand-in server's, as http_proxy gives it under Mono.
+            WebRequest.DefaultWebProxy = new WebProxy("127.0.0.1", _run.Server.Geo.Port);
+        }
+
+        public void Dispose()
+        {
+            WebRequest.DefaultWebProxy = _systemProxy;
+            _run.Dispose();
+        }
+
+        // Job 35: the map plug-ins the program finds beside tavl.exe (its build folder) include
+        // OpenStreetMap, drawn by the OpenLayers plug-in.
+        [Fact]
+        public void MapScanBesideTavlExeOffersOpenStreetMapBesideGoogleMaps()
+        {
+            string tests = Path.GetDirectoryName(typeof(MapJobsTests).Assembly.Location);
+            string tavlFolder = new[] { Path.Combine(tests, "..", "..", "..", "..", "001_tavl", "bin", "Debug", "net48"), Path.Combine(tests, "..", "..", "..", "tavl", "Debug", "net48") }
+                .First(x => File.Exists(Path.Combine(x, "tavl.exe")));
+
+            var maps = global::Jalterex.Mapping.MapUtils.GetAvailableMaps(tavlFolder);
+
+            Assert.Contains("OpenStreetMap", maps.Values.Select(x => x.Name));
+        }
+
+        // Job 39: an address search asks the geocoder, answered with the data file's place.
+        [Fact]
+        public void AddressSearchFindsThePlaceOfTheDataFile()
+        {
+            var places = Nominatim.Default.Search("market", false, true, 25, null);
+
+            var place = Assert.Single(places);
+            Assert.Equal("Market Hall, Kaunas", place.DisplayName);
+            Assert.Equal(54.9, place.Latitude, 5);
+            Assert.Equal(23.9, place.Longitude, 5);
+        }
+
+        // Job 40: the route search of route planning (RouteManager.SearchRoute, whose WPF stops
+        // window Mono can't load) asks the directions service for a route through the stops in
+        // their order, answered with a route through those points.
+        [Fact]
+        public void RouteSearchGivesARouteThroughTheStopsInTheirOrder()
+        {
+            var stops = new[] { new GpsLocation(54.7, 25.3), new GpsLocation(54.9, 23.9), new GpsLocation(54.8, 24.9) };
+
+            var route = GoogleDirections.Instance.GetDirections(stops, new CultureInfo("en")).First();
+
+            Assert.Equal(new[] { 54.7, 54.9, 54.8 }, route.Polyline.Select(x => Math.Round(x.Lat, 5)).ToArray());
+            Assert.Equal(new[] { 25.3, 23.9, 24.9 }, route.Polyline.Select(x => Math.Round(x.Long, 5)).ToArray());
+            Assert.InRange(route.Distance, 150000, 170000);
+        }
+    }
+}
