@@ -88,13 +88,16 @@ namespace Tests.Track
                 threadControl.CreateControl();
                 invokeControlField.SetValue(null, threadControl);
                 ThreadExceptionEventHandler onError = (s, e) => errors.Add(e.Exception);
+                var autoRefreshManager = typeof(AutoRefreshManager).GetField("_instance", BindingFlags.NonPublic | BindingFlags.Static);
+                var mapsManager = typeof(MapsManager).GetField("_defaultInstance", BindingFlags.NonPublic | BindingFlags.Static);
                 Application.ThreadException += onError;
                 try
                 {
                     var mainFormType = typeof(tavl.Login).Assembly.GetType("tavl.MainForm");
-                    // The objects window of an earlier main window of this process keeps the one
-                    // auto refresh manager a process has; this window's objects window makes its own.
-                    typeof(AutoRefreshManager).GetField("_instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+                    // A main window keeps the one auto refresh manager and map manager (with its
+                    // map windows) a process has: each window of a test gets its own.
+                    autoRefreshManager.SetValue(null, null);
+                    mapsManager.SetValue(null, null);
                     using (new ChromiumRuntime())
                     using (var form = (Form)Activator.CreateInstance(mainFormType))
                     {
@@ -105,6 +108,9 @@ namespace Tests.Track
                         Pump(() => objects.ObjectsBindingSource != null && objects.ObjectsBindingSource.Count >= 2 && Field<object>(splash, "_current") == null, 30);
                         Field<Control>(splash, "_splashForm").Invoke(new Action(() => Thread.CurrentThread.IsBackground = true));
                         body(form);
+                        // The operations the body left running (as a track still loading) end with
+                        // the window.
+                        splashType.GetMethod("StopAll").Invoke(splash, null);
                     }
                 }
                 catch (Exception ex)
@@ -113,6 +119,8 @@ namespace Tests.Track
                 }
                 finally
                 {
+                    autoRefreshManager.SetValue(null, null);
+                    mapsManager.SetValue(null, null);
                     Application.ThreadException -= onError;
                     invokeControlField.SetValue(null, invokeControl);
                 }
