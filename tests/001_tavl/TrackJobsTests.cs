@@ -66,6 +66,14 @@ namespace Tests.Track
             return until();
         }
 
+        /// <summary>The page of a map: the frame of the browser inside the map's control.</summary>
+        public static Xilium.CefGlue.CefFrame Frame(Control mapControl)
+        {
+            var web = mapControl as global::Jalterex.Chromium.Controls.WebControl
+                ?? mapControl.Controls.Cast<Control>().Select(x => x as global::Jalterex.Chromium.Controls.WebControl).FirstOrDefault(x => x != null);
+            return web.Browser.GetMainFrame();
+        }
+
         public static T Field<T>(object owner, string name)
         {
             return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
@@ -143,20 +151,30 @@ namespace Tests.Track
             _run.Dispose();
         }
 
-        // Job 25: the track the server gives for the period, as the track window formats it,
-        // goes to the map as a line through the track's positions.
+        // Job 25: Track find for the period of the track editors loads the selected object's
+        // track into the track window and sends it to the map as a line through its positions.
         [Fact]
-        public async Task TrackOfThePeriodIsFormattedAndDrawnAsALineThroughItsPositions()
+        public async Task TrackFindShowsTheTrackOfThePeriodAndSendsItToTheMap()
         {
             await MainWindowRun.LogIn();
-            DataSet messages = await Task.Run(() => SessionData.Service.GetObjectBasicTrack(11, DateTime.UtcNow.AddDays(-3), DateTime.UtcNow.AddDays(1), 0));
-            ObjectMessages.AddMessageRelations(messages);
+            int rows = 0;
+            string[] scripts = null;
+            MainWindowRun.Show(form =>
+            {
+                MainWindowRun.Field<BarEditItem>(form, "trackFromBarEditItem").EditValue = DateTime.Today.AddDays(-3);
+                MainWindowRun.Field<BarEditItem>(form, "trackToBarEditItem").EditValue = DateTime.Today.AddDays(1).AddSeconds(-1);
+                var track = (FrmTrack)form.GetType().GetProperty("TrackForm").GetValue(form);
+                MainWindowRun.Field<BarButtonItem>(form, "trackFindBarButtonItem").PerformClick();
+                var frame = MainWindowRun.Frame(MapsManager.Default.GetActiveMap().MapControl);
+                MainWindowRun.Pump(() => frame.Scripts.Any(x => x.StartsWith("AddPolylineWithSegments")));
+                rows = track.TrackBindingSource == null ? 0 : track.TrackBindingSource.Count;
+                scripts = frame.Scripts.Where(x => x.StartsWith("AddPolylineWithSegments")).ToArray();
+            });
 
-            DataTable track = TrackDataFormatter.Format(messages, false);
-            var line = track.Copy().FilterForMap().ToPolyline();
-
-            Assert.Equal(new[] { 54.6, 54.65, 54.7 }, line.Points.Select(p => Math.Round(p.Lat, 5)).ToArray());
-            Assert.Equal(new[] { 25.1, 25.2, 25.3 }, line.Points.Select(p => Math.Round(p.Long, 5)).ToArray());
+            Assert.Equal(3, rows);
+            var line = Assert.Single(scripts);
+            Assert.Contains("54.6", line);
+            Assert.Contains("25.3", line);
         }
 
         // Job 26: the "last 24 h" preset shows the 24 hours up to the selected object's last
