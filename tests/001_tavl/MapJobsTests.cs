@@ -6,7 +6,11 @@ using System.Globalization;
 using Jalterex.Gps;
 using Jalterex.Mapping.GoogleMaps;
 using Jalterex.Nominatim.Geocoding;
+using DevExpress.XtraBars;
 using Tests.Track;
+using Xilium.CefGlue;
+using System.Threading.Tasks;
+using System.Windows.Forms;
 using Xunit;
 
 namespace Tests.Map
@@ -41,6 +45,41 @@ namespace Tests.Map
             var maps = global::Jalterex.Mapping.MapUtils.GetAvailableMaps(tavlFolder);
 
             Assert.Contains("OpenStreetMap", maps.Values.Select(x => x.Name));
+        }
+
+        // Job 38: a right-click on the map page (its callback, as the page calls it) offers the
+        // map menu for that point; Find in Google Maps opens the point in the web browser, or says
+        // it can't.
+        [Fact]
+        public async Task RightClickOnTheMapThenFindInGoogleMapsOpensThePoint()
+        {
+            await MainWindowRun.LogIn();
+            Exception thrown = null;
+            object tag = null;
+            MainWindowRun.Show(form =>
+            {
+                var map = tavl.Mapping.MapsManager.Default.GetAllMaps().Single(x => x.Name == "OpenStreetMap");
+                var external = MainWindowRun.Frame(map.MapControl).GetV8Context().GetGlobal().GetValue("external");
+                external.GetValue("OnContextMenuItemClick").ExecuteFunction(null, new[] { CefV8Value.CreateDouble(54.7), CefV8Value.CreateDouble(25.3), CefV8Value.CreateInt(10), CefV8Value.CreateInt(10) });
+                var item = MainWindowRun.Field<BarButtonItem>(form, "findInGoogleMapsBarButtonItem");
+                MainWindowRun.Pump(() => item.Tag != null, 5);
+                tag = item.Tag;
+                var closer = new System.Windows.Forms.Timer { Interval = 500 };
+                closer.Tick += (s, e) => { foreach (var dialog in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList()) dialog.Close(); };
+                closer.Start();
+                try
+                {
+                    item.PerformClick();
+                }
+                catch (Exception ex)
+                {
+                    thrown = ex;
+                }
+                closer.Stop();
+            });
+
+            Assert.IsType<global::Jalterex.Mapping.MapContextMenuItemClickEventArgs>(tag);
+            Assert.Null(thrown);
         }
 
         // Job 39: an address search asks the geocoder, answered with the data file's place.
