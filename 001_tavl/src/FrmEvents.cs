@@ -118,8 +118,9 @@ namespace tavl
 			MainForm.SetProgressBarProgress(0);
 			eventsGridControl.SetEventsDataSet(dataSet);
 
+			// DataFromServUpdated takes the time alone (DataUpdatedParams also wants an object count).
 			string message = string.Format(System.Globalization.CultureInfo.CurrentCulture,
-			                               Properties.Resources.DataUpdatedParams,
+			                               Properties.Resources.DataFromServUpdated,
 			                               DateTime.Now.ToLongTimeString()
 			);
 			MainForm.SetInfoStatusStrip(message, Color.Black);

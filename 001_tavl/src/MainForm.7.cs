@@ -578,8 +578,11 @@ namespace tavl
 
             Text = string.Format(Properties.Resources.MainFrmTitleSupervisor, Properties.BrandResources.MainTitle, Telleza.Common.Track.TrackData.ClientName, Application.ProductVersion);
 
-            // Setting Generic may raise GenericChanged again, which runs this handler once more.
+            // The handler is detached while Generic is set, as setting it raises GenericChanged,
+            // which would run this handler again for ever.
+            SessionData.ClientContext.GenericChanged -= ClientContextGenericChanged;
             SessionData.ClientContext.Generic = SessionData.Service.ReadClientStatic(Telleza.Common.Track.TrackData.ClientId);
+            SessionData.ClientContext.GenericChanged += ClientContextGenericChanged;
 
             if (AppConfig.Default.GeofencingAlwaysShow)
             {

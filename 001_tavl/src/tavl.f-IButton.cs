@@ -154,7 +154,7 @@ namespace tavl
                 // straight away, without waiting for a selection change.
                 await ShowLocation();
 
-                var statusText = string.Format(CultureInfo.CurrentCulture, tavl.Properties.Resources.DataUpdatedParams, DateTime.Now.ToLongTimeString());
+                var statusText = string.Format(CultureInfo.CurrentCulture, tavl.Properties.Resources.DataFromServUpdated, DateTime.Now.ToLongTimeString());
 
                 MainForm.Instance.SetInfoStatusStrip(statusText, Color.Black);
                 MainForm.Instance.SetProgressToZero();
