@@ -195,7 +195,8 @@ namespace tavl
 
 		private async void SelectLocalGroupLookupBarItemEditValueChanged(object sender, System.EventArgs e)
 		{
-			int localGroupId = Convert.ToInt32(((DataRowView)_objectLocalGroupBindingSource.Current)["LocalGroupId"]);
+			// The lookup's value is the chosen group; the binding source's Current does not follow it.
+			int localGroupId = Convert.ToInt32(selectLocalGroupLookupBarItem.EditValue, NumberFormatInfo.InvariantInfo);
 
 			// Re-selecting the same local group does nothing, avoiding a needless filter refresh.
 			if (_selectedLocalGroupId != localGroupId)
@@ -204,6 +205,8 @@ namespace tavl
 				_selectedLocalGroupId = localGroupId;
 
 				await SetObjectFilter(true);
+				// The key filter replaces the list's filter: the local group's is applied after it.
+				ObjectsForm.SetObjectsBindingSourceFilter();
 			}
 		}
 

@@ -455,6 +455,8 @@ namespace tavl.UserControls
                     BarItemVisibility.Always : BarItemVisibility.Never;
                 _alarmBarSubItem.ItemLinks.Clear();
                 _alarmBarSubItem.Visibility = BarItemVisibility.Never;
+                // The trailer, alarm and camera items get their state for the focused object.
+                SetEnabledPropertiesAsync();
                 List<string> localGroupObjectAssignemtInfo = await Task.Run(() =>
                 {
                     // "Stable" UI info
