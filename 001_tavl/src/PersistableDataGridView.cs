@@ -278,8 +278,8 @@ namespace tavl
 							column.DisplayIndex = desiredDisplayIndex;
 							column.AutoSizeMode = columnConfig.AutoSizeMode;
 							column.Visible = columnConfig.Visible;
-							column.MinimumWidth = columnConfig.MinimumWidth;
 							column.Width = columnConfig.Width;
+							column.MinimumWidth = columnConfig.MinimumWidth;
 							// Saved captions are reused only for the same UI culture; otherwise
 							// the current localized caption is kept and only its prefix is
 							// rebuilt.
