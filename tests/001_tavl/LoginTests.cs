@@ -135,10 +135,6 @@ namespace Tests.Start
                             Application.DoEvents();
                             Thread.Sleep(50);
                         }
-                        // The splash runs its own message loop on a foreground thread that only the
-                        // window's closing (which asks for a confirmation) ends: it is made a
-                        // background thread, so the test run can end.
-                        ((Control)splashField("_splashForm")).Invoke(new Action(() => Thread.CurrentThread.IsBackground = true));
                         runningOperation = splashField("_current");
                         rows = objects.ObjectsBindingSource.Cast<DataRowView>().ToDictionary(r => (string)r["Number"]);
                     }

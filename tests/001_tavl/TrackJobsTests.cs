@@ -114,7 +114,6 @@ namespace Tests.Track
                         var splashType = typeof(tavl.Splash.SplashController<>).MakeGenericType(typeof(FrmWaiting));
                         var splash = splashType.GetProperty("Instance").GetValue(null);
                         Pump(() => objects.ObjectsBindingSource != null && objects.ObjectsBindingSource.Count >= 2 && Field<object>(splash, "_current") == null, 30);
-                        Field<Control>(splash, "_splashForm").Invoke(new Action(() => Thread.CurrentThread.IsBackground = true));
                         body(form);
                         // The operations the body left running (as a track still loading) end with
                         // the window.
