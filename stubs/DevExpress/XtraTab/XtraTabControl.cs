@@ -74,7 +74,14 @@ namespace DevExpress.XtraTab
         public int Count => Pages.Count;
         public XtraTabPage this[int index] => (XtraTabPage)Pages[index];
         public void AddRange(XtraTabPage[] items) { foreach (var p in items) if (!Pages.Contains(p)) Pages.Add(p); }
-        public void Insert(int index, XtraTabPage page) { if (!Pages.Contains(page)) Pages.Insert(index, page); }
+        // the page is added last, then moved to its index: the change of page is told once it is there
+        public void Insert(int index, XtraTabPage page)
+        {
+            if (Pages.Contains(page)) return;
+            owner.inserting = true;
+            try { Pages.Insert(index, page); } finally { owner.inserting = false; }
+            owner.RaiseIfChanged();
+        }
         public void Remove(XtraTabPage page) => Pages.Remove(page);
         public bool Contains(XtraTabPage page) => Pages.Contains(page);
         internal int IndexOf(XtraTabPage page) => Pages.IndexOf(page);
@@ -86,6 +93,7 @@ namespace DevExpress.XtraTab
     public class XtraTabControl : TabControl, ISupportInitialize
     {
         XtraTabPage shownPage;
+        internal bool inserting;
 
         public XtraTabControl()
         {
@@ -141,10 +149,10 @@ namespace DevExpress.XtraTab
         {
             base.OnControlAdded(e);
             // the first page becomes the selected one without SelectedIndexChanged
-            RaiseIfChanged();
+            if (!inserting) RaiseIfChanged();
         }
 
-        void RaiseIfChanged()
+        internal void RaiseIfChanged()
         {
             var page = SelectedTabPage;
             if (page == shownPage) return;
