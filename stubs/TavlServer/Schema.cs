@@ -72,7 +72,7 @@ namespace TavlServer
             { "ARuleRecipient", "WarningRuleId:i RecipientId:i" },
             { "ARuleMaintenanceService", "WarningRuleId:i MaintenanceServiceId:i" },
             { "ObjectDriver", "ObjectId:i DriverId:i" },
-            { "Zone", "ZoneId:i ClientId:i Name Type:i Margin:d Enabled:b Restricted:b GroupId:i ZoneGroupId:i" },
+            { "Zone", "ZoneId:i ClientId:i Name Type:s Margin:d Enabled:b Restricted:b GroupId:i ZoneGroupId:i Comment" },
             { "CircleZone", "ZoneId:i CentreX:d CentreY:d Radius:d" },
             { "SquareZone", "ZoneId:i LeftTopX:d LeftTopY:d RightBottomX:d RightBottomY:d" },
             { "PolygonZone", "PolygonZoneId:i ZoneId:i X:d Y:d Order:i" },

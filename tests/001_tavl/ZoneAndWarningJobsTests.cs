@@ -1,0 +1,225 @@
+using System;
+using System.Configuration;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+using Jalterex.Chromium;
+using Jalterex.ScopedStorage;
+using tavl;
+using tavl.CommandLine.Utility;
+using tavl.Warnings;
+using Telleza.Common.Track;
+using Xunit;
+
+namespace Tests.Zones
+{
+    /// <summary>
+    /// Jobs of zones, geofencing, points of interest and warnings (jobs 41-52), each opened from the
+    /// main window as its ribbon item opens it, against the stand-in server (stubs/TavlServer) with
+    /// the data of data/zones.xml.
+    /// </summary>
+    public class ZoneAndWarningJobsTests : IDisposable
+    {
+        readonly TavlServer.SoapServer _server;
+
+        public ZoneAndWarningJobsTests()
+        {
+            ScopedStorageProvider.Current = new AppDomainScopedStorage();
+            _server = TavlServer.Program.Start(0, Path.Combine(Path.GetDirectoryName(typeof(ZoneAndWarningJobsTests).Assembly.Location), "001_tavl", "data", "zones.xml"));
+            var settings = (ApplicationSettingsBase)typeof(tavl.Login).Assembly.GetType("tavl.Properties.Settings")
+                .GetProperty("Default", BindingFlags.Public | BindingFlags.Static).GetValue(null);
+            settings["tavl_WebRef_Service"] = "http://127.0.0.1:" + _server.Port + "/" + TavlServer.Program.ServicePath;
+        }
+
+        public void Dispose()
+        {
+            _server.Dispose();
+        }
+
+        /// <summary>
+        /// Logs in as Program.Main does, opens the main window on a thread of its own (see
+        /// LoginTests.MainWindowListsTheObjectsWithTheirLastPositions) and runs the job on it.
+        /// </summary>
+        static async Task InMainWindow(Action<Form> job)
+        {
+            var login = await Task.Run(() =>
+            {
+                var l = new tavl.Login(new Arguments(new[] { "/user:anna@test", "/password:secret", "/lang:en" }));
+                l.CheckLogin();
+                return l;
+            });
+            for (int i = 0; i < 300 && !login.Completed; i++)
+                await Task.Delay(100);
+            Assert.True(login.Completed);
+
+            Exception failure = null;
+            var ui = new Thread(() =>
+            {
+                var invokeControlField = typeof(WindowsFormsSynchronizationContext).GetField("invoke_control", BindingFlags.NonPublic | BindingFlags.Static);
+                var invokeControl = invokeControlField.GetValue(null);
+                var threadControl = new Control();
+                threadControl.CreateControl();
+                invokeControlField.SetValue(null, threadControl);
+                try
+                {
+                    var mainFormType = typeof(tavl.Login).Assembly.GetType("tavl.MainForm");
+                    using (new ChromiumRuntime())
+                    using (var form = (Form)Activator.CreateInstance(mainFormType))
+                    {
+                        form.Show();
+                        var objects = (tavl.UserControls.FrmObjects)mainFormType.GetProperty("ObjectsForm").GetValue(form);
+                        var splashType = typeof(tavl.Splash.SplashController<>).MakeGenericType(typeof(tavl.UserControls.FrmWaiting));
+                        var splash = splashType.GetProperty("Instance").GetValue(null);
+                        Func<string, object> splashField = name => splashType.GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(splash);
+                        Pump(() => objects.ObjectsBindingSource != null && objects.ObjectsBindingSource.Count >= 2 && splashField("_current") == null);
+                        var splashForm = splashField("_splashForm") as Control;
+                        if (splashForm != null && splashForm.IsHandleCreated)
+                            splashForm.Invoke(new Action(() => Thread.CurrentThread.IsBackground = true));
+                        try
+                        {
+                            job(form);
+                        }
+                        finally
+                        {
+                            foreach (var other in Application.OpenForms.Cast<Form>().Where(f => f != form && f.Owner == form).ToList())
+                                other.Dispose();
+                        }
+                    }
+                }
+                catch (Exception ex)
+                {
+                    failure = ex;
+                }
+                finally
+                {
+                    invokeControlField.SetValue(null, invokeControl);
+                }
+            });
+            ui.SetApartmentState(ApartmentState.STA);
+            ui.Start();
+            ui.Join();
+            if (failure != null)
+                throw new Exception("The job failed", failure);
+        }
+
+        /// <summary>Handles the window messages until the condition holds (at most 30 s).</summary>
+        static void Pump(Func<bool> until)
+        {
+            for (int i = 0; i < 600 && !until(); i++)
+            {
+                Application.DoEvents();
+                Thread.Sleep(50);
+            }
+            Application.DoEvents();
+        }
+
+        /// <summary>Calls a method of the main window (internal to the program), as its ribbon item does.</summary>
+        static object Call(object target, string method, params object[] args)
+        {
+            return target.GetType().GetMethod(method, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance).Invoke(target, args);
+        }
+
+        static T Field<T>(object target, string name)
+        {
+            for (var type = target.GetType(); type != null; type = type.BaseType)
+            {
+                var field = type.GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);
+                if (field != null)
+                    return (T)field.GetValue(target);
+            }
+            throw new MissingFieldException(target.GetType().Name, name);
+        }
+
+        static T Opened<T>() where T : Form
+        {
+            return Application.OpenForms.OfType<T>().Single();
+        }
+
+        /// <summary>What the user's click on a tool bar button of the form does.</summary>
+        static void Click(object form, string button)
+        {
+            Field<ToolStripItem>(form, button).PerformClick();
+            Application.DoEvents();
+        }
+
+        /// <summary>Text typed into a box and the box left (its bindings write the value).</summary>
+        static void Type(Control box, string text)
+        {
+            box.Text = text;
+            foreach (Binding binding in box.DataBindings)
+                binding.WriteValue();
+        }
+
+        /// <summary>
+        /// Answers each message box shown until the returned object is disposed with the result,
+        /// keeping their texts.
+        /// </summary>
+        static IDisposable Answer(DialogResult result, System.Collections.Generic.List<string> texts = null)
+        {
+            var timer = new System.Windows.Forms.Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (var box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm" && f.Visible).ToList())
+                {
+                    if (texts != null)
+                        texts.Add(string.Join(" ", box.Controls.Cast<Control>().Select(c => c.Text)) + " " + Field<string>(box, "msgbox_text"));
+                    box.DialogResult = result;
+                }
+            };
+            timer.Start();
+            return timer;
+        }
+
+        static string[] Names(BindingSource source, string column = "Name")
+        {
+            return source.Cast<DataRowView>().Select(r => r[column].ToString()).OrderBy(x => x).ToArray();
+        }
+
+
+        static string[] ServerNames<TSource>(string table, string column = "Name") where TSource : tavl.DataExplorer.DataSourceBase, new()
+        {
+            var source = new TSource();
+            source.ReadDataByClient(TrackData.ClientId);
+            return source.SourceDataSet.Tables[table].AsEnumerable().Select(r => r[column].ToString()).OrderBy(x => x).ToArray();
+        }
+
+        [Fact]
+        public async Task ZonesAreListedAddedEditedAndDeleted()
+        {
+            await InMainWindow(main =>
+            {
+                Call(main, "ShowZones");
+                var explorer = Opened<ZoneExplorer>();
+                var source = explorer.DataSource.BindingSource;
+                Assert.Equal(new[] { "Depot", "Market" }, Names(source));
+                Assert.Equal("Yard", ((DataRowView)source.Current)["Comment"]);
+                var grid = explorer.ListDataGridView;
+                Assert.Equal(((ZoneDataSource)explorer.DataSource).GeofencingZoneTypeDictionary[1].Value, grid.Rows[0].Cells["Type"].FormattedValue);
+
+                // A circle zone added, with an empty name first.
+                Click(explorer, "bindingNavigatorAddNewItem");
+                Field<ComboBox>(explorer, "typeComboBox").SelectedValue = (short)1;
+                Type(Field<TextBox>(explorer, "radiusTextBox"), "300");
+                Type(Field<TextBox>(explorer, "longitudeTextBox"), "25.4");
+                Type(Field<TextBox>(explorer, "latitudeTextBox"), "54.7");
+                Click(explorer, "saveToolStripButton");
+                Assert.Equal(new[] { "Depot", "Market" }, ServerNames<ZoneDataSource>("Zone"));
+                Type(Field<TextBox>(explorer, "nameTextBox"), "Ring");
+                Click(explorer, "saveToolStripButton");
+                Assert.Equal(new[] { "Depot", "Market", "Ring" }, ServerNames<ZoneDataSource>("Zone"));
+
+                // One renamed, one deleted.
+                Type(Field<TextBox>(explorer, "nameTextBox"), "Ring road");
+                Click(explorer, "saveToolStripButton");
+                source.Position = source.Find("Name", "Market");
+                using (Answer(DialogResult.Yes))
+                    Click(explorer, "bindingNavigatorDeleteItem");
+                Assert.Equal(new[] { "Depot", "Ring road" }, ServerNames<ZoneDataSource>("Zone"));
+            });
+        }
+    }
+}
