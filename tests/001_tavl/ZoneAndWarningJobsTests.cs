@@ -221,5 +221,37 @@ namespace Tests.Zones
                 Assert.Equal(new[] { "Depot", "Ring road" }, ServerNames<ZoneDataSource>("Zone"));
             });
         }
+
+        [Fact]
+        public async Task ZoneGroupsAreListedAddedEditedAndDeleted()
+        {
+            await InMainWindow(main =>
+            {
+                Call(main, "ShowZoneGroups");
+                var explorer = Opened<ZoneGroupExplorer>();
+                // The main window shows all objects: the list starts with the groups of no object
+                // group, and the user picks the group "Vans".
+                Assert.Empty(Names(explorer.DataSource.BindingSource));
+                explorer.SelectedGroupId = 1;
+                Assert.Equal(new[] { "Depots" }, Names(explorer.DataSource.BindingSource));
+                Assert.Equal(1, explorer.ListDataGridView.Rows.Count);
+
+                Click(explorer, "bindingNavigatorAddNewItem");
+                Type(Field<TextBox>(explorer, "nameTextBox"), "Shops");
+                Type(Field<TextBox>(explorer, "commentTextBox"), "Unloading");
+                Type(Field<TextBox>(explorer, "zeroVeloTimeTextBox"), "15");
+                Click(explorer, "saveToolStripButton");
+                Assert.Equal(new[] { "Depots", "Shops" }, ServerNames<ZoneGroupDataSource>("ZoneGroup"));
+                Assert.Equal(new[] { "", "Own", "Unloading" }.Skip(1), ServerNames<ZoneGroupDataSource>("ZoneGroup", "Comment"));
+
+                Type(Field<TextBox>(explorer, "commentTextBox"), "");
+                Type(Field<TextBox>(explorer, "nameTextBox"), "Shops 2");
+                Click(explorer, "saveToolStripButton");
+                Assert.Equal(new[] { "Depots", "Shops 2" }, ServerNames<ZoneGroupDataSource>("ZoneGroup"));
+                using (Answer(DialogResult.Yes))
+                    Click(explorer, "bindingNavigatorDeleteItem");
+                Assert.Equal(new[] { "Depots" }, ServerNames<ZoneGroupDataSource>("ZoneGroup"));
+            });
+        }
     }
 }

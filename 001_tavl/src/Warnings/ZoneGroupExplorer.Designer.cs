@@ -153,7 +153,6 @@ namespace tavl.Warnings
             this.groupComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.groupComboBox.FormattingEnabled = true;
             this.groupComboBox.Name = "groupComboBox";
-            this.groupComboBox.DataSourceChanged += new System.EventHandler(this.groupBindingSource_DataSourceChanged);
             // 
             // groupLabel
             // 
