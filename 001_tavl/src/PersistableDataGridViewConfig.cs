@@ -13,6 +13,25 @@ namespace tavl
 	/// </summary>
 	public sealed class PersistableDataGridViewConfig : ApplicationSettingsBase
 	{		
+		/// <summary>
+		/// Mono's settings file keeps a class's settings by group name only, not by settings key:
+		/// under Mono the key joins the group name, so each grid keeps a layout of its own (one
+		/// layout for all gave a grid another's column widths, below its minimum widths).
+		/// </summary>
+		public new string SettingsKey
+		{
+			get { return base.SettingsKey; }
+			set
+			{
+				base.SettingsKey = value;
+				if (Type.GetType("Mono.Runtime") != null)
+				{
+					Context["GroupName"] = GetType().FullName + "." + value;
+					Reload();
+				}
+			}
+		}
+
 		[System.Configuration.SettingsSerializeAsAttribute(SettingsSerializeAs.Xml)]
 		[UserScopedSetting]
 		public List<PersistableDataGridViewColumnConfig> PersistableDataGridViewColumnsLayout
