@@ -182,9 +182,9 @@ namespace tavl
                 table.Sort = "Index";
 
                 cmbAgent.SelectedValue = (int)row["ObjectId"];
-                // SelectedItem is set to an int while items are KeyValuePair entries, so this
-                // assignment may not change the shown day.
-                cmbDayOfWeek.SelectedItem = (int)row["DayOfWeek"];
+                // By value: the items are KeyValuePair entries (an int as SelectedItem matched none,
+                // and Mono then cleared the day, whose null value the next bind unboxed).
+                cmbDayOfWeek.SelectedValue = (int)row["DayOfWeek"];
 
                 // datagridview
                 dgwRoute.DataSource = table;

@@ -147,6 +147,7 @@ namespace tavl
             
             zonesBarButtonItem.Enabled =
             zoneGroupBarButtonItem.Enabled =
+            tradeRoutesBarButtonItem.Enabled =
             geofencingRulesBarButtonItem.Enabled =
             warningRecipientBarButtonItem.Enabled =
             WarningPoliciesBarButtonItem.Enabled = _userRights.CanUseGeofencing();

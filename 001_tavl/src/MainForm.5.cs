@@ -694,6 +694,19 @@ namespace tavl
             ShowZoneGroups();
         }
 
+        private void tradeRoutesBarButtonItem_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            new FrmTradeRoute().Show(this);
+        }
+
+        private void poiRoutesBarButtonItem_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            var routesExplorer = new CustomerRouting.RoutesExplorer(CustomerRouting.POIType.PointOfInterest);
+            routesExplorer.Show(this);
+            Application.DoEvents();
+            routesExplorer.DataSource = new CustomerRouting.POIRoutesDataSource();
+        }
+
         private void warningRecipientBarButtonItem_ItemClick(object sender, ItemClickEventArgs e)
         {
             ShowWarningRecipients();

@@ -111,6 +111,8 @@ namespace tavl {
 			this.warningRecipientBarButtonItem = new DevExpress.XtraBars.BarButtonItem();
 			this.WarningPoliciesBarButtonItem = new DevExpress.XtraBars.BarButtonItem();
 			this.zoneGroupBarButtonItem = new DevExpress.XtraBars.BarButtonItem();
+			this.tradeRoutesBarButtonItem = new DevExpress.XtraBars.BarButtonItem();
+			this.poiRoutesBarButtonItem = new DevExpress.XtraBars.BarButtonItem();
 			this.routePlanningBarButtonItem = new DevExpress.XtraBars.BarButtonItem();
 			this.addToRouteBarButtonItem = new DevExpress.XtraBars.BarButtonItem();
 			this.objectToolBarButtonGroup = new DevExpress.XtraBars.BarButtonGroup();
@@ -318,6 +320,8 @@ namespace tavl {
             this.warningRecipientBarButtonItem,
             this.WarningPoliciesBarButtonItem,
             this.zoneGroupBarButtonItem,
+            this.tradeRoutesBarButtonItem,
+            this.poiRoutesBarButtonItem,
             this.routePlanningBarButtonItem,
             this.addToRouteBarButtonItem,
             this.trackRangeLast24BarButtonItem,
@@ -339,7 +343,7 @@ namespace tavl {
             this.barButtonItemImportSettings,
             this.barButtonItemExportSettings});
 			this.mainRibbonControl.LargeImages = this.largeImages;
-			this.mainRibbonControl.MaxItemId = 137;
+			this.mainRibbonControl.MaxItemId = 139;
 			this.mainRibbonControl.MiniToolbars.Add(this.eventsRibbonMiniToolbar);
 			this.mainRibbonControl.Name = "mainRibbonControl";
 			this.mainRibbonControl.PageCategories.AddRange(new DevExpress.XtraBars.Ribbon.RibbonPageCategory[] {
@@ -1512,6 +1516,21 @@ namespace tavl {
 			this.zoneGroupBarButtonItem.Name = "zoneGroupBarButtonItem";
 			this.zoneGroupBarButtonItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.zoneGroupBarButtonItem_ItemClick);
 			// 
+			// tradeRoutesBarButtonItem
+			// 
+			resources.ApplyResources(this.tradeRoutesBarButtonItem, "tradeRoutesBarButtonItem");
+			this.tradeRoutesBarButtonItem.Enabled = false;
+			this.tradeRoutesBarButtonItem.Id = 137;
+			this.tradeRoutesBarButtonItem.Name = "tradeRoutesBarButtonItem";
+			this.tradeRoutesBarButtonItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.tradeRoutesBarButtonItem_ItemClick);
+			// 
+			// poiRoutesBarButtonItem
+			// 
+			resources.ApplyResources(this.poiRoutesBarButtonItem, "poiRoutesBarButtonItem");
+			this.poiRoutesBarButtonItem.Id = 138;
+			this.poiRoutesBarButtonItem.Name = "poiRoutesBarButtonItem";
+			this.poiRoutesBarButtonItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.poiRoutesBarButtonItem_ItemClick);
+			// 
 			// routePlanningBarButtonItem
 			// 
 			this.routePlanningBarButtonItem.ButtonStyle = DevExpress.XtraBars.BarButtonStyle.Check;
@@ -2008,6 +2027,7 @@ namespace tavl {
 			this.mainOtherRibbonPageGroup.ImageIndex = 146;
 			this.mainOtherRibbonPageGroup.ItemLinks.Add(this.lookUpAddressBarButtonItem);
 			this.mainOtherRibbonPageGroup.ItemLinks.Add(this.routePlanningBarButtonItem);
+			this.mainOtherRibbonPageGroup.ItemLinks.Add(this.poiRoutesBarButtonItem);
 			this.mainOtherRibbonPageGroup.ItemLinks.Add(this.detailInfoBarButtonItem);
 			this.mainOtherRibbonPageGroup.ItemLinks.Add(this.exportObjectsBarButtonItem);
 			this.mainOtherRibbonPageGroup.ItemLinks.Add(this.printBarButtonItem);
@@ -2058,6 +2078,7 @@ namespace tavl {
 			this.eventsGeofencingPageGroup.ImageIndex = 136;
 			this.eventsGeofencingPageGroup.ItemLinks.Add(this.zonesBarButtonItem);
 			this.eventsGeofencingPageGroup.ItemLinks.Add(this.zoneGroupBarButtonItem);
+			this.eventsGeofencingPageGroup.ItemLinks.Add(this.tradeRoutesBarButtonItem);
 			this.eventsGeofencingPageGroup.ItemLinks.Add(this.geofencingRulesBarButtonItem);
 			this.eventsGeofencingPageGroup.Name = "eventsGeofencingPageGroup";
 			this.eventsGeofencingPageGroup.ShowCaptionButton = false;

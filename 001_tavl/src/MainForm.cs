@@ -241,6 +241,8 @@ namespace tavl
         private BarButtonItem WarningPoliciesBarButtonItem;
         private RibbonPageGroup eventsWarningPageGroup;
         private BarButtonItem zoneGroupBarButtonItem;
+        private BarButtonItem tradeRoutesBarButtonItem;
+        private BarButtonItem poiRoutesBarButtonItem;
         private RepositoryItemSpinEdit repositoryItemSpinEdit1;
         private DefaultLookAndFeel defaultLookAndFeel1;
         private BarButtonItem routePlanningBarButtonItem;

@@ -129,7 +129,7 @@ namespace TavlServer
             { "PlannedAction", "PlannedActionId:i ObjectId:i Name PlannedDate:t RepeatDays:i Comment" },
             { "MaintenanceServiceObject", "MaintenanceServiceObjectId:i MaintenanceServiceId:i ObjectId:i DateCreated:t DateStatusChanged:t Status:y ExpirationLimit:l AlarmLimit:l" },
             { "Point", "PointId:i ClientId:i Type:i Name X:d Y:d StatusId:i SegmentId:i Comment CustomerNo ContactNumber ContactPerson Depot City" },
-            { "PointRoute", "PointRouteId:i ClientId:i Name Color" },
+            { "PointRoute", "PointRouteId:i ClientId:i Name Color Comment" },
             { "PointRoutePoint", "PointRoutePointId:i PointRouteId:i PointId:i OrderIndex:i" },
             { "TradeRoute", "TradeRouteId:i ClientId:i ObjectId:i DayOfWeek:i TradeRouteName" },
             { "TradePoint", "TradePointId:i TradeRouteId:i ZoneId:i Index:i TradePointItemId:i" },
