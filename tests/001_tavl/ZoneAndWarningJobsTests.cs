@@ -56,6 +56,12 @@ namespace Tests.Zones
                 await Task.Delay(100);
             Assert.True(login.Completed);
 
+            // A user with no grid layouts saved yet (Mono keeps one layout for every grid's
+            // settings key, so a grid closed before gives the next one its columns' widths).
+            new PersistableDataGridViewConfig().Reset();
+            // The program makes one main window a run; each test makes one anew.
+            typeof(AutoRefreshManager).GetField("_instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+
             Exception failure = null;
             var ui = new Thread(() =>
             {
@@ -251,6 +257,27 @@ namespace Tests.Zones
                 using (Answer(DialogResult.Yes))
                     Click(explorer, "bindingNavigatorDeleteItem");
                 Assert.Equal(new[] { "Depots" }, ServerNames<ZoneGroupDataSource>("ZoneGroup"));
+            });
+        }
+
+        [Fact]
+        public async Task TradeRoutesAndPointOfInterestRoutesOpenFromTheirItems()
+        {
+            await InMainWindow(main =>
+            {
+                Call(main, "tradeRoutesBarButtonItem_ItemClick", null, null);
+                var tradeRoutes = Opened<FrmTradeRoute>();
+                var route = Field<DataGridView>(tradeRoutes, "dgwRoute");
+                var agent = Field<ComboBox>(tradeRoutes, "cmbAgent");
+                Pump(() => agent.Enabled && Field<DataSet>(tradeRoutes, "tradeRouteDs") != null);
+                agent.SelectedValue = 11;
+
+                Assert.Equal("Sunday deliveries", Field<TextBox>(tradeRoutes, "textBox1").Text);
+                Assert.Equal(new[] { "", "Market kiosk" }, ((DataView)route.DataSource).Cast<DataRowView>().Select(r => r["TradePointItemName"].ToString()).ToArray());
+
+                Call(main, "poiRoutesBarButtonItem_ItemClick", null, null);
+                var routes = Opened<tavl.CustomerRouting.RoutesExplorer>();
+                Assert.Equal(new[] { "Morning round" }, Names(routes.DataSource.BindingSource));
             });
         }
     }
