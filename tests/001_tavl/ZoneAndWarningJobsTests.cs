@@ -18,83 +18,88 @@ using Xunit;
 namespace Tests.Zones
 {
     /// <summary>
-    /// Jobs of zones, geofencing, points of interest and warnings (jobs 41-52), each opened from the
-    /// main window as its ribbon item opens it, against the stand-in server (stubs/TavlServer) with
-    /// the data of data/zones.xml.
+    /// The stand-in server (stubs/TavlServer) with the data of data/zones.xml, the login as
+    /// Program.Main does it and the main window, on a thread of its own (see
+    /// LoginTests.MainWindowListsTheObjectsWithTheirLastPositions), shared by the tests of a class:
+    /// the program makes one main window a run.
     /// </summary>
-    public class ZoneAndWarningJobsTests : IDisposable
+    public sealed class MainWindowFixture : IDisposable
     {
         readonly TavlServer.SoapServer _server;
+        readonly Thread _ui;
+        readonly FieldInfo _invokeControlField = typeof(WindowsFormsSynchronizationContext).GetField("invoke_control", BindingFlags.NonPublic | BindingFlags.Static);
+        readonly object _invokeControl;
+        Form _main;
+        Exception _failure;
 
-        public ZoneAndWarningJobsTests()
+        public MainWindowFixture()
         {
             ScopedStorageProvider.Current = new AppDomainScopedStorage();
-            _server = TavlServer.Program.Start(0, Path.Combine(Path.GetDirectoryName(typeof(ZoneAndWarningJobsTests).Assembly.Location), "001_tavl", "data", "zones.xml"));
+            _server = TavlServer.Program.Start(0, Path.Combine(Path.GetDirectoryName(typeof(MainWindowFixture).Assembly.Location), "001_tavl", "data", "zones.xml"));
             var settings = (ApplicationSettingsBase)typeof(tavl.Login).Assembly.GetType("tavl.Properties.Settings")
                 .GetProperty("Default", BindingFlags.Public | BindingFlags.Static).GetValue(null);
             settings["tavl_WebRef_Service"] = "http://127.0.0.1:" + _server.Port + "/" + TavlServer.Program.ServicePath;
-        }
-
-        public void Dispose()
-        {
-            _server.Dispose();
-        }
-
-        /// <summary>
-        /// Logs in as Program.Main does, opens the main window on a thread of its own (see
-        /// LoginTests.MainWindowListsTheObjectsWithTheirLastPositions) and runs the job on it.
-        /// </summary>
-        static async Task InMainWindow(Action<Form> job)
-        {
-            var login = await Task.Run(() =>
+            // A user with no grid layouts saved yet.
+            new PersistableDataGridViewConfig().Reset();
+            var login = Task.Run(() =>
             {
                 var l = new tavl.Login(new Arguments(new[] { "/user:anna@test", "/password:secret", "/lang:en" }));
                 l.CheckLogin();
                 return l;
-            });
+            }).Result;
             for (int i = 0; i < 300 && !login.Completed; i++)
-                await Task.Delay(100);
+                Thread.Sleep(100);
             Assert.True(login.Completed);
 
-            // A user with no grid layouts saved yet (Mono keeps one layout for every grid's
-            // settings key, so a grid closed before gives the next one its columns' widths).
-            new PersistableDataGridViewConfig().Reset();
-            // The program makes one main window a run; each test makes one anew.
-            typeof(AutoRefreshManager).GetField("_instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
-
-            Exception failure = null;
-            var ui = new Thread(() =>
+            _invokeControl = _invokeControlField.GetValue(null);
+            var ready = new ManualResetEventSlim();
+            _ui = new Thread(() =>
             {
-                var invokeControlField = typeof(WindowsFormsSynchronizationContext).GetField("invoke_control", BindingFlags.NonPublic | BindingFlags.Static);
-                var invokeControl = invokeControlField.GetValue(null);
                 var threadControl = new Control();
                 threadControl.CreateControl();
-                invokeControlField.SetValue(null, threadControl);
+                _invokeControlField.SetValue(null, threadControl);
                 try
                 {
                     var mainFormType = typeof(tavl.Login).Assembly.GetType("tavl.MainForm");
                     using (new ChromiumRuntime())
-                    using (var form = (Form)Activator.CreateInstance(mainFormType))
+                    using (_main = (Form)Activator.CreateInstance(mainFormType))
                     {
-                        form.Show();
-                        var objects = (tavl.UserControls.FrmObjects)mainFormType.GetProperty("ObjectsForm").GetValue(form);
+                        _main.Show();
+                        var objects = (tavl.UserControls.FrmObjects)mainFormType.GetProperty("ObjectsForm").GetValue(_main);
                         var splashType = typeof(tavl.Splash.SplashController<>).MakeGenericType(typeof(tavl.UserControls.FrmWaiting));
                         var splash = splashType.GetProperty("Instance").GetValue(null);
                         Func<string, object> splashField = name => splashType.GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(splash);
-                        Pump(() => objects.ObjectsBindingSource != null && objects.ObjectsBindingSource.Count >= 2 && splashField("_current") == null);
+                        ZoneAndWarningJobsTests.Pump(() => objects.ObjectsBindingSource != null && objects.ObjectsBindingSource.Count >= 2 && splashField("_current") == null);
                         var splashForm = splashField("_splashForm") as Control;
                         if (splashForm != null && splashForm.IsHandleCreated)
                             splashForm.Invoke(new Action(() => Thread.CurrentThread.IsBackground = true));
-                        try
-                        {
-                            job(form);
-                        }
-                        finally
-                        {
-                            foreach (var other in Application.OpenForms.Cast<Form>().Where(f => f != form && f.Owner == form).ToList())
-                                other.Dispose();
-                        }
+                        ready.Set();
+                        Application.Run();
                     }
+                }
+                catch (Exception ex)
+                {
+                    _failure = ex;
+                    ready.Set();
+                }
+            });
+            _ui.SetApartmentState(ApartmentState.STA);
+            _ui.IsBackground = true;
+            _ui.Start();
+            ready.Wait();
+            if (_failure != null)
+                throw new Exception("The main window did not open", _failure);
+        }
+
+        /// <summary>Runs the job on the main window's thread; the windows it opened are closed after.</summary>
+        public void Run(Action<Form> job)
+        {
+            Exception failure = null;
+            _main.Invoke(new Action(() =>
+            {
+                try
+                {
+                    job(_main);
                 }
                 catch (Exception ex)
                 {
@@ -102,18 +107,47 @@ namespace Tests.Zones
                 }
                 finally
                 {
-                    invokeControlField.SetValue(null, invokeControl);
+                    foreach (var other in Application.OpenForms.Cast<Form>().Where(f => f != _main && f.Owner == _main).ToList())
+                        other.Dispose();
                 }
-            });
-            ui.SetApartmentState(ApartmentState.STA);
-            ui.Start();
-            ui.Join();
+            }));
             if (failure != null)
                 throw new Exception("The job failed", failure);
         }
 
+        public void Dispose()
+        {
+            if (_main != null && _main.IsHandleCreated)
+                _main.BeginInvoke(new Action(Application.ExitThread));
+            _ui.Join(10000);
+            _invokeControlField.SetValue(null, _invokeControl);
+            // The next main window of the run (another class's) initializes its own.
+            typeof(AutoRefreshManager).GetField("_instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+            _server.Dispose();
+        }
+    }
+
+    /// <summary>
+    /// Jobs of zones, geofencing, points of interest and warnings (jobs 41-52), each opened from the
+    /// main window as its ribbon item opens it.
+    /// </summary>
+    public class ZoneAndWarningJobsTests : IClassFixture<MainWindowFixture>
+    {
+        readonly MainWindowFixture _fixture;
+
+        public ZoneAndWarningJobsTests(MainWindowFixture fixture)
+        {
+            _fixture = fixture;
+        }
+
+        Task InMainWindow(Action<Form> job)
+        {
+            _fixture.Run(job);
+            return Task.CompletedTask;
+        }
+
         /// <summary>Handles the window messages until the condition holds (at most 30 s).</summary>
-        static void Pump(Func<bool> until)
+        internal static void Pump(Func<bool> until)
         {
             for (int i = 0; i < 600 && !until(); i++)
             {
