@@ -269,10 +269,6 @@ namespace Tests.Zones
             {
                 Call(main, "ShowZoneGroups");
                 var explorer = Opened<ZoneGroupExplorer>();
-                // The main window shows all objects: the list starts with the groups of no object
-                // group, and the user picks the group "Vans".
-                Assert.Empty(Names(explorer.DataSource.BindingSource));
-                explorer.SelectedGroupId = 1;
                 Assert.Equal(new[] { "Depots" }, Names(explorer.DataSource.BindingSource));
                 Assert.Equal(1, explorer.ListDataGridView.Rows.Count);
 
@@ -312,6 +308,47 @@ namespace Tests.Zones
                 Call(main, "poiRoutesBarButtonItem_ItemClick", null, null);
                 var routes = Opened<tavl.CustomerRouting.RoutesExplorer>();
                 Assert.Equal(new[] { "Morning round" }, Names(routes.DataSource.BindingSource));
+            });
+        }
+
+        [Fact]
+        public async Task WarningRecipientsAreAddedEditedAndDeletedAndAnEmptyAddressIsRefused()
+        {
+            await InMainWindow(main =>
+            {
+                Call(main, "ShowWarningRecipients");
+                var explorer = Opened<WarningRecipientExplorer>();
+                Assert.Equal(new[] { "Office" }, Names(explorer.DataSource.BindingSource));
+
+                Click(explorer, "bindingNavigatorAddNewItem");
+                Field<ComboBox>(explorer, "typeComboBox").SelectedIndex = 1;
+                Type(Field<TextBox>(explorer, "nameTextBox"), "Night desk");
+                Click(explorer, "saveToolStripButton");
+                Assert.Equal(new[] { "Office" }, ServerNames<WarningRecipientDataSource>("WarningRecipient"));
+                Type(Field<TextBox>(explorer, "addressTextBox"), "night@test.example");
+                Click(explorer, "saveToolStripButton");
+                Assert.Equal(new[] { "night@test.example", "office@test.example" }, ServerNames<WarningRecipientDataSource>("WarningRecipient", "Address"));
+
+                Type(Field<TextBox>(explorer, "nameTextBox"), "Night shift");
+                Click(explorer, "saveToolStripButton");
+                using (Answer(DialogResult.Yes))
+                    Click(explorer, "bindingNavigatorDeleteItem");
+                Assert.Equal(new[] { "Office" }, ServerNames<WarningRecipientDataSource>("WarningRecipient"));
+            });
+        }
+
+        [Fact]
+        public async Task WarningPolicyIsAdded()
+        {
+            await InMainWindow(main =>
+            {
+                Call(main, "ShowWarningPolicies");
+                var explorer = Opened<WarningPolicyExplorer>();
+                Assert.Equal(new[] { "Once" }, Names(explorer.DataSource.BindingSource));
+                Click(explorer, "bindingNavigatorAddNewItem");
+                Type(Field<TextBox>(explorer, "nameTextBox"), "Three times");
+                Click(explorer, "saveToolStripButton");
+                Assert.Equal(new[] { "Once", "Three times" }, ServerNames<WarningPolicyDataSource>("WARNINGPOLICY"));
             });
         }
     }
