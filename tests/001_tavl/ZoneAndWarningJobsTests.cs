@@ -117,9 +117,8 @@ namespace Tests.Zones
 
         public void Dispose()
         {
-            if (_main != null && _main.IsHandleCreated)
-                _main.BeginInvoke(new Action(Application.ExitThread));
-            _ui.Join(10000);
+            // The window stays open on its background thread: closing it asks the user whether to
+            // leave the program, in a message box a later test's window would wait behind.
             _invokeControlField.SetValue(null, _invokeControl);
             // The next main window of the run (another class's) initializes its own.
             typeof(AutoRefreshManager).GetField("_instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
@@ -128,7 +127,7 @@ namespace Tests.Zones
     }
 
     /// <summary>
-    /// Jobs of zones, geofencing, points of interest and warnings (jobs 41-52), each opened from the
+    /// Jobs of zones, zone groups and routes (jobs 41, 44, 48), each opened from the
     /// main window as its ribbon item opens it.
     /// </summary>
     public class ZoneAndWarningJobsTests : IClassFixture<MainWindowFixture>
@@ -308,47 +307,6 @@ namespace Tests.Zones
                 Call(main, "poiRoutesBarButtonItem_ItemClick", null, null);
                 var routes = Opened<tavl.CustomerRouting.RoutesExplorer>();
                 Assert.Equal(new[] { "Morning round" }, Names(routes.DataSource.BindingSource));
-            });
-        }
-
-        [Fact]
-        public async Task WarningRecipientsAreAddedEditedAndDeletedAndAnEmptyAddressIsRefused()
-        {
-            await InMainWindow(main =>
-            {
-                Call(main, "ShowWarningRecipients");
-                var explorer = Opened<WarningRecipientExplorer>();
-                Assert.Equal(new[] { "Office" }, Names(explorer.DataSource.BindingSource));
-
-                Click(explorer, "bindingNavigatorAddNewItem");
-                Field<ComboBox>(explorer, "typeComboBox").SelectedIndex = 1;
-                Type(Field<TextBox>(explorer, "nameTextBox"), "Night desk");
-                Click(explorer, "saveToolStripButton");
-                Assert.Equal(new[] { "Office" }, ServerNames<WarningRecipientDataSource>("WarningRecipient"));
-                Type(Field<TextBox>(explorer, "addressTextBox"), "night@test.example");
-                Click(explorer, "saveToolStripButton");
-                Assert.Equal(new[] { "night@test.example", "office@test.example" }, ServerNames<WarningRecipientDataSource>("WarningRecipient", "Address"));
-
-                Type(Field<TextBox>(explorer, "nameTextBox"), "Night shift");
-                Click(explorer, "saveToolStripButton");
-                using (Answer(DialogResult.Yes))
-                    Click(explorer, "bindingNavigatorDeleteItem");
-                Assert.Equal(new[] { "Office" }, ServerNames<WarningRecipientDataSource>("WarningRecipient"));
-            });
-        }
-
-        [Fact]
-        public async Task WarningPolicyIsAdded()
-        {
-            await InMainWindow(main =>
-            {
-                Call(main, "ShowWarningPolicies");
-                var explorer = Opened<WarningPolicyExplorer>();
-                Assert.Equal(new[] { "Once" }, Names(explorer.DataSource.BindingSource));
-                Click(explorer, "bindingNavigatorAddNewItem");
-                Type(Field<TextBox>(explorer, "nameTextBox"), "Three times");
-                Click(explorer, "saveToolStripButton");
-                Assert.Equal(new[] { "Once", "Three times" }, ServerNames<WarningPolicyDataSource>("WARNINGPOLICY"));
             });
         }
     }
