@@ -70,9 +70,6 @@ namespace Tests.Zones
                         var splash = splashType.GetProperty("Instance").GetValue(null);
                         Func<string, object> splashField = name => splashType.GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(splash);
                         ZoneAndWarningJobsTests.Pump(() => objects.ObjectsBindingSource != null && objects.ObjectsBindingSource.Count >= 2 && splashField("_current") == null);
-                        var splashForm = splashField("_splashForm") as Control;
-                        if (splashForm != null && splashForm.IsHandleCreated)
-                            splashForm.Invoke(new Action(() => Thread.CurrentThread.IsBackground = true));
                         ready.Set();
                         Application.Run();
                     }
