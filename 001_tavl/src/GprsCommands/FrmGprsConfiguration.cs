@@ -523,7 +523,7 @@ namespace tavl.GprsCommands
         private void sendConfigurationBackgroundWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             // The dialog closes with OK even when DoWork threw; e.Error is not checked here.
-            Invoke(() =>
+            this.Invoke(() =>
                 {
                     DialogResult = DialogResult.OK;
                     Close();
