@@ -284,7 +284,7 @@ namespace tavl
 				new DevExpress.XtraEditors.Controls.LookUpColumnInfo("Name", "Name")
 			});
 
-			var dv = _objectDataSet.Tables["MODULETYPE"].AsDataView();
+			var dv = new DataView(_objectDataSet.Tables["MODULETYPE"]);
 			// Only module type 8 is offered, so the lookup holds at most that one entry.
 			dv.RowFilter = "ModuleTypeId = 8";
 			moduleTypeLookUpEdit.Properties.DataSource = dv;

@@ -91,7 +91,7 @@ namespace tavl.UserControls
             {
                 if (sourceObjSet != null 
                     && sourceObjSet.Rows.Count > 0)
-                using (DataView modTypeFilteredView = sourceObjSet.AsDataView())
+                using (DataView modTypeFilteredView = new DataView(sourceObjSet))
                 {
                     // The filter becomes "ModuleTypeId IN(a, b, ...)" using the integer enum
                     // values. For example, two types with values 3 and 7 give "ModuleTypeId IN(3,

@@ -154,14 +154,14 @@ namespace tavl.UserControls
             switch (inboxType)
             {
                 case 0: // Inbox
-                    using (var view = source.AsDataView())
+                    using (var view = new DataView(source))
                     {
                         view.RowFilter = @"LoginId IS NULL";
                         return view.ToTable();
                     }
 
                 case 1: // Outbox
-                    using (var view = source.AsDataView())
+                    using (var view = new DataView(source))
                     {
                         view.RowFilter = @"NOT LoginId IS NULL";
                         return view.ToTable();
@@ -445,7 +445,7 @@ namespace tavl.UserControls
 
         private void BindTemplates(DataTable tmpSmsTemplatesDataTable)
         {
-            using (var view = tmpSmsTemplatesDataTable.AsDataView())
+            using (var view = new DataView(tmpSmsTemplatesDataTable))
             {
                 view.Sort = "Description ASC";
 
