@@ -445,6 +445,33 @@ namespace tavl
             }
         }
 
+        private void workTimeWindowBarButtonItem_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            using (FrmWorkTimeWindow frm = new FrmWorkTimeWindow())
+            {
+                frm.ShowDialog(this);
+            }
+        }
+
+        private void machinistBarButtonItem_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            using (FrmMachinist frm = new FrmMachinist())
+            {
+                frm.ShowDialog(this);
+            }
+        }
+
+        private void serviceStatusBarButtonItem_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            // The service status is set for the object selected in the object list.
+            if (ObjectsForm.ObjectsBindingSource == null || ObjectsForm.ObjectsBindingSource.Current == null)
+                return;
+            using (ServiceStatusForm frm = new ServiceStatusForm(((DataRowView)ObjectsForm.ObjectsBindingSource.Current).Row))
+            {
+                frm.ShowDialog(this);
+            }
+        }
+
         #endregion
 
         #region Groups ///////////////////////////

@@ -59,6 +59,9 @@ namespace tavl {
 			this.bulkConfigurationBarButtonItem = new DevExpress.XtraBars.BarButtonItem();
 			this.commonSettingsBarButtonItem = new DevExpress.XtraBars.BarButtonItem();
 			this.workTimeBarButtonItem = new DevExpress.XtraBars.BarButtonItem();
+			this.workTimeWindowBarButtonItem = new DevExpress.XtraBars.BarButtonItem();
+			this.machinistBarButtonItem = new DevExpress.XtraBars.BarButtonItem();
+			this.serviceStatusBarButtonItem = new DevExpress.XtraBars.BarButtonItem();
 			this.sendGarminMessageBarButtonItem = new DevExpress.XtraBars.BarButtonItem();
 			this.garminMailBoxBarButtonItem = new DevExpress.XtraBars.BarButtonItem();
 			this.garminDestinationsBarButtonItem = new DevExpress.XtraBars.BarButtonItem();
@@ -337,9 +340,12 @@ namespace tavl {
             this.maintenanceServiceBarButtonItem,
             this.devToolsBarButtonItem,
             this.barButtonItemImportSettings,
-            this.barButtonItemExportSettings});
+            this.barButtonItemExportSettings,
+            this.workTimeWindowBarButtonItem,
+            this.machinistBarButtonItem,
+            this.serviceStatusBarButtonItem});
 			this.mainRibbonControl.LargeImages = this.largeImages;
-			this.mainRibbonControl.MaxItemId = 137;
+			this.mainRibbonControl.MaxItemId = 140;
 			this.mainRibbonControl.MiniToolbars.Add(this.eventsRibbonMiniToolbar);
 			this.mainRibbonControl.Name = "mainRibbonControl";
 			this.mainRibbonControl.PageCategories.AddRange(new DevExpress.XtraBars.Ribbon.RibbonPageCategory[] {
@@ -987,6 +993,30 @@ namespace tavl {
 			this.workTimeBarButtonItem.LargeImageIndex = 0;
 			this.workTimeBarButtonItem.Name = "workTimeBarButtonItem";
 			this.workTimeBarButtonItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.workTimeBarButtonItem_ItemClick);
+			// 
+			// workTimeWindowBarButtonItem
+			// 
+			resources.ApplyResources(this.workTimeWindowBarButtonItem, "workTimeWindowBarButtonItem");
+			this.workTimeWindowBarButtonItem.Id = 137;
+			this.workTimeWindowBarButtonItem.ImageIndex = 116;
+			this.workTimeWindowBarButtonItem.Name = "workTimeWindowBarButtonItem";
+			this.workTimeWindowBarButtonItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.workTimeWindowBarButtonItem_ItemClick);
+			// 
+			// machinistBarButtonItem
+			// 
+			resources.ApplyResources(this.machinistBarButtonItem, "machinistBarButtonItem");
+			this.machinistBarButtonItem.Id = 138;
+			this.machinistBarButtonItem.ImageIndex = 116;
+			this.machinistBarButtonItem.Name = "machinistBarButtonItem";
+			this.machinistBarButtonItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.machinistBarButtonItem_ItemClick);
+			// 
+			// serviceStatusBarButtonItem
+			// 
+			resources.ApplyResources(this.serviceStatusBarButtonItem, "serviceStatusBarButtonItem");
+			this.serviceStatusBarButtonItem.Id = 139;
+			this.serviceStatusBarButtonItem.ImageIndex = 42;
+			this.serviceStatusBarButtonItem.Name = "serviceStatusBarButtonItem";
+			this.serviceStatusBarButtonItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.serviceStatusBarButtonItem_ItemClick);
 			// 
 			// sendGarminMessageBarButtonItem
 			// 
@@ -2156,6 +2186,8 @@ namespace tavl {
 			// 
 			this.toolsSettingsRibbonPageGroup.ImageIndex = 140;
 			this.toolsSettingsRibbonPageGroup.ItemLinks.Add(this.workTimeBarButtonItem);
+			this.toolsSettingsRibbonPageGroup.ItemLinks.Add(this.workTimeWindowBarButtonItem);
+			this.toolsSettingsRibbonPageGroup.ItemLinks.Add(this.machinistBarButtonItem);
 			this.toolsSettingsRibbonPageGroup.ItemLinks.Add(this.commonSettingsBarButtonItem);
 			this.toolsSettingsRibbonPageGroup.ItemLinks.Add(this.barButtonItemImportSettings);
 			this.toolsSettingsRibbonPageGroup.ItemLinks.Add(this.barButtonItemExportSettings);
@@ -2167,6 +2199,7 @@ namespace tavl {
 			// 
 			this.toolsOtherRibbonPageGroup.ImageIndex = 134;
 			this.toolsOtherRibbonPageGroup.ItemLinks.Add(this.maintenanceServiceBarButtonItem);
+			this.toolsOtherRibbonPageGroup.ItemLinks.Add(this.serviceStatusBarButtonItem);
 			this.toolsOtherRibbonPageGroup.ItemLinks.Add(this.extraTrackingBarButtonItem);
 			this.toolsOtherRibbonPageGroup.ItemLinks.Add(this.importAvlBarButtonItem);
 			this.toolsOtherRibbonPageGroup.ItemLinks.Add(this.exportObjectsBarButtonItem);

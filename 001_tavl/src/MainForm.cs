@@ -173,6 +173,9 @@ namespace tavl
         private BarButtonItem bulkConfigurationBarButtonItem;
         private BarButtonItem commonSettingsBarButtonItem;
         private BarButtonItem workTimeBarButtonItem;
+        private BarButtonItem workTimeWindowBarButtonItem;
+        private BarButtonItem machinistBarButtonItem;
+        private BarButtonItem serviceStatusBarButtonItem;
         private RibbonPageGroup toolsDriversRibbonPageGroup;
         private RibbonPageGroup toolsSettingsRibbonPageGroup;
         private RibbonPageGroup toolsGroupingRibbonPageGroup;

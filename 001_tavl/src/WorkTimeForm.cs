@@ -399,10 +399,12 @@ namespace tavl
                 if (((TimeZoneInfo)item).Id == _timeZoneInfo.Id)
                 {
                     timeZoneComboBox.SelectedIndex = (int)i;
-                    break;
+                    return;
                 }
                 i++;
             }
+            // The local zone may be none of the system's listed zones (Mono lists no Etc/UTC): it is added.
+            timeZoneComboBox.SelectedIndex = timeZoneComboBox.Items.Add(_timeZoneInfo);
 
         }
 

@@ -373,6 +373,8 @@ namespace tavl.UserControls
                 // If row clicked - show objectPopupMenu
                SelectObjectLocalGroup();
                 objectsGridView.FocusedRowHandle = info.RowHandle;
+                // The single- or multi-object items (Send command, AT2000 commands, firmware) for the selection.
+                SetEnabledPropertiesAsync();
                 objectPopupMenu.ShowPopup(Control.MousePosition);
             }
             else

@@ -213,7 +213,7 @@ namespace tavl.UserControls
 			if (commandRow == null)
 				return;
 
-			DialogResult result = Jalterex.Windows.Forms.RtlAwareMessageBox.Show(this, string.Format(CultureInfo.InvariantCulture, Properties.Resources.DoYouWantToSendCommand0To1SelectedObjectS, commandRow["Description"]), Properties.Resources.SendCommandDialogCaption, MessageBoxButtons.OKCancel, MessageBoxIcon.Question);
+			DialogResult result = Jalterex.Windows.Forms.RtlAwareMessageBox.Show(this, string.Format(CultureInfo.InvariantCulture, Properties.Resources.DoYouWantToSendCommand0To1SelectedObjectS, commandRow["Description"], 1), Properties.Resources.SendCommandDialogCaption, MessageBoxButtons.OKCancel, MessageBoxIcon.Question);
 
 			if (result == DialogResult.OK)
 			{
