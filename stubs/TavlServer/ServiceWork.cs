@@ -142,7 +142,8 @@ namespace TavlServer
             Client(clientId);
             var objectIds = new HashSet<int>(ObjectRows(clientId, groupId).Select(r => r.Field<int>("ObjectId")));
             var day = Local(date).Date;
-            return NewDataSet(_store.Copy("WorkTimeWindow", "WorkTimeWindow", r => objectIds.Contains(r.Field<int>("ObjectId")) && r.Field<DateTime>("DateFrom").Date == day));
+            // A window saved without its object (or date) belongs to no group's day.
+            return NewDataSet(_store.Copy("WorkTimeWindow", "WorkTimeWindow", r => objectIds.Contains(r.Field<int?>("ObjectId") ?? 0) && r.Field<DateTime?>("DateFrom")?.Date == day));
         }
 
         public void UpdateWorkTimeWindowDataset(DataSet dataSet)
