@@ -152,17 +152,22 @@ namespace TavlServer
             return Requests(clientId, objList ?? new int[0]);
         }
 
-        /// <summary>Logs a location request to the objects' devices; with no devices here, none is answered.</summary>
+        /// <summary>Logs a location request to the objects' devices; with no devices here, none is answered.
+        /// Gives each object's sending result (object id, then 0 for sent), as the client reads it.</summary>
         public DataSet SendSpecifiedRequestCommand(int clientId, int[] objList, int commandId)
         {
             Client(clientId);
             var ids = objList ?? new int[0];
+            var results = new DataTable("Result");
+            results.Columns.Add("ObjectId", typeof(int));
+            results.Columns.Add("Result", typeof(int));
             foreach (var objectId in ids)
             {
                 ObjectRow(objectId);
                 _store.Table("Request").Rows.Add(objectId, commandId, DateTime.Now, DBNull.Value);
+                results.Rows.Add(objectId, 0);
             }
-            return Requests(clientId, ids);
+            return NewDataSet(results);
         }
 
         public DataSet SendSpecifiedRequestCommands(int clientId, int[] objList, int[] commandIdList)
