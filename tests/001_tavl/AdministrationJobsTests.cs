@@ -1,0 +1,85 @@
+using System;
+using System.Configuration;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+using Jalterex.ScopedStorage;
+using tavl;
+using tavl.CommandLine.Utility;
+using Telleza.Common.Track;
+using Xunit;
+
+namespace Tests.Jobs
+{
+    /// <summary>
+    /// Administration jobs (drivers, users, work time) against the stand-in server with the data
+    /// of data/admin.xml, after the program's command-line login.
+    /// </summary>
+    public class AdministrationJobsTests : IDisposable
+    {
+        readonly TavlServer.SoapServer _server;
+
+        public AdministrationJobsTests()
+        {
+            ScopedStorageProvider.Current = new AppDomainScopedStorage();
+            _server = TavlServer.Program.Start(0, Path.Combine(Path.GetDirectoryName(typeof(AdministrationJobsTests).Assembly.Location), "001_tavl", "data", "admin.xml"));
+            var settings = (ApplicationSettingsBase)typeof(tavl.Login).Assembly.GetType("tavl.Properties.Settings")
+                .GetProperty("Default", BindingFlags.Public | BindingFlags.Static).GetValue(null);
+            settings["tavl_WebRef_Service"] = "http://127.0.0.1:" + _server.Port + "/" + TavlServer.Program.ServicePath;
+        }
+
+        public void Dispose()
+        {
+            _server.Dispose();
+        }
+
+        internal static async Task LogIn()
+        {
+            var login = await Task.Run(() =>
+            {
+                var l = new tavl.Login(new Arguments(new[] { "/user:anna@test", "/password:secret", "/lang:en" }));
+                l.CheckLogin();
+                return l;
+            });
+            for (int i = 0; i < 300 && !login.Completed; i++)
+                await Task.Delay(100);
+            Assert.True(login.Completed);
+        }
+
+        static void Call(object target, string method, params object[] args)
+        {
+            target.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(target, args);
+        }
+
+        [Fact]
+        public async Task WorkTimeIsSavedWithTheSelectedTimeZoneAndReadBack()
+        {
+            await LogIn();
+            Func<DataSet> parameters = () => SessionData.Service.GetParameters(TrackData.ClientId, 1, string.Empty);
+            var answers = await Task.Run(() => new[] { parameters(), SessionData.Service.GetWorkingTime(TrackData.ClientId) });
+
+            using (var form = new WorkTimeForm())
+            {
+                // As the form's completion handlers give it the server's answers; then Save.
+                Call(form, "ReadParameter", answers[0]);
+                Call(form, "ReadData", answers[1]);
+                Call(form, "SaveData");
+            }
+
+            // Synchronous from here: the form made this thread's synchronization context one
+            // of WinForms, with no message loop to resume an await on.
+            var saved = parameters();
+            var zone = saved.Tables["Parameter"].AsEnumerable().Single(r => (string)r["Name"] == "TIME_ZONE");
+            Assert.Equal(TimeZoneInfo.Local.Id, zone["ParamValue"]);
+            using (var form = new WorkTimeForm())
+            {
+                Call(form, "ReadParameter", saved);
+                var timeZones = (ComboBox)typeof(WorkTimeForm).GetField("timeZoneComboBox", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+                Assert.Equal(TimeZoneInfo.Local.Id, ((TimeZoneInfo)timeZones.SelectedItem).Id);
+            }
+        }
+    }
+}
