@@ -384,7 +384,7 @@ namespace tavl
             // 
             // windowObject
             // 
-            this.windowObject.DataPropertyName = "ObjectId";
+            this.windowObject.DataPropertyName = "objectId";
             resources.ApplyResources(this.windowObject, "windowObject");
             this.windowObject.Name = "windowObject";
             this.windowObject.Resizable = System.Windows.Forms.DataGridViewTriState.True;
