@@ -107,6 +107,7 @@ namespace Tests.Start
             // on a thread of its own whose messages the loop below handles.
             Dictionary<string, DataRowView> rows = null;
             object runningOperation = null;
+            int firstObjectId = 0, focusedObjectId = 0, selectedObjectId = 0;
             Exception failure = null;
             var ui = new Thread(() =>
             {
@@ -141,6 +142,15 @@ namespace Tests.Start
                         ((Control)splashField("_splashForm")).Invoke(new Action(() => Thread.CurrentThread.IsBackground = true));
                         runningOperation = splashField("_current");
                         rows = objects.ObjectsBindingSource.Cast<DataRowView>().ToDictionary(r => (string)r["Number"]);
+                        // A right click on the second row focuses it (objectsGridView_PopupMenuShowing); the
+                        // menu's Info then shows the object of SelectedObjectId.
+                        var view = (DevExpress.XtraGrid.Views.Grid.GridView)typeof(tavl.UserControls.FrmObjects)
+                            .GetField("objectsGridView", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(objects);
+                        firstObjectId = objects.SelectedObjectId;
+                        view.FocusedRowHandle = 1;
+                        Application.DoEvents();
+                        focusedObjectId = (int)((DataRowView)view.GetRow(1))["ObjectId"];
+                        selectedObjectId = objects.SelectedObjectId;
                     }
                 }
                 catch (Exception ex)
@@ -160,6 +170,8 @@ namespace Tests.Start
             Assert.Null(runningOperation);
             Assert.Equal(new[] { "VAN-1", "VAN-2" }, rows.Keys.OrderBy(x => x).ToArray());
             Assert.Equal(25.2, (double)rows["VAN-1"]["X"], 5);
+            Assert.NotEqual(firstObjectId, focusedObjectId);
+            Assert.Equal(focusedObjectId, selectedObjectId);
         }
     }
 }

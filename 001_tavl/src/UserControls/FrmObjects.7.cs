@@ -194,6 +194,14 @@ namespace tavl.UserControls
 
 		public async void objectsBindingSource_CurrentChanged(object sender, EventArgs e)
 		{
+			// The current object is the selected one (Info and the other readers of SelectedObjectId
+			// act on it), as ShowCurrentObjectOnMap keeps it.
+			if (_objectsBindingSource.Current is DataRowView current && _selectedObjectId != (int)current["ObjectId"])
+			{
+				_selectedObjectId = (int)current["ObjectId"];
+				Telleza.Common.Track.TrackData.SelectedObject = current["Number"].ToString();
+				OnSelectedObjectChanged();
+			}
 			await SelectObject();
 			_currentChanged = true;
 		}
