@@ -335,6 +335,7 @@ namespace DevExpress.XtraBars
             get => edit;
             set
             {
+                if (edit == value) return;
                 if (edit != null) edit.PropertiesChanged -= OnEditChanged;
                 edit = value;
                 if (edit != null) edit.PropertiesChanged += OnEditChanged;

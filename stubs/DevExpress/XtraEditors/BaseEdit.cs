@@ -92,8 +92,8 @@ namespace DevExpress.XtraEditors
             base.Dispose(disposing);
         }
 
-        /// <summary>The value as shown: Properties' display text of EditValue.</summary>
-        public virtual string DisplayText => properties.GetDisplayText(editValue);
+        /// <summary>The value as shown: Properties' display text of EditValue (empty while Control's constructor reads Text, before Properties exist).</summary>
+        public virtual string DisplayText => properties?.GetDisplayText(editValue) ?? "";
 
         public override string Text
         {

@@ -169,7 +169,7 @@ namespace DevExpress.XtraEditors
             UpdateDisplay();
         }
 
-        public override string Text { get => Properties.Caption; set => Properties.Caption = value; }
+        public override string Text { get => Properties?.Caption ?? ""; set => Properties.Caption = value; }
 
         public CheckState CheckState
         {

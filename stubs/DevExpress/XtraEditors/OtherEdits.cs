@@ -498,6 +498,6 @@ namespace DevExpress.XtraEditors
             return true;
         }
 
-        public override string Text { get => MaskBox.Text; set => EditValue = value; }
+        public override string Text { get => MaskBox?.Text ?? ""; set => EditValue = value; }
     }
 }

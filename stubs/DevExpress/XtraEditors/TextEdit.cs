@@ -107,7 +107,7 @@ namespace DevExpress.XtraEditors
 
         public override string Text
         {
-            get => MaskBox.Text;
+            get => MaskBox?.Text ?? "";
             set
             {
                 MaskBox.Text = value ?? "";
