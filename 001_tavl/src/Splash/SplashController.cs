@@ -248,6 +248,15 @@ namespace tavl.Splash
 
                 Interop.SetWindowPos(_splashFormHandle, _mainFormHandle, x, y, width, height,
                                      ShowWindowPositionFlags.AsyncWindowPosition | ShowWindowPositionFlags.NoActivate);
+                // Mono's user32 places no window: there the form is centred itself, with its own size, over
+                // the main form, on its thread.
+                if (Type.GetType("Mono.Runtime") != null && Control.FromHandle(_splashFormHandle) is Form splash)
+                    splash.BeginInvoke((Action)(() =>
+                    {
+                        splash.Location = new Point(_mainFormBounds.X + (_mainFormBounds.Width - splash.Width) / 2,
+                                                    _mainFormBounds.Y + (_mainFormBounds.Height - splash.Height) / 2);
+                        splash.BringToFront();
+                    }));
             }
         }
 
