@@ -18,7 +18,7 @@ namespace DevExpress.XtraEditors.Repository
         {
             Buttons = new EditorButtonCollection();
             Buttons.CollectionChanged += (s, e) => OnPropertiesChanged();
-            Buttons.Add(new EditorButton(DefaultButtonKind));
+            Buttons.Add(Buttons.Default = new EditorButton(DefaultButtonKind));
         }
 
         protected virtual ButtonPredefines DefaultButtonKind => ButtonPredefines.Ellipsis;

@@ -47,8 +47,9 @@ namespace DevExpress.XtraEditors.Repository
 
 namespace DevExpress.XtraEditors.Popup
 {
-    /// <summary>The borderless window an editor opens below itself; it closes when it loses activation.</summary>
-    public class PopupBaseForm : Form
+    /// <summary>The borderless window an editor opens below itself, sized by the grip at its lower right corner; it closes
+    /// when it loses activation or on a mouse press outside it and its editor.</summary>
+    public class PopupBaseForm : Form, IMessageFilter
     {
         public PopupBaseForm(PopupBaseEdit ownerEdit)
         {
@@ -59,6 +60,8 @@ namespace DevExpress.XtraEditors.Popup
             KeyPreview = true;
             Padding = new Padding(1);
             BackColor = SystemColors.ControlDark;
+            // the first child, so it stays above the content added later
+            Controls.Add(new SizeGrip { Location = new Point(ClientSize.Width - 13, ClientSize.Height - 13) });
         }
 
         public PopupBaseEdit OwnerEdit { get; }
@@ -68,6 +71,58 @@ namespace DevExpress.XtraEditors.Popup
         {
             base.OnDeactivate(e);
             if (Visible) OwnerEdit.ClosePopup(PopupCloseMode.Normal);
+        }
+
+        protected override void OnVisibleChanged(EventArgs e)
+        {
+            base.OnVisibleChanged(e);
+            if (Visible) Application.AddMessageFilter(this); else Application.RemoveMessageFilter(this);
+        }
+
+        /// <summary>A mouse button pressed on a window of the program that is not the popup's (nor a popup opened from it) nor its
+        /// editor's closes the popup (without a window manager the popup is not deactivated then).</summary>
+        bool IMessageFilter.PreFilterMessage(ref Message m)
+        {
+            const int WM_LBUTTONDOWN = 0x201, WM_RBUTTONDOWN = 0x204, WM_MBUTTONDOWN = 0x207;
+            if (m.Msg != WM_LBUTTONDOWN && m.Msg != WM_RBUTTONDOWN && m.Msg != WM_MBUTTONDOWN) return false;
+            var target = FromHandle(m.HWnd);
+            for (var form = target?.FindForm(); form is PopupBaseForm inner; form = inner.OwnerEdit.FindForm())
+                if (form == this) return false;
+            if (target != null && target != OwnerEdit && !OwnerEdit.Contains(target)) OwnerEdit.ClosePopup(PopupCloseMode.Normal);
+            return false;
+        }
+
+        /// <summary>Dragged, resizes the popup (no smaller than its editor's PopupFormMinSize).</summary>
+        sealed class SizeGrip : Control
+        {
+            Point start;
+            Size startSize;
+
+            public SizeGrip()
+            {
+                Size = new Size(12, 12);
+                Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
+                Cursor = Cursors.SizeNWSE;
+                BackColor = SystemColors.Control;
+            }
+
+            protected override void OnPaint(PaintEventArgs e) => ControlPaint.DrawSizeGrip(e.Graphics, BackColor, ClientRectangle);
+
+            protected override void OnMouseDown(MouseEventArgs e)
+            {
+                base.OnMouseDown(e);
+                start = Cursor.Position;
+                startSize = FindForm().Size;
+            }
+
+            protected override void OnMouseMove(MouseEventArgs e)
+            {
+                base.OnMouseMove(e);
+                if (e.Button != MouseButtons.Left || !(FindForm() is PopupBaseForm form)) return;
+                var min = form.OwnerEdit.Properties.PopupFormMinSize;
+                form.Size = new Size(Math.Max(Math.Max(min.Width, 2 * Width), startSize.Width + Cursor.Position.X - start.X),
+                                     Math.Max(Math.Max(min.Height, 2 * Height), startSize.Height + Cursor.Position.Y - start.Y));
+            }
         }
 
         protected override void OnKeyDown(KeyEventArgs e)

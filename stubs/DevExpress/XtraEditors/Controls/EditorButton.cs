@@ -82,7 +82,15 @@ namespace DevExpress.XtraEditors.Controls
     {
         public event EventHandler CollectionChanged;
 
-        public void AddRange(EditorButton[] buttons) { foreach (var b in buttons) Add(b); }
+        /// <summary>The button the editor's settings make for themselves.</summary>
+        internal EditorButton Default { get; set; }
+
+        /// <summary>The designer writes the whole list: a range added while only the default button is there replaces it.</summary>
+        public void AddRange(EditorButton[] buttons)
+        {
+            if (Count == 1 && this[0] == Default) Clear();
+            foreach (var b in buttons) Add(b);
+        }
 
         protected override void InsertItem(int index, EditorButton item)
         {
