@@ -104,7 +104,9 @@ namespace tavl.UserControls
       this._objectMessagesDataSet = objectMessages;
       MapsManager.Default.TrackMessages = objectMessages;
 
-      ControlExtensions.BeginInvoke(this, new Action(StatusResponse));
+      // Posted through the main window: this window has no handle until it is first shown (a settings
+      // import rebuilds the track of a hidden one), and the post was dropped, the receiving splash left up.
+      ControlExtensions.BeginInvoke(MainForm.Instance, new Action(StatusResponse));
 
       await this.SetTrackDataTable();
       await this.GenerateLogThread();
