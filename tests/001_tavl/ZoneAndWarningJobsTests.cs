@@ -128,18 +128,14 @@ namespace Tests.Zones
     /// Jobs of zones, zone groups and routes (jobs 41, 44, 48), each opened from the
     /// main window as its ribbon item opens it.
     /// </summary>
-    public class ZoneAndWarningJobsTests : IClassFixture<MainWindowFixture>
+    public class ZoneAndWarningJobsTests
     {
-        readonly MainWindowFixture _fixture;
-
-        public ZoneAndWarningJobsTests(MainWindowFixture fixture)
-        {
-            _fixture = fixture;
-        }
+        // Opened by the first test that runs (a class fixture opens even when every test is skipped).
+        static readonly Lazy<MainWindowFixture> Window = new Lazy<MainWindowFixture>(() => new MainWindowFixture());
 
         Task InMainWindow(Action<Form> job)
         {
-            _fixture.Run(job);
+            Window.Value.Run(job);
             return Task.CompletedTask;
         }
 
