@@ -125,7 +125,6 @@ namespace Tests.Start
                     using (new ChromiumRuntime())
                     using (var form = (Form)Activator.CreateInstance(mainFormType))
                     {
-                        Tests.Track.MainWindowRun.NewSplash();
                         form.Show();
                         var objects = (tavl.UserControls.FrmObjects)mainFormType.GetProperty("ObjectsForm").GetValue(form);
                         // The "please wait" splash of the loading operations, which the load ends.

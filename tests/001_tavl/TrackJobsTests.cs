@@ -66,17 +66,6 @@ namespace Tests.Track
             return until();
         }
 
-        /// <summary>
-        /// The wait splash the program makes once, on its main window's thread and bound to that
-        /// window: a later main window of the test run gets one of its own, made on its thread.
-        /// </summary>
-        public static void NewSplash()
-        {
-            var splashType = typeof(tavl.Splash.SplashController<FrmWaiting>);
-            splashType.GetField("InternalInstance", BindingFlags.NonPublic | BindingFlags.Static)
-                .SetValue(null, Activator.CreateInstance(splashType, true));
-        }
-
         /// <summary>The page of a map: the frame of the browser inside the map's control.</summary>
         public static Xilium.CefGlue.CefFrame Frame(Control mapControl)
         {
@@ -120,7 +109,6 @@ namespace Tests.Track
                     using (new ChromiumRuntime())
                     using (var form = (Form)Activator.CreateInstance(mainFormType))
                     {
-                        NewSplash();
                         form.Show();
                         var objects = (FrmObjects)mainFormType.GetProperty("ObjectsForm").GetValue(form);
                         var splashType = typeof(tavl.Splash.SplashController<>).MakeGenericType(typeof(FrmWaiting));

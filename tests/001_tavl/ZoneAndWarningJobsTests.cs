@@ -64,7 +64,6 @@ namespace Tests.Zones
                     using (new ChromiumRuntime())
                     using (_main = (Form)Activator.CreateInstance(mainFormType))
                     {
-                        Tests.Track.MainWindowRun.NewSplash();
                         _main.Show();
                         var objects = (tavl.UserControls.FrmObjects)mainFormType.GetProperty("ObjectsForm").GetValue(_main);
                         var splashType = typeof(tavl.Splash.SplashController<>).MakeGenericType(typeof(tavl.UserControls.FrmWaiting));
