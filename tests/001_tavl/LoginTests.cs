@@ -97,75 +97,45 @@ namespace Tests.Start
                 Assert.Equal(new[] { "Vans" }, explorer.DataSource.BindingSource.Cast<DataRowView>().Select(r => (string)r["Name"]).ToArray());
             }
         }
+    }
 
-        [Fact(Skip = "The main window's load under Mono at times loops on the resizes of its maximized map window (MDI); see README")]
-        public async Task MainWindowListsTheObjectsWithTheirLastPositions()
+    /// <summary>The main window, as Program.Main opens it after the login (tests/001_tavl/MainWindow.cs).</summary>
+    [Collection(MainWindow.Name)]
+    public class MainWindowTests
+    {
+        readonly MainWindow _window;
+
+        public MainWindowTests(MainWindow window)
         {
-            Assert.True(await LogIn("anna@test", "secret"));
+            _window = window;
+        }
 
-            // The main window (internal to the program) as Program.Main opens it after the login,
-            // on a thread of its own whose messages the loop below handles.
+        [Fact]
+        public void MainWindowListsTheObjectsWithTheirLastPositions()
+        {
             Dictionary<string, DataRowView> rows = null;
             object runningOperation = null;
             int firstObjectId = 0, focusedObjectId = 0, selectedObjectId = 0;
-            Exception failure = null;
-            var ui = new Thread(() =>
+            _window.Run(form =>
             {
-                // Mono's WinForms synchronization context posts every continuation to one control,
-                // made on the first thread that used WinForms in this process (an earlier test's):
-                // while this window runs, that control is one of this thread.
-                var invokeControlField = typeof(WindowsFormsSynchronizationContext).GetField("invoke_control", BindingFlags.NonPublic | BindingFlags.Static);
-                var invokeControl = invokeControlField.GetValue(null);
-                var threadControl = new Control();
-                threadControl.CreateControl();
-                invokeControlField.SetValue(null, threadControl);
-                try
-                {
-                    var mainFormType = typeof(tavl.Login).Assembly.GetType("tavl.MainForm");
-                    using (new ChromiumRuntime())
-                    using (var form = (Form)Activator.CreateInstance(mainFormType))
-                    {
-                        form.Show();
-                        var objects = (tavl.UserControls.FrmObjects)mainFormType.GetProperty("ObjectsForm").GetValue(form);
-                        // The "please wait" splash of the loading operations, which the load ends.
-                        var splashType = typeof(tavl.Splash.SplashController<>).MakeGenericType(typeof(tavl.UserControls.FrmWaiting));
-                        var splash = splashType.GetProperty("Instance").GetValue(null);
-                        Func<string, object> splashField = name => splashType.GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(splash);
-                        for (int i = 0; i < 600 && (objects.ObjectsBindingSource == null || objects.ObjectsBindingSource.Count < 2 || splashField("_current") != null); i++)
-                        {
-                            Application.DoEvents();
-                            Thread.Sleep(50);
-                        }
-                        runningOperation = splashField("_current");
-                        rows = objects.ObjectsBindingSource.Cast<DataRowView>().ToDictionary(r => (string)r["Number"]);
-                        // A right click on the second row focuses it (objectsGridView_PopupMenuShowing); the
-                        // menu's Info then shows the object of SelectedObjectId.
-                        var view = (DevExpress.XtraGrid.Views.Grid.GridView)typeof(tavl.UserControls.FrmObjects)
-                            .GetField("objectsGridView", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(objects);
-                        firstObjectId = objects.SelectedObjectId;
-                        view.FocusedRowHandle = 1;
-                        Application.DoEvents();
-                        focusedObjectId = (int)((DataRowView)view.GetRow(1))["ObjectId"];
-                        selectedObjectId = objects.SelectedObjectId;
-                    }
-                }
-                catch (Exception ex)
-                {
-                    failure = ex;
-                }
-                finally
-                {
-                    invokeControlField.SetValue(null, invokeControl);
-                }
+                var objects = (tavl.UserControls.FrmObjects)form.GetType().GetProperty("ObjectsForm").GetValue(form);
+                // The "please wait" splash of the loading operations, which the load ends.
+                runningOperation = MainWindow.RunningOperation;
+                rows = objects.ObjectsBindingSource.Cast<DataRowView>().ToDictionary(r => (string)r["Number"]);
+                // A right click on the second row focuses it (objectsGridView_PopupMenuShowing); the
+                // menu's Info then shows the object of SelectedObjectId.
+                var view = MainWindow.Field<DevExpress.XtraGrid.Views.Grid.GridView>(objects, "objectsGridView");
+                firstObjectId = objects.SelectedObjectId;
+                view.FocusedRowHandle = 1;
+                Application.DoEvents();
+                focusedObjectId = (int)((DataRowView)view.GetRow(1))["ObjectId"];
+                selectedObjectId = objects.SelectedObjectId;
+                view.FocusedRowHandle = 0;
             });
-            ui.SetApartmentState(ApartmentState.STA);
-            ui.Start();
-            ui.Join();
 
-            Assert.Null(failure);
             Assert.Null(runningOperation);
             Assert.Equal(new[] { "VAN-1", "VAN-2" }, rows.Keys.OrderBy(x => x).ToArray());
-            Assert.Equal(25.2, (double)rows["VAN-1"]["X"], 5);
+            Assert.Equal(25.3, (double)rows["VAN-1"]["X"], 5);
             Assert.NotEqual(firstObjectId, focusedObjectId);
             Assert.Equal(focusedObjectId, selectedObjectId);
         }

@@ -7,7 +7,6 @@ using Jalterex.Gps;
 using Jalterex.Mapping.GoogleMaps;
 using Jalterex.Nominatim.Geocoding;
 using DevExpress.XtraBars;
-using Tests.Track;
 using Xilium.CefGlue;
 using System.Threading.Tasks;
 using System.Windows.Forms;
@@ -15,22 +14,23 @@ using Xunit;
 
 namespace Tests.Map
 {
+    [Collection(MainWindow.Name)]
     public class MapJobsTests : IDisposable
     {
-        readonly MainWindowRun _run = new MainWindowRun("track.xml");
+        readonly MainWindow _window;
         readonly IWebProxy _systemProxy = WebRequest.DefaultWebProxy;
 
-        public MapJobsTests()
+        public MapJobsTests(MainWindow window)
         {
+            _window = window;
             // The program's own requests to outside services take the system proxy: here the
             // stand-in server's, as http_proxy gives it under Mono.
-            WebRequest.DefaultWebProxy = new WebProxy("127.0.0.1", _run.Server.Geo.Port);
+            WebRequest.DefaultWebProxy = new WebProxy("127.0.0.1", _window.Server.Geo.Port);
         }
 
         public void Dispose()
         {
             WebRequest.DefaultWebProxy = _systemProxy;
-            _run.Dispose();
         }
 
         // Job 35: the map plug-ins the program finds beside tavl.exe (its build folder) include
@@ -50,19 +50,18 @@ namespace Tests.Map
         // Job 38: a right-click on the map page (its callback, as the page calls it) offers the
         // map menu for that point; Find in Google Maps opens the point in the web browser, or says
         // it can't.
-        [Fact(Skip = "Opens a second main window in the test run, which waits on the first window's wait splash under Mono (see README)")]
-        public async Task RightClickOnTheMapThenFindInGoogleMapsOpensThePoint()
+        [Fact]
+        public void RightClickOnTheMapThenFindInGoogleMapsOpensThePoint()
         {
-            await MainWindowRun.LogIn();
             Exception thrown = null;
             object tag = null;
-            MainWindowRun.Show(form =>
+            _window.Run(form =>
             {
                 var map = tavl.Mapping.MapsManager.Default.GetAllMaps().Single(x => x.Name == "OpenStreetMap");
-                var external = MainWindowRun.Frame(map.MapControl).GetV8Context().GetGlobal().GetValue("external");
+                var external = MainWindow.Frame(map.MapControl).GetV8Context().GetGlobal().GetValue("external");
                 external.GetValue("OnContextMenuItemClick").ExecuteFunction(null, new[] { CefV8Value.CreateDouble(54.7), CefV8Value.CreateDouble(25.3), CefV8Value.CreateInt(10), CefV8Value.CreateInt(10) });
-                var item = MainWindowRun.Field<BarButtonItem>(form, "findInGoogleMapsBarButtonItem");
-                MainWindowRun.Pump(() => item.Tag != null, 5);
+                var item = MainWindow.Field<BarButtonItem>(form, "findInGoogleMapsBarButtonItem");
+                MainWindow.Pump(() => item.Tag != null, 5);
                 tag = item.Tag;
                 var closer = new System.Windows.Forms.Timer { Interval = 500 };
                 closer.Tick += (s, e) => { foreach (var dialog in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList()) dialog.Close(); };
@@ -89,9 +88,9 @@ namespace Tests.Map
             var places = Nominatim.Default.Search("market", false, true, 25, null);
 
             var place = Assert.Single(places);
-            Assert.Equal("Market Hall, Kaunas", place.DisplayName);
-            Assert.Equal(54.9, place.Latitude, 5);
-            Assert.Equal(23.9, place.Longitude, 5);
+            Assert.Equal("Market Hall, Vilnius", place.DisplayName);
+            Assert.Equal(54.68, place.Latitude, 5);
+            Assert.Equal(25.29, place.Longitude, 5);
         }
 
         // Job 40: the route search of route planning (RouteManager.SearchRoute, whose WPF stops

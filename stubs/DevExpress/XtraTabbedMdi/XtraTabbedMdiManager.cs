@@ -122,9 +122,11 @@ namespace DevExpress.XtraTabbedMdi
             var page = CreateNewPage(child);
             page.Tab = new TabPage { Tag = page };
             Pages.List.Add(page);
-            // the child fills the MDI area without a frame, like a tab page
+            // the child fills the MDI area without a frame, like a tab page; it is not maximized as
+            // well (Mono's maximized MDI child and the fill each set its bounds, for ever)
             child.FormBorderStyle = FormBorderStyle.None;
             child.Dock = DockStyle.Fill;
+            child.Resize += OnChildResize;
             child.TextChanged += OnChildTextChanged;
             child.FormClosed += OnChildClosed;
             RefreshTabs();
@@ -136,6 +138,7 @@ namespace DevExpress.XtraTabbedMdi
             if (page == null) return;
             child.TextChanged -= OnChildTextChanged;
             child.FormClosed -= OnChildClosed;
+            child.Resize -= OnChildResize;
             Pages.List.Remove(page);
             page.Tab.Dispose();
             if (selected == page) selected = null;
@@ -143,6 +146,7 @@ namespace DevExpress.XtraTabbedMdi
         }
 
         void OnChildTextChanged(object sender, EventArgs e) => RefreshTabs();
+        void OnChildResize(object sender, EventArgs e) { if (((Form)sender).WindowState == FormWindowState.Maximized) ((Form)sender).WindowState = FormWindowState.Normal; }
         void OnChildClosed(object sender, FormClosedEventArgs e) => RemovePage((Form)sender);
 
         void OnMdiChildActivate(object sender, EventArgs e)

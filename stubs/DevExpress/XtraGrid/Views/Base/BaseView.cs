@@ -63,6 +63,8 @@ namespace DevExpress.XtraGrid.Views.Base
         public event EventHandler Click;
         public event EventHandler DoubleClick;
         public event LayoutUpgradeEventHandler LayoutUpgrade;
+        /// <summary>Raised when the user changes the columns' layout (widths, order, sort, visibility).</summary>
+        public event EventHandler Layout;
         public event EventHandler DataSourceChanged;
 
         public virtual void BeginInit()
@@ -101,6 +103,8 @@ namespace DevExpress.XtraGrid.Views.Base
             if (_updateCount > 0) _updateCount--;
             if (_updateCount == 0) RefreshData();
         }
+
+        internal void OnLayout() => Layout?.Invoke(this, EventArgs.Empty);
 
         /// <summary>Rebuilds what the view shows from its settings.</summary>
         internal virtual void LayoutChanged()

@@ -1099,6 +1099,7 @@ namespace DevExpress.XtraGrid.Views.Base
         protected virtual void OnColumnLayoutChanged()
         {
             if (!IsLockUpdate) LayoutChanged();
+            OnLayout();
         }
 
         internal void OnFormatConditionsChanged()
