@@ -320,7 +320,9 @@ namespace tavl
             await ShowTrack();
 
             DockPanelExtensions.ShowDockPanel(TrackDockPanel);
-            await TrackForm.UpdateMessageList();
+            // ShowTrack only asks the server for the track; the track window lists its messages
+            // (Bind) when they arrive. Listing them here read the messages of no track yet (a
+            // NullReferenceException that cancelled the track's requests) or of the previous one.
         }
 
     }

@@ -225,6 +225,7 @@ namespace tavl.UserControls
             this.Object.Columns.Add(this.latitudeGridColumn);
             this.Object.Columns.Add(this.longitudeGridColumn);
             this.Object.Columns.Add(this.statusGridColumn);
+            this.Object.Name = "Object";
             this.Object.VisibleIndex = -1;
             // 
             // dateTimeGridColumn
@@ -322,6 +323,7 @@ namespace tavl.UserControls
             resources.ApplyResources(this.Driver, "Driver");
             this.Driver.Columns.Add(this.iButtonGridColumn);
             this.Driver.Columns.Add(this.rfidGridColumn);
+            this.Driver.Name = "Driver";
             this.Driver.VisibleIndex = -1;
             // 
             // iButtonGridColumn
@@ -365,6 +367,7 @@ namespace tavl.UserControls
             this.Tachograph.Columns.Add(this.overspeedGridColumn);
             this.Tachograph.Columns.Add(this.odometerGridColumn);
             this.Tachograph.Columns.Add(this.distanceOfCurrentJourneyGridColumn);
+            this.Tachograph.Name = "Tachograph";
             this.Tachograph.VisibleIndex = -1;
             // 
             // tachographTimeGridColumn
@@ -549,6 +552,7 @@ namespace tavl.UserControls
             // 
             resources.ApplyResources(this.Trailer, "Trailer");
             this.Trailer.Columns.Add(this.trailerGridColumn);
+            this.Trailer.Name = "Trailer";
             this.Trailer.VisibleIndex = -1;
             // 
             // trailerGridColumn
