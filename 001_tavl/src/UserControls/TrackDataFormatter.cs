@@ -953,7 +953,7 @@ namespace tavl.UserControls
 				dataTable.AddMessageRowColumn<double>("Y", null, null, BandType.Object);
 				dataTable.AddMessageRowColumn<double>("X", null, null, BandType.Object);
 				dataTable.AddMessageRowColumn<int>(DataSets.Message.Columns.Altitude, null, null, BandType.Object);
-				dataTable.AddMessageRowColumn<int>(DataSets.Message.Columns.Course, DataSets.Message.Columns.VectorAngle, null, BandType.Object);
+				dataTable.AddMessageRowColumn<int>("Angle", DataSets.Message.Columns.VectorAngle, null, BandType.Object);
 				dataTable.AddStatusDataColumn(options, dataSources);
 				dataTable.AddEngineDataColumn(dataSources);
 				dataTable.AddMessageRowColumn<int>(DataSets.Message.Columns.VisibleSatelites, DataSets.Message.Columns.VisibleSatelites, null, BandType.Object);
@@ -1411,7 +1411,7 @@ namespace tavl.UserControls
 				foreach (var row in dataTable.AsEnumerable())
 				{
 					var speed = row["Speed"];
-					var course = (int)row[DataSets.Message.Columns.Course];
+					var course = (int)row["Angle"];
 					var altitude = (int)row[DataSets.Message.Columns.Altitude];
 					var visibleSatellites = (int)row[DataSets.Message.Columns.VisibleSatelites];
 					// This is a direct cast, so it relies on the EngineOn column having survived
