@@ -29,7 +29,12 @@ namespace tavl
             if (trackReportBarButtonItem.CanDown && (!trackReportBarButtonItem.Down || !TrackDockPanel.IsVisible()))
                 GraphsDockPanel.HideDock();
             else
+            {
+                // The graphs panel the other branch hides is shown here with the track's data
+                // (ShowTrackGraphs, called from nowhere: ShowReports only asks for the track again).
+                await TrackForm.ShowTrackGraphs(dateFrom, dateTo);
                 await TrackForm.ShowReports(dateFrom, dateTo);
+            }
         }
 
         #endregion Track reports

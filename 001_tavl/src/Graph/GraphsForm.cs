@@ -299,7 +299,9 @@ namespace tavl.Graph
         }
         private void InitWorkTimeGraph()
         {
-            string graphTitle = string.Format(CultureInfo.CurrentCulture, Resources.DriverWorkTimeDateFromTo, _fromDate, _toDate);
+            // The title's text also numbers the pages of a print ("page {2}/{3}"): the graph is one
+            // page of one (given the dates only, the format threw FormatException).
+            string graphTitle = string.Format(CultureInfo.CurrentCulture, Resources.DriverWorkTimeDateFromTo, _fromDate, _toDate, 1, 1);
             InitGraph(workTimeGraph.GraphPane, graphTitle, AxisType.DateAsOrdinal, Resources.WorkTime);
             // The work-time Y axis gets 10% grace instead of the default 5%.
             workTimeGraph.GraphPane.YAxis.Scale.MaxGrace = 0.1;

@@ -521,8 +521,10 @@ namespace tavl.UserControls
 
                 // Both requests run at once. Their data arrives through the Completed handlers
                 // subscribed in the constructor.
-                client.GetObjectMessagesOnlyWihoutDistAsync(objectId, dateFromUtc, dateToUtc, 0);
-                client.GetGeoZoneEntriesAsync(objectId, dateFromUtc, dateToUtc);
+                // Each with a UserState, which their Completed handlers give RemoveAsyncOperation (the
+                // proxy's own Guid state failed its cast there).
+                client.GetObjectMessagesOnlyWihoutDistAsync(objectId, dateFromUtc, dateToUtc, 0, new UserState());
+                client.GetGeoZoneEntriesAsync(objectId, dateFromUtc, dateToUtc, new UserState());
                 await Task.CompletedTask;
             }
         }
