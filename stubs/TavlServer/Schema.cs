@@ -32,7 +32,7 @@ namespace TavlServer
             { "DeviceType", "DeviceTypeId:i Name" },
             { "ObjectDevice", "ObjectDeviceId:i ObjectId:i DeviceId:i" },
             { "ClientDataSource", "ClientDataSourceId:i ClientId:i Name Type:s Interpret:b Synthesize:b VDSDL Digital:b" },
-            { "DataSource", "DataSourceId:i ObjectId:i ClientDataSourceId:i Name Units Format Type:s Min:d Max:d SourceNameId:i" },
+            { "DataSource", "DataSourceId:i ObjectId:i ClientDataSourceId:i Name Units Format Type:s Min:d Max:d SourceNameId:i AttributeGroupId:i" },
             { "DataSourceInterpretation", "DataSourceInterpretationId:i ClientDataSourceId:i MinValue:d MaxValue:d Meaning" },
             { "KeyDescription", "KeyDescriptionId:i ClientId:i Name" },
             { "Key", "KeyId:i KeyDescriptionId:i Name Code" },

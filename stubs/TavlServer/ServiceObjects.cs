@@ -12,7 +12,7 @@ namespace TavlServer
     {
         private static readonly string[] ObjectColumns = { "ObjectId", "Number", "Comment", "ClientId", "VIN" };
         private static readonly string[] MessageColumns = { "MessageId", "ObjectId", "VectorAngle", "VectorSpeed", "Altitude", "GpsTime", "X", "Y", "VisibleSatelites", "Flag" };
-        private static readonly string[] DataSourceColumns = { "DataSourceId", "ObjectId", "Units", "Format", "Type", "Min", "Max", "Name", "SourceNameId", "ClientDataSourceId" };
+        private static readonly string[] DataSourceColumns = { "DataSourceId", "ObjectId", "Units", "Format", "Type", "Min", "Max", "Name", "SourceNameId", "ClientDataSourceId", "AttributeGroupId" };
 
         /// <summary>
         /// The objects of a client in a group: a real group id gives its members, -2 the objects
