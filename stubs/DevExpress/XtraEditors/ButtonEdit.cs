@@ -1,5 +1,6 @@
 // Stands in for DevExpress (DevExpress.XtraEditors.ButtonEdit and RepositoryItemButtonEdit): a text
-// editor with buttons beside the text; pressing one raises ButtonPressed and ButtonClick.
+// editor with buttons beside the text; pressing one raises ButtonPressed and ButtonClick, then the
+// editor's Click. A read-only editor's buttons still press (only its text is read-only).
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -134,7 +135,7 @@ namespace DevExpress.XtraEditors
                 {
                     Glyph = editorButton.GlyphText,
                     Image = editorButton.Image,
-                    Enabled = editorButton.Enabled && !Properties.ReadOnly,
+                    Enabled = editorButton.Enabled,
                     FlatStyle = FlatStyle.Popup,
                     BackColor = SystemColors.Control,
                     UseVisualStyleBackColor = false,
@@ -145,7 +146,7 @@ namespace DevExpress.XtraEditors
                 };
                 if (!string.IsNullOrEmpty(editorButton.ToolTip)) Utils.ToolTipController.DefaultController.SetToolTip(button, editorButton.ToolTip);
                 var pressed = editorButton;
-                button.Click += (s, e) => PerformClick(pressed);
+                button.Click += (s, e) => { PerformClick(pressed); OnClick(e); };
                 buttonControls.Add(button);
                 Controls.Add(button);
             }
