@@ -60,12 +60,12 @@ namespace TavlServer
             return NewDataSet(ObjectLog("GPRSRESPONSE", "GprsResponse", "TimeStamp", clientId, dateFrom, dateTo, null));
         }
 
-        /// <summary>The commands of an object (the user's own, or everybody's), without their data.</summary>
+        /// <summary>The commands of an object (the user's own, or everybody's), with their data (the list shows a button for a command with data).</summary>
         public DataSet ReadCommands(int objectId, bool allUsers)
         {
             ObjectRow(objectId);
             return NewDataSet(_store.Copy("Commands", "ObjectCommand", r => r.Field<int>("ObjectId") == objectId && (allUsers || r.Field<int?>("LoginId") == LoginId),
-                "Id", "ObjectId", "LoginId", "Type", "DateCreated", "DateCompleted", "Status", "DataLength"));
+                "Id", "ObjectId", "LoginId", "Type", "DateCreated", "DateCompleted", "Status", "DataLength", "Data"));
         }
 
         /// <summary>One command with the data its device answered.</summary>
