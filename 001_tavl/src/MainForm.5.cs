@@ -504,6 +504,15 @@ namespace tavl
             }
         }
 
+        private void mailStatusStaticItem_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            // The SMS mail box (messages of the drivers, reply) opens from the status that counts them.
+            if (MailBoxForm.Visible)
+                MailBoxForm.Focus();
+            else
+                MailBoxForm.Show(this);
+        }
+
         private void serviceStatusBarButtonItem_ItemClick(object sender, ItemClickEventArgs e)
         {
             // The service status is set for the object selected in the object list.

@@ -706,6 +706,7 @@ namespace tavl {
 			this.mailStatusStaticItem.Name = "mailStatusStaticItem";
 			this.mailStatusStaticItem.TextAlignment = System.Drawing.StringAlignment.Far;
 			this.mailStatusStaticItem.Visibility = DevExpress.XtraBars.BarItemVisibility.OnlyInCustomizing;
+			this.mailStatusStaticItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.mailStatusStaticItem_ItemClick);
 			// 
 			// clientListEditItem
 			// 
