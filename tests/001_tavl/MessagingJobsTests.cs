@@ -5,8 +5,14 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Threading.Tasks;
+using System.Windows.Forms;
 using Jalterex.ScopedStorage;
+using DevExpress.XtraEditors.Repository;
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraGrid.Views.Grid;
 using tavl;
+using tavl.Commands;
 using tavl.UserControls;
 using Telleza.Common;
 using Telleza.Common.Track;
@@ -62,6 +68,30 @@ namespace Tests.Jobs
             Assert.Equal(new[] { "11:0", "12:0" }, answers[0].Tables[0].Rows.Cast<DataRow>()
                 .Select(r => Convert.ToInt32(r[0]) + ":" + Convert.ToInt32(r[1])).ToArray());
             Assert.Equal(11, answers[1].Tables["REQUEST"].Rows.Cast<DataRow>().Single()["ObjectId"]);
+        }
+    
+        [Fact]
+        public async Task DeviceCommandWithDataGetsADataButtonAndItsLogIsShownLineByLine()
+        {
+            await AdministrationJobsTests.LogIn();
+            var answers = await Task.Run(() => new[] { SessionData.Service.ReadCommands(11, false), SessionData.Service.ReadCommand(4) });
+
+            using (var form = new CommandListForm(11, "VAN-1"))
+            {
+                // As SetData binds the list; then the Data cell's editor as the grid asks for it.
+                Func<string, object> field = name => typeof(CommandListForm).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+                ((GridControl)field("gridControlCommands")).DataSource = new BindingSource(answers[0], "Commands");
+                var cell = new CustomRowCellEditEventArgs(0, (GridColumn)field("DataAction"), (RepositoryItem)field("repositoryItemButtonEditAction"));
+                typeof(CommandListForm).GetMethod("gridViewCommands_CustomRowCellEdit", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, cell });
+                var button = ((RepositoryItemButtonEdit)cell.RepositoryItem).Buttons[0];
+                Assert.True(button.Visible);
+                Assert.Equal(4, button.Tag);
+            }
+
+            // The command data window's text for the data the button reads.
+            var text = (string)typeof(CommandData).GetMethod("DecodeCommandLog", BindingFlags.NonPublic | BindingFlags.Static)
+                .Invoke(null, new object[] { answers[1].Tables[0].Rows[0]["Data"] });
+            Assert.Equal(new[] { "    1 Engine start", "    2 Door opened" }, text.Split(new[] { Environment.NewLine }, StringSplitOptions.RemoveEmptyEntries));
         }
     }
 }
