@@ -202,7 +202,7 @@ namespace DevExpress.XtraEditors
         protected override PopupBaseForm CreatePopupForm() => new CheckedPopupContainerForm(this);
         protected override object GetPopupValue() => EditValue;
 
-        /// <summary>Puts the checked values, joined by the separator, into EditValue (empty once the last is unchecked).</summary>
+        /// <summary>Puts the checked values, joined by the separator, into EditValue (empty when none is: also once the items are built).</summary>
         internal void SyncEditValueFromItems()
         {
             if (syncing) return;
@@ -210,7 +210,7 @@ namespace DevExpress.XtraEditors
             try
             {
                 var values = Properties.Items.GetCheckedValues();
-                EditValue = values.Count == 0 ? (EditValue == null ? null : string.Empty) : string.Join(Properties.Separator, values.Select(v => Convert.ToString(v)));
+                EditValue = values.Count == 0 ? string.Empty : string.Join(Properties.Separator, values.Select(v => Convert.ToString(v)));
             }
             finally { syncing = false; }
         }
