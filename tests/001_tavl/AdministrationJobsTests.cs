@@ -81,5 +81,37 @@ namespace Tests.Jobs
                 Assert.Equal(TimeZoneInfo.Local.Id, ((TimeZoneInfo)timeZones.SelectedItem).Id);
             }
         }
+
+        [Fact]
+        public async Task DriverWithoutANameIsRefusedAndOneWithItsKeysIsCreated()
+        {
+            await LogIn();
+            bool refused = false;
+            var typist = new Timer { Interval = 200 };
+            typist.Tick += (s, e) =>
+            {
+                var form = Application.OpenForms.OfType<FrmEditDriver2>().SingleOrDefault();
+                if (form == null) return;
+                typist.Stop();
+                // Save with no name, then with the name and keys typed in.
+                Call(form, "OnSaveChangesButtonClick", null, EventArgs.Empty);
+                refused = form.Visible && form.DialogResult == DialogResult.None;
+                form.DriverName = "Tomas";
+                form.IButton = 0x3F1;
+                form.DriverId = "LT1000000009";
+                form.Rfid = 0x138B;
+                form.RfidExpirationDate = new DateTime(2031, 5, 1);
+                Call(form, "OnSaveChangesButtonClick", null, EventArgs.Empty);
+            };
+            typist.Start();
+
+            Assert.Equal(DialogResult.OK, ((IWin32Window)null).ShowCreateNewDriver());
+            Assert.True(refused);
+            var tomas = SessionData.Service.GetClientDrivers(TrackData.ClientId).Tables["DRIVER"].AsEnumerable().Single(r => (string)r["Name"] == "Tomas");
+            Assert.Equal(0x3F1L, tomas["IButtonId"]);
+            Assert.Equal("LT1000000009", tomas["TachoDriverId"]);
+            Assert.Equal(0x138BL, tomas["RFID"]);
+            Assert.Equal(new DateTime(2031, 5, 1), ((DateTime)tomas["RfidRemoveTime"]).ToLocalTime().Date);
+        }
     }
 }
