@@ -56,6 +56,10 @@ namespace tavl.GprsCommands
             InitializeConfiguration();
             FillCommandDataSet();
             buttonBack.Visible = showBackButton;
+            // Under Mono a close validates every child, those of the other tab too, and a
+            // configuration value left unmatched (StringConfigurationParameter) kept Close and
+            // Back from closing the window; Windows validates only the active control.
+            FormClosing += (s, e) => e.Cancel = false;
         }
         #region Load/Save/Send methods
 
