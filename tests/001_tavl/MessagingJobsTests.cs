@@ -4,9 +4,12 @@ using System.Data;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using Jalterex.ScopedStorage;
+using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
@@ -52,6 +55,27 @@ namespace Tests.Jobs
             var line = (string)typeof(SmsXtraUserControl).GetMethod("BuildSendSmsResultText", BindingFlags.NonPublic | BindingFlags.Static)
                 .Invoke(null, new object[] { "Rita", result });
             Assert.Equal("To Rita: SMS successfully sent", line);
+        }
+
+        [Fact]
+        public async Task SmsPanelPoolShowsTheCheckedDriversAndEmptiesWhenTheLastIsTakenOff()
+        {
+            await AdministrationJobsTests.LogIn();
+            var drivers = await Task.Run(() => (Task<DataTable>)typeof(SmsXtraUserControl).GetMethod("GetDriverDataTableAsync", BindingFlags.NonPublic | BindingFlags.Static)
+                .Invoke(null, new object[] { TrackData.ClientId, CancellationToken.None }));
+
+            using (var panel = new SmsXtraUserControl())
+            {
+                // As UpdateDrivers binds them; then both drivers checked in the combo and taken off again.
+                Func<string, object> field = name => typeof(SmsXtraUserControl).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(panel);
+                typeof(SmsXtraUserControl).GetMethod("BindDrivers", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(panel, new object[] { drivers });
+                var items = ((CheckedComboBoxEdit)field("driverscheckedComboBoxEdit")).Properties.Items.Cast<CheckedListBoxItem>().ToList();
+                var pool = (Control)field("driverPoolpanelControl");
+                items.ForEach(i => i.CheckState = CheckState.Checked);
+                Assert.Equal(new[] { "Jonas", "Rita" }, pool.Controls.Cast<Control>().Select(c => c.Text).OrderBy(t => t));
+                items.ForEach(i => i.CheckState = CheckState.Unchecked);
+                Assert.Empty(pool.Controls);
+            }
         }
 
         [Fact]
