@@ -16,6 +16,7 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using tavl;
 using tavl.Commands;
+using tavl.Firmwares;
 using tavl.UserControls;
 using Telleza.Common;
 using Telleza.Common.Track;
@@ -116,6 +117,28 @@ namespace Tests.Jobs
             var text = (string)typeof(CommandData).GetMethod("DecodeCommandLog", BindingFlags.NonPublic | BindingFlags.Static)
                 .Invoke(null, new object[] { answers[1].Tables[0].Rows[0]["Data"] });
             Assert.Equal(new[] { "    1 Engine start", "    2 Door opened" }, text.Split(new[] { Environment.NewLine }, StringSplitOptions.RemoveEmptyEntries));
+        }
+    
+        [Fact]
+        public async Task FirmwareFileIsUploadedWithTheVersionItHoldsAndScheduledForAnObject()
+        {
+            await AdministrationJobsTests.LogIn();
+            var file = Path.Combine(Path.GetTempPath(), "firmware-test.bin");
+            var bytes = new byte[600];
+            bytes[512] = 0x34;
+            bytes[513] = 0x12;
+            File.WriteAllBytes(file, bytes);
+
+            // As the upload dialog reads the version and the firmware window uploads, lists and schedules.
+            var version = await FirmwareService.Instance.GetFirmwareVersion(file);
+            await FirmwareService.Instance.UploadFirmwareAsync(file, version);
+            var uploaded = (await FirmwareService.Instance.GetFirmwareList()).Tables["Firmwares"].AsEnumerable().Single();
+            await FirmwareService.Instance.UpdateFirmwareAsync(11, uploaded.Field<int>("Id"));
+
+            Assert.Equal("4660", uploaded["Version"]);
+            Assert.Equal(19, uploaded["ModuleTypeId"]);
+            var commands = await Task.Run(() => SessionData.Service.ReadCommands(11, false));
+            Assert.Contains(commands.Tables["Commands"].AsEnumerable(), r => r.Field<int>("Type") == (int)ObjectCommandType.UpdateAtFirmware);
         }
     }
 }
