@@ -285,9 +285,8 @@ namespace tavl
 			});
 
 			var dv = new DataView(_objectDataSet.Tables["MODULETYPE"]);
-			// Only the type with a GPRS configuration dialog (HArd, 13) is offered, so the lookup
-			// holds at most that one entry (8 offered objects the next step refused).
-			dv.RowFilter = "ModuleTypeId = 13";
+			// Only module type 8 is offered, so the lookup holds at most that one entry.
+			dv.RowFilter = "ModuleTypeId = 8";
 			moduleTypeLookUpEdit.Properties.DataSource = dv;
 
 			// With no row for that type, EditValue stays null and BindForm returns without listing

@@ -82,7 +82,7 @@ namespace Tests.Start
             Assert.Equal(102L, positions["VAN-1"]["MessageId"]);
             Assert.Equal(25.2, (double)positions["VAN-1"]["X"], 5);
             Assert.Equal(54.8, (double)positions["VAN-2"]["Y"], 5);
-            Assert.Equal(13, objects.Tables["Module"].Rows[0]["ModuleTypeId"]);
+            Assert.Equal(8, objects.Tables["Module"].Rows[0]["ModuleTypeId"]);
         }
 
         [Fact]
