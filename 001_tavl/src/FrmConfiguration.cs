@@ -452,7 +452,8 @@ namespace tavl
             moduleConfigurationToolStrip.GripStyle = ToolStripGripStyle.Hidden;
             operationsToolStripDropDownButton.DisplayStyle = ToolStripItemDisplayStyle.Text;
             moduleConfigurationToolStrip.Location = new Point(319, 2);
-            wizardToolStripButton.DisplayStyle = ToolStripItemDisplayStyle.Image;
+            // The button has no image (none in the first commit), so it shows its caption too.
+            wizardToolStripButton.DisplayStyle = ToolStripItemDisplayStyle.ImageAndText;
             profileComboBox.DropDownStyle = ComboBoxStyle.DropDownList;
             moduleConfigurationDataGrid.CaptionVisible = false;
             moduleConfigurationDataGrid.ParentRowsVisible = false;
@@ -1462,6 +1463,10 @@ namespace tavl
         /// <param name="e">The e<see cref="EventArgs"/>.</param>
         private void FrmConfiguration_Load(object sender, EventArgs e)
         {
+            // Mono's data grids take a current cell (a new data source or row filter) only once
+            // they have their window, which the grids on the tabs not shown yet lack.
+            foreach (Control grid in new Control[] { eventsDataGrid, moduleConfigurationDataGrid, eventTransportDataGrid })
+                grid.Handle.ToString();
             LoadConfiguration(objectId);
         }
 

@@ -16,5 +16,19 @@ namespace Jalterex.Windows.Forms
             : base(container)
         {
         }
+
+        // Mono's error provider places a control's icon window in the control's parent, which a
+        // tab control refuses for its tab pages (they take no icon settings here).
+        public new void SetIconAlignment(Control control, ErrorIconAlignment value)
+        {
+            if (!(control is TabPage))
+                base.SetIconAlignment(control, value);
+        }
+
+        public new void SetIconPadding(Control control, int padding)
+        {
+            if (!(control is TabPage))
+                base.SetIconPadding(control, padding);
+        }
     }
 }
