@@ -92,7 +92,7 @@ namespace TavlServer
             { "EventConfiguration", "EventConfigurationId:i ConfigurationId:i StatusId:i ClientDataSourceId:i SourceName Low:d High:d Condition:i Critical:b ActiveFrom:t ActiveTo:t" },
             { "EventTransport", "EventTransportId:i EventConfigurationId:i Address TransportId:i Subject Message" },
             { "ConfigurationParameter", "ParameterId:i ModuleTypeId:i Name Regexp ID:s Comment" },
-            { "Profile", "ProfileId:i ProfileNum:i Name ModuleTypeId:i MobileProfileId:i" },
+            { "Profile", "ProfileId:i Name Comment ProfileNum:i ModuleTypeId:i MobileProfileId:i" },
             { "MobileProfile", "MobileProfileId:i Name" },
             { "MobileOperator", "MobileOperatorId:i Name Code:i Comment" },
             { "ProfileMobileOp", "ProfileId:i MobileOperatorId:i" },
