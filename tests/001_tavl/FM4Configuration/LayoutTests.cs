@@ -36,8 +36,8 @@ namespace Tests.FM4Configuration
         // Views made from the server's data or on their model's form only: the configuration forms
         // (their constructors read the session), the bulk form (the main window's object list),
         // the parameter chooser (the server), the elements made by their panels, and the panels that
-        // read their model's open form. FrmConfiguration's designer code sets error icons on a
-        // tab page, which Mono's ErrorProvider cannot place.
+        // read their model's open form. FrmConfiguration's transport grid lies beyond its right
+        // edge until Details widens the window.
         static readonly string[] NeedProgram =
         {
             "tavl.FrmSelectConfigurationParameter", "tavl.FrmConfiguration",
