@@ -379,7 +379,9 @@ namespace tavl.FM4Configuration
 		/// </summary>
 		private void templateBindingSource_PositionChanged(object sender, EventArgs e)
 		{
-			var currentRv = this.templateBindingSource.Current as DataRowView;
+			// Under Mono a new list announces its rows while the position is still -1, when
+			// Current throws.
+			var currentRv = this.templateBindingSource.Position < 0 ? null : this.templateBindingSource.Current as DataRowView;
 			if (this._currentTemplateRv == null
 				|| currentRv == null
 				|| this._currentTemplateRv["ModuleTypeId"] is DBNull
