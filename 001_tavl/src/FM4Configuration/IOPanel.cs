@@ -476,8 +476,9 @@ namespace tavl.FM4Configuration
                     _CANInputMappingView.RowFilter = FormatCANInputFilter(sourceNameId);
                     ReCreatePropertyEnableBinding();
                     // If the stored value is not in the filtered list, for example a CAN input
-                    // that has just been hidden, the input is written back as disabled.
-                    if (propertyInputEnabledComboBox.SelectedIndex == -1)
+                    // that has just been hidden, the input is written back as disabled (once the
+                    // panel holds its data: the events view is set before it).
+                    if (_bindingSource != null && propertyInputEnabledComboBox.SelectedIndex == -1)
                     {
                         DataRowView drv = _bindingSource.Current as DataRowView;
                         if (drv != null)
