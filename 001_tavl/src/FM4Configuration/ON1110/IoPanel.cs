@@ -476,8 +476,9 @@ namespace tavl.FM4Configuration.ON1110 {
         private int GetAvailableBytesCount() {
             var i = 0;
             // Before the panel is placed on a ConfigurationForm there is no parent form, and the
-            // count stays at zero, showing the full 90 bytes.
-            var form = (ConfigurationForm)ParentForm;
+            // count stays at zero, showing the full 90 bytes; so too on the FM10 form, which shows
+            // this panel (FM10.IoPanel) and is no ON1110 form.
+            var form = ParentForm as ConfigurationForm;
             if (form != null) {
                 // Free space is shared: every configuration panel on the parent form adds its own
                 // used bytes, so the result can be negative when the total passes
