@@ -384,26 +384,41 @@ namespace TavlServer
 
         /// <summary>
         /// Parameters of a family (and subfamily, when one is given) that hold for the client: the
-        /// general ones (no ClientId), the client's, and the user's own (LoginId).
+        /// general ones (no ClientId), the client's, and the user's own (LoginId); of those with one
+        /// name only the nearest holds (the user's over the client's over the general one), as the
+        /// callers read the first row of a name and reset an override to show the one it shadowed.
         /// </summary>
         public DataSet GetParameters(int clientId, short family, string subfamily)
         {
             Client(clientId);
-            return NewDataSet(_store.Copy("Parameter", "Parameter", r =>
+            return NewDataSet(_store.Copy("Parameter", "Parameter", _store.Rows("Parameter", ParameterColumns).Where(r =>
                     (r.IsNull("ClientId") || r.Field<int>("ClientId") == clientId)
                     && (r.IsNull("LoginId") || r.Field<int>("LoginId") == LoginId)
                     && r.Field<int>("Family") == family
-                    && (string.IsNullOrEmpty(subfamily) || string.Equals(r.Field<string>("Subfamily"), subfamily, StringComparison.OrdinalIgnoreCase)),
+                    && (string.IsNullOrEmpty(subfamily) || string.Equals(r.Field<string>("Subfamily"), subfamily, StringComparison.OrdinalIgnoreCase)))
+                    .GroupBy(r => r.Field<string>("Subfamily") + "\n" + r.Field<string>("Name"))
+                    .Select(g => g.OrderBy(r => r.IsNull("LoginId")).ThenBy(r => r.IsNull("ClientId")).First()),
                 ParameterColumns));
         }
 
         private static readonly string[] ParameterColumns = { "ParameterId", "ClientId", "LoginId", "Family", "Subfamily", "Name", "Type", "Comment", "ParamValue" };
 
-        /// <summary>Saves the parameters of the first table; added rows get new ids. Gives the number of rows saved.</summary>
+        /// <summary>
+        /// Saves the parameters of the first table; added rows get new ids (the id a client gives
+        /// one is its own guess), and one added with neither client nor user (a report's changed
+        /// default) is the client's. Gives the number of rows saved.
+        /// </summary>
         public int SaveParameters(int clientId, DataSet parameters)
         {
             Client(clientId);
             var table = parameters.Tables[0].GetChanges() ?? parameters.Tables[0].Clone();
+            int added = 0;
+            foreach (var row in table.Rows.Cast<DataRow>().Where(r => r.RowState == DataRowState.Added))
+            {
+                row["ParameterId"] = --added;
+                if (row.IsNull("ClientId") && row.IsNull("LoginId"))
+                    row["ClientId"] = clientId;
+            }
             _store.Save("Parameter", table, "ParameterId");
             return table.Rows.Count;
         }
