@@ -82,7 +82,7 @@ namespace Telleza.Reporting.Reports
             this.resetButton1.Image = global::Telleza.Reporting.Reports.Properties.Resources.Edit_UndoHS;
             this.resetButton1.ImageLocation = DevExpress.XtraEditors.ImageLocation.MiddleCenter;
             this.resetButton1.Name = "resetButton1";
-            this.resetButton1.Tag = "DISTANCEDATASOURCE";
+            this.resetButton1.Tag = "DISTCALCDATASOURCE";
             // 
             // RP_DISTANCEDATASOURCE_Cmb
             // 
