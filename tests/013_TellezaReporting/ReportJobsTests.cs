@@ -154,5 +154,85 @@ namespace Tests.Reporting
             workTime.GetReportData(Query(11));
             Assert.Equal("00:10:00", workTime.ReportData.Tables["WorkTime"].Rows.Cast<DataRow>().Single()["WorkTime"]);
         }
+        [Fact]
+        public async Task ParametersDialogSavesItsValueAndShowsItOpenedAgain()
+        {
+            await LogIn();
+            var form = new ReportForm(NewReport(Descriptions().Single(d => d.ReportId == "REPORT.DISTANCE")), "Test Fleet");
+            form.Show();
+            // The dialog as the report window's Parameters button opens it; its one choice is where the distance is taken from.
+            Func<ComboBox> open = () =>
+            {
+                typeof(ReportForm).GetMethod("ShowParameters", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, null);
+                Application.DoEvents();
+                return Descendants(Application.OpenForms.OfType<ReportParametersBase>().Single()).OfType<ComboBox>().Single();
+            };
+            ComboBox source = open();
+            Assert.Equal("1", source.SelectedValue);
+            source.SelectedValue = "2";
+            Descendants(source.FindForm()).OfType<Button>().Single(b => b.Name == "okButton").PerformClick();
+
+            source = open();
+            Assert.Equal("2", source.SelectedValue);
+            source.FindForm().Dispose();
+            form.Dispose();
+        }
+
+        [Fact]
+        public async Task ReportIsExportedToExcelCsvAndPdfFromTheViewersExportButton()
+        {
+            await LogIn();
+            string folder = Path.Combine(Path.GetTempPath(), "tavl-export-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            Report report = NewReport(Descriptions().Single(d => d.ReportId == "REPORT.WORKTIME"));
+            // The report's data comes back on the window's thread, as under the program's message loop.
+            System.Threading.SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+            using (var form = new ReportForm(report, "Test Fleet"))
+            {
+                form.Show();
+                Application.DoEvents();
+                // The day of the first van's records (data/reports.xml).
+                Descendants(form).OfType<QueryPanelBase>().Single().SetDateTimeRange(new DateTime(2024, 3, 4), new DateTime(2024, 3, 5));
+                var viewer = Descendants(form).OfType<CrystalDecisions.Windows.Forms.CrystalReportViewer>().Single();
+                bool loaded = false;
+                report.ReportDataChanged += (sender, e) => loaded = true;
+                viewer.RefreshReport();
+                for (int i = 0; i < 100 && !loaded; i++)
+                {
+                    System.Threading.Thread.Sleep(100);
+                    Application.DoEvents();
+                }
+                int type = 0;
+                // The save dialog is answered as a user would (file type and name, Save), then the question to open the folder (No).
+                var answer = new Timer { Interval = 300 };
+                answer.Tick += (sender, e) =>
+                {
+                    foreach (Form open in Application.OpenForms.Cast<Form>().ToList())
+                    {
+                        var boxes = Descendants(open).OfType<ComboBox>().ToList();
+                        var fileType = boxes.FirstOrDefault(b => b.Items.Count == 3 && b.Items[0].ToString().StartsWith("Microsoft Excel"));
+                        if (fileType != null)
+                        {
+                            fileType.SelectedIndex = type;
+                            boxes.First(b => b.Text.EndsWith(DateTime.Now.ToString("yyyy-MM-dd"))).Text = Path.Combine(folder, "report");
+                            Descendants(open).OfType<Button>().Single(b => b.Text == "Save").PerformClick();
+                        }
+                        else if (open.GetType().Name.Contains("MessageBox"))
+                            ((IButtonControl)open.CancelButton).PerformClick();
+                    }
+                };
+                answer.Start();
+                ToolStripItem export = Descendants(viewer).OfType<ToolStrip>().Single().Items[0];
+                // Excel, CSV, PDF: the dialog's first three file types.
+                for (; type < 3; type++)
+                    export.PerformClick();
+                answer.Stop();
+            }
+            // The first van's work time in each file.
+            Assert.Contains("VAN-1", File.ReadAllText(Path.Combine(folder, "report.xls")));
+            Assert.Contains("VAN-1", File.ReadAllText(Path.Combine(folder, "report.csv")));
+            Assert.StartsWith("%PDF", File.ReadAllText(Path.Combine(folder, "report.pdf")));
+            Directory.Delete(folder, true);
+        }
     }
 }
