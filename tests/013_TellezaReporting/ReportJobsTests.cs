@@ -185,23 +185,17 @@ namespace Tests.Reporting
             string folder = Path.Combine(Path.GetTempPath(), "tavl-export-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(folder);
             Report report = NewReport(Descriptions().Single(d => d.ReportId == "REPORT.WORKTIME"));
-            // The report's data comes back on the window's thread, as under the program's message loop.
-            System.Threading.SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
             using (var form = new ReportForm(report, "Test Fleet"))
             {
                 form.Show();
                 Application.DoEvents();
-                // The day of the first van's records (data/reports.xml).
-                Descendants(form).OfType<QueryPanelBase>().Single().SetDateTimeRange(new DateTime(2024, 3, 4), new DateTime(2024, 3, 5));
+                // The day of the first van's records (data/reports.xml), loaded as Refresh loads it but waited for
+                // (the data's asynchronous answer comes back to the thread of the first window a test run made).
+                var panel = Descendants(form).OfType<QueryPanelBase>().Single();
+                panel.SetDateTimeRange(new DateTime(2024, 3, 4), new DateTime(2024, 3, 5));
+                report.GetReportData(panel.GetQuery());
+                Application.DoEvents();
                 var viewer = Descendants(form).OfType<CrystalDecisions.Windows.Forms.CrystalReportViewer>().Single();
-                bool loaded = false;
-                report.ReportDataChanged += (sender, e) => loaded = true;
-                viewer.RefreshReport();
-                for (int i = 0; i < 100 && !loaded; i++)
-                {
-                    System.Threading.Thread.Sleep(100);
-                    Application.DoEvents();
-                }
                 int type = 0;
                 // The save dialog is answered as a user would (file type and name, Save), then the question to open the folder (No).
                 var answer = new Timer { Interval = 300 };
