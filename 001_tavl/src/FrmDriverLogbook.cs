@@ -33,7 +33,8 @@ namespace tavl
                 _queryPanel = report.CreateQueryPanel();
                 _queryPanel.Dock = DockStyle.Top;
                 Controls.Add(_queryPanel);
-                _queryPanel.BringToFront();
+                // Docked under the OK button, before the list fills the rest (in front it lay over the list's top rows).
+                Controls.SetChildIndex(_queryPanel, 1);
             }
             _report.ReportDataChanged += OnReportDataChanged;
         }
@@ -45,6 +46,8 @@ namespace tavl
             try
             {
                 _report.GetReportData(query);
+                // The report raises ReportDataChanged for its asynchronous load only.
+                OnReportDataChanged(this, EventArgs.Empty);
             }
             finally
             {
@@ -54,7 +57,8 @@ namespace tavl
 
         private void OnReportDataChanged(object sender, EventArgs e)
         {
-            DataTable logbook = _report.ReportData == null ? null : _report.ReportData.Tables.Cast<DataTable>().FirstOrDefault();
+            // The journeys are the trips and stops (the first table sums them up by object).
+            DataTable logbook = _report.ReportData == null ? null : _report.ReportData.Tables["TripStop"] ?? _report.ReportData.Tables.Cast<DataTable>().FirstOrDefault();
             _logbookDataGridView.DataSource = logbook;
         }
 

@@ -228,5 +228,24 @@ namespace Tests.Reporting
             Assert.StartsWith("%PDF", File.ReadAllText(Path.Combine(folder, "report.pdf")));
             Directory.Delete(folder, true);
         }
+        [Fact]
+        public async Task DriverLogbookListsTheJourneysOfThePeriodUnderItsQueryPanel()
+        {
+            await LogIn();
+            using (var form = new FrmDriverLogbook(NewReport(Descriptions().Single(d => d.ReportId == "REPORT.DRIVERLOGBOOK"))))
+            {
+                form.Show();
+                Application.DoEvents();
+                // The last twenty days, then OK.
+                var panel = Descendants(form).OfType<QueryPanelBase>().Single();
+                panel.SetDateTimeRange(DateTime.Today.AddDays(-20), DateTime.Now.AddHours(1));
+                form.Controls.OfType<Button>().Single().PerformClick();
+                Application.DoEvents();
+
+                var journeys = form.Controls.OfType<DataGridView>().Single();
+                Assert.NotEqual(0, journeys.RowCount);
+                Assert.True(journeys.Top >= panel.Bottom);
+            }
+        }
     }
 }
