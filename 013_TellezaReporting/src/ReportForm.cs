@@ -119,7 +119,9 @@ namespace Telleza.Reporting
                             ImageScaling = ToolStripItemImageScaling.None,
                             ImageAlign = ContentAlignment.MiddleCenter,
                             ImageIndex = 13,
-                            DisplayStyle = ToolStripItemDisplayStyle.Image,
+                            // With its caption: the first commit lacks the Excel image (a blank
+                            // one stands in), so an image alone could not be found.
+                            DisplayStyle = ToolStripItemDisplayStyle.ImageAndText,
                         };
 
                         toolStrip.Items.Remove(toolStripButton);
