@@ -98,6 +98,9 @@ namespace telleza
 				SessionData.ClientContext.Generic.Tables.Contains("ClientDataSource"))
 			{
 				var dt = SessionData.ClientContext.Generic.Tables["ClientDataSource"].Clone();
+				// The server's Type is a short, the setting bound below an int: Mono's combo box
+				// matches SelectedValue by Equals (an int never equals a short) and wrote DBNull back.
+				dt.Columns["Type"].DataType = typeof(int);
 				// Clone copies only the schema, so this placeholder is the first row. The column
 				// order must match the ClientDataSource table, which has four columns with Name
 				// holding the third value.
