@@ -326,11 +326,13 @@ namespace tavl
             };
 
             dataTable.Columns.AddRange(columns);
-            // EventLogId must be unique across the result; the key is what lets rows be found by
-            // id.
-            dataTable.SetPrimaryKey(new[] { "EventLogId" });
 
             dataTable.EndInit();
+
+            // EventLogId must be unique across the result; the key is what lets rows be found by
+            // id. It is set after EndInit: Mono drops a key set between BeginInit and EndInit, and
+            // confirming an event then threw MissingPrimaryKeyException (the row stayed listed).
+            dataTable.SetPrimaryKey(new[] { "EventLogId" });
         }
 
         /// <summary>
