@@ -146,8 +146,45 @@ namespace tavl
                 CultureService.Initialize(Thread.CurrentThread.CurrentUICulture);
                 Log.InfoFormat("Culture {0}, UI culture {1}", Thread.CurrentThread.CurrentCulture.Name, Thread.CurrentThread.CurrentUICulture.Name);
 
+                // Mono's WindowsFormsSynchronizationContext drops what a posted callback throws
+                // (an async void handler's exception, a service completion handler's rethrown
+                // error), which on .NET reaches OnThreadException: the UI thread posts through a
+                // context that hands such exceptions to it.
+                WindowsFormsSynchronizationContext.AutoInstall = false;
+                SynchronizationContext.SetSynchronizationContext(new ThreadExceptionContext());
+
                 using (MainForm mainForm = new MainForm())
                     Application.Run(mainForm);
+            }
+        }
+
+        private sealed class ThreadExceptionContext : SynchronizationContext
+        {
+            private readonly SynchronizationContext _context = new WindowsFormsSynchronizationContext();
+
+            public override void Send(SendOrPostCallback d, object state)
+            {
+                _context.Send(d, state);
+            }
+
+            public override void Post(SendOrPostCallback d, object state)
+            {
+                _context.Post(x =>
+                {
+                    try
+                    {
+                        d(x);
+                    }
+                    catch (Exception ex)
+                    {
+                        OnThreadException(this, new ThreadExceptionEventArgs(ex));
+                    }
+                }, state);
+            }
+
+            public override SynchronizationContext CreateCopy()
+            {
+                return this;
             }
         }
 
