@@ -1,0 +1,97 @@
+using System;
+using System.Configuration;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Reflection;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+using Jalterex.ScopedStorage;
+using tavl;
+using Telleza.Common.Track;
+using Xunit;
+
+namespace Tests.Jobs
+{
+    /// <summary>
+    /// Events (job 33/34) and AVL import (job 86) against the stand-in server with the data of
+    /// data/events.xml, after the program's command-line login.
+    /// </summary>
+    public class EventsAndSettingsJobsTests : IDisposable
+    {
+        readonly TavlServer.SoapServer _server;
+
+        public EventsAndSettingsJobsTests()
+        {
+            ScopedStorageProvider.Current = new AppDomainScopedStorage();
+            _server = TavlServer.Program.Start(0, Path.Combine(Path.GetDirectoryName(typeof(EventsAndSettingsJobsTests).Assembly.Location), "001_tavl", "data", "events.xml"));
+            var settings = (ApplicationSettingsBase)typeof(tavl.Login).Assembly.GetType("tavl.Properties.Settings")
+                .GetProperty("Default", BindingFlags.Public | BindingFlags.Static).GetValue(null);
+            settings["tavl_WebRef_Service"] = "http://127.0.0.1:" + _server.Port + "/" + TavlServer.Program.ServicePath;
+        }
+
+        public void Dispose()
+        {
+            _server.Dispose();
+        }
+
+        [Fact]
+        public async Task FoundEventsAreListedAndAnEventIsConfirmedByItsId()
+        {
+            await AdministrationJobsTests.LogIn();
+            var events = await Task.Run(() => SessionData.Service.GetClientEvents(TrackData.ClientId, DateTime.Today, DateTime.Now.AddHours(1)));
+
+            // The table the events grids list; confirming finds the event's row by its id in it.
+            DataTable listed = EventFormatter.Format(events);
+            Assert.Equal(new[] { "Ignition on", "Ignition off" }, listed.AsEnumerable().Select(r => r.Field<string>("EventName")).ToArray());
+            Assert.NotNull(listed.Rows.Find(42L));
+            Assert.True(await Task.Run(() => SessionData.Service.ConfirmEventLog(42)));
+        }
+
+        [Fact]
+        public async Task AvlRecordsOfAFileAreImportedUpToATruncatedRecord()
+        {
+            await AdministrationJobsTests.LogIn();
+            var last = DateTime.UtcNow.AddMinutes(5);
+            var file = new MemoryStream();
+            var imei = System.Text.Encoding.UTF8.GetBytes("350000000000021");
+            Write(file, BitConverter.GetBytes(IPAddress.HostToNetworkOrder((short)imei.Length)), imei);
+            for (int i = 2; i >= 0; i--)
+                Write(file, BitConverter.GetBytes(IPAddress.HostToNetworkOrder((long)(last.AddMinutes(-i) - new DateTime(1970, 1, 1)).TotalMilliseconds)), new byte[] { 0 },
+                    BitConverter.GetBytes(IPAddress.HostToNetworkOrder(253000000 + i)), BitConverter.GetBytes(IPAddress.HostToNetworkOrder(547000000)),
+                    new byte[] { 0, 100, 0, 90, 8, 0, 50, 0, 0, 0, 0, 0, 0 });
+            Write(file, new byte[] { 0, 0, 1, 2 });
+            file.Position = 0;
+
+            using (var form = new FrmAvlDataImport(file))
+            {
+                form.Show();
+                var sender = (System.Threading.Thread)Field(form, "_dataSenderThread");
+                for (int i = 0; i < 300 && sender.IsAlive; i++)
+                {
+                    Application.DoEvents();
+                    System.Threading.Thread.Sleep(100);
+                }
+                Assert.Null(Field(form, "_errorReading"));
+                Assert.Equal(3, (int)Field(form, "_dataSent"));
+            }
+
+            // No await from here: the form made this thread's context a window one, which nothing pumps.
+            DataSet lastMessages = SessionData.Service.GetClientLastMsg(TrackData.ClientId, -1, false, false);
+            var message = lastMessages.Tables["Message"].AsEnumerable().Single(r => r.Field<int>("ObjectId") == 11);
+            Assert.Equal(25.3, message.Field<double>("X"), 5);
+        }
+
+        static object Field(object target, string name)
+        {
+            return target.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(target);
+        }
+
+        static void Write(Stream stream, params byte[][] parts)
+        {
+            foreach (var part in parts)
+                stream.Write(part, 0, part.Length);
+        }
+    }
+}
