@@ -75,6 +75,8 @@ namespace Tests.Jobs
                 }
                 Assert.Null(Field(form, "_errorReading"));
                 Assert.Equal(3, (int)Field(form, "_dataSent"));
+                // Closed as its OK button closes it (its progress timers stop then).
+                form.Close();
             }
 
             // No await from here: the form made this thread's context a window one, which nothing pumps.

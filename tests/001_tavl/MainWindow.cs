@@ -12,9 +12,24 @@ using Jalterex.ScopedStorage;
 using tavl.CommandLine.Utility;
 using tavl.UserControls;
 using Xunit;
+using Xunit.Abstractions;
+
+[assembly: TestCollectionOrderer("Tests.MainWindowLast", "Tests")]
 
 namespace Tests
 {
+    /// <summary>
+    /// The main window's collection runs after the others: what the window leaves in the process
+    /// (the program's statics) changes the layout of views made later (the LvCan panels).
+    /// </summary>
+    public sealed class MainWindowLast : ITestCollectionOrderer
+    {
+        public IEnumerable<ITestCollection> OrderTestCollections(IEnumerable<ITestCollection> testCollections)
+        {
+            return testCollections.OrderBy(c => c.DisplayName == MainWindow.Name);
+        }
+    }
+
     /// <summary>
     /// The stand-in server (stubs/TavlServer) with the data of data/main.xml, the command-line
     /// login as Program.Main does it, and the main window it then opens, on a thread of its own:

@@ -9,6 +9,8 @@ using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using DevExpress.XtraBars;
+using DevExpress.XtraBars.Docking;
+using DevExpress.XtraGrid.Views.BandedGrid;
 using Jalterex.Chromium;
 using Jalterex.ScopedStorage;
 using tavl;
@@ -16,6 +18,7 @@ using tavl.CommandLine.Utility;
 using tavl.Mapping;
 using tavl.UserControls;
 using Telleza.Common.Track;
+using Xilium.CefGlue;
 using Xunit;
 
 namespace Tests.Track
@@ -30,29 +33,73 @@ namespace Tests.Track
             _window = window;
         }
 
-        // Job 25: Track find for the period of the track editors loads the selected object's
-        // track into the track window and sends it to the map as a line through its positions.
-        [Fact]
-        public void TrackFindShowsTheTrackOfThePeriodAndSendsItToTheMap()
+        /// <summary>
+        /// Track find for the days of the track (a prompt to keep the layout of a track shown
+        /// before is answered No); the body runs once the track window lists it and is given the
+        /// scripts sent to the map meanwhile.
+        /// </summary>
+        List<Exception> WithTrack(Action<Form, FrmTrack, string[]> body)
         {
-            int rows = 0;
-            string[] scripts = null;
-            _window.Run(form =>
+            return _window.Run(form =>
             {
+                var frame = MainWindow.Frame(MapsManager.Default.GetActiveMap().MapControl);
+                int sent = frame.Scripts.Count;
+                var closer = new System.Windows.Forms.Timer { Interval = 300 };
+                closer.Tick += (s, e) => { foreach (var dialog in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList()) dialog.DialogResult = DialogResult.No; };
+                closer.Start();
                 MainWindow.Field<BarEditItem>(form, "trackFromBarEditItem").EditValue = DateTime.Today.AddDays(-3);
                 MainWindow.Field<BarEditItem>(form, "trackToBarEditItem").EditValue = DateTime.Today.AddDays(1).AddSeconds(-1);
                 var track = (FrmTrack)form.GetType().GetProperty("TrackForm").GetValue(form);
                 MainWindow.Field<BarButtonItem>(form, "trackFindBarButtonItem").PerformClick();
-                var frame = MainWindow.Frame(MapsManager.Default.GetActiveMap().MapControl);
-                MainWindow.Pump(() => frame.Scripts.Any(x => x.StartsWith("AddPolylineWithSegments")));
-                rows = track.TrackBindingSource == null ? 0 : track.TrackBindingSource.Count;
-                scripts = frame.Scripts.Where(x => x.StartsWith("AddPolylineWithSegments")).ToArray();
+                MainWindow.Pump(() => frame.Scripts.Skip(sent).Any(x => x.StartsWith("AddPolylineWithSegments")) && track.TrackBindingSource != null
+                    && track.TrackBindingSource.Count == 3 && MainWindow.Field<bool>(track, "_mapsEventsRegistered"));
+                closer.Stop();
+                body(form, track, frame.Scripts.Skip(sent).ToArray());
+            });
+        }
+
+        // Job 25: Track find for the period of the track editors loads the selected object's
+        // track into the track window (its columns in their bands once the band caption tells the
+        // track) and sends it to the map as a line through its positions.
+        [Fact]
+        public void TrackFindShowsTheTrackOfThePeriodAndSendsItToTheMap()
+        {
+            int rows = 0;
+            string[] lines = null;
+            BandedGridView view = null;
+            var errors = WithTrack((form, track, scripts) =>
+            {
+                rows = track.TrackBindingSource.Count;
+                lines = scripts.Where(x => x.StartsWith("AddPolylineWithSegments")).ToArray();
+                view = MainWindow.Field<BandedGridView>(track, "trackView");
+                MainWindow.Pump(() => view.Bands["Object"].Caption.Contains("VAN-1"), 5);
             });
 
+            Assert.Empty(errors);
             Assert.Equal(3, rows);
-            var line = Assert.Single(scripts);
+            var line = Assert.Single(lines);
             Assert.Contains("54.6", line);
             Assert.Contains("25.3", line);
+            Assert.Contains("VAN-1", view.Bands["Object"].Caption);
+            Assert.All(new[] { "DateTime", "Speed", "Angle", "Y", "X" }, x => Assert.Same(view.Bands["Object"], view.Columns[x].OwnerBand));
+        }
+
+        // Job 27: a shift-click on the map (the page's callback, as the page calls it) near a point
+        // of the track selects that point's row in the track grid.
+        [Fact]
+        public void MapClickNearATrackPointSelectsItsRow()
+        {
+            int position = -1;
+            WithTrack((form, track, scripts) =>
+            {
+                var external = MainWindow.Frame(MapsManager.Default.GetActiveMap().MapControl).GetV8Context().GetGlobal().GetValue("external");
+                track.TrackBindingSource.Position = 0;
+                external.GetValue("OnMapClick").ExecuteFunction(null, new[] { CefV8Value.CreateInt(10), CefV8Value.CreateInt(10), CefV8Value.CreateDouble(25.299), CefV8Value.CreateDouble(54.699), CefV8Value.CreateInt(0), CefV8Value.CreateBool(true), CefV8Value.CreateBool(false) });
+                MainWindow.Pump(() => track.TrackBindingSource.Position == 1, 5);
+                position = track.TrackBindingSource.Position;
+            });
+
+            Assert.Equal(1, position);
         }
 
         // Job 26: the "last 24 h" preset shows the 24 hours up to the selected object's last
@@ -81,8 +128,8 @@ namespace Tests.Track
             Assert.Equal(lastMessage.AddDays(-1), from);
         }
 
-        // Job 30: the track report item opens the work time report, set to the period of the
-        // track editors and the selected object.
+        // Job 30, 31: the track report item opens the work time report, set to the period of the
+        // track editors and the selected object, and shows the graphs of the track.
         [Fact]
         public void TrackReportItemOpensTheReportForTheTrackPeriod()
         {
@@ -94,7 +141,8 @@ namespace Tests.Track
                     descriptions.Add("REPORT.WORKTIME", (Telleza.Reporting.ReportDescription)new System.Xml.Serialization.XmlSerializer(typeof(Telleza.Reporting.ReportDescription)).Deserialize(reader));
             Form report = null;
             DateTime from = default(DateTime);
-            _window.Run(form =>
+            bool graphs = false;
+            var errors = _window.Run(form =>
             {
                 var item = MainWindow.Field<BarButtonItem>(form, "trackReportBarButtonItem");
                 item.Enabled = true;
@@ -102,10 +150,13 @@ namespace Tests.Track
                 item.PerformClick();
                 report = Application.OpenForms.OfType<Telleza.Reporting.ReportForm>().FirstOrDefault();
                 report?.Close();
+                graphs = ((DockPanel)form.GetType().GetProperty("GraphsDockPanel").GetValue(form)).Visibility == DockVisibility.Visible;
             });
 
             Assert.NotNull(report);
             Assert.Equal(from, Telleza.Reporting.ReportManager.LastDateFrom);
+            Assert.True(graphs);
+            Assert.Empty(errors);
         }
     }
 }

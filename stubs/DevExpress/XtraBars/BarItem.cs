@@ -298,7 +298,9 @@ namespace DevExpress.XtraBars
         public AppearanceObject Appearance { get; } = new AppearanceObject();
 
         internal override ToolStripItem CreateViewCore(BarItemLink link, BarViewKind kind) =>
-            kind == BarViewKind.Menu ? new ToolStripMenuItem { Enabled = false } : (ToolStripItem)new ToolStripStatusLabel();
+            kind == BarViewKind.Menu ? new ToolStripMenuItem { Enabled = false } : (ToolStripItem)WithClick(new ToolStripStatusLabel(), link);
+
+        ToolStripItem WithClick(ToolStripItem view, BarItemLink link) { view.Click += (s, e) => OnClick(link); return view; }
 
         internal override void ApplyState(ToolStripItem view, BarItemLink link, BarViewKind kind)
         {

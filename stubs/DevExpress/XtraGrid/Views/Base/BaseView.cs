@@ -41,8 +41,8 @@ namespace DevExpress.XtraGrid.Views.Base
 
         public OptionsLayoutGrid OptionsLayout { get; private set; }
 
-        /// <summary>The data source of the grid control.</summary>
-        public object DataSource { get { return _gridControl == null ? null : _gridControl.DataSource; } }
+        /// <summary>The list the view shows: the grid's data source, or the list a list source (a DataTable) gives.</summary>
+        public object DataSource { get { return _gridControl == null ? null : _gridControl.DataSource is System.Collections.IList || _gridControl.DataSource == null ? _gridControl.DataSource : ListBindingHelper.GetList(_gridControl.DataSource, _gridControl.DataMember); } }
 
         /// <summary>Empties the view: the grid control is left with no data source.</summary>
         public void ClearDocument()
