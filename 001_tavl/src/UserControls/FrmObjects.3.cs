@@ -643,10 +643,11 @@ namespace tavl.UserControls
 
 			if (lastObjectMsg != null)
 			{
-				// Started before the table is stored and keyed, so the maps refresh overlaps with
-				// that work. It is awaited afterwards, so this method finishes only when the
-				// repaint has finished.
+				// The maps refresh merges the answer into the list held so far (a diff holds the
+				// changed objects only), so the answer is stored only once it has finished;
+				// stored before, the merge ran on the answer itself and emptied the list.
 				Task mapsRefreshTask = RefreshMapsByProviders(lastObjectMsg);
+				await mapsRefreshTask;
 
 				// Set LastObjectMessages and Objects table primary key.
 				_lastObjectMessages = lastObjectMsg;
@@ -655,9 +656,6 @@ namespace tavl.UserControls
 				if (_lastObjectMessages.Tables["Object"] != null)
 					_lastObjectMessages.Tables["Object"].PrimaryKey =
 						new DataColumn[] { _lastObjectMessages.Tables["Object"].Columns["ObjectId"] };
-
-				// Now wait for the maps refresh to finish
-				await mapsRefreshTask;
 			}
 		}
 
