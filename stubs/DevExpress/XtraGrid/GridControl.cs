@@ -229,6 +229,38 @@ namespace DevExpress.XtraGrid
         /// <summary>Keys the view handles itself (editing, Enter, Escape) before the grid's own.</summary>
         public Func<Keys, bool> ProcessKey;
 
+        private bool _keepSelection;
+
+        /// <summary>
+        /// A right-button press on a selected row keeps the selection (Mono's grid selects the
+        /// pressed row alone), so a context menu acts on every selected row.
+        /// </summary>
+        protected override void OnMouseDown(MouseEventArgs e)
+        {
+            int row = e.Button == MouseButtons.Right ? HitTest(e.X, e.Y).RowIndex : -1;
+            if (row < 0 || !Rows[row].Selected)
+            {
+                base.OnMouseDown(e);
+                return;
+            }
+            var selected = SelectedRows.Cast<DataGridViewRow>().ToArray();
+            _keepSelection = true;
+            try
+            {
+                base.OnMouseDown(e);
+                foreach (var selectedRow in selected) selectedRow.Selected = true;
+            }
+            finally
+            {
+                _keepSelection = false;
+            }
+        }
+
+        protected override void OnSelectionChanged(EventArgs e)
+        {
+            if (!_keepSelection) base.OnSelectionChanged(e);
+        }
+
         protected override bool ProcessDialogKey(Keys keyData)
         {
             if (ProcessKey != null && ProcessKey(keyData)) return true;

@@ -34,6 +34,8 @@ namespace DevExpress.XtraGrid.Views.Base
         private PropertyDescriptorCollection _properties;
         private IBindingList _bindingList;
         private readonly List<int> _rows = new List<int>();
+        // The list's count when the rows were built: the rows are stale while the list's count differs.
+        private int _builtCount;
         private readonly List<GroupRow> _groups = new List<GroupRow>();
         private readonly List<int> _display = new List<int>();
         private readonly Dictionary<object, Dictionary<GridColumn, object>> _unbound = new Dictionary<object, Dictionary<GridColumn, object>>();
@@ -508,6 +510,7 @@ namespace DevExpress.XtraGrid.Views.Base
             _rows.Clear();
             _groups.Clear();
             _display.Clear();
+            _builtCount = _list == null ? 0 : _list.Count;
             if (_list == null) return;
             var customFilter = CustomRowFilter;
             for (int i = 0; i < _list.Count; i++)
@@ -790,7 +793,7 @@ namespace DevExpress.XtraGrid.Views.Base
 
         private void OnCurrencyPositionChanged(object sender, EventArgs e)
         {
-            int handle = IsLockUpdate || _currencyManager.Count != (_list == null ? 0 : _list.Count) ? GridControl.InvalidRowHandle : GetRowHandle(_currencyManager.Position);
+            int handle = IsLockUpdate || _currencyManager.Count != _builtCount ? GridControl.InvalidRowHandle : GetRowHandle(_currencyManager.Position);
             if (handle != GridControl.InvalidRowHandle) FocusedRowHandle = handle;
         }
 
