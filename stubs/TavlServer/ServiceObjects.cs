@@ -256,8 +256,8 @@ namespace TavlServer
                 _store.Copy("SimCard2", "SimCard", simCards2, "SimCardId", "GsmNumber", "IpAddress", "GprsConfigurationId"),
                 _store.Copy("GprsConfig2", "GprsConfiguration", r => gprsIds(simCards2).Contains(r.Field<int>("GprsConfigurationId")), "GprsConfigurationId", "Apn", "GprsLogin", "GprsPassword"),
                 _store.Copy("ObjectDevice", "ObjectDevice", objectDevices, "ObjectDeviceId", "ObjectId", "DeviceId"),
-                _store.Copy("Device", "Device", devices, "DeviceId", "DeviceTypeId", "Name"),
-                _store.Copy("DeviceType", "DeviceType", r => true, "DeviceTypeId", "Name"));
+                _store.Copy("Device", "Device", devices, "DeviceId", "DeviceTypeId", "Name", "SerialNumber"),
+                _store.Copy("DeviceType", "DeviceType", r => true, "DeviceTypeId", "Name", "Comment"));
         }
 
         /// <summary>Saves the number and comment (and VIN) of an edited object.</summary>
