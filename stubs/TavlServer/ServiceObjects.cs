@@ -153,8 +153,9 @@ namespace TavlServer
         }
 
         /// <summary>
-        /// The objects whose newest record is not among the message ids the client holds, and
-        /// (Removed = 1) the objects of those ids that left the list.
+        /// The objects whose newest record is not among the message ids the client holds, as
+        /// GetClientLastMsg gives them: the object list merges them into the list it holds
+        /// (FrmObjects.LastObjectMessagesCompletedAsync), keeping the other objects' rows.
         /// </summary>
         public DataSet GetClientLastMsgDiff(int clientId, int groupId, long[] lastMessageIds, bool flag1, bool flag2)
         {
@@ -162,27 +163,11 @@ namespace TavlServer
             var known = new HashSet<long>(lastMessageIds ?? new long[0]);
             var objects = ObjectRows(clientId, groupId).ToList();
             var last = LastMessages(objects.Select(r => r.Field<int>("ObjectId")));
-            var changed = objects.Where(r =>
+            return LastMessageSet(objects.Where(r =>
             {
                 DataRow message;
                 return last.TryGetValue(r.Field<int>("ObjectId"), out message) && !known.Contains(message.Field<long>("MessageId"));
-            }).ToList();
-            var dataSet = LastMessageSet(changed);
-            var objectTable = dataSet.Tables["Object"];
-            objectTable.Columns.Add("Removed", typeof(int));
-            foreach (DataRow row in objectTable.Rows)
-                row["Removed"] = 0;
-            var listed = new HashSet<int>(objects.Select(r => r.Field<int>("ObjectId")));
-            var removed = _store.Rows("Message").Where(r => known.Contains(r.Field<long>("MessageId")) && !listed.Contains(r.Field<int>("ObjectId")))
-                .Select(r => r.Field<int>("ObjectId")).Distinct();
-            foreach (var objectId in removed)
-            {
-                var row = objectTable.NewRow();
-                row["ObjectId"] = objectId;
-                row["Removed"] = 1;
-                objectTable.Rows.Add(row);
-            }
-            return dataSet;
+            }).ToList());
         }
 
         public DataSet ReadLastAlarms(int clientId, int groupId)

@@ -148,6 +148,16 @@ namespace Tests.Server
         }
 
         [Fact]
+        public async Task ObjectDevicesAreReadWithTheirSerialNumberAndType()
+        {
+            await LogIn();
+
+            // As the object menu asks before it shows its camera item.
+            Assert.True(await tavl.Devices.DeviceService.Instance.HasCameraDevice(11));
+            Assert.Equal(30001, (await tavl.Devices.DeviceService.Instance.GetObjectDeviceAsync(11)).Single().Device.SerialNumber);
+        }
+
+        [Fact]
         public async Task FilteredAndDiffObjectListsCarryTheRelationsTheListFollows()
         {
             await LogIn();
