@@ -25,8 +25,10 @@ namespace tavl.UserControls
             {
                 return Convert.ToString(obj["IMEI"]);
             }
+            // The object's info holds its modules through ModuleObject.
             var info = ObjectData.Instance.GetObjectInfo(obj.Field<int>("ObjectId"));
-            return info != null && info.Table.Columns.Contains("IMEI") ? Convert.ToString(info["IMEI"]) : string.Empty;
+            var module = info == null ? null : info.GetChildRows("Object_ModuleObject").Select(x => x.GetParentRow("Module_ModuleObject")).FirstOrDefault();
+            return module != null ? Convert.ToString(module["Imei"]) : string.Empty;
         }
     }
 
