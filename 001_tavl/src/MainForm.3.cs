@@ -211,7 +211,8 @@ namespace tavl
 			// Re-selecting the same local group does nothing, avoiding a needless filter refresh.
 			if (_selectedLocalGroupId != localGroupId)
 			{
-				TrackData.SelectedObjectGroupId = Convert.ToInt32(((DataRowView)_objectGroupBindingSource.Current)["GroupId"]);
+				// The group lookup's value likewise (its binding source's Current stays on the first group).
+				TrackData.SelectedObjectGroupId = Convert.ToInt32(selectGroupLookupBarItem.EditValue, NumberFormatInfo.InvariantInfo);
 				_selectedLocalGroupId = localGroupId;
 
 				await SetObjectFilter(true);

@@ -36,6 +36,7 @@ namespace DevExpress.XtraGrid.Views.Base
         private readonly List<int> _rows = new List<int>();
         // The list's count when the rows were built: the rows are stale while the list's count differs.
         private int _builtCount;
+        internal bool RowsStale { get { return _list != null && _list.Count != _builtCount; } }
         private readonly List<GroupRow> _groups = new List<GroupRow>();
         private readonly List<int> _display = new List<int>();
         private readonly Dictionary<object, Dictionary<GridColumn, object>> _unbound = new Dictionary<object, Dictionary<GridColumn, object>>();

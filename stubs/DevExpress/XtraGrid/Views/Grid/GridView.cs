@@ -512,6 +512,8 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         private void OnCellValueNeeded(object sender, DataGridViewCellValueEventArgs e)
         {
+            // The list changed and the rows are built again next: nothing is read from it meanwhile.
+            if (RowsStale) return;
             int handle = HandleAt(e.RowIndex);
             var column = ColumnAt(e.ColumnIndex);
             if (column == null) return;

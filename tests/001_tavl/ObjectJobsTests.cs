@@ -1,0 +1,104 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+using DevExpress.XtraBars;
+using DevExpress.XtraGrid.Views.Grid;
+using tavl;
+using tavl.UserControls;
+using Xunit;
+
+namespace Tests.Jobs
+{
+    /// <summary>The jobs of the object list in the main window (tests/001_tavl/MainWindow.cs, data/main.xml).</summary>
+    [Collection(MainWindow.Name)]
+    public class ObjectJobsTests
+    {
+        readonly MainWindow _window;
+
+        public ObjectJobsTests(MainWindow window)
+        {
+            _window = window;
+        }
+
+        static FrmObjects Objects(Form form)
+        {
+            return (FrmObjects)form.GetType().GetProperty("ObjectsForm").GetValue(form);
+        }
+
+        [Fact]
+        public void Job8_AnAutomaticRefreshKeepsTheObjectList()
+        {
+            int before = 0, after = 0;
+            var errors = _window.Run(form =>
+            {
+                var objects = Objects(form);
+                Assert.True(MainWindow.Pump(() => MainWindow.Field<bool>(objects, "_refreshEnabled")));
+                before = objects.ObjectsBindingSource.Count;
+                // The automatic refresh asks from its timer's thread: the answer (a diff with no
+                // changed object) comes back on another thread than the window's.
+                var refresh = Task.Run(() => objects.RefreshObjects(false));
+                MainWindow.Pump(() => refresh.IsCompleted && MainWindow.Field<bool>(objects, "_refreshEnabled"));
+                after = objects.ObjectsBindingSource.Count;
+            });
+
+            Assert.Empty(errors);
+            Assert.Equal(2, before);
+            Assert.Equal(before, after);
+        }
+
+        [Fact]
+        public void Job14_TwoSelectedObjectsStaySelectedOnARightClickAndAreHidden()
+        {
+            int selected = 0;
+            int[] shown = null;
+            var errors = _window.Run(form =>
+            {
+                var objects = Objects(form);
+                var view = MainWindow.Field<GridView>(objects, "objectsGridView");
+                view.ClearSelection();
+                view.SelectRow(0);
+                view.SelectRow(1);
+                // A right press on the second row, as the mouse gives it before the object menu.
+                var grid = view.GridControl.Controls.OfType<DataGridView>().First();
+                var cell = grid.GetCellDisplayRectangle(grid.Columns.Cast<DataGridViewColumn>().First(c => c.Visible).Index, 1, false);
+                typeof(Control).GetMethod("OnMouseDown", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(grid, new object[] { new MouseEventArgs(MouseButtons.Right, 1, cell.X + 2, cell.Y + 2, 0) });
+                selected = view.SelectedRowsCount;
+                typeof(FrmObjects).GetMethod("hideBarButtonItem_ItemClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(objects, new object[] { null, null });
+                shown = AppConfig.Default.ShowedObjects;
+                AppConfig.Default.ShowedObjects = null;
+            });
+
+            Assert.Empty(errors);
+            Assert.Equal(2, selected);
+            Assert.Empty(shown);
+        }
+
+        [Fact]
+        public void Job15_ALocalGroupShowsItsObjectsOnly()
+        {
+            int rows = 0;
+            string number = null;
+            var errors = _window.Run(form =>
+            {
+                var objects = Objects(form);
+                var view = MainWindow.Field<GridView>(objects, "objectsGridView");
+                var lookup = MainWindow.Field<BarEditItem>(form, "selectLocalGroupLookupBarItem");
+                var all = lookup.EditValue;
+                lookup.EditValue = 1;
+                MainWindow.Pump(() => view.RowCount == 1);
+                rows = view.RowCount;
+                // The grid paints its rows from the shrunk list.
+                number = (string)view.GetRowCellValue(0, "Number");
+                lookup.EditValue = all;
+                MainWindow.Pump(() => view.RowCount == 2);
+            });
+
+            Assert.Empty(errors);
+            Assert.Equal(1, rows);
+            Assert.Equal("VAN-2", number);
+        }
+    }
+}
