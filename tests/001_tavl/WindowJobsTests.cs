@@ -1,0 +1,170 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraBars;
+using DevExpress.XtraGrid.Views.Grid;
+using tavl;
+using tavl.FM4Configuration;
+using tavl.UserControls;
+using Telleza.Common.Track;
+using Xunit;
+
+namespace Tests.Jobs
+{
+    /// <summary>
+    /// Jobs of dialogs the main window opens (tests/001_tavl/MainWindow.cs, data/main.xml): common
+    /// settings, bulk configuration, the object editor.
+    /// </summary>
+    [Collection(MainWindow.Name)]
+    public class WindowJobsTests
+    {
+        readonly MainWindow _window;
+
+        public WindowJobsTests(MainWindow window)
+        {
+            _window = window;
+        }
+
+        /// <summary>
+        /// Does the step, as the user would, on the dialog of the class named once it shows (while the
+        /// window's handler waits in its ShowDialog); a dialog the step left open is closed after
+        /// a few seconds.
+        /// </summary>
+        static Timer When(string name, Action<Form> step)
+        {
+            int ticks = 0;
+            var timer = new Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                var form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == name && f.Visible);
+                if (form == null)
+                    return;
+                if (ticks++ == 0)
+                    step(form);
+                else if (ticks > 50)
+                {
+                    timer.Stop();
+                    form.Dispose();
+                }
+            };
+            timer.Start();
+            return timer;
+        }
+
+        /// <summary>Answers each message box shown while the job runs with the result.</summary>
+        static Timer Answer(DialogResult result)
+        {
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (var box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm" && f.Visible).ToList())
+                    box.DialogResult = result;
+            };
+            timer.Start();
+            return timer;
+        }
+
+        // Job 89: Tools > Common settings, the stop speed changed in the settings grid and Close
+        // pressed: the dialog closes and the setting is kept (saved).
+        [Fact]
+        public void Job89_CommonSettingsKeepAChangedStopSpeedAfterClose()
+        {
+            short before = AppConfig.Default.StopSpeed, kept = 0;
+            bool left = false;
+            var errors = _window.Run(form =>
+            {
+                using (When("FrmOptions", options =>
+                {
+                    // The row of the grid (the properties it shows) given a value.
+                    var rows = MainWindow.Field<PropertyGrid>(options, "propertyGrid").SelectedObject;
+                    System.ComponentModel.TypeDescriptor.GetProperties(rows)["StopSpeed"].SetValue(AppConfig.Default, (short)(before + 3));
+                    // The mouse takes the focus to Close (the symbol data source list it leaves writes
+                    // its value to the settings), then clicks.
+                    var close = MainWindow.Field<DevExpress.XtraEditors.SimpleButton>(options, "btClose");
+                    options.ActiveControl = close;
+                    left = options.ActiveControl == close;
+                    close.PerformClick();
+                }))
+                    MainWindow.Field<BarButtonItem>(form, "commonSettingsBarButtonItem").PerformClick();
+                AppConfig.Default.Reload();
+                kept = AppConfig.Default.StopSpeed;
+                AppConfig.Default.StopSpeed = before;
+                AppConfig.Default.Save();
+            });
+
+            Assert.Empty(errors);
+            Assert.True(left);
+            Assert.Equal(before + 3, kept);
+        }
+
+        // Job 80: Tools > Bulk configuration lists the client's template and the main window's
+        // objects of its module type (VAN-1); all selected and Send applies the template to them:
+        // the server keeps a new configuration of VAN-1 to send.
+        [Fact]
+        public void Job80_BulkConfigurationSendsTheTemplateToTheObjectsOfItsModuleType()
+        {
+            string[] templates = null, objects = null;
+            var errors = _window.Run(form =>
+            {
+                using (Answer(DialogResult.Yes))
+                using (When(nameof(BulkConfigurationForm), bulk =>
+                {
+                    templates = MainWindow.Field<BindingSource>(bulk, "templateBindingSource").Cast<DataRowView>().Select(r => (string)r["Name"]).ToArray();
+                    objects = MainWindow.Field<BindingSource>(bulk, "objectBindingSource").Cast<DataRowView>().Select(r => (string)r["Number"]).ToArray();
+                    MainWindow.Field<Button>(bulk, "selectAllButton").PerformClick();
+                    MainWindow.Field<Button>(bulk, "sendButton").PerformClick();
+                    MainWindow.Pump(() => !MainWindow.Field<bool>(bulk, "_bulkConfigProcessing"));
+                    bulk.Close();
+                }))
+                    MainWindow.Field<BarButtonItem>(form, "bulkConfigurationBarButtonItem").PerformClick();
+            });
+
+            Assert.Empty(errors);
+            Assert.Equal(new[] { "Standard" }, templates);
+            Assert.Equal(new[] { "VAN-1" }, objects);
+            var sent = SessionData.Service.GetConfigurationList(TrackData.ClientId, new[] { 11 }).Tables["CONFIGURATION"].AsEnumerable();
+            Assert.Contains(sent, r => r.Field<int?>("ObjectId") == 11 && r.Field<int>("StatusId") == 3);
+        }
+
+        // Job 13: the object list's menu > Edit object, a new comment typed and saved: the list
+        // shows the object with its new comment.
+        [Fact]
+        public void Job13_AnEditedCommentIsShownInTheObjectList()
+        {
+            string shown = null;
+            var errors = _window.Run(form =>
+            {
+                var objects = (FrmObjects)form.GetType().GetProperty("ObjectsForm").GetValue(form);
+                var view = MainWindow.Field<GridView>(objects, "objectsGridView");
+                var menu = MainWindow.Field<PopupMenu>(objects, "objectPopupMenu");
+                var edit = menu.ItemLinks.Cast<BarItemLink>().Single(l => l.Item.Caption == tavl.Properties.Resources.EditObject).Item;
+                int id = (int)((DataRowView)objects.ObjectsBindingSource.Current)["ObjectId"];
+                // The editor edits the object's row of the last messages, which come after the list.
+                MainWindow.Pump(() => objects.LastObjectMessages != null && objects.LastObjectMessages.Tables["Object"].Rows.Find(id) != null);
+                string old = (string)((DataRowView)objects.ObjectsBindingSource.Current)["Comment"];
+                Action<string> comment = text =>
+                {
+                    using (When(nameof(ObjectEdit), editor =>
+                    {
+                        var box = MainWindow.Field<TextBox>(editor, "commentTextBox");
+                        box.Text = text;
+                        foreach (Binding binding in box.DataBindings)
+                            binding.WriteValue();
+                        MainWindow.Field<DevExpress.XtraEditors.SimpleButton>(editor, "saveButton").PerformClick();
+                    }))
+                        edit.PerformClick();
+                    MainWindow.Pump(() => (string)objects.ObjectsBindingSource.Cast<DataRowView>().Single(r => (int)r["ObjectId"] == id)["Comment"] == text);
+                };
+                comment("Cold store van");
+                for (int row = 0; row < view.RowCount; row++)
+                    if ((int)view.GetRowCellValue(row, "ObjectId") == id)
+                        shown = (string)view.GetRowCellValue(row, "Comment");
+                comment(old);
+            });
+
+            Assert.Empty(errors);
+            Assert.Equal("Cold store van", shown);
+        }
+    }
+}
