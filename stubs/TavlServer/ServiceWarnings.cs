@@ -211,7 +211,7 @@ namespace TavlServer
             Delete("WarningPolicy", "WarningPolicyId", warningPolicyId);
         }
 
-        /// <summary>Console warnings with the number of their object.</summary>
+        /// <summary>Console warnings with the number of their object, and the warning types (the console names a type by them).</summary>
         private DataSet ConsoleWarnings(int clientId, Func<DataRow, bool> which)
         {
             Client(clientId);
@@ -222,7 +222,7 @@ namespace TavlServer
                 var objectRow = row.IsNull("ObjectId") ? null : _store.Find("Object", "ObjectId", row["ObjectId"]);
                 row["Number"] = objectRow == null ? DBNull.Value : objectRow["Number"];
             }
-            return NewDataSet(warnings);
+            return NewDataSet(warnings, _store.Copy("WARNINGTYPE", "WarningType", r => true, "WarningTypeId", "Name", "Restrict"));
         }
 
         /// <summary>The warnings not yet confirmed.</summary>
