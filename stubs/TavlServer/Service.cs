@@ -315,12 +315,23 @@ namespace TavlServer
         public DataSet GetWarningConfiguration(int clientId)
         {
             Client(clientId);
+            // Each subscription has its id (SubscribedWarning), a zone subscription the id of the
+            // geofencing (type 0) subscription it belongs to (none without that): the settings
+            // window keys and relates them by these.
+            var subscribed = _store.Copy("SUBSCRIBEDWARNING", "SubscribedWarning", r => r.Field<int>("LoginId") == LoginId, "LoginId", "WarningTypeId");
+            subscribed.Columns.Add("SubscribedWarning", typeof(int));
+            for (int i = 0; i < subscribed.Rows.Count; i++)
+                subscribed.Rows[i]["SubscribedWarning"] = i + 1;
+            var geofencing = subscribed.AsEnumerable().FirstOrDefault(r => r.Field<int>("WarningTypeId") == 0);
+            var zones = _store.Copy("SUBSCRIBEDWARNINGZONE", "SubscribedWarningZone", r => geofencing != null && r.Field<int>("LoginId") == LoginId, "LoginId", "ZoneId");
+            zones.Columns.Add("SubscribedWarningId", typeof(int));
+            foreach (DataRow zone in zones.Rows)
+                zone["SubscribedWarningId"] = geofencing["SubscribedWarning"];
             return NewDataSet(
                 _store.Copy("WarningConfiguration", "WarningConfiguration", r => r.Field<int>("LoginId") == LoginId, "LoginId", "Enabled", "RefreshRate", "OnNew", "Allways"),
                 _store.Copy("WARNINGTYPE", "WarningType", r => true, "WarningTypeId", "Name", "Restrict"),
                 _store.Copy("PARAMETER", "Parameter", r => r.Field<int>("ClientId") == clientId && r.Field<int>("Family") == WarningParameterFamily),
-                _store.Copy("SUBSCRIBEDWARNING", "SubscribedWarning", r => r.Field<int>("LoginId") == LoginId, "LoginId", "WarningTypeId"),
-                _store.Copy("SUBSCRIBEDWARNINGZONE", "SubscribedWarningZone", r => r.Field<int>("LoginId") == LoginId, "LoginId", "ZoneId"));
+                subscribed, zones);
         }
 
         public void UpdateWarningConfiguration(DataSet dataSet)
@@ -331,7 +342,13 @@ namespace TavlServer
             if (dataSet.Tables.Contains("SUBSCRIBEDWARNING"))
                 _store.Save("SubscribedWarning", dataSet.Tables["SUBSCRIBEDWARNING"], "LoginId", "WarningTypeId");
             if (dataSet.Tables.Contains("SUBSCRIBEDWARNINGZONE"))
+            {
+                // A zone subscribed in the window comes with its subscription id only.
+                foreach (DataRow zone in dataSet.Tables["SUBSCRIBEDWARNINGZONE"].Rows)
+                    if (zone.RowState != DataRowState.Deleted && zone.IsNull("LoginId"))
+                        zone["LoginId"] = LoginId;
                 _store.Save("SubscribedWarningZone", dataSet.Tables["SUBSCRIBEDWARNINGZONE"], "LoginId", "ZoneId");
+            }
         }
     }
 }
