@@ -426,9 +426,13 @@
   
           // When saveChanges is true, every pending change in the data set is accepted. This
           // includes the check-state updates just made, so they are no longer counted as edits.
+          // Accepting resets the tables, which under Mono raises the rules' PositionChanged; the
+          // guard of RejectChanges keeps its handler from calling back in here without end.
           if (saveChanges)
           {
+              _rejectingChanges = true;
               _frmAlarmRulesDataSet.AcceptChanges();
+              _rejectingChanges = false;
           }
           // Handlers are attached again only after all fields are filled in, matching the
           // RemoveEventsHandler call at the start.
