@@ -106,7 +106,7 @@ namespace Tests.Server
                 read.ReadDataByClient(TrackData.ClientId);
                 var saved = read.SourceDataSet.Tables["GEOFENCINGRULE"].AsEnumerable().Single(r => (string)r["Name"] == "Depot");
                 Assert.Equal("Enter", saved["Comment"]);
-                Assert.Equal(true, saved["AssignedObject"]);
+                Assert.Equal((short)1, saved["AssignedObject"]);
             });
         }
 
