@@ -116,6 +116,19 @@ namespace TavlServer
         /// <summary>Applies the zone changes of the set: added rows are created, deleted ones removed, the others updated.</summary>
         public void ManageGeofencingZones(DataSet dataSet)
         {
+            // Groups the set adds (an import's groups no group of the client matched) are made
+            // first, and their zones take the new ids.
+            dataSet.EnforceConstraints = false;
+            if (dataSet.Tables.Contains("ZoneGroup"))
+                foreach (DataRow group in dataSet.Tables["ZoneGroup"].Rows.Cast<DataRow>().Where(r => r.RowState == DataRowState.Added).ToList())
+                {
+                    var one = dataSet.Tables["ZoneGroup"].Clone();
+                    one.ImportRow(group);
+                    int newId = Insert("ZoneGroup", one, "ZoneGroupId");
+                    foreach (DataRow zone in dataSet.Tables["Zone"].Rows)
+                        if (zone.RowState != DataRowState.Deleted && Equals(zone["ZoneGroupId"], group["ZoneGroupId"]))
+                            zone["ZoneGroupId"] = newId;
+                }
             foreach (DataRow row in dataSet.Tables["Zone"].Rows.Cast<DataRow>().ToList())
             {
                 if (row.RowState == DataRowState.Deleted)
