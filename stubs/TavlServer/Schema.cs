@@ -59,7 +59,7 @@ namespace TavlServer
             { "LoginLocation", "LoginId:i Ordinal:i Title Address Latitude:d Longitude:d" },
             { "ObjectSettings", "ObjectId:i Value" },
             { "ConsoleWarning", "WarningId:i ClientId:i WarningTypeId:i ObjectId:i MessageId:l MessageText CreationTime:t SourceTime:t RelatedData:i Confirmation:b ConfirmedLoginId:i" },
-            { "WarningRecipient", "WarningRecipientId:i ClientId:i Name Type:i Address ValidHourFrom:i ValidHourTo:i Comment Code GroupId:i" },
+            { "WarningRecipient", "WarningRecipientId:i ClientId:i Name Type:s Address ValidHourFrom:i ValidHourTo:i Comment Code GroupId:i" },
             { "WarningPolicy", "WarningPolicyId:i ClientId:i Name Retry:i RetryTimeout:i FloodTimeout:i Comment Code GroupId:i" },
             { "GeofencingRule", "GeofencingRuleId:i ClientId:i Name Comment GroupId:i AllObjects:b AllZones:b AllGeoZones:b AssignedObject:s AssignedZone:s AssignedZoneGr:s Enabled:b" },
             { "GRuleZone", "GeofencingRuleId:i ZoneId:i" },
