@@ -1,0 +1,234 @@
+using System;
+using System.Collections.Generic;
+using System.Configuration;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+using Jalterex.ScopedStorage;
+using tavl;
+using tavl.Warnings;
+using Telleza.Common;
+using Telleza.Common.Track;
+using Xunit;
+
+namespace Tests.Zones
+{
+    /// <summary>
+    /// Geofencing and warning jobs (45, 49, 52) against the stand-in server with the data of
+    /// data/zones.xml, after the program's command-line login: each window opened from the main
+    /// window as its ribbon item opens it and worked as a user does.
+    /// </summary>
+    public class GeofencingAndWarningJobsTests : IDisposable
+    {
+        readonly TavlServer.SoapServer _server;
+
+        public GeofencingAndWarningJobsTests()
+        {
+            ScopedStorageProvider.Current = new AppDomainScopedStorage();
+            _server = TavlServer.Program.Start(0, Path.Combine(Path.GetDirectoryName(typeof(GeofencingAndWarningJobsTests).Assembly.Location), "001_tavl", "data", "zones.xml"));
+            var settings = (ApplicationSettingsBase)typeof(tavl.Login).Assembly.GetType("tavl.Properties.Settings")
+                .GetProperty("Default", BindingFlags.Public | BindingFlags.Static).GetValue(null);
+            settings["tavl_WebRef_Service"] = "http://127.0.0.1:" + _server.Port + "/" + TavlServer.Program.ServicePath;
+        }
+
+        public void Dispose()
+        {
+            _server.Dispose();
+        }
+
+        static T Field<T>(object target, string name)
+        {
+            for (var type = target.GetType(); type != null; type = type.BaseType)
+            {
+                var field = type.GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);
+                if (field != null)
+                    return (T)field.GetValue(target);
+            }
+            throw new MissingFieldException(target.GetType().Name, name);
+        }
+
+        /// <summary>What the user's click on a tool bar button of the form does.</summary>
+        static void Click(object form, string button)
+        {
+            Field<ToolStripItem>(form, button).PerformClick();
+            Application.DoEvents();
+        }
+
+        /// <summary>Text typed into a box and the box left (its bindings write the value).</summary>
+        static void Type(Control box, string text)
+        {
+            box.Text = text;
+            foreach (Binding binding in box.DataBindings)
+                binding.WriteValue();
+        }
+
+        /// <summary>Answers each message box shown until the returned object is disposed, keeping their texts.</summary>
+        static IDisposable Answer(DialogResult result, List<string> texts = null)
+        {
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (var box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm" && f.Visible).ToList())
+                {
+                    if (texts != null)
+                        texts.Add(Field<string>(box, "msgbox_text"));
+                    box.DialogResult = result;
+                }
+            };
+            timer.Start();
+            return timer;
+        }
+
+        static string[] ServerNames<TSource>(string table, string column = "Name") where TSource : tavl.DataExplorer.DataSourceBase, new()
+        {
+            var source = new TSource();
+            source.ReadDataByClient(TrackData.ClientId);
+            return source.SourceDataSet.Tables[table].AsEnumerable().Select(r => r[column].ToString()).OrderBy(x => x).ToArray();
+        }
+
+        /// <summary>Runs the job in the main window (the explorers read its group selection).</summary>
+        static async Task InMainWindow(Action<Form> job)
+        {
+            await Tests.Track.MainWindowRun.LogIn();
+            var errors = Tests.Track.MainWindowRun.Show(job);
+            Assert.Empty(errors);
+        }
+
+        static object Call(object target, string method, params object[] args)
+        {
+            return target.GetType().GetMethod(method, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance).Invoke(target, args);
+        }
+
+        static T Opened<T>() where T : Form
+        {
+            return Application.OpenForms.OfType<T>().Last();
+        }
+
+        static void Pump(Func<bool> until)
+        {
+            Tests.Track.MainWindowRun.Pump(until);
+        }
+
+        [Fact]
+        public async Task WarningRecipientsAreAddedEditedAndDeletedAndAnEmptyAddressIsRefused()
+        {
+            await InMainWindow(main =>
+            {
+                Call(main, "ShowWarningRecipients");
+                var explorer = Opened<WarningRecipientExplorer>();
+                Click(explorer, "bindingNavigatorAddNewItem");
+                Field<ComboBox>(explorer, "typeComboBox").SelectedIndex = 1;
+                Type(Field<TextBox>(explorer, "nameTextBox"), "Night desk");
+                Click(explorer, "saveToolStripButton");
+                Assert.Equal(new[] { "Office" }, ServerNames<WarningRecipientDataSource>("WarningRecipient"));
+                Type(Field<TextBox>(explorer, "addressTextBox"), "night@test.example");
+                Click(explorer, "saveToolStripButton");
+                Assert.Equal(new[] { "night@test.example", "office@test.example" }, ServerNames<WarningRecipientDataSource>("WarningRecipient", "Address"));
+
+                Type(Field<TextBox>(explorer, "nameTextBox"), "Night shift");
+                Click(explorer, "saveToolStripButton");
+                Assert.Equal(new[] { "Night shift", "Office" }, ServerNames<WarningRecipientDataSource>("WarningRecipient"));
+                using (Answer(DialogResult.Yes))
+                    Click(explorer, "bindingNavigatorDeleteItem");
+                Assert.Equal(new[] { "Office" }, ServerNames<WarningRecipientDataSource>("WarningRecipient"));
+                explorer.Dispose();
+            });
+        }
+
+        [Fact]
+        public async Task GeofencingRuleWithObjectZonePolicyAndRecipientIsSavedAndReopened()
+        {
+            await InMainWindow(main =>
+            {
+                Call(main, "ShowOldGeofencingRules");
+                var explorer = Opened<GeofencingRuleExplorer>();
+                Click(explorer, "bindingNavigatorAddNewItem");
+                Type(Field<TextBox>(explorer, "nameTextBox"), "Market watch");
+                // The object VAN-2 and the zone Market ticked in their lists.
+                Tick(Field<GRuleUserControl>(explorer, "objectsGRuleUserControl"), "VAN-2");
+                Tick(Field<GRuleUserControl>(explorer, "zonesGRuleUserControl"), "Market");
+                // A warning row: the recipient Office with the policy Once (the values their lists give).
+                var warnings = Field<GRuleWarningUserControl>(explorer, "gRuleWarningUserControl");
+                Field<BindingSource>(warnings, "_bindingSource").AddNew();
+                var grid = Field<DataGridView>(warnings, "mainDataGridView");
+                grid.Rows[0].Cells["WarningRecipient"].Value = 6;
+                grid.Rows[0].Cells["WarningPolicy"].Value = 2;
+                Click(explorer, "saveToolStripButton");
+                explorer.Dispose();
+
+                var rules = new GeofencingRuleDataSource();
+                rules.ReadDataByClient(TrackData.ClientId);
+                var saved = rules.SourceDataSet;
+                var rule = saved.Tables["GEOFENCINGRULE"].AsEnumerable().Single(r => (string)r["Name"] == "Market watch");
+                Func<string, string, int[]> assigned = (table, column) => saved.Tables[table].AsEnumerable()
+                    .Where(r => Equals(r["GeofencingRuleId"], rule["GeofencingRuleId"])).Select(r => Convert.ToInt32(r[column])).ToArray();
+                Assert.Equal(new[] { 12 }, assigned("GRULEOBJECT", "ObjectId"));
+                Assert.Equal(new[] { 2 }, assigned("GRULEZONE", "ZoneId"));
+                Assert.Equal(new[] { 6 }, assigned("GRULEWARNING", "WarningRecipientId"));
+                Assert.Equal(new[] { 2 }, assigned("GRULEWARNING", "WarningPolicyId"));
+
+                // Reopened, the rule shows its object ticked.
+                Call(main, "ShowOldGeofencingRules");
+                explorer = Opened<GeofencingRuleExplorer>();
+                var source = explorer.DataSource.BindingSource;
+                source.Position = source.Find("Name", "Market watch");
+                Application.DoEvents();
+                var objects = Field<DataGridView>(Field<GRuleUserControl>(explorer, "objectsGRuleUserControl"), "mainDataGridView");
+                Assert.Equal(new[] { "VAN-2" }, objects.Rows.Cast<DataGridViewRow>().Where(r => true.Equals(r.Cells["Assigned"].Value)).Select(r => r.Cells["Name"].Value.ToString()).ToArray());
+                explorer.Dispose();
+            });
+        }
+
+        [Fact]
+        public async Task WarningConsoleListsTheWarningsByDateConfirmsOneAndSavesItsSettings()
+        {
+            await InMainWindow(main =>
+            {
+                Call(main, "ShowWarningConsole");
+                var console = (WarningConsole)main.GetType().GetProperty("WarningConsole").GetValue(main);
+                Field<DevExpress.XtraBars.BarEditItem>(console, "fromBarEditItem").EditValue = DateTime.Today.AddDays(-1);
+                Field<DevExpress.XtraBars.BarButtonItem>(console, "refreshBarButtonItem").PerformClick();
+                var list = Field<BindingSource>(console, "_bindingSource");
+                Pump(() => list != null && list.Count == 2 || (list = Field<BindingSource>(console, "_bindingSource")) != null && list.Count == 2);
+                Assert.Equal(new[] { "VAN-1 entered Depot", "VAN-2 drove over 80 km/h" }, list.Cast<DataRowView>().Select(r => r["MessageText"].ToString()).OrderBy(x => x).ToArray());
+
+                // The geofencing warning (it asks for a confirmation) selected and confirmed.
+                list.Position = list.Find("WarningId", 1);
+                using (Answer(DialogResult.OK))
+                    Field<DevExpress.XtraBars.BarButtonItem>(console, "confirmBarButtonItem").PerformClick();
+                Assert.Equal(new[] { 2 }, SessionData.Service.GetClientConsoleWarnings(TrackData.ClientId).Tables[0].AsEnumerable().Select(r => r.Field<int>("WarningId")).ToArray());
+
+                // Settings: a refresh every 30 s saved.
+                var timer = new Timer { Interval = 200 };
+                timer.Tick += (s, e) =>
+                {
+                    var settings = Application.OpenForms.OfType<WarningConfigurationExplorer>().FirstOrDefault();
+                    var ok = settings == null ? null : Field<DevExpress.XtraEditors.SimpleButton>(settings, "okButton");
+                    if (ok == null || !ok.Enabled)
+                        return;
+                    timer.Stop();
+                    var control = Field<WarningConfigurationUserControl>(settings, "warningConfigurationUserControl1");
+                    Field<NumericUpDown>(control, "refreshRateNumericUpDown").Value = 30;
+                    ok.PerformClick();
+                };
+                timer.Start();
+                Field<DevExpress.XtraBars.BarButtonItem>(console, "settingsBarButtonItem").PerformClick();
+                timer.Dispose();
+                Pump(() => Convert.ToInt32(SessionData.Service.GetWarningConfiguration(TrackData.ClientId).Tables["WarningConfiguration"].Rows[0]["RefreshRate"]) == 30);
+                Assert.Equal(30, Convert.ToInt32(SessionData.Service.GetWarningConfiguration(TrackData.ClientId).Tables["WarningConfiguration"].Rows[0]["RefreshRate"]));
+            });
+        }
+
+        /// <summary>A user's tick in the Assigned column of the row showing the name.</summary>
+        static void Tick(GRuleUserControl list, string name)
+        {
+            var grid = Field<DataGridView>(list, "mainDataGridView");
+            var row = grid.Rows.Cast<DataGridViewRow>().Single(r => r.Cells.Cast<DataGridViewCell>().Any(c => name.Equals(c.Value)));
+            row.Cells["Assigned"].Value = true;
+            Application.DoEvents();
+        }
+    }
+}
