@@ -27,11 +27,18 @@ namespace Tests.Zones
 
         public GeofencingAndWarningJobsTests()
         {
+            _server = StartServer();
+        }
+
+        /// <summary>The stand-in server with data/zones.xml, and the program's settings pointed at it.</summary>
+        internal static TavlServer.SoapServer StartServer()
+        {
             ScopedStorageProvider.Current = new AppDomainScopedStorage();
-            _server = TavlServer.Program.Start(0, Path.Combine(Path.GetDirectoryName(typeof(GeofencingAndWarningJobsTests).Assembly.Location), "001_tavl", "data", "zones.xml"));
+            var server = TavlServer.Program.Start(0, Path.Combine(Path.GetDirectoryName(typeof(GeofencingAndWarningJobsTests).Assembly.Location), "001_tavl", "data", "zones.xml"));
             var settings = (ApplicationSettingsBase)typeof(tavl.Login).Assembly.GetType("tavl.Properties.Settings")
                 .GetProperty("Default", BindingFlags.Public | BindingFlags.Static).GetValue(null);
-            settings["tavl_WebRef_Service"] = "http://127.0.0.1:" + _server.Port + "/" + TavlServer.Program.ServicePath;
+            settings["tavl_WebRef_Service"] = "http://127.0.0.1:" + server.Port + "/" + TavlServer.Program.ServicePath;
+            return server;
         }
 
         public void Dispose()
@@ -39,7 +46,7 @@ namespace Tests.Zones
             _server.Dispose();
         }
 
-        static T Field<T>(object target, string name)
+        internal static T Field<T>(object target, string name)
         {
             for (var type = target.GetType(); type != null; type = type.BaseType)
             {
@@ -51,14 +58,14 @@ namespace Tests.Zones
         }
 
         /// <summary>What the user's click on a tool bar button of the form does.</summary>
-        static void Click(object form, string button)
+        internal static void Click(object form, string button)
         {
             Field<ToolStripItem>(form, button).PerformClick();
             Application.DoEvents();
         }
 
         /// <summary>Text typed into a box and the box left (its bindings write the value).</summary>
-        static void Type(Control box, string text)
+        internal static void Type(Control box, string text)
         {
             box.Text = text;
             foreach (Binding binding in box.DataBindings)
@@ -66,7 +73,7 @@ namespace Tests.Zones
         }
 
         /// <summary>Answers each message box shown until the returned object is disposed, keeping their texts.</summary>
-        static IDisposable Answer(DialogResult result, List<string> texts = null)
+        internal static IDisposable Answer(DialogResult result, List<string> texts = null)
         {
             var timer = new Timer { Interval = 100 };
             timer.Tick += (s, e) =>
@@ -82,7 +89,7 @@ namespace Tests.Zones
             return timer;
         }
 
-        static string[] ServerNames<TSource>(string table, string column = "Name") where TSource : tavl.DataExplorer.DataSourceBase, new()
+        internal static string[] ServerNames<TSource>(string table, string column = "Name") where TSource : tavl.DataExplorer.DataSourceBase, new()
         {
             var source = new TSource();
             source.ReadDataByClient(TrackData.ClientId);
@@ -90,24 +97,24 @@ namespace Tests.Zones
         }
 
         /// <summary>Runs the job in the main window (the explorers read its group selection).</summary>
-        static async Task InMainWindow(Action<Form> job)
+        internal static async Task InMainWindow(Action<Form> job)
         {
             await Tests.Track.MainWindowRun.LogIn();
             var errors = Tests.Track.MainWindowRun.Show(job);
             Assert.Empty(errors);
         }
 
-        static object Call(object target, string method, params object[] args)
+        internal static object Call(object target, string method, params object[] args)
         {
             return target.GetType().GetMethod(method, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance).Invoke(target, args);
         }
 
-        static T Opened<T>() where T : Form
+        internal static T Opened<T>() where T : Form
         {
             return Application.OpenForms.OfType<T>().Last();
         }
 
-        static void Pump(Func<bool> until)
+        internal static void Pump(Func<bool> until)
         {
             Tests.Track.MainWindowRun.Pump(until);
         }
