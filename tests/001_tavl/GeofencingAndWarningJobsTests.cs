@@ -1,13 +1,10 @@
 using System;
 using System.Collections.Generic;
-using System.Configuration;
 using System.Data;
-using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using Jalterex.ScopedStorage;
 using tavl;
 using tavl.Warnings;
 using Telleza.Common;
@@ -17,33 +14,18 @@ using Xunit;
 namespace Tests.Zones
 {
     /// <summary>
-    /// Geofencing and warning jobs (45, 49, 52) against the stand-in server with the data of
-    /// data/zones.xml, after the program's command-line login: each window opened from the main
-    /// window as its ribbon item opens it and worked as a user does.
+    /// Geofencing and warning jobs (45, 49, 52) in the shared main window (data/main.xml):
+    /// each window opened from the main window as its ribbon item opens it and worked as a user
+    /// does.
     /// </summary>
-    public class GeofencingAndWarningJobsTests : IDisposable
+    [Collection(MainWindow.Name)]
+    public class GeofencingAndWarningJobsTests
     {
-        readonly TavlServer.SoapServer _server;
+        readonly MainWindow _window;
 
-        public GeofencingAndWarningJobsTests()
+        public GeofencingAndWarningJobsTests(MainWindow window)
         {
-            _server = StartServer();
-        }
-
-        /// <summary>The stand-in server with data/zones.xml, and the program's settings pointed at it.</summary>
-        internal static TavlServer.SoapServer StartServer()
-        {
-            ScopedStorageProvider.Current = new AppDomainScopedStorage();
-            var server = TavlServer.Program.Start(0, Path.Combine(Path.GetDirectoryName(typeof(GeofencingAndWarningJobsTests).Assembly.Location), "001_tavl", "data", "zones.xml"));
-            var settings = (ApplicationSettingsBase)typeof(tavl.Login).Assembly.GetType("tavl.Properties.Settings")
-                .GetProperty("Default", BindingFlags.Public | BindingFlags.Static).GetValue(null);
-            settings["tavl_WebRef_Service"] = "http://127.0.0.1:" + server.Port + "/" + TavlServer.Program.ServicePath;
-            return server;
-        }
-
-        public void Dispose()
-        {
-            _server.Dispose();
+            _window = window;
         }
 
         internal static T Field<T>(object target, string name)
@@ -96,12 +78,11 @@ namespace Tests.Zones
             return source.SourceDataSet.Tables[table].AsEnumerable().Select(r => r[column].ToString()).OrderBy(x => x).ToArray();
         }
 
-        /// <summary>Runs the job in the main window (the explorers read its group selection).</summary>
-        internal static async Task InMainWindow(Action<Form> job)
+        /// <summary>Runs the job in the shared main window (the explorers read its group selection).</summary>
+        Task InMainWindow(Action<Form> job)
         {
-            await Tests.Track.MainWindowRun.LogIn();
-            var errors = Tests.Track.MainWindowRun.Show(job);
-            Assert.Empty(errors);
+            Assert.Empty(_window.Run(job));
+            return Task.CompletedTask;
         }
 
         internal static object Call(object target, string method, params object[] args)
@@ -116,7 +97,7 @@ namespace Tests.Zones
 
         internal static void Pump(Func<bool> until)
         {
-            Tests.Track.MainWindowRun.Pump(until);
+            MainWindow.Pump(until);
         }
 
         [Fact]

@@ -8,22 +8,24 @@ using static Tests.Zones.GeofencingAndWarningJobsTests;
 namespace Tests.Warnings
 {
     /// <summary>
-    /// Job 50: warning policies in their window, opened from the main window as its ribbon item
-    /// opens it, against the stand-in server with the data of data/zones.xml.
+    /// Job 50: warning policies in their window, opened from the shared main window as its ribbon
+    /// item opens it.
     /// </summary>
-    public class WarningPolicyTests : System.IDisposable
+    [Collection(MainWindow.Name)]
+    public class WarningPolicyTests
     {
-        readonly TavlServer.SoapServer _server = StartServer();
+        readonly MainWindow _window;
 
-        public void Dispose()
+        public WarningPolicyTests(MainWindow window)
         {
-            _server.Dispose();
+            _window = window;
         }
 
         [Fact]
         public async Task PolicyIsAddedChangedAndDeleted()
         {
-            await InMainWindow(main =>
+            await Task.CompletedTask;
+            Assert.Empty(_window.Run(main =>
             {
                 Call(main, "ShowWarningPolicies");
                 var explorer = Opened<WarningPolicyExplorer>();
@@ -43,7 +45,7 @@ namespace Tests.Warnings
                     Click(explorer, "bindingNavigatorDeleteItem");
                 Assert.Equal(new[] { "Once" }, ServerNames<WarningPolicyDataSource>("WARNINGPOLICY"));
                 explorer.Dispose();
-            });
+            }));
         }
     }
 }
