@@ -78,7 +78,7 @@ namespace tavl
             // The splash is started before InitializeComponent so it shows while the heavy control
             // setup runs; every _splash.UpdateProgress call below depends on it being started
             // here.
-            Utilities.Start(StartSplash);
+            StartSplash();
             if (Log.IsDebugEnabled) { Log.Debug("Splash screen started."); }
 
             if (Log.IsDebugEnabled) { Log.Debug("Starting MainForm InitializeComponent..."); }

@@ -44,13 +44,13 @@ namespace tavl
         private static SplashForm _splash;
 
         /// <summary>
-        /// Application.Run starts a message loop for the splash and blocks the calling thread until
-        /// that form closes.
+        /// Shows the splash on the thread that makes the main form: under Mono's X11 driver a
+        /// second thread with a message loop of its own crashed the program (XFilterEvent).
         /// </summary>
         private static void StartSplash()
         {
             _splash = new SplashForm();
-            Application.Run(_splash);
+            _splash.Show();
         }
 
         private void CloseSplash()
