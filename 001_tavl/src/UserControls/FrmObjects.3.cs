@@ -171,7 +171,7 @@ namespace tavl.UserControls
 				return;
 
 			DataView view = new DataView(_smsCommands[objectId]);
-			// With no commands the submenu is disabled rather than shown empty.
+			// With no commands the submenu is disabled rather than shown empty (the object menu enables it again).
 			if (view.Count == 0)
 			{
 				barSubItem.Enabled = false;

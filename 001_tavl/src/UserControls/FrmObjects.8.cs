@@ -91,6 +91,8 @@ namespace tavl.UserControls
                 if (hasSendCommand)
                 {
                     _sendCommandToSingleObjectBarSubItem.Visibility = BarItemVisibility.Always;
+                    // Enabled again for this object: the sub-menu's GetItemData disables it for an object without commands.
+                    _sendCommandToSingleObjectBarSubItem.Enabled = true;
                     _sendCommandToMultipleObjectBarButtonItem.Visibility = BarItemVisibility.Never;
                 }
 
