@@ -119,9 +119,10 @@ namespace DevExpress.XtraBars
             var image = large ? LargeImage : SmallImage;
             view.Text = link.Caption;
             view.Image = image;
-            // a toolbar shows the glyph alone unless the paint style asks for the caption
+            // a toolbar shows the glyph alone unless the paint style asks for the caption, or the glyph
+            // shows nothing (a wholly transparent image, as the program's missing images are)
             view.DisplayStyle = image == null || (paint == BarItemPaintStyle.Caption && kind != BarViewKind.Menu) ? ToolStripItemDisplayStyle.Text
-                : kind == BarViewKind.Toolbar && paint == BarItemPaintStyle.Standard ? ToolStripItemDisplayStyle.Image
+                : kind == BarViewKind.Toolbar && paint == BarItemPaintStyle.Standard && !IsBlank(image) ? ToolStripItemDisplayStyle.Image
                 : ToolStripItemDisplayStyle.ImageAndText;
             if (large)
             {
@@ -135,6 +136,9 @@ namespace DevExpress.XtraBars
                 : hint ?? description ?? (ItemShortcut.IsExist ? link.Caption + " (" + ItemShortcut + ")" : null);
             if (view is ToolStripMenuItem menuItem && ItemShortcut.IsExist) menuItem.ShortcutKeyDisplayString = ItemShortcut.ToString();
         }
+
+        static bool IsBlank(Image image) =>
+            image is Bitmap bitmap && Enumerable.Range(0, bitmap.Width * bitmap.Height).All(i => bitmap.GetPixel(i % bitmap.Width, i / bitmap.Width).A == 0);
 
         protected override void Dispose(bool disposing)
         {
