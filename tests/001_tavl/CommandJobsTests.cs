@@ -1,15 +1,18 @@
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.XtraBars;
 using DevExpress.XtraGrid.Views.Grid;
+using Telleza.Common;
 using tavl.UserControls;
+using tavl.UserControls.MaintenanceServices;
 using Xunit;
 
 namespace Tests.Jobs
 {
-    /// <summary>The command jobs of the object list in the main window (tests/001_tavl/MainWindow.cs, data/main.xml).</summary>
+    /// <summary>The jobs of commands and maintenance services in the main window (tests/001_tavl/MainWindow.cs, data/main.xml).</summary>
     [Collection(MainWindow.Name)]
     public class CommandJobsTests
     {
@@ -51,6 +54,49 @@ namespace Tests.Jobs
 
             Assert.Empty(errors);
             Assert.Equal(new[] { "", "Get position" }, commands);
+        }
+
+        [Fact]
+        public void Job58_AServiceByDateIsCreatedForAnObjectListedAndRemoved()
+        {
+            MaintenanceServiceObjectModel listed = null;
+            object removed = null;
+            var errors = _window.Run(form =>
+            {
+                var item = MainWindow.Field<BarButtonItem>(form, "maintenanceServiceBarButtonItem");
+                item.PerformClick();
+                var management = (FrmMaintenanceServiceManagement)form.GetType().GetProperty("MaintenanceServiceManagementForm").GetValue(form);
+                var view = MainWindow.Field<GridView>(management, "gridViewMaintenanceService");
+                Func<object> cell = () => view.RowCount == 2 ? view.GetRowCellValue(0, "4") : null;
+                MainWindow.Pump(() => view.RowCount == 2);
+                // The create dialog of VAN-1's (row 0) by-date service (column 4), saved with its first dates.
+                using (var dialog = FrmMaintenanceServiceObjectFactory.CreateFrmMaintenanceServiceObject(11, (MaintenanceServiceModel)view.Columns["4"].Tag, null))
+                {
+                    Invoke(dialog, "saveBarButtonItem_ItemClick", null, null);
+                }
+                // Listed as the list reloads from the server.
+                Invoke(management, "LoadMaintenanceServices");
+                MainWindow.Pump(() => cell() is MaintenanceServiceObjectModel);
+                listed = cell() as MaintenanceServiceObjectModel;
+                Invoke(management, "RemoveMaintenanceServiceObject", listed);
+                Invoke(management, "LoadMaintenanceServices");
+                MainWindow.Pump(() => cell() == DBNull.Value);
+                removed = cell();
+                item.PerformClick();
+            });
+
+            Assert.Empty(errors);
+            Assert.Equal(DateTime.Now.Date.AddDays(1).Ticks, listed.ExpirationLimit);
+            Assert.Equal(MaintenanceServiceObjectStatus.Active, listed.Status);
+            Assert.Equal(DBNull.Value, removed);
+        }
+
+        static void Invoke(object owner, string method, params object[] arguments)
+        {
+            var type = owner.GetType();
+            while (type.GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.DeclaredOnly) == null)
+                type = type.BaseType;
+            type.GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.DeclaredOnly).Invoke(owner, arguments);
         }
     }
 }
