@@ -83,6 +83,40 @@ namespace Tests.Jobs
         }
 
         [Fact]
+        public async Task Job55_AUsersRoleAndFeaturesAreEdited()
+        {
+            await LogIn();
+            // Both windows are internal to the program.
+            var editType = typeof(tavl.Login).Assembly.GetType("tavl.FrmEditUser");
+            Func<object, string, object> field = (o, name) => o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
+            var typist = new Timer { Interval = 200 };
+            typist.Tick += (s, e) =>
+            {
+                var form = Application.OpenForms.Cast<Form>().SingleOrDefault(f => f.GetType() == editType);
+                if (form == null) return;
+                typist.Stop();
+                // Ben, a disabled user with the client application, made a user with Garmin messaging instead.
+                ((ComboBox)field(form, "rolesComboBox")).SelectedItem = tavl.Properties.Resources.RoleUser;
+                var features = (CheckedListBox)field(form, "featuresCheckedListBox");
+                features.SetItemChecked(features.Items.Cast<object>().ToList().FindIndex(f => f.Equals("Garmin messaging")), true);
+                features.SetItemChecked(features.Items.Cast<object>().ToList().FindIndex(f => f.Equals("Client application")), false);
+                ((TextBox)field(form, "tbPassword")).Text = ((TextBox)field(form, "tbRetypePassword")).Text = "benben";
+                Call(form, "btSave_Click", null, EventArgs.Empty);
+            };
+            using (var users = (Form)Activator.CreateInstance(typeof(tavl.Login).Assembly.GetType("tavl.FrmUsers"), true))
+            {
+                users.Show();
+                ((ListView)field(users, "lvUsers")).Items.Cast<ListViewItem>().Single(i => i.Text == "ben").Selected = true;
+                typist.Start();
+                Call(users, "btEdit_Click", null, EventArgs.Empty);
+            }
+
+            Assert.Equal(1, SessionData.Service.GetUser(4).Tables[0].Rows[0]["RoleId"]);
+            var enabled = SessionData.Service.GetUserFeatures(4).Tables[0].AsEnumerable().Where(r => (bool)r["Enabled"]).Select(r => (int)r["FeatureId"]);
+            Assert.Equal(new[] { 14 }, enabled);
+        }
+
+        [Fact]
         public async Task DriverWithoutANameIsRefusedAndOneWithItsKeysIsCreated()
         {
             await LogIn();
