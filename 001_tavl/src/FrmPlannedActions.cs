@@ -53,7 +53,12 @@ namespace tavl
             _plannedActionsDataGridView.EndEdit();
             foreach (var row in _plannedActions.Rows.Cast<DataRow>().ToList())
             {
-                if (row.RowState == DataRowState.Added)
+                // Entering the grid's new row adds a row (Mono at once); one left empty is not saved.
+                if (row.RowState == DataRowState.Added && _plannedActions.Columns.Cast<DataColumn>().All(c => c.ColumnName == "ObjectId" || row.IsNull(c)))
+                {
+                    row.Delete();
+                }
+                else if (row.RowState == DataRowState.Added)
                 {
                     row[IdColumn] = SessionData.Service.CreatePlannedActions(ToDataSet(row));
                 }

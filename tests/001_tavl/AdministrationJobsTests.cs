@@ -117,6 +117,53 @@ namespace Tests.Jobs
         }
 
         [Fact]
+        public async Task Job71_PlannedActionsAreCreatedEditedAndDeleted()
+        {
+            await LogIn();
+            Func<string[]> stored = () => SessionData.Service.GetPlannedActionsByObject(11).Tables[0].AsEnumerable().Select(r => (string)r["Name"]).OrderBy(n => n).ToArray();
+            var objects = new DataTable();
+            objects.Columns.Add("ObjectId", typeof(int));
+            objects.Columns.Add("Number");
+            string[] saved;
+            using (var form = new FrmPlannedActions(objects.Rows.Add(11, "VAN-1")))
+            {
+                form.Show();
+                var grid = (DataGridView)typeof(FrmPlannedActions).GetField("_plannedActionsDataGridView", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+                var actions = (DataTable)grid.DataSource;
+                // The stored one renamed and a new one added, saved; the new one deleted.
+                actions.Rows[0]["Name"] = "Tyre swap";
+                actions.Rows.Add(null, 11, "Oil", new DateTime(2024, 6, 1), 90, "");
+                Call(form, "OnEditButtonClick", null, EventArgs.Empty);
+                saved = stored();
+                grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().Single(r => "Oil".Equals(r.Cells["Name"].Value)).Cells["Name"];
+                Call(form, "OnDeleteButtonClick", null, EventArgs.Empty);
+            }
+
+            Assert.Equal(new[] { "Oil", "Tyre swap" }, saved);
+            Assert.Equal(new[] { "Tyre swap" }, stored());
+        }
+
+        [Fact]
+        public async Task PlannedActionsSaveNoEmptyRowOfTheGridsNewRow()
+        {
+            await LogIn();
+            var objects = new DataTable();
+            objects.Columns.Add("ObjectId", typeof(int));
+            objects.Columns.Add("Number");
+            using (var form = new FrmPlannedActions(objects.Rows.Add(11, "VAN-1")))
+            {
+                form.Show();
+                var grid = (DataGridView)typeof(FrmPlannedActions).GetField("_plannedActionsDataGridView", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+                // A click into the new row's cell (Mono adds the row to the table at once), then Save.
+                grid.CurrentCell = grid.Rows[grid.NewRowIndex].Cells["Name"];
+                grid.BeginEdit(true);
+                Call(form, "OnEditButtonClick", null, EventArgs.Empty);
+            }
+
+            Assert.Equal(1, SessionData.Service.GetPlannedActionsByObject(11).Tables[0].Rows.Count);
+        }
+
+        [Fact]
         public async Task DriverWithoutANameIsRefusedAndOneWithItsKeysIsCreated()
         {
             await LogIn();
