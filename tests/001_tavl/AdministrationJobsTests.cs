@@ -83,6 +83,87 @@ namespace Tests.Jobs
         }
 
         [Fact]
+        public async Task Job55_AUsersRoleAndFeaturesAreEdited()
+        {
+            await LogIn();
+            // Both windows are internal to the program.
+            var editType = typeof(tavl.Login).Assembly.GetType("tavl.FrmEditUser");
+            Func<object, string, object> field = (o, name) => o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
+            var typist = new Timer { Interval = 200 };
+            typist.Tick += (s, e) =>
+            {
+                var form = Application.OpenForms.Cast<Form>().SingleOrDefault(f => f.GetType() == editType);
+                if (form == null) return;
+                typist.Stop();
+                // Ben, a disabled user with the client application, made a user with Garmin messaging instead.
+                ((ComboBox)field(form, "rolesComboBox")).SelectedItem = tavl.Properties.Resources.RoleUser;
+                var features = (CheckedListBox)field(form, "featuresCheckedListBox");
+                features.SetItemChecked(features.Items.Cast<object>().ToList().FindIndex(f => f.Equals("Garmin messaging")), true);
+                features.SetItemChecked(features.Items.Cast<object>().ToList().FindIndex(f => f.Equals("Client application")), false);
+                ((TextBox)field(form, "tbPassword")).Text = ((TextBox)field(form, "tbRetypePassword")).Text = "benben";
+                Call(form, "btSave_Click", null, EventArgs.Empty);
+            };
+            using (var users = (Form)Activator.CreateInstance(typeof(tavl.Login).Assembly.GetType("tavl.FrmUsers"), true))
+            {
+                users.Show();
+                ((ListView)field(users, "lvUsers")).Items.Cast<ListViewItem>().Single(i => i.Text == "ben").Selected = true;
+                typist.Start();
+                Call(users, "btEdit_Click", null, EventArgs.Empty);
+            }
+
+            Assert.Equal(1, SessionData.Service.GetUser(4).Tables[0].Rows[0]["RoleId"]);
+            var enabled = SessionData.Service.GetUserFeatures(4).Tables[0].AsEnumerable().Where(r => (bool)r["Enabled"]).Select(r => (int)r["FeatureId"]);
+            Assert.Equal(new[] { 14 }, enabled);
+        }
+
+        [Fact]
+        public async Task Job71_PlannedActionsAreCreatedEditedAndDeleted()
+        {
+            await LogIn();
+            Func<string[]> stored = () => SessionData.Service.GetPlannedActionsByObject(11).Tables[0].AsEnumerable().Select(r => (string)r["Name"]).OrderBy(n => n).ToArray();
+            var objects = new DataTable();
+            objects.Columns.Add("ObjectId", typeof(int));
+            objects.Columns.Add("Number");
+            string[] saved;
+            using (var form = new FrmPlannedActions(objects.Rows.Add(11, "VAN-1")))
+            {
+                form.Show();
+                var grid = (DataGridView)typeof(FrmPlannedActions).GetField("_plannedActionsDataGridView", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+                var actions = (DataTable)grid.DataSource;
+                // The stored one renamed and a new one added, saved; the new one deleted.
+                actions.Rows[0]["Name"] = "Tyre swap";
+                actions.Rows.Add(null, 11, "Oil", new DateTime(2024, 6, 1), 90, "");
+                Call(form, "OnEditButtonClick", null, EventArgs.Empty);
+                saved = stored();
+                grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().Single(r => "Oil".Equals(r.Cells["Name"].Value)).Cells["Name"];
+                Call(form, "OnDeleteButtonClick", null, EventArgs.Empty);
+            }
+
+            Assert.Equal(new[] { "Oil", "Tyre swap" }, saved);
+            Assert.Equal(new[] { "Tyre swap" }, stored());
+        }
+
+        [Fact]
+        public async Task PlannedActionsSaveNoEmptyRowOfTheGridsNewRow()
+        {
+            await LogIn();
+            var objects = new DataTable();
+            objects.Columns.Add("ObjectId", typeof(int));
+            objects.Columns.Add("Number");
+            using (var form = new FrmPlannedActions(objects.Rows.Add(11, "VAN-1")))
+            {
+                form.Show();
+                var grid = (DataGridView)typeof(FrmPlannedActions).GetField("_plannedActionsDataGridView", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+                // A click into the new row's cell (Mono adds the row to the table at once), then Save.
+                grid.CurrentCell = grid.Rows[grid.NewRowIndex].Cells["Name"];
+                grid.BeginEdit(true);
+                Call(form, "OnEditButtonClick", null, EventArgs.Empty);
+            }
+
+            Assert.Equal(1, SessionData.Service.GetPlannedActionsByObject(11).Tables[0].Rows.Count);
+        }
+
+        [Fact]
         public async Task DriverWithoutANameIsRefusedAndOneWithItsKeysIsCreated()
         {
             await LogIn();

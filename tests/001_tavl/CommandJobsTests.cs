@@ -1,0 +1,102 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DevExpress.XtraBars;
+using DevExpress.XtraGrid.Views.Grid;
+using Telleza.Common;
+using tavl.UserControls;
+using tavl.UserControls.MaintenanceServices;
+using Xunit;
+
+namespace Tests.Jobs
+{
+    /// <summary>The jobs of commands and maintenance services in the main window (tests/001_tavl/MainWindow.cs, data/main.xml).</summary>
+    [Collection(MainWindow.Name)]
+    public class CommandJobsTests
+    {
+        readonly MainWindow _window;
+
+        public CommandJobsTests(MainWindow window)
+        {
+            _window = window;
+        }
+
+        [Fact]
+        public void Job60_TheSendCommandSubMenuListsTheCommandsOfAnObjectAfterAnObjectWithout()
+        {
+            var commands = new List<string>();
+            var errors = _window.Run(form =>
+            {
+                var objects = (FrmObjects)form.GetType().GetProperty("ObjectsForm").GetValue(form);
+                var view = MainWindow.Field<GridView>(objects, "objectsGridView");
+                var menu = MainWindow.Field<PopupMenu>(objects, "objectPopupMenu");
+                var send = MainWindow.Field<BarSubItem>(objects, "_sendCommandToSingleObjectBarSubItem");
+                // VAN-2 has no module, so no commands; VAN-1's module knows one.
+                foreach (var number in new[] { "VAN-2", "VAN-1" })
+                {
+                    // A right click on the object's row opens the object menu.
+                    int row = Enumerable.Range(0, view.RowCount).First(i => (string)view.GetRowCellValue(i, "Number") == number);
+                    var grid = view.GridControl.Controls.OfType<DataGridView>().First();
+                    var cell = grid.GetCellDisplayRectangle(grid.Columns.Cast<DataGridViewColumn>().First(c => c.Visible).Index, row, false);
+                    foreach (var press in new[] { "OnMouseDown", "OnMouseUp" })
+                        typeof(Control).GetMethod(press, BindingFlags.NonPublic | BindingFlags.Instance)
+                            .Invoke(grid, new object[] { new MouseEventArgs(MouseButtons.Right, 1, cell.X + 2, cell.Y + 2, 0) });
+                    var strip = MainWindow.Field<ContextMenuStrip>(menu, "strip");
+                    var item = strip.Items.OfType<ToolStripMenuItem>().First(i => i.Text == send.Caption);
+                    if (item.Enabled)
+                        item.ShowDropDown();
+                    commands.Add(string.Join(",", send.ItemLinks.Select(l => l.Item.Caption)));
+                    strip.Close();
+                }
+            });
+
+            Assert.Empty(errors);
+            Assert.Equal(new[] { "", "Get position" }, commands);
+        }
+
+        [Fact]
+        public void Job58_AServiceByDateIsCreatedForAnObjectListedAndRemoved()
+        {
+            MaintenanceServiceObjectModel listed = null;
+            object removed = null;
+            var errors = _window.Run(form =>
+            {
+                var item = MainWindow.Field<BarButtonItem>(form, "maintenanceServiceBarButtonItem");
+                item.PerformClick();
+                var management = (FrmMaintenanceServiceManagement)form.GetType().GetProperty("MaintenanceServiceManagementForm").GetValue(form);
+                var view = MainWindow.Field<GridView>(management, "gridViewMaintenanceService");
+                Func<object> cell = () => view.RowCount == 2 ? view.GetRowCellValue(0, "4") : null;
+                MainWindow.Pump(() => view.RowCount == 2);
+                // The create dialog of VAN-1's (row 0) by-date service (column 4), saved with its first dates.
+                using (var dialog = FrmMaintenanceServiceObjectFactory.CreateFrmMaintenanceServiceObject(11, (MaintenanceServiceModel)view.Columns["4"].Tag, null))
+                {
+                    Invoke(dialog, "saveBarButtonItem_ItemClick", null, null);
+                }
+                // Listed as the list reloads from the server.
+                Invoke(management, "LoadMaintenanceServices");
+                MainWindow.Pump(() => cell() is MaintenanceServiceObjectModel);
+                listed = cell() as MaintenanceServiceObjectModel;
+                Invoke(management, "RemoveMaintenanceServiceObject", listed);
+                Invoke(management, "LoadMaintenanceServices");
+                MainWindow.Pump(() => cell() == DBNull.Value);
+                removed = cell();
+                item.PerformClick();
+            });
+
+            Assert.Empty(errors);
+            Assert.Equal(DateTime.Now.Date.AddDays(1).Ticks, listed.ExpirationLimit);
+            Assert.Equal(MaintenanceServiceObjectStatus.Active, listed.Status);
+            Assert.Equal(DBNull.Value, removed);
+        }
+
+        static void Invoke(object owner, string method, params object[] arguments)
+        {
+            var type = owner.GetType();
+            while (type.GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.DeclaredOnly) == null)
+                type = type.BaseType;
+            type.GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.DeclaredOnly).Invoke(owner, arguments);
+        }
+    }
+}
