@@ -212,21 +212,8 @@ namespace tavl
             }
             ReportManager.LastDateFrom = (DateTime)trackFromBarEditItem.EditValue;
             ReportManager.LastDateTo = (DateTime)trackToBarEditItem.EditValue;
-            Report report = ReportManager.Instance.CreateReport(
-                reportId,
-                SessionData.Service.Url,
-                TrackData.ClientId,
-                SessionData.Service.AuthHeaderValue.UserName,
-                SessionData.Service.AuthHeaderValue.Password,
-                SessionData.Service.SessionHeaderValue != null ? SessionData.Service.SessionHeaderValue.SessionID : null,
-                AppConfig.Default.UseCustomProxyServer,
-                AppConfig.Default.CustomProxyServerAddress,
-                AppConfig.Default.CustomProxyServerPort,
-                AppConfig.Default.CustomProxyServerReqAuth,
-                AppConfig.Default.CustomProxyServerUserName,
-                AppConfig.Default.CustomProxyServerPassword,
-                AppConfig.Default.MeasurementSystem,
-                true);
+            // The report takes the track period set above, whatever RememberLastReportPeriod says.
+            Report report = ReportManager.Instance.CreateReportExt(reportId, true);
             report.InitialQueryData = queryData;
             ReportManager.Instance.ShowReport(reportId, TrackData.ClientName);
         }

@@ -9,9 +9,10 @@ namespace tavl
     {
         /// <summary>
         /// Session ID is passed as null when no session header is set; credentials and proxy
-        /// settings come from the current session and app config.
+        /// settings come from the current session and app config; the last report period is
+        /// remembered as the setting says unless the caller says otherwise.
         /// </summary>
-        public static Report CreateReportExt(this ReportManager reportManager, String reportId)
+        public static Report CreateReportExt(this ReportManager reportManager, String reportId, bool? rememberLastReportPeriod = null)
         {
             return reportManager.CreateReport(reportId,
                                             SessionData.Service.Url,
@@ -26,7 +27,7 @@ namespace tavl
                                             AppConfig.Default.CustomProxyServerUserName,
                                             AppConfig.Default.CustomProxyServerPassword,
                                             AppConfig.Default.MeasurementSystem,
-                                            AppConfig.Default.RememberLastReportPeriod);
+                                            rememberLastReportPeriod ?? AppConfig.Default.RememberLastReportPeriod);
         }
     }
 }

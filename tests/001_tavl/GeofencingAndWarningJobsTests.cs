@@ -30,13 +30,7 @@ namespace Tests.Zones
 
         internal static T Field<T>(object target, string name)
         {
-            for (var type = target.GetType(); type != null; type = type.BaseType)
-            {
-                var field = type.GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);
-                if (field != null)
-                    return (T)field.GetValue(target);
-            }
-            throw new MissingFieldException(target.GetType().Name, name);
+            return MainWindow.Field<T>(target, name);
         }
 
         /// <summary>What the user's click on a tool bar button of the form does.</summary>

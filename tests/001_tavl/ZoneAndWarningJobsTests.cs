@@ -14,6 +14,7 @@ using tavl.CommandLine.Utility;
 using tavl.Warnings;
 using Telleza.Common.Track;
 using Xunit;
+using static Tests.Zones.GeofencingAndWarningJobsTests;
 
 namespace Tests.Zones
 {
@@ -31,50 +32,9 @@ namespace Tests.Zones
             _window = window;
         }
 
-        /// <summary>Calls a method of the main window (internal to the program), as its ribbon item does.</summary>
-        static object Call(object target, string method, params object[] args)
-        {
-            return target.GetType().GetMethod(method, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance).Invoke(target, args);
-        }
-
         static T Opened<T>() where T : Form
         {
             return Application.OpenForms.OfType<T>().Single();
-        }
-
-        /// <summary>What the user's click on a tool bar button of the form does.</summary>
-        static void Click(object form, string button)
-        {
-            MainWindow.Field<ToolStripItem>(form, button).PerformClick();
-            Application.DoEvents();
-        }
-
-        /// <summary>Text typed into a box and the box left (its bindings write the value).</summary>
-        static void Type(Control box, string text)
-        {
-            box.Text = text;
-            foreach (Binding binding in box.DataBindings)
-                binding.WriteValue();
-        }
-
-        /// <summary>
-        /// Answers each message box shown until the returned object is disposed with the result,
-        /// keeping their texts.
-        /// </summary>
-        static IDisposable Answer(DialogResult result, System.Collections.Generic.List<string> texts = null)
-        {
-            var timer = new System.Windows.Forms.Timer { Interval = 100 };
-            timer.Tick += (s, e) =>
-            {
-                foreach (var box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm" && f.Visible).ToList())
-                {
-                    if (texts != null)
-                        texts.Add(string.Join(" ", box.Controls.Cast<Control>().Select(c => c.Text)) + " " + MainWindow.Field<string>(box, "msgbox_text"));
-                    box.DialogResult = result;
-                }
-            };
-            timer.Start();
-            return timer;
         }
 
         static string[] Names(BindingSource source, string column = "Name")
@@ -82,13 +42,6 @@ namespace Tests.Zones
             return source.Cast<DataRowView>().Select(r => r[column].ToString()).OrderBy(x => x).ToArray();
         }
 
-
-        static string[] ServerNames<TSource>(string table, string column = "Name") where TSource : tavl.DataExplorer.DataSourceBase, new()
-        {
-            var source = new TSource();
-            source.ReadDataByClient(TrackData.ClientId);
-            return source.SourceDataSet.Tables[table].AsEnumerable().Select(r => r[column].ToString()).OrderBy(x => x).ToArray();
-        }
 
         [Fact]
         public void ZonesAreListedAddedEditedAndDeleted()
