@@ -59,8 +59,10 @@ namespace Tests
             _settings = (ApplicationSettingsBase)typeof(tavl.Login).Assembly.GetType("tavl.Properties.Settings")
                 .GetProperty("Default", BindingFlags.Public | BindingFlags.Static).GetValue(null);
             _settings["tavl_WebRef_Service"] = "http://127.0.0.1:" + Server.Port + "/" + TavlServer.Program.ServicePath;
-            // A user with no grid layouts saved yet.
+            // A user with no grid layouts saved yet, and the program's default settings (the jobs of
+            // an earlier run saved theirs, and the next run's object list stayed empty).
             new tavl.PersistableDataGridViewConfig().Reset();
+            tavl.AppConfig.Default.Reset();
             var login = Task.Run(() =>
             {
                 var l = new tavl.Login(new Arguments(new[] { "/user:anna@test", "/password:secret", "/lang:en" }));
