@@ -63,6 +63,11 @@ namespace Tests
             // an earlier run saved theirs, and the next run's object list stayed empty).
             new tavl.PersistableDataGridViewConfig().Reset();
             tavl.AppConfig.Default.Reset();
+            // Nor track layouts: one an earlier run saved left the next run's object list empty
+            // (an open fault of the program, see the issue notes).
+            var trackLayouts = (string)typeof(FrmTrack).GetField("LayoutRoot", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            if (Directory.Exists(trackLayouts))
+                Directory.Delete(trackLayouts, true);
             var login = Task.Run(() =>
             {
                 var l = new tavl.Login(new Arguments(new[] { "/user:anna@test", "/password:secret", "/lang:en" }));
