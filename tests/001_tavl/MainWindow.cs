@@ -60,14 +60,9 @@ namespace Tests
                 .GetProperty("Default", BindingFlags.Public | BindingFlags.Static).GetValue(null);
             _settings["tavl_WebRef_Service"] = "http://127.0.0.1:" + Server.Port + "/" + TavlServer.Program.ServicePath;
             // A user with no grid layouts saved yet, and the program's default settings (the jobs of
-            // an earlier run saved theirs, and the next run's object list stayed empty).
+            // an earlier run saved theirs).
             new tavl.PersistableDataGridViewConfig().Reset();
             tavl.AppConfig.Default.Reset();
-            // Nor track layouts: one an earlier run saved left the next run's object list empty
-            // (an open fault of the program, see the issue notes).
-            var trackLayouts = (string)typeof(FrmTrack).GetField("LayoutRoot", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
-            if (Directory.Exists(trackLayouts))
-                Directory.Delete(trackLayouts, true);
             var login = Task.Run(() =>
             {
                 var l = new tavl.Login(new Arguments(new[] { "/user:anna@test", "/password:secret", "/lang:en" }));

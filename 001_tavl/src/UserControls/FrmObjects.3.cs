@@ -644,13 +644,14 @@ namespace tavl.UserControls
 			if (lastObjectMsg != null)
 			{
 				// The maps refresh merges the answer into the list held so far (a diff holds the
-				// changed objects only), so the answer is stored only once it has finished;
-				// stored before, the merge ran on the answer itself and emptied the list.
+				// changed objects only) and stores the merged list; stored before, the merge ran on
+				// the answer itself and emptied the list. It is not stored again after: an answer
+				// that came meanwhile (two loads at the start) took this one's rows already, and
+				// this one, stored over it, left the list without messages.
 				Task mapsRefreshTask = RefreshMapsByProviders(lastObjectMsg);
 				await mapsRefreshTask;
 
-				// Set LastObjectMessages and Objects table primary key.
-				_lastObjectMessages = lastObjectMsg;
+				// Set the Objects table primary key.
 				// The primary key on ObjectId is what lets Rows.Find look up a row by id, for
 				// example in the planned actions handler.
 				if (_lastObjectMessages.Tables["Object"] != null)
