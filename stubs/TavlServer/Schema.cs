@@ -65,7 +65,7 @@ namespace TavlServer
             { "GRuleZone", "GeofencingRuleId:i ZoneId:i" },
             { "GRuleZoneGroup", "GeofencingRuleId:i ZoneGroupId:i" },
             { "GRuleObject", "GeofencingRuleId:i ObjectId:i" },
-            { "GRuleWarning", "GRuleWarningId:i GeofencingRuleId:i WarningRecipientId:i WarningPolicyId:i Transition:i Console:b Confirmation:b MaxSpeed:i MaxStopDuration:i RejectStale:b ValidFrom:t ValidTo:t" },
+            { "GRuleWarning", "GRuleWarningId:i GeofencingRuleId:i WarningRecipientId:i WarningPolicyId:i Transition:s Console:b Confirmation:b MaxSpeed:i MaxStopDuration:i RejectStale:b ValidFrom:t ValidTo:t" },
             { "AlarmRule", "WarningRuleId:i ClientId:i Name Type:i Comment Enabled:b GroupId:i TimeInterval" },
             { "ARuleSettings", "WarningRuleId:i Type:i Value" },
             { "ARuleObject", "WarningRuleId:i ObjectId:i" },

@@ -152,7 +152,7 @@ namespace Tests.Zones
                 Assert.Equal(new[] { 6 }, assigned("GRULEWARNING", "WarningRecipientId"));
                 Assert.Equal(new[] { 2 }, assigned("GRULEWARNING", "WarningPolicyId"));
 
-                // Reopened, the rule shows its object ticked.
+                // Reopened, the rule shows its object ticked, and its recipient and policy by name.
                 Call(main, "ShowOldGeofencingRules");
                 explorer = Opened<GeofencingRuleExplorer>();
                 var source = explorer.DataSource.BindingSource;
@@ -160,6 +160,8 @@ namespace Tests.Zones
                 Application.DoEvents();
                 var objects = Field<DataGridView>(Field<GRuleUserControl>(explorer, "objectsGRuleUserControl"), "mainDataGridView");
                 Assert.Equal(new[] { "VAN-2" }, objects.Rows.Cast<DataGridViewRow>().Where(r => true.Equals(r.Cells["Assigned"].Value)).Select(r => r.Cells["Name"].Value.ToString()).ToArray());
+                var warning = Field<DataGridView>(Field<GRuleWarningUserControl>(explorer, "gRuleWarningUserControl"), "mainDataGridView").Rows[0];
+                Assert.Equal(new object[] { "Office", "Once" }, new[] { warning.Cells["WarningRecipient"].FormattedValue, warning.Cells["WarningPolicy"].FormattedValue });
                 explorer.Dispose();
             });
         }

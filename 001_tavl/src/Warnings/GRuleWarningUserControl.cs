@@ -333,6 +333,7 @@ namespace tavl.Warnings
             mainDataGridView.CellValueChanged += mainDataGridView_CellValueChanged;
             mainDataGridView.CellValidated += mainDataGridView_CellValidated;
             mainDataGridView.DataError += mainDataGridView_DataError;
+            mainDataGridView.ShowComboBoxDisplayMembers();
            
             AddDataGridViewColumns();
         }
