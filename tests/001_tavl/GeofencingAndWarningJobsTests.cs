@@ -178,6 +178,11 @@ namespace Tests.Zones
                 var list = Field<BindingSource>(console, "_bindingSource");
                 Pump(() => list != null && list.Count == 2 || (list = Field<BindingSource>(console, "_bindingSource")) != null && list.Count == 2);
                 Assert.Equal(new[] { "VAN-1 entered Depot", "VAN-2 drove over 80 km/h" }, list.Cast<DataRowView>().Select(r => r["MessageText"].ToString()).OrderBy(x => x).ToArray());
+                // Refreshed again with the second row focused (as a click leaves it), it lists them again.
+                Field<DevExpress.XtraGrid.Views.Grid.GridView>(console, "defaultGridView").FocusedRowHandle = 1;
+                Field<DevExpress.XtraBars.BarButtonItem>(console, "refreshBarButtonItem").PerformClick();
+                Pump(() => list.Count == 2);
+                Assert.Equal(2, list.Count);
 
                 // The geofencing warning (it asks for a confirmation) selected and confirmed.
                 list.Position = list.Find("WarningId", 1);

@@ -470,7 +470,9 @@ namespace DevExpress.XtraGrid.Views.Base
             }
             _rowsDirty = false;
             int previous = _focusedRowHandle;
-            object focusedRow = IsDataRow(previous) ? GetRow(previous) : null;
+            // The focused row is read from the list only where the list still has it (a cleared
+            // list has none of the rows built before).
+            object focusedRow = IsDataRow(previous) && _rows[previous] < _list.Count ? GetRow(previous) : null;
             BuildRows();
             int focus = GridControl.InvalidRowHandle;
             if (focusedRow != null)
