@@ -146,6 +146,14 @@ namespace DevExpress.XtraEditors
             get => EditValue == null || EditValue is DBNull ? 0m : (ConvertTo(EditValue, typeof(decimal)) as decimal?) ?? 0m;
             set => EditValue = Properties.Fit(value);
         }
+        // A data binding of Value (the configuration panels bind it on property change) follows this.
+        public event EventHandler ValueChanged;
+
+        protected override void OnEditValueChanged()
+        {
+            base.OnEditValueChanged();
+            ValueChanged?.Invoke(this, EventArgs.Empty);
+        }
 
         protected override void Spin(int direction) => Value = Value + direction * Properties.Increment;
 

@@ -75,7 +75,9 @@ namespace tavl.FM4Configuration.FM55
 
         private void SetAuthNumbers()
         {
-            var bindingSource = ConfigurationForm.Instance.SMSPanel.AuthPhoneBindingSource;
+            // The FM53 editor shows this panel too: the numbers come from the SMS panel of the
+            // form the panel is shown on.
+            var bindingSource = FindForm() is FM53.ConfigurationForm fm53 ? fm53.SmsPanel.AuthPhoneBindingSource : ConfigurationForm.Instance.SMSPanel.AuthPhoneBindingSource;
             // With no binding source, both editors keep whatever list they already had: either the
             // placeholder list or the last authorised numbers.
             if (bindingSource == null)
