@@ -16,7 +16,7 @@ namespace Tests.FM4Configuration
 {
     /// <summary>
     /// The device configuration jobs (72-80) against the stand-in server (data/reports.xml: an
-    /// FM_TWO object with its configuration), as the objects list's Configuration item runs them.
+    /// FM_TWO and an FM53 object with their configurations), as the objects list's Configuration item runs them.
     /// </summary>
     public class ConfigurationJobsTests : IDisposable
     {
@@ -52,23 +52,23 @@ namespace Tests.FM4Configuration
         static System.Collections.Generic.IEnumerable<Control> Descendants(Control control) =>
             control.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(Descendants(c)));
 
-        static T Panel<T>(Form form) where T : class
+        static T Panel<T>(Form form, string field = "_configurationList") where T : class
         {
             var panels = (System.Collections.Generic.List<System.Collections.Generic.KeyValuePair<string, tavl.FM4Configuration.IConfigurationPanel>>)
-                form.GetType().GetField("_configurationList", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+                form.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
             return panels.Select(p => p.Value).OfType<T>().Single();
         }
 
         static Control Find(Control parent, string name) => parent.Controls.Find(name, true).Single();
 
         // The tab (panel) chosen in the editor's list, as a user clicks it.
-        static Control Show<T>(Form form) where T : class
+        static Control Show<T>(Form form, string tab = "moduleTabPage", string listName = "configurationListBox", string field = "_configurationList") where T : class
         {
-            ((TabControl)Find(form, "tabControl")).SelectedTab = (TabPage)Find(form, "moduleTabPage");
-            var list = (ListBox)Find(form, "configurationListBox");
+            ((TabControl)Find(form, "tabControl")).SelectedTab = (TabPage)Find(form, tab);
+            var list = (ListBox)Find(form, listName);
             list.SelectedIndex = Enumerable.Range(0, list.Items.Count).Single(i => list.Items[i] is System.Collections.Generic.KeyValuePair<string, tavl.FM4Configuration.IConfigurationPanel> item && item.Value is T);
             Application.DoEvents();
-            return (Control)(object)Panel<T>(form);
+            return (Control)(object)Panel<T>(form, field);
         }
 
         [Fact]
@@ -101,6 +101,41 @@ namespace Tests.FM4Configuration
                 Application.DoEvents();
                 Assert.Equal(120, ((NumericUpDown)Find(Show<tavl.FM4Configuration.GpsPanel>(form), "minPeriodNumericUpDown")).Value);
                 Assert.Equal("internet.changed", Find(Show<tavl.FM4Configuration.GprsPanel>(form), "apnTextBox").Text);
+            }
+        }
+
+        // The editors on ConfigurationXtraFormBase (FM10..FM55, ON1110) save their own way: FM53's
+        // System and GPRS tabs (the GPRS one is FM55's panel), spin editors bound on property change.
+        [Fact]
+        public async Task Fm53ConfigurationChangedOnTwoTabsIsSavedAndReadBackOnReopening()
+        {
+            await LogIn();
+            var answer = new Timer { Interval = 300 };
+            answer.Tick += (sender, e) =>
+            {
+                foreach (var box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList())
+                    Descendants(box).OfType<Button>().Single(b => b.Text == "Yes").PerformClick();
+            };
+            Control Tab<T>(Form form) where T : class => Show<T>(form, "modulesTabPage", "moduleListBoxControl", "_configurationPanels");
+            using (var form = new tavl.FM4Configuration.FM53.ConfigurationForm(11, "VAN-1", 0))
+            {
+                form.Show();
+                Application.DoEvents();
+                ((DevExpress.XtraEditors.SpinEdit)Find(Tab<tavl.FM4Configuration.FM53.SystemPanel>(form), "sleepTimeoutSpinEdit")).Value = 120;
+                var port = (DevExpress.XtraEditors.SpinEdit)Find(Tab<tavl.FM4Configuration.FM55.GprsPanel>(form), "portSpinEdit");
+                Assert.Equal(7001, port.Value);
+                port.Value = 7002;
+                answer.Start();
+                ((Button)Find(form, "saveFullButton")).PerformClick();
+                answer.Stop();
+            }
+
+            using (var form = new tavl.FM4Configuration.FM53.ConfigurationForm(11, "VAN-1", 0))
+            {
+                form.Show();
+                Application.DoEvents();
+                Assert.Equal(120, ((DevExpress.XtraEditors.SpinEdit)Find(Tab<tavl.FM4Configuration.FM53.SystemPanel>(form), "sleepTimeoutSpinEdit")).Value);
+                Assert.Equal(7002, ((DevExpress.XtraEditors.SpinEdit)Find(Tab<tavl.FM4Configuration.FM55.GprsPanel>(form), "portSpinEdit")).Value);
             }
         }
     }
