@@ -114,7 +114,7 @@ namespace TavlServer
             { "On1110IoPropertyMapping", IoPropertyMapping },
             { "At1000IoPropertyMapping", IoPropertyMapping },
             { "At1000CommandLog", "CommandLogId:i ObjectId:i CommandTypeId:i Timestamp:t" },
-            { "At1000DebugLog", "DebugLogId:i CommandLogId:i Timestamp:t Text" },
+            { "At1000DebugLog", "DebugLogId:i CommandLogId:i Name Value" },
             { "Firmware", "Id:i ClientId:i DateCreated:t ModuleTypeId:i ModificationId:i Version Size:i Data:x" },
             { "ObjectCommand", "Id:i ObjectId:i LoginId:i Type:i DateCreated:t DateCompleted:t Status:i DataLength:i Data:x FirmwareId:i" },
             { "GprsCommand", "GprsCommandId:i ModuleTypeId:i Command Description HasAnswer:b NeedsValue:b" },
