@@ -226,6 +226,7 @@ namespace Tests.Reporting
             Assert.Contains("VAN-1", File.ReadAllText(Path.Combine(folder, "report.xls")));
             Assert.Contains("VAN-1", File.ReadAllText(Path.Combine(folder, "report.csv")));
             Assert.StartsWith("%PDF", File.ReadAllText(Path.Combine(folder, "report.pdf")));
+            Assert.Contains("VAN-1", File.ReadAllText(Path.Combine(folder, "report.pdf")));
             Directory.Delete(folder, true);
         }
         [Fact]
