@@ -222,6 +222,11 @@ namespace tavl.DataExplorer
                 if (isValid)
                 {
                     ClearUnnecessaryData();
+                    // The value typed into a box not yet left (Save's toolbar click takes no focus)
+                    // is written to the record first: Mono's EndEdit leaves it in the box, where
+                    // .NET's pulls it (a zone saved from a track lost the name just typed).
+                    foreach (Binding binding in DataSource.BindingSource.CurrencyManager.Bindings)
+                        binding.WriteValue();
                     DataSource.BindingSource.EndEdit();
                 }
                 else

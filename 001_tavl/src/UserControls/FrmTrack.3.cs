@@ -66,12 +66,14 @@ public partial class FrmTrack : XtraForm, INotifyPropertyChanged {
       if (moveNext && sortInfo.SortOrder == ColumnSortOrder.Ascending
         || !moveNext && sortInfo.SortOrder == ColumnSortOrder.Descending) {
         // Grid navigation must run on the UI thread because this handler runs on a timer thread.
-        this.Invoke(() => trackView.MoveNext());
+        // The replay's own step is no manual position change: the handler that restarts replay
+        // for one (stop, then the replay type asked again) is detached while the row moves.
+        this.Invoke(() => { _trackBindingSource.CurrentChanged -= OnTrackBindingSourceCurrentChanged; trackView.MoveNext(); _trackBindingSource.CurrentChanged += OnTrackBindingSourceCurrentChanged; });
 
         // If it was the last row no need to replay track anymore.
         isEdgeRow = trackView.IsLastRow;
       } else {
-        this.Invoke(() => trackView.MovePrev());
+        this.Invoke(() => { _trackBindingSource.CurrentChanged -= OnTrackBindingSourceCurrentChanged; trackView.MovePrev(); _trackBindingSource.CurrentChanged += OnTrackBindingSourceCurrentChanged; });
 
         // If it was the first row no need to replay track anymore.
         isEdgeRow = trackView.IsFirstRow;
