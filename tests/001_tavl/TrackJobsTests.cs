@@ -102,6 +102,31 @@ namespace Tests.Track
             Assert.Equal(1, position);
         }
 
+        // Job 29: the geo-tunnel item opens the zone window on a new road zone through the track's
+        // points; the name typed into its name box, Save clicked straight away, is stored with it.
+        [Fact]
+        public void GeoTunnelFromTheTrackIsSavedAsARoadZoneWithTheNameTyped()
+        {
+            int points = 0;
+            string[] names = null;
+            var errors = WithTrack((form, track, scripts) =>
+            {
+                MainWindow.Field<BarButtonItem>(track, "createGeoTunnelBarButtonItem").PerformClick();
+                var explorer = Application.OpenForms.OfType<tavl.Warnings.ZoneExplorer>().Last();
+                points = explorer.DataSource.SourceDataSet.Tables["ROADZONE"].Select("ZoneId = " + ((DataRowView)explorer.DataSource.BindingSource.Current)["ZoneId"]).Length;
+                MainWindow.Field<TextBox>(explorer, "nameTextBox").Text = "Track tunnel";
+                Tests.Zones.GeofencingAndWarningJobsTests.Click(explorer, "saveToolStripButton");
+                names = Tests.Zones.GeofencingAndWarningJobsTests.ServerNames<tavl.Warnings.ZoneDataSource>("Zone");
+                using (Tests.Zones.GeofencingAndWarningJobsTests.Answer(DialogResult.Yes))
+                    Tests.Zones.GeofencingAndWarningJobsTests.Click(explorer, "bindingNavigatorDeleteItem");
+                explorer.Dispose();
+            });
+
+            Assert.Empty(errors);
+            Assert.Equal(3, points);
+            Assert.Contains("Track tunnel", names);
+        }
+
         // Job 26: the "last 24 h" preset shows the 24 hours up to the selected object's last
         // message, without the range dialog.
         [Fact]
