@@ -127,6 +127,39 @@ namespace Tests.Track
             Assert.Contains("Track tunnel", names);
         }
 
+        // Job 32: with the iButton option on (as the settings window sets it), the iButton item
+        // shows the key readings of the selected object for the period of its window, with the
+        // driver the key belongs to.
+        [Fact]
+        public void IButtonLogListsTheKeyReadingsOfTheSelectedObject()
+        {
+            string[] drivers = null;
+            bool shown = false;
+            var errors = _window.Run(form =>
+            {
+                // The log's period is the main window's (the track editors): given back afterwards.
+                var trackFrom = MainWindow.Field<BarEditItem>(form, "trackFromBarEditItem");
+                var from = trackFrom.EditValue;
+                AppConfig.Default.ShowIButton = true;
+                var item = MainWindow.Field<BarButtonItem>(form, "iButtonBarButtonItem");
+                item.PerformClick();
+                shown = ((DockPanel)form.GetType().GetProperty("IButtonDockPanel").GetValue(form)).Visibility == DockVisibility.Visible;
+                var log = (Form)form.GetType().GetProperty("IButtonForm").GetValue(form);
+                MainWindow.Field<DevExpress.XtraEditors.DateEdit>(log, "dateFromDateEdit").EditValue = DateTime.Today.AddDays(-3);
+                MainWindow.Field<DevExpress.XtraEditors.DateEdit>(log, "dateToDateEdit").EditValue = DateTime.Today.AddDays(1);
+                MainWindow.Field<DevExpress.XtraEditors.SimpleButton>(log, "btFind").PerformClick();
+                MainWindow.Pump(() => MainWindow.Field<BindingSource>(log, "iButtonBindingSource")?.Count > 0, 10);
+                drivers = MainWindow.Field<BindingSource>(log, "iButtonBindingSource").Cast<DataRowView>().Select(x => x["DriverName"].ToString()).ToArray();
+                item.PerformClick();
+                AppConfig.Default.ShowIButton = false;
+                trackFrom.EditValue = from;
+            });
+
+            Assert.Empty(errors);
+            Assert.True(shown);
+            Assert.Equal(new[] { "Rita" }, drivers);
+        }
+
         // Job 26: the "last 24 h" preset shows the 24 hours up to the selected object's last
         // message, without the range dialog.
         [Fact]
