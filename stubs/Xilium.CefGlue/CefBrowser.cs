@@ -2,15 +2,26 @@
 // frames, handlers and process messages. A browser here shows a blank page: it keeps every script
 // it is asked to run (CefFrame.Scripts) and answers each with no value. Its render side is the
 // application's render process handler, run in this process; process messages between the two
-// sides are delivered at once.
+// sides are delivered at once. Printing opens the print dialog; the developer tools window shows
+// the page's scripts.
 namespace Xilium.CefGlue
 {
     using System;
     using System.Collections.Generic;
     using System.Collections.ObjectModel;
+    using System.Drawing.Printing;
+    using System.Linq;
+    using System.Windows.Forms;
 
     public sealed class CefBrowserHost
     {
+        private readonly CefBrowser _browser;
+
+        internal CefBrowserHost(CefBrowser browser)
+        {
+            _browser = browser;
+        }
+
         public static void CreateBrowser(CefWindowInfo windowInfo, CefClient client, CefBrowserSettings settings, string url)
         {
             var browser = new CefBrowser(client, url);
@@ -21,17 +32,27 @@ namespace Xilium.CefGlue
         }
 
         /// <summary>
-        /// A blank page has nothing to print.
+        /// Opens the print dialog of the page; the blank page prints as a blank sheet.
         /// </summary>
         public void Print()
         {
+            using (var document = new PrintDocument { DocumentName = "Page" })
+            using (var dialog = new PrintDialog { Document = document, AllowPrintToFile = true, UseEXDialog = true })
+            {
+                if (dialog.ShowDialog() == DialogResult.OK)
+                    document.Print();
+            }
         }
 
         /// <summary>
-        /// There is no Chromium here to show developer tools for.
+        /// Opens the developer tools window of the page: its console, the scripts the page was
+        /// asked to run.
         /// </summary>
         public void ShowDevTools()
         {
+            var window = new Form { Text = "DevTools", Width = 640, Height = 400 };
+            window.Controls.Add(new TextBox { Multiline = true, ReadOnly = true, ScrollBars = ScrollBars.Both, WordWrap = false, Dock = DockStyle.Fill, Lines = _browser.GetMainFrame().Scripts.ToArray() });
+            window.Show();
         }
     }
 
@@ -48,7 +69,7 @@ namespace Xilium.CefGlue
         internal CefBrowser(CefClient client, string url)
         {
             _client = client;
-            _host = new CefBrowserHost();
+            _host = new CefBrowserHost(this);
             _mainFrame = new CefFrame();
             // Each browser gets its own render side, as each would have its own render process.
             var application = CefRuntime.Application;

@@ -107,5 +107,33 @@ namespace Tests.Map
             Assert.Equal(new[] { 25.3, 23.9, 24.9 }, route.Polyline.Select(x => Math.Round(x.Long, 5)).ToArray());
             Assert.InRange(route.Distance, 150000, 170000);
         }
+
+        // Job 37: the print item (Other group, Ctrl+P) opens the print dialog of the map page's
+        // browser, and the developer tools item its developer tools, whose console holds the
+        // scripts the program sent the page.
+        [Fact]
+        public void PrintAndDeveloperToolsReachTheMapsBrowser()
+        {
+            string dialog = null;
+            string[] sent = null, console = null;
+            var errors = _window.Run(form =>
+            {
+                var closer = new Timer { Interval = 200 };
+                closer.Tick += (s, e) => { foreach (var modal in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList()) { dialog = modal.Text; modal.DialogResult = DialogResult.Cancel; } };
+                closer.Start();
+                MainWindow.Field<BarButtonItem>(form, "printBarButtonItem").PerformClick();
+                closer.Stop();
+                sent = MainWindow.Frame(tavl.Mapping.MapsManager.Default.GetActiveMap().MapControl).Scripts.ToArray();
+                MainWindow.Field<BarButtonItem>(form, "devToolsBarButtonItem").PerformClick();
+                var tools = Application.OpenForms.Cast<Form>().Single(f => f.Text == "DevTools");
+                console = tools.Controls.OfType<TextBox>().Single().Lines;
+                tools.Close();
+            });
+
+            Assert.Empty(errors);
+            Assert.Equal("Print", dialog);
+            Assert.NotEmpty(sent);
+            Assert.Equal(sent, console);
+        }
     }
 }
