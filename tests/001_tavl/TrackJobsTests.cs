@@ -102,6 +102,51 @@ namespace Tests.Track
             Assert.Equal(1, position);
         }
 
+        // Job 28: the track window's KML export writes the track's positions to the KML file it
+        // opens, and its CSV export the track's rows to the file picked in the save dialog.
+        [Fact]
+        public void KmlAndCsvExportsWriteTheTrackReadBack()
+        {
+            string kml = null;
+            string[] csv = null;
+            string csvPath = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".csv");
+            var errors = WithTrack((form, track, scripts) =>
+            {
+                // The save dialog is given the file as a user types it and saves; a message (no
+                // program opens KML here) is answered.
+                var closer = new System.Windows.Forms.Timer { Interval = 200 };
+                closer.Tick += (s, e) =>
+                {
+                    foreach (var dialog in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                    {
+                        var controls = Descendants(dialog).ToList();
+                        var name = controls.OfType<ComboBox>().FirstOrDefault(x => x.Text.EndsWith(".csv"));
+                        if (name == null) { dialog.DialogResult = DialogResult.OK; continue; }
+                        name.Text = csvPath;
+                        controls.OfType<Button>().First(x => x.Text.Replace("&", "") == "Save").PerformClick();
+                    }
+                };
+                closer.Start();
+                MainWindow.Field<BarButtonItem>(track, "exportKmlBarButtonItem").PerformClick();
+                kml = File.ReadAllText(Path.Combine(Path.GetTempPath(), track.CurrentObjectTrackDefaultFileName("kml")));
+                MainWindow.Field<BarButtonItem>(track, "exportCvsBarButtonItem").PerformClick();
+                closer.Stop();
+                csv = File.ReadAllLines(csvPath);
+                File.Delete(csvPath);
+            });
+
+            Assert.Empty(errors);
+            Assert.Contains("25.1,54.6", kml);
+            Assert.Contains("25.3,54.7", kml);
+            Assert.Equal(4, csv.Length);
+            Assert.Contains(csv, x => x.Contains(";40;") && x.Contains(";54.6;25.1;"));
+        }
+
+        static IEnumerable<Control> Descendants(Control control)
+        {
+            return control.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(Descendants(x)));
+        }
+
         // Job 29: the geo-tunnel item opens the zone window on a new road zone through the track's
         // points; the name typed into its name box, Save clicked straight away, is stored with it.
         [Fact]
