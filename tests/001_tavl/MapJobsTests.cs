@@ -135,5 +135,22 @@ namespace Tests.Map
             Assert.NotEmpty(sent);
             Assert.Equal(sent, console);
         }
+
+        // Job 36: the OpenStreetMap tab's browser is given its page from the OpenLayers plug-in's
+        // local server, which serves it (a missing path: OpenLayersHttpServerTests).
+        [Fact]
+        public void OpenStreetMapPageComesFromThePluginsLocalServer()
+        {
+            string url = null;
+            _window.Run(form =>
+            {
+                var map = tavl.Mapping.MapsManager.Default.GetAllMaps().Single(x => x.Name == "OpenStreetMap");
+                url = map.MapControl.Controls.OfType<global::Jalterex.Chromium.Controls.WebControl>().Single().StartUrl;
+            });
+
+            using (var client = new WebClient { Proxy = null })
+                Assert.Contains("OpenLayers", client.DownloadString(url));
+            Assert.StartsWith("http://localhost", url);
+        }
     }
 }
