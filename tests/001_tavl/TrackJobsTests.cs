@@ -102,6 +102,30 @@ namespace Tests.Track
             Assert.Equal(1, position);
         }
 
+        // Job 27: play asks once for the replay type (No: the timed replay) and the replay walks
+        // the track to its last row (each step it took itself stopped it and asked again).
+        [Fact]
+        public void PlayAsksForTheReplayTypeOnceAndWalksTheTrack()
+        {
+            var prompts = new HashSet<Form>();
+            int position = -1;
+            var errors = WithTrack((form, track, scripts) =>
+            {
+                track.TrackBindingSource.Position = 0;
+                var answer = new System.Windows.Forms.Timer { Interval = 100 };
+                answer.Tick += (s, e) => { foreach (var dialog in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible).ToList()) if (prompts.Add(dialog)) dialog.DialogResult = DialogResult.No; };
+                answer.Start();
+                MainWindow.Field<BarButtonItem>(track, "playPauseBarButtonItem").PerformClick();
+                MainWindow.Pump(() => track.TrackBindingSource.Position == 2 && !MainWindow.Field<bool>(track, "_inTrackReplayMode"), 10);
+                answer.Stop();
+                position = track.TrackBindingSource.Position;
+            });
+
+            Assert.Empty(errors);
+            Assert.Single(prompts);
+            Assert.Equal(2, position);
+        }
+
         // Job 28: the track window's KML export writes the track's positions to the KML file it
         // opens, and its CSV export the track's rows to the file picked in the save dialog.
         [Fact]
