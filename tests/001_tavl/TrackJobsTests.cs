@@ -103,7 +103,8 @@ namespace Tests.Track
         }
 
         // Job 27: play asks once for the replay type (No: the timed replay) and the replay walks
-        // the track to its last row (each step it took itself stopped it and asked again).
+        // the track to its last row (each step it took itself stopped it and asked again). The
+        // question is shown off the window's thread, and answered on its own.
         [Fact]
         public void PlayAsksForTheReplayTypeOnceAndWalksTheTrack()
         {
@@ -113,7 +114,7 @@ namespace Tests.Track
             {
                 track.TrackBindingSource.Position = 0;
                 var answer = new System.Windows.Forms.Timer { Interval = 100 };
-                answer.Tick += (s, e) => { foreach (var dialog in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible).ToList()) if (prompts.Add(dialog)) dialog.DialogResult = DialogResult.No; };
+                answer.Tick += (s, e) => { foreach (var dialog in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible).ToList()) if (prompts.Add(dialog)) dialog.BeginInvoke(new Action(() => dialog.DialogResult = DialogResult.No)); };
                 answer.Start();
                 MainWindow.Field<BarButtonItem>(track, "playPauseBarButtonItem").PerformClick();
                 MainWindow.Pump(() => track.TrackBindingSource.Position == 2 && !MainWindow.Field<bool>(track, "_inTrackReplayMode"), 10);
@@ -183,7 +184,9 @@ namespace Tests.Track
                 MainWindow.Field<BarButtonItem>(track, "createGeoTunnelBarButtonItem").PerformClick();
                 var explorer = Application.OpenForms.OfType<tavl.Warnings.ZoneExplorer>().Last();
                 points = explorer.DataSource.SourceDataSet.Tables["ROADZONE"].Select("ZoneId = " + ((DataRowView)explorer.DataSource.BindingSource.Current)["ZoneId"]).Length;
-                MainWindow.Field<TextBox>(explorer, "nameTextBox").Text = "Track tunnel";
+                var name = MainWindow.Field<TextBox>(explorer, "nameTextBox");
+                name.Focus();
+                name.Text = "Track tunnel";
                 Tests.Zones.GeofencingAndWarningJobsTests.Click(explorer, "saveToolStripButton");
                 names = Tests.Zones.GeofencingAndWarningJobsTests.ServerNames<tavl.Warnings.ZoneDataSource>("Zone");
                 using (Tests.Zones.GeofencingAndWarningJobsTests.Answer(DialogResult.Yes))

@@ -222,11 +222,12 @@ namespace tavl.DataExplorer
                 if (isValid)
                 {
                     ClearUnnecessaryData();
-                    // The value typed into a box not yet left (Save's toolbar click takes no focus)
-                    // is written to the record first: Mono's EndEdit leaves it in the box, where
-                    // .NET's pulls it (a zone saved from a track lost the name just typed).
+                    // The value typed into the box not yet left (Save's toolbar click takes no
+                    // focus) is written to the record first: Mono's EndEdit leaves it in the box,
+                    // where .NET's pulls it (a zone saved from a track lost the name just typed).
                     foreach (Binding binding in DataSource.BindingSource.CurrencyManager.Bindings)
-                        binding.WriteValue();
+                        if (binding.Control.Focused)
+                            binding.WriteValue();
                     DataSource.BindingSource.EndEdit();
                 }
                 else
