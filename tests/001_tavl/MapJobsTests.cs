@@ -107,5 +107,50 @@ namespace Tests.Map
             Assert.Equal(new[] { 25.3, 23.9, 24.9 }, route.Polyline.Select(x => Math.Round(x.Long, 5)).ToArray());
             Assert.InRange(route.Distance, 150000, 170000);
         }
+
+        // Job 37: the print item (Other group, Ctrl+P) opens the print dialog of the map page's
+        // browser, and the developer tools item its developer tools, whose console holds the
+        // scripts the program sent the page.
+        [Fact]
+        public void PrintAndDeveloperToolsReachTheMapsBrowser()
+        {
+            string dialog = null;
+            string[] sent = null, console = null;
+            var errors = _window.Run(form =>
+            {
+                var closer = new Timer { Interval = 200 };
+                closer.Tick += (s, e) => { foreach (var modal in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList()) { dialog = modal.Text; modal.DialogResult = DialogResult.Cancel; } };
+                closer.Start();
+                MainWindow.Field<BarButtonItem>(form, "printBarButtonItem").PerformClick();
+                closer.Stop();
+                sent = MainWindow.Frame(tavl.Mapping.MapsManager.Default.GetActiveMap().MapControl).Scripts.ToArray();
+                MainWindow.Field<BarButtonItem>(form, "devToolsBarButtonItem").PerformClick();
+                var tools = Application.OpenForms.Cast<Form>().Single(f => f.Text == "DevTools");
+                console = tools.Controls.OfType<TextBox>().Single().Lines;
+                tools.Close();
+            });
+
+            Assert.Empty(errors);
+            Assert.Equal("Print", dialog);
+            Assert.NotEmpty(sent);
+            Assert.Equal(sent, console);
+        }
+
+        // Job 36: the OpenStreetMap tab's browser is given its page from the OpenLayers plug-in's
+        // local server, which serves it (a missing path: OpenLayersHttpServerTests).
+        [Fact]
+        public void OpenStreetMapPageComesFromThePluginsLocalServer()
+        {
+            string url = null;
+            _window.Run(form =>
+            {
+                var map = tavl.Mapping.MapsManager.Default.GetAllMaps().Single(x => x.Name == "OpenStreetMap");
+                url = map.MapControl.Controls.OfType<global::Jalterex.Chromium.Controls.WebControl>().Single().StartUrl;
+            });
+
+            using (var client = new WebClient { Proxy = null })
+                Assert.Contains("OpenLayers", client.DownloadString(url));
+            Assert.StartsWith("http://localhost", url);
+        }
     }
 }

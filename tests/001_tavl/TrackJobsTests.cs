@@ -102,6 +102,136 @@ namespace Tests.Track
             Assert.Equal(1, position);
         }
 
+        // Job 27: play asks once for the replay type (No: the timed replay) and the replay walks
+        // the track to its last row (each step it took itself stopped it and asked again). The
+        // question is shown off the window's thread, and answered on its own.
+        [Fact]
+        public void PlayAsksForTheReplayTypeOnceAndWalksTheTrack()
+        {
+            var prompts = new HashSet<Form>();
+            int position = -1;
+            var errors = WithTrack((form, track, scripts) =>
+            {
+                track.TrackBindingSource.Position = 0;
+                var answer = new System.Windows.Forms.Timer { Interval = 100 };
+                answer.Tick += (s, e) => { foreach (var dialog in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible).ToList()) if (prompts.Add(dialog)) dialog.BeginInvoke(new Action(() => dialog.DialogResult = DialogResult.No)); };
+                answer.Start();
+                MainWindow.Field<BarButtonItem>(track, "playPauseBarButtonItem").PerformClick();
+                MainWindow.Pump(() => track.TrackBindingSource.Position == 2 && !MainWindow.Field<bool>(track, "_inTrackReplayMode"), 10);
+                answer.Stop();
+                position = track.TrackBindingSource.Position;
+            });
+
+            Assert.Empty(errors);
+            Assert.Single(prompts);
+            Assert.Equal(2, position);
+        }
+
+        // Job 28: the track window's KML export writes the track's positions to the KML file it
+        // opens, and its CSV export the track's rows to the file picked in the save dialog.
+        [Fact]
+        public void KmlAndCsvExportsWriteTheTrackReadBack()
+        {
+            string kml = null;
+            string[] csv = null;
+            string csvPath = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".csv");
+            var errors = WithTrack((form, track, scripts) =>
+            {
+                // The save dialog is given the file as a user types it and saves; a message (no
+                // program opens KML here) is answered.
+                var closer = new System.Windows.Forms.Timer { Interval = 200 };
+                closer.Tick += (s, e) =>
+                {
+                    foreach (var dialog in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                    {
+                        var controls = Descendants(dialog).ToList();
+                        var name = controls.OfType<ComboBox>().FirstOrDefault(x => x.Text.EndsWith(".csv"));
+                        if (name == null) { dialog.DialogResult = DialogResult.OK; continue; }
+                        name.Text = csvPath;
+                        controls.OfType<Button>().First(x => x.Text.Replace("&", "") == "Save").PerformClick();
+                    }
+                };
+                closer.Start();
+                MainWindow.Field<BarButtonItem>(track, "exportKmlBarButtonItem").PerformClick();
+                kml = File.ReadAllText(Path.Combine(Path.GetTempPath(), track.CurrentObjectTrackDefaultFileName("kml")));
+                MainWindow.Field<BarButtonItem>(track, "exportCvsBarButtonItem").PerformClick();
+                closer.Stop();
+                csv = File.ReadAllLines(csvPath);
+                File.Delete(csvPath);
+            });
+
+            Assert.Empty(errors);
+            Assert.Contains("25.1,54.6", kml);
+            Assert.Contains("25.3,54.7", kml);
+            Assert.Equal(4, csv.Length);
+            Assert.Contains(csv, x => x.Contains(";40;") && x.Contains(";54.6;25.1;"));
+        }
+
+        static IEnumerable<Control> Descendants(Control control)
+        {
+            return control.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(Descendants(x)));
+        }
+
+        // Job 29: the geo-tunnel item opens the zone window on a new road zone through the track's
+        // points; the name typed into its name box, Save clicked straight away, is stored with it.
+        [Fact]
+        public void GeoTunnelFromTheTrackIsSavedAsARoadZoneWithTheNameTyped()
+        {
+            int points = 0;
+            string[] names = null;
+            var errors = WithTrack((form, track, scripts) =>
+            {
+                MainWindow.Field<BarButtonItem>(track, "createGeoTunnelBarButtonItem").PerformClick();
+                var explorer = Application.OpenForms.OfType<tavl.Warnings.ZoneExplorer>().Last();
+                points = explorer.DataSource.SourceDataSet.Tables["ROADZONE"].Select("ZoneId = " + ((DataRowView)explorer.DataSource.BindingSource.Current)["ZoneId"]).Length;
+                var name = MainWindow.Field<TextBox>(explorer, "nameTextBox");
+                name.Focus();
+                name.Text = "Track tunnel";
+                Tests.Zones.GeofencingAndWarningJobsTests.Click(explorer, "saveToolStripButton");
+                names = Tests.Zones.GeofencingAndWarningJobsTests.ServerNames<tavl.Warnings.ZoneDataSource>("Zone");
+                using (Tests.Zones.GeofencingAndWarningJobsTests.Answer(DialogResult.Yes))
+                    Tests.Zones.GeofencingAndWarningJobsTests.Click(explorer, "bindingNavigatorDeleteItem");
+                explorer.Dispose();
+            });
+
+            Assert.Empty(errors);
+            Assert.Equal(3, points);
+            Assert.Contains("Track tunnel", names);
+        }
+
+        // Job 32: with the iButton option on (as the settings window sets it), the iButton item
+        // shows the key readings of the selected object for the period of its window, with the
+        // driver the key belongs to.
+        [Fact]
+        public void IButtonLogListsTheKeyReadingsOfTheSelectedObject()
+        {
+            string[] drivers = null;
+            bool shown = false;
+            var errors = _window.Run(form =>
+            {
+                // The log's period is the main window's (the track editors): given back afterwards.
+                var trackFrom = MainWindow.Field<BarEditItem>(form, "trackFromBarEditItem");
+                var from = trackFrom.EditValue;
+                AppConfig.Default.ShowIButton = true;
+                var item = MainWindow.Field<BarButtonItem>(form, "iButtonBarButtonItem");
+                item.PerformClick();
+                shown = ((DockPanel)form.GetType().GetProperty("IButtonDockPanel").GetValue(form)).Visibility == DockVisibility.Visible;
+                var log = (Form)form.GetType().GetProperty("IButtonForm").GetValue(form);
+                MainWindow.Field<DevExpress.XtraEditors.DateEdit>(log, "dateFromDateEdit").EditValue = DateTime.Today.AddDays(-3);
+                MainWindow.Field<DevExpress.XtraEditors.DateEdit>(log, "dateToDateEdit").EditValue = DateTime.Today.AddDays(1);
+                MainWindow.Field<DevExpress.XtraEditors.SimpleButton>(log, "btFind").PerformClick();
+                MainWindow.Pump(() => MainWindow.Field<BindingSource>(log, "iButtonBindingSource")?.Count > 0, 10);
+                drivers = MainWindow.Field<BindingSource>(log, "iButtonBindingSource").Cast<DataRowView>().Select(x => x["DriverName"].ToString()).ToArray();
+                item.PerformClick();
+                AppConfig.Default.ShowIButton = false;
+                trackFrom.EditValue = from;
+            });
+
+            Assert.Empty(errors);
+            Assert.True(shown);
+            Assert.Equal(new[] { "Rita" }, drivers);
+        }
+
         // Job 26: the "last 24 h" preset shows the 24 hours up to the selected object's last
         // message, without the range dialog.
         [Fact]
