@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel;
 using System.Linq;
 using System.Reflection;
 using System.Threading.Tasks;
@@ -81,14 +82,32 @@ namespace Tests.Jobs
         {
             int rows = 0;
             string number = null;
+            Exception painting = null;
             var errors = _window.Run(form =>
             {
                 var objects = Objects(form);
                 var view = MainWindow.Field<GridView>(objects, "objectsGridView");
                 var lookup = MainWindow.Field<BarEditItem>(form, "selectLocalGroupLookupBarItem");
                 var all = lookup.EditValue;
+                // The grid paints its rows (reads their cells) as the list's current row moves, also
+                // while the list has shrunk under rows not yet built again (a red cross then).
+                var grid = view.GridControl.Controls.OfType<DataGridView>().First();
+                EventHandler paint = (s, e) =>
+                {
+                    try
+                    {
+                        foreach (DataGridViewRow row in grid.Rows)
+                            GC.KeepAlive(row.Cells[grid.Columns.Cast<DataGridViewColumn>().First(c => c.Visible).Index].FormattedValue);
+                    }
+                    catch (Exception ex)
+                    {
+                        painting = ex;
+                    }
+                };
+                objects.ObjectsBindingSource.CurrentChanged += paint;
                 lookup.EditValue = 1;
                 MainWindow.Pump(() => view.RowCount == 1);
+                objects.ObjectsBindingSource.CurrentChanged -= paint;
                 rows = view.RowCount;
                 // The grid paints its rows from the shrunk list.
                 number = (string)view.GetRowCellValue(0, "Number");
@@ -97,6 +116,7 @@ namespace Tests.Jobs
             });
 
             Assert.Empty(errors);
+            Assert.Null(painting);
             Assert.Equal(1, rows);
             Assert.Equal("VAN-2", number);
         }
