@@ -79,6 +79,7 @@ namespace TavlServer
             var localGroups = _store.Copy("LocalGroup", "LocalGroup", r => r.Field<int>("LoginId") == LoginId, "LocalGroupId", "LoginId", "ClientId", "Name");
             var localGroupIds = new HashSet<int>(localGroups.AsEnumerable().Select(r => r.Field<int>("LocalGroupId")));
             var dataSet = NewDataSet(
+                Alarms(idSet),
                 _store.Copy("Object", "Object", objects, ObjectColumns),
                 modules,
                 _store.Copy("Message", "Message", messages, MessageColumns),
@@ -135,7 +136,11 @@ namespace TavlServer
                 .Where(r => r.IsNull("LoginId") || r.IsNull("HelpSentLoginId"))
                 .GroupBy(r => r.Field<int>("ObjectId"))
                 .Select(g => g.OrderByDescending(r => r.Field<DateTime>("DateTime")).First());
-            return _store.Copy("AlarmInfo", "EventLog", alarms, "ObjectId", "MessageId", "EventLogId", "DateTime", "LoginId", "HelpSentLoginId");
+            var table = _store.Copy("AlarmInfo", "EventLog", alarms, "ObjectId", "MessageId", "EventLogId", "DateTime", "LoginId", "HelpSentLoginId");
+            // One row an object, keyed so: the object list merges a refresh into the list it holds
+            // (an object's alarm is replaced, not added twice: its alarm statuses are keyed by object).
+            table.PrimaryKey = new[] { table.Columns["ObjectId"] };
+            return table;
         }
 
         public DataSet GetClientLastMsg(int clientId, int groupId, bool flag1, bool flag2)

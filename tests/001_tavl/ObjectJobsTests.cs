@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
+using System.Data;
 using System.Linq;
 using System.Reflection;
 using System.Threading.Tasks;
@@ -8,6 +10,8 @@ using DevExpress.XtraBars;
 using DevExpress.XtraGrid.Views.Grid;
 using tavl;
 using tavl.UserControls;
+using Telleza.Common.Conventions;
+using Telleza.Common.Track;
 using Xunit;
 
 namespace Tests.Jobs
@@ -119,6 +123,63 @@ namespace Tests.Jobs
             Assert.Null(painting);
             Assert.Equal(1, rows);
             Assert.Equal("VAN-2", number);
+        }
+
+        // Job 18: with alarms refreshed (Common settings), the object menu's Alarm item of VAN-1,
+        // whose alarm button was pressed, confirms the alarm and then sends help.
+        [Fact]
+        public void Job18_AnObjectsAlarmIsConfirmedThenHelpIsSentFromTheObjectMenu()
+        {
+            var offered = new List<string>();
+            bool refreshable = false;
+            var errors = _window.Run(form =>
+            {
+                var objects = Objects(form);
+                var view = MainWindow.Field<GridView>(objects, "objectsGridView");
+                var menu = MainWindow.Field<PopupMenu>(objects, "objectPopupMenu");
+                var alarm = MainWindow.Field<BarSubItem>(objects, "_alarmBarSubItem");
+                // VAN-1's alarm status, once the list has the alarm columns.
+                Func<AlarmStatus?> status = () => objects.ObjectsBindingSource.Cast<DataRowView>().Where(r => r.Row.Table.Columns.Contains("AlarmStatus"))
+                    .Where(r => (string)r["Number"] == "VAN-1").Select(r => (AlarmStatus?)Convert.ToInt32(r["AlarmStatus"])).FirstOrDefault();
+                AppConfig.Default.AlarmEventRefreshEnabled = true;
+                try
+                {
+                    foreach (var next in new[] { AlarmStatus.Confirmed, AlarmStatus.None })
+                    {
+                        MainWindow.Pump(() => status() != null && MainWindow.RunningOperation == null);
+                        // A right click on VAN-1's row opens the object menu; its Alarm item offers the alarm's next step.
+                        int row = Enumerable.Range(0, view.RowCount).First(i => (string)view.GetRowCellValue(i, "Number") == "VAN-1");
+                        var grid = view.GridControl.Controls.OfType<DataGridView>().First();
+                        var cell = grid.GetCellDisplayRectangle(grid.Columns.Cast<DataGridViewColumn>().First(c => c.Visible).Index, row, false);
+                        foreach (var press in new[] { "OnMouseDown", "OnMouseUp" })
+                            typeof(Control).GetMethod(press, BindingFlags.NonPublic | BindingFlags.Instance)
+                                .Invoke(grid, new object[] { new MouseEventArgs(MouseButtons.Right, 1, cell.X + 2, cell.Y + 2, 0) });
+                        var strip = MainWindow.Field<ContextMenuStrip>(menu, "strip");
+                        MainWindow.Pump(() => strip.Items.OfType<ToolStripMenuItem>().Any(i => i.Text == alarm.Caption && i.Available), 5);
+                        var item = strip.Items.OfType<ToolStripMenuItem>().FirstOrDefault(i => i.Text == alarm.Caption && i.Available);
+                        if (item == null)
+                            break;
+                        item.ShowDropDown();
+                        var step = alarm.ItemLinks.Single().Item;
+                        offered.Add(step.Caption);
+                        strip.Close();
+                        step.PerformClick();
+                        MainWindow.Pump(() => status() == next);
+                    }
+                }
+                finally
+                {
+                    // The list can be refreshed again once the alarms are read.
+                    refreshable = MainWindow.Pump(() => MainWindow.Field<bool>(objects, "_refreshEnabled"), 10);
+                    AppConfig.Default.AlarmEventRefreshEnabled = false;
+                    MainWindow.Pump(() => MainWindow.Field<bool>(objects, "_refreshEnabled"));
+                }
+            });
+
+            Assert.Empty(errors);
+            Assert.Equal(new[] { tavl.Properties.Resources.ConfirmAlarm, tavl.Properties.Resources.SendAlarmHelp }, offered);
+            Assert.Equal(0, SessionData.Service.ReadLastAlarms(TrackData.ClientId, -1).Tables[0].Rows.Count);
+            Assert.True(refreshable);
         }
     }
 }

@@ -954,8 +954,9 @@ namespace tavl.UserControls
 				RefreshObjects(false);
 			}
 
-			EnableRefresh(!_autoRefreshMode);
+			// Cleared first: EnableRefresh runs inline on this thread and enables nothing while refreshing.
 			_refreshing = false;
+			EnableRefresh(!_autoRefreshMode);
 		}
 
 		/// <summary>
