@@ -10,7 +10,7 @@ using DevExpress.XtraBars;
 using DevExpress.XtraGrid.Views.Grid;
 using tavl;
 using tavl.UserControls;
-using Telleza.Common.Conventions;
+using AlarmStatus = Telleza.Common.Conventions.AlarmStatus;
 using Telleza.Common.Track;
 using Xunit;
 
@@ -180,6 +180,73 @@ namespace Tests.Jobs
             Assert.Equal(new[] { tavl.Properties.Resources.ConfirmAlarm, tavl.Properties.Resources.SendAlarmHelp }, offered);
             Assert.Equal(0, SessionData.Service.ReadLastAlarms(TrackData.ClientId, -1).Tables[0].Rows.Count);
             Assert.True(refreshable);
+        }
+
+        // Job 12: the object menu's Info shows the focused object's details; Next shows the next
+        // object's, Previous the first one's again.
+        [Fact]
+        public void Job12_InfoShowsTheObjectAndNextAndPreviousMoveThroughTheList()
+        {
+            var shown = new List<string>();
+            var errors = _window.Run(form =>
+            {
+                var objects = Objects(form);
+                var view = MainWindow.Field<GridView>(objects, "objectsGridView");
+                view.FocusedRowHandle = 0;
+                MainWindow.Pump(() => false, 1);
+                var menu = MainWindow.Field<PopupMenu>(objects, "objectPopupMenu");
+                menu.ItemLinks.Cast<BarItemLink>().Single(l => l.Item.Caption == tavl.Properties.Resources.InfoButtonCaption).Item.PerformClick();
+                var info = Application.OpenForms.OfType<FrmObjectInfo>().Single();
+                try
+                {
+                    var number = MainWindow.Field<Control>(info, "objectNumberTextBox");
+                    foreach (var button in new[] { null, "nextButton", "previousButton" })
+                    {
+                        string before = number.Text;
+                        if (button != null)
+                            MainWindow.Field<DevExpress.XtraEditors.SimpleButton>(info, button).PerformClick();
+                        MainWindow.Pump(() => number.Text != before && number.Text.Length > 0);
+                        shown.Add(number.Text);
+                    }
+                }
+                finally
+                {
+                    info.Close();
+                    view.FocusedRowHandle = 0;
+                }
+            });
+
+            Assert.Empty(errors);
+            Assert.Equal(3, shown.Count);
+            Assert.NotEqual(shown[0], shown[1]);
+            Assert.Equal(shown[0], shown[2]);
+            Assert.Contains(shown[1], new[] { "VAN-1", "VAN-2" });
+        }
+
+        // Job 23: the object list shows each object's distance driven today and this month, as
+        // the server computes it from the records (VAN-1 drove between its three records; VAN-2
+        // has one record).
+        [Fact]
+        public void Job23_TheListShowsTheDistanceDrivenTodayAndThisMonth()
+        {
+            var month = new Dictionary<string, double>();
+            var today = new Dictionary<string, double>();
+            var errors = _window.Run(form =>
+            {
+                var objects = Objects(form);
+                Func<DataRowView[]> rows = () => objects.ObjectsBindingSource.Cast<DataRowView>().ToArray();
+                MainWindow.Pump(() => rows().All(r => !double.IsNaN(Convert.ToDouble(r["DrivenDistanceThisMonth"])) && !double.IsNaN(Convert.ToDouble(r["DrivenDistanceToday"]))));
+                foreach (var row in rows())
+                {
+                    month[(string)row["Number"]] = Convert.ToDouble(row["DrivenDistanceThisMonth"]);
+                    today[(string)row["Number"]] = Convert.ToDouble(row["DrivenDistanceToday"]);
+                }
+            });
+
+            Assert.Empty(errors);
+            Assert.InRange(month["VAN-1"], 10, 20);
+            Assert.Equal(0, month["VAN-2"]);
+            Assert.InRange(today["VAN-1"], 0, month["VAN-1"]);
         }
     }
 }

@@ -629,9 +629,10 @@ namespace tavl.UserControls
 		/// </remarks>
 		private async Task GetObjectsX(DataSet lastObjectMsg)
 		{
-			// Posted to the UI thread without waiting. The map refresh below can therefore start
-			// before auto refresh is paused and the flags are set.
-			BeginInvoke(new MethodInvoker(() =>
+			// Run at once on the UI thread, posted from another (then ahead of the map refresh below,
+			// which is posted too): posted from the UI thread, it ran after a refresh that had ended
+			// already, and left the flags set and refresh disabled for good.
+			this.InvokeAsync(() =>
 			{
 				// Pause auto refresh.
 				UpdateAutoRefreshInterval(TimeSpan.FromMilliseconds(Timeout.Infinite));
@@ -639,7 +640,7 @@ namespace tavl.UserControls
 				_refreshing = true;
 				_paintingObjectsOnMap = true;
 				EnableRefresh(false);
-			}));
+			});
 
 			if (lastObjectMsg != null)
 			{
