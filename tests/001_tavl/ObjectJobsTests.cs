@@ -192,8 +192,11 @@ namespace Tests.Jobs
             {
                 var objects = Objects(form);
                 var view = MainWindow.Field<GridView>(objects, "objectsGridView");
+                // The first row focused (after another), as a click selects it.
+                view.FocusedRowHandle = 1;
+                MainWindow.Pump(() => objects.SelectedObjectId == (int)view.GetRowCellValue(1, "ObjectId"), 5);
                 view.FocusedRowHandle = 0;
-                MainWindow.Pump(() => false, 1);
+                MainWindow.Pump(() => objects.SelectedObjectId == (int)view.GetRowCellValue(0, "ObjectId"), 5);
                 var menu = MainWindow.Field<PopupMenu>(objects, "objectPopupMenu");
                 menu.ItemLinks.Cast<BarItemLink>().Single(l => l.Item.Caption == tavl.Properties.Resources.InfoButtonCaption).Item.PerformClick();
                 var info = Application.OpenForms.OfType<FrmObjectInfo>().Single();
