@@ -72,6 +72,9 @@ namespace Tests
             for (int i = 0; i < 300 && !login.Completed; i++)
                 Thread.Sleep(100);
             Assert.True((bool)typeof(tavl.Login).GetField("IsValidLogin", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(login));
+            // The object data the program makes once, on its one login's service: one an earlier
+            // test class made listens to that class's service (the Info window got no answer).
+            typeof(tavl.Login).Assembly.GetType("tavl.ObjectData").GetField("_instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
 
             _invokeControl = _invokeControlField.GetValue(null);
             var ready = new ManualResetEventSlim();
