@@ -1,4 +1,7 @@
 using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Data;
 using System.Linq;
 using System.Reflection;
 using System.Threading.Tasks;
@@ -7,6 +10,8 @@ using DevExpress.XtraBars;
 using DevExpress.XtraGrid.Views.Grid;
 using tavl;
 using tavl.UserControls;
+using AlarmStatus = Telleza.Common.Conventions.AlarmStatus;
+using Telleza.Common.Track;
 using Xunit;
 
 namespace Tests.Jobs
@@ -81,14 +86,32 @@ namespace Tests.Jobs
         {
             int rows = 0;
             string number = null;
+            Exception painting = null;
             var errors = _window.Run(form =>
             {
                 var objects = Objects(form);
                 var view = MainWindow.Field<GridView>(objects, "objectsGridView");
                 var lookup = MainWindow.Field<BarEditItem>(form, "selectLocalGroupLookupBarItem");
                 var all = lookup.EditValue;
+                // The grid paints its rows (reads their cells) as the list's current row moves, also
+                // while the list has shrunk under rows not yet built again (a red cross then).
+                var grid = view.GridControl.Controls.OfType<DataGridView>().First();
+                EventHandler paint = (s, e) =>
+                {
+                    try
+                    {
+                        foreach (DataGridViewRow row in grid.Rows)
+                            GC.KeepAlive(row.Cells[grid.Columns.Cast<DataGridViewColumn>().First(c => c.Visible).Index].FormattedValue);
+                    }
+                    catch (Exception ex)
+                    {
+                        painting = ex;
+                    }
+                };
+                objects.ObjectsBindingSource.CurrentChanged += paint;
                 lookup.EditValue = 1;
                 MainWindow.Pump(() => view.RowCount == 1);
+                objects.ObjectsBindingSource.CurrentChanged -= paint;
                 rows = view.RowCount;
                 // The grid paints its rows from the shrunk list.
                 number = (string)view.GetRowCellValue(0, "Number");
@@ -97,8 +120,136 @@ namespace Tests.Jobs
             });
 
             Assert.Empty(errors);
+            Assert.Null(painting);
             Assert.Equal(1, rows);
             Assert.Equal("VAN-2", number);
+        }
+
+        // Job 18: with alarms refreshed (Common settings), the object menu's Alarm item of VAN-1,
+        // whose alarm button was pressed, confirms the alarm and then sends help.
+        [Fact]
+        public void Job18_AnObjectsAlarmIsConfirmedThenHelpIsSentFromTheObjectMenu()
+        {
+            var offered = new List<string>();
+            bool refreshable = false;
+            var errors = _window.Run(form =>
+            {
+                var objects = Objects(form);
+                var view = MainWindow.Field<GridView>(objects, "objectsGridView");
+                var menu = MainWindow.Field<PopupMenu>(objects, "objectPopupMenu");
+                var alarm = MainWindow.Field<BarSubItem>(objects, "_alarmBarSubItem");
+                // VAN-1's alarm status, once the list has the alarm columns.
+                Func<AlarmStatus?> status = () => objects.ObjectsBindingSource.Cast<DataRowView>().Where(r => r.Row.Table.Columns.Contains("AlarmStatus"))
+                    .Where(r => (string)r["Number"] == "VAN-1").Select(r => (AlarmStatus?)Convert.ToInt32(r["AlarmStatus"])).FirstOrDefault();
+                AppConfig.Default.AlarmEventRefreshEnabled = true;
+                try
+                {
+                    foreach (var next in new[] { AlarmStatus.Confirmed, AlarmStatus.None })
+                    {
+                        MainWindow.Pump(() => status() != null && MainWindow.RunningOperation == null);
+                        // A right click on VAN-1's row opens the object menu; its Alarm item offers the alarm's next step.
+                        int row = Enumerable.Range(0, view.RowCount).First(i => (string)view.GetRowCellValue(i, "Number") == "VAN-1");
+                        var grid = view.GridControl.Controls.OfType<DataGridView>().First();
+                        var cell = grid.GetCellDisplayRectangle(grid.Columns.Cast<DataGridViewColumn>().First(c => c.Visible).Index, row, false);
+                        foreach (var press in new[] { "OnMouseDown", "OnMouseUp" })
+                            typeof(Control).GetMethod(press, BindingFlags.NonPublic | BindingFlags.Instance)
+                                .Invoke(grid, new object[] { new MouseEventArgs(MouseButtons.Right, 1, cell.X + 2, cell.Y + 2, 0) });
+                        var strip = MainWindow.Field<ContextMenuStrip>(menu, "strip");
+                        MainWindow.Pump(() => strip.Items.OfType<ToolStripMenuItem>().Any(i => i.Text == alarm.Caption && i.Available), 5);
+                        var item = strip.Items.OfType<ToolStripMenuItem>().FirstOrDefault(i => i.Text == alarm.Caption && i.Available);
+                        if (item == null)
+                            break;
+                        item.ShowDropDown();
+                        var step = alarm.ItemLinks.Single().Item;
+                        offered.Add(step.Caption);
+                        strip.Close();
+                        step.PerformClick();
+                        MainWindow.Pump(() => status() == next);
+                    }
+                }
+                finally
+                {
+                    // The list can be refreshed again once the alarms are read.
+                    refreshable = MainWindow.Pump(() => MainWindow.Field<bool>(objects, "_refreshEnabled"), 10);
+                    AppConfig.Default.AlarmEventRefreshEnabled = false;
+                    MainWindow.Pump(() => MainWindow.Field<bool>(objects, "_refreshEnabled"));
+                }
+            });
+
+            Assert.Empty(errors);
+            Assert.Equal(new[] { tavl.Properties.Resources.ConfirmAlarm, tavl.Properties.Resources.SendAlarmHelp }, offered);
+            Assert.Equal(0, SessionData.Service.ReadLastAlarms(TrackData.ClientId, -1).Tables[0].Rows.Count);
+            Assert.True(refreshable);
+        }
+
+        // Job 12: the object menu's Info shows the focused object's details; Next shows the next
+        // object's, Previous the first one's again.
+        [Fact]
+        public void Job12_InfoShowsTheObjectAndNextAndPreviousMoveThroughTheList()
+        {
+            var shown = new List<string>();
+            var errors = _window.Run(form =>
+            {
+                var objects = Objects(form);
+                var view = MainWindow.Field<GridView>(objects, "objectsGridView");
+                // The first row focused (after another), as a click selects it.
+                view.FocusedRowHandle = 1;
+                MainWindow.Pump(() => objects.SelectedObjectId == (int)view.GetRowCellValue(1, "ObjectId"), 5);
+                view.FocusedRowHandle = 0;
+                MainWindow.Pump(() => objects.SelectedObjectId == (int)view.GetRowCellValue(0, "ObjectId"), 5);
+                var menu = MainWindow.Field<PopupMenu>(objects, "objectPopupMenu");
+                menu.ItemLinks.Cast<BarItemLink>().Single(l => l.Item.Caption == tavl.Properties.Resources.InfoButtonCaption).Item.PerformClick();
+                var info = Application.OpenForms.OfType<FrmObjectInfo>().Single();
+                try
+                {
+                    var number = MainWindow.Field<Control>(info, "objectNumberTextBox");
+                    foreach (var button in new[] { null, "nextButton", "previousButton" })
+                    {
+                        string before = number.Text;
+                        if (button != null)
+                            MainWindow.Field<DevExpress.XtraEditors.SimpleButton>(info, button).PerformClick();
+                        MainWindow.Pump(() => number.Text != before && number.Text.Length > 0);
+                        shown.Add(number.Text);
+                    }
+                }
+                finally
+                {
+                    info.Close();
+                    view.FocusedRowHandle = 0;
+                }
+            });
+
+            Assert.Empty(errors);
+            Assert.Equal(3, shown.Count);
+            Assert.NotEqual(shown[0], shown[1]);
+            Assert.Equal(shown[0], shown[2]);
+            Assert.Contains(shown[1], new[] { "VAN-1", "VAN-2" });
+        }
+
+        // Job 23: the object list shows each object's distance driven today and this month, as
+        // the server computes it from the records (VAN-1 drove between its three records; VAN-2
+        // has one record).
+        [Fact]
+        public void Job23_TheListShowsTheDistanceDrivenTodayAndThisMonth()
+        {
+            var month = new Dictionary<string, double>();
+            var today = new Dictionary<string, double>();
+            var errors = _window.Run(form =>
+            {
+                var objects = Objects(form);
+                Func<DataRowView[]> rows = () => objects.ObjectsBindingSource.Cast<DataRowView>().ToArray();
+                MainWindow.Pump(() => rows().All(r => !double.IsNaN(Convert.ToDouble(r["DrivenDistanceThisMonth"])) && !double.IsNaN(Convert.ToDouble(r["DrivenDistanceToday"]))));
+                foreach (var row in rows())
+                {
+                    month[(string)row["Number"]] = Convert.ToDouble(row["DrivenDistanceThisMonth"]);
+                    today[(string)row["Number"]] = Convert.ToDouble(row["DrivenDistanceToday"]);
+                }
+            });
+
+            Assert.Empty(errors);
+            Assert.InRange(month["VAN-1"], 10, 20);
+            Assert.Equal(0, month["VAN-2"]);
+            Assert.InRange(today["VAN-1"], 0, month["VAN-1"]);
         }
     }
 }
