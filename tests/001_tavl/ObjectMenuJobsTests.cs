@@ -49,5 +49,49 @@ namespace Tests.Jobs
             Assert.Contains(time, label);
             Assert.DoesNotContain("{", label);
         }
+
+        // Job 20: the object menu's Object settings of VAN-1, an eco-driving entry added with
+        // New, its name typed and OK clicked, stores the object's settings with the entry on the server.
+        [Fact]
+        public void Job20_ObjectSettingsWithANewEcoDrivingEntryAreSaved()
+        {
+            string stored = null;
+            bool loaded = false;
+            var errors = _window.Run(form =>
+            {
+                var objects = Objects(form);
+                var view = MainWindow.Field<GridView>(objects, "objectsGridView");
+                view.FocusedRowHandle = Enumerable.Range(0, view.RowCount).First(i => (string)view.GetRowCellValue(i, "Number") == "VAN-1");
+                var closer = new Timer { Interval = 200 };
+                closer.Tick += (s, e) =>
+                {
+                    var settings = Application.OpenForms.OfType<tavl.ObjectSettings.ObjectSettingForm>().FirstOrDefault();
+                    var eco = settings == null ? null : Descendants(settings).OfType<tavl.ObjectSettings.EcoDriving.EcoDrivingSettingsControl>().FirstOrDefault()
+                        ?? MainWindow.Field<List<KeyValuePair<string, Control>>>(settings, "_objectSettingList").Select(x => x.Value).OfType<tavl.ObjectSettings.EcoDriving.EcoDrivingSettingsControl>().FirstOrDefault();
+                    if (eco == null || MainWindow.Field<BindingSource>(eco, "_dataSource").DataSource == null)
+                        return;
+                    closer.Stop();
+                    loaded = true;
+                    MainWindow.Field<DevExpress.XtraEditors.SimpleButton>(eco, "simpleButtonNew").PerformClick();
+                    Application.DoEvents();
+                    Descendants(eco).OfType<TextBox>().Single(x => (string)x.Tag == "Name").Text = "Harsh braking";
+                    MainWindow.Field<DevExpress.XtraEditors.SimpleButton>(settings, "okSimpleButton").PerformClick();
+                };
+                closer.Start();
+                MainWindow.Field<BarButtonItem>(objects, "_objectSettingsBarButtomItem").PerformClick();
+                closer.Stop();
+                var table = SessionData.Service.ReadObjectSettings(11).Tables["ObjectSettings"];
+                stored = table.Rows.Count == 1 ? (string)table.Rows[0]["Value"] : null;
+            });
+
+            Assert.Empty(errors);
+            Assert.True(loaded);
+            Assert.Contains("<Name>Harsh braking</Name>", stored);
+        }
+
+        static IEnumerable<Control> Descendants(Control control)
+        {
+            return control.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(Descendants(x)));
+        }
     }
 }
