@@ -80,13 +80,64 @@ namespace Tests.Jobs
                 closer.Start();
                 MainWindow.Field<BarButtonItem>(objects, "_objectSettingsBarButtomItem").PerformClick();
                 closer.Stop();
-                var table = SessionData.Service.ReadObjectSettings(11).Tables["ObjectSettings"];
-                stored = table.Rows.Count == 1 ? (string)table.Rows[0]["Value"] : null;
+                // OK closes the dialog; the settings are sent meanwhile.
+                Func<DataRowCollection> rows = () => SessionData.Service.ReadObjectSettings(11).Tables["ObjectSettings"].Rows;
+                MainWindow.Pump(() => rows().Count == 1, 10);
+                stored = rows().Count == 1 ? (string)rows()[0]["Value"] : null;
             });
 
             Assert.Empty(errors);
             Assert.True(loaded);
             Assert.Contains("<Name>Harsh braking</Name>", stored);
+        }
+
+        // Job 21: the object list exported from the Main page's export item, once as CSV and once
+        // as KML (the save dialog's file type), is written to the file typed, with both objects.
+        [Fact]
+        public void Job21_ObjectListExportedAsCsvAndKmlReadBack()
+        {
+            string csvPath = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".csv"), kmlPath = Path.ChangeExtension(csvPath, ".kml");
+            string[] csv = null;
+            string kml = null;
+            var messages = new List<string>();
+            var errors = _window.Run(form =>
+            {
+                string path = null;
+                var closer = new Timer { Interval = 200 };
+                closer.Tick += (s, e) =>
+                {
+                    foreach (var dialog in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                    {
+                        var controls = Descendants(dialog).ToList();
+                        var type = controls.OfType<ComboBox>().FirstOrDefault(x => x.Items.Cast<object>().Any(i => i.ToString().Contains("*.kml")));
+                        if (type == null) { messages.Add(dialog.Text); dialog.DialogResult = DialogResult.OK; continue; }
+                        // The file type, then the file name, as a user chooses and types them, and Save.
+                        type.SelectedIndex = path == kmlPath ? 1 : 0;
+                        controls.OfType<ComboBox>().First(x => x != type && x.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
+                        controls.OfType<Button>().First(x => x.Text.Replace("&", "") == "Save").PerformClick();
+                    }
+                };
+                closer.Start();
+                var export = MainWindow.Field<BarButtonItem>(form, "exportObjectsBarButtonItem");
+                foreach (var file in new[] { csvPath, kmlPath })
+                {
+                    path = file;
+                    export.PerformClick();
+                    MainWindow.Pump(() => File.Exists(file) && MainWindow.RunningOperation == null);
+                }
+                closer.Stop();
+                csv = File.Exists(csvPath) ? File.ReadAllLines(csvPath) : null;
+                kml = File.Exists(kmlPath) ? File.ReadAllText(kmlPath) : null;
+            });
+            File.Delete(csvPath);
+            File.Delete(kmlPath);
+
+            Assert.Empty(errors);
+            Assert.Empty(messages);
+            Assert.Contains(csv, x => x.Contains("VAN-1"));
+            Assert.Contains(csv, x => x.Contains("VAN-2"));
+            Assert.Contains("VAN-2", kml);
+            Assert.Contains("24.9,54.8", kml);
         }
 
         static IEnumerable<Control> Descendants(Control control)
