@@ -140,6 +140,52 @@ namespace Tests.Jobs
             Assert.Contains("24.9,54.8", kml);
         }
 
+        // Job 22: each data-quality filter of the Filter page (no data in a period, no SMS since a
+        // time, fewer records than a count in a period) shows the objects the server picks.
+        [Fact]
+        public void Job22_EachDataQualityFilterShowsTheObjectsItPicks()
+        {
+            var shown = new Dictionary<string, string[]>();
+            var errors = _window.Run(form =>
+            {
+                var objects = Objects(form);
+                Func<string[]> numbers = () => objects.ObjectsBindingSource.Cast<DataRowView>().Select(r => (string)r["Number"]).OrderBy(x => x).ToArray();
+                // VAN-2's newest record is older than VAN-1's.
+                var van2 = objects.ObjectsBindingSource.Cast<DataRowView>().Where(r => (string)r["Number"] == "VAN-2").Select(r => (DateTime)r["DateTime"]).Single();
+                var filters = new[]
+                {
+                    new { Item = "filterDataNoDataBarCheckItem", From = van2.AddMinutes(1), Count = 0 },
+                    new { Item = "filterDataNoSmsBarCheckItem", From = van2.AddDays(-1), Count = 0 },
+                    new { Item = "filterDataLessDataBarCheckItem", From = van2.AddHours(-1), Count = 2 },
+                };
+                try
+                {
+                    foreach (var filter in filters)
+                    {
+                        MainWindow.Pump(() => MainWindow.Field<bool>(objects, "_refreshEnabled") && MainWindow.RunningOperation == null);
+                        MainWindow.Field<BarCheckItem>(form, filter.Item).Checked = true;
+                        MainWindow.Field<BarEditItem>(form, "filterDataFromBarEditItem").EditValue = filter.From;
+                        MainWindow.Field<BarEditItem>(form, "filterDataToBarEditItem").EditValue = DateTime.Now.AddHours(1);
+                        MainWindow.Field<BarEditItem>(form, "filterDataMessageCountBarEditItem").EditValue = filter.Count;
+                        MainWindow.Field<BarButtonItem>(form, "filterDataBarButtonItem").PerformClick();
+                        MainWindow.Pump(() => !MainWindow.Field<bool>(objects, "_refreshEnabled"), 2);
+                        MainWindow.Pump(() => MainWindow.Field<bool>(objects, "_refreshEnabled") && MainWindow.RunningOperation == null);
+                        shown[filter.Item] = numbers();
+                    }
+                }
+                finally
+                {
+                    objects.RefreshObjects(true);
+                    MainWindow.Pump(() => numbers().Length == 2 && MainWindow.Field<bool>(objects, "_refreshEnabled"));
+                }
+            });
+
+            Assert.Empty(errors);
+            Assert.Equal(new[] { "VAN-1" }, shown["filterDataNoDataBarCheckItem"]);
+            Assert.Equal(new[] { "VAN-1", "VAN-2" }, shown["filterDataNoSmsBarCheckItem"]);
+            Assert.Equal(new[] { "VAN-2" }, shown["filterDataLessDataBarCheckItem"]);
+        }
+
         static IEnumerable<Control> Descendants(Control control)
         {
             return control.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(Descendants(x)));
