@@ -50,6 +50,61 @@ namespace Tests.Jobs
             Assert.DoesNotContain("{", label);
         }
 
+        // Job 16: the object menu's Trailer sub-menu of VAN-1 attaches VAN-2 (a trailer), then
+        // detaches it (the question answered Yes); the server keeps each state.
+        [Fact]
+        public void Job16_ATrailerIsAttachedThenDetachedFromTheObjectMenu()
+        {
+            var stored = new List<object>();
+            var errors = _window.Run(form =>
+            {
+                var objects = Objects(form);
+                var view = MainWindow.Field<GridView>(objects, "objectsGridView");
+                var menu = MainWindow.Field<PopupMenu>(objects, "objectPopupMenu");
+                var trailer = MainWindow.Field<BarSubItem>(objects, "_trailerBarSubItem");
+                var yes = new Timer { Interval = 200 };
+                yes.Tick += (s, e) => { foreach (var dialog in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList()) dialog.DialogResult = DialogResult.Yes; };
+                yes.Start();
+                try
+                {
+                    foreach (var caption in new[] { "VAN-2", tavl.Properties.Resources.Detach })
+                    {
+                        MainWindow.Pump(() => MainWindow.Field<bool>(objects, "_refreshEnabled") && MainWindow.RunningOperation == null);
+                        // A right click on VAN-1's row opens the object menu; its Trailer item offers the trailers.
+                        int row = Enumerable.Range(0, view.RowCount).First(i => (string)view.GetRowCellValue(i, "Number") == "VAN-1");
+                        var grid = view.GridControl.Controls.OfType<DataGridView>().First();
+                        var cell = grid.GetCellDisplayRectangle(grid.Columns.Cast<DataGridViewColumn>().First(c => c.Visible).Index, row, false);
+                        foreach (var press in new[] { "OnMouseDown", "OnMouseUp" })
+                            typeof(Control).GetMethod(press, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                                .Invoke(grid, new object[] { new MouseEventArgs(MouseButtons.Right, 1, cell.X + 2, cell.Y + 2, 0) });
+                        var strip = MainWindow.Field<ContextMenuStrip>(menu, "strip");
+                        MainWindow.Pump(() => strip.Items.OfType<ToolStripMenuItem>().Any(i => i.Text == trailer.Caption && i.Available), 5);
+                        var item = strip.Items.OfType<ToolStripMenuItem>().FirstOrDefault(i => i.Text == trailer.Caption && i.Available);
+                        if (item == null)
+                            break;
+                        item.ShowDropDown();
+                        var step = item.DropDownItems.OfType<ToolStripItem>().FirstOrDefault(i => i.Text.Contains(caption));
+                        strip.Close();
+                        if (step == null)
+                            break;
+                        step.PerformClick();
+                        // The server's newest state of VAN-1.
+                        Func<object> state = () => SessionData.Service.GetClientLastMsg(7, -1, false, false).Tables["ObjectTrailerState"].Select("ObjectId = 11", "DateFrom DESC").Select(r => r["TrailerId"]).FirstOrDefault();
+                        MainWindow.Pump(() => stored.Count == 0 ? Equals(state(), 12) : state() == DBNull.Value, 10);
+                        stored.Add(state());
+                    }
+                }
+                finally
+                {
+                    yes.Stop();
+                    MainWindow.Pump(() => MainWindow.Field<bool>(objects, "_refreshEnabled"));
+                }
+            });
+
+            Assert.Empty(errors);
+            Assert.Equal(new object[] { 12, DBNull.Value }, stored);
+        }
+
         // Job 20: the object menu's Object settings of VAN-1, an eco-driving entry added with
         // New, its name typed and OK clicked, stores the object's settings with the entry on the server.
         [Fact]

@@ -113,11 +113,14 @@ namespace tavl.UserControls
 				trailer =>
 				{
 					var s = FormatTrailerSubmenuCaption(trailer.ObjectId, trailer.AttachedTo);
-					return new BarButtonItem
+					var attachItem = new BarButtonItem
 					{
 						Caption = s,
 						Description = s
 					};
+					// Each attach item attaches its trailer (the handler finds it by the caption).
+					attachItem.ItemClick += OnAttachTrailerMenuItemClick;
+					return attachItem;
 				}).Cast<BarBaseButtonItem>().ToArray();
 
 			// The attach items are grouped after the detach item. Ordering by HasValue puts
