@@ -40,7 +40,7 @@ namespace Tests.Jobs
         public async Task FoundEventsAreListedAndAnEventIsConfirmedByItsId()
         {
             await AdministrationJobsTests.LogIn();
-            var events = await Task.Run(() => SessionData.Service.GetClientEvents(TrackData.ClientId, DateTime.Today, DateTime.Now.AddHours(1)));
+            var events = await Task.Run(() => SessionData.Service.GetClientEvents(TrackData.ClientId, DateTime.Now.AddHours(-1), DateTime.Now.AddHours(1)));
 
             // The table the events grids list; confirming finds the event's row by its id in it.
             DataTable listed = EventFormatter.Format(events);
