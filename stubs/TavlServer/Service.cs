@@ -330,7 +330,7 @@ namespace TavlServer
             return NewDataSet(
                 _store.Copy("WarningConfiguration", "WarningConfiguration", r => r.Field<int>("LoginId") == LoginId, "LoginId", "Enabled", "RefreshRate", "OnNew", "Allways"),
                 _store.Copy("WARNINGTYPE", "WarningType", r => true, "WarningTypeId", "Name", "Restrict"),
-                _store.Copy("PARAMETER", "Parameter", r => r.Field<int>("ClientId") == clientId && r.Field<int>("Family") == WarningParameterFamily),
+                _store.Copy("PARAMETER", "Parameter", r => r.Field<int?>("ClientId") == clientId && r.Field<int?>("Family") == WarningParameterFamily),
                 subscribed, zones);
         }
 
