@@ -47,19 +47,31 @@ user_dir="${XDG_DATA_HOME:-$HOME/.local/share}/tavl/tavl.exe_Url_$(printf 'file:
 # which copies that file there: the server settings are pointed at the server in that file instead.
 imported=
 if [ -f "$exe_path.imported.config" ] && [ ! -f "$user_dir/user.config" ]; then imported=$exe_path.imported.config; fi
+# The server settings and the client code of the data file, which the login dialog hides once the server is set.
+settings="<tavl.Properties.Settings>
+      <setting name=\"tavl_WebRef_Service\" serializeAs=\"String\"><value>$url</value></setting>
+      <setting name=\"tavl_Tavlentry_Tavlentry\" serializeAs=\"String\"><value>$entry</value></setting>
+      <setting name=\"ClientId\" serializeAs=\"String\"><value>demo</value></setting>
+    </tavl.Properties.Settings>"
+# A user.config from an earlier start is kept, so the settings the user changed stay. Mono saves there
+# every setting it did not read with an empty value, which a later start would read (it drew no main
+# window): those are dropped, to take their defaults again; and its save at exit leaves the section of
+# the server settings without them: that section is written anew then.
+kept=
+if [ -f "$user_dir/user.config" ]; then
+  kept=$user_dir/user.config
+  settings=$settings perl -0pi -e 's{\s*<setting name="\w+" serializeAs="\w+">\s*(<value>\s*</value>|<value />)\s*</setting>}{}g;
+    /"tavl_WebRef_Service"/ or s{<tavl\.Properties\.Settings>.*?</tavl\.Properties\.Settings>}{$ENV{settings}}s
+    or s{<userSettings>}{<userSettings>$ENV{settings}}' "$kept"
+fi
 sed -i -e "/<setting name=\"tavl_WebRef_Service\"/{/<value>/!n;s|<value>.*</value>|<value>$url</value>|}" \
-       -e "/<setting name=\"tavl_Tavlentry_Tavlentry\"/{/<value>/!n;s|<value>.*</value>|<value>$entry</value>|}" "$exe.config" ${imported:+"$imported"}
+       -e "/<setting name=\"tavl_Tavlentry_Tavlentry\"/{/<value>/!n;s|<value>.*</value>|<value>$entry</value>|}" "$exe.config" ${imported:+"$imported"} ${kept:+"$kept"}
 mkdir -p "$user_dir"
-# Written anew each start: Mono saves the program's other settings there with empty values.
-[ -n "$imported" ] || cat > "$user_dir/user.config" <<EOF
+[ -n "$imported$kept" ] || cat > "$user_dir/user.config" <<EOF
 <?xml version="1.0" encoding="utf-8"?>
 <configuration>
   <userSettings>
-    <tavl.Properties.Settings>
-      <setting name="tavl_WebRef_Service" serializeAs="String"><value>$url</value></setting>
-      <setting name="tavl_Tavlentry_Tavlentry" serializeAs="String"><value>$entry</value></setting>
-      <setting name="ClientId" serializeAs="String"><value>demo</value></setting>
-    </tavl.Properties.Settings>
+    $settings
   </userSettings>
 </configuration>
 EOF
