@@ -59,7 +59,16 @@ namespace TavlServer
         {
             Client(clientId);
             var objectIds = new HashSet<int>(ObjectRows(clientId, -1).Select(r => r.Field<int>("ObjectId")));
-            return _store.Rows("EventLog").Where(r => objectIds.Contains(r.Field<int>("ObjectId")));
+            return _store.Rows("EventLog").Where(r => objectIds.Contains(r.Field<int>("ObjectId")) && Arrived(r));
+        }
+
+        /// <summary>
+        /// Events arrive at their time: those the data file dates after its newest record (moved to
+        /// the minute the server starts, see DataStore) are new events minutes after the start.
+        /// </summary>
+        private static bool Arrived(DataRow eventRow)
+        {
+            return eventRow.Field<DateTime>("DateTime") <= DateTime.Now;
         }
 
         public DataSet GetClientEvents(int clientID, DateTime dateFrom, DateTime dateTo)
@@ -72,7 +81,7 @@ namespace TavlServer
         {
             ObjectRow(objectId);
             DateTime from = Local(dateFrom), to = Local(dateTo);
-            return EventSet(_store.Rows("EventLog").Where(r => r.Field<int>("ObjectId") == objectId && r.Field<DateTime>("DateTime") >= from && r.Field<DateTime>("DateTime") <= to));
+            return EventSet(_store.Rows("EventLog").Where(r => r.Field<int>("ObjectId") == objectId && Arrived(r) && r.Field<DateTime>("DateTime") >= from && r.Field<DateTime>("DateTime") <= to));
         }
 
         public long ReadClientEventLastId(int clientID)

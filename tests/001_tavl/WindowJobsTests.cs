@@ -14,7 +14,7 @@ namespace Tests.Jobs
 {
     /// <summary>
     /// Jobs of dialogs the main window opens (tests/001_tavl/MainWindow.cs, data/main.xml): common
-    /// settings, bulk configuration, the object editor.
+    /// settings, bulk configuration, the object editor, the new events window.
     /// </summary>
     [Collection(MainWindow.Name)]
     public class WindowJobsTests
@@ -96,6 +96,46 @@ namespace Tests.Jobs
             Assert.Empty(errors);
             Assert.True(left);
             Assert.Equal(before + 3, kept);
+        }
+
+        // Job 34: Trace events on (as the common settings set it), an event the server gets while
+        // the new events window polls is listed there; confirmed, it leaves the list and the server
+        // keeps who confirmed it.
+        [Fact]
+        public void Job34_AnEventArrivingWhileTracedIsListedAsNewAndConfirmed()
+        {
+            var events = MainWindow.Field<TavlServer.DataStore>(MainWindow.Field<object>(_window.Server, "_service"), "_store").Table("EventLog");
+            int interval = AppConfig.Default.TraceEventsInterval, listed = 0, left = -1;
+            DataRow arrived = null;
+            var errors = _window.Run(form =>
+            {
+                var grid = MainWindow.Field<telleza.EventsGridControl>(form.GetType().GetProperty("NewEventsForm").GetValue(form), "eventsGridControl");
+                var panel = (DevExpress.XtraBars.Docking.DockPanel)form.GetType().GetProperty("NewEventsDockPanel").GetValue(form);
+                // Dated before the trace starts: only the poll of new events finds it.
+                var at = DateTime.Now.AddSeconds(-1);
+                AppConfig.Default.TraceEventsInterval = 10;
+                AppConfig.Default.TraceEvents = true;
+                try
+                {
+                    arrived = events.Rows.Add(501L, 11, 104L, at, "Alarm button", null, 1.0, 1.0, 1.0, true);
+                    MainWindow.Pump(() => grid.EventsBindingSource != null && grid.EventsBindingSource.Count > 0, 30);
+                    listed = grid.EventsBindingSource == null ? 0 : grid.EventsBindingSource.Count;
+                    EventLogService.Instance.Confirm(501);
+                    MainWindow.Pump(() => !arrived.IsNull("LoginId") && grid.EventsBindingSource.Count == 0);
+                    left = grid.EventsBindingSource.Count;
+                }
+                finally
+                {
+                    AppConfig.Default.TraceEvents = false;
+                    AppConfig.Default.TraceEventsInterval = interval;
+                    panel.Visibility = DevExpress.XtraBars.Docking.DockVisibility.Hidden;
+                }
+            });
+
+            Assert.Empty(errors);
+            Assert.Equal(1, listed);
+            Assert.Equal(0, left);
+            Assert.False(arrived.IsNull("LoginId"));
         }
 
         // Job 80: Tools > Bulk configuration lists the client's template and the main window's
