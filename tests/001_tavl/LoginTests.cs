@@ -97,7 +97,70 @@ namespace Tests.Start
                 Assert.Equal(new[] { "Vans" }, explorer.DataSource.BindingSource.Cast<DataRowView>().Select(r => (string)r["Name"]).ToArray());
             }
         }
-    }
+
+        // Job 91: Connection settings with a proxy that asks for a user and password: the login's
+        // SOAP calls go through it with them (a server on this machine would not take the proxy,
+        // so the server is named by a name only the proxy knows).
+        [Fact]
+        public async Task LoginGoesThroughTheProxyOfTheSettingsWithItsUserAndPassword()
+        {
+            var probe = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+            probe.Start();
+            int port = ((System.Net.IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            var proxy = new System.Net.HttpListener();
+            proxy.Prefixes.Add("http://*:" + port + "/");
+            proxy.Start();
+            int passed = 0;
+            var forwarding = Task.Run(() =>
+            {
+                while (proxy.IsListening)
+                {
+                    var context = proxy.GetContext();
+                    if (context.Request.Headers["Proxy-Authorization"] != "Basic " + Convert.ToBase64String(System.Text.Encoding.ASCII.GetBytes("pat:pw")))
+                    {
+                        context.Response.StatusCode = 407;
+                        context.Response.AddHeader("Proxy-Authenticate", "Basic realm=\"proxy\"");
+                        context.Response.Close();
+                        continue;
+                    }
+                    passed++;
+                    var forward = (System.Net.HttpWebRequest)System.Net.WebRequest.Create("http://127.0.0.1:" + _server.Port + context.Request.Url.PathAndQuery);
+                    forward.Method = "POST";
+                    forward.ContentType = context.Request.ContentType;
+                    forward.Headers["SOAPAction"] = context.Request.Headers["SOAPAction"];
+                    using (var body = forward.GetRequestStream())
+                        context.Request.InputStream.CopyTo(body);
+                    System.Net.HttpWebResponse answer;
+                    try { answer = (System.Net.HttpWebResponse)forward.GetResponse(); }
+                    catch (System.Net.WebException e) { answer = (System.Net.HttpWebResponse)e.Response; }
+                    context.Response.StatusCode = (int)answer.StatusCode;
+                    context.Response.ContentType = answer.ContentType;
+                    using (answer)
+                        answer.GetResponseStream().CopyTo(context.Response.OutputStream);
+                    context.Response.Close();
+                }
+            });
+            var config = AppConfig.Default;
+            var settings = (ApplicationSettingsBase)typeof(tavl.Login).Assembly.GetType("tavl.Properties.Settings")
+                .GetProperty("Default", BindingFlags.Public | BindingFlags.Static).GetValue(null);
+            settings["tavl_WebRef_Service"] = "http://tavl.test:" + _server.Port + "/" + TavlServer.Program.ServicePath;
+            config.UseCustomProxyServer = config.CustomProxyServerReqAuth = true;
+            config.CustomProxyServerAddress = "127.0.0.1";
+            config.CustomProxyServerPort = port;
+            config.CustomProxyServerUserName = "pat";
+            config.CustomProxyServerPassword = "pw";
+            try
+            {
+                Assert.True(await LogIn("anna@test", "secret"));
+                Assert.True(passed > 0);
+            }
+            finally
+            {
+                proxy.Close();
+                config.Reload();
+            }
+        }    }
 
     /// <summary>The main window, as Program.Main opens it after the login (tests/001_tavl/MainWindow.cs).</summary>
     [Collection(MainWindow.Name)]
