@@ -51,6 +51,9 @@ namespace tavl
         {
             _splash = new SplashForm();
             _splash.Show();
+            // Painted now: this thread builds the main window before it handles any message, and
+            // under Mono a window shown is drawn only then (it stayed blank until the main window).
+            Application.DoEvents();
         }
 
         private void CloseSplash()
