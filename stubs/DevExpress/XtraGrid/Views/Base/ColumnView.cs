@@ -835,8 +835,7 @@ namespace DevExpress.XtraGrid.Views.Base
         /// <summary>The data source row shown as a data row (an object of the list).</summary>
         public object GetRow(int rowHandle)
         {
-            // None for a row the list no longer holds (one was removed, the rows are built again next).
-            return IsDataRow(rowHandle) && _rows[rowHandle] < _list.Count ? _list[_rows[rowHandle]] : null;
+            return IsDataRow(rowHandle) ? _list[_rows[rowHandle]] : null;
         }
 
         /// <summary>The DataRow behind a data row when the source is a DataTable/DataView; null otherwise.</summary>
