@@ -202,7 +202,7 @@ namespace TavlServer
             return dataSet;
         }
 
-        /// <summary>One object with its modules, SIM cards, devices, client and module type (object info and details).</summary>
+        /// <summary>One object with its modules, SIM cards, devices, client, module type and mobile profile (object info and details; the geofence editors offer the profiles of its mobile profile).</summary>
         public DataSet GetObjectInfo(int objectId)
         {
             var row = ObjectRow(objectId);
@@ -229,8 +229,11 @@ namespace TavlServer
             var objectDevices = _store.Rows("ObjectDevice").Where(r => ids.Contains(r.Field<int>("ObjectId"))).ToList();
             var deviceIds = new HashSet<int>(objectDevices.Select(r => r.Field<int>("DeviceId")));
             var devices = _store.Rows("Device").Where(r => deviceIds.Contains(r.Field<int>("DeviceId"))).ToList();
+            var objectRows = _store.Copy("Object", "Object", objects, ObjectColumns.Concat(new[] { "MobileProfileId" }).ToArray());
+            var mobileProfileIds = new HashSet<int>(objectRows.AsEnumerable().Where(r => !r.IsNull("MobileProfileId")).Select(r => r.Field<int>("MobileProfileId")));
             return NewDataSet(
-                _store.Copy("Object", "Object", objects, ObjectColumns),
+                objectRows,
+                _store.Copy("MobileProfile", "MobileProfile", r => mobileProfileIds.Contains(r.Field<int>("MobileProfileId")), "MobileProfileId", "Name"),
                 _store.Copy("ModuleObject", "ModuleObject", moduleObjects, "ModuleId", "ObjectId"),
                 _store.Copy("Module", "Module", modules, "ModuleId", "Imei", "ModuleTypeId", "ModuleTypeModificationId", "SerialNumber", "ImletVersion", "ModuleHwVersion"),
                 _store.Copy("ModuleType", "ModuleType", r => moduleTypeIds.Contains(r.Field<int>("ModuleTypeId")), "ModuleTypeId", "Name"),
