@@ -457,6 +457,8 @@ namespace tavl.FM4Configuration.FM42_101
 		{
 			var drv = GetParameterRowView(parameterId) ?? AddNewParameterRowView(parameterId);
 			drv["ParameterValue"] = newValue;
+			// A new row reaches the table, and so the saved configuration, only when its edit ends.
+			drv.EndEdit();
 		}
 
 		/// <summary>
@@ -604,7 +606,7 @@ namespace tavl.FM4Configuration.FM42_101
 		private DataRowView AddNewParameterRowView(int parameterId)
 		{
 			// Added through DefaultView.AddNew, so the row is committed to the table only when the
-			// view ends the edit.
+			// view ends the edit (SetParameterValue ends it).
 			var newRowView = _configurationDataSet.Tables["ConfigurationValue"].DefaultView.AddNew();
 			newRowView["StatusId"] = CurrentStatusId;
 			newRowView["ID"] = parameterId;
