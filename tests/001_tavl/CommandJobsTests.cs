@@ -33,7 +33,7 @@ namespace Tests.Jobs
                 var view = MainWindow.Field<GridView>(objects, "objectsGridView");
                 var menu = MainWindow.Field<PopupMenu>(objects, "objectPopupMenu");
                 var send = MainWindow.Field<BarSubItem>(objects, "_sendCommandToSingleObjectBarSubItem");
-                // VAN-2 has no module, so no commands; VAN-1's module knows one.
+                // VAN-2's module type (FM_ONE) has no commands; VAN-1's knows one.
                 foreach (var number in new[] { "VAN-2", "VAN-1" })
                 {
                     // A right click on the object's row opens the object menu.

@@ -204,6 +204,48 @@ namespace Tests.Zones
             });
         }
 
+        [Fact]
+        public async Task DeviceGeofenceEditorsOfTwoModuleTypesOpenOnTheirObjectsAndSave()
+        {
+            await InMainWindow(main =>
+            {
+                var objects = (tavl.UserControls.FrmObjects)main.GetType().GetProperty("ObjectsForm").GetValue(main);
+                Action<string> geofencing = number =>
+                {
+                    var list = objects.ObjectsBindingSource;
+                    list.Position = Enumerable.Range(0, list.Count).First(i => (string)((DataRowView)list[i])["Number"] == number);
+                    Call(objects, "geofencingBarButtonItem_ItemClick", null, null);
+                };
+
+                // VAN-1's FM53 device: zone 1's radius typed (300 m) and saved.
+                geofencing("VAN-1");
+                var fm53 = Opened<tavl.FM4Configuration.FM53.GeoFenceForm>();
+                Assert.EndsWith("VAN-1", fm53.Text);
+                var radius = Field<TextBox>(fm53, "circleRadiusTextBox");
+                radius.Text = "300";
+                // The box left: its value checked, then written.
+                typeof(Control).GetMethod("OnValidating", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(radius, new object[] { new System.ComponentModel.CancelEventArgs() });
+                typeof(Control).GetMethod("OnValidated", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(radius, new object[] { EventArgs.Empty });
+                using (Answer(DialogResult.Yes))
+                    Field<DevExpress.XtraEditors.SimpleButton>(fm53, "saveButton").PerformClick();
+
+                // VAN-2's FM_ONE device: the rectangle's west edge moved and saved.
+                geofencing("VAN-2");
+                var fm1 = Opened<FrmGeofencing>();
+                Assert.EndsWith("VAN-2", fm1.Text);
+                Field<TextBox>(fm1, "txtX1").Text = "25.2";
+                using (Answer(DialogResult.Yes))
+                    Field<DevExpress.XtraEditors.SimpleButton>(fm1, "btnSave").PerformClick();
+            });
+
+            // Each is read back from the server as the configuration waiting for the device (New).
+            var values = SessionData.Service.GetConfiguration3(11).Tables["ConfigurationValue"].AsEnumerable();
+            Assert.Equal("300000", values.Single(r => r.Field<int>("StatusId") == 3 && r.Field<int>("ParameterId") == 35 && r.Field<int>("ProfileId") == 1).Field<string>("ParameterValue"));
+            var rectangle = SessionData.Service.GetObjectGeofencing2(12).Tables["Geofencing"].AsEnumerable().Single(r => r.Field<int>("StatusId") == 3);
+            Assert.Equal(25.2, rectangle.Field<double>("LT_X"), 5);
+            Assert.Equal(54.6, rectangle.Field<double>("RB_Y"), 5);
+        }
+
         /// <summary>A user's tick in the Assigned column of the row showing the name.</summary>
         static void Tick(GRuleUserControl list, string name)
         {
