@@ -19,7 +19,7 @@ using static Tests.Zones.GeofencingAndWarningJobsTests;
 namespace Tests.Zones
 {
     /// <summary>
-    /// Jobs of zones, zone groups and routes (jobs 41, 44, 48), each opened from the
+    /// Jobs of zones, zone groups and routes (jobs 41, 43, 44, 48), each opened from the
     /// main window as its ribbon item opens it.
     /// </summary>
     [Collection(MainWindow.Name)]
@@ -104,6 +104,35 @@ namespace Tests.Zones
                     Click(explorer, "bindingNavigatorDeleteItem");
                 Assert.Equal(new[] { "Depots" }, ServerNames<ZoneGroupDataSource>("ZoneGroup"));
             });
+        }
+
+        // Job 43: a circle drawn on the map page (its callback, as the page calls it) becomes a
+        // zone of the client at once.
+        [Fact]
+        public void ACircleDrawnOnTheMapBecomesAZone()
+        {
+            var texts = new System.Collections.Generic.List<string>();
+            Assert.Empty(_window.Run(main =>
+            {
+                var map = tavl.Mapping.MapsManager.Default.GetAllMaps().Single(x => x.Name == "OpenStreetMap");
+                var external = MainWindow.Frame(map.MapControl).GetV8Context().GetGlobal().GetValue("external");
+                using (Answer(DialogResult.OK, texts))
+                {
+                    external.GetValue("DirectCreateCircleZone").ExecuteFunction(null, new[] {
+                        Xilium.CefGlue.CefV8Value.CreateDouble(54.7), Xilium.CefGlue.CefV8Value.CreateDouble(25.3),
+                        Xilium.CefGlue.CefV8Value.CreateDouble(1500), Xilium.CefGlue.CefV8Value.CreateString("Circle") });
+                    // The program tells the user the zone was made.
+                    MainWindow.Pump(() => texts.Count > 0, 10);
+                }
+            }));
+
+            Assert.Single(texts);
+            var zones = SessionData.Service.GetClientGeofencingZones(TrackData.ClientId);
+            var zone = zones.Tables["Zone"].AsEnumerable().Single(r => r.Field<string>("Name") == "Circle (&#8960;-1500 m)");
+            var circle = zones.Tables["CircleZone"].AsEnumerable().Single(r => Equals(r["ZoneId"], zone["ZoneId"]));
+            Assert.Equal(1.5, Convert.ToDouble(circle["Radius"]), 5);
+            Assert.Equal(25.3, Convert.ToDouble(circle["CentreX"]), 5);
+            SessionData.Service.DeleteGeofencingZone((int)zone["ZoneId"]);
         }
 
         [Fact]
