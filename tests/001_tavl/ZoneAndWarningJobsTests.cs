@@ -19,7 +19,7 @@ using static Tests.Zones.GeofencingAndWarningJobsTests;
 namespace Tests.Zones
 {
     /// <summary>
-    /// Jobs of zones, zone groups and routes (jobs 41, 43, 44, 48), each opened from the
+    /// Jobs of zones, zone groups, points of interest and routes (jobs 41, 43, 44, 47, 48), each opened from the
     /// main window as its ribbon item opens it.
     /// </summary>
     [Collection(MainWindow.Name)]
@@ -133,6 +133,44 @@ namespace Tests.Zones
             Assert.Equal(1.5, Convert.ToDouble(circle["Radius"]), 5);
             Assert.Equal(25.3, Convert.ToDouble(circle["CentreX"]), 5);
             SessionData.Service.DeleteGeofencingZone((int)zone["ZoneId"]);
+        }
+
+        // Job 47: New point of interest and New customer of the map's menu (the command the Google
+        // Maps page sends, as the maps manager hands it on) open their explorer on a new row at the
+        // point; saved, renamed, deleted.
+        [Fact]
+        public void APointOfInterestAndACustomerAreMadeFromTheMapMenuEditedAndDeleted()
+        {
+            Assert.Empty(_window.Run(main =>
+            {
+                foreach (var command in new[] { "NEW-POINT", "NEW-CUSTOMER" })
+                {
+                    Call(main, "MapsManagerContextMenuItemClickEvent", tavl.Mapping.MapsManager.Default,
+                        new global::Jalterex.Mapping.MapContextMenuItemClickEventArgs(command, new global::Jalterex.Gps.GpsLocation(54.71, 25.31)));
+                    MainWindow.Pump(() => Application.OpenForms.OfType<tavl.CustomerRouting.POIExplorer>().Any(f => f.Visible));
+                    var explorer = Opened<tavl.CustomerRouting.POIExplorer>();
+                    var current = (DataRowView)explorer.DataSource.BindingSource.Current;
+                    Assert.Equal(54.71, Convert.ToDouble(current["Y"]), 5);
+                    Type(MainWindow.Field<TextBox>(explorer, "nameTextBox"), command);
+                    Click(explorer, "saveToolStripButton");
+                    Assert.Contains(command, ServerNames(explorer));
+
+                    Type(MainWindow.Field<TextBox>(explorer, "nameTextBox"), command + " 2");
+                    Click(explorer, "saveToolStripButton");
+                    Assert.Contains(command + " 2", ServerNames(explorer));
+                    using (Answer(DialogResult.Yes))
+                        Click(explorer, "bindingNavigatorDeleteItem");
+                    Assert.DoesNotContain(command + " 2", ServerNames(explorer));
+                    explorer.Dispose();
+                }
+            }));
+        }
+
+        static string[] ServerNames(tavl.DataExplorer.DataExplorerBase explorer)
+        {
+            var source = (tavl.DataExplorer.DataSourceBase)Activator.CreateInstance(explorer.DataSource.GetType());
+            source.ReadDataByClient(TrackData.ClientId);
+            return source.SourceDataSet.Tables["POI"].AsEnumerable().Select(r => r["Name"].ToString()).ToArray();
         }
 
         [Fact]
