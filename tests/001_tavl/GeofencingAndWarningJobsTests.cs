@@ -14,7 +14,7 @@ using Xunit;
 namespace Tests.Zones
 {
     /// <summary>
-    /// Geofencing and warning jobs (45, 49, 52) in the shared main window (data/main.xml):
+    /// Geofencing and warning jobs (45, 46, 49, 51, 52) in the shared main window (data/main.xml):
     /// each window opened from the main window as its ribbon item opens it and worked as a user
     /// does.
     /// </summary>
@@ -244,6 +244,40 @@ namespace Tests.Zones
             var rectangle = SessionData.Service.GetObjectGeofencing2(12).Tables["Geofencing"].AsEnumerable().Single(r => r.Field<int>("StatusId") == 3);
             Assert.Equal(25.2, rectangle.Field<double>("LT_X"), 5);
             Assert.Equal(54.6, rectangle.Field<double>("RB_Y"), 5);
+        }
+
+        // Job 51: an alarm rule of maintenance services for the client's objects and recipients,
+        // with the service shown (and ticked) by its code.
+        [Fact]
+        public async Task AlarmRuleWithObjectsRecipientsAndAMaintenanceServiceIsSaved()
+        {
+            string[] shown = null;
+            await InMainWindow(main =>
+            {
+                Call(main, "ShowWarningRules");
+                var rules = Opened<FrmAlarmRules>();
+                Call(rules, "OnAddNewBarButtonItemClick", null, null);
+                Field<TextBox>(rules, "nameTextBox").Text = "Oil watch";
+                Field<DevExpress.XtraEditors.LookUpEdit>(rules, "typeLookUpEdit").EditValue = (int)WarningType.MaintenanceService;
+                // All objects the list shows (those of no group, as the group box says) and all recipients.
+                Call(rules, "OnSelectAllBarButtonItemClick", null, null);
+                Call(rules, "OnSelectAllRecipientsBarButtonItemClick", null, null);
+                var services = Field<DevExpress.XtraEditors.CheckedListBoxControl>(rules, "serviceCheckedListBoxControl");
+                shown = Enumerable.Range(0, services.ItemCount).Select(i => services.GetItemText(services.GetItem(i))).ToArray();
+                services.SetItemChecked(Array.IndexOf(shown, "OIL"), true);
+                using (Answer(DialogResult.Yes))
+                    Call(rules, "SaveBarButtonItemClick", null, null);
+                rules.Dispose();
+            });
+
+            Assert.Equal(new[] { "CHK", "OIL" }, shown);
+            var saved = SessionData.Service.GetClientAlarmRules(TrackData.ClientId);
+            var rule = saved.Tables["ALARMRULE"].AsEnumerable().Single(r => (string)r["Name"] == "Oil watch");
+            Func<string, string, int[]> assigned = (table, column) => saved.Tables[table].AsEnumerable()
+                .Where(r => Equals(r["WarningRuleId"], rule["WarningRuleId"])).Select(r => Convert.ToInt32(r[column])).OrderBy(x => x).ToArray();
+            Assert.Equal(new[] { 12 }, assigned("ARULEOBJECT", "ObjectId"));
+            Assert.Equal(new[] { 6 }, assigned("ARULERECIPIENT", "RecipientId"));
+            Assert.Equal(new[] { 3 }, assigned("ARULEMAINTENANCESERVICE", "MaintenanceServiceId"));
         }
 
         /// <summary>A user's tick in the Assigned column of the row showing the name.</summary>

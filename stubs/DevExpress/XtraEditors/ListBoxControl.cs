@@ -108,7 +108,8 @@ namespace DevExpress.XtraEditors
         public IStyleController StyleController { get; set; }
 
         public new object DataSource { get => dataSource; set { dataSource = value; FillItems(); } }
-        public new string DisplayMember { get => displayMember; set { displayMember = value ?? ""; FillItems(); } }
+        /// <summary>Given to the list too, which shows its items by it (with none, the list shows them by ValueMember).</summary>
+        public new string DisplayMember { get => displayMember; set { displayMember = value ?? ""; base.DisplayMember = displayMember; FillItems(); } }
 
         /// <summary>Raised after an item's check changes: the index and its new state.</summary>
         public new event Controls.ItemCheckEventHandler ItemCheck;
