@@ -247,7 +247,7 @@ namespace Tests.Zones
 
             // Each is read back from the server as the configuration waiting for the device (New).
             var values = SessionData.Service.GetConfiguration3(11).Tables["ConfigurationValue"].AsEnumerable();
-            Assert.Equal("300000", values.Single(r => r.Field<int>("StatusId") == 3 && r.Field<int>("ParameterId") == 35 && r.Field<int>("ProfileId") == 1).Field<string>("ParameterValue"));
+            Assert.Equal("300000", values.Single(r => r.Field<int?>("StatusId") == 3 && r.Field<int?>("ParameterId") == 35 && r.Field<int?>("ProfileId") == 1).Field<string>("ParameterValue"));
             var rectangle = SessionData.Service.GetObjectGeofencing2(12).Tables["Geofencing"].AsEnumerable().Single(r => r.Field<int>("StatusId") == 3);
             Assert.Equal(25.2, rectangle.Field<double>("LT_X"), 5);
             Assert.Equal(54.6, rectangle.Field<double>("RB_Y"), 5);
