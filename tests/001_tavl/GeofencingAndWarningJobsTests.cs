@@ -224,6 +224,9 @@ namespace Tests.Zones
                     Call(objects, "geofencingBarButtonItem_ItemClick", null, null);
                 };
 
+                // The process's object cache may hold an object 11 of an earlier test class's
+                // server; VAN-1's row and mobile profile are read from this one.
+                ObjectData.Instance.GetObjectInfo(11);
                 // VAN-1's FM53 device: zone 1's radius typed (300 m) and saved.
                 geofencing("VAN-1");
                 var fm53 = Opened<tavl.FM4Configuration.FM53.GeoFenceForm>();
