@@ -218,15 +218,6 @@ namespace tavl.DataExplorer
         {
             if (CurrentlySelectedTab != listTabPage && DataSource != null && DataSource.BindingSource != null && DataSource.BindingSource.Current != null)
             {
-                // The tool bar's Save takes no focus, so the box still being typed in is not left;
-                // Mono's EndEdit does not write its value to the row either, so its bindings are
-                // written here.
-                var active = ActiveControl;
-                while (active is ContainerControl && ((ContainerControl)active).ActiveControl != null)
-                    active = ((ContainerControl)active).ActiveControl;
-                if (active != null)
-                    foreach (Binding binding in active.DataBindings)
-                        binding.WriteValue();
                 var isValid = ValidateControls();
                 if (isValid)
                 {
