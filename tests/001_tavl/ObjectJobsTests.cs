@@ -234,9 +234,12 @@ namespace Tests.Jobs
         {
             var month = new Dictionary<string, double>();
             var today = new Dictionary<string, double>();
+            DateTime firstMessage = default(DateTime);
             var errors = _window.Run(form =>
             {
                 var objects = Objects(form);
+                // VAN-1's three messages lie in the 20 minutes up to its last (data/main.xml).
+                firstMessage = objects.LastObjectMessages.Tables["Message"].Select("ObjectId = 11")[0].Field<DateTime>("GpsTime").AddMinutes(-20);
                 Func<DataRowView[]> rows = () => objects.ObjectsBindingSource.Cast<DataRowView>().ToArray();
                 MainWindow.Pump(() => rows().All(r => !double.IsNaN(Convert.ToDouble(r["DrivenDistanceThisMonth"])) && !double.IsNaN(Convert.ToDouble(r["DrivenDistanceToday"]))));
                 foreach (var row in rows())
@@ -247,7 +250,9 @@ namespace Tests.Jobs
             });
 
             Assert.Empty(errors);
-            Assert.InRange(month["VAN-1"], 10, 20);
+            // The stand-in dates the messages up to its start: in a month's first 20 minutes some
+            // lie in the month before, and the month's distance is a part of the track.
+            Assert.InRange(month["VAN-1"], firstMessage < new DateTime(DateTime.Now.Year, DateTime.Now.Month, 1) ? 0 : 10, 20);
             Assert.Equal(0, month["VAN-2"]);
             Assert.InRange(today["VAN-1"], 0, month["VAN-1"]);
         }
