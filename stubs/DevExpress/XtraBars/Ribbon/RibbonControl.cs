@@ -128,6 +128,9 @@ namespace DevExpress.XtraBars.Ribbon
         internal void RefreshRibbon()
         {
             if (initCount > 0 || IsDisposed) return;
+            // A change made on another thread (a group enabled by the track replay's start) is
+            // shown by the ribbon's own thread, as a ribbon repaints on its own.
+            if (IsHandleCreated && InvokeRequired) { BeginInvoke(new Action(RefreshRibbon)); return; }
             header.SuspendLayout();
             BarItemLinkCollection.Fill(header.Items, Toolbar.ItemLinks, BarViewKind.Toolbar);
             if (ShowApplicationButton != DefaultBoolean.False && ApplicationButtonDropDownControl != null)
