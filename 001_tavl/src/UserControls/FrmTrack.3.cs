@@ -304,13 +304,15 @@ public partial class FrmTrack : XtraForm, INotifyPropertyChanged {
         .DistinctUntilChanged()
         .Throttle(TimeSpan.FromSeconds(0.1))
         .SubscribeOn(this)
-        .Subscribe(x => UpdateDistanceText(x.Distance, x.Fuel));
+        .Subscribe(x => { if (IsHandleCreated) UpdateDistanceText(x.Distance, x.Fuel); });
 
-    // Layout events come in bursts, so saving waits for one second of quiet.
+    // Layout events come in bursts, so saving waits for one second of quiet. Both run on the
+    // timer's thread: once the window is gone (its handle destroyed) they are skipped, as a throw
+    // there ended the process (the subscription's disposal could not reach the window either).
     Observable.FromEventPattern(trackView, "Layout")
         .Throttle(TimeSpan.FromSeconds(1))
         .SubscribeOn(this)
-        .Subscribe(_ => OnLayoutChanged());
+        .Subscribe(_ => { if (IsHandleCreated) OnLayoutChanged(); });
 
     if (Log.IsDebugEnabled) {
       Log.Debug("FrmTrack loaded OK.");
