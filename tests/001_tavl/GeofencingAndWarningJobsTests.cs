@@ -14,7 +14,7 @@ using Xunit;
 namespace Tests.Zones
 {
     /// <summary>
-    /// Geofencing and warning jobs (45, 49, 52) in the shared main window (data/main.xml):
+    /// Geofencing and warning jobs (45, 46, 49, 51, 52) in the shared main window (data/main.xml):
     /// each window opened from the main window as its ribbon item opens it and worked as a user
     /// does.
     /// </summary>
@@ -209,6 +209,85 @@ namespace Tests.Zones
                 Pump(() => Convert.ToInt32(SessionData.Service.GetWarningConfiguration(TrackData.ClientId).Tables["WarningConfiguration"].Rows[0]["RefreshRate"]) == 30);
                 Assert.Equal(30, Convert.ToInt32(SessionData.Service.GetWarningConfiguration(TrackData.ClientId).Tables["WarningConfiguration"].Rows[0]["RefreshRate"]));
             });
+        }
+
+        [Fact]
+        public async Task DeviceGeofenceEditorsOfTwoModuleTypesOpenOnTheirObjectsAndSave()
+        {
+            await InMainWindow(main =>
+            {
+                var objects = (tavl.UserControls.FrmObjects)main.GetType().GetProperty("ObjectsForm").GetValue(main);
+                Action<string> geofencing = number =>
+                {
+                    var list = objects.ObjectsBindingSource;
+                    list.Position = Enumerable.Range(0, list.Count).First(i => (string)((DataRowView)list[i])["Number"] == number);
+                    Call(objects, "geofencingBarButtonItem_ItemClick", null, null);
+                };
+
+                // The process's object cache may hold an object 11 of an earlier test class's
+                // server; VAN-1's row and mobile profile are read from this one.
+                ObjectData.Instance.GetObjectInfo(11);
+                // VAN-1's FM53 device: zone 1's radius typed (300 m) and saved.
+                geofencing("VAN-1");
+                var fm53 = Opened<tavl.FM4Configuration.FM53.GeoFenceForm>();
+                Assert.EndsWith("VAN-1", fm53.Text);
+                var radius = Field<TextBox>(fm53, "circleRadiusTextBox");
+                radius.Text = "300";
+                // The box left: its value checked, then written.
+                typeof(Control).GetMethod("OnValidating", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(radius, new object[] { new System.ComponentModel.CancelEventArgs() });
+                typeof(Control).GetMethod("OnValidated", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(radius, new object[] { EventArgs.Empty });
+                using (Answer(DialogResult.Yes))
+                    Field<DevExpress.XtraEditors.SimpleButton>(fm53, "saveButton").PerformClick();
+
+                // VAN-2's FM_ONE device: the rectangle's west edge moved and saved.
+                geofencing("VAN-2");
+                var fm1 = Opened<FrmGeofencing>();
+                Assert.EndsWith("VAN-2", fm1.Text);
+                Field<TextBox>(fm1, "txtX1").Text = "25.2";
+                using (Answer(DialogResult.Yes))
+                    Field<DevExpress.XtraEditors.SimpleButton>(fm1, "btnSave").PerformClick();
+            });
+
+            // Each is read back from the server as the configuration waiting for the device (New).
+            var values = SessionData.Service.GetConfiguration3(11).Tables["ConfigurationValue"].AsEnumerable();
+            Assert.Equal("300000", values.Single(r => r.Field<int?>("StatusId") == 3 && r.Field<int?>("ParameterId") == 35 && r.Field<int?>("ProfileId") == 1).Field<string>("ParameterValue"));
+            var rectangle = SessionData.Service.GetObjectGeofencing2(12).Tables["Geofencing"].AsEnumerable().Single(r => r.Field<int>("StatusId") == 3);
+            Assert.Equal(25.2, rectangle.Field<double>("LT_X"), 5);
+            Assert.Equal(54.6, rectangle.Field<double>("RB_Y"), 5);
+        }
+
+        // Job 51: an alarm rule of maintenance services for the client's objects and recipients,
+        // with the service shown (and ticked) by its code.
+        [Fact]
+        public async Task AlarmRuleWithObjectsRecipientsAndAMaintenanceServiceIsSaved()
+        {
+            string[] shown = null;
+            await InMainWindow(main =>
+            {
+                Call(main, "ShowWarningRules");
+                var rules = Opened<FrmAlarmRules>();
+                Call(rules, "OnAddNewBarButtonItemClick", null, null);
+                Field<TextBox>(rules, "nameTextBox").Text = "Oil watch";
+                Field<DevExpress.XtraEditors.LookUpEdit>(rules, "typeLookUpEdit").EditValue = (int)WarningType.MaintenanceService;
+                // All objects the list shows (those of no group, as the group box says) and all recipients.
+                Call(rules, "OnSelectAllBarButtonItemClick", null, null);
+                Call(rules, "OnSelectAllRecipientsBarButtonItemClick", null, null);
+                var services = Field<DevExpress.XtraEditors.CheckedListBoxControl>(rules, "serviceCheckedListBoxControl");
+                shown = Enumerable.Range(0, services.ItemCount).Select(i => services.GetItemText(services.GetItem(i))).ToArray();
+                services.SetItemChecked(Array.IndexOf(shown, "OIL"), true);
+                using (Answer(DialogResult.Yes))
+                    Call(rules, "SaveBarButtonItemClick", null, null);
+                rules.Dispose();
+            });
+
+            Assert.Equal(new[] { "CHK", "OIL" }, shown);
+            var saved = SessionData.Service.GetClientAlarmRules(TrackData.ClientId);
+            var rule = saved.Tables["ALARMRULE"].AsEnumerable().Single(r => (string)r["Name"] == "Oil watch");
+            Func<string, string, int[]> assigned = (table, column) => saved.Tables[table].AsEnumerable()
+                .Where(r => Equals(r["WarningRuleId"], rule["WarningRuleId"])).Select(r => Convert.ToInt32(r[column])).OrderBy(x => x).ToArray();
+            Assert.Equal(new[] { 12 }, assigned("ARULEOBJECT", "ObjectId"));
+            Assert.Equal(new[] { 6 }, assigned("ARULERECIPIENT", "RecipientId"));
+            Assert.Equal(new[] { 3 }, assigned("ARULEMAINTENANCESERVICE", "MaintenanceServiceId"));
         }
 
         /// <summary>A user's tick in the Assigned column of the row showing the name.</summary>
