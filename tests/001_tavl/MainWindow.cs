@@ -63,6 +63,10 @@ namespace Tests
             // an earlier run saved theirs).
             new tavl.PersistableDataGridViewConfig().Reset();
             tavl.AppConfig.Default.Reset();
+            // Nor track layouts (one saved by an earlier run's job may hide a column a job reads).
+            var trackLayouts = (string)typeof(FrmTrack).GetField("LayoutRoot", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            if (Directory.Exists(trackLayouts))
+                Directory.Delete(trackLayouts, true);
             var login = Task.Run(() =>
             {
                 var l = new tavl.Login(new Arguments(new[] { "/user:anna@test", "/password:secret", "/lang:en" }));
