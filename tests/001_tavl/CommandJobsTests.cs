@@ -91,6 +91,40 @@ namespace Tests.Jobs
             Assert.Equal(DBNull.Value, removed);
         }
 
+        [Fact]
+        public void Job68_ExtraTrackingIsStartedForTheSelectedObjectAndStopped()
+        {
+            string progress = null, status = null;
+            var errors = _window.Run(form =>
+            {
+                var objects = (FrmObjects)form.GetType().GetProperty("ObjectsForm").GetValue(form);
+                objects.ObjectsBindingSource.Position = objects.ObjectsBindingSource.Cast<System.Data.DataRowView>().ToList().FindIndex(r => (string)r["Number"] == "VAN-1");
+                var clicker = new Timer { Interval = 200 };
+                clicker.Tick += (s, e) =>
+                {
+                    var tracking = Application.OpenForms.OfType<tavl.ExtraTracking.SmsExtraTrackingForm>().SingleOrDefault();
+                    if (tracking == null) return;
+                    clicker.Stop();
+                    // "Get position" every 5 minutes for an hour: the first is sent at once; then stopped.
+                    MainWindow.Field<Button>(tracking, "startButton").PerformClick();
+                    var grid = MainWindow.Field<DataGridView>(tracking, "trackingDataGridView");
+                    var row = grid.Rows[grid.Rows.Count - 1];
+                    MainWindow.Pump(() => !"0 of 0 succeeded".Equals(row.Cells["Progress"].Value));
+                    progress = row.Cells["ObjectNumber"].Value + ": " + row.Cells["Progress"].Value;
+                    grid.CurrentCell = row.Cells["ObjectNumber"];
+                    MainWindow.Field<Button>(tracking, "stopButton").PerformClick();
+                    status = row.Cells["Status"].Value.ToString();
+                    tracking.Close();
+                };
+                clicker.Start();
+                MainWindow.Field<BarButtonItem>(form, "extraTrackingBarButtonItem").PerformClick();
+            });
+
+            Assert.Empty(errors);
+            Assert.Equal("VAN-1: 1 of 1 succeeded", progress);
+            Assert.Equal("Stopped", status);
+        }
+
         static void Invoke(object owner, string method, params object[] arguments)
         {
             var type = owner.GetType();

@@ -112,6 +112,7 @@ namespace tavl.ExtraTracking {
             get { return extraTracker != null ? extraTracker.Status : ExtraTrackingStatus.None; }
         }
 
+        [System.ComponentModel.Browsable(false)]
         public SmsCommandExtraTracker ExtraTracker {
             get { return extraTracker; }
             // Assigning null throws on the subscription below; a previous tracker keeps its

@@ -73,8 +73,8 @@ namespace tavl.ExtraTracking {
             commandComboBox = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, Width = 260 };
             periodNumericUpDown = new NumericUpDown { Minimum = 1, Maximum = 24 * 60, Value = 60, Width = 70 };
             intervalNumericUpDown = new NumericUpDown { Minimum = 1, Maximum = 24 * 60, Value = 5, Width = 70 };
-            startButton = new Button { Text = Resources.StartExtraTracker, AutoSize = true };
-            stopButton = new Button { Image = Resources.Stop, AutoSize = true };
+            startButton = new Button { Text = Resources.StartExtraTrackerForSelectedObjects, AutoSize = true };
+            stopButton = new Button { Text = "Stop", Image = Resources.Stop, TextImageRelation = TextImageRelation.ImageBeforeText, AutoSize = true };
             trackingDataGridView = new DataGridView {
                 Dock = DockStyle.Fill,
                 ReadOnly = true,
