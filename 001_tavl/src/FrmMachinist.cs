@@ -20,6 +20,7 @@ namespace tavl
         public FrmMachinist()
         {
             InitializeComponent();
+            this.machinistObject.CellTemplate = new ValueComboBoxCell();
 
             this.machinistObject.DisplayMember = "Number";
             this.machinistObject.ValueMember = "ObjectId";

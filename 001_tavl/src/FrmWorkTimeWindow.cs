@@ -57,6 +57,7 @@ namespace tavl
         public FrmWorkTimeWindow()
         {
             InitializeComponent();
+            windowObject.CellTemplate = new ValueComboBoxCell();
 
             dgvWindow.AutoGenerateColumns = false;
             btnRemove.Enabled = false;
@@ -195,7 +196,9 @@ namespace tavl
 
         private void btnSave_Click(object sender, EventArgs e)
         {
-            SessionData.Service.UpdateWorkTimeWindowDatasetAsync(workWindowsDs);
+            // Saved before the list is read again (an asynchronous save raced the read, and the
+            // list read back lacked the windows just added).
+            SessionData.Service.UpdateWorkTimeWindowDataset(workWindowsDs);
             // Clearing the dataset first stops ReadWorkWidow from asking to save the changes that
             // were just sent.
             workWindowsDs = null;
