@@ -23,7 +23,7 @@ namespace Tests.Jobs
         }
 
         /// <summary>Clicks the ribbon item and runs the job in the dialog it opens, then closes the dialog.</summary>
-        static void InDialog<T>(Form main, string item, Action<T> job) where T : Form
+        internal static void InDialog<T>(Form main, string item, Action<T> job) where T : Form
         {
             var timer = new Timer { Interval = 200 };
             timer.Tick += (s, e) =>
