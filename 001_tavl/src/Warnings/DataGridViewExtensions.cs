@@ -1,5 +1,3 @@
-using System.Collections;
-using System.ComponentModel;
 using System.Windows.Forms;
 
 namespace tavl.Warnings
@@ -25,30 +23,6 @@ namespace tavl.Warnings
             {
                 column.HeaderText = headerText;
             }
-        }
-
-        /// <summary>
-        /// Combo box columns show the DisplayMember of the item whose ValueMember is the cell's
-        /// value: Mono's combo box cell shows the value itself (an id).
-        /// </summary>
-        public static void ShowComboBoxDisplayMembers(this DataGridView dataGridView)
-        {
-            dataGridView.CellFormatting += (sender, e) =>
-            {
-                var column = dataGridView.Columns[e.ColumnIndex] as DataGridViewComboBoxColumn;
-                if (column == null || column.DataSource == null || e.Value == null || string.IsNullOrEmpty(column.ValueMember) || string.IsNullOrEmpty(column.DisplayMember))
-                    return;
-                foreach (var item in (IList)ListBindingHelper.GetList(column.DataSource))
-                {
-                    var properties = TypeDescriptor.GetProperties(item);
-                    if (Equals(properties[column.ValueMember].GetValue(item), e.Value))
-                    {
-                        e.Value = properties[column.DisplayMember].GetValue(item);
-                        e.FormattingApplied = true;
-                        return;
-                    }
-                }
-            };
         }
     }
 }

@@ -333,7 +333,6 @@ namespace tavl.Warnings
             mainDataGridView.CellValueChanged += mainDataGridView_CellValueChanged;
             mainDataGridView.CellValidated += mainDataGridView_CellValidated;
             mainDataGridView.DataError += mainDataGridView_DataError;
-            mainDataGridView.ShowComboBoxDisplayMembers();
            
             AddDataGridViewColumns();
         }
@@ -345,6 +344,7 @@ namespace tavl.Warnings
         {
             var warningRecipientColumn = new DataGridViewComboBoxColumn
             {
+                CellTemplate = new ValueComboBoxCell(),
                 DataPropertyName = "WarningRecipientId",
                 HeaderText = tavl.Properties.Resources.GRuleWarningRecipient,
                 Name = "WarningRecipient",
@@ -356,6 +356,7 @@ namespace tavl.Warnings
 
             var warningPolicyColumn = new DataGridViewComboBoxColumn
             {
+                CellTemplate = new ValueComboBoxCell(),
                 DataPropertyName = "WarningPolicyId",
                 HeaderText = tavl.Properties.Resources.GRuleWarningPolicy,
                 Name = "WarningPolicy",
@@ -367,6 +368,7 @@ namespace tavl.Warnings
 
             var transitionColumn = new DataGridViewComboBoxColumn
             {
+                CellTemplate = new ValueComboBoxCell(),
                 DataPropertyName = "Transition",
                 HeaderText = tavl.Properties.Resources.GRuleWarningTransition,
                 Name = "Transition",
