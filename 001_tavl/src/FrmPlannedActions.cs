@@ -50,11 +50,14 @@ namespace tavl
 
         private void OnEditButtonClick(object sender, EventArgs e)
         {
+            // The grid's row being added is still pending in the list (and went to the table on the next
+            // row change); ended here, so one left empty is dropped now.
             _plannedActionsDataGridView.EndEdit();
+            BindingContext[_plannedActions].EndCurrentEdit();
             foreach (var row in _plannedActions.Rows.Cast<DataRow>().ToList())
             {
-                // Entering the grid's new row adds a row (Mono at once); one left empty is not saved.
-                if (row.RowState == DataRowState.Added && _plannedActions.Columns.Cast<DataColumn>().All(c => c.ColumnName == "ObjectId" || row.IsNull(c)))
+                // Entering the grid's new row adds a row (Mono at once); one left empty (an ended edit leaves "") is not saved.
+                if (row.RowState == DataRowState.Added && _plannedActions.Columns.Cast<DataColumn>().All(c => c.ColumnName == "ObjectId" || Convert.ToString(row[c]) == ""))
                 {
                     row.Delete();
                 }

@@ -154,9 +154,14 @@ namespace Tests.Jobs
             {
                 form.Show();
                 var grid = (DataGridView)typeof(FrmPlannedActions).GetField("_plannedActionsDataGridView", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
-                // A click into the new row's cell (Mono adds the row to the table at once), then Save.
+                // A click into the new row's cell (Mono adds the row to the table at once), then Save;
+                // then the stored one edited in the grid and saved again.
                 grid.CurrentCell = grid.Rows[grid.NewRowIndex].Cells["Name"];
                 grid.BeginEdit(true);
+                Call(form, "OnEditButtonClick", null, EventArgs.Empty);
+                grid.CurrentCell = grid.Rows[0].Cells["Name"];
+                grid.BeginEdit(true);
+                grid.CurrentCell.Value = "Tyre swap";
                 Call(form, "OnEditButtonClick", null, EventArgs.Empty);
             }
 
