@@ -67,6 +67,30 @@ namespace Tests.Start
             Assert.False(string.IsNullOrEmpty(SessionData.Service.SessionHeaderValue.SessionID));
         }
 
+        // Job 5: at login the splash tells a user whose client may not send SMS so, in one notice.
+        [Fact]
+        public void SmsNoticeAtLoginTellsOnceThatTheClientMayNotSendSms()
+        {
+            Assert.True(LogIn("olga@north", "north").Result);
+            var shown = new List<string>();
+            using (var splash = (Form)Activator.CreateInstance(typeof(tavl.Login).Assembly.GetType("tavl.SplashForm"), true))
+            using (var answer = new System.Windows.Forms.Timer { Interval = 100 })
+            {
+                answer.Tick += (s, e) =>
+                {
+                    foreach (var box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm" && f.Visible).ToList())
+                    {
+                        shown.Add(MainWindow.Field<string>(box, "msgbox_text"));
+                        box.DialogResult = DialogResult.OK;
+                    }
+                };
+                answer.Start();
+                splash.GetType().GetMethod("NotifySmsSendingStatus").Invoke(splash, null);
+            }
+
+            Assert.Equal(new[] { tavl.Properties.Resources.SmsSendingDisabled }, shown);
+        }
+
         [Fact]
         public async Task ObjectListIsFilledWithTheObjectsAndTheirLastPositions()
         {

@@ -9,6 +9,7 @@ using System.Windows.Forms;
 using DevExpress.XtraBars;
 using DevExpress.XtraGrid.Views.Grid;
 using tavl;
+using tavl.Mapping;
 using tavl.UserControls;
 using AlarmStatus = Telleza.Common.Conventions.AlarmStatus;
 using Telleza.Common.Track;
@@ -250,6 +251,81 @@ namespace Tests.Jobs
             Assert.InRange(month["VAN-1"], 10, 20);
             Assert.Equal(0, month["VAN-2"]);
             Assert.InRange(today["VAN-1"], 0, month["VAN-1"]);
+        }
+
+        // Job 11: the Details item shows the details panel with the selected object's number and
+        // comment; selecting another object shows that object's values.
+        [Fact]
+        public void Job11_TheDetailsPanelShowsTheSelectedObjectsValues()
+        {
+            var shown = new List<string>();
+            var errors = _window.Run(form =>
+            {
+                var objects = Objects(form);
+                var view = MainWindow.Field<GridView>(objects, "objectsGridView");
+                var item = MainWindow.Field<BarButtonItem>(form, "detailInfoBarButtonItem");
+                var details = (Form)form.GetType().GetProperty("DetailsForm").GetValue(form);
+                var number = MainWindow.Field<Control>(details, "objectNumberTextEdit");
+                var comment = MainWindow.Field<Control>(details, "objectCommentTextEdit");
+                view.FocusedRowHandle = 0;
+                item.PerformClick();
+                try
+                {
+                    foreach (var row in new[] { 0, 1 })
+                    {
+                        view.FocusedRowHandle = row;
+                        var expected = (string)view.GetRowCellValue(row, "Number");
+                        MainWindow.Pump(() => number.Text == expected, 10);
+                        shown.Add(number.Text + " " + comment.Text);
+                    }
+                }
+                finally
+                {
+                    item.PerformClick();
+                    view.FocusedRowHandle = 0;
+                }
+            });
+
+            Assert.Empty(errors);
+            Assert.Equal(new[] { "VAN-1 First van", "VAN-2 Second van" }, shown.OrderBy(x => x).ToArray());
+        }
+
+        // Job 9: the zoom modes as the map page is given them, once it said it has loaded: Follow
+        // object draws the selected object's pushpin centred, All objects zooms to the rectangle of
+        // all the objects (VAN-1 at 54.7, 25.3; VAN-2 at 54.8, 24.9).
+        [Fact]
+        public void Job9_ZoomModesCentreTheSelectedObjectOrZoomToAllObjects()
+        {
+            var sent = new List<string[]>();
+            string selected = null;
+            var mode = AppConfig.Default.ObjectsZoomMode;
+            var errors = _window.Run(form =>
+            {
+                var objects = Objects(form);
+                var row = (DataRowView)objects.ObjectsBindingSource.Current;
+                selected = string.Format(System.Globalization.CultureInfo.InvariantCulture, "AddPushpin(16, 16, {0}, {1},", row["Y"], row["X"]);
+                var frame = MainWindow.Frame(tavl.Mapping.MapsManager.Default.GetActiveMap().MapControl);
+                frame.GetV8Context().GetGlobal().GetValue("external").GetValue("OnMapLoadCompleted").ExecuteFunction(null, new Xilium.CefGlue.CefV8Value[0]);
+                foreach (var name in new[] { "zoomModeNoneBarCheckItem", "zoomModeFollowObjectBarCheckItem", "zoomModeAllObjectsBarCheckItem" })
+                {
+                    int before = frame.Scripts.Count;
+                    MainWindow.Field<BarCheckItem>(form, name).PerformClick();
+                    MainWindow.Pump(() => MainWindow.RunningOperation == null && frame.Scripts.Count > before, 10);
+                    MainWindow.Pump(() => false, 2);
+                    sent.Add(frame.Scripts.Skip(before).ToArray());
+                }
+                if (mode != ObjectsZoomMode.AllObjects)
+                    MainWindow.Field<BarCheckItem>(form, mode == ObjectsZoomMode.None ? "zoomModeNoneBarCheckItem" : "zoomModeFollowObjectBarCheckItem").PerformClick();
+            });
+
+            // A pushpin's script ends with its details in quotes, then whether the map centres it.
+            Func<string, bool> centred = x => x.StartsWith("AddPushpin") && x.Substring(x.LastIndexOf('\'') + 1).StartsWith(", true,");
+            Assert.Empty(errors);
+            Assert.Empty(sent[0]);
+            Assert.Contains(sent[1], x => centred(x) && x.StartsWith(selected));
+            Assert.DoesNotContain(sent[1], x => x.StartsWith("ZoomTo"));
+            Assert.Contains("ZoomToRectangle(54.8, 24.9, 54.7, 25.3)", sent[2]);
+            Assert.DoesNotContain(sent[2], x => centred(x));
         }
     }
 }
