@@ -327,5 +327,53 @@ namespace Tests.Jobs
             Assert.Contains("ZoomToRectangle(54.8, 24.9, 54.7, 25.3)", sent[2]);
             Assert.DoesNotContain(sent[2], x => centred(x));
         }
+
+        // Job 17: each reverse-geocoding source the object menu offers, chosen there, is saved for
+        // the user and asked for the address a pushpin's balloon shows (as the map page reports a
+        // balloon shown); the list's reverse-geocoding cell is filled from the last records
+        // (VAN-1 stands at the fuel station of the data file).
+        [Fact]
+        public void Job17_EachReverseGeocodingSourceGivesTheAddresses()
+        {
+            var saved = new List<string>();
+            var balloons = new List<string>();
+            var offered = new List<int>();
+            object cell = null;
+            var asked = new System.IO.StringWriter();
+            var log = _window.Server.Log;
+            _window.Server.Log = asked;
+            var errors = _window.Run(form =>
+            {
+                var objects = Objects(form);
+                var original = (int)MapsManager.Default.RevGeocodingSource;
+                var radio = (DevExpress.XtraEditors.RadioGroup)MainWindow.Field<BarEditItem>(objects, "_revGeoDataSourceEditItem").Edit.CreateEditor();
+                var frame = MainWindow.Frame(MapsManager.Default.GetActiveMap().MapControl);
+                var page = frame.GetV8Context().GetGlobal().GetValue("external");
+                foreach (var source in radio.Properties.Items.Cast<DevExpress.XtraEditors.Controls.RadioGroupItem>().Where(x => x.Enabled))
+                {
+                    offered.Add((int)source.Value);
+                    radio.EditValue = source.Value;
+                    saved.Add(SessionData.Service.GetParameters(TrackData.ClientId, 1, string.Empty).Tables[0].Select("Name='RevGeoDataSourceID'").Select(r => (string)r["ParamValue"]).Single());
+                    int before = frame.Scripts.Count;
+                    page.GetValue("OnBalloonShown").ExecuteFunction(null, new[] { Xilium.CefGlue.CefV8Value.CreateString("balloon" + source.Value), Xilium.CefGlue.CefV8Value.CreateString(global::Jalterex.Mapping.Properties.Resources.Loading),
+                        Xilium.CefGlue.CefV8Value.CreateDouble(25.3), Xilium.CefGlue.CefV8Value.CreateDouble(54.7) });
+                    MainWindow.Pump(() => frame.Scripts.Skip(before).Any(x => x.StartsWith("AppendBalloonText")), 10);
+                    balloons.AddRange(frame.Scripts.Skip(before).Where(x => x.StartsWith("AppendBalloonText")));
+                }
+                _window.Server.Log = log;
+                radio.EditValue = original;
+                objects.RefreshObjects(false);
+                MainWindow.Pump(() => MainWindow.Field<bool>(objects, "_refreshEnabled"));
+                cell = objects.ObjectsBindingSource.Cast<DataRowView>().Single(r => (string)r["Number"] == "VAN-1")["RevGeoInfo"];
+            });
+
+            Assert.Empty(errors);
+            Assert.Equal(7, offered.Count);
+            Assert.Equal(offered.Select(x => x.ToString()), saved);
+            Assert.Equal(offered.Select(x => "AppendBalloonText('balloon" + x + "', '54.70000, 25.30000')"), balloons);
+            // Each source asked the server once (an address is kept a source).
+            Assert.Equal(offered.Count, asked.ToString().Split('\n').Count(x => x.EndsWith(" GetAddressFromCoordinates")));
+            Assert.Equal("Fuel station, 0.0 km", cell);
+        }
     }
 }
