@@ -306,6 +306,10 @@ namespace Tests.Jobs
                 selected = string.Format(System.Globalization.CultureInfo.InvariantCulture, "AddPushpin(16, 16, {0}, {1},", row["Y"], row["X"]);
                 var frame = MainWindow.Frame(tavl.Mapping.MapsManager.Default.GetActiveMap().MapControl);
                 frame.GetV8Context().GetGlobal().GetValue("external").GetValue("OnMapLoadCompleted").ExecuteFunction(null, new Xilium.CefGlue.CefV8Value[0]);
+                // Showing the objects may ask whether to keep the track list's settings an earlier job changed.
+                var answer = new Timer { Interval = 200 };
+                answer.Tick += (s, e) => { foreach (var box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm" && f.Visible).ToList()) box.DialogResult = DialogResult.No; };
+                answer.Start();
                 foreach (var name in new[] { "zoomModeNoneBarCheckItem", "zoomModeFollowObjectBarCheckItem", "zoomModeAllObjectsBarCheckItem" })
                 {
                     int before = frame.Scripts.Count;
@@ -316,6 +320,7 @@ namespace Tests.Jobs
                 }
                 if (mode != ObjectsZoomMode.AllObjects)
                     MainWindow.Field<BarCheckItem>(form, mode == ObjectsZoomMode.None ? "zoomModeNoneBarCheckItem" : "zoomModeFollowObjectBarCheckItem").PerformClick();
+                answer.Dispose();
             });
 
             // A pushpin's script ends with its details in quotes, then whether the map centres it.
@@ -362,9 +367,11 @@ namespace Tests.Jobs
                 }
                 _window.Server.Log = log;
                 radio.EditValue = original;
-                objects.RefreshObjects(false);
-                MainWindow.Pump(() => MainWindow.Field<bool>(objects, "_refreshEnabled"));
-                cell = objects.ObjectsBindingSource.Cast<DataRowView>().Single(r => (string)r["Number"] == "VAN-1")["RevGeoInfo"];
+                // A choice empties the list's extra columns; the list read anew fills them.
+                objects.RefreshObjects(true);
+                Func<object> van1 = () => objects.ObjectsBindingSource.Cast<DataRowView>().Where(r => (string)r["Number"] == "VAN-1").Select(r => r["RevGeoInfo"]).FirstOrDefault();
+                MainWindow.Pump(() => MainWindow.Field<bool>(objects, "_refreshEnabled") && !string.IsNullOrEmpty(van1() as string));
+                cell = van1();
             });
 
             Assert.Empty(errors);
