@@ -9,6 +9,7 @@ using System.Windows.Forms;
 using DevExpress.XtraBars;
 using DevExpress.XtraGrid.Views.Grid;
 using tavl;
+using tavl.Mapping;
 using tavl.UserControls;
 using AlarmStatus = Telleza.Common.Conventions.AlarmStatus;
 using Telleza.Common.Track;
@@ -255,6 +256,136 @@ namespace Tests.Jobs
             Assert.InRange(month["VAN-1"], firstMessage < new DateTime(DateTime.Now.Year, DateTime.Now.Month, 1) ? 0 : 10, 20);
             Assert.Equal(0, month["VAN-2"]);
             Assert.InRange(today["VAN-1"], 0, month["VAN-1"]);
+        }
+
+        // Job 11: the Details item shows the details panel with the selected object's number and
+        // comment; selecting another object shows that object's values.
+        [Fact]
+        public void Job11_TheDetailsPanelShowsTheSelectedObjectsValues()
+        {
+            var shown = new List<string>();
+            var errors = _window.Run(form =>
+            {
+                var objects = Objects(form);
+                var view = MainWindow.Field<GridView>(objects, "objectsGridView");
+                var item = MainWindow.Field<BarButtonItem>(form, "detailInfoBarButtonItem");
+                var details = (Form)form.GetType().GetProperty("DetailsForm").GetValue(form);
+                var number = MainWindow.Field<Control>(details, "objectNumberTextEdit");
+                var comment = MainWindow.Field<Control>(details, "objectCommentTextEdit");
+                view.FocusedRowHandle = 0;
+                item.PerformClick();
+                try
+                {
+                    foreach (var row in new[] { 0, 1 })
+                    {
+                        view.FocusedRowHandle = row;
+                        var expected = (string)view.GetRowCellValue(row, "Number");
+                        MainWindow.Pump(() => number.Text == expected, 10);
+                        shown.Add(number.Text + " " + comment.Text);
+                    }
+                }
+                finally
+                {
+                    item.PerformClick();
+                    view.FocusedRowHandle = 0;
+                }
+            });
+
+            Assert.Empty(errors);
+            Assert.Equal(new[] { "VAN-1 First van", "VAN-2 Second van" }, shown.OrderBy(x => x).ToArray());
+        }
+
+        // Job 9: the zoom modes as the map page is given them, once it said it has loaded: Follow
+        // object draws the selected object's pushpin centred, All objects zooms to the rectangle of
+        // all the objects (VAN-1 at 54.7, 25.3; VAN-2 at 54.8, 24.9).
+        [Fact]
+        public void Job9_ZoomModesCentreTheSelectedObjectOrZoomToAllObjects()
+        {
+            var sent = new List<string[]>();
+            string selected = null;
+            var mode = AppConfig.Default.ObjectsZoomMode;
+            var errors = _window.Run(form =>
+            {
+                var objects = Objects(form);
+                var row = (DataRowView)objects.ObjectsBindingSource.Current;
+                selected = string.Format(System.Globalization.CultureInfo.InvariantCulture, "AddPushpin(16, 16, {0}, {1},", row["Y"], row["X"]);
+                var frame = MainWindow.Frame(tavl.Mapping.MapsManager.Default.GetActiveMap().MapControl);
+                frame.GetV8Context().GetGlobal().GetValue("external").GetValue("OnMapLoadCompleted").ExecuteFunction(null, new Xilium.CefGlue.CefV8Value[0]);
+                // Showing the objects may ask whether to keep the track list's settings an earlier job changed.
+                var answer = new Timer { Interval = 200 };
+                answer.Tick += (s, e) => { foreach (var box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm" && f.Visible).ToList()) box.DialogResult = DialogResult.No; };
+                answer.Start();
+                foreach (var name in new[] { "zoomModeNoneBarCheckItem", "zoomModeFollowObjectBarCheckItem", "zoomModeAllObjectsBarCheckItem" })
+                {
+                    int before = frame.Scripts.Count;
+                    MainWindow.Field<BarCheckItem>(form, name).PerformClick();
+                    MainWindow.Pump(() => MainWindow.RunningOperation == null && frame.Scripts.Count > before, 10);
+                    MainWindow.Pump(() => false, 2);
+                    sent.Add(frame.Scripts.Skip(before).ToArray());
+                }
+                if (mode != ObjectsZoomMode.AllObjects)
+                    MainWindow.Field<BarCheckItem>(form, mode == ObjectsZoomMode.None ? "zoomModeNoneBarCheckItem" : "zoomModeFollowObjectBarCheckItem").PerformClick();
+                answer.Dispose();
+            });
+
+            // A pushpin's script ends with its details in quotes, then whether the map centres it.
+            Func<string, bool> centred = x => x.StartsWith("AddPushpin") && x.Substring(x.LastIndexOf('\'') + 1).StartsWith(", true,");
+            Assert.Empty(errors);
+            Assert.Empty(sent[0]);
+            Assert.Contains(sent[1], x => centred(x) && x.StartsWith(selected));
+            Assert.DoesNotContain(sent[1], x => x.StartsWith("ZoomTo"));
+            Assert.Contains("ZoomToRectangle(54.8, 24.9, 54.7, 25.3)", sent[2]);
+            Assert.DoesNotContain(sent[2], x => centred(x));
+        }
+
+        // Job 17: each reverse-geocoding source the object menu offers, chosen there, is saved for
+        // the user and asked for the address a pushpin's balloon shows (as the map page reports a
+        // balloon shown); the list's reverse-geocoding cell is filled from the last records
+        // (VAN-1 stands at the fuel station of the data file).
+        [Fact]
+        public void Job17_EachReverseGeocodingSourceGivesTheAddresses()
+        {
+            var saved = new List<string>();
+            var balloons = new List<string>();
+            var offered = new List<int>();
+            object cell = null;
+            var asked = new System.IO.StringWriter();
+            var log = _window.Server.Log;
+            _window.Server.Log = asked;
+            var errors = _window.Run(form =>
+            {
+                var objects = Objects(form);
+                var original = (int)MapsManager.Default.RevGeocodingSource;
+                var radio = (DevExpress.XtraEditors.RadioGroup)MainWindow.Field<BarEditItem>(objects, "_revGeoDataSourceEditItem").Edit.CreateEditor();
+                var frame = MainWindow.Frame(MapsManager.Default.GetActiveMap().MapControl);
+                var page = frame.GetV8Context().GetGlobal().GetValue("external");
+                foreach (var source in radio.Properties.Items.Cast<DevExpress.XtraEditors.Controls.RadioGroupItem>().Where(x => x.Enabled))
+                {
+                    offered.Add((int)source.Value);
+                    radio.EditValue = source.Value;
+                    saved.Add(SessionData.Service.GetParameters(TrackData.ClientId, 1, string.Empty).Tables[0].Select("Name='RevGeoDataSourceID'").Select(r => (string)r["ParamValue"]).Single());
+                    int before = frame.Scripts.Count;
+                    page.GetValue("OnBalloonShown").ExecuteFunction(null, new[] { Xilium.CefGlue.CefV8Value.CreateString("balloon" + source.Value), Xilium.CefGlue.CefV8Value.CreateString(global::Jalterex.Mapping.Properties.Resources.Loading),
+                        Xilium.CefGlue.CefV8Value.CreateDouble(25.3), Xilium.CefGlue.CefV8Value.CreateDouble(54.7) });
+                    MainWindow.Pump(() => frame.Scripts.Skip(before).Any(x => x.StartsWith("AppendBalloonText")), 10);
+                    balloons.AddRange(frame.Scripts.Skip(before).Where(x => x.StartsWith("AppendBalloonText")));
+                }
+                _window.Server.Log = log;
+                radio.EditValue = original;
+                // A choice empties the list's extra columns; the list read anew fills them.
+                objects.RefreshObjects(true);
+                Func<object> van1 = () => objects.ObjectsBindingSource.Cast<DataRowView>().Where(r => (string)r["Number"] == "VAN-1").Select(r => r["RevGeoInfo"]).FirstOrDefault();
+                MainWindow.Pump(() => MainWindow.Field<bool>(objects, "_refreshEnabled") && !string.IsNullOrEmpty(van1() as string));
+                cell = van1();
+            });
+
+            Assert.Empty(errors);
+            Assert.Equal(7, offered.Count);
+            Assert.Equal(offered.Select(x => x.ToString()), saved);
+            Assert.Equal(offered.Select(x => "AppendBalloonText('balloon" + x + "', '54.70000, 25.30000')"), balloons);
+            // Each source asked the server once (an address is kept a source).
+            Assert.Equal(offered.Count, asked.ToString().Split('\n').Count(x => x.EndsWith(" GetAddressFromCoordinates")));
+            Assert.Equal("Fuel station, 0.0 km", cell);
         }
     }
 }
