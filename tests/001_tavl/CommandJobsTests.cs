@@ -1,18 +1,21 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.XtraBars;
 using DevExpress.XtraGrid.Views.Grid;
+using tavl;
 using Telleza.Common;
+using Telleza.Common.Track;
 using tavl.UserControls;
 using tavl.UserControls.MaintenanceServices;
 using Xunit;
 
 namespace Tests.Jobs
 {
-    /// <summary>The jobs of commands and maintenance services in the main window (tests/001_tavl/MainWindow.cs, data/main.xml).</summary>
+    /// <summary>The jobs of commands, maintenance services, work-time windows, machinists, service status and Garmin navigators in the main window (tests/001_tavl/MainWindow.cs, data/main.xml).</summary>
     [Collection(MainWindow.Name)]
     public class CommandJobsTests
     {
@@ -123,6 +126,162 @@ namespace Tests.Jobs
             Assert.Empty(errors);
             Assert.Equal("VAN-1: 1 of 1 succeeded", progress);
             Assert.Equal("Stopped", status);
+        }
+
+        [Fact]
+        public void Job57_AWorkTimeWindowAndAMachinistAreCreatedAndDeleted()
+        {
+            string[] listed = null;
+            Func<DataRowCollection> windows = () => SessionData.Service.ReadWorkTimeWindowByDateAndGroup(3, -1, TrackData.ClientId, DateTime.Now).Tables[0].Rows;
+            Func<string[]> machinists = () => SessionData.Service.ReadClientMachinists(TrackData.ClientId).Tables[0].AsEnumerable().Select(r => r["Name"] + "/" + r["ObjectId"]).ToArray();
+            string[] savedMachinists = null;
+            int savedWindows = 0;
+            var errors = _window.Run(form =>
+            {
+                InDialog<FrmWorkTimeWindow>(form, "workTimeWindowBarButtonItem", dialog =>
+                {
+                    var add = MainWindow.Field<Button>(dialog, "btnAdd");
+                    var grid = MainWindow.Field<DataGridView>(dialog, "dgvWindow");
+                    MainWindow.Pump(() => add.Enabled);
+                    // A window added for VAN-2 (of no group, as the group box starts), picked in its object cell, and saved; then removed.
+                    Invoke(dialog, "btnAdd_Click", null, EventArgs.Empty);
+                    grid.CurrentCell = grid.Rows[grid.Rows.Count - 1].Cells[0];
+                    grid.BeginEdit(true);
+                    var objects = (ComboBox)grid.EditingControl;
+                    objects.SelectedIndex = objects.FindStringExact("VAN-2");
+                    grid.EndEdit();
+                    Invoke(dialog, "btnSave_Click", null, EventArgs.Empty);
+                    MainWindow.Pump(() => add.Enabled && grid.Rows.Count == 1);
+                    listed = grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].FormattedValue.ToString()).ToArray();
+                    savedWindows = windows().Count;
+                    grid.Rows[0].Selected = true;
+                    Invoke(dialog, "btnRemove_Click", null, EventArgs.Empty);
+                    MainWindow.Pump(() => windows().Count == 0);
+                });
+                // A machinist added and saved as the window closes; then deleted.
+                using (Zones.GeofencingAndWarningJobsTests.Answer(DialogResult.Yes))
+                    InDialog<FrmMachinist>(form, "machinistBarButtonItem", dialog =>
+                    {
+                        var grid = MainWindow.Field<DataGridView>(dialog, "dgvMachinist");
+                        MainWindow.Pump(() => grid.DataSource != null);
+                        Invoke(dialog, "btnNew_Click", null, EventArgs.Empty);
+                        grid.Rows[grid.Rows.Count - 1].Cells["machinistName"].Value = "Petras";
+                        Invoke(dialog, "btnClose_Click", null, EventArgs.Empty);
+                        MainWindow.Pump(() => machinists().Length == 1);
+                        savedMachinists = machinists();
+                    });
+                InDialog<FrmMachinist>(form, "machinistBarButtonItem", dialog =>
+                {
+                    var grid = MainWindow.Field<DataGridView>(dialog, "dgvMachinist");
+                    MainWindow.Pump(() => grid.Rows.Count == 1);
+                    grid.Rows[0].Selected = true;
+                    Invoke(dialog, "btnDelete_Click", null, EventArgs.Empty);
+                    MainWindow.Pump(() => machinists().Length == 0);
+                });
+            });
+
+            Assert.Empty(errors);
+            Assert.Equal(new[] { "VAN-2" }, listed);
+            Assert.Equal(1, savedWindows);
+            Assert.Empty(windows().Cast<DataRow>());
+            Assert.Equal(new[] { "Petras/" }, savedMachinists);
+            Assert.Empty(machinists());
+        }
+
+        [Fact]
+        public void Job59_AServiceStatusIsSetForTheSelectedObjectAndReadInTheObjectList()
+        {
+            object read = null;
+            var errors = _window.Run(form =>
+            {
+                var objects = (FrmObjects)form.GetType().GetProperty("ObjectsForm").GetValue(form);
+                var source = objects.ObjectsBindingSource;
+                source.Position = source.Cast<DataRowView>().ToList().FindIndex(r => (string)r["Number"] == "VAN-2");
+                InDialog<ServiceStatusForm>(form, "serviceStatusBarButtonItem", dialog =>
+                {
+                    var types = MainWindow.Field<ComboBox>(dialog, "serviceTypeComboBox");
+                    MainWindow.Pump(() => types.Items.Count == 2);
+                    types.SelectedIndex = types.FindStringExact("Ready");
+                    MainWindow.Field<TextBox>(dialog, "commentTextBox").Text = "Brakes checked";
+                    Invoke(dialog, "okButton_Click", null, EventArgs.Empty);
+                    MainWindow.Pump(() => dialog.DialogResult == DialogResult.OK);
+                });
+                // Read as the object list refreshes.
+                MainWindow.Field<BarButtonItem>(form, "refreshObjectsBarButtonItem").PerformClick();
+                Func<object> status = () => objects.ObjectsBindingSource.Cast<DataRowView>().Where(r => (string)r["Number"] == "VAN-2").Select(r => r["ServiceStatusType"]).FirstOrDefault();
+                MainWindow.Pump(() => "Ready".Equals(status()));
+                read = status();
+            });
+
+            Assert.Empty(errors);
+            Assert.Equal("Ready", read);
+        }
+
+        [Fact]
+        public void Job65_AGarminMessageIsSentToTwoObjects()
+        {
+            var errors = _window.Run(form =>
+            {
+                using (Zones.GeofencingAndWarningJobsTests.Answer(DialogResult.OK))
+                    InDialog<SendGarminMessageForm>(form, "sendGarminMessageBarButtonItem", dialog =>
+                    {
+                        var grid = MainWindow.Field<DataGridView>(dialog, "objectsDataGridView");
+                        MainWindow.Pump(() => grid.Rows.Count == 2);
+                        Zones.GeofencingAndWarningJobsTests.Call(dialog, "selectAllButton_Click", null, EventArgs.Empty);
+                        MainWindow.Field<TextBox>(dialog, "messageTextBox").Text = "Unload at gate 3";
+                        Zones.GeofencingAndWarningJobsTests.Call(dialog, "sendButton_Click", null, EventArgs.Empty);
+                        MainWindow.Pump(() => MainWindow.RunningOperation == null && !dialog.UseWaitCursor && Sent().Length == 2);
+                    });
+            });
+
+            Assert.Empty(errors);
+            Assert.Equal(new[] { "11:Unload at gate 3", "12:Unload at gate 3" }, Sent());
+        }
+
+        static string[] Sent()
+        {
+            return SessionData.Service.GetClientGarminMessages(DateTime.Now.AddHours(-1), DateTime.Now.AddHours(1), TrackData.ClientId).Tables[0].AsEnumerable()
+                .Select(r => r["ObjectId"] + ":" + r["Text"]).OrderBy(t => t).ToArray();
+        }
+
+        [Fact]
+        public void Job67_AnArrivalTimeIsRequestedForAnObjectAndItsStatusShown()
+        {
+            string status = null;
+            var errors = _window.Run(form =>
+            {
+                using (Zones.GeofencingAndWarningJobsTests.Answer(DialogResult.OK))
+                InDialog<FrmGarminEtaRequest>(form, "GarminEtaBarButtonItem", dialog =>
+                {
+                    var grid = MainWindow.Field<DataGridView>(dialog, "objectsDataGridView");
+                    MainWindow.Pump(() => grid.Rows.Count == 2);
+                    Func<object> vanStatus = () => grid.Rows.Cast<DataGridViewRow>().Where(r => r.DataBoundItem is DataRowView && "VAN-1".Equals(((DataRowView)r.DataBoundItem)["Number"]))
+                        .Select(r => r.Cells["Status"].FormattedValue).FirstOrDefault();
+                    dialog.SelectedObjectIds = new System.Collections.Generic.List<int> { 11 };
+                    Zones.GeofencingAndWarningJobsTests.Call(dialog, "buttonRequestEta_Click", null, EventArgs.Empty);
+                    MainWindow.Pump(() => tavl.Properties.Resources.GarminMessageStatus_Requesting.Equals(vanStatus()));
+                    status = (string)vanStatus();
+                });
+            });
+
+            Assert.Empty(errors);
+            Assert.Equal(tavl.Properties.Resources.GarminMessageStatus_Requesting, status);
+        }
+
+        /// <summary>Clicks the ribbon item and runs the job in the dialog it opens, then closes the dialog.</summary>
+        internal static void InDialog<T>(Form main, string item, Action<T> job) where T : Form
+        {
+            var timer = new Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                var dialog = Application.OpenForms.OfType<T>().SingleOrDefault(f => f.Visible);
+                if (dialog == null) return;
+                timer.Stop();
+                try { job(dialog); }
+                finally { if (!dialog.IsDisposed && dialog.Visible) dialog.Close(); }
+            };
+            timer.Start();
+            MainWindow.Field<BarButtonItem>(main, item).PerformClick();
         }
 
         static void Invoke(object owner, string method, params object[] arguments)
