@@ -206,10 +206,13 @@ namespace Tests.Jobs
                     Invoke(dialog, "okButton_Click", null, EventArgs.Empty);
                     MainWindow.Pump(() => dialog.DialogResult == DialogResult.OK);
                 });
-                // Read as the object list refreshes.
-                MainWindow.Field<BarButtonItem>(form, "refreshObjectsBarButtonItem").PerformClick();
+                // Read as the object list refreshes (from the track page it asks whether to save the track layout: no).
                 Func<object> status = () => objects.ObjectsBindingSource.Cast<DataRowView>().Where(r => (string)r["Number"] == "VAN-2").Select(r => r["ServiceStatusType"]).FirstOrDefault();
-                MainWindow.Pump(() => "Ready".Equals(status()));
+                using (Zones.GeofencingAndWarningJobsTests.Answer(DialogResult.No))
+                {
+                    MainWindow.Field<BarButtonItem>(form, "refreshObjectsBarButtonItem").PerformClick();
+                    MainWindow.Pump(() => "Ready".Equals(status()));
+                }
                 read = status();
             });
 
