@@ -106,6 +106,87 @@ namespace Tests.Zones
             });
         }
 
+        // Job 42: two zones exported to the file typed in the save dialog, deleted, and
+        // imported back from the file typed in the open dialog (the explorer's Export and Import buttons).
+        [Fact]
+        public void TwoZonesAreExportedToAFileDeletedAndImportedBack()
+        {
+            var path = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xml");
+            var names = new[] { "Exported 1", "Exported 2" };
+            var texts = new System.Collections.Generic.List<string>();
+            // The client's other zones are disabled meanwhile, so the export holds the two only (an
+            // import refuses the names the client has).
+            var others = SessionData.Service.GetClientGeofencingZones(TrackData.ClientId).Tables["Zone"].AsEnumerable().Where(r => r.Field<bool>("Enabled")).Select(r => r.Field<int>("ZoneId")).ToList();
+            Action<bool> enable = on =>
+            {
+                foreach (var id in others)
+                {
+                    var zone = SessionData.Service.GetGeofencingZone(id);
+                    zone.Tables["Zone"].Rows[0]["Enabled"] = on;
+                    SessionData.Service.UpdateGeofencingZone(zone);
+                }
+            };
+            enable(false);
+            var errors = _window.Run(main =>
+            {
+                Call(main, "ShowZones");
+                var explorer = Opened<ZoneExplorer>();
+                foreach (var name in names)
+                {
+                    Click(explorer, "bindingNavigatorAddNewItem");
+                    MainWindow.Field<ComboBox>(explorer, "typeComboBox").SelectedValue = (short)1;
+                    Type(MainWindow.Field<TextBox>(explorer, "radiusTextBox"), "200");
+                    Type(MainWindow.Field<TextBox>(explorer, "longitudeTextBox"), "25.4");
+                    Type(MainWindow.Field<TextBox>(explorer, "latitudeTextBox"), "54.7");
+                    Type(MainWindow.Field<TextBox>(explorer, "nameTextBox"), name);
+                    Click(explorer, "saveToolStripButton");
+                }
+                // The file name typed into the save or open dialog, as a user types it, and its Save or Open button.
+                var typer = new System.Windows.Forms.Timer { Interval = 200 };
+                typer.Tick += (s, e) =>
+                {
+                    foreach (var dialog in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                    {
+                        var controls = Descendants(dialog).ToList();
+                        var file = controls.OfType<ComboBox>().FirstOrDefault(x => x.DropDownStyle == ComboBoxStyle.DropDown);
+                        if (file == null) continue;
+                        file.Text = path;
+                        controls.OfType<Button>().First(x => new[] { "Save", "Open" }.Contains(x.Text.Replace("&", ""))).PerformClick();
+                    }
+                };
+                typer.Start();
+                Click(explorer, "exportToolStripButton");
+                MainWindow.Pump(() => File.Exists(path) && MainWindow.RunningOperation == null);
+                foreach (var name in names)
+                {
+                    explorer.DataSource.BindingSource.Position = explorer.DataSource.BindingSource.Find("Name", name);
+                    using (Answer(DialogResult.Yes))
+                        Click(explorer, "bindingNavigatorDeleteItem");
+                }
+                Assert.Empty(ServerNames<ZoneDataSource>("Zone").Intersect(names));
+                using (Answer(DialogResult.OK, texts))
+                {
+                    Click(explorer, "importToolStripButton");
+                    MainWindow.Pump(() => texts.Count > 0 || ServerNames<ZoneDataSource>("Zone").Intersect(names).Count() == 2 && MainWindow.RunningOperation == null);
+                }
+                typer.Stop();
+            });
+            enable(true);
+            var zones = SessionData.Service.GetClientGeofencingZones(TrackData.ClientId).Tables["Zone"].AsEnumerable().Where(r => names.Contains(r.Field<string>("Name"))).ToList();
+            foreach (var zone in zones)
+                SessionData.Service.DeleteGeofencingZone(zone.Field<int>("ZoneId"));
+            File.Delete(path);
+
+            Assert.Empty(errors);
+            Assert.Empty(texts);
+            Assert.Equal(names, zones.Select(r => r.Field<string>("Name")).OrderBy(x => x));
+        }
+
+        static System.Collections.Generic.IEnumerable<Control> Descendants(Control control)
+        {
+            return control.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(Descendants(x)));
+        }
+
         // Job 43: a circle drawn on the map page (its callback, as the page calls it) becomes a
         // zone of the client at once.
         [Fact]
