@@ -19,5 +19,23 @@ namespace Tests.Jalterex
             var mode = new GlobalEnumConverter(typeof(DataGridViewAutoSizeColumnMode));
             Assert.Equal("DataGridViewAutoSizeColumnMode_Fill", mode.ConvertToString(DataGridViewAutoSizeColumnMode.Fill));
         }
+
+        [Fact]
+        public void ALanguageWithoutResourcesIsNotTakenAndTheSettingFallsBackToOneWithResources()
+        {
+            // Program.Main keeps the language given (/lang:de) only where the program holds its resources.
+            var cultures = new LocalizedCultureCollection(typeof(tavl.AppConfig).Assembly);
+            Assert.DoesNotContain(new System.Globalization.CultureInfo("de"), cultures);
+            var saved = tavl.AppConfig.Default.UICulture;
+            tavl.AppConfig.Default.UICulture = null;
+            try
+            {
+                Assert.Contains(new System.Globalization.CultureInfo(tavl.AppConfig.Default.UICulture), cultures);
+            }
+            finally
+            {
+                tavl.AppConfig.Default.UICulture = saved;
+            }
+        }
     }
 }
