@@ -125,6 +125,37 @@ namespace Tests.Jobs
             Assert.Equal("Stopped", status);
         }
 
+        [Fact]
+        public void Job62_AGprsCommandIsSentToAnObjectFromTheGprsCommandsWindow()
+        {
+            string shown = null;
+            System.Data.DataRow sent = null;
+            var errors = _window.Run(form =>
+            {
+                // The window ShowFrmGprsObj opens for VAN-1 (FM_53); its command "getstatus" sent.
+                using (var dialog = new tavl.GprsCommands.FrmGprsConfiguration(ModuleType.HArd, new[] { 11 }, false))
+                {
+                    dialog.Show(form);
+                    var commands = MainWindow.Field<ComboBox>(dialog, "comboBoxCommands");
+                    MainWindow.Pump(() => commands.Items.Count > 1);
+                    MainWindow.Field<DevExpress.XtraTab.XtraTabControl>(dialog, "mainTabControl").SelectedTabPage = MainWindow.Field<DevExpress.XtraTab.XtraTabPage>(dialog, "smsCommandsTabPage");
+                    commands.SelectedIndex = Enumerable.Range(0, commands.Items.Count).First(i => commands.GetItemText(commands.Items[i]) == "getstatus");
+                    var closer = new Timer { Interval = 200 };
+                    closer.Tick += (s, e) => { foreach (var box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm" && f.Visible).ToList()) { shown = box.Text; box.Close(); } };
+                    closer.Start();
+                    MainWindow.Field<DevExpress.XtraEditors.SimpleButton>(dialog, "btnSend").PerformClick();
+                    closer.Stop();
+                }
+                sent = tavl.SessionData.Service.GetClientGprsMessages(Telleza.Common.Track.TrackData.ClientId, DateTime.Now.AddMinutes(-1), DateTime.Now.AddMinutes(1), new[] { 11 })
+                    .Tables["GPRSMESSAGE"].Rows.Cast<System.Data.DataRow>().LastOrDefault();
+            });
+
+            Assert.Empty(errors);
+            Assert.Equal("SUCCESS", shown);
+            Assert.Equal(1, Convert.ToInt32(sent["GprsCommandId"]));
+            Assert.Equal(11, Convert.ToInt32(sent["ObjectId"]));
+        }
+
         static void Invoke(object owner, string method, params object[] arguments)
         {
             var type = owner.GetType();
