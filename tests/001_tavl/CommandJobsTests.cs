@@ -156,6 +156,29 @@ namespace Tests.Jobs
             Assert.Equal(11, Convert.ToInt32(sent["ObjectId"]));
         }
 
+        [Fact]
+        public void Job63_TheGprsMailboxListsTheGprsMessagesSentToTheObjects()
+        {
+            var listed = new List<string>();
+            var errors = _window.Run(form =>
+            {
+                MainWindow.Field<BarButtonItem>(form, "gprsMailBoxBarButtonItem").PerformClick();
+                var mailbox = (tavl.FrmGprsMailBox)form.GetType().GetProperty("GprsMailBoxForm").GetValue(form);
+                // Years around VAN-1's message (data/main.xml; the stand-in moves its times), filtered.
+                MainWindow.Field<DevExpress.XtraEditors.DateEdit>(mailbox, "fromDateEdit").EditValue = DateTime.Now.Date.AddYears(-3);
+                MainWindow.Field<DevExpress.XtraEditors.DateEdit>(mailbox, "toDateEdit").EditValue = DateTime.Now.Date.AddYears(3);
+                var view = MainWindow.Field<GridView>(mailbox, "sentGridView");
+                MainWindow.Field<DevExpress.XtraEditors.SimpleButton>(mailbox, "btnFilter").PerformClick();
+                MainWindow.Pump(() => view.RowCount > 0);
+                for (int i = 0; i < view.RowCount; i++)
+                    listed.Add(view.GetRowCellValue(i, "ObjectId") + " " + view.GetRowCellValue(i, "Command") + " " + view.GetRowCellValue(i, "Value"));
+                mailbox.Hide();
+            });
+
+            Assert.Empty(errors);
+            Assert.Contains("11 getstatus 0", listed);
+        }
+
         static void Invoke(object owner, string method, params object[] arguments)
         {
             var type = owner.GetType();
