@@ -387,5 +387,30 @@ namespace Tests.Jobs
             Assert.Equal(offered.Count, asked.ToString().Split('\n').Count(x => x.EndsWith(" GetAddressFromCoordinates")));
             Assert.Equal("Fuel station, 0.0 km", cell);
         }
+
+        [Fact]
+        public void Job56_AnObjectIsPutInAGroupByTheObjectGroupingWindowAndTakenOut()
+        {
+            var saved = new List<string>();
+            var errors = _window.Run(form =>
+            {
+                // The window of the Object grouping item: group "Vans" (VAN-1 in it), VAN-2 checked, saved; then unchecked, saved.
+                using (var grouping = new ObjectGroupingForm())
+                {
+                    grouping.Show(form);
+                    var members = MainWindow.Field<CheckedListBox>(grouping, "_membersCheckedListBox");
+                    int van2 = members.Items.Cast<object>().Select(x => x.ToString()).ToList().IndexOf("VAN-2");
+                    foreach (var check in new[] { true, false })
+                    {
+                        members.SetItemChecked(van2, check);
+                        MainWindow.Field<Button>(grouping, "_saveButton").PerformClick();
+                        saved.Add(string.Join(",", SessionData.Service.GetGroupMembers(1, (int)GroupMemberType.Object).Tables[0].AsEnumerable().Select(r => Convert.ToInt32(r["MemberId"])).OrderBy(x => x)));
+                    }
+                }
+            });
+
+            Assert.Empty(errors);
+            Assert.Equal(new[] { "11,12", "11" }, saved);
+        }
     }
 }
