@@ -179,6 +179,36 @@ namespace Tests.Jobs
             Assert.Contains("11 getstatus 0", listed);
         }
 
+        [Fact]
+        public void Job66_ANewGarminDestinationFromAZoneIsListedForTheObject()
+        {
+            var listed = new List<string>();
+            var errors = _window.Run(form =>
+            {
+                // The Destinations window: VAN-1 (its Garmin device, data/main.xml), New destination, zone "Depot" saved.
+                using (var destinations = new tavl.FrmGarminDestinationList())
+                {
+                    destinations.Show(form);
+                    var saver = new Timer { Interval = 200 };
+                    saver.Tick += (s, e) =>
+                    {
+                        var dialog = Application.OpenForms.OfType<tavl.FrmNewDestination>().SingleOrDefault();
+                        if (dialog == null) return;
+                        saver.Stop();
+                        MainWindow.Field<DevExpress.XtraEditors.SimpleButton>(dialog, "saveButton").PerformClick();
+                    };
+                    saver.Start();
+                    MainWindow.Field<Button>(destinations, "_newDestinationButton").PerformClick();
+                    saver.Stop();
+                    var grid = MainWindow.Field<DataGridView>(destinations, "_destinationsDataGridView");
+                    listed.AddRange(grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => string.Join(" ", r.Cells.Cast<DataGridViewCell>().Select(c => c.Value))));
+                }
+            });
+
+            Assert.Empty(errors);
+            Assert.Equal(new[] { "1 Depot Depot" }, listed);
+        }
+
         static void Invoke(object owner, string method, params object[] arguments)
         {
             var type = owner.GetType();
