@@ -287,6 +287,90 @@ namespace Tests.Jobs
             MainWindow.Field<BarButtonItem>(main, item).PerformClick();
         }
 
+        [Fact]
+        public void Job62_AGprsCommandIsSentToAnObjectFromTheGprsCommandsWindow()
+        {
+            string shown = null;
+            System.Data.DataRow sent = null;
+            var errors = _window.Run(form =>
+            {
+                // The window ShowFrmGprsObj opens for VAN-1 (FM_53); its command "getstatus" sent.
+                using (var dialog = new tavl.GprsCommands.FrmGprsConfiguration(ModuleType.HArd, new[] { 11 }, false))
+                {
+                    dialog.Show(form);
+                    var commands = MainWindow.Field<ComboBox>(dialog, "comboBoxCommands");
+                    MainWindow.Pump(() => commands.Items.Count > 1);
+                    MainWindow.Field<DevExpress.XtraTab.XtraTabControl>(dialog, "mainTabControl").SelectedTabPage = MainWindow.Field<DevExpress.XtraTab.XtraTabPage>(dialog, "smsCommandsTabPage");
+                    commands.SelectedIndex = Enumerable.Range(0, commands.Items.Count).First(i => commands.GetItemText(commands.Items[i]) == "getstatus");
+                    var closer = new Timer { Interval = 200 };
+                    closer.Tick += (s, e) => { foreach (var box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm" && f.Visible).ToList()) { shown = box.Text; box.Close(); } };
+                    closer.Start();
+                    MainWindow.Field<DevExpress.XtraEditors.SimpleButton>(dialog, "btnSend").PerformClick();
+                    closer.Stop();
+                }
+                sent = tavl.SessionData.Service.GetClientGprsMessages(Telleza.Common.Track.TrackData.ClientId, DateTime.Now.AddMinutes(-1), DateTime.Now.AddMinutes(1), new[] { 11 })
+                    .Tables["GPRSMESSAGE"].Rows.Cast<System.Data.DataRow>().LastOrDefault();
+            });
+
+            Assert.Empty(errors);
+            Assert.Equal("SUCCESS", shown);
+            Assert.Equal(1, Convert.ToInt32(sent["GprsCommandId"]));
+            Assert.Equal(11, Convert.ToInt32(sent["ObjectId"]));
+        }
+
+        [Fact]
+        public void Job63_TheGprsMailboxListsTheGprsMessagesSentToTheObjects()
+        {
+            var listed = new List<string>();
+            var errors = _window.Run(form =>
+            {
+                MainWindow.Field<BarButtonItem>(form, "gprsMailBoxBarButtonItem").PerformClick();
+                var mailbox = (tavl.FrmGprsMailBox)form.GetType().GetProperty("GprsMailBoxForm").GetValue(form);
+                // Years around VAN-1's message (data/main.xml; the stand-in moves its times), filtered.
+                MainWindow.Field<DevExpress.XtraEditors.DateEdit>(mailbox, "fromDateEdit").EditValue = DateTime.Now.Date.AddYears(-3);
+                MainWindow.Field<DevExpress.XtraEditors.DateEdit>(mailbox, "toDateEdit").EditValue = DateTime.Now.Date.AddYears(3);
+                var view = MainWindow.Field<GridView>(mailbox, "sentGridView");
+                MainWindow.Field<DevExpress.XtraEditors.SimpleButton>(mailbox, "btnFilter").PerformClick();
+                MainWindow.Pump(() => view.RowCount > 0);
+                for (int i = 0; i < view.RowCount; i++)
+                    listed.Add(view.GetRowCellValue(i, "ObjectId") + " " + view.GetRowCellValue(i, "Command") + " " + view.GetRowCellValue(i, "Value"));
+                mailbox.Hide();
+            });
+
+            Assert.Empty(errors);
+            Assert.Contains("11 getstatus 0", listed);
+        }
+
+        [Fact]
+        public void Job66_ANewGarminDestinationFromAZoneIsListedForTheObject()
+        {
+            var listed = new List<string>();
+            var errors = _window.Run(form =>
+            {
+                // The Destinations window: VAN-1 (its Garmin device, data/main.xml), New destination, zone "Depot" saved.
+                using (var destinations = new tavl.FrmGarminDestinationList())
+                {
+                    destinations.Show(form);
+                    var saver = new Timer { Interval = 200 };
+                    saver.Tick += (s, e) =>
+                    {
+                        var dialog = Application.OpenForms.OfType<tavl.FrmNewDestination>().SingleOrDefault();
+                        if (dialog == null) return;
+                        saver.Stop();
+                        MainWindow.Field<DevExpress.XtraEditors.SimpleButton>(dialog, "saveButton").PerformClick();
+                    };
+                    saver.Start();
+                    MainWindow.Field<Button>(destinations, "_newDestinationButton").PerformClick();
+                    saver.Stop();
+                    var grid = MainWindow.Field<DataGridView>(destinations, "_destinationsDataGridView");
+                    listed.AddRange(grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => string.Join(" ", r.Cells.Cast<DataGridViewCell>().Select(c => c.Value))));
+                }
+            });
+
+            Assert.Empty(errors);
+            Assert.Equal(new[] { "1 Depot Depot" }, listed);
+        }
+
         static void Invoke(object owner, string method, params object[] arguments)
         {
             var type = owner.GetType();
