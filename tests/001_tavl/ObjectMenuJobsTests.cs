@@ -241,6 +241,23 @@ namespace Tests.Jobs
             Assert.Equal(new[] { "VAN-2" }, shown["filterDataLessDataBarCheckItem"]);
         }
 
+        // Job 6: the backstage view's About page shows the program's version.
+        [Fact]
+        public void Job6_AboutPageShowsTheProgramsVersion()
+        {
+            string[] shown = null;
+            var errors = _window.Run(form =>
+            {
+                var about = MainWindow.Field<DevExpress.XtraBars.Ribbon.BackstageViewTabItem>(form, "aboutBackstageViewTabItem");
+                about.Selected = true;
+                Application.DoEvents();
+                shown = Descendants(about.ContentControl).OfType<Label>().Select(x => x.Text).ToArray();
+            });
+
+            Assert.Empty(errors);
+            Assert.Contains(Application.ProductVersion, shown);
+        }
+
         static IEnumerable<Control> Descendants(Control control)
         {
             return control.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(Descendants(x)));
