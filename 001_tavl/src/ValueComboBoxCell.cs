@@ -26,7 +26,7 @@ namespace tavl
 
         private object Find(string member, object value)
         {
-            IList items = DataSource is IListSource ? ((IListSource)DataSource).GetList() : DataSource as IList;
+            IList items = ListBindingHelper.GetList(DataSource) as IList;
             if (items == null || string.IsNullOrEmpty(member) || value == null)
                 return null;
             return items.Cast<object>().FirstOrDefault(i => Equals(Member(i, member), value));

@@ -44,6 +44,16 @@ namespace tavl.UserControls {
 /// Vehicle track form.
 /// </summary>
 public partial class FrmTrack : XtraForm, INotifyPropertyChanged {
+  /// <summary>
+  /// The replay's own step is no manual position change: the handler that restarts replay for one
+  /// (stop, then the replay type asked again) is detached while the row moves.
+  /// </summary>
+  private void ReplayStep(Action move) {
+    _trackBindingSource.CurrentChanged -= OnTrackBindingSourceCurrentChanged;
+    move();
+    _trackBindingSource.CurrentChanged += OnTrackBindingSourceCurrentChanged;
+  }
+
   private void OnTrackReplayTimerTick() {
     try {
       // The timer is stopped first so a slow tick cannot overlap the next one; it is rearmed only
@@ -66,14 +76,12 @@ public partial class FrmTrack : XtraForm, INotifyPropertyChanged {
       if (moveNext && sortInfo.SortOrder == ColumnSortOrder.Ascending
         || !moveNext && sortInfo.SortOrder == ColumnSortOrder.Descending) {
         // Grid navigation must run on the UI thread because this handler runs on a timer thread.
-        // The replay's own step is no manual position change: the handler that restarts replay
-        // for one (stop, then the replay type asked again) is detached while the row moves.
-        this.Invoke(() => { _trackBindingSource.CurrentChanged -= OnTrackBindingSourceCurrentChanged; trackView.MoveNext(); _trackBindingSource.CurrentChanged += OnTrackBindingSourceCurrentChanged; });
+        this.Invoke(() => ReplayStep(trackView.MoveNext));
 
         // If it was the last row no need to replay track anymore.
         isEdgeRow = trackView.IsLastRow;
       } else {
-        this.Invoke(() => { _trackBindingSource.CurrentChanged -= OnTrackBindingSourceCurrentChanged; trackView.MovePrev(); _trackBindingSource.CurrentChanged += OnTrackBindingSourceCurrentChanged; });
+        this.Invoke(() => ReplayStep(trackView.MovePrev));
 
         // If it was the first row no need to replay track anymore.
         isEdgeRow = trackView.IsFirstRow;
