@@ -15,8 +15,8 @@ namespace TavlServer
         public const string Namespace = "http://localhost/webservices/map2";
         public const string ServerVersion = "3.2.3.0";
 
-        /// <summary>Seconds a login session lives after its last call (the client pings 10 s before).</summary>
-        public const int SessionSeconds = 600;
+        /// <summary>Seconds a login session lives after its last call (the client pings 10 s before); a setting of the server.</summary>
+        public static int SessionSeconds = 600;
 
         /// <summary>The feature a user needs to log in with this program (Features.ClientApp).</summary>
         private const int ClientAppFeature = 18;

@@ -40,7 +40,7 @@ namespace Tests.Start
             _server.Dispose();
         }
 
-        static async Task<bool> LogIn(string user, string password)
+        internal static async Task<bool> LogIn(string user, string password)
         {
             var login = await Task.Run(() =>
             {
@@ -65,6 +65,30 @@ namespace Tests.Start
             Assert.Equal(3, SessionData.ClientContext.User.Id);
             Assert.Equal("Vans", SessionData.ClientContext.Generic.Tables["GROUP"].Rows[0]["Name"]);
             Assert.False(string.IsNullOrEmpty(SessionData.Service.SessionHeaderValue.SessionID));
+        }
+
+        // Job 3: each answer sets the program's keep-alive by the session header of the exchange
+        // before it (the login's, for the first call after it), which pings the server 10 s
+        // before the session would expire (here a session of 21 s).
+        [Fact]
+        public async Task KeepAlivePingsTheServerBeforeTheSessionExpires()
+        {
+            var log = new StringWriter();
+            _server.Log = log;
+            Func<string> calls = () => { lock (log) return log.ToString(); };
+            TavlServer.Service.SessionSeconds = 21;
+            try
+            {
+                Assert.True(await LogIn("anna@test", "secret"));
+                await Task.Run(() => SessionData.Service.GetClientList());
+                for (int i = 0; i < 200 && !calls().Contains(" Ping"); i++)
+                    await Task.Delay(100);
+            }
+            finally
+            {
+                TavlServer.Service.SessionSeconds = 600;
+            }
+            Assert.Contains(" Ping", calls());
         }
 
         // Job 5: at login the splash tells a user whose client may not send SMS so, in one notice.
@@ -195,6 +219,88 @@ namespace Tests.Start
         public MainWindowTests(MainWindow window)
         {
             _window = window;
+        }
+
+        // Job 4: a system administrator chooses a client in the client list, and the object list
+        // shows that client's objects. The shared window is anna's: for this job the program logs
+        // in root@test of data/server.xml, and anna again afterwards.
+        [Fact]
+        public void ChoosingAClientAsAdministratorListsThatClientsObjects()
+        {
+            var settings = (ApplicationSettingsBase)typeof(tavl.Login).Assembly.GetType("tavl.Properties.Settings")
+                .GetProperty("Default", BindingFlags.Public | BindingFlags.Static).GetValue(null);
+            var url = settings["tavl_WebRef_Service"];
+            var service = SessionData.Service;
+            var mainForm = typeof(tavl.Login).Assembly.GetType("tavl.MainForm");
+            var clients = mainForm.GetField("_clientDataTable", BindingFlags.NonPublic | BindingFlags.Instance);
+            Form window = null;
+            _window.Run(form => window = form);
+            var item = MainWindow.Field<DevExpress.XtraBars.BarEditItem>(window, "clientListEditItem");
+            var handler = (EventHandler)Delegate.CreateDelegate(typeof(EventHandler), window, "ClientContextGenericChanged");
+            string[] chosen = null;
+            // A choice reads the client's data once: a handler that reads it again and again is
+            // stopped at the third time.
+            int reads = 0;
+            EventHandler read = (s, e) => { if (++reads > 2) throw new InvalidOperationException("The client's data is read again and again."); };
+            // The program logs in once, before its window listens to the login's service and
+            // client context: the window keeps them, with the session of each login here.
+            Action<string, string> logIn = (user, password) =>
+            {
+                SessionData.ClientContext.GenericChanged -= handler;
+                Assert.True(LoginTests.LogIn(user, password).Result);
+                SessionData.ClientContext.GenericChanged += handler;
+                var login = SessionData.Service;
+                service.Url = login.Url;
+                service.AuthHeaderValue = login.AuthHeaderValue;
+                service.SessionHeaderValue = login.SessionHeaderValue;
+                typeof(SessionData).GetField("_service", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, service);
+            };
+            Func<string[]> numbers = () => ((tavl.UserControls.FrmObjects)mainForm.GetProperty("ObjectsForm").GetValue(window))
+                .ObjectsBindingSource.Cast<DataRowView>().Select(r => (string)r["Number"]).OrderBy(x => x).ToArray();
+            // As the user's choice in the lookup: its value changes (OnClientListLookUpEditValueChanged).
+            Action<int, string> choose = (clientId, number) =>
+            {
+                reads = 0;
+                SessionData.ClientContext.GenericChanged -= handler;
+                SessionData.ClientContext.GenericChanged += read;
+                SessionData.ClientContext.GenericChanged += handler;
+                item.EditValue = clientId;
+                MainWindow.Pump(() => numbers().Contains(number) && MainWindow.RunningOperation == null);
+                SessionData.ClientContext.GenericChanged -= read;
+            };
+            using (var server = TavlServer.Program.Start(0, Path.Combine(Path.GetDirectoryName(typeof(LoginTests).Assembly.Location), "001_tavl", "data", "server.xml")))
+            {
+                settings["tavl_WebRef_Service"] = "http://127.0.0.1:" + server.Port + "/" + TavlServer.Program.ServicePath;
+                try
+                {
+                    logIn("root@test", "root");
+                    _window.Run(form =>
+                    {
+                        // The client list the window reads for a user who manages clients.
+                        clients.SetValue(form, SessionData.Service.GetClientList().Tables["Client"]);
+                        choose(8, "TRUCK-8");
+                        chosen = numbers();
+                    });
+                    Assert.Equal(1, reads);
+                }
+                finally
+                {
+                    settings["tavl_WebRef_Service"] = url;
+                    logIn("anna@test", "secret");
+                    _window.Run(form =>
+                    {
+                        choose(7, "VAN-1");
+                        var changed = (EventHandler)Delegate.CreateDelegate(typeof(EventHandler), form, "OnClientListLookUpEditValueChanged");
+                        item.EditValueChanged -= changed;
+                        item.EditValue = null;
+                        item.EditValueChanged += changed;
+                        clients.SetValue(form, null);
+                        mainForm.GetField("_clientWasSelected", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, false);
+                    });
+                }
+            }
+
+            Assert.Equal(new[] { "TRUCK-8" }, chosen);
         }
 
         [Fact]
