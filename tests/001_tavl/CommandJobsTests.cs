@@ -326,9 +326,9 @@ namespace Tests.Jobs
             {
                 MainWindow.Field<BarButtonItem>(form, "gprsMailBoxBarButtonItem").PerformClick();
                 var mailbox = (tavl.FrmGprsMailBox)form.GetType().GetProperty("GprsMailBoxForm").GetValue(form);
-                // Years around VAN-1's message (data/main.xml; the stand-in moves its times), filtered.
-                MainWindow.Field<DevExpress.XtraEditors.DateEdit>(mailbox, "fromDateEdit").EditValue = DateTime.Now.Date.AddYears(-3);
-                MainWindow.Field<DevExpress.XtraEditors.DateEdit>(mailbox, "toDateEdit").EditValue = DateTime.Now.Date.AddYears(3);
+                // The days around VAN-1's message (data/main.xml; the stand-in moves it to minutes ago), filtered.
+                MainWindow.Field<DevExpress.XtraEditors.DateEdit>(mailbox, "fromDateEdit").EditValue = DateTime.Now.Date.AddDays(-1);
+                MainWindow.Field<DevExpress.XtraEditors.DateEdit>(mailbox, "toDateEdit").EditValue = DateTime.Now.Date.AddDays(1);
                 var view = MainWindow.Field<GridView>(mailbox, "sentGridView");
                 MainWindow.Field<DevExpress.XtraEditors.SimpleButton>(mailbox, "btnFilter").PerformClick();
                 MainWindow.Pump(() => view.RowCount > 0);
