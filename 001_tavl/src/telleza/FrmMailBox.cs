@@ -253,7 +253,8 @@ namespace telleza {
         }
 
         private void btClose_Click(object sender, EventArgs e) {
-            this.Hide();
+            // A window of its own: DockContent.Hide hides only content in a dock panel.
+            ((Control)this).Hide();
         }
 
         private void btnFilter_Click(object sender, EventArgs e) {
@@ -405,12 +406,12 @@ namespace telleza {
         }   
 
         /// <summary>
-        /// Reply needs both a driver and a login on the selected row.
+        /// Reply needs a received message (no login) from a driver on the selected row.
         /// </summary>
         private void CheckReplyEnabled() {
             if (_messageBindingSource != null && _messageBindingSource.Current != null && 
                (((DataRowView)_messageBindingSource.Current)["DriverId"] != DBNull.Value) &&
-               (((DataRowView)_messageBindingSource.Current)["LoginId"] != DBNull.Value)) {
+               (((DataRowView)_messageBindingSource.Current)["LoginId"] == DBNull.Value)) {
                 btReply.Enabled = true;
             }
             else {
