@@ -8,6 +8,7 @@ using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using Jalterex.ScopedStorage;
+using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
@@ -139,6 +140,187 @@ namespace Tests.Jobs
             Assert.Equal(19, uploaded["ModuleTypeId"]);
             var commands = await Task.Run(() => SessionData.Service.ReadCommands(11, false));
             Assert.Contains(commands.Tables["Commands"].AsEnumerable(), r => r.Field<int>("Type") == (int)ObjectCommandType.UpdateAtFirmware);
+        }
+    }
+
+    /// <summary>
+    /// Messaging jobs in the main window (tests/001_tavl/MainWindow.cs, data/main.xml): SMS templates
+    /// in the SMS panel, replies from the SMS and Garmin mailboxes to the messages received.
+    /// </summary>
+    [Collection(MainWindow.Name)]
+    public class MessagingMailboxJobsTests
+    {
+        readonly MainWindow _window;
+
+        public MessagingMailboxJobsTests(MainWindow window)
+        {
+            _window = window;
+        }
+
+        DataTable Stored(string table)
+        {
+            return MainWindow.Field<TavlServer.DataStore>(MainWindow.Field<object>(_window.Server, "_service"), "_store").Table(table);
+        }
+
+        /// <summary>A press of the button of a button editor, as the mouse gives it.</summary>
+        static void Press(object owner, string field)
+        {
+            MainWindow.Field<ButtonEdit>(owner, field).Controls.OfType<Button>().Single().PerformClick();
+        }
+
+        [Fact]
+        public void Job64_AnSmsTemplateIsCreatedPutInTheMessageAndDeleted()
+        {
+            string text = null;
+            string[] listed = null, left = null;
+            var errors = _window.Run(form =>
+            {
+                // The SMS window as the Sms item shows it, in a window of its own (the test's main
+                // window closes the floating panels after each job).
+                var smsForm = new SmsXtraForm();
+                smsForm.Show(form);
+                var sms = MainWindow.Field<SmsXtraUserControl>(smsForm, "smsXtraUserControl1");
+                var templates = MainWindow.Field<LookUpEdit>(sms, "templatesLookUpEdit");
+                Func<string[]> descriptions = () => ((templates.Properties.DataSource as BindingSource) ?? new BindingSource()).Cast<DataRowView>().Select(r => r["Description"].ToString()).ToArray();
+                try
+                {
+                    MainWindow.Pump(() => descriptions().Length > 0);
+                    // The new template's dialog, filled and saved as it shows.
+                    var saver = new System.Windows.Forms.Timer { Interval = 200 };
+                    saver.Tick += (s, e) =>
+                    {
+                        var dialog = Application.OpenForms.OfType<AddNewSmsTemplateXtraForm>().SingleOrDefault(f => f.Visible);
+                        if (dialog == null) return;
+                        saver.Stop();
+                        MainWindow.Field<MemoEdit>(dialog, "memoEditDescription").Text = "Late";
+                        MainWindow.Field<MemoEdit>(dialog, "memoEditText").Text = "Delivery is 30 minutes late.";
+                        MainWindow.Field<SimpleButton>(dialog, "simpleButtonSave").PerformClick();
+                    };
+                    saver.Start();
+                    Press(sms, "addNewTemplatebuttonEdit");
+                    saver.Stop();
+                    MainWindow.Pump(() => descriptions().Contains("Late"));
+                    listed = descriptions();
+                    templates.ItemIndex = Array.IndexOf(listed, "Late");
+                    text = MainWindow.Field<MemoEdit>(sms, "smsTextmemoEdit").Text;
+                    using (Zones.GeofencingAndWarningJobsTests.Answer(DialogResult.Yes))
+                    {
+                        Press(sms, "deleteTemplatebuttonEdit");
+                        MainWindow.Pump(() => !descriptions().Contains("Late"));
+                    }
+                    left = Stored("SmsTemplate").AsEnumerable().Select(r => r["Description"].ToString()).ToArray();
+                }
+                finally
+                {
+                    smsForm.Close();
+                }
+            });
+
+            Assert.Empty(errors);
+            Assert.Contains("Late", listed);
+            Assert.Equal("Delivery is 30 minutes late.", text);
+            Assert.Empty(left);
+        }
+
+        [Fact]
+        public void Job64_AReceivedSmsIsAnsweredFromTheSmsMailbox()
+        {
+            var messages = Stored("SmsMessage");
+            DataRow reply = null;
+            string sent = null;
+            bool closed = false;
+            var errors = _window.Run(form =>
+            {
+                MainWindow.Field<BarStaticItem>(form, "mailStatusStaticItem").PerformClick();
+                var mailbox = (Form)form.GetType().GetProperty("MailBoxForm").GetValue(form);
+                try
+                {
+                    // From yesterday: Ona's SMS (data/main.xml; the stand-in moves it to hours ago).
+                    MainWindow.Field<DateTimePicker>(mailbox, "fromDateDateTimePicker").Value = DateTime.Now.Date.AddDays(-1);
+                    var grid = MainWindow.Field<DataGridView>(mailbox, "dataGridView");
+                    MainWindow.Pump(() => MainWindow.Field<Button>(mailbox, "btnFilter").Enabled);
+                    MainWindow.Field<Button>(mailbox, "btnFilter").PerformClick();
+                    MainWindow.Pump(() => grid.Rows.Count > 0);
+                    grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().Single(r => "Loaded, leaving the market.".Equals(r.Cells["Text"].Value)).Cells["Text"];
+                    MainWindow.Field<Button>(mailbox, "btReply").PerformClick();
+                    var dialog = Application.OpenForms.Cast<Form>().Single(f => f.GetType().Name == "FrmSendMessage");
+                    MainWindow.Field<TextBox>(dialog, "tbMessages").Text = "Thanks, drive safely";
+                    using (Zones.GeofencingAndWarningJobsTests.Answer(DialogResult.Yes))
+                    {
+                        MainWindow.Field<Button>(dialog, "btSend").PerformClick();
+                        MainWindow.Pump(() => (reply = messages.AsEnumerable().FirstOrDefault(r => !r.IsNull("LoginId"))) != null && !MainWindow.Field<bool>(dialog, "bussy") && MainWindow.Field<Button>(dialog, "btClose").Enabled);
+                    }
+                }
+                finally
+                {
+                    MainWindow.Field<Button>(mailbox, "btClose").PerformClick();
+                    closed = !mailbox.Visible;
+                    if (reply != null)
+                    {
+                        sent = reply["DriverId"] + " " + reply["LoginId"] + " " + reply["Text"];
+                        messages.Rows.Remove(reply);
+                    }
+                }
+            });
+
+            Assert.Empty(errors);
+            Assert.Equal("6 3 Thanks, drive safely", sent);
+            Assert.True(closed);
+        }
+
+        [Fact]
+        public void Job65_AGarminMessageReceivedIsAnsweredFromTheGarminMailbox()
+        {
+            var messages = Stored("GarminMessage");
+            DataRow reply = null;
+            string sent = null;
+            var errors = _window.Run(form =>
+            {
+                // The Garmin mailbox as the Garmin mail box item shows it, in a window of its own.
+                var mailbox = (Form)Activator.CreateInstance(typeof(tavl.Login).Assembly.GetType("tavl.GarminMailboxForm"));
+                mailbox.Show(form);
+                try
+                {
+                    // From yesterday: VAN-2's message (data/main.xml; the stand-in moves it to hours ago).
+                    MainWindow.Field<DateTimePicker>(mailbox, "fromDateDateTimePicker").Value = DateTime.Now.Date.AddDays(-1);
+                    var view = MainWindow.Field<GridView>(mailbox, "mailboxGridView");
+                    var filter = MainWindow.Field<SimpleButton>(mailbox, "btnFilter");
+                    MainWindow.Pump(() => filter.Enabled);
+                    filter.PerformClick();
+                    MainWindow.Pump(() => filter.Enabled && Enumerable.Range(0, view.RowCount).Any(i => "Arrived at the market.".Equals(view.GetRowCellValue(i, "Text"))));
+                    view.FocusedRowHandle = Enumerable.Range(0, view.RowCount).First(i => "Arrived at the market.".Equals(view.GetRowCellValue(i, "Text")));
+                    // The reply dialog: its message written and sent once it lists the objects.
+                    var replier = new System.Windows.Forms.Timer { Interval = 200 };
+                    replier.Tick += (s, e) =>
+                    {
+                        var dialog = Application.OpenForms.OfType<SendGarminMessageForm>().SingleOrDefault(f => f.Visible);
+                        if (dialog == null || MainWindow.Field<DataGridView>(dialog, "objectsDataGridView").Rows.Count < 2) return;
+                        replier.Stop();
+                        MainWindow.Field<TextBox>(dialog, "messageTextBox").Text = "Wait at gate 2";
+                        using (Zones.GeofencingAndWarningJobsTests.Answer(DialogResult.OK))
+                        {
+                            MainWindow.Field<Button>(dialog, "sendButton").PerformClick();
+                            MainWindow.Pump(() => (reply = messages.AsEnumerable().FirstOrDefault(r => "Wait at gate 2".Equals(r["Text"]))) != null && MainWindow.Field<object>(dialog, "pendingOperationUserState") == null);
+                        }
+                        dialog.Close();
+                    };
+                    replier.Start();
+                    MainWindow.Field<SimpleButton>(mailbox, "btReply").PerformClick();
+                    replier.Stop();
+                }
+                finally
+                {
+                    mailbox.Close();
+                    if (reply != null)
+                    {
+                        sent = reply["ObjectId"] + " " + reply["LoginId"];
+                        messages.Rows.Remove(reply);
+                    }
+                }
+            });
+
+            Assert.Empty(errors);
+            Assert.Equal("12 3", sent);
         }
     }
 }
