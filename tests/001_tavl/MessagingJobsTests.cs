@@ -255,6 +255,9 @@ namespace Tests.Jobs
                 {
                     MainWindow.Field<Button>(mailbox, "btClose").PerformClick();
                     closed = !mailbox.Visible;
+                    // The close box hides it too, to be shown again.
+                    mailbox.Close();
+                    closed &= !mailbox.IsDisposed;
                     if (reply != null)
                     {
                         sent = reply["DriverId"] + " " + reply["LoginId"] + " " + reply["Text"];

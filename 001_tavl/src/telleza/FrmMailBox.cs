@@ -283,6 +283,12 @@ namespace telleza {
 
         private void FrmMailBox_FormClosing(object sender, FormClosingEventArgs e) {
             timerAttack.Stop();
+            // HideOnClose in a window of its own: the close box hides it too (a disposed mailbox
+            // stayed on the service's events, and the next one's messages failed to load).
+            if (HideOnClose && e.CloseReason == CloseReason.UserClosing) {
+                e.Cancel = true;
+                ((Control)this).Hide();
+            }
         }
 
         private void btSend_Click(object sender, EventArgs e) {
