@@ -15,7 +15,7 @@ using Xunit;
 
 namespace Tests.Jobs
 {
-    /// <summary>The jobs of commands, maintenance services, work-time windows, machinists, service status and Garmin navigators in the main window (tests/001_tavl/MainWindow.cs, data/main.xml).</summary>
+    /// <summary>The jobs of commands, groups, maintenance services, work-time windows, machinists, service status and Garmin navigators in the main window (tests/001_tavl/MainWindow.cs, data/main.xml).</summary>
     [Collection(MainWindow.Name)]
     public class CommandJobsTests
     {
@@ -57,6 +57,52 @@ namespace Tests.Jobs
 
             Assert.Empty(errors);
             Assert.Equal(new[] { "", "Get position" }, commands);
+        }
+
+        [Fact]
+        public void Job61_ACommandSentToTheSelectedObjectsListsEachObjectsResult()
+        {
+            var results = new List<string>();
+            var errors = _window.Run(form =>
+            {
+                var objects = (FrmObjects)form.GetType().GetProperty("ObjectsForm").GetValue(form);
+                var view = MainWindow.Field<GridView>(objects, "objectsGridView");
+                view.ClearSelection();
+                view.SelectRow(0);
+                view.SelectRow(1);
+                var reader = new Timer { Interval = 200 };
+                reader.Tick += (s, e) =>
+                {
+                    var shown = Application.OpenForms.OfType<ResultsForm>().SingleOrDefault(f => f.Visible);
+                    if (shown == null) return;
+                    reader.Stop();
+                    results.AddRange(MainWindow.Field<DataGridView>(shown, "dataGridView").Rows.Cast<DataGridViewRow>().Select(r => r.Cells[1].Value + " " + r.Cells[2].Value));
+                    shown.Close();
+                };
+                var sender = new Timer { Interval = 200 };
+                sender.Tick += (s, e) =>
+                {
+                    var dialog = Application.OpenForms.OfType<FrmSendCommand>().SingleOrDefault(f => f.Visible);
+                    if (dialog == null) return;
+                    sender.Stop();
+                    // "Get position" double-clicked: of the two objects (both ticked) VAN-1's module knows it; sent, confirmed.
+                    var commands = MainWindow.Field<GridView>(dialog, "commandGridView");
+                    MainWindow.Pump(() => commands.RowCount == 1);
+                    var grid = commands.GridControl.Controls.OfType<DataGridView>().First();
+                    typeof(DataGridView).GetMethod("OnCellMouseDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[]
+                        { new DataGridViewCellMouseEventArgs(grid.Columns.Cast<DataGridViewColumn>().First(c => c.Visible).Index, 0, 2, 2, new MouseEventArgs(MouseButtons.Left, 2, 2, 2, 0)) });
+                    reader.Start();
+                    using (Zones.GeofencingAndWarningJobsTests.Answer(DialogResult.OK))
+                        MainWindow.Field<DevExpress.XtraEditors.SimpleButton>(dialog, "btSend").PerformClick();
+                    reader.Stop();
+                    dialog.Close();
+                };
+                sender.Start();
+                MainWindow.Field<BarButtonItem>(objects, "_sendCommandToMultipleObjectBarButtonItem").PerformClick();
+            });
+
+            Assert.Empty(errors);
+            Assert.Equal(new[] { "VAN-1 " + tavl.Properties.Resources.SmsResult_Success }, results);
         }
 
         [Fact]
@@ -369,6 +415,35 @@ namespace Tests.Jobs
 
             Assert.Empty(errors);
             Assert.Equal(new[] { "1 Depot Depot" }, listed);
+        }
+
+        [Fact]
+        public void Job56_AGroupIsCreatedRenamedAndDeletedInTheGroupsWindow()
+        {
+            string[] created = null, renamed = null;
+            Func<string[]> stored = () => Zones.GeofencingAndWarningJobsTests.ServerNames<GroupManagementDataSource>("GROUP");
+            var errors = _window.Run(form =>
+            {
+                InDialog<GroupManagementExplorer>(form, "groupsBarButtonItem", explorer =>
+                {
+                    // "Buses" added and saved, renamed "Coaches" and saved, then deleted.
+                    var name = MainWindow.Field<TextBox>(explorer, "nameTextBox");
+                    Zones.GeofencingAndWarningJobsTests.Click(explorer, "bindingNavigatorAddNewItem");
+                    Zones.GeofencingAndWarningJobsTests.Type(name, "Buses");
+                    Zones.GeofencingAndWarningJobsTests.Click(explorer, "saveToolStripButton");
+                    created = stored();
+                    Zones.GeofencingAndWarningJobsTests.Type(name, "Coaches");
+                    Zones.GeofencingAndWarningJobsTests.Click(explorer, "saveToolStripButton");
+                    renamed = stored();
+                    using (Zones.GeofencingAndWarningJobsTests.Answer(DialogResult.Yes))
+                        Zones.GeofencingAndWarningJobsTests.Click(explorer, "bindingNavigatorDeleteItem");
+                });
+            });
+
+            Assert.Empty(errors);
+            Assert.Equal(new[] { "Buses", "Vans" }, created);
+            Assert.Equal(new[] { "Coaches", "Vans" }, renamed);
+            Assert.Equal(new[] { "Vans" }, stored());
         }
 
         static void Invoke(object owner, string method, params object[] arguments)

@@ -161,6 +161,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             _grid.CurrentCellChanged += OnCurrentCellChanged;
             _grid.SelectionChanged += OnGridSelectionChanged;
             _grid.CellMouseClick += OnCellMouseClick;
+            _grid.CellMouseDoubleClick += OnCellMouseDoubleClick;
             _grid.CellMouseDown += OnCellMouseDown;
             _grid.ColumnHeaderMouseClick += OnColumnHeaderMouseClick;
             _grid.ColumnWidthChanged += OnColumnWidthChanged;
@@ -190,6 +191,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             _grid.CurrentCellChanged -= OnCurrentCellChanged;
             _grid.SelectionChanged -= OnGridSelectionChanged;
             _grid.CellMouseClick -= OnCellMouseClick;
+            _grid.CellMouseDoubleClick -= OnCellMouseDoubleClick;
             _grid.CellMouseDown -= OnCellMouseDown;
             _grid.ColumnHeaderMouseClick -= OnColumnHeaderMouseClick;
             _grid.ColumnWidthChanged -= OnColumnWidthChanged;
@@ -942,6 +944,21 @@ namespace DevExpress.XtraGrid.Views.Grid
                     if (checkEdit != null) checkEdit.Checked = !checkEdit.Checked;
                 }
             }
+        }
+
+        /// <summary>
+        /// The second click of a double click: RowCellClick again, with two clicks (the inner
+        /// grid's cell click comes for the first only).
+        /// </summary>
+        private void OnCellMouseDoubleClick(object sender, DataGridViewCellMouseEventArgs e)
+        {
+            var column = ColumnAt(e.ColumnIndex);
+            var cellClick = RowCellClick;
+            if (e.RowIndex < 0 || column == null || cellClick == null) return;
+            int handle = HandleAt(e.RowIndex);
+            var bounds = _grid.GetCellDisplayRectangle(e.ColumnIndex, e.RowIndex, false);
+            var mouse = new MouseEventArgs(e.Button, 2, bounds.X + e.X + _grid.Left, bounds.Y + e.Y + _grid.Top, e.Delta);
+            cellClick(this, new RowCellClickEventArgs(mouse, handle, column, GetRowCellValue(handle, column)));
         }
 
         private void OnColumnHeaderMouseClick(object sender, DataGridViewCellMouseEventArgs e)
