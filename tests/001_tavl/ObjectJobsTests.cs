@@ -412,5 +412,48 @@ namespace Tests.Jobs
             Assert.Empty(errors);
             Assert.Equal(new[] { "11,12", "11" }, saved);
         }
+
+        // Job 24: a double-click on a cell of the list opens the window of its column for that
+        // object: IMEI and VIN (shown as the column chooser shows them) the object's packets, any
+        // other column its data. The other kinds' columns are not made by the list.
+        [Fact]
+        public void Job24_DoubleClickingACellOpensTheWindowOfItsColumn()
+        {
+            var opened = new List<string>();
+            string number = null;
+            var errors = _window.Run(form =>
+            {
+                var objects = Objects(form);
+                var view = MainWindow.Field<GridView>(objects, "objectsGridView");
+                var grid = view.GridControl.Controls.OfType<DataGridView>().Single();
+                var doubleClick = typeof(FrmObjects).GetMethod("DoObjectGridViewRowDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance);
+                view.FocusedRowHandle = 0;
+                number = (string)view.GetRowCellValue(0, "Number");
+                try
+                {
+                    foreach (var column in new[] { "IMEI", "VIN", "Number" })
+                    {
+                        view.Columns[column].Visible = true;
+                        view.Columns[column].VisibleIndex = 0;
+                        var row = grid.GetRowDisplayRectangle(0, false);
+                        var point = Enumerable.Range(grid.Left + row.Left, row.Width).Select(x => new System.Drawing.Point(x, grid.Top + row.Top + row.Height / 2))
+                            .First(p => view.CalcHitInfo(p).Column?.FieldName == column);
+                        var done = (Task)doubleClick.Invoke(objects, new object[] { point });
+                        Form window = null;
+                        MainWindow.Pump(() => done.IsCompleted && (window = Application.OpenForms.OfType<ObjectDataFormBase>().FirstOrDefault()) != null
+                            && window.Controls.OfType<DataGridView>().Single().Rows.Count > 0);
+                        opened.Add(window?.GetType().Name + " " + window?.Text);
+                        window?.Close();
+                    }
+                }
+                finally
+                {
+                    view.Columns["IMEI"].Visible = view.Columns["VIN"].Visible = false;
+                }
+            });
+
+            Assert.Empty(errors);
+            Assert.Equal(new[] { "FrmObjectPacket " + number, "FrmObjectPacket " + number, "ObjectDataForm " + number }, opened);
+        }
     }
 }

@@ -138,6 +138,11 @@ namespace tavl.Formatting.Objects
       dataSourceTable.Column<ObjectState>("Status", new Action<IDataColumnConfig<ObjectsDataSource.DataRowItem, ObjectState>>(columnRegisterer.RegisterStatus));
       dataSourceTable.Column<int>("ModuleTypeId", (Action<IDataColumnConfig<ObjectsDataSource.DataRowItem, int>>) (c => c.Value((Func<ObjectsDataSource.DataRowItem, object>) (x => x.ModuleRow.SelectValue("ModuleTypeId"))).Hidden(false)));
       dataSourceTable.Column<int>("ModuleTypeModificationId", (Action<IDataColumnConfig<ObjectsDataSource.DataRowItem, int>>) (c => c.Value((Func<ObjectsDataSource.DataRowItem, object>) (x => x.ModuleRow.SelectValue("ModuleTypeModificationId"))).Hidden(false)));
+      // The module's IMEI and the object's VIN, which the list's double-click opens the object's
+      // records from (FrmObjects.5.cs DoObjectGridViewRowDoubleClick); hidden until the user
+      // shows them.
+      dataSourceTable.Column<string>("IMEI", (Action<IDataColumnConfig<ObjectsDataSource.DataRowItem, string>>) (c => c.Value((Func<ObjectsDataSource.DataRowItem, object>) (x => x.ModuleRow.SelectValue("Imei"))).Hidden(true)));
+      dataSourceTable.Column<string>("VIN", (Action<IDataColumnConfig<ObjectsDataSource.DataRowItem, string>>) (c => c.Value((Func<ObjectsDataSource.DataRowItem, object>) (x => x.ObjectRow.SelectValue("VIN"))).Hidden(true)));
       // Providers add their columns before Fill and their Update runs only after Fill, so updates
       // see the filled rows.
       foreach (IObjectColumnsProvider columnsProvider in (IEnumerable<IObjectColumnsProvider>) columnsProviders)
