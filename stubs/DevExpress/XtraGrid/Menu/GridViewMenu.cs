@@ -67,6 +67,7 @@ namespace DevExpress.XtraGrid.Menu
             if (column != null && view.OptionsCustomization.AllowQuickHideColumns && column.OptionsColumn.AllowShowHide)
                 AddItem(GridStringId.MenuColumnRemoveColumn, (s, e) => column.Visible = false, true);
             AddItem(GridStringId.MenuColumnColumnCustomization, (s, e) => view.ShowCustomization(), column == null || !view.OptionsCustomization.AllowQuickHideColumns);
+            AddItem(GridStringId.MenuColumnChooseColumn, (s, e) => view.ShowCustomization());
             if (column != null)
                 AddItem(GridStringId.MenuColumnBestFit, (s, e) => column.BestFit(), true);
             AddItem(GridStringId.MenuColumnBestFitAllColumns, (s, e) => view.BestFitColumns(), column == null);
