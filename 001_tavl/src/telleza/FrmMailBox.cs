@@ -253,7 +253,8 @@ namespace telleza {
         }
 
         private void btClose_Click(object sender, EventArgs e) {
-            this.Hide();
+            // A window of its own: DockContent.Hide hides only content in a dock panel.
+            ((Control)this).Hide();
         }
 
         private void btnFilter_Click(object sender, EventArgs e) {
@@ -282,6 +283,12 @@ namespace telleza {
 
         private void FrmMailBox_FormClosing(object sender, FormClosingEventArgs e) {
             timerAttack.Stop();
+            // HideOnClose in a window of its own: the close box hides it too (a disposed mailbox
+            // stayed on the service's events, and the next one's messages failed to load).
+            if (HideOnClose && e.CloseReason == CloseReason.UserClosing) {
+                e.Cancel = true;
+                ((Control)this).Hide();
+            }
         }
 
         private void btSend_Click(object sender, EventArgs e) {
@@ -405,12 +412,12 @@ namespace telleza {
         }   
 
         /// <summary>
-        /// Reply needs both a driver and a login on the selected row.
+        /// Reply needs a received message (no login) from a driver on the selected row.
         /// </summary>
         private void CheckReplyEnabled() {
             if (_messageBindingSource != null && _messageBindingSource.Current != null && 
                (((DataRowView)_messageBindingSource.Current)["DriverId"] != DBNull.Value) &&
-               (((DataRowView)_messageBindingSource.Current)["LoginId"] != DBNull.Value)) {
+               (((DataRowView)_messageBindingSource.Current)["LoginId"] == DBNull.Value)) {
                 btReply.Enabled = true;
             }
             else {
