@@ -264,8 +264,14 @@ namespace Tests.Start
                 SessionData.ClientContext.GenericChanged -= handler;
                 SessionData.ClientContext.GenericChanged += read;
                 SessionData.ClientContext.GenericChanged += handler;
-                item.EditValue = clientId;
-                MainWindow.Pump(() => numbers().Contains(number) && MainWindow.RunningOperation == null);
+                // Showing the objects may ask whether to keep the track list's settings an earlier job changed.
+                using (var answer = new System.Windows.Forms.Timer { Interval = 200 })
+                {
+                    answer.Tick += (s, e) => { foreach (var box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm" && f.Visible).ToList()) box.DialogResult = DialogResult.No; };
+                    answer.Start();
+                    item.EditValue = clientId;
+                    MainWindow.Pump(() => numbers().Contains(number) && MainWindow.RunningOperation == null);
+                }
                 SessionData.ClientContext.GenericChanged -= read;
             };
             using (var server = TavlServer.Program.Start(0, Path.Combine(Path.GetDirectoryName(typeof(LoginTests).Assembly.Location), "001_tavl", "data", "server.xml")))
