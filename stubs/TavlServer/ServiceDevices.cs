@@ -1,7 +1,8 @@
 // Stand-in for the tracking server: what goes to and comes from the objects' devices besides SMS:
 // GPRS commands and their answers, object commands (firmware updates), firmware files, camera
 // images, and AVL records imported from a device's file. Commands are only logged (GprsMessage,
-// ObjectCommand, pending CameraImage rows), never sent; the answers are those of the data file.
+// ObjectCommand, pending CameraImage rows), never sent; the answers are those of the data file
+// (a pending camera image is taken by the stand-in camera of ServiceCamera.cs when it is pulled).
 namespace TavlServer
 {
     using System;
@@ -204,11 +205,12 @@ namespace TavlServer
             return CameraImages(clientId, r => r.Field<int>("CameraImageId") == id);
         }
 
-        /// <summary>Asks the objects' cameras for their images: logged as pending image requests.</summary>
+        /// <summary>Pulls the objects' pending images from their cameras (ServiceCamera.cs takes the photos).</summary>
         public void RefreshImages(int clientId, int[] objectIds, int imageId, int offset, int count, bool flag)
         {
+            Client(clientId);
             foreach (var objectId in objectIds ?? new int[0])
-                CreateCameraImage(clientId, objectId);
+                TakePendingPhotos(clientId, objectId, count);
         }
 
         /// <summary>
