@@ -258,6 +258,85 @@ namespace Tests.Jobs
             Assert.Contains(Application.ProductVersion, shown);
         }
 
+        // Job 19: the object menu's camera item of VAN-1 (its MVC 300 camera) has the camera take a
+        // photo; the photo's record, chosen in the advanced track, shows the server's photo in the
+        // preview. The server's rows the photo added are removed after.
+        [Fact]
+        public void Job19_ACameraPhotoTakenFromTheObjectMenuShowsInThePreview()
+        {
+            var store = MainWindow.Field<TavlServer.DataStore>(MainWindow.Field<object>(_window.Server, "_service"), "_store");
+            var tables = new[] { "Message", "Data", "CameraImage" }.Select(x => store.Table(x)).ToArray();
+            var before = new HashSet<DataRow>(tables.SelectMany(x => x.AsEnumerable()));
+            bool enabled = tavl.AppConfig.Default.EnableCameraImages;
+            System.Drawing.Bitmap shown = null, thumbnail = null;
+            // No photos of an earlier run in the program's image cache (their names repeat).
+            foreach (var cache in new[] { "Camera", Path.Combine("Camera", ".Thumbnails") }.Select(x => Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.MyPictures), "TAVL", x, "Test Fleet")))
+                if (Directory.Exists(cache))
+                    Directory.Delete(cache, true);
+            var errors = _window.Run(form =>
+            {
+                var objects = Objects(form);
+                var view = MainWindow.Field<GridView>(objects, "objectsGridView");
+                var track = (FrmTrack)form.GetType().GetProperty("TrackForm").GetValue(form);
+                var closer = new Timer { Interval = 300 };
+                closer.Tick += (s, e) => { foreach (var dialog in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList()) dialog.DialogResult = DialogResult.No; };
+                closer.Start();
+                try
+                {
+                    tavl.AppConfig.Default.EnableCameraImages = true;
+                    MainWindow.Pump(() => MainWindow.Field<bool>(objects, "_refreshEnabled") && MainWindow.RunningOperation == null);
+                    // A right click on VAN-1's row opens the object menu with its camera item.
+                    int row = Enumerable.Range(0, view.RowCount).First(i => (string)view.GetRowCellValue(i, "Number") == "VAN-1");
+                    var grid = view.GridControl.Controls.OfType<DataGridView>().First();
+                    var cell = grid.GetCellDisplayRectangle(grid.Columns.Cast<DataGridViewColumn>().First(c => c.Visible).Index, row, false);
+                    foreach (var press in new[] { "OnMouseDown", "OnMouseUp" })
+                        typeof(Control).GetMethod(press, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                            .Invoke(grid, new object[] { new MouseEventArgs(MouseButtons.Right, 1, cell.X + 2, cell.Y + 2, 0) });
+                    var strip = MainWindow.Field<ContextMenuStrip>(MainWindow.Field<PopupMenu>(objects, "objectPopupMenu"), "strip");
+                    string caption = MainWindow.Field<BarButtonItem>(objects, "_createCameraImageBarButtonItem").Caption;
+                    MainWindow.Pump(() => strip.Items.OfType<ToolStripMenuItem>().Any(i => i.Text == caption && i.Available), 5);
+                    var item = strip.Items.OfType<ToolStripMenuItem>().FirstOrDefault(i => i.Text == caption && i.Available);
+                    strip.Close();
+                    if (item == null)
+                        return;
+                    item.PerformClick();
+                    Func<DataRow> photo = () => store.Rows("CameraImage").FirstOrDefault(r => !before.Contains(r) && !r.IsNull("Data"));
+                    MainWindow.Pump(() => photo() != null);
+                    if (photo() == null)
+                        return;
+                    // The advanced track of the days lists the photo's record; choosing it shows the preview.
+                    track.IsAdvancedTrack = true;
+                    MainWindow.Field<BarEditItem>(form, "trackFromBarEditItem").EditValue = DateTime.Today.AddDays(-3);
+                    MainWindow.Field<BarEditItem>(form, "trackToBarEditItem").EditValue = DateTime.Today.AddDays(1).AddSeconds(-1);
+                    MainWindow.Field<BarButtonItem>(form, "trackFindBarButtonItem").PerformClick();
+                    MainWindow.Pump(() => track.TrackBindingSource != null && track.TrackBindingSource.Count == 4 && MainWindow.RunningOperation == null);
+                    var records = track.TrackBindingSource.Cast<DataRowView>().ToList();
+                    track.TrackBindingSource.Position = records.FindIndex(r => r.Row.Table.Columns.Contains("_$$CameraImage_Column") && r["_$$CameraImage_Column"] != DBNull.Value);
+                    var preview = MainWindow.Field<PictureBox>(MainWindow.Field<object>(form, "previewImageUserControl"), "ImagePictureBox");
+                    MainWindow.Pump(() => preview.Image != null && preview.Parent.Parent.Visible);
+                    shown = preview.Image == null ? null : new System.Drawing.Bitmap(preview.Image);
+                    var thumbnails = System.Threading.Tasks.Task.Run(() => SessionData.Service.GetCameraImageThumbnailListAsync(new[] { photo().Field<int>("CameraImageId") }));
+                    MainWindow.Pump(() => thumbnails.IsCompleted);
+                    thumbnail = new System.Drawing.Bitmap(new MemoryStream(thumbnails.Result.Rows[0].Field<byte[]>("Thumbnail")));
+                }
+                finally
+                {
+                    tavl.AppConfig.Default.EnableCameraImages = enabled;
+                    track.IsAdvancedTrack = false;
+                    closer.Stop();
+                    foreach (var table in tables)
+                        foreach (var added in table.AsEnumerable().Where(x => !before.Contains(x)).ToList())
+                            table.Rows.Remove(added);
+                }
+            });
+
+            Assert.Empty(errors);
+            Assert.NotNull(shown);
+            Func<System.Drawing.Bitmap, int[]> pixels = x => Enumerable.Range(0, x.Width * x.Height).Select(i => x.GetPixel(i % x.Width, i / x.Width).ToArgb()).ToArray();
+            Assert.Equal(thumbnail.Size, shown.Size);
+            Assert.Equal(pixels(thumbnail), pixels(shown));
+        }
+
         static IEnumerable<Control> Descendants(Control control)
         {
             return control.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(Descendants(x)));
