@@ -22,9 +22,13 @@ namespace tavl
             get { return _frmObj ?? (_frmObj = AddToDockPanel(new FrmObjects(), ObjectsDockPanel)); }
         }
 
+        /// <summary>
+        /// The track window closes itself when another client is chosen (FrmTrack.OnClientChanged):
+        /// a new one is made then.
+        /// </summary>
         public FrmTrack TrackForm
         {
-            get { return _frmTrack ?? (_frmTrack = AddToDockPanel(new FrmTrack(), TrackDockPanel)); }
+            get { return _frmTrack != null && !_frmTrack.IsDisposed ? _frmTrack : (_frmTrack = AddToDockPanel(new FrmTrack(), TrackDockPanel)); }
         }
 
         public FrmEvents EventsForm
