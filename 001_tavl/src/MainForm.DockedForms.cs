@@ -24,11 +24,20 @@ namespace tavl
 
         /// <summary>
         /// The track window closes itself when another client is chosen (FrmTrack.OnClientChanged):
-        /// a new one is made then.
+        /// a new one is made then, for the track period of the ribbon.
         /// </summary>
         public FrmTrack TrackForm
         {
-            get { return _frmTrack != null && !_frmTrack.IsDisposed ? _frmTrack : (_frmTrack = AddToDockPanel(new FrmTrack(), TrackDockPanel)); }
+            get
+            {
+                if (_frmTrack != null && _frmTrack.IsDisposed)
+                {
+                    _frmTrack = AddToDockPanel(new FrmTrack(), TrackDockPanel);
+                    _frmTrack.DateFrom = Convert.ToDateTime(trackFromBarEditItem.EditValue, System.Threading.Thread.CurrentThread.CurrentCulture);
+                    _frmTrack.DateTo = Convert.ToDateTime(trackToBarEditItem.EditValue, System.Threading.Thread.CurrentThread.CurrentCulture);
+                }
+                return _frmTrack ?? (_frmTrack = AddToDockPanel(new FrmTrack(), TrackDockPanel));
+            }
         }
 
         public FrmEvents EventsForm
