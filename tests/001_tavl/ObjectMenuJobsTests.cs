@@ -56,6 +56,7 @@ namespace Tests.Jobs
         public void Job16_ATrailerIsAttachedThenDetachedFromTheObjectMenu()
         {
             var stored = new List<object>();
+            bool arrow = true;
             var errors = _window.Run(form =>
             {
                 var objects = Objects(form);
@@ -82,6 +83,8 @@ namespace Tests.Jobs
                         var item = strip.Items.OfType<ToolStripMenuItem>().FirstOrDefault(i => i.Text == trailer.Caption && i.Available);
                         if (item == null)
                             break;
+                        // The mouse opens only a sub-menu that shows its arrow, also before its items are made.
+                        arrow &= item.HasDropDownItems;
                         item.ShowDropDown();
                         var step = item.DropDownItems.OfType<ToolStripItem>().FirstOrDefault(i => i.Text.Contains(caption));
                         strip.Close();
@@ -103,6 +106,7 @@ namespace Tests.Jobs
 
             Assert.Empty(errors);
             Assert.Equal(new object[] { 12, DBNull.Value }, stored);
+            Assert.True(arrow);
         }
 
         // Job 20: the object menu's Object settings of VAN-1, an eco-driving entry added with

@@ -274,7 +274,12 @@ namespace DevExpress.XtraBars
             base.ApplyState(view, link, kind);
             // the drop-down needs an entry to show its arrow; it is refilled each time it opens
             if (view is ToolStripDropDownItem dropDown && !dropDown.DropDown.Visible)
+            {
                 BarItemLinkCollection.Fill(dropDown.DropDownItems, ItemLinks, BarViewKind.Menu);
+                // one filled by GetItemData as it opens (the object menu's Trailer, Alarm) has none yet
+                if (dropDown.DropDownItems.Count == 0 && GetItemData != null)
+                    dropDown.DropDownItems.Add(new ToolStripSeparator());
+            }
         }
     }
 
