@@ -200,7 +200,8 @@ namespace Tests.Jobs
         }
 
         // Job 22: each data-quality filter of the Filter page (no data in a period, no SMS since a
-        // time, fewer records than a count in a period) shows the objects the server picks.
+        // time, fewer records than a count in a period) shows the objects the server picks; the
+        // object list filter shows the objects left ticked.
         [Fact]
         public void Job22_EachDataQualityFilterShowsTheObjectsItPicks()
         {
@@ -231,9 +232,35 @@ namespace Tests.Jobs
                         MainWindow.Pump(() => MainWindow.Field<bool>(objects, "_refreshEnabled") && MainWindow.RunningOperation == null);
                         shown[filter.Item] = numbers();
                     }
+                    // The object list filter: VAN-2's box unticked with a click, then OK (the focus
+                    // leaves the list for the button) keeps VAN-2 out of the list.
+                    var pick = new Timer { Interval = 200 };
+                    pick.Tick += (s, e) =>
+                    {
+                        var dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "ObjectFilter" && f.Visible);
+                        if (dialog == null)
+                            return;
+                        pick.Stop();
+                        var view = MainWindow.Field<GridView>(dialog, "objectGridView");
+                        var grid = view.GridControl.Controls.OfType<DataGridView>().First();
+                        int row = Enumerable.Range(0, view.RowCount).First(i => (string)view.GetRowCellValue(i, "Number") == "VAN-2");
+                        grid.Focus();
+                        typeof(DataGridView).GetMethod("OnCellMouseClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(grid, new object[]
+                            { new DataGridViewCellMouseEventArgs(grid.Columns.Cast<DataGridViewColumn>().First(c => c.Visible).Index, row, 2, 2, new MouseEventArgs(MouseButtons.Left, 1, 2, 2, 0)) });
+                        var ok = MainWindow.Field<DevExpress.XtraEditors.SimpleButton>(dialog, "okButton");
+                        ok.Focus();
+                        ok.PerformClick();
+                    };
+                    pick.Start();
+                    // The item is enabled once an administrator picked a client (MainForm.7.cs).
+                    form.GetType().GetMethod("filterObjectListBarButtonItem_ItemClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(form, new object[] { null, null });
+                    pick.Stop();
+                    MainWindow.Pump(() => numbers().SequenceEqual(new[] { "VAN-1" }) && MainWindow.Field<bool>(objects, "_refreshEnabled"), 10);
+                    shown["filterObjectListBarButtonItem"] = numbers();
                 }
                 finally
                 {
+                    AppConfig.Default.ShowedObjects = null;
                     objects.RefreshObjects(true);
                     MainWindow.Pump(() => numbers().Length == 2 && MainWindow.Field<bool>(objects, "_refreshEnabled"));
                 }
@@ -243,6 +270,7 @@ namespace Tests.Jobs
             Assert.Equal(new[] { "VAN-1" }, shown["filterDataNoDataBarCheckItem"]);
             Assert.Equal(new[] { "VAN-1", "VAN-2" }, shown["filterDataNoSmsBarCheckItem"]);
             Assert.Equal(new[] { "VAN-2" }, shown["filterDataLessDataBarCheckItem"]);
+            Assert.Equal(new[] { "VAN-1" }, shown["filterObjectListBarButtonItem"]);
         }
 
         // Job 6: the backstage view's About page shows the program's version.

@@ -175,6 +175,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             _grid.KeyPress += OnGridKeyPress;
             _grid.Scroll += OnGridScroll;
             _grid.DataError += OnGridDataError;
+            _grid.Leave += OnGridLeave;
             _grid.ProcessKey = ProcessGridKey;
             LayoutChanged();
         }
@@ -204,6 +205,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             _grid.KeyPress -= OnGridKeyPress;
             _grid.Scroll -= OnGridScroll;
             _grid.DataError -= OnGridDataError;
+            _grid.Leave -= OnGridLeave;
             _grid.ProcessKey = null;
             _grid.Rows.Clear();
             _grid.Columns.Clear();
@@ -1407,6 +1409,13 @@ namespace DevExpress.XtraGrid.Views.Grid
             {
                 if (_editor == sender && !_editor.ContainsFocus) CloseEditor();
             }));
+        }
+
+        // The open editor (also one that takes no focus, a check box) is closed, its value saved, as the
+        // focus leaves the grid, before what took it (a dialog's OK) acts.
+        private void OnGridLeave(object sender, EventArgs e)
+        {
+            if (_editor != null) CloseEditor();
         }
 
         /// <summary>Saves the open editor's value to the cell; false when validation refused it.</summary>
