@@ -110,11 +110,12 @@ namespace Tests.Jobs
         }
 
         // Job 20: the object menu's Object settings of VAN-1, an eco-driving entry added with
-        // New, its name typed and OK clicked, stores the object's settings with the entry on the server.
+        // New, its name typed (the entry list shows it) and OK clicked, stores the object's settings
+        // with the entry on the server.
         [Fact]
         public void Job20_ObjectSettingsWithANewEcoDrivingEntryAreSaved()
         {
-            string stored = null;
+            string stored = null, listed = null;
             bool loaded = false;
             var errors = _window.Run(form =>
             {
@@ -134,6 +135,8 @@ namespace Tests.Jobs
                     MainWindow.Field<DevExpress.XtraEditors.SimpleButton>(eco, "simpleButtonNew").PerformClick();
                     Application.DoEvents();
                     Descendants(eco).OfType<TextBox>().Single(x => (string)x.Tag == "Name").Text = "Harsh braking";
+                    var entries = MainWindow.Field<GridView>(eco, "mainGridView");
+                    listed = (string)entries.GetRowCellValue(entries.RowCount - 1, "Name");
                     MainWindow.Field<DevExpress.XtraEditors.SimpleButton>(settings, "okSimpleButton").PerformClick();
                 };
                 closer.Start();
@@ -147,6 +150,7 @@ namespace Tests.Jobs
 
             Assert.Empty(errors);
             Assert.True(loaded);
+            Assert.Equal("Harsh braking", listed);
             Assert.Contains("<Name>Harsh braking</Name>", stored);
         }
 

@@ -409,6 +409,10 @@ namespace DevExpress.XtraGrid.Views.Base
         {
             if (IsLockUpdate)
             {
+                // the fields are read again also meanwhile (a binding source given a list of another type)
+                if (e.ListChangedType == ListChangedType.PropertyDescriptorAdded || e.ListChangedType == ListChangedType.PropertyDescriptorChanged
+                    || e.ListChangedType == ListChangedType.PropertyDescriptorDeleted)
+                    _properties = ItemProperties(_list);
                 _rowsDirty = true;
                 return;
             }
