@@ -228,7 +228,8 @@ namespace DevExpress.XtraGrid.Views.Grid
         private void Rebuild(bool columns)
         {
             HideEditor();
-            var selected = OptionsSelection.MultiSelect ? new HashSet<object>(GetSelectedRows().Where(IsDataRow).Select(h => RowKey(GetRow(h)))) : null;
+            // the rows of a list changed while the view was locked are not read (they are built again next)
+            var selected = OptionsSelection.MultiSelect && !RowsStale ? new HashSet<object>(GetSelectedRows().Where(IsDataRow).Select(h => RowKey(GetRow(h)))) : null;
             int top = _grid.RowCount > 0 ? _grid.FirstDisplayedScrollingRowIndex : -1;
             _syncing = true;
             _selectionLock++;
