@@ -357,7 +357,7 @@ namespace DevExpress.XtraBars
         void OnEditChanged(object sender, EventArgs e) => Rebuild();
         public int EditHeight { get; set; } = -1;
         public int Width { get => width; set { width = value; Update(); } }
-        public int Height { get; set; }
+        public int Height { get; set; } = 20;
         public bool AutoFillWidth { get; set; }
         public BorderStyles Border { get; set; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();

@@ -200,7 +200,7 @@ namespace DevExpress.XtraEditors
             foreach (Control c in table.Controls.Cast<Control>().ToList()) c.Dispose();
             table.Controls.Clear();
             var items = Properties.Items;
-            int columns = Properties.Columns > 0 ? Properties.Columns : Math.Max(1, items.Count);
+            int columns = Columns();
             int rows = Math.Max(1, (items.Count + columns - 1) / columns);
             table.ColumnStyles.Clear(); table.RowStyles.Clear();
             table.ColumnCount = columns; table.RowCount = rows;
@@ -216,6 +216,15 @@ namespace DevExpress.XtraEditors
             }
             table.ResumeLayout();
             UpdateDisplay();
+        }
+
+        // Columns 0: one column where the editor is tall enough for every item, else one row.
+        int Columns() => Properties.Columns > 0 ? Properties.Columns : Height >= Properties.Items.Count * 20 ? 1 : Math.Max(1, Properties.Items.Count);
+
+        protected override void OnSizeChanged(EventArgs e)
+        {
+            base.OnSizeChanged(e);
+            if (table != null && table.ColumnCount != Columns()) Rebuild();
         }
 
         protected override void UpdateDisplay()
