@@ -210,7 +210,8 @@ namespace tavl
             workWindowsDs = null;
             stationsList = null;
 
-            this.Dispose();
+            // Closed only: the caller's using disposes it once ShowDialog returns (a dialog disposed
+            // from its own click handler never ended its modal loop under Mono, the main window stayed disabled).
             this.Close();
         }
 

@@ -272,6 +272,18 @@ namespace Tests.Zones
                 Call(main, "poiRoutesBarButtonItem_ItemClick", null, null);
                 var routes = Opened<tavl.CustomerRouting.RoutesExplorer>();
                 Assert.Equal(new[] { "Morning round" }, Names(routes.DataSource.BindingSource));
+
+                // A new route with the point picked in the list (its Add button) saved.
+                Click(routes, "bindingNavigatorAddNewItem");
+                Type(MainWindow.Field<TextBox>(routes, "nameTextBox"), "Evening round");
+                MainWindow.Field<DataGridView>(routes, "pointsDataGridView").Rows[0].Selected = true;
+                MainWindow.Field<Button>(routes, "addCustomerButton").PerformClick();
+                Click(routes, "saveToolStripButton");
+                var saved = SessionData.Service.GetPointOfInterestRoutes(TrackData.ClientId).Tables[0].AsEnumerable().Single(r => (string)r["Name"] == "Evening round");
+                var id = Convert.ToInt32(saved["PointRouteId"]);
+                var points = SessionData.Service.GetPointOfInterestRoutePointsByRoute(id).Tables[0].AsEnumerable().Select(r => Convert.ToInt32(r["PointId"])).ToArray();
+                SessionData.Service.DeletePointOfInterestRoute(id);
+                Assert.Equal(new[] { 1 }, points);
             });
         }
     }

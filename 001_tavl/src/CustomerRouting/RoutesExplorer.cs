@@ -359,7 +359,7 @@ namespace tavl.CustomerRouting
 			{
 				// Only the first selected row is used. pointsDataGridView allows a single
 				// selection only.
-				int id = Convert.ToInt32(rows[0].Cells[0].Value);
+				int id = Convert.ToInt32(rows[0].Cells[PointIdColumn.Index].Value);
 				bool exists = false;
 				foreach (DataRow row in selectedPoints.Rows)
 				{
@@ -377,10 +377,8 @@ namespace tavl.CustomerRouting
 				}
 				else
 				{
-					// The cell indices follow the column order set up in InitializeComponent for
-					// pointsDataGridView, so adding, removing or reordering those columns changes
-					// what is copied into selectedPoints.
-					selectedPoints.Rows.Add(new[] {id, rows[0].Cells[2].Value, rows[0].Cells[11].Value, rows[0].Cells[12].Value});
+					// The cells are read by their columns (InitializeComponent puts the name first).
+					selectedPoints.Rows.Add(new[] {id, rows[0].Cells[NameCollumn.Index].Value, rows[0].Cells[XColumn.Index].Value, rows[0].Cells[YColumn.Index].Value});
 				}
 			}
 			else

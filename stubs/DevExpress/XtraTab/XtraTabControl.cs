@@ -74,12 +74,14 @@ namespace DevExpress.XtraTab
         public int Count => Pages.Count;
         public XtraTabPage this[int index] => (XtraTabPage)Pages[index];
         public void AddRange(XtraTabPage[] items) { foreach (var p in items) if (!Pages.Contains(p)) Pages.Add(p); }
-        // the page is added last, then moved to its index: the change of page is told once it is there
+        // the page is added last, then moved to its index: the change of page is told once it is there;
+        // the selected page stays selected (Mono keeps the index, which then names the page inserted)
         public void Insert(int index, XtraTabPage page)
         {
             if (Pages.Contains(page)) return;
+            var selected = owner.SelectedTab;
             owner.inserting = true;
-            try { Pages.Insert(index, page); } finally { owner.inserting = false; }
+            try { Pages.Insert(index, page); if (selected != null) owner.SelectedTab = selected; } finally { owner.inserting = false; }
             owner.RaiseIfChanged();
         }
         public void Remove(XtraTabPage page) => Pages.Remove(page);
