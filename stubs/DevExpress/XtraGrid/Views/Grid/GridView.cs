@@ -175,6 +175,8 @@ namespace DevExpress.XtraGrid.Views.Grid
             _grid.KeyPress += OnGridKeyPress;
             _grid.Scroll += OnGridScroll;
             _grid.DataError += OnGridDataError;
+            // Focus gone out of the grid (a button of the form) posts the open editor's value, before that control's click reads the row.
+            _grid.Leave += (s, e) => CloseEditor();
             _grid.ProcessKey = ProcessGridKey;
             LayoutChanged();
         }
