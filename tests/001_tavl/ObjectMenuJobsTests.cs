@@ -56,6 +56,7 @@ namespace Tests.Jobs
         public void Job16_ATrailerIsAttachedThenDetachedFromTheObjectMenu()
         {
             var stored = new List<object>();
+            bool arrow = true;
             var errors = _window.Run(form =>
             {
                 var objects = Objects(form);
@@ -82,6 +83,8 @@ namespace Tests.Jobs
                         var item = strip.Items.OfType<ToolStripMenuItem>().FirstOrDefault(i => i.Text == trailer.Caption && i.Available);
                         if (item == null)
                             break;
+                        // The mouse opens only a sub-menu that shows its arrow, also before its items are made.
+                        arrow &= item.HasDropDownItems;
                         item.ShowDropDown();
                         var step = item.DropDownItems.OfType<ToolStripItem>().FirstOrDefault(i => i.Text.Contains(caption));
                         strip.Close();
@@ -103,14 +106,16 @@ namespace Tests.Jobs
 
             Assert.Empty(errors);
             Assert.Equal(new object[] { 12, DBNull.Value }, stored);
+            Assert.True(arrow);
         }
 
         // Job 20: the object menu's Object settings of VAN-1, an eco-driving entry added with
-        // New, its name typed and OK clicked, stores the object's settings with the entry on the server.
+        // New, its name typed (the entry list shows it) and OK clicked, stores the object's settings
+        // with the entry on the server.
         [Fact]
         public void Job20_ObjectSettingsWithANewEcoDrivingEntryAreSaved()
         {
-            string stored = null;
+            string stored = null, listed = null;
             bool loaded = false;
             var errors = _window.Run(form =>
             {
@@ -130,6 +135,8 @@ namespace Tests.Jobs
                     MainWindow.Field<DevExpress.XtraEditors.SimpleButton>(eco, "simpleButtonNew").PerformClick();
                     Application.DoEvents();
                     Descendants(eco).OfType<TextBox>().Single(x => (string)x.Tag == "Name").Text = "Harsh braking";
+                    var entries = MainWindow.Field<GridView>(eco, "mainGridView");
+                    listed = (string)entries.GetRowCellValue(entries.RowCount - 1, "Name");
                     MainWindow.Field<DevExpress.XtraEditors.SimpleButton>(settings, "okSimpleButton").PerformClick();
                 };
                 closer.Start();
@@ -143,6 +150,7 @@ namespace Tests.Jobs
 
             Assert.Empty(errors);
             Assert.True(loaded);
+            Assert.Equal("Harsh braking", listed);
             Assert.Contains("<Name>Harsh braking</Name>", stored);
         }
 
@@ -196,7 +204,8 @@ namespace Tests.Jobs
         }
 
         // Job 22: each data-quality filter of the Filter page (no data in a period, no SMS since a
-        // time, fewer records than a count in a period) shows the objects the server picks.
+        // time, fewer records than a count in a period) shows the objects the server picks; the
+        // object list filter shows the objects left ticked.
         [Fact]
         public void Job22_EachDataQualityFilterShowsTheObjectsItPicks()
         {
@@ -227,9 +236,35 @@ namespace Tests.Jobs
                         MainWindow.Pump(() => MainWindow.Field<bool>(objects, "_refreshEnabled") && MainWindow.RunningOperation == null);
                         shown[filter.Item] = numbers();
                     }
+                    // The object list filter: VAN-2's box unticked with a click, then OK (the focus
+                    // leaves the list for the button) keeps VAN-2 out of the list.
+                    var pick = new Timer { Interval = 200 };
+                    pick.Tick += (s, e) =>
+                    {
+                        var dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "ObjectFilter" && f.Visible);
+                        if (dialog == null)
+                            return;
+                        pick.Stop();
+                        var view = MainWindow.Field<GridView>(dialog, "objectGridView");
+                        var grid = view.GridControl.Controls.OfType<DataGridView>().First();
+                        int row = Enumerable.Range(0, view.RowCount).First(i => (string)view.GetRowCellValue(i, "Number") == "VAN-2");
+                        grid.Focus();
+                        typeof(DataGridView).GetMethod("OnCellMouseClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(grid, new object[]
+                            { new DataGridViewCellMouseEventArgs(grid.Columns.Cast<DataGridViewColumn>().First(c => c.Visible).Index, row, 2, 2, new MouseEventArgs(MouseButtons.Left, 1, 2, 2, 0)) });
+                        var ok = MainWindow.Field<DevExpress.XtraEditors.SimpleButton>(dialog, "okButton");
+                        ok.Focus();
+                        ok.PerformClick();
+                    };
+                    pick.Start();
+                    // The item is enabled once an administrator picked a client (MainForm.7.cs).
+                    form.GetType().GetMethod("filterObjectListBarButtonItem_ItemClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(form, new object[] { null, null });
+                    pick.Stop();
+                    MainWindow.Pump(() => numbers().SequenceEqual(new[] { "VAN-1" }) && MainWindow.Field<bool>(objects, "_refreshEnabled"), 10);
+                    shown["filterObjectListBarButtonItem"] = numbers();
                 }
                 finally
                 {
+                    AppConfig.Default.ShowedObjects = null;
                     objects.RefreshObjects(true);
                     MainWindow.Pump(() => numbers().Length == 2 && MainWindow.Field<bool>(objects, "_refreshEnabled"));
                 }
@@ -239,6 +274,7 @@ namespace Tests.Jobs
             Assert.Equal(new[] { "VAN-1" }, shown["filterDataNoDataBarCheckItem"]);
             Assert.Equal(new[] { "VAN-1", "VAN-2" }, shown["filterDataNoSmsBarCheckItem"]);
             Assert.Equal(new[] { "VAN-2" }, shown["filterDataLessDataBarCheckItem"]);
+            Assert.Equal(new[] { "VAN-1" }, shown["filterObjectListBarButtonItem"]);
         }
 
         // Job 6: the backstage view's About page shows the program's version.

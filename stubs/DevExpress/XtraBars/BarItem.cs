@@ -274,7 +274,12 @@ namespace DevExpress.XtraBars
             base.ApplyState(view, link, kind);
             // the drop-down needs an entry to show its arrow; it is refilled each time it opens
             if (view is ToolStripDropDownItem dropDown && !dropDown.DropDown.Visible)
+            {
                 BarItemLinkCollection.Fill(dropDown.DropDownItems, ItemLinks, BarViewKind.Menu);
+                // one filled by GetItemData as it opens (the object menu's Trailer, Alarm) has none yet
+                if (dropDown.DropDownItems.Count == 0 && GetItemData != null)
+                    dropDown.DropDownItems.Add(new ToolStripSeparator());
+            }
         }
     }
 
@@ -352,7 +357,7 @@ namespace DevExpress.XtraBars
         void OnEditChanged(object sender, EventArgs e) => Rebuild();
         public int EditHeight { get; set; } = -1;
         public int Width { get => width; set { width = value; Update(); } }
-        public int Height { get; set; }
+        public int Height { get; set; } = 20;
         public bool AutoFillWidth { get; set; }
         public BorderStyles Border { get; set; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();

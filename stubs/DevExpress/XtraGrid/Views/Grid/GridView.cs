@@ -176,6 +176,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             _grid.KeyPress += OnGridKeyPress;
             _grid.Scroll += OnGridScroll;
             _grid.DataError += OnGridDataError;
+            _grid.Leave += OnGridLeave;
             _grid.ProcessKey = ProcessGridKey;
             LayoutChanged();
         }
@@ -206,6 +207,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             _grid.KeyPress -= OnGridKeyPress;
             _grid.Scroll -= OnGridScroll;
             _grid.DataError -= OnGridDataError;
+            _grid.Leave -= OnGridLeave;
             _grid.ProcessKey = null;
             _grid.Rows.Clear();
             _grid.Columns.Clear();
@@ -228,7 +230,8 @@ namespace DevExpress.XtraGrid.Views.Grid
         private void Rebuild(bool columns)
         {
             HideEditor();
-            var selected = OptionsSelection.MultiSelect ? new HashSet<object>(GetSelectedRows().Where(IsDataRow).Select(h => RowKey(GetRow(h)))) : null;
+            // the rows of a list changed while the view was locked are not read (they are built again next)
+            var selected = OptionsSelection.MultiSelect && !RowsStale ? new HashSet<object>(GetSelectedRows().Where(IsDataRow).Select(h => RowKey(GetRow(h)))) : null;
             int top = _grid.RowCount > 0 ? _grid.FirstDisplayedScrollingRowIndex : -1;
             _syncing = true;
             _selectionLock++;
@@ -1424,6 +1427,13 @@ namespace DevExpress.XtraGrid.Views.Grid
             {
                 if (_editor == sender && !_editor.ContainsFocus) CloseEditor();
             }));
+        }
+
+        // The open editor (also one that takes no focus, a check box) is closed, its value saved, as the
+        // focus leaves the grid, before what took it (a dialog's OK) acts.
+        private void OnGridLeave(object sender, EventArgs e)
+        {
+            if (_editor != null) CloseEditor();
         }
 
         /// <summary>Saves the open editor's value to the cell; false when validation refused it.</summary>
