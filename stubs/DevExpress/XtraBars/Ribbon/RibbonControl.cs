@@ -37,7 +37,8 @@ namespace DevExpress.XtraBars.Ribbon
 
     public class RibbonControl : Control, ISupportInitialize, IDXMenuManager, IBarLinkOwner
     {
-        readonly ToolStrip header = new RibbonStrip { GripStyle = ToolStripGripStyle.Hidden, Dock = DockStyle.Top, CanOverflow = true };
+        // the header wraps (Mono shows no overflow button for the header items that do not fit)
+        readonly ToolStrip header = new RibbonStrip { GripStyle = ToolStripGripStyle.Hidden, Dock = DockStyle.Top, LayoutStyle = ToolStripLayoutStyle.Flow };
         readonly ToolStrip content = new RibbonStrip { GripStyle = ToolStripGripStyle.Hidden, Dock = DockStyle.Top, LayoutStyle = ToolStripLayoutStyle.Flow, ImageScalingSize = new Size(32, 32) };
         readonly Dictionary<ToolStripItem, RibbonPageGroup> itemGroups = new Dictionary<ToolStripItem, RibbonPageGroup>();
         RibbonPage selectedPage;
@@ -149,12 +150,8 @@ namespace DevExpress.XtraBars.Ribbon
                 tab.DoubleClickEnabled = true;
                 header.Items.Add(tab);
             }
-            foreach (var link in PageHeaderItemLinks.Reverse())
-            {
-                var view = link.Item.CreateView(link, BarViewKind.Toolbar);
-                view.Alignment = ToolStripItemAlignment.Right;
-                header.Items.Add(view);
-            }
+            foreach (var link in PageHeaderItemLinks)
+                header.Items.Add(link.Item.CreateView(link, BarViewKind.Toolbar));
             header.ResumeLayout();
 
             content.SuspendLayout();
