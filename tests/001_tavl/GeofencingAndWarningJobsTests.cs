@@ -131,6 +131,7 @@ namespace Tests.Zones
                 Type(Field<TextBox>(explorer, "nameTextBox"), "Market watch");
                 // The object VAN-2 and the zone Market ticked in their lists.
                 Tick(Field<GRuleUserControl>(explorer, "objectsGRuleUserControl"), "VAN-2");
+                Field<DevExpress.XtraTab.XtraTabControl>(explorer, "exTabControl").SelectedTabPage = Field<DevExpress.XtraTab.XtraTabPage>(explorer, "tabPage2");
                 Tick(Field<GRuleUserControl>(explorer, "zonesGRuleUserControl"), "Market");
                 // A warning row: the recipient Office with the policy Once (the values their lists give).
                 var warnings = Field<GRuleWarningUserControl>(explorer, "gRuleWarningUserControl");
@@ -267,6 +268,8 @@ namespace Tests.Zones
                 Call(main, "ShowWarningRules");
                 var rules = Opened<FrmAlarmRules>();
                 Call(rules, "OnAddNewBarButtonItemClick", null, null);
+                // The new rule's boxes show its own empty name and comment, not the previous rule's.
+                Assert.Equal(new[] { "", "" }, new[] { Field<TextBox>(rules, "nameTextBox").Text, Field<TextBox>(rules, "commentTextBox").Text });
                 Field<TextBox>(rules, "nameTextBox").Text = "Oil watch";
                 Field<DevExpress.XtraEditors.LookUpEdit>(rules, "typeLookUpEdit").EditValue = (int)WarningType.MaintenanceService;
                 // All objects the list shows (those of no group, as the group box says) and all recipients.
@@ -290,12 +293,15 @@ namespace Tests.Zones
             Assert.Equal(new[] { 3 }, assigned("ARULEMAINTENANCESERVICE", "MaintenanceServiceId"));
         }
 
-        /// <summary>A user's tick in the Assigned column of the row showing the name.</summary>
+        /// <summary>A user's click on the Assigned box of the row showing the name.</summary>
         static void Tick(GRuleUserControl list, string name)
         {
             var grid = Field<DataGridView>(list, "mainDataGridView");
             var row = grid.Rows.Cast<DataGridViewRow>().Single(r => r.Cells.Cast<DataGridViewCell>().Any(c => name.Equals(c.Value)));
-            row.Cells["Assigned"].Value = true;
+            var box = grid.GetCellDisplayRectangle(grid.Columns["Assigned"].Index, row.Index, false);
+            var click = new MouseEventArgs(MouseButtons.Left, 1, box.X + box.Width / 2, box.Y + box.Height / 2, 0);
+            foreach (var step in new[] { "OnMouseDown", "OnMouseUp", "OnMouseClick" })
+                typeof(DataGridView).GetMethod(step, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { click });
             Application.DoEvents();
         }
     }

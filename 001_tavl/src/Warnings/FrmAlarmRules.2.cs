@@ -366,8 +366,10 @@ namespace tavl.Warnings
             var findItem = _rulesBindingSource.Find(primaryKeyColumn, maxId);
             if (findItem != -1)
             {
-                AssignedDataFilter(false);
+                // The row is made current before the editors are filled from it: Mono's AddNew
+                // leaves the position on the previous rule, whose name and comment stayed.
                 _rulesBindingSource.Position = findItem;
+                AssignedDataFilter(false);
                 rulesDataGridView.Rows[findItem].Selected = true;
                 nameTextBox.Focus();
                 _newRowNotSaved = true;
