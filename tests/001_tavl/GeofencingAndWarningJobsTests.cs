@@ -129,9 +129,10 @@ namespace Tests.Zones
                 var explorer = Opened<GeofencingRuleExplorer>();
                 Click(explorer, "bindingNavigatorAddNewItem");
                 Type(Field<TextBox>(explorer, "nameTextBox"), "Market watch");
-                // The object VAN-2 and the zone Market ticked in their lists.
+                // The object VAN-2 and the zones Depot and Market ticked in their lists.
                 Tick(Field<GRuleUserControl>(explorer, "objectsGRuleUserControl"), "VAN-2");
                 Field<DevExpress.XtraTab.XtraTabControl>(explorer, "exTabControl").SelectedTabPage = Field<DevExpress.XtraTab.XtraTabPage>(explorer, "tabPage2");
+                Tick(Field<GRuleUserControl>(explorer, "zonesGRuleUserControl"), "Depot");
                 Tick(Field<GRuleUserControl>(explorer, "zonesGRuleUserControl"), "Market");
                 // A warning row: the recipient Office with the policy Once (the values their lists give).
                 var warnings = Field<GRuleWarningUserControl>(explorer, "gRuleWarningUserControl");
@@ -149,7 +150,7 @@ namespace Tests.Zones
                 Func<string, string, int[]> assigned = (table, column) => saved.Tables[table].AsEnumerable()
                     .Where(r => Equals(r["GeofencingRuleId"], rule["GeofencingRuleId"])).Select(r => Convert.ToInt32(r[column])).ToArray();
                 Assert.Equal(new[] { 12 }, assigned("GRULEOBJECT", "ObjectId"));
-                Assert.Equal(new[] { 2 }, assigned("GRULEZONE", "ZoneId"));
+                Assert.Equal(new[] { 1, 2 }, assigned("GRULEZONE", "ZoneId"));
                 Assert.Equal(new[] { 6 }, assigned("GRULEWARNING", "WarningRecipientId"));
                 Assert.Equal(new[] { 2 }, assigned("GRULEWARNING", "WarningPolicyId"));
 

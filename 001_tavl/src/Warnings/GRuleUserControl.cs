@@ -807,6 +807,9 @@ namespace tavl.Warnings
                 {
                     newDataRow[_idMember]         = itemId;
                     newDataRow[GeofencingRuleIdColumnName] = GeofencingRuleId;
+                    // Mono's AddNew leaves the position on an older link, whose edit the source's
+                    // EndEdit ends; the new link stayed pending and was lost on saving.
+                    newDataRow.EndEdit();
                 }
                 // The new row is committed to the table right away.
                 _gruleBindingSource.EndEdit();
