@@ -435,7 +435,8 @@ namespace DevExpress.XtraGrid.Views.Base
 
         public override void RefreshData()
         {
-            RefreshRows();
+            // BeginUpdate stops painting only: a refresh asked for meanwhile reads the list at once
+            RefreshRows(!IsInitializing);
         }
 
         public override void EndUpdate()
@@ -465,9 +466,9 @@ namespace DevExpress.XtraGrid.Views.Base
         }
 
         /// <summary>Builds the rows again and keeps the focus on the same record where it is still shown.</summary>
-        protected void RefreshRows()
+        protected void RefreshRows(bool now = false)
         {
-            if (IsLockUpdate)
+            if (IsLockUpdate && !now)
             {
                 _rowsDirty = true;
                 return;
@@ -714,6 +715,8 @@ namespace DevExpress.XtraGrid.Views.Base
             set
             {
                 if (value == _focusedRowHandle) return;
+                // the handle of no row (read from an empty list, given back after its load) leaves a row of the list focused
+                if (value == GridControl.InvalidRowHandle && _rows.Count > 0) return;
                 if (!IsValidRowHandle(value) && value != GridControl.NewItemRowHandle) value = GridControl.InvalidRowHandle;
                 if (value == _focusedRowHandle) return;
                 if (!ValidateRowBeforeLeave(_focusedRowHandle)) return;
