@@ -115,7 +115,7 @@ namespace Tests.Jobs
         [Fact]
         public void Job20_ObjectSettingsWithANewEcoDrivingEntryAreSaved()
         {
-            string stored = null, listed = null;
+            string stored = null, listed = null, reopened = null;
             bool loaded = false;
             var errors = _window.Run(form =>
             {
@@ -131,10 +131,18 @@ namespace Tests.Jobs
                     if (eco == null || MainWindow.Field<BindingSource>(eco, "_dataSource").DataSource == null)
                         return;
                     closer.Stop();
+                    // Reopened: the stored entry is focused and its fields can be edited.
+                    var name = Descendants(eco).OfType<TextBox>().Single(x => (string)x.Tag == "Name");
+                    if (loaded)
+                    {
+                        reopened = name.Enabled ? name.Text : "disabled";
+                        settings.Close();
+                        return;
+                    }
                     loaded = true;
                     MainWindow.Field<DevExpress.XtraEditors.SimpleButton>(eco, "simpleButtonNew").PerformClick();
                     Application.DoEvents();
-                    Descendants(eco).OfType<TextBox>().Single(x => (string)x.Tag == "Name").Text = "Harsh braking";
+                    name.Text = "Harsh braking";
                     var entries = MainWindow.Field<GridView>(eco, "mainGridView");
                     listed = (string)entries.GetRowCellValue(entries.RowCount - 1, "Name");
                     MainWindow.Field<DevExpress.XtraEditors.SimpleButton>(settings, "okSimpleButton").PerformClick();
@@ -146,12 +154,16 @@ namespace Tests.Jobs
                 Func<DataRowCollection> rows = () => SessionData.Service.ReadObjectSettings(11).Tables["ObjectSettings"].Rows;
                 MainWindow.Pump(() => rows().Count == 1, 10);
                 stored = rows().Count == 1 ? (string)rows()[0]["Value"] : null;
+                closer.Start();
+                MainWindow.Field<BarButtonItem>(objects, "_objectSettingsBarButtomItem").PerformClick();
+                closer.Stop();
             });
 
             Assert.Empty(errors);
             Assert.True(loaded);
             Assert.Equal("Harsh braking", listed);
             Assert.Contains("<Name>Harsh braking</Name>", stored);
+            Assert.Equal("Harsh braking", reopened);
         }
 
         // Job 21: the object list exported from the Main page's export item, once as CSV and once

@@ -75,6 +75,27 @@ namespace Tests.Zones
                 using (Answer(DialogResult.Yes))
                     Click(explorer, "bindingNavigatorDeleteItem");
                 Assert.Equal(new[] { "Depot", "Ring road" }, ServerNames<ZoneDataSource>("Zone"));
+
+                // A polygon zone, its points typed into the new rows' cells, Tab after each.
+                Click(explorer, "bindingNavigatorAddNewItem");
+                MainWindow.Field<ComboBox>(explorer, "typeComboBox").SelectedValue = (short)2;
+                Type(MainWindow.Field<TextBox>(explorer, "nameTextBox"), "Block");
+                MainWindow.Field<DevExpress.XtraTab.XtraTabControl>(explorer, "tabControl").SelectedTabPageIndex = 1;
+                var points = MainWindow.Field<DevExpress.XtraGrid.Views.Grid.GridView>(explorer, "polygonGridView");
+                points.FocusedRowHandle = int.MinValue + 1; // the new-item row's first cell clicked
+                foreach (var value in "54.1 25.1 54.2 25.2 54.3 25.1".Split())
+                {
+                    points.ShowEditor();
+                    points.ActiveEditor.EditValue = value;
+                    var tab = Message.Create(points.ActiveEditor.Controls[0].Handle, 0x100, (IntPtr)Keys.Tab, IntPtr.Zero); // WM_KEYDOWN
+                    points.ActiveEditor.Controls[0].PreProcessMessage(ref tab);
+                }
+                Click(explorer, "saveToolStripButton");
+                var zones = new ZoneDataSource();
+                zones.ReadDataByClient(TrackData.ClientId, true);
+                var block = zones.SourceDataSet.Tables["Zone"].AsEnumerable().Single(r => (string)r["Name"] == "Block")["ZoneId"];
+                Assert.Equal(new[] { "54.1 25.1", "54.2 25.2", "54.3 25.1" }, zones.SourceDataSet.Tables["PolygonZone"].AsEnumerable()
+                    .Where(r => r["ZoneId"].Equals(block)).OrderBy(r => r["Order"]).Select(r => r["Y"] + " " + r["X"]).ToArray());
             });
         }
 

@@ -871,6 +871,13 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         private bool ProcessGridKey(Keys keyData)
         {
+            // Tab is a dialog key, which reaches no editor's KeyDown: the grid moves on from the open editor here (else the
+            // focus left the editor and the next value was typed into the same cell)
+            if (_editor != null && (keyData & Keys.KeyCode) == Keys.Tab)
+            {
+                OnEditorKeyDown(_editor, new KeyEventArgs(keyData));
+                return true;
+            }
             if (_editor != null) return false;
             if ((keyData == Keys.F2 || keyData == Keys.Enter) && IsDataRow(FocusedRowHandle) | FocusedRowHandle == GridControl.NewItemRowHandle)
                 return ShowEditor();
@@ -1418,6 +1425,12 @@ namespace DevExpress.XtraGrid.Views.Grid
             var columns = VisibleColumnList.Where(c => c.OptionsColumn.AllowFocus && c.OptionsColumn.TabStop).ToList();
             int index = columns.IndexOf(FocusedColumn) + delta;
             if (index >= 0 && index < columns.Count) FocusedColumn = columns[index];
+            // from the last cell, on to the first cell of the next row (the new-item row after the last row)
+            else if (delta > 0 && columns.Count > 0 && HandleAt(DisplayIndex(FocusedRowHandle) + 1) != GridControl.InvalidRowHandle)
+            {
+                FocusedRowHandle = HandleAt(DisplayIndex(FocusedRowHandle) + 1);
+                FocusedColumn = columns[0];
+            }
         }
 
         private void OnEditorLeave(object sender, EventArgs e)
