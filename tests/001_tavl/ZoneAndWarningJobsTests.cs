@@ -96,6 +96,9 @@ namespace Tests.Zones
                 var block = zones.SourceDataSet.Tables["Zone"].AsEnumerable().Single(r => (string)r["Name"] == "Block")["ZoneId"];
                 Assert.Equal(new[] { "54.1 25.1", "54.2 25.2", "54.3 25.1" }, zones.SourceDataSet.Tables["PolygonZone"].AsEnumerable()
                     .Where(r => r["ZoneId"].Equals(block)).OrderBy(r => r["Order"]).Select(r => r["Y"] + " " + r["X"]).ToArray());
+                source.Position = source.Find("Name", "Block");
+                using (Answer(DialogResult.Yes))
+                    Click(explorer, "bindingNavigatorDeleteItem");
             });
         }
 
