@@ -184,13 +184,14 @@ namespace TavlServer
         {
             int zoneId = zone.Field<int>("ZoneId");
             var circle = _store.Find("CircleZone", "ZoneId", zoneId);
-            if (circle != null)
+            // The program sends every shape's row with a zone; the empty ones aren't its shape.
+            if (circle != null && !circle.IsNull("Radius"))
             {
                 double dx = (x - circle.Field<double>("CentreX")) * 111.32 * Math.Cos(y * Math.PI / 180), dy = (y - circle.Field<double>("CentreY")) * 110.57;
                 return Math.Sqrt(dx * dx + dy * dy) * 1000 <= circle.Field<double>("Radius");
             }
             var square = _store.Find("SquareZone", "ZoneId", zoneId);
-            if (square != null)
+            if (square != null && !square.IsNull("LeftTopX"))
                 return x >= Math.Min(square.Field<double>("LeftTopX"), square.Field<double>("RightBottomX")) && x <= Math.Max(square.Field<double>("LeftTopX"), square.Field<double>("RightBottomX"))
                     && y >= Math.Min(square.Field<double>("LeftTopY"), square.Field<double>("RightBottomY")) && y <= Math.Max(square.Field<double>("LeftTopY"), square.Field<double>("RightBottomY"));
             var polygon = _store.Rows("PolygonZone").Where(r => r.Field<int>("ZoneId") == zoneId).OrderBy(r => r.Field<int>("Order")).ToList();
