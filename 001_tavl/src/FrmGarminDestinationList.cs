@@ -83,11 +83,11 @@ namespace tavl
             {
                 var destinations = row.Row.GetChildRows("Object_DestinationList")
                     .SelectMany(x => x.GetChildRows("DestinationList_Destination"))
-                    .OrderBy(x => Convert.ToInt32(x["Priority"]));
+                    .OrderBy(x => Convert.ToInt32(x["Position"]));
                 foreach (var destination in destinations)
                 {
                     var zone = _zoneDataSet.Tables["ZONE"].AsEnumerable().FirstOrDefault(x => Equals(x["ZoneId"], destination["ZoneId"]));
-                    table.Rows.Add(destination["Priority"], zone == null ? null : zone["Name"], destination["Comment"]);
+                    table.Rows.Add(destination["Position"], zone == null ? null : zone["Name"], destination["Comment"]);
                 }
             }
 

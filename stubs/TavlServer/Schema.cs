@@ -124,7 +124,7 @@ namespace TavlServer
             { "GarminMessage", "GarminMessageId:i ObjectId:i LoginId:i Text TimeStamp:t DeliveryTime:t SuccessfullDelivery:b" },
             { "EtaRequest", "EtaRequestId:i ObjectId:i LoginId:i Distance:d ETA:t Updated:t Status:i" },
             { "GarminDestinationList", "DestinationListId:i ObjectId:i" },
-            { "GarminDestination", "DestinationId:i DestinationListId:i ZoneId:i Priority:i Comment" },
+            { "GarminDestination", "DestinationId:i DestinationListId:i ZoneId:i Position:i Comment" },
             { "MaintenanceService", "MaintenanceServiceId:i ClientId:i Type:s Code Name" },
             { "PlannedAction", "PlannedActionId:i ObjectId:i Name PlannedDate:t RepeatDays:i Comment" },
             { "MaintenanceServiceObject", "MaintenanceServiceObjectId:i MaintenanceServiceId:i ObjectId:i DateCreated:t DateStatusChanged:t Status:y ExpirationLimit:l AlarmLimit:l" },

@@ -391,6 +391,7 @@ namespace Tests.Jobs
         public void Job66_ANewGarminDestinationFromAZoneIsListedForTheObject()
         {
             var listed = new List<string>();
+            object position = null;
             var errors = _window.Run(form =>
             {
                 // The Destinations window: VAN-1 (its Garmin device, data/main.xml), New destination, zone "Depot" saved.
@@ -409,12 +410,27 @@ namespace Tests.Jobs
                     MainWindow.Field<Button>(destinations, "_newDestinationButton").PerformClick();
                     saver.Stop();
                     var grid = MainWindow.Field<DataGridView>(destinations, "_destinationsDataGridView");
-                    listed.AddRange(grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => string.Join(" ", r.Cells.Cast<DataGridViewCell>().Select(c => c.Value))));
+                    Action list = () => listed.AddRange(grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => string.Join(" ", r.Cells.Cast<DataGridViewCell>().Select(c => c.Value))));
+                    list();
+                    // The list edited: the destination overwritten from the full-list dialog (its Position column read) with comment "Renamed".
+                    var view = MainWindow.Field<DataSet>(destinations, "_destinationsDataSet").Tables["DESTINATIONLIST"].DefaultView[0].CreateChildView("DestinationList_Destination");
+                    using (var full = new telleza.FrmDestinationListFull(view, 1, "Renamed"))
+                    {
+                        full.Show(destinations);
+                        var fullGrid = MainWindow.Field<DataGridView>(full, "destinationsGridView");
+                        MainWindow.Pump(() => fullGrid.DataSource != null);
+                        position = fullGrid.Rows[0].Cells["Position"].Value;
+                        fullGrid.Rows[0].Selected = true;
+                        MainWindow.Field<DevExpress.XtraEditors.SimpleButton>(full, "buttonOverwrite").PerformClick();
+                    }
+                    Invoke(destinations, "ReadDestinations");
+                    list();
                 }
             });
 
             Assert.Empty(errors);
-            Assert.Equal(new[] { "1 Depot Depot" }, listed);
+            Assert.Equal(1, position);
+            Assert.Equal(new[] { "1 Depot Depot", "1 Depot Renamed" }, listed);
         }
 
         [Fact]
