@@ -33,10 +33,12 @@ namespace tavl.Warnings
                 return;
 
             GroupBindingSource = new BindingSource { DataMember = "Group" };
-            _groupToolStripLabel = new ToolStripLabel(Resources.GroupToolStripLabelText);
+            // The group choice stays on the tool bar (under Mono a combo box in the overflow shows no list).
+            _groupToolStripLabel = new ToolStripLabel(Resources.GroupToolStripLabelText) { Overflow = ToolStripItemOverflow.Never };
             _groupToolStripComboBox = new ToolStripComboBox
             {
                 ToolTipText = Resources.GroupToolStripLabelText,
+                Overflow = ToolStripItemOverflow.Never,
             };
 
             // Without an inner ComboBox the list stays unbound and raises no selection events.
