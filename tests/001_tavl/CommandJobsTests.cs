@@ -32,7 +32,7 @@ namespace Tests.Jobs
             var commands = new List<string>();
             var errors = _window.Run(form =>
             {
-                var objects = (FrmObjects)form.GetType().GetProperty("ObjectsForm").GetValue(form);
+                var objects = MainWindow.Objects(form);
                 var view = MainWindow.Field<GridView>(objects, "objectsGridView");
                 var menu = MainWindow.Field<PopupMenu>(objects, "objectPopupMenu");
                 var send = MainWindow.Field<BarSubItem>(objects, "_sendCommandToSingleObjectBarSubItem");
@@ -65,7 +65,7 @@ namespace Tests.Jobs
             var results = new List<string>();
             var errors = _window.Run(form =>
             {
-                var objects = (FrmObjects)form.GetType().GetProperty("ObjectsForm").GetValue(form);
+                var objects = MainWindow.Objects(form);
                 var view = MainWindow.Field<GridView>(objects, "objectsGridView");
                 view.ClearSelection();
                 view.SelectRow(0);
@@ -146,7 +146,7 @@ namespace Tests.Jobs
             string progress = null, status = null;
             var errors = _window.Run(form =>
             {
-                var objects = (FrmObjects)form.GetType().GetProperty("ObjectsForm").GetValue(form);
+                var objects = MainWindow.Objects(form);
                 objects.ObjectsBindingSource.Position = objects.ObjectsBindingSource.Cast<System.Data.DataRowView>().ToList().FindIndex(r => (string)r["Number"] == "VAN-1");
                 var clicker = new Timer { Interval = 200 };
                 clicker.Tick += (s, e) =>
@@ -240,7 +240,7 @@ namespace Tests.Jobs
             object read = null;
             var errors = _window.Run(form =>
             {
-                var objects = (FrmObjects)form.GetType().GetProperty("ObjectsForm").GetValue(form);
+                var objects = MainWindow.Objects(form);
                 var source = objects.ObjectsBindingSource;
                 source.Position = source.Cast<DataRowView>().ToList().FindIndex(r => (string)r["Number"] == "VAN-2");
                 InDialog<ServiceStatusForm>(form, "serviceStatusBarButtonItem", dialog =>

@@ -218,7 +218,7 @@ namespace Tests.Zones
         {
             await InMainWindow(main =>
             {
-                var objects = (tavl.UserControls.FrmObjects)main.GetType().GetProperty("ObjectsForm").GetValue(main);
+                var objects = MainWindow.Objects(main);
                 Action<string> geofencing = number =>
                 {
                     var list = objects.ObjectsBindingSource;

@@ -98,17 +98,8 @@ namespace Tests.Start
             Assert.True(LogIn("olga@north", "north").Result);
             var shown = new List<string>();
             using (var splash = (Form)Activator.CreateInstance(typeof(tavl.Login).Assembly.GetType("tavl.SplashForm"), true))
-            using (var answer = new System.Windows.Forms.Timer { Interval = 100 })
+            using (Tests.Zones.GeofencingAndWarningJobsTests.Answer(DialogResult.OK, shown))
             {
-                answer.Tick += (s, e) =>
-                {
-                    foreach (var box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm" && f.Visible).ToList())
-                    {
-                        shown.Add(MainWindow.Field<string>(box, "msgbox_text"));
-                        box.DialogResult = DialogResult.OK;
-                    }
-                };
-                answer.Start();
                 splash.GetType().GetMethod("NotifySmsSendingStatus").Invoke(splash, null);
             }
 
@@ -255,7 +246,7 @@ namespace Tests.Start
                 service.SessionHeaderValue = login.SessionHeaderValue;
                 typeof(SessionData).GetField("_service", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, service);
             };
-            Func<string[]> numbers = () => ((tavl.UserControls.FrmObjects)mainForm.GetProperty("ObjectsForm").GetValue(window))
+            Func<string[]> numbers = () => MainWindow.Objects(window)
                 .ObjectsBindingSource.Cast<DataRowView>().Select(r => (string)r["Number"]).OrderBy(x => x).ToArray();
             // As the user's choice in the lookup: its value changes (OnClientListLookUpEditValueChanged).
             Action<int, string> choose = (clientId, number) =>
@@ -265,10 +256,8 @@ namespace Tests.Start
                 SessionData.ClientContext.GenericChanged += read;
                 SessionData.ClientContext.GenericChanged += handler;
                 // Showing the objects may ask whether to keep the track list's settings an earlier job changed.
-                using (var answer = new System.Windows.Forms.Timer { Interval = 200 })
+                using (Tests.Zones.GeofencingAndWarningJobsTests.Answer(DialogResult.No))
                 {
-                    answer.Tick += (s, e) => { foreach (var box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm" && f.Visible).ToList()) box.DialogResult = DialogResult.No; };
-                    answer.Start();
                     item.EditValue = clientId;
                     MainWindow.Pump(() => numbers().Contains(number) && MainWindow.RunningOperation == null);
                 }
@@ -317,7 +306,7 @@ namespace Tests.Start
             int firstObjectId = 0, focusedObjectId = 0, selectedObjectId = 0;
             _window.Run(form =>
             {
-                var objects = (tavl.UserControls.FrmObjects)form.GetType().GetProperty("ObjectsForm").GetValue(form);
+                var objects = MainWindow.Objects(form);
                 // The "please wait" splash of the loading operations, which the load ends.
                 runningOperation = MainWindow.RunningOperation;
                 rows = objects.ObjectsBindingSource.Cast<DataRowView>().ToDictionary(r => (string)r["Number"]);

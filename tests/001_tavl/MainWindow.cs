@@ -98,7 +98,7 @@ namespace Tests
                     using (_main = (Form)Activator.CreateInstance(mainFormType))
                     {
                         _main.Show();
-                        var objects = (FrmObjects)mainFormType.GetProperty("ObjectsForm").GetValue(_main);
+                        var objects = Objects(_main);
                         Pump(() => objects.ObjectsBindingSource != null && objects.ObjectsBindingSource.Count >= 2 && RunningOperation == null, 60);
                         ready.Set();
                         // The window's messages are handled until the collection ends; then the
@@ -181,6 +181,12 @@ namespace Tests
             Application.DoEvents();
             return until();
         }
+
+        /// <summary>The data of the stand-in server, as it stored what the program sent.</summary>
+        public TavlServer.DataStore Store => Field<TavlServer.DataStore>(Field<object>(Server, "_service"), "_store");
+
+        /// <summary>The object list of a main window.</summary>
+        public static FrmObjects Objects(Form main) => (FrmObjects)main.GetType().GetProperty("ObjectsForm").GetValue(main);
 
         /// <summary>A field of the object, declared by its class or a base class.</summary>
         public static T Field<T>(object owner, string name)

@@ -157,11 +157,6 @@ namespace Tests.Jobs
             _window = window;
         }
 
-        DataTable Stored(string table)
-        {
-            return MainWindow.Field<TavlServer.DataStore>(MainWindow.Field<object>(_window.Server, "_service"), "_store").Table(table);
-        }
-
         /// <summary>A press of the button of a button editor, as the mouse gives it.</summary>
         static void Press(object owner, string field)
         {
@@ -208,7 +203,7 @@ namespace Tests.Jobs
                         Press(sms, "deleteTemplatebuttonEdit");
                         MainWindow.Pump(() => !descriptions().Contains("Late"));
                     }
-                    left = Stored("SmsTemplate").AsEnumerable().Select(r => r["Description"].ToString()).ToArray();
+                    left = _window.Store.Table("SmsTemplate").AsEnumerable().Select(r => r["Description"].ToString()).ToArray();
                 }
                 finally
                 {
@@ -225,7 +220,7 @@ namespace Tests.Jobs
         [Fact]
         public void Job64_AReceivedSmsIsAnsweredFromTheSmsMailbox()
         {
-            var messages = Stored("SmsMessage");
+            var messages = _window.Store.Table("SmsMessage");
             DataRow reply = null;
             string sent = null;
             bool closed = false;
@@ -274,7 +269,7 @@ namespace Tests.Jobs
         [Fact]
         public void Job65_AGarminMessageReceivedIsAnsweredFromTheGarminMailbox()
         {
-            var messages = Stored("GarminMessage");
+            var messages = _window.Store.Table("GarminMessage");
             DataRow reply = null;
             string sent = null;
             var errors = _window.Run(form =>

@@ -28,18 +28,13 @@ namespace Tests.Jobs
             _window = window;
         }
 
-        static FrmObjects Objects(Form form)
-        {
-            return (FrmObjects)form.GetType().GetProperty("ObjectsForm").GetValue(form);
-        }
-
         [Fact]
         public void Job8_AnAutomaticRefreshKeepsTheObjectList()
         {
             int before = 0, after = 0;
             var errors = _window.Run(form =>
             {
-                var objects = Objects(form);
+                var objects = MainWindow.Objects(form);
                 Assert.True(MainWindow.Pump(() => MainWindow.Field<bool>(objects, "_refreshEnabled")));
                 before = objects.ObjectsBindingSource.Count;
                 // The automatic refresh asks from its timer's thread: the answer (a diff with no
@@ -61,7 +56,7 @@ namespace Tests.Jobs
             int[] shown = null;
             var errors = _window.Run(form =>
             {
-                var objects = Objects(form);
+                var objects = MainWindow.Objects(form);
                 var view = MainWindow.Field<GridView>(objects, "objectsGridView");
                 view.ClearSelection();
                 view.SelectRow(0);
@@ -90,7 +85,7 @@ namespace Tests.Jobs
             Exception painting = null;
             var errors = _window.Run(form =>
             {
-                var objects = Objects(form);
+                var objects = MainWindow.Objects(form);
                 var view = MainWindow.Field<GridView>(objects, "objectsGridView");
                 var lookup = MainWindow.Field<BarEditItem>(form, "selectLocalGroupLookupBarItem");
                 var all = lookup.EditValue;
@@ -135,7 +130,7 @@ namespace Tests.Jobs
             bool refreshable = false;
             var errors = _window.Run(form =>
             {
-                var objects = Objects(form);
+                var objects = MainWindow.Objects(form);
                 var view = MainWindow.Field<GridView>(objects, "objectsGridView");
                 var menu = MainWindow.Field<PopupMenu>(objects, "objectPopupMenu");
                 var alarm = MainWindow.Field<BarSubItem>(objects, "_alarmBarSubItem");
@@ -191,7 +186,7 @@ namespace Tests.Jobs
             var shown = new List<string>();
             var errors = _window.Run(form =>
             {
-                var objects = Objects(form);
+                var objects = MainWindow.Objects(form);
                 var view = MainWindow.Field<GridView>(objects, "objectsGridView");
                 // The first row focused (after another), as a click selects it.
                 view.FocusedRowHandle = 1;
@@ -238,7 +233,7 @@ namespace Tests.Jobs
             DateTime firstMessage = default(DateTime);
             var errors = _window.Run(form =>
             {
-                var objects = Objects(form);
+                var objects = MainWindow.Objects(form);
                 // VAN-1's three messages lie in the 20 minutes up to its last (data/main.xml).
                 firstMessage = objects.LastObjectMessages.Tables["Message"].Select("ObjectId = 11")[0].Field<DateTime>("GpsTime").AddMinutes(-20);
                 Func<DataRowView[]> rows = () => objects.ObjectsBindingSource.Cast<DataRowView>().ToArray();
@@ -266,7 +261,7 @@ namespace Tests.Jobs
             var shown = new List<string>();
             var errors = _window.Run(form =>
             {
-                var objects = Objects(form);
+                var objects = MainWindow.Objects(form);
                 var view = MainWindow.Field<GridView>(objects, "objectsGridView");
                 var item = MainWindow.Field<BarButtonItem>(form, "detailInfoBarButtonItem");
                 var details = (Form)form.GetType().GetProperty("DetailsForm").GetValue(form);
@@ -306,7 +301,7 @@ namespace Tests.Jobs
             var mode = AppConfig.Default.ObjectsZoomMode;
             var errors = _window.Run(form =>
             {
-                var objects = Objects(form);
+                var objects = MainWindow.Objects(form);
                 var row = (DataRowView)objects.ObjectsBindingSource.Current;
                 selected = string.Format(System.Globalization.CultureInfo.InvariantCulture, "AddPushpin(16, 16, {0}, {1},", row["Y"], row["X"]);
                 var frame = MainWindow.Frame(tavl.Mapping.MapsManager.Default.GetActiveMap().MapControl);
@@ -354,7 +349,7 @@ namespace Tests.Jobs
             _window.Server.Log = asked;
             var errors = _window.Run(form =>
             {
-                var objects = Objects(form);
+                var objects = MainWindow.Objects(form);
                 var original = (int)MapsManager.Default.RevGeocodingSource;
                 var radio = (DevExpress.XtraEditors.RadioGroup)MainWindow.Field<BarEditItem>(objects, "_revGeoDataSourceEditItem").Edit.CreateEditor();
                 var frame = MainWindow.Frame(MapsManager.Default.GetActiveMap().MapControl);
@@ -423,7 +418,7 @@ namespace Tests.Jobs
             string number = null;
             var errors = _window.Run(form =>
             {
-                var objects = Objects(form);
+                var objects = MainWindow.Objects(form);
                 var view = MainWindow.Field<GridView>(objects, "objectsGridView");
                 var grid = view.GridControl.Controls.OfType<DataGridView>().Single();
                 var doubleClick = typeof(FrmObjects).GetMethod("DoObjectGridViewRowDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance);

@@ -23,11 +23,6 @@ namespace Tests.Jobs
             _window = window;
         }
 
-        static FrmObjects Objects(Form form)
-        {
-            return (FrmObjects)form.GetType().GetProperty("ObjectsForm").GetValue(form);
-        }
-
         // Job 7: the pushpins the object list sends the map carry each object's values in their
         // labels (its time and speed), placeholders filled.
         [Fact]
@@ -36,7 +31,7 @@ namespace Tests.Jobs
             string label = null, time = null;
             var errors = _window.Run(form =>
             {
-                var row = Objects(form).ObjectsBindingSource.Cast<DataRowView>().Single(r => (string)r["Number"] == "VAN-2");
+                var row = MainWindow.Objects(form).ObjectsBindingSource.Cast<DataRowView>().Single(r => (string)r["Number"] == "VAN-2");
                 var at = (DateTime)row["DateTime"];
                 time = at.ToShortDateString() + " " + at.ToString("HH:mm:ss") + " " + row["Speed"] + " kmph";
                 var frame = MainWindow.Frame(tavl.Mapping.MapsManager.Default.GetActiveMap().MapControl);
@@ -59,7 +54,7 @@ namespace Tests.Jobs
             bool arrow = true;
             var errors = _window.Run(form =>
             {
-                var objects = Objects(form);
+                var objects = MainWindow.Objects(form);
                 var view = MainWindow.Field<GridView>(objects, "objectsGridView");
                 var menu = MainWindow.Field<PopupMenu>(objects, "objectPopupMenu");
                 var trailer = MainWindow.Field<BarSubItem>(objects, "_trailerBarSubItem");
@@ -119,7 +114,7 @@ namespace Tests.Jobs
             bool loaded = false;
             var errors = _window.Run(form =>
             {
-                var objects = Objects(form);
+                var objects = MainWindow.Objects(form);
                 var view = MainWindow.Field<GridView>(objects, "objectsGridView");
                 view.FocusedRowHandle = Enumerable.Range(0, view.RowCount).First(i => (string)view.GetRowCellValue(i, "Number") == "VAN-1");
                 var closer = new Timer { Interval = 200 };
@@ -224,7 +219,7 @@ namespace Tests.Jobs
             var shown = new Dictionary<string, string[]>();
             var errors = _window.Run(form =>
             {
-                var objects = Objects(form);
+                var objects = MainWindow.Objects(form);
                 Func<string[]> numbers = () => objects.ObjectsBindingSource.Cast<DataRowView>().Select(r => (string)r["Number"]).OrderBy(x => x).ToArray();
                 // VAN-2's newest record is older than VAN-1's.
                 var van2 = objects.ObjectsBindingSource.Cast<DataRowView>().Where(r => (string)r["Number"] == "VAN-2").Select(r => (DateTime)r["DateTime"]).Single();
@@ -312,7 +307,7 @@ namespace Tests.Jobs
         [Fact]
         public void Job19_ACameraPhotoTakenFromTheObjectMenuShowsInThePreview()
         {
-            var store = MainWindow.Field<TavlServer.DataStore>(MainWindow.Field<object>(_window.Server, "_service"), "_store");
+            var store = _window.Store;
             var tables = new[] { "Message", "Data", "CameraImage" }.Select(x => store.Table(x)).ToArray();
             var before = new HashSet<DataRow>(tables.SelectMany(x => x.AsEnumerable()));
             bool enabled = tavl.AppConfig.Default.EnableCameraImages;
@@ -323,7 +318,7 @@ namespace Tests.Jobs
                     Directory.Delete(cache, true);
             var errors = _window.Run(form =>
             {
-                var objects = Objects(form);
+                var objects = MainWindow.Objects(form);
                 var view = MainWindow.Field<GridView>(objects, "objectsGridView");
                 var track = (FrmTrack)form.GetType().GetProperty("TrackForm").GetValue(form);
                 var closer = new Timer { Interval = 300 };

@@ -240,7 +240,7 @@ namespace Tests.Track
             DateTime from = default(DateTime), to = default(DateTime), lastMessage = default(DateTime);
             _window.Run(form =>
             {
-                var objects = (FrmObjects)form.GetType().GetProperty("ObjectsForm").GetValue(form);
+                var objects = MainWindow.Objects(form);
                 int objectId = objects.SelectedObjectId;
                 lastMessage = objects.LastObjectMessages.Tables["Message"].Select("ObjectId = " + objectId)[0].Field<DateTime>("GpsTime");
                 // A range dialog, were one opened, is cancelled, as is the prompt to save the layout

@@ -104,7 +104,7 @@ namespace Tests.Jobs
         [Fact]
         public void Job34_AnEventArrivingWhileTracedIsListedAsNewAndConfirmed()
         {
-            var events = MainWindow.Field<TavlServer.DataStore>(MainWindow.Field<object>(_window.Server, "_service"), "_store").Table("EventLog");
+            var events = _window.Store.Table("EventLog");
             int interval = AppConfig.Default.TraceEventsInterval, listed = 0, left = -1;
             DataRow arrived = null;
             var errors = _window.Run(form =>
@@ -175,7 +175,7 @@ namespace Tests.Jobs
             string shown = null;
             var errors = _window.Run(form =>
             {
-                var objects = (FrmObjects)form.GetType().GetProperty("ObjectsForm").GetValue(form);
+                var objects = MainWindow.Objects(form);
                 var view = MainWindow.Field<GridView>(objects, "objectsGridView");
                 var menu = MainWindow.Field<PopupMenu>(objects, "objectPopupMenu");
                 var edit = menu.ItemLinks.Cast<BarItemLink>().Single(l => l.Item.Caption == tavl.Properties.Resources.EditObject).Item;
