@@ -30,13 +30,17 @@ namespace tavl
         {
             get
             {
-                if (_frmTrack != null && _frmTrack.IsDisposed)
+                if (_frmTrack == null || _frmTrack.IsDisposed)
                 {
+                    bool closed = _frmTrack != null;
                     _frmTrack = AddToDockPanel(new FrmTrack(), TrackDockPanel);
-                    _frmTrack.DateFrom = Convert.ToDateTime(trackFromBarEditItem.EditValue, System.Threading.Thread.CurrentThread.CurrentCulture);
-                    _frmTrack.DateTo = Convert.ToDateTime(trackToBarEditItem.EditValue, System.Threading.Thread.CurrentThread.CurrentCulture);
+                    if (closed)
+                    {
+                        _frmTrack.DateFrom = Convert.ToDateTime(trackFromBarEditItem.EditValue, System.Threading.Thread.CurrentThread.CurrentCulture);
+                        _frmTrack.DateTo = Convert.ToDateTime(trackToBarEditItem.EditValue, System.Threading.Thread.CurrentThread.CurrentCulture);
+                    }
                 }
-                return _frmTrack ?? (_frmTrack = AddToDockPanel(new FrmTrack(), TrackDockPanel));
+                return _frmTrack;
             }
         }
 
