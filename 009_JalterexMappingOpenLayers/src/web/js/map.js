@@ -61,6 +61,11 @@ function Load(globalEval, mapOptions, layers, language) {
   map.zoomToMaxExtent();
   map.events.register('click', map, function (e) { mapEvent('OnMapClick', e); });
   map.events.register('dblclick', map, function (e) { mapEvent('OnMapDoubleClick', e); });
+  map.div.oncontextmenu = function (e) {
+    var xy = map.events.getMousePosition(e), lonLat = toGeo(map.getLonLatFromPixel(xy));
+    host().OnContextMenuItemClick(lonLat.lat, lonLat.lon, xy.x, xy.y);
+    return false;
+  };
   host().OnMapLoadCompleted();
 }
 
@@ -109,9 +114,33 @@ function AppendBalloonText(id, text) {
   if (item && item.popup) item.popup.setContentHTML(item.popup.contentHTML + text);
 }
 
+// A found place (ShowPlaceBaloon with its controls): its balloon saves it to my places, appends it to the
+// route or makes a circle zone of the radius typed (in metres) around it; pressing its pushpin offers it
+// for my locations.
+var place = {};
+
+function placeControls(o) {
+  return '<br/><button onclick="host().SaveMyPlace(place.lat, place.lon, place.address)">' + o.SaveMyPlaceTitle + '</button> ' +
+    '<button onclick="host().AppendToRoute(place.lat, place.lon, place.address)">' + o.AppendToRouteTitle + '</button><br/>' +
+    '<input id="placeRadius" size="6" value="500" title="' + o.PlacePushpinLabelRadiusTextBoxTitle + '"/> m ' +
+    '<button title="' + o.PlacePushpinLabelButtonCreateZoneTitle + '" onclick="host().DirectCreateCircleZone(place.lat, place.lon, ' +
+    'parseFloat(document.getElementById(\'placeRadius\').value), place.address)">' + o.PlacePushpinLabelButtonCreateZoneName + '</button>';
+}
+
 function ShowPlaceBaloon(lat, lon, details, title, showAddress) {
-  var popup = new OpenLayers.Popup.FramedCloud(null, toMap(lon, lat), null, '<b>' + title + '</b><br/>' + details, null, true);
+  var html = '<b>' + title + '</b><br/>' + details + (showAddress ? placeControls(searchControlOptions) : '');
+  var popup = new OpenLayers.Popup.FramedCloud(null, toMap(lon, lat), null, html, null, true);
   map.addPopup(popup, true);
+  if (!showAddress) return;
+  place = { lat: lat, lon: lon, address: details };
+  removeAll('place');
+  var marker = new OpenLayers.Marker(toMap(lon, lat));
+  items[nextId++] = { kind: 'place', layer: pinsLayer, marker: marker };
+  pinsLayer.addMarker(marker);
+  marker.events.register('mousedown', marker, function (e) {
+    var xy = map.events.getMousePosition(e);
+    host().OnAddToMyLocationPushPinMouseDown(popup.id, details, lon, lat, xy.x, xy.y);
+  });
 }
 
 // Polylines: [{ color: '#RRGGBB', width: 2, points: [{ x: lon, y: lat }, ...] }, ...]
