@@ -47,17 +47,20 @@ namespace Tests.Map
             Assert.Contains("OpenStreetMap", maps.Values.Select(x => x.Name));
         }
 
-        // Job 38: a right-click on the map page (its callback, as the page calls it) offers the
-        // map menu for that point; Find in Google Maps opens the point in the web browser, or says
-        // it can't.
+        // Job 38: a right-click on the map page (its callback, as the page calls it: the page's
+        // script, which the blank browser stand-in can't run, joins the right-click to it) offers
+        // the map menu for that point; Find in Google Maps opens the point in the web browser, or
+        // says it can't.
         [Fact]
         public void RightClickOnTheMapThenFindInGoogleMapsOpensThePoint()
         {
             Exception thrown = null;
             object tag = null;
+            string url = null;
             _window.Run(form =>
             {
                 var map = tavl.Mapping.MapsManager.Default.GetAllMaps().Single(x => x.Name == "OpenStreetMap");
+                url = map.MapControl.Controls.OfType<global::Jalterex.Chromium.Controls.WebControl>().Single().StartUrl;
                 var external = MainWindow.Frame(map.MapControl).GetV8Context().GetGlobal().GetValue("external");
                 external.GetValue("OnContextMenuItemClick").ExecuteFunction(null, new[] { CefV8Value.CreateDouble(54.7), CefV8Value.CreateDouble(25.3), CefV8Value.CreateInt(10), CefV8Value.CreateInt(10) });
                 var item = MainWindow.Field<BarButtonItem>(form, "findInGoogleMapsBarButtonItem");
@@ -77,6 +80,8 @@ namespace Tests.Map
                 closer.Stop();
             });
 
+            using (var client = new WebClient { Proxy = null })
+                Assert.Matches(@"oncontextmenu = function[^}]*host\(\)\.OnContextMenuItemClick\(", client.DownloadString(new Uri(new Uri(url), "js/map.js")));
             Assert.IsType<global::Jalterex.Mapping.MapContextMenuItemClickEventArgs>(tag);
             Assert.Null(thrown);
         }
