@@ -185,7 +185,7 @@ namespace Jalterex.Mapping
 
         private static bool CanCopy(string partialPath)
         {
-            return StopFileNameRegex.IsMatch(partialPath) || FileNames.Any(partialPath.EndsWith);
+            return StopFileNameRegex.IsMatch(partialPath) || FileNames.Any(x => partialPath.Replace(Path.DirectorySeparatorChar, '\\').EndsWith(x, StringComparison.OrdinalIgnoreCase));
         }
 
         private static ImageCodecInfo GetImageCodec(ImageFormat imageFormat)

@@ -44,6 +44,29 @@ namespace Tests.Mapping
         }
 
         [Fact]
+        public void SymbolsCopyTakesTheKnownSymbolNamesOnlyAsPngAndBmp()
+        {
+            var source = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "symbols-" + System.Guid.NewGuid());
+            var target = source + "-copy";
+            System.IO.Directory.CreateDirectory(source);
+            foreach (var name in new[] { "GREENNW.ICO", "Other.ico" })
+            {
+                using (var bitmap = new Bitmap(16, 16))
+                using (var icon = Icon.FromHandle(bitmap.GetHicon()))
+                using (var file = System.IO.File.Create(System.IO.Path.Combine(source, name)))
+                {
+                    icon.Save(file);
+                }
+            }
+
+            IconFactory.Instance.Copy(source, target);
+
+            Assert.True(System.IO.File.Exists(System.IO.Path.Combine(target, "GREENNW.png")));
+            Assert.True(System.IO.File.Exists(System.IO.Path.Combine(target, "GREENNW.bmp")));
+            Assert.False(System.IO.File.Exists(System.IO.Path.Combine(target, "Other.png")));
+        }
+
+        [Fact]
         public void PushpinWithoutStateUsesTheDefaultSymbolSetForItsSize()
         {
             var small = new Pushpin(new GpsLocation(1, 2), "car", "", Symbol.Stop001, default(BalloonState), SymbolSize.Small, SymbolState.None);
