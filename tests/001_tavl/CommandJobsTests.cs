@@ -337,17 +337,27 @@ namespace Tests.Jobs
         public void Job62_AGprsCommandIsSentToAnObjectFromTheGprsCommandsWindow()
         {
             string shown = null;
+            var reached = new List<bool>();
             System.Data.DataRow sent = null;
             var errors = _window.Run(form =>
             {
-                // The window ShowFrmGprsObj opens for VAN-1 (FM_53); its command "getstatus" sent.
+                // The window ShowFrmGprsObj opens for VAN-1 (FM_53); its command "setparam" sent, parameter 1000 set to 30.
                 using (var dialog = new tavl.GprsCommands.FrmGprsConfiguration(ModuleType.HArd, new[] { 11 }, false))
                 {
                     dialog.Show(form);
                     var commands = MainWindow.Field<ComboBox>(dialog, "comboBoxCommands");
                     MainWindow.Pump(() => commands.Items.Count > 1);
                     MainWindow.Field<DevExpress.XtraTab.XtraTabControl>(dialog, "mainTabControl").SelectedTabPage = MainWindow.Field<DevExpress.XtraTab.XtraTabPage>(dialog, "smsCommandsTabPage");
-                    commands.SelectedIndex = Enumerable.Range(0, commands.Items.Count).First(i => commands.GetItemText(commands.Items[i]) == "getstatus");
+                    commands.SelectedIndex = Enumerable.Range(0, commands.Items.Count).First(i => commands.GetItemText(commands.Items[i]) == "setparam");
+                    Application.DoEvents();
+                    // The command's editors (id, value), each clicked where the window shows it and typed into.
+                    var editors = Descendants(MainWindow.Field<Panel>(dialog, "panelControl")).OfType<DevExpress.XtraEditors.BaseEdit>().OrderBy(e => e.PointToScreen(System.Drawing.Point.Empty).Y).ToList();
+                    foreach (var typed in editors.Zip(new[] { "1000", "30" }, (editor, text) => new { editor, text }))
+                    {
+                        var clicked = ControlAt(dialog, typed.editor.PointToScreen(new System.Drawing.Point(typed.editor.Width / 2, typed.editor.Height / 2)));
+                        reached.Add(clicked == typed.editor || typed.editor.Contains(clicked));
+                        typed.editor.Text = typed.text;
+                    }
                     var closer = new Timer { Interval = 200 };
                     closer.Tick += (s, e) => { foreach (var box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm" && f.Visible).ToList()) { shown = box.Text; box.Close(); } };
                     closer.Start();
@@ -359,9 +369,25 @@ namespace Tests.Jobs
             });
 
             Assert.Empty(errors);
+            Assert.Equal(new[] { true, true }, reached);
             Assert.Equal("SUCCESS", shown);
-            Assert.Equal(1, Convert.ToInt32(sent["GprsCommandId"]));
+            Assert.Equal(48, Convert.ToInt32(sent["GprsCommandId"]));
             Assert.Equal(11, Convert.ToInt32(sent["ObjectId"]));
+            Assert.Equal(" 1000 30", sent["Value"]);
+        }
+
+        static IEnumerable<Control> Descendants(Control parent)
+        {
+            return parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(Descendants(c)));
+        }
+
+        /// <summary>The control a click at the screen point reaches: the innermost visible one there.</summary>
+        static Control ControlAt(Form form, System.Drawing.Point screen)
+        {
+            Control found = form;
+            for (Control next; (next = found.GetChildAtPoint(found.PointToClient(screen), GetChildAtPointSkip.Invisible)) != null;)
+                found = next;
+            return found;
         }
 
         [Fact]
