@@ -9,17 +9,20 @@ namespace Tests
     /// <summary>
     /// Checks a window as laid out by its designer code and resources: every visible control the
     /// designer names lies inside its parent's client area, is covered by no visible sibling and
-    /// has a size; a user control is shown in a form of its own size.
+    /// has a size; a user control is shown in a form of its own size. Given a client size, the
+    /// window is checked at that size (as the program or the user sizes it).
     /// </summary>
     static class LayoutCheck
     {
-        public static List<string> Problems(Control view)
+        public static List<string> Problems(Control view, Size? clientSize = null)
         {
             var form = view as Form ?? new Form { ClientSize = view.Size, Controls = { view } };
             var problems = new List<string>();
             try
             {
                 form.Show();
+                if (clientSize != null)
+                    form.ClientSize = clientSize.Value;
                 Application.DoEvents();
                 Check(form, view.GetType().Name, problems);
             }

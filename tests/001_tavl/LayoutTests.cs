@@ -70,15 +70,20 @@ namespace Tests.Layout
             "tavl.Warnings.WarningRecipientExplorer", "tavl.Warnings.WarningRulesCanParameters",
             "tavl.Warnings.ZoneGroupExplorer", "tavl.WorkTimeForm", "tavl.FrmAddNewLocalGroup",
             "telleza.FrmDestinationListFull", "telleza.FrmMailBox", "telleza.FrmOptions", "telleza.FrmMsgBox",
-        }.Select(n => new object[] { n });
+        }.Select(n => new object[] { n }).Concat(new[]
+        {
+            // Also at another size than their own: the Details panel at its starting width (a dock
+            // panel starts 200 wide), Common settings made smaller.
+            new object[] { "tavl.DetailsForm", 200, 364 }, new object[] { "telleza.FrmOptions", 300, 300 },
+        });
 
         [Theory]
         [MemberData(nameof(Views))]
-        public void ViewShowsAllItsControls(string typeName)
+        public void ViewShowsAllItsControls(string typeName, int width = 0, int height = 0)
         {
             var type = typeof(tavl.Login).Assembly.GetType(typeName, true);
             using (var view = (Control)Activator.CreateInstance(type, true))
-                Assert.Empty(LayoutCheck.Problems(view));
+                Assert.Empty(LayoutCheck.Problems(view, width > 0 ? new System.Drawing.Size(width, height) : (System.Drawing.Size?)null));
         }
     }
 }
