@@ -61,6 +61,10 @@ namespace tavl
             // one row in ObjectTable.
             numberTextBox.DataBindings.Add("Text", ObjectTable, "Number");
             commentTextBox.DataBindings.Add("Text", ObjectTable, "Comment");
+            // Mono's binding sets Cancel of the box's Validating to its own result, so the check of
+            // the number runs after it.
+            numberTextBox.Validating -= numberTextBox_Validating;
+            numberTextBox.Validating += numberTextBox_Validating;
 
             // Populate the Keys grid
             if (SessionData.ClientContext.Generic != null &&

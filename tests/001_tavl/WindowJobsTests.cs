@@ -167,12 +167,24 @@ namespace Tests.Jobs
             Assert.Contains(sent, r => r.Field<int?>("ObjectId") == 11 && r.Field<int>("StatusId") == 3);
         }
 
-        // Job 13: the object list's menu > Edit object, a new comment typed and saved: the list
-        // shows the object with its new comment.
+        /// <summary>A click of the left mouse button in the middle of the control, as the window system gives it.</summary>
+        static void Press(Control control)
+        {
+            var at = (IntPtr)((control.Height / 2 << 16) | (control.Width / 2));
+            foreach (var message in new[] { 0x201, 0x202 })
+                typeof(Control).GetMethod("WndProc", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                    .Invoke(control, new object[] { Message.Create(control.Handle, message, (IntPtr)(message == 0x201 ? 1 : 0), at) });
+            Application.DoEvents();
+        }
+
+        // Job 13: the object list's menu > Edit object; the number emptied is refused by Save (the
+        // dialog stays open), then typed again and a new comment typed and saved: the list shows the
+        // object with its number and new comment.
         [Fact]
         public void Job13_AnEditedCommentIsShownInTheObjectList()
         {
-            string shown = null;
+            string shown = null, number = null;
+            bool refused = false;
             var errors = _window.Run(form =>
             {
                 var objects = MainWindow.Objects(form);
@@ -187,11 +199,23 @@ namespace Tests.Jobs
                 {
                     using (When(nameof(ObjectEdit), editor =>
                     {
+                        var numberBox = MainWindow.Field<TextBox>(editor, "numberTextBox");
                         var box = MainWindow.Field<TextBox>(editor, "commentTextBox");
+                        var save = MainWindow.Field<DevExpress.XtraEditors.SimpleButton>(editor, "saveButton");
+                        if (!refused)
+                        {
+                            number = numberBox.Text;
+                            Press(numberBox);
+                            numberBox.Text = "";
+                            Press(save);
+                            refused = editor.Visible && editor.DialogResult == DialogResult.None;
+                            if (!refused)
+                                return;
+                            numberBox.Text = number;
+                        }
+                        Press(box);
                         box.Text = text;
-                        foreach (Binding binding in box.DataBindings)
-                            binding.WriteValue();
-                        MainWindow.Field<DevExpress.XtraEditors.SimpleButton>(editor, "saveButton").PerformClick();
+                        Press(save);
                     }))
                         edit.PerformClick();
                     MainWindow.Pump(() => (string)objects.ObjectsBindingSource.Cast<DataRowView>().Single(r => (int)r["ObjectId"] == id)["Comment"] == text);
@@ -199,12 +223,13 @@ namespace Tests.Jobs
                 comment("Cold store van");
                 for (int row = 0; row < view.RowCount; row++)
                     if ((int)view.GetRowCellValue(row, "ObjectId") == id)
-                        shown = (string)view.GetRowCellValue(row, "Comment");
+                        shown = view.GetRowCellValue(row, "Number") + " " + view.GetRowCellValue(row, "Comment");
                 comment(old);
             });
 
             Assert.Empty(errors);
-            Assert.Equal("Cold store van", shown);
+            Assert.True(refused);
+            Assert.Equal(number + " Cold store van", shown);
         }
     }
 }
