@@ -49,6 +49,7 @@ namespace tavl
         public FrmGeofencing()
         {
             InitializeComponent();
+            dgColName.CellTemplate = new ValueComboBoxCell();
             geoData = new DataSet("GeoData");
             // The invariant locale keeps filter and sort comparisons on this DataSet independent
             // of the user's culture. Load replaces this set with the one returned by the server.
@@ -563,12 +564,13 @@ namespace tavl
 
             // Column 1 is the transport combo. The name the user picked is matched without regard
             // to case against the transport table. On a match, the id is copied to column 0 and
-            // the name to column 4, because the save reads the id from column 0.
+            // the name to column 4, because the save reads the id from column 0. The name is read
+            // from the cell: Mono's grid gives the event the parsed value (the id) instead.
             if (e.ColumnIndex == 1)
             {
                 for (int i = 0; i < eventTransportView.Table.Rows.Count; i++)
                 {
-                    if (e.FormattedValue.ToString().ToUpper(CultureInfo.InvariantCulture) ==
+                    if (grid[e.ColumnIndex, e.RowIndex].EditedFormattedValue.ToString().ToUpper(CultureInfo.InvariantCulture) ==
                             eventTransportView.Table.Rows[i]["Name"].ToString().ToUpper(CultureInfo.InvariantCulture))
                     {
                         grid[0, e.RowIndex].Value = (int)eventTransportView.Table.Rows[i]["TransportId"];

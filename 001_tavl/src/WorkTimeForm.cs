@@ -19,6 +19,7 @@ namespace tavl
             weekDaysCheckedListBox.Height = startHourNumericUpDown.Height;
 
             System.Windows.Forms.DataGridViewComboBoxColumn monthColumn = new System.Windows.Forms.DataGridViewComboBoxColumn();
+            monthColumn.CellTemplate = new ValueComboBoxCell();
             monthColumn.Name = "Month";
             monthColumn.HeaderText = tavl.Properties.Resources.Month;
             monthColumn.DataPropertyName = "Month";

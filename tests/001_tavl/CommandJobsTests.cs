@@ -182,8 +182,27 @@ namespace Tests.Jobs
             Func<string[]> machinists = () => SessionData.Service.ReadClientMachinists(TrackData.ClientId).Tables[0].AsEnumerable().Select(r => r["Name"] + "/" + r["ObjectId"]).ToArray();
             string[] savedMachinists = null;
             int savedWindows = 0;
+            string shownMonth = null;
+            object savedMonth = null;
+            // The client's work time with a holiday on January 1 (the form edits the work time's holidays).
+            var workingTime = _window.Store.Table("WorkingTime").Rows.Add(90, TrackData.ClientId, 62, 8, 0, 17, 0);
+            _window.Store.Table("AnnualHolidays").Rows.Add(90, 90, (short)1, 1, "Holiday");
             var errors = _window.Run(form =>
             {
+                // Work time: the holiday's month shown by name, July picked in its cell and saved.
+                InDialog<WorkTimeForm>(form, "workTimeBarButtonItem", dialog =>
+                {
+                    var grid = MainWindow.Field<DataGridView>(dialog, "holidaysDataGridView");
+                    MainWindow.Pump(() => grid.Rows.Count == 1);
+                    shownMonth = grid.Rows[0].Cells["Month"].FormattedValue.ToString();
+                    grid.CurrentCell = grid.Rows[0].Cells["Month"];
+                    grid.BeginEdit(true);
+                    var months = (ComboBox)grid.EditingControl;
+                    months.SelectedIndex = months.FindStringExact("July");
+                    grid.EndEdit();
+                    Invoke(dialog, "saveButton_Click", null, EventArgs.Empty);
+                    savedMonth = _window.Store.Table("AnnualHolidays").AsEnumerable().Where(r => (int)r["AnnualHolidayId"] == 90).Select(r => r["Month"]).FirstOrDefault();
+                });
                 InDialog<FrmWorkTimeWindow>(form, "workTimeWindowBarButtonItem", dialog =>
                 {
                     var add = MainWindow.Field<Button>(dialog, "btnAdd");
@@ -226,7 +245,12 @@ namespace Tests.Jobs
                 });
             });
 
+            foreach (var holiday in _window.Store.Table("AnnualHolidays").AsEnumerable().Where(r => (int)r["WorkingTimeId"] == 90).ToList())
+                holiday.Table.Rows.Remove(holiday);
+            workingTime.Table.Rows.Remove(workingTime);
             Assert.Empty(errors);
+            Assert.Equal("January", shownMonth);
+            Assert.Equal((short)7, savedMonth);
             Assert.Equal(new[] { "VAN-2" }, listed);
             Assert.Equal(1, savedWindows);
             Assert.Empty(windows().Cast<DataRow>());
