@@ -156,6 +156,7 @@ namespace DevExpress.XtraGrid.Views.Base
         // ---- options the data part reads (the grid view's option objects implement them) ----
 
         internal virtual bool AutoPopulateColumns { get { return true; } }
+        internal virtual bool AutoFocusNewRow { get { return false; } }
 
         internal virtual bool CanEdit(GridColumn column)
         {
@@ -429,6 +430,9 @@ namespace DevExpress.XtraGrid.Views.Base
                     break;
                 default:
                     RefreshRows();
+                    // a record added to the data source takes the focus where the view asks for it
+                    if (e.ListChangedType == ListChangedType.ItemAdded && AutoFocusNewRow && _rows.Contains(e.NewIndex))
+                        FocusedRowHandle = _rows.IndexOf(e.NewIndex);
                     break;
             }
         }

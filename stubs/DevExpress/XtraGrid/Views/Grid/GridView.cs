@@ -120,6 +120,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         // ---- options read by the data part ----
 
         internal override bool AutoPopulateColumns { get { return OptionsBehavior.AutoPopulateColumns; } }
+        internal override bool AutoFocusNewRow { get { return OptionsNavigation.AutoFocusNewRow; } }
 
         internal override bool CanEdit(GridColumn column)
         {
