@@ -104,13 +104,15 @@ namespace Tests.Jobs
             Assert.True(arrow);
         }
 
-        // Job 20: the object menu's Object settings of VAN-1, an eco-driving entry added with
-        // New, its name typed (the entry list shows it) and OK clicked, stores the object's settings
-        // with the entry on the server.
+        // Job 20: the object menu's Object settings of VAN-1, two eco-driving entries added with
+        // New, their fields typed (Tab between them; the entry list shows the name), the rows
+        // clicked in turn and OK clicked, stores the object's settings with each entry's own values
+        // on the server.
         [Fact]
         public void Job20_ObjectSettingsWithANewEcoDrivingEntryAreSaved()
         {
             string stored = null, listed = null, reopened = null;
+            string[] entries = null;
             bool loaded = false;
             var errors = _window.Run(form =>
             {
@@ -135,11 +137,39 @@ namespace Tests.Jobs
                         return;
                     }
                     loaded = true;
-                    MainWindow.Field<DevExpress.XtraEditors.SimpleButton>(eco, "simpleButtonNew").PerformClick();
+                    var list = MainWindow.Field<GridView>(eco, "mainGridView");
+                    // The user's typing into a field of the focused entry, then Tab.
+                    Action<string, string> type = (field, text) =>
+                    {
+                        var box = Descendants(eco).Single(x => (string)x.Tag == field);
+                        settings.ActiveControl = box;
+                        box.Text = text;
+                        settings.SelectNextControl(box, true, true, true, true);
+                        Application.DoEvents();
+                    };
+                    // A click on the entry list's row.
+                    Action<int> click = row =>
+                    {
+                        var grid = list.GridControl.Controls.OfType<DataGridView>().First();
+                        var cell = grid.GetCellDisplayRectangle(grid.Columns.Cast<DataGridViewColumn>().First(c => c.Visible).Index, row, false);
+                        foreach (var press in new[] { "OnMouseDown", "OnMouseUp" })
+                            typeof(Control).GetMethod(press, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                                .Invoke(grid, new object[] { new MouseEventArgs(MouseButtons.Left, 1, cell.X + 2, cell.Y + 2, 0) });
+                        Application.DoEvents();
+                    };
+                    var add = MainWindow.Field<DevExpress.XtraEditors.SimpleButton>(eco, "simpleButtonNew");
+                    add.PerformClick();
                     Application.DoEvents();
-                    name.Text = "Harsh braking";
-                    var entries = MainWindow.Field<GridView>(eco, "mainGridView");
-                    listed = (string)entries.GetRowCellValue(entries.RowCount - 1, "Name");
+                    type("Name", "Harsh braking");
+                    type("Max", "5");
+                    type("Penalty", "3");
+                    listed = (string)list.GetRowCellValue(list.RowCount - 1, "Name");
+                    add.PerformClick();
+                    Application.DoEvents();
+                    type("Name", "Idle");
+                    type("Penalty", "7");
+                    click(0);
+                    click(1);
                     MainWindow.Field<DevExpress.XtraEditors.SimpleButton>(settings, "okSimpleButton").PerformClick();
                 };
                 closer.Start();
@@ -149,6 +179,9 @@ namespace Tests.Jobs
                 Func<DataRowCollection> rows = () => SessionData.Service.ReadObjectSettings(11).Tables["ObjectSettings"].Rows;
                 MainWindow.Pump(() => rows().Count == 1, 10);
                 stored = rows().Count == 1 ? (string)rows()[0]["Value"] : null;
+                // Each stored entry's name, maximum and penalty.
+                entries = stored == null ? null : System.Xml.Linq.XElement.Parse(stored).Descendants("Entry")
+                    .Select(x => (string)x.Element("Name") + " " + (string)x.Element("Max") + " " + (string)x.Element("Penalty")).ToArray();
                 closer.Start();
                 MainWindow.Field<BarButtonItem>(objects, "_objectSettingsBarButtomItem").PerformClick();
                 closer.Stop();
@@ -157,7 +190,7 @@ namespace Tests.Jobs
             Assert.Empty(errors);
             Assert.True(loaded);
             Assert.Equal("Harsh braking", listed);
-            Assert.Contains("<Name>Harsh braking</Name>", stored);
+            Assert.Equal(new[] { "Harsh braking 5 3", "Idle 0 7" }, entries);
             Assert.Equal("Harsh braking", reopened);
         }
 

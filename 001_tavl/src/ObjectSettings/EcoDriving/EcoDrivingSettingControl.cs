@@ -52,6 +52,10 @@ namespace tavl.ObjectSettings.EcoDriving
 		{
 			foreach (Control editor in _editors)
 			{
+				// Mono leaves a removed binding listening to its editor: it would write the next
+				// entry's values into this one, so it writes nothing from here on.
+				foreach (Binding binding in editor.DataBindings)
+					binding.DataSourceUpdateMode = DataSourceUpdateMode.Never;
 				editor.DataBindings.Clear();
 				editor.Enabled = entry != null;
 			}
@@ -103,7 +107,21 @@ namespace tavl.ObjectSettings.EcoDriving
 
 		private static NumericUpDown CreateNumber(int decimalPlaces)
 		{
-			return new NumericUpDown { Minimum = -1000000, Maximum = 1000000, DecimalPlaces = decimalPlaces };
+			return new NumberUpDown { Minimum = -1000000, Maximum = 1000000, DecimalPlaces = decimalPlaces };
+		}
+
+		/// <summary>
+		/// Mono's up-down box leaves ChangingText set where its own text update left the text as it
+		/// was (a whole number, its decimal places set), and so takes the user's next typing for its
+		/// own: the number typed was shown but never taken. It is cleared, as .NET does.
+		/// </summary>
+		private class NumberUpDown : NumericUpDown
+		{
+			protected override void UpdateEditText()
+			{
+				base.UpdateEditText();
+				ChangingText = false;
+			}
 		}
 
 		private static ComboBox CreateDataSourceComboBox()
