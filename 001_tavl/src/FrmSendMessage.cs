@@ -457,10 +457,14 @@ namespace tavl
 		private void driversGridView_CellContentClick(object sender, DataGridViewCellEventArgs e)
 		{
 			// Column 0 is the Selected checkbox. Committing at once makes CellValueChanged fire on
-			// the click rather than when the cell loses focus.
+			// the click rather than when the cell loses focus. The tick is written with the edit
+			// left: Mono's grid raises CellValueChanged while it commits the edit, and again for
+			// each EndEdit of the count the handler takes, without end (the process died).
 			if (e.ColumnIndex == 0 && e.RowIndex > -1 && e.RowIndex < driversGridView.Rows.Count)
 			{
-				driversGridView.EndEdit();
+				var tick = driversGridView[0, e.RowIndex].EditedFormattedValue;
+				driversGridView.CancelEdit();
+				driversGridView[0, e.RowIndex].Value = tick;
 			}
 		}
 

@@ -222,7 +222,7 @@ namespace Tests.Jobs
         {
             var messages = _window.Store.Table("SmsMessage");
             DataRow reply = null;
-            string sent = null;
+            string sent = null, ticked = null;
             bool closed = false;
             var errors = _window.Run(form =>
             {
@@ -240,6 +240,15 @@ namespace Tests.Jobs
                     MainWindow.Field<Button>(mailbox, "btReply").PerformClick();
                     var dialog = Application.OpenForms.Cast<Form>().Single(f => f.GetType().Name == "FrmSendMessage");
                     MainWindow.Field<TextBox>(dialog, "tbMessages").Text = "Thanks, drive safely";
+                    // A click on the Selected box of a driver not ticked yet (Rita, with no number to send to): ticked, Send enabled.
+                    var drivers = MainWindow.Field<DataGridView>(dialog, "driversGridView");
+                    var other = drivers.Rows.Cast<DataGridViewRow>().First(r => !true.Equals(r.Cells["Selected"].Value));
+                    var box = drivers.GetCellDisplayRectangle(drivers.Columns["Selected"].Index, other.Index, false);
+                    var click = new MouseEventArgs(MouseButtons.Left, 1, box.X + box.Width / 2, box.Y + box.Height / 2, 0);
+                    foreach (var step in new[] { "OnMouseDown", "OnMouseUp", "OnMouseClick" })
+                        typeof(DataGridView).GetMethod(step, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(drivers, new object[] { click });
+                    Application.DoEvents();
+                    ticked = other.Cells["Id"].Value + " " + other.Cells["Selected"].Value + " " + MainWindow.Field<Button>(dialog, "btSend").Enabled;
                     using (Zones.GeofencingAndWarningJobsTests.Answer(DialogResult.Yes))
                     {
                         MainWindow.Field<Button>(dialog, "btSend").PerformClick();
@@ -262,6 +271,7 @@ namespace Tests.Jobs
             });
 
             Assert.Empty(errors);
+            Assert.Equal("5 True True", ticked);
             Assert.Equal("6 3 Thanks, drive safely", sent);
             Assert.True(closed);
         }
