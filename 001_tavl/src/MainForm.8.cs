@@ -131,7 +131,7 @@ namespace tavl
                 return;
             }
 
-            objectsFilterRibbonPageGroup.Visible = false;
+            objectsFilterRibbonPageGroup.Visible = true;
 
             foreach (DataRow keyDescriptionRow in SessionData.ClientContext.Generic.Tables["KeyDescription"].Rows)
             {
