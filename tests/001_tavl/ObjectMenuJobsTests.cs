@@ -212,7 +212,7 @@ namespace Tests.Jobs
 
         // Job 22: each data-quality filter of the Filter page (no data in a period, no SMS since a
         // time, fewer records than a count in a period) shows the objects the server picks; the
-        // object list filter shows the objects left ticked.
+        // object list filter shows the objects left ticked, also after the alarms are refreshed.
         [Fact]
         public void Job22_EachDataQualityFilterShowsTheObjectsItPicks()
         {
@@ -268,9 +268,17 @@ namespace Tests.Jobs
                     pick.Stop();
                     MainWindow.Pump(() => numbers().SequenceEqual(new[] { "VAN-1" }) && MainWindow.Field<bool>(objects, "_refreshEnabled"), 10);
                     shown["filterObjectListBarButtonItem"] = numbers();
+                    // Alarms auto refresh turned on (as Common settings set it, which reads the
+                    // alarms at once): the list they are put in keeps the filter.
+                    AppConfig.Default.AlarmEventRefreshEnabled = true;
+                    MainWindow.Pump(() => objects.ObjectsBindingSource.Cast<DataRowView>().Any(r => r.Row.Table.Columns.Contains("AlarmStatus"))
+                        && MainWindow.Field<bool>(objects, "_refreshEnabled") && MainWindow.RunningOperation == null);
+                    shown["AlarmEventRefreshEnabled"] = numbers();
                 }
                 finally
                 {
+                    AppConfig.Default.AlarmEventRefreshEnabled = false;
+                    MainWindow.Pump(() => MainWindow.Field<bool>(objects, "_refreshEnabled"));
                     AppConfig.Default.ShowedObjects = null;
                     objects.RefreshObjects(true);
                     MainWindow.Pump(() => numbers().Length == 2 && MainWindow.Field<bool>(objects, "_refreshEnabled"));
@@ -282,6 +290,7 @@ namespace Tests.Jobs
             Assert.Equal(new[] { "VAN-1", "VAN-2" }, shown["filterDataNoSmsBarCheckItem"]);
             Assert.Equal(new[] { "VAN-2" }, shown["filterDataLessDataBarCheckItem"]);
             Assert.Equal(new[] { "VAN-1" }, shown["filterObjectListBarButtonItem"]);
+            Assert.Equal(new[] { "VAN-1" }, shown["AlarmEventRefreshEnabled"]);
         }
 
         // Job 6: the backstage view's About page shows the program's version.

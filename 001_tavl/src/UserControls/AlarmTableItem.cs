@@ -42,7 +42,10 @@ namespace tavl.UserControls
         {
             return Task.Run(() =>
             {
-                var dataSet = SessionData.Service.GetClientLastMsg(TrackData.ClientId, TrackData.SelectedObjectGroupId, false, false);
+                // As the list reads them (RefreshObjects): only the objects of the object list filter, when it has any.
+                var dataSet = AppConfig.Default.ShowedObjects == null || AppConfig.Default.ShowedObjects.Length == 0
+                    ? SessionData.Service.GetClientLastMsg(TrackData.ClientId, TrackData.SelectedObjectGroupId, false, false)
+                    : SessionData.Service.GetClientLastMsgByFilter(TrackData.ClientId, TrackData.SelectedObjectGroupId, AppConfig.Default.ShowedObjects, true, null);
                 ObjectMessages.AddObjectRelations(dataSet);
                 return dataSet;
             });
