@@ -103,28 +103,39 @@ namespace Tests.Track
         }
 
         // Job 27: play asks once for the replay type (No: the timed replay) and the replay walks
-        // the track to its last row (each step it took itself stopped it and asked again). The
-        // question is shown off the window's thread, and answered on its own.
+        // the track to its last row (each step it took itself stopped it and asked again). Play
+        // again from the last row, clicked twice, asks once more and replays from the first row
+        // (its move there was taken for the user's, and the second click started a second
+        // replay). The question is shown off the window's thread, and answered on its own.
         [Fact]
         public void PlayAsksForTheReplayTypeOnceAndWalksTheTrack()
         {
             var prompts = new HashSet<Form>();
             int position = -1;
+            var again = new List<int>();
             var errors = WithTrack((form, track, scripts) =>
             {
                 track.TrackBindingSource.Position = 0;
                 var answer = new System.Windows.Forms.Timer { Interval = 100 };
                 answer.Tick += (s, e) => { foreach (var dialog in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible).ToList()) if (prompts.Add(dialog)) dialog.BeginInvoke(new Action(() => dialog.DialogResult = DialogResult.No)); };
                 answer.Start();
-                MainWindow.Field<BarButtonItem>(track, "playPauseBarButtonItem").PerformClick();
+                var play = MainWindow.Field<BarButtonItem>(track, "playPauseBarButtonItem");
+                play.PerformClick();
                 MainWindow.Pump(() => track.TrackBindingSource.Position == 2 && !MainWindow.Field<bool>(track, "_inTrackReplayMode"), 10);
-                answer.Stop();
                 position = track.TrackBindingSource.Position;
+                track.TrackBindingSource.PositionChanged += (s, e) => again.Add(track.TrackBindingSource.Position);
+                play.PerformClick();
+                play.PerformClick();
+                MainWindow.Pump(() => MainWindow.Field<bool>(track, "_inTrackReplayMode"), 5);
+                MainWindow.Pump(() => track.TrackBindingSource.Position == 2 && !MainWindow.Field<bool>(track, "_inTrackReplayMode"), 10);
+                MainWindow.Pump(() => false, 1);
+                answer.Stop();
             });
 
             Assert.Empty(errors);
-            Assert.Single(prompts);
+            Assert.Equal(2, prompts.Count);
             Assert.Equal(2, position);
+            Assert.Equal(new[] { 0, 1, 2 }, again);
         }
 
         // Job 28: the track window's KML export writes the track's positions to the KML file it

@@ -468,8 +468,10 @@ public partial class FrmTrack : XtraForm, INotifyPropertyChanged {
       PlayTrackPause();
     } else {
       GraphsForm.Instance.UpdateTrackChecked = false;
-      // Start runs off the UI thread because the replay steps marshal back with Invoke.
-      Task.Factory.StartNew(() => PlayTrackStart());
+      // Start runs off the UI thread because the replay steps marshal back with Invoke; the button
+      // waits for it, so a second click while the replay type is asked starts no second replay.
+      playPauseBarButtonItem.Enabled = false;
+      Task.Factory.StartNew(() => PlayTrackStart()).Unwrap().ContinueWith(_ => InvokeIfRequired(() => playPauseBarButtonItem.Enabled = true));
     }
   }
 

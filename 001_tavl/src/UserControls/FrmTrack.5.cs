@@ -80,14 +80,14 @@ namespace tavl.UserControls
             {
                 if (trackView.IsLastRow)
                 {
-                    await Tasks.OnUiThread(this, MoveToFirstRow);
+                    await Tasks.OnUiThread(this, () => ReplayStep(MoveToFirstRow));
                 }
             }
             else
             {
                 if (trackView.IsFirstRow)
                 {
-                    await Tasks.OnUiThread(this, MoveToLastRow);
+                    await Tasks.OnUiThread(this, () => ReplayStep(MoveToLastRow));
                 }
             }
 
