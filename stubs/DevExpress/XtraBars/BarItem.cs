@@ -130,7 +130,14 @@ namespace DevExpress.XtraBars
                 view.ImageScaling = ToolStripItemImageScaling.None;
             }
             view.Enabled = Enabled && (link.Owner?.OwnerEnabled ?? true);
-            view.Available = IsShown && link.Visible;
+            if (view.Available != (IsShown && link.Visible))
+            {
+                view.Available = IsShown && link.Visible;
+                // Mono lays out only the item's parent again, the overflow's drop-down for an item
+                // there: the strip kept its layout and drew an item that moved over another (the
+                // track replay's Stop over Play/Pause)
+                if (view.Owner != null && view.Owner.IsHandleCreated) view.Owner.PerformLayout();
+            }
             view.Alignment = Alignment == BarItemLinkAlignment.Right && kind != BarViewKind.Menu ? ToolStripItemAlignment.Right : ToolStripItemAlignment.Left;
             view.ToolTipText = superTip != null ? string.Join(Environment.NewLine, new[] { superTip.Title, superTip.Body }.Where(t => !string.IsNullOrEmpty(t)))
                 : hint ?? description ?? (ItemShortcut.IsExist ? link.Caption + " (" + ItemShortcut + ")" : null);
