@@ -270,7 +270,9 @@ namespace Tests.Track
         }
 
         // Job 30, 31: the track report item opens the work time report, set to the period of the
-        // track editors and the selected object, and shows the graphs of the track.
+        // track editors and the selected object, and shows the graphs of the track: the speed,
+        // altitude and work time curves of the track found lie in their time axes (at opening,
+        // the axes stood at the dates while the curves stood at the points' numbers).
         [Fact]
         public void TrackReportItemOpensTheReportForTheTrackPeriod()
         {
@@ -283,7 +285,8 @@ namespace Tests.Track
             Form report = null;
             DateTime from = default(DateTime);
             bool graphs = false;
-            var errors = _window.Run(form =>
+            var curves = new Dictionary<string, int>();
+            var errors = WithTrack((form, track, scripts) =>
             {
                 var item = MainWindow.Field<BarButtonItem>(form, "trackReportBarButtonItem");
                 item.Enabled = true;
@@ -292,12 +295,23 @@ namespace Tests.Track
                 report = Application.OpenForms.OfType<Telleza.Reporting.ReportForm>().FirstOrDefault();
                 report?.Close();
                 graphs = ((DockPanel)form.GetType().GetProperty("GraphsDockPanel").GetValue(form)).Visibility == DockVisibility.Visible;
+                var graphsForm = form.GetType().GetProperty("GraphsForm").GetValue(form);
+                foreach (var name in new[] { "speedGraph", "altitudesGraph", "workTimeGraph" })
+                {
+                    var pane = MainWindow.Field<ZedGraph.ZedGraphControl>(graphsForm, name).GraphPane;
+                    // The points of VAN-1's curve inside the X axis' window.
+                    curves[name] = pane.CurveList.Where(c => c.Label.Text == "VAN-1")
+                        .Sum(c => Enumerable.Range(0, c.Points.Count).Count(i => c.Points[i].X >= pane.XAxis.Scale.Min && c.Points[i].X <= pane.XAxis.Scale.Max));
+                }
             });
 
             Assert.NotNull(report);
             Assert.Equal(from, Telleza.Reporting.ReportManager.LastDateFrom);
             Assert.True(graphs);
             Assert.Empty(errors);
+            Assert.Equal(3, curves["speedGraph"]);
+            Assert.Equal(3, curves["altitudesGraph"]);
+            Assert.InRange(curves["workTimeGraph"], 3, int.MaxValue);
         }
     }
 }

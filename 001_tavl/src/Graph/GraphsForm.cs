@@ -287,14 +287,14 @@ namespace tavl.Graph
         private void InitAltitudesGraph()
         {
             string graphTitle = string.Format(CultureInfo.CurrentCulture, Resources.AltitudesDateFromTo, _fromDate, _toDate);
-            InitGraph(altitudesGraph.GraphPane, graphTitle, AxisType.DateAsOrdinal, Resources.Altitude);
+            InitGraph(altitudesGraph.GraphPane, graphTitle, AxisType.Date, Resources.Altitude);
         }
 
         private void InitSpeedGraph()
         {
             string graphTitle = string.Format(CultureInfo.CurrentCulture, Resources.SpeedDateFromTo, _fromDate, _toDate);
-            InitGraph(speedGraph.GraphPane, graphTitle, AxisType.DateAsOrdinal, Resources.Speed);
-            // The speed X axis uses ordinal dates with a major step of 1.
+            InitGraph(speedGraph.GraphPane, graphTitle, AxisType.Date, Resources.Speed);
+            // The speed X axis has a major step of 1 (of its date unit).
             speedGraph.GraphPane.XAxis.Scale.MajorStep = 1;
         }
         private void InitWorkTimeGraph()
@@ -302,7 +302,7 @@ namespace tavl.Graph
             // The title's text also numbers the pages of a print ("page {2}/{3}"): the graph is one
             // page of one (given the dates only, the format threw FormatException).
             string graphTitle = string.Format(CultureInfo.CurrentCulture, Resources.DriverWorkTimeDateFromTo, _fromDate, _toDate, 1, 1);
-            InitGraph(workTimeGraph.GraphPane, graphTitle, AxisType.DateAsOrdinal, Resources.WorkTime);
+            InitGraph(workTimeGraph.GraphPane, graphTitle, AxisType.Date, Resources.WorkTime);
             // The work-time Y axis gets 10% grace instead of the default 5%.
             workTimeGraph.GraphPane.YAxis.Scale.MaxGrace = 0.1;
             workTimeGraph.GraphPane.YAxis.Scale.MinGrace = 0.1;
