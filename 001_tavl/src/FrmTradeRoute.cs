@@ -69,8 +69,8 @@ namespace tavl
             SessionData.Service.ReadTradeRouteCompleted += tradeRouteDataSource_ReadTradeRouteCompleted;
             SessionData.Service.ReadTradeRouteAsync( TrackData.ClientId );
 
-            SessionData.Service.GetClientGeofencingZonesCompleted += Service_GetClientZonesCompleted;
             ZoneDataSource.Instance.ReadDataByClientAsync(TrackData.ClientId);
+            SessionData.Service.GetClientGeofencingZonesCompleted += Service_GetClientZonesCompleted;
 
         }
 

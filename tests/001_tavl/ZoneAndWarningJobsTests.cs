@@ -278,16 +278,23 @@ namespace Tests.Zones
             return source.SourceDataSet.Tables["POI"].AsEnumerable().Select(r => r["Name"].ToString()).ToArray();
         }
 
+        // Job 48: the trade routes window lists the client's zones at its first opening (no zone
+        // data read yet since the start; it bound the zone data before that was filled) and the
+        // route of an agent; the point of interest routes window saves a new route.
         [Fact]
         public void TradeRoutesAndPointOfInterestRoutesOpenFromTheirItems()
         {
             _window.Run(main =>
             {
+                // As after the start: no zone data made yet (the jobs before made it).
+                typeof(ZoneDataSource).GetField("_instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
                 Call(main, "tradeRoutesBarButtonItem_ItemClick", null, null);
                 var tradeRoutes = Opened<FrmTradeRoute>();
                 var route = MainWindow.Field<DataGridView>(tradeRoutes, "dgwRoute");
                 var agent = MainWindow.Field<ComboBox>(tradeRoutes, "cmbAgent");
-                MainWindow.Pump(() => agent.Enabled && MainWindow.Field<DataSet>(tradeRoutes, "tradeRouteDs") != null);
+                var zones = MainWindow.Field<DataGridView>(tradeRoutes, "dgwZones");
+                MainWindow.Pump(() => agent.Enabled && MainWindow.Field<DataSet>(tradeRoutes, "tradeRouteDs") != null && zones.Rows.Count > 0, 10);
+                Assert.Equal(new[] { "Depot", "Market" }, zones.Rows.Cast<DataGridViewRow>().Select(r => ((DataRowView)r.DataBoundItem)["Name"].ToString()).OrderBy(x => x).ToArray());
                 agent.SelectedValue = 11;
 
                 Assert.Equal("Sunday deliveries", MainWindow.Field<TextBox>(tradeRoutes, "textBox1").Text);
