@@ -103,28 +103,39 @@ namespace Tests.Track
         }
 
         // Job 27: play asks once for the replay type (No: the timed replay) and the replay walks
-        // the track to its last row (each step it took itself stopped it and asked again). The
-        // question is shown off the window's thread, and answered on its own.
+        // the track to its last row (each step it took itself stopped it and asked again). Play
+        // again from the last row, clicked twice, asks once more and replays from the first row
+        // (its move there was taken for the user's, and the second click started a second
+        // replay). The question is shown off the window's thread, and answered on its own.
         [Fact]
         public void PlayAsksForTheReplayTypeOnceAndWalksTheTrack()
         {
             var prompts = new HashSet<Form>();
             int position = -1;
+            var again = new List<int>();
             var errors = WithTrack((form, track, scripts) =>
             {
                 track.TrackBindingSource.Position = 0;
                 var answer = new System.Windows.Forms.Timer { Interval = 100 };
                 answer.Tick += (s, e) => { foreach (var dialog in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible).ToList()) if (prompts.Add(dialog)) dialog.BeginInvoke(new Action(() => dialog.DialogResult = DialogResult.No)); };
                 answer.Start();
-                MainWindow.Field<BarButtonItem>(track, "playPauseBarButtonItem").PerformClick();
+                var play = MainWindow.Field<BarButtonItem>(track, "playPauseBarButtonItem");
+                play.PerformClick();
                 MainWindow.Pump(() => track.TrackBindingSource.Position == 2 && !MainWindow.Field<bool>(track, "_inTrackReplayMode"), 10);
-                answer.Stop();
                 position = track.TrackBindingSource.Position;
+                track.TrackBindingSource.PositionChanged += (s, e) => again.Add(track.TrackBindingSource.Position);
+                play.PerformClick();
+                play.PerformClick();
+                MainWindow.Pump(() => MainWindow.Field<bool>(track, "_inTrackReplayMode"), 5);
+                MainWindow.Pump(() => track.TrackBindingSource.Position == 2 && !MainWindow.Field<bool>(track, "_inTrackReplayMode"), 10);
+                MainWindow.Pump(() => false, 1);
+                answer.Stop();
             });
 
             Assert.Empty(errors);
-            Assert.Single(prompts);
+            Assert.Equal(2, prompts.Count);
             Assert.Equal(2, position);
+            Assert.Equal(new[] { 0, 1, 2 }, again);
         }
 
         // Job 28: the track window's KML export writes the track's positions to the KML file it
@@ -259,7 +270,9 @@ namespace Tests.Track
         }
 
         // Job 30, 31: the track report item opens the work time report, set to the period of the
-        // track editors and the selected object, and shows the graphs of the track.
+        // track editors and the selected object, and shows the graphs of the track: the speed,
+        // altitude and work time curves of the track found lie in their time axes (at opening,
+        // the axes stood at the dates while the curves stood at the points' numbers).
         [Fact]
         public void TrackReportItemOpensTheReportForTheTrackPeriod()
         {
@@ -272,7 +285,8 @@ namespace Tests.Track
             Form report = null;
             DateTime from = default(DateTime);
             bool graphs = false;
-            var errors = _window.Run(form =>
+            var curves = new Dictionary<string, int>();
+            var errors = WithTrack((form, track, scripts) =>
             {
                 var item = MainWindow.Field<BarButtonItem>(form, "trackReportBarButtonItem");
                 item.Enabled = true;
@@ -281,12 +295,23 @@ namespace Tests.Track
                 report = Application.OpenForms.OfType<Telleza.Reporting.ReportForm>().FirstOrDefault();
                 report?.Close();
                 graphs = ((DockPanel)form.GetType().GetProperty("GraphsDockPanel").GetValue(form)).Visibility == DockVisibility.Visible;
+                var graphsForm = form.GetType().GetProperty("GraphsForm").GetValue(form);
+                foreach (var name in new[] { "speedGraph", "altitudesGraph", "workTimeGraph" })
+                {
+                    var pane = MainWindow.Field<ZedGraph.ZedGraphControl>(graphsForm, name).GraphPane;
+                    // The points of VAN-1's curve inside the X axis' window.
+                    curves[name] = pane.CurveList.Where(c => c.Label.Text == "VAN-1")
+                        .Sum(c => Enumerable.Range(0, c.Points.Count).Count(i => c.Points[i].X >= pane.XAxis.Scale.Min && c.Points[i].X <= pane.XAxis.Scale.Max));
+                }
             });
 
             Assert.NotNull(report);
             Assert.Equal(from, Telleza.Reporting.ReportManager.LastDateFrom);
             Assert.True(graphs);
             Assert.Empty(errors);
+            Assert.Equal(3, curves["speedGraph"]);
+            Assert.Equal(3, curves["altitudesGraph"]);
+            Assert.InRange(curves["workTimeGraph"], 3, int.MaxValue);
         }
     }
 }
