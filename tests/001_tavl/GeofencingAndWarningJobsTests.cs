@@ -128,12 +128,18 @@ namespace Tests.Zones
                 Call(main, "ShowOldGeofencingRules");
                 var explorer = Opened<GeofencingRuleExplorer>();
                 Click(explorer, "bindingNavigatorAddNewItem");
-                Type(Field<TextBox>(explorer, "nameTextBox"), "Market watch");
                 // The object VAN-2 and the zones Depot and Market ticked in their lists.
                 Tick(Field<GRuleUserControl>(explorer, "objectsGRuleUserControl"), "VAN-2");
                 Field<DevExpress.XtraTab.XtraTabControl>(explorer, "exTabControl").SelectedTabPage = Field<DevExpress.XtraTab.XtraTabPage>(explorer, "tabPage2");
                 Tick(Field<GRuleUserControl>(explorer, "zonesGRuleUserControl"), "Depot");
                 Tick(Field<GRuleUserControl>(explorer, "zonesGRuleUserControl"), "Market");
+                // Saved with no name: refused, nothing sent and the lists left as they were, their ticks kept.
+                var before = ServerNames<GeofencingRuleDataSource>("GEOFENCINGRULE");
+                Click(explorer, "saveToolStripButton");
+                Assert.Equal(before, ServerNames<GeofencingRuleDataSource>("GEOFENCINGRULE"));
+                Assert.Equal(new[] { "VAN-2" }, Ticked(Field<GRuleUserControl>(explorer, "objectsGRuleUserControl")));
+                Assert.Equal(new[] { "Depot", "Market" }, Ticked(Field<GRuleUserControl>(explorer, "zonesGRuleUserControl")));
+                Type(Field<TextBox>(explorer, "nameTextBox"), "Market watch");
                 // A warning row: the recipient Office with the policy Once (the values their lists give).
                 var warnings = Field<GRuleWarningUserControl>(explorer, "gRuleWarningUserControl");
                 Field<BindingSource>(warnings, "_bindingSource").AddNew();
@@ -160,8 +166,7 @@ namespace Tests.Zones
                 var source = explorer.DataSource.BindingSource;
                 source.Position = source.Find("Name", "Market watch");
                 Application.DoEvents();
-                var objects = Field<DataGridView>(Field<GRuleUserControl>(explorer, "objectsGRuleUserControl"), "mainDataGridView");
-                Assert.Equal(new[] { "VAN-2" }, objects.Rows.Cast<DataGridViewRow>().Where(r => true.Equals(r.Cells["Assigned"].Value)).Select(r => r.Cells["Name"].Value.ToString()).ToArray());
+                Assert.Equal(new[] { "VAN-2" }, Ticked(Field<GRuleUserControl>(explorer, "objectsGRuleUserControl")));
                 var warning = Field<DataGridView>(Field<GRuleWarningUserControl>(explorer, "gRuleWarningUserControl"), "mainDataGridView").Rows[0];
                 Assert.Equal(new object[] { "Office", "Once" }, new[] { warning.Cells["WarningRecipient"].FormattedValue, warning.Cells["WarningPolicy"].FormattedValue });
                 explorer.Dispose();
@@ -294,10 +299,25 @@ namespace Tests.Zones
             Assert.Equal(new[] { 3 }, assigned("ARULEMAINTENANCESERVICE", "MaintenanceServiceId"));
         }
 
+        /// <summary>The names of the rows whose Assigned box the list shows ticked.</summary>
+        static string[] Ticked(GRuleUserControl list)
+        {
+            return Ticked(Field<DataGridView>(list, "mainDataGridView"), "Name");
+        }
+
+        static string[] Ticked(DataGridView grid, string nameColumn)
+        {
+            return grid.Rows.Cast<DataGridViewRow>().Where(r => true.Equals(r.Cells["Assigned"].Value)).Select(r => r.Cells[nameColumn].Value.ToString()).ToArray();
+        }
+
         /// <summary>A user's click on the Assigned box of the row showing the name.</summary>
         static void Tick(GRuleUserControl list, string name)
         {
-            var grid = Field<DataGridView>(list, "mainDataGridView");
+            Tick(Field<DataGridView>(list, "mainDataGridView"), name);
+        }
+
+        static void Tick(DataGridView grid, string name)
+        {
             var row = grid.Rows.Cast<DataGridViewRow>().Single(r => r.Cells.Cast<DataGridViewCell>().Any(c => name.Equals(c.Value)));
             var box = grid.GetCellDisplayRectangle(grid.Columns["Assigned"].Index, row.Index, false);
             var click = new MouseEventArgs(MouseButtons.Left, 1, box.X + box.Width / 2, box.Y + box.Height / 2, 0);

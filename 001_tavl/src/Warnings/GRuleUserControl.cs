@@ -156,6 +156,9 @@ namespace tavl.Warnings
         /// </summary>
         public void RefreshContent()
         {
+            // A tick box still in edit (a refused save leaves it so) is committed before the list
+            // is rebuilt: Mono's grid commits it on the rebuild's reset, into the cleared rows.
+            mainDataGridView.EndEdit();
             // The include-all state is synced before the list is rebuilt.
             CheckListAssigned();
             if (_dataSource != null)
