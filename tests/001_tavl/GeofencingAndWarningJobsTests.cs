@@ -273,19 +273,26 @@ namespace Tests.Zones
             {
                 Call(main, "ShowWarningRules");
                 var rules = Opened<FrmAlarmRules>();
-                Call(rules, "OnAddNewBarButtonItemClick", null, null);
+                Field<DevExpress.XtraBars.BarButtonItem>(rules, "addNewBarButtonItem").PerformClick();
                 // The new rule's boxes show its own empty name and comment, not the previous rule's.
                 Assert.Equal(new[] { "", "" }, new[] { Field<TextBox>(rules, "nameTextBox").Text, Field<TextBox>(rules, "commentTextBox").Text });
                 Field<TextBox>(rules, "nameTextBox").Text = "Oil watch";
                 Field<DevExpress.XtraEditors.LookUpEdit>(rules, "typeLookUpEdit").EditValue = (int)WarningType.MaintenanceService;
-                // All objects the list shows (those of no group, as the group box says) and all recipients.
-                Call(rules, "OnSelectAllBarButtonItemClick", null, null);
-                Call(rules, "OnSelectAllRecipientsBarButtonItemClick", null, null);
+                // The object VAN-2 (the list shows those of no group, as the group box says) and the recipient Office ticked.
+                var objects = Field<DataGridView>(rules, "objDataGridView");
+                var recipients = Field<DataGridView>(rules, "recDataGridView");
+                Tick(objects, "VAN-2");
+                Tick(recipients, "Office");
                 var services = Field<DevExpress.XtraEditors.CheckedListBoxControl>(rules, "serviceCheckedListBoxControl");
                 shown = Enumerable.Range(0, services.ItemCount).Select(i => services.GetItemText(services.GetItem(i))).ToArray();
                 services.SetItemChecked(Array.IndexOf(shown, "OIL"), true);
-                using (Answer(DialogResult.Yes))
-                    Call(rules, "SaveBarButtonItemClick", null, null);
+                // Saved with no question (answered No, it would drop the ticks), the ticks still shown.
+                var asked = new List<string>();
+                using (Answer(DialogResult.No, asked))
+                    Field<DevExpress.XtraBars.BarButtonItem>(rules, "saveBarButtonItem").PerformClick();
+                Assert.Empty(asked);
+                Assert.Equal(new[] { "VAN-2" }, Ticked(objects, "Number"));
+                Assert.Equal(new[] { "Office" }, Ticked(recipients, "Name"));
                 rules.Dispose();
             });
 

@@ -513,6 +513,9 @@ namespace tavl.Warnings
                     SessionData.Service.UpdateAlarmRule(_frmAlarmRulesDataSet);
                 }
 
+                // Set before AcceptChanges: under Mono its reset raises the rules' PositionChanged,
+                // whose save check would ask about the changes being accepted (No dropped them).
+                _isSaved = true;
                 _frmAlarmRulesDataSet.AcceptChanges();
                 _newAlarmRulesDataSet.Clear();
                 _newAlarmRulesDataSet.AcceptChanges();
@@ -524,7 +527,6 @@ namespace tavl.Warnings
                 _ruleGridInCreateNewMode = false;
                 Dirty = false;
                 IsOriginalChanged(true);
-                _isSaved = true;
             }
             catch (Exception ex)
             {
