@@ -34,6 +34,11 @@ namespace tavl
             _plannedActions = SessionData.Service.GetPlannedActionsByObject(_objectId).Tables[0];
             if (_plannedActions.Columns.Contains("ObjectId"))
                 _plannedActions.Columns["ObjectId"].DefaultValue = _objectId;
+            // The list ends in an empty row of the table, a next one added once it is typed into:
+            // Mono's grid mixes up its own new row (entering it adds two rows to the table, and the
+            // second new row typed into had no row of the list behind it).
+            _plannedActions.ColumnChanged += (sender, e) => { if (e.Row == _plannedActions.Rows[_plannedActions.Rows.Count - 1]) _plannedActions.Rows.Add(); };
+            _plannedActions.Rows.Add();
             _plannedActionsDataGridView.DataSource = _plannedActions;
             if (_plannedActionsDataGridView.Columns.Contains(IdColumn))
                 _plannedActionsDataGridView.Columns[IdColumn].Visible = false;
@@ -50,13 +55,13 @@ namespace tavl
 
         private void OnEditButtonClick(object sender, EventArgs e)
         {
-            // The grid's row being added is still pending in the list (and went to the table on the next
+            // The row being typed into is still pending in the list (and went to the table on the next
             // row change); ended here, so one left empty is dropped now.
             _plannedActionsDataGridView.EndEdit();
             BindingContext[_plannedActions].EndCurrentEdit();
             foreach (var row in _plannedActions.Rows.Cast<DataRow>().ToList())
             {
-                // Entering the grid's new row adds a row (Mono at once); one left empty (an ended edit leaves "") is not saved.
+                // The list's last row, and one left empty (an ended edit leaves ""), is not saved.
                 if (row.RowState == DataRowState.Added && _plannedActions.Columns.Cast<DataColumn>().All(c => c.ColumnName == "ObjectId" || Convert.ToString(row[c]) == ""))
                 {
                     row.Delete();
@@ -72,6 +77,7 @@ namespace tavl
             }
 
             _plannedActions.AcceptChanges();
+            _plannedActions.Rows.Add();
         }
 
         private void OnDeleteButtonClick(object sender, EventArgs e)
@@ -97,6 +103,7 @@ namespace tavl
             _plannedActionsDataGridView = new DataGridView
             {
                 Dock = DockStyle.Fill,
+                AllowUserToAddRows = false,
                 AllowUserToDeleteRows = false,
                 RowHeadersVisible = false,
                 MultiSelect = false,

@@ -120,27 +120,61 @@ namespace Tests.Jobs
         public async Task Job71_PlannedActionsAreCreatedEditedAndDeleted()
         {
             await LogIn();
-            Func<string[]> stored = () => SessionData.Service.GetPlannedActionsByObject(11).Tables[0].AsEnumerable().Select(r => (string)r["Name"]).OrderBy(n => n).ToArray();
+            Func<string[]> stored = () => SessionData.Service.GetPlannedActionsByObject(11).Tables[0].AsEnumerable()
+                .Select(r => r["Name"] + " " + r["RepeatDays"] + " " + r["Comment"]).OrderBy(n => n).ToArray();
             var objects = new DataTable();
             objects.Columns.Add("ObjectId", typeof(int));
             objects.Columns.Add("Number");
-            string[] saved;
             using (var form = new FrmPlannedActions(objects.Rows.Add(11, "VAN-1")))
             {
                 form.Show();
                 var grid = (DataGridView)typeof(FrmPlannedActions).GetField("_plannedActionsDataGridView", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
-                var actions = (DataTable)grid.DataSource;
-                // The stored one renamed and a new one added, saved; the new one deleted.
-                actions.Rows[0]["Name"] = "Tyre swap";
-                actions.Rows.Add(null, 11, "Oil", new DateTime(2024, 6, 1), 90, "");
+                // The stored one renamed and two new ones typed into the list's last row (click, type, Tab), saved;
+                // one new one deleted.
+                ClickCell(grid, 0, "Name");
+                TypeKeys(form, grid, "Tyre swap\t");
+                ClickCell(grid, grid.Rows.Count - 1, "Name");
+                TypeKeys(form, grid, "Oil\t2024-06-01\t90\tfilter too\tTyres\t2024-10-01\t180\twinter\t");
                 Call(form, "OnEditButtonClick", null, EventArgs.Empty);
-                saved = stored();
+                Assert.Equal(new[] { "Oil 90 filter too", "Tyre swap 180 ", "Tyres 180 winter" }, stored());
                 grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().Single(r => "Oil".Equals(r.Cells["Name"].Value)).Cells["Name"];
                 Call(form, "OnDeleteButtonClick", null, EventArgs.Empty);
             }
 
-            Assert.Equal(new[] { "Oil", "Tyre swap" }, saved);
-            Assert.Equal(new[] { "Tyre swap" }, stored());
+            Assert.Equal(new[] { "Tyre swap 180 ", "Tyres 180 winter" }, stored());
+        }
+
+        /// <summary>A user's click on a cell of the grid, which takes the focus.</summary>
+        static void ClickCell(DataGridView grid, int row, string column)
+        {
+            grid.Focus();
+            var cell = grid.GetCellDisplayRectangle(grid.Columns[column].Index, row, false);
+            var click = new MouseEventArgs(MouseButtons.Left, 1, cell.X + cell.Width / 2, cell.Y + cell.Height / 2, 0);
+            foreach (var step in new[] { "OnMouseDown", "OnMouseUp", "OnMouseClick" })
+                typeof(DataGridView).GetMethod(step, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { click });
+            Application.DoEvents();
+        }
+
+        /// <summary>Keys typed as a user types them, each to the focused control (the grid or its cell's editor); \t is Tab.</summary>
+        static void TypeKeys(Form form, DataGridView grid, string text)
+        {
+            var wndProc = typeof(Control).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance);
+            Func<Control, Control> focused = null;
+            focused = c => c.Focused ? c : c.Controls.Cast<Control>().Select(focused).FirstOrDefault(f => f != null);
+            Action<int, int> send = (message, key) =>
+            {
+                var target = focused(form) ?? grid;
+                var m = Message.Create(target.Handle, message, (IntPtr)key, IntPtr.Zero);
+                if (!target.PreProcessMessage(ref m))
+                    wndProc.Invoke(target, new object[] { m });
+            };
+            foreach (var ch in text)
+            {
+                send(0x100, (int)(ch == '\t' ? Keys.Tab : char.IsLetterOrDigit(ch) ? (Keys)char.ToUpperInvariant(ch) : ch == '-' ? Keys.OemMinus : Keys.Space)); // WM_KEYDOWN
+                if (ch != '\t')
+                    send(0x102, ch); // WM_CHAR
+                Application.DoEvents();
+            }
         }
 
         [Fact]
@@ -154,9 +188,9 @@ namespace Tests.Jobs
             {
                 form.Show();
                 var grid = (DataGridView)typeof(FrmPlannedActions).GetField("_plannedActionsDataGridView", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
-                // A click into the new row's cell (Mono adds the row to the table at once), then Save;
-                // then the stored one edited in the grid and saved again.
-                grid.CurrentCell = grid.Rows[grid.NewRowIndex].Cells["Name"];
+                // A click into the list's last, empty row's cell, then Save; then the stored one edited in
+                // the grid and saved again.
+                grid.CurrentCell = grid.Rows[grid.Rows.Count - 1].Cells["Name"];
                 grid.BeginEdit(true);
                 Call(form, "OnEditButtonClick", null, EventArgs.Empty);
                 grid.CurrentCell = grid.Rows[0].Cells["Name"];
