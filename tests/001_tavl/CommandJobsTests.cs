@@ -63,6 +63,7 @@ namespace Tests.Jobs
         public void Job61_ACommandSentToTheSelectedObjectsListsEachObjectsResult()
         {
             var results = new List<string>();
+            var boxes = new List<string>();
             var errors = _window.Run(form =>
             {
                 var objects = MainWindow.Objects(form);
@@ -89,6 +90,9 @@ namespace Tests.Jobs
                     var commands = MainWindow.Field<GridView>(dialog, "commandGridView");
                     MainWindow.Pump(() => commands.RowCount == 1);
                     var grid = commands.GridControl.Controls.OfType<DataGridView>().First();
+                    // The commands' and the objects' Selected columns show check boxes.
+                    boxes.Add(grid.Columns["Selected"].GetType().Name);
+                    boxes.Add(MainWindow.Field<GridView>(dialog, "objectGridView").GridControl.Controls.OfType<DataGridView>().First().Columns["selectedObjectColumn"].GetType().Name);
                     typeof(DataGridView).GetMethod("OnCellMouseDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[]
                         { new DataGridViewCellMouseEventArgs(grid.Columns.Cast<DataGridViewColumn>().First(c => c.Visible).Index, 0, 2, 2, new MouseEventArgs(MouseButtons.Left, 2, 2, 2, 0)) });
                     reader.Start();
@@ -102,6 +106,7 @@ namespace Tests.Jobs
             });
 
             Assert.Empty(errors);
+            Assert.Equal(new[] { "DataGridViewCheckBoxColumn", "DataGridViewCheckBoxColumn" }, boxes);
             Assert.Equal(new[] { "VAN-1 " + tavl.Properties.Resources.SmsResult_Success }, results);
         }
 

@@ -312,6 +312,8 @@ namespace DevExpress.XtraGrid.Views.Base
                 return;
             }
             Bind();
+            // the columns again too: a column's editor follows its field's type (a check box for booleans)
+            LayoutChanged();
             RaiseDataSourceChanged();
         }
 
