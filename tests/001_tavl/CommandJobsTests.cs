@@ -338,7 +338,7 @@ namespace Tests.Jobs
         {
             string shown = null;
             var reached = new List<bool>();
-            System.Data.DataRow sent = null;
+            var sent = new List<System.Data.DataRow>();
             var errors = _window.Run(form =>
             {
                 // The window ShowFrmGprsObj opens for VAN-1 (FM_53); its command "setparam" sent, parameter 1000 set to 30.
@@ -362,18 +362,39 @@ namespace Tests.Jobs
                     closer.Tick += (s, e) => { foreach (var box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm" && f.Visible).ToList()) { shown = box.Text; box.Close(); } };
                     closer.Start();
                     MainWindow.Field<DevExpress.XtraEditors.SimpleButton>(dialog, "btnSend").PerformClick();
+                    // The configuration tab: Sleep Mode and Sleep Timeout ticked where the window shows them, then
+                    // Deep Sleep chosen and 60 typed in their boxes, sent with one click (profile 1: ids 1000, 1001).
+                    MainWindow.Field<DevExpress.XtraTab.XtraTabControl>(dialog, "mainTabControl").SelectedTabPage = MainWindow.Field<DevExpress.XtraTab.XtraTabPage>(dialog, "configurationTabPage");
+                    Application.DoEvents();
+                    foreach (var typed in new[] { new { name = "Sleep Mode", text = "Deep Sleep" }, new { name = "Sleep Timeout", text = "60" } })
+                    {
+                        var box = Descendants(MainWindow.Field<TableLayoutPanel>(dialog, "groupsLayoutPanel")).OfType<CheckBox>().First(b => b.Text == typed.name);
+                        var row = (TableLayoutPanel)box.Parent;
+                        var editor = row.GetControlFromPosition(1, row.GetRow(box));
+                        reached.Add(ControlAt(dialog, box.PointToScreen(new System.Drawing.Point(box.Height / 2, box.Height / 2))) == box);
+                        typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(box, new object[] { EventArgs.Empty });
+                        reached.Add(editor.Enabled);
+                        var list = editor as ComboBox;
+                        if (list != null)
+                            list.SelectedIndex = list.Items.IndexOf(typed.text);
+                        else
+                            editor.Text = typed.text;
+                    }
+                    MainWindow.Field<DevExpress.XtraEditors.SimpleButton>(dialog, "btnSend").PerformClick();
+                    MainWindow.Pump(() => !dialog.Visible, 5);
                     closer.Stop();
                 }
                 sent = tavl.SessionData.Service.GetClientGprsMessages(Telleza.Common.Track.TrackData.ClientId, DateTime.Now.AddMinutes(-1), DateTime.Now.AddMinutes(1), new[] { 11 })
-                    .Tables["GPRSMESSAGE"].Rows.Cast<System.Data.DataRow>().LastOrDefault();
+                    .Tables["GPRSMESSAGE"].Rows.Cast<System.Data.DataRow>().ToList();
             });
 
             Assert.Empty(errors);
-            Assert.Equal(new[] { true, true }, reached);
+            Assert.Equal(new[] { true, true, true, true, true, true }, reached);
             Assert.Equal("SUCCESS", shown);
-            Assert.Equal(48, Convert.ToInt32(sent["GprsCommandId"]));
-            Assert.Equal(11, Convert.ToInt32(sent["ObjectId"]));
-            Assert.Equal(" 1000 30", sent["Value"]);
+            var last = sent.Skip(sent.Count - 3).ToList();
+            Assert.All(last, row => Assert.Equal(48, Convert.ToInt32(row["GprsCommandId"])));
+            Assert.All(last, row => Assert.Equal(11, Convert.ToInt32(row["ObjectId"])));
+            Assert.Equal(new[] { " 1000 30", " 1000 2", " 1001 60" }, last.Select(row => row["Value"]));
         }
 
         static IEnumerable<Control> Descendants(Control parent)

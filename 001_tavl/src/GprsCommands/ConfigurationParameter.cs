@@ -31,12 +31,14 @@ namespace tavl.GprsCommands
 
         private bool _isEnabled;
         public event PropertyChangedEventHandler PropertyChanged;
+        // Mono's bindings follow a source property by its <name>Changed event, not PropertyChanged.
+        public event EventHandler IsEnabledChanged;
 
         [XmlElement]
         public bool IsEnabled
         {
             get { return _isEnabled; }
-            set { _isEnabled = value; RaisePropertyChanged("IsEnabled"); }
+            set { _isEnabled = value; RaisePropertyChanged("IsEnabled"); if (IsEnabledChanged != null) IsEnabledChanged(this, EventArgs.Empty); }
         }
 
         private Control _labelControl;
@@ -113,7 +115,7 @@ namespace tavl.GprsCommands
             control.AutoSize = true;
 
             // Binding updates IsEnabled as soon as the box is ticked, and PropertyChanged on
-            // IsEnabled moves a code change back into the box.
+            // IsEnabled (IsEnabledChanged under Mono) moves a code change back into the box.
             control.DataBindings.Add("Checked", this, "IsEnabled", true, DataSourceUpdateMode.OnPropertyChanged);
 
             return control;

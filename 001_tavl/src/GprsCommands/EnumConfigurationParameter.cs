@@ -132,6 +132,9 @@ namespace tavl.GprsCommands
 			// Binding with OnPropertyChanged writes the selection back to Value at once, not only
 			// when the control loses focus.
 			comboBox.DataBindings.Add("SelectedItem", this, "Value", true, DataSourceUpdateMode.OnPropertyChanged);
+			// Mono writes such a binding back only on the control's <name>Changed event, and a
+			// combo box has no SelectedItemChanged.
+			comboBox.SelectedIndexChanged += (sender, e) => comboBox.DataBindings["SelectedItem"].WriteValue();
 			comboBox.DataBindings.Add("Enabled", this, "IsEnabled", true, DataSourceUpdateMode.OnPropertyChanged);
 			// DropDownList stops the user from typing text that is not one of the choices.
 			comboBox.DropDownStyle = ComboBoxStyle.DropDownList;

@@ -107,6 +107,9 @@ namespace tavl.GprsCommands
             var subGroupLayout = GetSubGroupLayout(parameter.Group, parameter.SubGroup) as TableLayoutPanel;
             var labelControl = parameter.GetLabelControl() as Control;
             var valueControl = parameter.GetValueControl() as Control;
+            // Mono starts a control's bindings (and a drop-down's list) only when its BindingContext
+            // changes, which it does not tell a control added to a parent not yet created.
+            labelControl.BindingContext = valueControl.BindingContext = BindingContext;
 
             // RowCount starts at 0 for a new subgroup layout and grows by one per parameter, so
             // each label/value pair lands on its own new row: label in column 0, value in column
