@@ -58,6 +58,7 @@ namespace tavl {
 
     private void InitializeObjectsGroup() {
       UpdateAutoRefreshBarItem();
+      ObjectsForm.LastObjectMessagesChanged += FrmObjLastObjectMessagesChanged;
     }
 
     private void UpdateAutoRefreshBarItem() {
