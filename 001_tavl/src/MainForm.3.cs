@@ -446,16 +446,16 @@ namespace tavl
 
 		private Task SetObjectFilter(bool refreshObjectsList)
 		{
-			var objectFilterKeys = objectsFilterRibbonPageGroup.ItemLinks.OfType<BarEditItem>().Select(x => Convert.ToInt32(x.EditValue)).ToArray();
-			return ObjectsForm.SetFilterByKey(objectFilterKeys, refreshObjectsList);
+			var objectFilterKeys = objectsFilterRibbonPageGroup.ItemLinks.Select(x => x.Item).OfType<BarEditItem>().Select(x => x.EditValue as int? ?? -1).Where(x => x != -1).ToArray();
+			return ObjectsForm.FilterSettingsUpdated(objectFilterKeys, refreshObjectsList);
 		}
 
 		private void SaveObjectFilterKeys()
 		{
 			// Each filter's Tag becomes the dictionary key, so two editors with the same Tag would
 			// make ToDictionary throw during closing.
-			AppConfig.Default.ObjectsFilterKeys = objectsFilterRibbonPageGroup.ItemLinks.OfType<BarEditItem>()
-				.ToDictionary(x => Convert.ToInt32(x.Tag), x => Convert.ToInt32(x.EditValue)).Select(x => new[] { x.Key, x.Value }).ToList();
+			AppConfig.Default.ObjectsFilterKeys = objectsFilterRibbonPageGroup.ItemLinks.Select(x => x.Item).OfType<BarEditItem>()
+				.ToDictionary(x => Convert.ToInt32(x.Edit.Tag), x => x.EditValue as int? ?? -1).Select(x => new[] { x.Key, x.Value }).ToList();
 		}
 
 		private int FindSavedObjectFilterKey(int keyDescriptionId)

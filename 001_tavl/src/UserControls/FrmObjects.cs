@@ -534,7 +534,7 @@ namespace tavl.UserControls
                 for (int rowIndex = 0; rowIndex < filteredObjectsTable.Rows.Count; rowIndex++)
                 {
                     bool allValuesMatches = _filterKeyIds.Select(
-                            id => _lastObjectMessages.GetSafeDataTableRow("ObjectKey", row => row.Field<int>("Objectid") == id))
+                            id => _lastObjectMessages.GetSafeDataTableRow("ObjectKey", row => row.Field<int>("Objectid") == (int)filteredObjectsTable.Rows[rowIndex]["ObjectId"] && row.Field<int>("KeyId") == id))
                         .All(objectKeyRow => objectKeyRow != null);
                     if (!allValuesMatches)
                     {
