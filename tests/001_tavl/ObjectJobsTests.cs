@@ -121,6 +121,61 @@ namespace Tests.Jobs
             Assert.Equal("VAN-2", number);
         }
 
+        // Job 10: the Filter page's key filter of the client's key description "Department" offers
+        // its keys; Distribution chosen and Filter objects clicked lists the objects with that key
+        // only, also after the list is refreshed (which builds the filter again from the saved
+        // choice); the blank choice lists all again. The page is an administrator's (MainForm.7.cs);
+        // the shared window is anna's, whose client the keys are, so its items are used as in job 22.
+        [Fact]
+        public void Job10_ADepartmentKeyFilterShowsItsObjectsOnly()
+        {
+            bool visible = false;
+            string[] offered = null, distribution = null, refreshed = null, blank = null;
+            var errors = _window.Run(form =>
+            {
+                var objects = MainWindow.Objects(form);
+                var group = MainWindow.Field<DevExpress.XtraBars.Ribbon.RibbonPageGroup>(form, "objectsFilterRibbonPageGroup");
+                Func<BarEditItem> department = () => group.ItemLinks.Select(l => l.Item).OfType<BarEditItem>().FirstOrDefault(i => i.Caption == "Department");
+                Func<string[]> numbers = () => objects.ObjectsBindingSource.Cast<DataRowView>().Select(r => (string)r["Number"]).OrderBy(x => x).ToArray();
+                var filter = MainWindow.Field<BarButtonItem>(form, "filterObjectsBarButtonItem");
+                MainWindow.Pump(() => department() != null, 5);
+                Assert.NotNull(department());
+                visible = group.Visible;
+                try
+                {
+                    var keys = (DataTable)((DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit)department().Edit).DataSource;
+                    offered = keys.AsEnumerable().Select(r => (string)r["Name"]).ToArray();
+                    Func<string, int> key = name => keys.AsEnumerable().Where(r => (string)r["Name"] == name).Select(r => (int)r["KeyId"]).Single();
+                    // As the user's choice in the lookup: its value changes.
+                    department().EditValue = key("Distribution");
+                    filter.PerformClick();
+                    MainWindow.Pump(() => numbers().Length == 1);
+                    distribution = numbers();
+                    MainWindow.Pump(() => MainWindow.Field<bool>(objects, "_refreshEnabled") && MainWindow.RunningOperation == null);
+                    objects.RefreshObjects(true);
+                    MainWindow.Pump(() => !MainWindow.Field<bool>(objects, "_refreshEnabled"), 2);
+                    MainWindow.Pump(() => MainWindow.Field<bool>(objects, "_refreshEnabled") && MainWindow.RunningOperation == null);
+                    refreshed = numbers();
+                    department().EditValue = key("");
+                    filter.PerformClick();
+                    MainWindow.Pump(() => numbers().Length == 2);
+                    blank = numbers();
+                }
+                finally
+                {
+                    MainWindow.Field<BarButtonItem>(form, "resetObjectsFilterBarButtonItem").PerformClick();
+                    MainWindow.Pump(() => numbers().Length == 2);
+                }
+            });
+
+            Assert.Empty(errors);
+            Assert.True(visible);
+            Assert.Equal(new[] { "", "Cold chain", "Distribution" }, offered);
+            Assert.Equal(new[] { "VAN-2" }, distribution);
+            Assert.Equal(new[] { "VAN-2" }, refreshed);
+            Assert.Equal(new[] { "VAN-1", "VAN-2" }, blank);
+        }
+
         // Job 18: with alarms refreshed (Common settings), the object menu's Alarm item of VAN-1,
         // whose alarm button was pressed, confirms the alarm and then sends help.
         [Fact]
