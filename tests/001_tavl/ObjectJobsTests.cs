@@ -333,10 +333,12 @@ namespace Tests.Jobs
             Assert.DoesNotContain(sent[2], x => centred(x));
         }
 
-        // Job 17: each reverse-geocoding source the object menu offers, chosen there, is saved for
-        // the user and asked for the address a pushpin's balloon shows (as the map page reports a
-        // balloon shown); the list's reverse-geocoding cell is filled from the last records
-        // (VAN-1 stands at the fuel station of the data file).
+        // Job 17: each reverse-geocoding source the object menu offers (a right click on VAN-1's
+        // row, the sources' sub-menu), chosen there, is saved for the user and asked for the
+        // address a pushpin's balloon shows (as the map page reports a balloon shown); the list's
+        // reverse-geocoding cell is filled from the last records (VAN-1 stands at the fuel station
+        // of the data file). The menu opened again saves nothing, and the cell keeps its address
+        // over an automatic refresh.
         [Fact]
         public void Job17_EachReverseGeocodingSourceGivesTheAddresses()
         {
@@ -345,19 +347,40 @@ namespace Tests.Jobs
             var offered = new List<int>();
             object cell = null;
             var asked = new System.IO.StringWriter();
+            var reopened = new System.IO.StringWriter();
             var log = _window.Server.Log;
             _window.Server.Log = asked;
             var errors = _window.Run(form =>
             {
                 var objects = MainWindow.Objects(form);
                 var original = (int)MapsManager.Default.RevGeocodingSource;
-                var radio = (DevExpress.XtraEditors.RadioGroup)MainWindow.Field<BarEditItem>(objects, "_revGeoDataSourceEditItem").Edit.CreateEditor();
+                var view = MainWindow.Field<GridView>(objects, "objectsGridView");
+                ContextMenuStrip strip = null;
+                string caption = MainWindow.Field<BarSubItem>(objects, "_revGeoDataSourceBarSubItem").Caption;
+                // The sources' sub-menu of the object menu a right click on VAN-1's row opens: its radio group.
+                Func<DevExpress.XtraEditors.RadioGroup> openMenu = () =>
+                {
+                    int row = Enumerable.Range(0, view.RowCount).First(i => (string)view.GetRowCellValue(i, "Number") == "VAN-1");
+                    var grid = view.GridControl.Controls.OfType<DataGridView>().First();
+                    var cellBounds = grid.GetCellDisplayRectangle(grid.Columns.Cast<DataGridViewColumn>().First(c => c.Visible).Index, row, false);
+                    foreach (var press in new[] { "OnMouseDown", "OnMouseUp" })
+                        typeof(Control).GetMethod(press, BindingFlags.NonPublic | BindingFlags.Instance)
+                            .Invoke(grid, new object[] { new MouseEventArgs(MouseButtons.Right, 1, cellBounds.X + 2, cellBounds.Y + 2, 0) });
+                    strip = MainWindow.Field<ContextMenuStrip>(MainWindow.Field<PopupMenu>(objects, "objectPopupMenu"), "strip");
+                    var sources = strip.Items.OfType<ToolStripMenuItem>().Single(i => i.Text == caption);
+                    sources.ShowDropDown();
+                    return sources.DropDownItems.OfType<ToolStripControlHost>().Single().Control.Controls.OfType<DevExpress.XtraEditors.RadioGroup>().Single();
+                };
+                var radio = openMenu();
+                // The item's radio button (in the order of the items).
+                Func<object, RadioButton> button = value => radio.Controls.Cast<Control>().SelectMany(c => c.Controls.OfType<RadioButton>())
+                    .Single(b => (int)b.Tag == radio.Properties.Items.GetItemIndexByValue(value));
                 var frame = MainWindow.Frame(MapsManager.Default.GetActiveMap().MapControl);
                 var page = frame.GetV8Context().GetGlobal().GetValue("external");
                 foreach (var source in radio.Properties.Items.Cast<DevExpress.XtraEditors.Controls.RadioGroupItem>().Where(x => x.Enabled))
                 {
                     offered.Add((int)source.Value);
-                    radio.EditValue = source.Value;
+                    button(source.Value).PerformClick();
                     saved.Add(SessionData.Service.GetParameters(TrackData.ClientId, 1, string.Empty).Tables[0].Select("Name='RevGeoDataSourceID'").Select(r => (string)r["ParamValue"]).Single());
                     int before = frame.Scripts.Count;
                     page.GetValue("OnBalloonShown").ExecuteFunction(null, new[] { Xilium.CefGlue.CefV8Value.CreateString("balloon" + source.Value), Xilium.CefGlue.CefV8Value.CreateString(global::Jalterex.Mapping.Properties.Resources.Loading),
@@ -365,16 +388,25 @@ namespace Tests.Jobs
                     MainWindow.Pump(() => frame.Scripts.Skip(before).Any(x => x.StartsWith("AppendBalloonText")), 10);
                     balloons.AddRange(frame.Scripts.Skip(before).Where(x => x.StartsWith("AppendBalloonText")));
                 }
+                button(original).PerformClick();
+                strip.Close();
                 _window.Server.Log = log;
-                radio.EditValue = original;
                 // A choice empties the list's extra columns; the list read anew fills them.
                 objects.RefreshObjects(true);
                 Func<object> van1 = () => objects.ObjectsBindingSource.Cast<DataRowView>().Where(r => (string)r["Number"] == "VAN-1").Select(r => r["RevGeoInfo"]).FirstOrDefault();
                 MainWindow.Pump(() => MainWindow.Field<bool>(objects, "_refreshEnabled") && !string.IsNullOrEmpty(van1() as string));
+                // The menu opened again, then an automatic refresh (from its timer's thread).
+                _window.Server.Log = reopened;
+                openMenu();
+                strip.Close();
+                var refresh = Task.Run(() => objects.RefreshObjects(false));
+                MainWindow.Pump(() => refresh.IsCompleted && MainWindow.Field<bool>(objects, "_refreshEnabled"));
+                _window.Server.Log = log;
                 cell = van1();
             });
 
             Assert.Empty(errors);
+            Assert.DoesNotContain(reopened.ToString().Split('\n'), x => x.EndsWith(" SaveParameters"));
             Assert.Equal(7, offered.Count);
             Assert.Equal(offered.Select(x => x.ToString()), saved);
             Assert.Equal(offered.Select(x => "AppendBalloonText('balloon" + x + "', '54.70000, 25.30000')"), balloons);

@@ -266,6 +266,9 @@ namespace DevExpress.XtraBars
                 GetItemData?.Invoke(this, EventArgs.Empty);
                 BarItemLinkCollection.Fill(view.DropDownItems, ItemLinks, BarViewKind.Menu);
             };
+            // Mono's menu item leaves its drop-down undisposed: the editors in it kept following the
+            // item's value, each raising the item's events again on a change.
+            view.Disposed += (s, e) => view.DropDown.Dispose();
             return view;
         }
 
@@ -395,11 +398,14 @@ namespace DevExpress.XtraBars
         void AttachEditor(ToolStripControlHost host)
         {
             if (edit == null) return;
-            var editor = edit.CreateEditor();
+            // The editor takes the item's value before it gets the item's handlers, so showing a
+            // link raises none of the item's events (as the grid's editors).
+            var editor = ((RepositoryItem)Activator.CreateInstance(edit.GetType())).CreateEditor();
+            editor.EditValue = editValue;
+            editor.Properties.Assign(edit);
             editor.Width = width;
             if (EditHeight > 0) editor.Height = EditHeight;
             editorHeight = editor.Height;
-            editor.EditValue = editValue;
             editor.EditValueChanged += (s, e) =>
             {
                 if (syncing) return;
