@@ -266,6 +266,14 @@ namespace DevExpress.XtraBars
                 GetItemData?.Invoke(this, EventArgs.Empty);
                 BarItemLinkCollection.Fill(view.DropDownItems, ItemLinks, BarViewKind.Menu);
             };
+            // Mono closes only the sub-menu on a click outside it, and the menu it opened from then
+            // stays open: a click outside that menu too closes it.
+            view.DropDown.Closed += (s, e) =>
+            {
+                if (e.CloseReason == ToolStripDropDownCloseReason.AppClicked && view.Owner is ToolStripDropDown menu
+                    && !menu.Bounds.Contains(Control.MousePosition))
+                    menu.Close(e.CloseReason);
+            };
             // Mono's menu item leaves its drop-down undisposed: the editors in it kept following the
             // item's value, each raising the item's events again on a change.
             view.Disposed += (s, e) => view.DropDown.Dispose();
