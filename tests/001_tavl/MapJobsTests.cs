@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -81,16 +82,40 @@ namespace Tests.Map
             Assert.Null(thrown);
         }
 
-        // Job 39: an address search asks the geocoder, answered with the data file's place.
+        // Job 39: an address search asks the geocoder, answered with the data file's place; in the
+        // look-up address window a search with two places lists them by name, the next search too.
         [Fact]
         public void AddressSearchFindsThePlaceOfTheDataFile()
         {
             var places = Nominatim.Default.Search("market", false, true, 25, null);
+            var listed = new List<string[]>();
+            var errors = _window.Run(form =>
+            {
+                // The window of the Look up address item (it asks for the user's saved places by the
+                // user's id, which the stand-in server takes for a client's and refuses for this
+                // user: the error box is answered).
+                var item = MainWindow.Field<BarButtonItem>(form, "lookUpAddressBarButtonItem");
+                using (Tests.Zones.GeofencingAndWarningJobsTests.Answer(DialogResult.OK))
+                    item.PerformClick();
+                var lookUp = (Form)form.GetType().GetProperty("LookUpAddressForm").GetValue(form);
+                var list = MainWindow.Field<DevExpress.XtraEditors.ListBoxControl>(lookUp, "placesListBoxControl");
+                var search = MainWindow.Field<Button>(lookUp, "searchButton");
+                MainWindow.Field<Control>(lookUp, "queryTextEdit").Text = "Vilnius";
+                foreach (var time in new[] { 1, 2 })
+                {
+                    search.PerformClick();
+                    MainWindow.Pump(() => search.Enabled && list.DataSource != null && MainWindow.RunningOperation == null);
+                    listed.Add(Enumerable.Range(0, list.ItemCount).Select(i => list.GetItemText(i)).ToArray());
+                }
+                item.PerformClick();
+            });
 
             var place = Assert.Single(places);
             Assert.Equal("Market Hall, Vilnius", place.DisplayName);
             Assert.Equal(54.68, place.Latitude, 5);
             Assert.Equal(25.29, place.Longitude, 5);
+            Assert.Empty(errors);
+            Assert.All(listed, x => Assert.Equal(new[] { "Fuel station, Vilnius", "Market Hall, Vilnius" }, x));
         }
 
         // Job 40: the route search of route planning (RouteManager.SearchRoute, whose WPF stops

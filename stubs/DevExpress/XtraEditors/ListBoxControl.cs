@@ -49,6 +49,9 @@ namespace DevExpress.XtraEditors
         public UserLookAndFeel LookAndFeel { get; }
         public IStyleController StyleController { get; set; }
 
+        /// <summary>A new source, or none, keeps DisplayMember (the WinForms list drops it with a null source).</summary>
+        public new object DataSource { get => base.DataSource; set { string member = DisplayMember; base.DataSource = value; DisplayMember = member; } }
+
         public int ItemCount => Items.Count;
         public string GetItemText(int index) => index >= 0 && index < Items.Count ? GetItemText(Items[index]) : "";
         public object GetItem(int index) => index >= 0 && index < Items.Count ? Items[index] : null;
