@@ -258,7 +258,16 @@ namespace DevExpress.XtraEditors
 
     public class PictureEdit : BaseEdit
     {
-        readonly PictureBox box = new PictureBox { Dock = DockStyle.Fill, BackColor = Color.Transparent };
+        readonly PictureBox box = new Box { Dock = DockStyle.Fill, BackColor = Color.Transparent };
+
+        /// <summary>
+        /// A picture box drawn straight to its window: through Mono's double buffer a 24-bit image
+        /// (a JPEG) that fills the whole box showed blank.
+        /// </summary>
+        sealed class Box : PictureBox
+        {
+            public Box() { SetStyle(ControlStyles.OptimizedDoubleBuffer, false); }
+        }
 
         public PictureEdit()
         {
