@@ -71,6 +71,15 @@ namespace TavlServer
             foreach (var table in ConfigurationLookups.Concat(_store.Data.Tables.Cast<DataTable>().Select(t => t.TableName).Where(t => t.EndsWith("Mapping", StringComparison.Ordinal))))
                 dataSet.Tables.Add(_store.Copy(table.ToUpperInvariant(), table, r => (!r.Table.Columns.Contains("ModuleTypeId") || r.IsNull("ModuleTypeId") || r.Field<int>("ModuleTypeId") == moduleType)
                     && (table != "ModuleTypeModification" || Equals(r["ModuleTypeModificationId"], modification))));
+            // A value carries its parameter's name, pattern and comment (the module type's parameter
+            // of its ParameterId), which the editor shows and checks the value by.
+            foreach (DataRow row in dataSet.Tables["CONFIGURATIONVALUE"].Rows)
+            {
+                var parameter = dataSet.Tables["CONFIGURATIONPARAMETER"].AsEnumerable().FirstOrDefault(p => Equals(p["ParameterId"], row["ParameterId"]));
+                if (parameter != null)
+                    foreach (var column in new[] { "Name", "Regexp", "Comment" })
+                        row[column] = parameter[column];
+            }
             var dataSources = _store.Copy("DATASOURCE", "DataSource", r => r.Field<int>("ObjectId") == objectId, DataSourceColumns);
             dataSources.Columns.Add("SourceName", typeof(string));
             foreach (DataRow row in dataSources.Rows)

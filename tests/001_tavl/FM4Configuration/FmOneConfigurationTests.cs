@@ -13,7 +13,8 @@ namespace Tests.FM4Configuration
 {
     /// <summary>
     /// Job 72: an FM_ONE object's configuration (FrmConfiguration) against the stand-in server
-    /// (data/configuration.xml), as the objects list's Configuration item opens it.
+    /// (data/configuration.xml), as the objects list's Configuration item opens it: its parameters
+    /// listed by name, a value checked by its parameter's pattern, a changed one saved.
     /// </summary>
     public class FmOneConfigurationTests
     {
@@ -59,9 +60,21 @@ namespace Tests.FM4Configuration
                     var grid = (DataGrid)Find(form, "moduleConfigurationDataGrid");
                     var values = (DataView)grid.DataSource;
                     Assert.Equal(2, grid.BindingContext[values].Count);
+                    // The grid's first column shows each parameter's name.
+                    Assert.Equal(new[] { "Data send period", "GPRS APN" }, Enumerable.Range(0, 2).Select(i => grid[i, 0] as string).OrderBy(x => x).ToArray());
+                    var save = (Button)Find(form, "btnSave");
+                    var errors = (ErrorProvider)form.GetType().GetField("moduleConfigurationErrorProvider", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+                    // A period of letters is refused by its parameter's pattern; the number is put back.
+                    var period = values.Cast<DataRowView>().Single(r => (string)r["ParameterValue"] == "60");
+                    period["ParameterValue"] = "abc";
+                    answer.Start();
+                    save.PerformClick();
+                    answer.Stop();
+                    Assert.NotEmpty(errors.GetError(save));
+                    period["ParameterValue"] = "60";
                     values.Cast<DataRowView>().Single(r => (string)r["ParameterValue"] == "internet.test")["ParameterValue"] = "internet.changed";
                     answer.Start();
-                    ((Button)Find(form, "btnSave")).PerformClick();
+                    save.PerformClick();
                     answer.Stop();
                 }
 
@@ -70,7 +83,7 @@ namespace Tests.FM4Configuration
                     form.Show();
                     Application.DoEvents();
                     var values = (DataView)((DataGrid)Find(form, "moduleConfigurationDataGrid")).DataSource;
-                    Assert.Contains(values.Cast<DataRowView>(), r => (string)r["ParameterValue"] == "internet.changed");
+                    Assert.Equal(new[] { "60", "internet.changed" }, values.Cast<DataRowView>().Select(r => (string)r["ParameterValue"]).OrderBy(x => x).ToArray());
                 }
             }
         }
