@@ -293,6 +293,18 @@ namespace Tests.Zones
                 Assert.Empty(asked);
                 Assert.Equal(new[] { "VAN-2" }, Ticked(objects, "Number"));
                 Assert.Equal(new[] { "Office" }, Ticked(recipients, "Name"));
+                // A click on the other rule, then back on the new one: each shows its own name and ticks
+                // (its type, saved, no longer to be changed).
+                var list = Field<DataGridView>(rules, "rulesDataGridView");
+                ClickCell(list, "No data", "Name");
+                Assert.Equal("No data", Field<TextBox>(rules, "nameTextBox").Text);
+                Assert.False(Field<DevExpress.XtraEditors.LookUpEdit>(rules, "typeLookUpEdit").Enabled);
+                Assert.Empty(Ticked(objects, "Number"));
+                Assert.Equal(new[] { "Office" }, Ticked(recipients, "Name"));
+                ClickCell(list, "Oil watch", "Name");
+                Assert.Equal("Oil watch", Field<TextBox>(rules, "nameTextBox").Text);
+                Assert.Equal(new[] { "VAN-2" }, Ticked(objects, "Number"));
+                Assert.Equal(new[] { "Office" }, Ticked(recipients, "Name"));
                 rules.Dispose();
             });
 
@@ -325,8 +337,14 @@ namespace Tests.Zones
 
         static void Tick(DataGridView grid, string name)
         {
+            ClickCell(grid, name, "Assigned");
+        }
+
+        /// <summary>A user's click on the cell of the column in the row showing the name.</summary>
+        static void ClickCell(DataGridView grid, string name, string column)
+        {
             var row = grid.Rows.Cast<DataGridViewRow>().Single(r => r.Cells.Cast<DataGridViewCell>().Any(c => name.Equals(c.Value)));
-            var box = grid.GetCellDisplayRectangle(grid.Columns["Assigned"].Index, row.Index, false);
+            var box = grid.GetCellDisplayRectangle(grid.Columns[column].Index, row.Index, false);
             var click = new MouseEventArgs(MouseButtons.Left, 1, box.X + box.Width / 2, box.Y + box.Height / 2, 0);
             foreach (var step in new[] { "OnMouseDown", "OnMouseUp", "OnMouseClick" })
                 typeof(DataGridView).GetMethod(step, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { click });

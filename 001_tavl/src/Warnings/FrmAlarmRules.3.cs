@@ -320,6 +320,12 @@ namespace tavl.Warnings
                     return;
                 }
 
+                // Mono's grid raises this while it enters the clicked rule's cell; a reset of the
+                // rules (the data set's AcceptChanges below, a save's too) rebuilds its rows under
+                // it, and it then enters a cell of a dropped row (ArgumentOutOfRangeException). The
+                // grid is spared the reset; the form's own reaction to it runs below.
+                _rulesBindingSource.RaiseListChangedEvents = false;
+
                 // Moving to another row with unsaved edits asks whether to save them before the
                 // new row's id is read.
                 if (_frmAlarmRulesDataSet.HasChanges())
@@ -335,6 +341,7 @@ namespace tavl.Warnings
                 }
 
                 AssignedDataFilter(true);
+                OnRulesBindingSourceListChanged(_rulesBindingSource, new ListChangedEventArgs(ListChangedType.Reset, -1));
                 CheckSaveButtonEnabled();
             }
             catch (Exception ex)
@@ -343,6 +350,10 @@ namespace tavl.Warnings
                 {
                     Log.DebugFormat("OnRulesBindingSourcePositionChanged(): {0}", ex);
                 }
+            }
+            finally
+            {
+                _rulesBindingSource.RaiseListChangedEvents = true;
             }
         }
 
