@@ -366,6 +366,7 @@ namespace Tests.Jobs
         public void Job62_AGprsCommandIsSentToAnObjectFromTheGprsCommandsWindow()
         {
             string shown = null;
+            var shownIn = TimeSpan.MaxValue;
             var reached = new List<bool>();
             var sent = new List<System.Data.DataRow>();
             var errors = _window.Run(form =>
@@ -393,8 +394,11 @@ namespace Tests.Jobs
                     MainWindow.Field<DevExpress.XtraEditors.SimpleButton>(dialog, "btnSend").PerformClick();
                     // The configuration tab: Sleep Mode and Sleep Timeout ticked where the window shows them, then
                     // Deep Sleep chosen and 60 typed in their boxes, sent with one click (profile 1: ids 1000, 1001).
+                    // It shows within a couple of seconds: a click made while it lays out is lost.
+                    var watch = System.Diagnostics.Stopwatch.StartNew();
                     MainWindow.Field<DevExpress.XtraTab.XtraTabControl>(dialog, "mainTabControl").SelectedTabPage = MainWindow.Field<DevExpress.XtraTab.XtraTabPage>(dialog, "configurationTabPage");
                     Application.DoEvents();
+                    shownIn = watch.Elapsed;
                     foreach (var typed in new[] { new { name = "Sleep Mode", text = "Deep Sleep" }, new { name = "Sleep Timeout", text = "60" } })
                     {
                         var box = Descendants(MainWindow.Field<TableLayoutPanel>(dialog, "groupsLayoutPanel")).OfType<CheckBox>().First(b => b.Text == typed.name);
@@ -420,6 +424,7 @@ namespace Tests.Jobs
             Assert.Empty(errors);
             Assert.Equal(new[] { true, true, true, true, true, true }, reached);
             Assert.Equal("SUCCESS", shown);
+            Assert.InRange(shownIn, TimeSpan.Zero, TimeSpan.FromSeconds(5));
             var last = sent.Skip(sent.Count - 3).ToList();
             Assert.All(last, row => Assert.Equal(48, Convert.ToInt32(row["GprsCommandId"])));
             Assert.All(last, row => Assert.Equal(11, Convert.ToInt32(row["ObjectId"])));

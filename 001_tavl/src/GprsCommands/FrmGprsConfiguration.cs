@@ -180,7 +180,10 @@ namespace tavl.GprsCommands
                 control = new TableLayoutPanel();
                 control.SuspendLayout();
                 groupControl.Controls.Add(control);
-                control.Dock = DockStyle.Fill;
+                // Docked at the top, not filling: Mono sizes an AutoSize group box from a filling
+                // child's bounds plus its own padding, so each layout grew the box (and the child
+                // with it) by 13 px, and showing the tab took 15 s of layouts that lost clicks.
+                control.Dock = DockStyle.Top;
                 control.Name = name;
                 control.AutoSize = true;
                 control.AutoSizeMode = AutoSizeMode.GrowOnly;
@@ -223,7 +226,8 @@ namespace tavl.GprsCommands
                 control.SuspendLayout();
                 subGroupControl.Controls.Add(control);
                 control.Name = name;
-                control.Dock = DockStyle.Fill;
+                // At the top, as the group layout (GetGroupLayout).
+                control.Dock = DockStyle.Top;
                 control.ColumnCount = 2;
                 // Both columns get an equal percentage weight, so label and value columns share
                 // the width evenly; the absolute numbers only matter relative to each other.
