@@ -54,9 +54,9 @@ namespace TavlServer
             return string.Format(CultureInfo.InvariantCulture, "{0:0.00000}, {1:0.00000}", latitude, longitude);
         }
 
+        /// <summary>The places of the session's user (the program sends its user's id here, LookUpAddressForm).</summary>
         public DataSet GetLoginLocations(int clientId)
         {
-            Client(clientId);
             return NewDataSet(_store.Copy("LOGINLOCATIONS", "LoginLocation", r => r.Field<int>("LoginId") == LoginId));
         }
 

@@ -94,13 +94,13 @@ namespace Tests.Map
         {
             var places = Nominatim.Default.Search("market", false, true, 25, null);
             var listed = new List<string[]>();
+            var boxes = new List<string>();
             var errors = _window.Run(form =>
             {
-                // The window of the Look up address item (it asks for the user's saved places by the
-                // user's id, which the stand-in server takes for a client's and refuses for this
-                // user: the error box is answered).
+                // The window of the Look up address item (it reads the user's saved places by the
+                // user's id: no error box).
                 var item = MainWindow.Field<BarButtonItem>(form, "lookUpAddressBarButtonItem");
-                using (Tests.Zones.GeofencingAndWarningJobsTests.Answer(DialogResult.OK))
+                using (Tests.Zones.GeofencingAndWarningJobsTests.Answer(DialogResult.OK, boxes))
                     item.PerformClick();
                 var lookUp = (Form)form.GetType().GetProperty("LookUpAddressForm").GetValue(form);
                 var list = MainWindow.Field<DevExpress.XtraEditors.ListBoxControl>(lookUp, "placesListBoxControl");
@@ -120,6 +120,7 @@ namespace Tests.Map
             Assert.Equal(54.68, place.Latitude, 5);
             Assert.Equal(25.29, place.Longitude, 5);
             Assert.Empty(errors);
+            Assert.Empty(boxes);
             Assert.All(listed, x => Assert.Equal(new[] { "Fuel station, Vilnius", "Market Hall, Vilnius" }, x));
         }
 
