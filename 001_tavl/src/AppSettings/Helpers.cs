@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Configuration;
 using System.ComponentModel;
+using System.Drawing;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -12,13 +13,11 @@ namespace tavl.AppSettings
     {
         public static AppSettings GetLast()
         {
-            // GetAppConfigSettings saves the settings, so it runs before the user file is read:
-            // read first, the file gave the values of the last save instead of the current ones.
-            var appConfigSettings = GetAppConfigSettings();
-            // Order matters: user file, then application settings, then the key/value section;
-            // GroupBy keeps the first per name, so earlier sources win.
-            var lst = GetUserSettings()
-                .Concat(appConfigSettings)
+            // Order matters: application settings, then user file, then the key/value section;
+            // GroupBy keeps the first per name, so earlier sources win: the settings' current
+            // values, then the other settings the user file holds.
+            var lst = GetAppConfigSettings()
+                .Concat(GetUserSettings())
                 .Concat(GetSettings())
                 .GroupBy(x => x.Name)
                 .Select(x => x.FirstOrDefault())
@@ -29,14 +28,16 @@ namespace tavl.AppSettings
 
         public static IEnumerable<AppSetting> GetAppConfigSettings()
         {
-            // Saving first writes current application settings to the user file, so the user-file
-            // read sees them as well.
+            // Saving first writes the user file, which a user who saved no settings yet has not,
+            // so that the user-file read finds it.
             AppConfig.Default.Save();
 
+            // The settings only, not the other members of the settings class (Context,
+            // IsSynchronized).
             var properties = TypeDescriptor
                 .GetProperties(AppConfig.Default)
                 .Cast<PropertyDescriptor>()
-                .Where(x => x.PropertyType.IsSerializable);
+                .Where(x => x.PropertyType.IsSerializable && AppConfig.Default.Properties[x.Name] != null);
             return properties.Select(p => new AppSetting(p));
         }
 
@@ -85,15 +86,22 @@ namespace tavl.AppSettings
                 if (name == null || !imported.TryGetValue(name.Value, out setting) || setting.Value == null)
                     continue;
 
-                // ChangeArray writes string arrays only: an array setting the user file holds in
-                // another form (ArrayOfInt, or an empty value as Mono saves an unread setting) is
-                // left as it is instead of failing the whole import.
+                // A colour is in the file as the export writes it (RGBA(r,g,b,a)), which the
+                // settings don't read (the default took its place): it goes in as they write it.
+                var property = AppConfig.Default.Properties[name.Value];
+                if (property != null && property.PropertyType == typeof(Color))
+                    setting = new Setting(setting.Name, setting.Type, TypeDescriptor.GetConverter(typeof(Color)).ConvertToInvariantString(Converter.ParseColor((string)setting.Value)));
+
+                // ChangeArray writes string arrays only, ChangeValue text: a setting the user file
+                // holds in another form (an array as ArrayOfInt, a number as XML, or an empty value
+                // as Mono saves a setting without one) is left as it is instead of failing the
+                // whole import or being written in a form it is not read back from.
                 if (setting.Type == typeof(System.Array))
                 {
                     if (element.Descendants("ArrayOfString").Any())
                         element.ChangeArray(setting);
                 }
-                else
+                else if ((string)element.Attribute("serializeAs") == "String")
                     element.ChangeValue(setting);
             }
             userSettings.Save(path);
