@@ -53,15 +53,12 @@ settings="<tavl.Properties.Settings>
       <setting name=\"tavl_Tavlentry_Tavlentry\" serializeAs=\"String\"><value>$entry</value></setting>
       <setting name=\"ClientId\" serializeAs=\"String\"><value>demo</value></setting>
     </tavl.Properties.Settings>"
-# A user.config from an earlier start is kept, so the settings the user changed stay. Mono saves there
-# every setting it did not read with an empty value, which a later start would read (it drew no main
-# window): those are dropped, to take their defaults again; and its save at exit leaves the section of
-# the server settings without them: that section is written anew then.
+# A user.config from an earlier start is kept, so the settings the user changed stay. Mono's save at
+# exit leaves the section of the server settings without them: that section is written anew then.
 kept=
 if [ -f "$user_dir/user.config" ]; then
   kept=$user_dir/user.config
-  settings=$settings perl -0pi -e 's{\s*<setting name="\w+" serializeAs="\w+">\s*(<value>\s*</value>|<value />)\s*</setting>}{}g;
-    /"tavl_WebRef_Service"/ or s{<tavl\.Properties\.Settings>.*?</tavl\.Properties\.Settings>}{$ENV{settings}}s
+  settings=$settings perl -0pi -e '/"tavl_WebRef_Service"/ or s{<tavl\.Properties\.Settings>.*?</tavl\.Properties\.Settings>}{$ENV{settings}}s
     or s{<userSettings>}{<userSettings>$ENV{settings}}' "$kept"
 fi
 sed -i -e "/<setting name=\"tavl_WebRef_Service\"/{/<value>/!n;s|<value>.*</value>|<value>$url</value>|}" \

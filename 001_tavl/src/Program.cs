@@ -51,6 +51,8 @@ namespace tavl
             Application.ThreadException += OnThreadException;
 
             TryLoadConfigFromTavlDirectory();
+            AppConfig.Default.SettingsSaving += AppSettings.Helpers.SaveValues;
+            Properties.Settings.Default.SettingsSaving += AppSettings.Helpers.SaveValues;
 
 		    Application.EnableVisualStyles();
 		    Application.SetCompatibleTextRenderingDefault(false);

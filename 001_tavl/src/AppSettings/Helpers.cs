@@ -2,10 +2,13 @@ using System.Collections.Generic;
 using System.Configuration;
 using System.ComponentModel;
 using System.Drawing;
+using System.Globalization;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using System.Xml.Linq;
+using System.Xml.Serialization;
 
 namespace tavl.AppSettings
 {
@@ -106,6 +109,31 @@ namespace tavl.AppSettings
             }
             userSettings.Save(path);
             AppConfig.Default.Reload();
+        }
+
+        /// <summary>
+        /// Has a save of the settings write each setting's value (a handler of SettingsSaving).
+        /// Mono's settings provider writes a setting that was neither set nor loaded from a file
+        /// since the settings were loaded (one read with its default value as well) with an empty
+        /// value, which a later read takes for an empty string or fails on (FormatException, or an
+        /// exception in the XmlSerializer's reader) and reads as the default: setting the value to
+        /// itself has it written; one kept as XML whose value is null is written as the
+        /// XmlSerializer writes null, as Mono writes that empty too. A value kept as XML that the
+        /// file gave is left as it is.
+        /// </summary>
+        public static void SaveValues(object sender, CancelEventArgs e)
+        {
+            foreach (SettingsPropertyValue value in ((SettingsBase)sender).PropertyValues)
+            {
+                if (value.Property.SerializeAs == SettingsSerializeAs.String || value.SerializedValue == null)
+                    value.PropertyValue = value.PropertyValue;
+                if (value.Property.SerializeAs == SettingsSerializeAs.Xml && value.SerializedValue == null)
+                {
+                    var none = new StringWriter(CultureInfo.InvariantCulture);
+                    new XmlSerializer(value.Property.PropertyType).Serialize(none, null);
+                    value.SerializedValue = none.ToString();
+                }
+            }
         }
 
         public static IEnumerable<Setting> GetSettings()
