@@ -175,7 +175,24 @@ namespace tavl.WebRef {
                 userState = Guid.NewGuid();
                 Log.DebugFormat("No user state for {0}. New user state: {1}", methodName, userState);
             }
-            base.InvokeAsync(methodName, parameters, (x) => { OnInvokeAsyncCompleted(x, methodName, parameters, callback, userState, retryCount, stopwatch); }, userState);
+            // The call starts without the caller's synchronization context, and its completion is
+            // posted to that context. Mono's HTTP client awaits without ConfigureAwait(false) on the
+            // thread that starts a request: started on the UI thread, the rest of the request (reading
+            // its answer) was posted to that thread, and a synchronous call there then waited for one
+            // of the two connections such requests held, until they timed out after 100 s.
+            var context = System.Threading.SynchronizationContext.Current;
+            System.Threading.SynchronizationContext.SetSynchronizationContext(null);
+            try {
+                base.InvokeAsync(methodName, parameters, (x) => {
+                    if (context == null)
+                        OnInvokeAsyncCompleted(x, methodName, parameters, callback, userState, retryCount, stopwatch);
+                    else
+                        context.Post(y => OnInvokeAsyncCompleted(y, methodName, parameters, callback, userState, retryCount, stopwatch), x);
+                }, userState);
+            }
+            finally {
+                System.Threading.SynchronizationContext.SetSynchronizationContext(context);
+            }
         }
         
         private void OnInvokeAsyncCompleted(object state, string methodName, object[] parameters, System.Threading.SendOrPostCallback callback, object userState, int retryCount, Stopwatch stopwatch) {
