@@ -1,10 +1,14 @@
 using System.Collections.Generic;
 using System.Configuration;
 using System.ComponentModel;
+using System.Drawing;
+using System.Globalization;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using System.Xml.Linq;
+using System.Xml.Serialization;
 
 namespace tavl.AppSettings
 {
@@ -12,13 +16,11 @@ namespace tavl.AppSettings
     {
         public static AppSettings GetLast()
         {
-            // GetAppConfigSettings saves the settings, so it runs before the user file is read:
-            // read first, the file gave the values of the last save instead of the current ones.
-            var appConfigSettings = GetAppConfigSettings();
-            // Order matters: user file, then application settings, then the key/value section;
-            // GroupBy keeps the first per name, so earlier sources win.
-            var lst = GetUserSettings()
-                .Concat(appConfigSettings)
+            // Order matters: application settings, then user file, then the key/value section;
+            // GroupBy keeps the first per name, so earlier sources win: the settings' current
+            // values, then the other settings the user file holds.
+            var lst = GetAppConfigSettings()
+                .Concat(GetUserSettings())
                 .Concat(GetSettings())
                 .GroupBy(x => x.Name)
                 .Select(x => x.FirstOrDefault())
@@ -29,14 +31,16 @@ namespace tavl.AppSettings
 
         public static IEnumerable<AppSetting> GetAppConfigSettings()
         {
-            // Saving first writes current application settings to the user file, so the user-file
-            // read sees them as well.
+            // Saving first writes the user file, which a user who saved no settings yet has not,
+            // so that the user-file read finds it.
             AppConfig.Default.Save();
 
+            // The settings only, not the other members of the settings class (Context,
+            // IsSynchronized).
             var properties = TypeDescriptor
                 .GetProperties(AppConfig.Default)
                 .Cast<PropertyDescriptor>()
-                .Where(x => x.PropertyType.IsSerializable);
+                .Where(x => x.PropertyType.IsSerializable && AppConfig.Default.Properties[x.Name] != null);
             return properties.Select(p => new AppSetting(p));
         }
 
@@ -85,19 +89,51 @@ namespace tavl.AppSettings
                 if (name == null || !imported.TryGetValue(name.Value, out setting) || setting.Value == null)
                     continue;
 
-                // ChangeArray writes string arrays only: an array setting the user file holds in
-                // another form (ArrayOfInt, or an empty value as Mono saves an unread setting) is
-                // left as it is instead of failing the whole import.
+                // A colour is in the file as the export writes it (RGBA(r,g,b,a)), which the
+                // settings don't read (the default took its place): it goes in as they write it.
+                var property = AppConfig.Default.Properties[name.Value];
+                if (property != null && property.PropertyType == typeof(Color))
+                    setting = new Setting(setting.Name, setting.Type, TypeDescriptor.GetConverter(typeof(Color)).ConvertToInvariantString(Converter.ParseColor((string)setting.Value)));
+
+                // ChangeArray writes string arrays only, ChangeValue text: a setting the user file
+                // holds in another form (an array as ArrayOfInt, a number as XML, or an empty value
+                // as Mono saves a setting without one) is left as it is instead of failing the
+                // whole import or being written in a form it is not read back from.
                 if (setting.Type == typeof(System.Array))
                 {
                     if (element.Descendants("ArrayOfString").Any())
                         element.ChangeArray(setting);
                 }
-                else
+                else if ((string)element.Attribute("serializeAs") == "String")
                     element.ChangeValue(setting);
             }
             userSettings.Save(path);
             AppConfig.Default.Reload();
+        }
+
+        /// <summary>
+        /// Has a save of the settings write each setting's value (a handler of SettingsSaving).
+        /// Mono's settings provider writes a setting that was neither set nor loaded from a file
+        /// since the settings were loaded (one read with its default value as well) with an empty
+        /// value, which a later read takes for an empty string or fails on (FormatException, or an
+        /// exception in the XmlSerializer's reader) and reads as the default: setting the value to
+        /// itself has it written; one kept as XML whose value is null is written as the
+        /// XmlSerializer writes null, as Mono writes that empty too. A value kept as XML that the
+        /// file gave is left as it is.
+        /// </summary>
+        public static void SaveValues(object sender, CancelEventArgs e)
+        {
+            foreach (SettingsPropertyValue value in ((SettingsBase)sender).PropertyValues)
+            {
+                if (value.Property.SerializeAs == SettingsSerializeAs.String || value.SerializedValue == null)
+                    value.PropertyValue = value.PropertyValue;
+                if (value.Property.SerializeAs == SettingsSerializeAs.Xml && value.SerializedValue == null)
+                {
+                    var none = new StringWriter(CultureInfo.InvariantCulture);
+                    new XmlSerializer(value.Property.PropertyType).Serialize(none, null);
+                    value.SerializedValue = none.ToString();
+                }
+            }
         }
 
         public static IEnumerable<Setting> GetSettings()
