@@ -38,6 +38,8 @@ done
 if [ -z "$url" ]; then cat "$log" >&2; echo "The stand-in server did not start." >&2; exit 1; fi
 entry=${url%%/webservices/*}/tavlentry/tavlentry.asmx
 echo "Stand-in server: $url (its log: $log)"
+# The program's own HTTP requests (geocoder, directions) go through the server's HTTP proxy (ServiceGeo).
+proxy=$(sed -n 's/^.* through the HTTP proxy \(http:[^ ]*\)$/\1/p' "$log")
 
 # Point the program's settings at the server: tavl.exe.config, and the user.config of this
 # tavl.exe, where Mono reads user-scoped settings from (it leaves those of tavl.exe.config unread).
@@ -74,6 +76,7 @@ mkdir -p "$user_dir"
 EOF
 
 export MONO_IOMAP=all
+export http_proxy=${http_proxy:-$proxy}
 export no_proxy="127.0.0.1,localhost${no_proxy:+,$no_proxy}"
 status=0
 # The program finds its map plug-ins and report files in the current folder.
