@@ -248,7 +248,7 @@ namespace tavl
         /// <summary>
         /// Only double values with a positive, known data source id are converted to display units;
         /// anything else, including a null DataSourceId (mapped to -1) or 0, passes through
-        /// unchanged and is then stored in the string Value column.
+        /// unchanged, so the Value column holds display text or the raw number.
         /// </summary>
         private object FormatValue(DataRow eventLogDataRow)
         {
@@ -309,7 +309,7 @@ namespace tavl
                 new DataColumn("Number") { DataType = typeof(string) },
                 new DataColumn("DateTime") { DataType = typeof(DateTime) },
                 new DataColumn("EventName") { DataType = typeof(string) },
-                new DataColumn("Value") { DataType = typeof(string) },
+                new DataColumn("Value") { DataType = typeof(object) },
                 new DataColumn("Min") { DataType = typeof(double) },
                 new DataColumn("Max") { DataType = typeof(double) },
                 new DataColumn("Altitude") { DataType = typeof(int) },

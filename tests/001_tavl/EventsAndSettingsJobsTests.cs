@@ -42,11 +42,17 @@ namespace Tests.Jobs
             await AdministrationJobsTests.LogIn();
             var events = await Task.Run(() => SessionData.Service.GetClientEvents(TrackData.ClientId, DateTime.Now.AddHours(-1), DateTime.Now.AddHours(1)));
 
-            // The table the events grids list; confirming finds the event's row by its id in it.
-            DataTable listed = EventFormatter.Format(events);
-            Assert.Equal(new[] { "Ignition on", "Ignition off" }, listed.AsEnumerable().Select(r => r.Field<string>("EventName")).ToArray());
+            // Listed in the events list as found events are (the table it lists; confirming finds the
+            // event's row by its id in it): a value the client has no data source to show (as the
+            // test client, without trailers) is shown with its unit and format.
+            var grid = new telleza.EventsGridControl();
+            grid.SetEventsDataSet(events);
+            var listed = (DataTable)grid.EventsBindingSource.DataSource;
+            Assert.Equal(new[] { "Ignition on", "Ignition off", "Fuel level low" }, listed.AsEnumerable().Select(r => r.Field<string>("EventName")).ToArray());
+            Assert.Equal(12.5.ToString("0.0") + " (%)", ((DevExpress.XtraGrid.Views.Grid.GridView)Field(grid, "gridView")).GetRowCellDisplayText(2, "Value"));
             Assert.NotNull(listed.Rows.Find(42L));
-            Assert.True(await Task.Run(() => SessionData.Service.ConfirmEventLog(42)));
+            // No await from here: the grid made this thread's context a window one, which nothing pumps.
+            Assert.True(SessionData.Service.ConfirmEventLog(42));
         }
 
         [Fact]

@@ -98,19 +98,22 @@ namespace Tests.Jobs
             Assert.Equal(before + 3, kept);
         }
 
-        // Job 34: Trace events on (as the common settings set it), an event the server gets while
-        // the new events window polls is listed there; confirmed, it leaves the list and the server
-        // keeps who confirmed it.
+        // Job 34: Trace events on (as the common settings set it), events the server gets while
+        // the new events window polls are listed there; a digital one selected (after the other)
+        // shows its value as its data source names it and is put on the map; confirmed, they leave
+        // the list and the server keeps who confirmed them.
         [Fact]
         public void Job34_AnEventArrivingWhileTracedIsListedAsNewAndConfirmed()
         {
             var events = _window.Store.Table("EventLog");
             int interval = AppConfig.Default.TraceEventsInterval, listed = 0, left = -1;
             DataRow arrived = null;
+            string shown = null, pushpin = null;
             var errors = _window.Run(form =>
             {
                 var grid = MainWindow.Field<telleza.EventsGridControl>(form.GetType().GetProperty("NewEventsForm").GetValue(form), "eventsGridControl");
                 var panel = (DevExpress.XtraBars.Docking.DockPanel)form.GetType().GetProperty("NewEventsDockPanel").GetValue(form);
+                var frame = MainWindow.Frame(tavl.Mapping.MapsManager.Default.GetActiveMap().MapControl);
                 // Dated before the trace starts: only the poll of new events finds it.
                 var at = DateTime.Now.AddSeconds(-1);
                 AppConfig.Default.TraceEventsInterval = 10;
@@ -118,9 +121,21 @@ namespace Tests.Jobs
                 try
                 {
                     arrived = events.Rows.Add(501L, 11, 104L, at, "Alarm button", null, 1.0, 1.0, 1.0, true);
-                    MainWindow.Pump(() => grid.EventsBindingSource != null && grid.EventsBindingSource.Count > 0, 30);
+                    events.Rows.Add(502L, 11, 102L, at, "Door closed", 36, 0.0, 0.0, 0.5, false);
+                    MainWindow.Pump(() => grid.EventsBindingSource != null && grid.EventsBindingSource.Count > 1, 30);
                     listed = grid.EventsBindingSource == null ? 0 : grid.EventsBindingSource.Count;
+                    // The rows clicked as the list's position (the window's grid may be one an
+                    // earlier job's end disposed with the panel's floating window).
+                    var list = grid.EventsBindingSource;
+                    int digital = list.Find("EventLogId", 502L);
+                    list.Position = 1 - digital;
+                    int before = frame.Scripts.Count;
+                    list.Position = digital;
+                    shown = ((DataRowView)list.Current)["Value"].ToString();
+                    MainWindow.Pump(() => frame.Scripts.Skip(before).Any(x => x.StartsWith("AddPushpin")), 10);
+                    pushpin = frame.Scripts.Skip(before).FirstOrDefault(x => x.StartsWith("AddPushpin"));
                     EventLogService.Instance.Confirm(501);
+                    EventLogService.Instance.Confirm(502);
                     MainWindow.Pump(() => !arrived.IsNull("LoginId") && grid.EventsBindingSource.Count == 0);
                     left = grid.EventsBindingSource.Count;
                 }
@@ -133,7 +148,10 @@ namespace Tests.Jobs
             });
 
             Assert.Empty(errors);
-            Assert.Equal(1, listed);
+            Assert.Equal(2, listed);
+            Assert.Equal("Closed", shown);
+            Assert.Contains("'VAN-1'", pushpin);
+            Assert.Contains("Door closed Closed", pushpin);
             Assert.Equal(0, left);
             Assert.False(arrived.IsNull("LoginId"));
         }

@@ -913,10 +913,11 @@ namespace tavl.Mapping
         {
             var pushpin = PushpinFactory.PushpinFromMessageRow(sourceRow.Row);
             var name = sourceRow["EventName"].ToString();
-            // The value is parsed with invariant culture and converted from metric to the display
-            // units.
-            var valueDouble = AppConfig.CurrentDisplayUnitsConverter.DisplayUnitsFrom(sourceRow["Units"].ToString(), Convert.ToDouble(sourceRow["Value"], CultureInfo.InvariantCulture));
-            var units = AppConfig.CurrentDisplayUnitsConverter.DisplayLocalizedUnitsStringFromMetricUnitsString(sourceRow["Units"].ToString());
+            // Display text of the event formatter (an interpretation, or a number with its unit) is
+            // shown as it is; a number is converted from metric to the display units.
+            var value = sourceRow["Value"];
+            var valueDouble = value is string ? value : AppConfig.CurrentDisplayUnitsConverter.DisplayUnitsFrom(sourceRow["Units"].ToString(), Convert.ToDouble(value, CultureInfo.InvariantCulture));
+            var units = value is string ? string.Empty : AppConfig.CurrentDisplayUnitsConverter.DisplayLocalizedUnitsStringFromMetricUnitsString(sourceRow["Units"].ToString());
             var date = (DateTime)sourceRow["DateTime"];
             var time = (new DateTime()).Add(date.TimeOfDay);
             var dateTime = time.ToString("HH:mm:ss");

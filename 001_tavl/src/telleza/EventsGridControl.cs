@@ -188,7 +188,9 @@ namespace telleza {
 
     private void OnGridViewCustomColumnDisplayText(object sender, CustomColumnDisplayTextEventArgs e) {
       try {
-        if (e.Column.FieldName != "Value") {
+        // A value the event formatter made display text (an interpretation, or a number with its
+        // unit) is shown as it is.
+        if (e.Column.FieldName != "Value" || e.Value is string) {
           return;
         }
 
