@@ -36,6 +36,9 @@ namespace TavlServer
                     row["Units"] = dataSource["Units"];
                     row["Format"] = dataSource["Format"];
                 }
+                // An event without a unit has "-", which the events list shows as no unit.
+                if (string.IsNullOrEmpty(row["Units"] as string))
+                    row["Units"] = "-";
                 var login = row.IsNull("LoginId") ? null : _store.Find("Login", "LoginId", row["LoginId"]);
                 if (login != null)
                     row["Username"] = login["Name"];

@@ -49,7 +49,9 @@ namespace Tests.Jobs
             grid.SetEventsDataSet(events);
             var listed = (DataTable)grid.EventsBindingSource.DataSource;
             Assert.Equal(new[] { "Ignition on", "Ignition off", "Fuel level low" }, listed.AsEnumerable().Select(r => r.Field<string>("EventName")).ToArray());
-            Assert.Equal(12.5.ToString("0.0") + " (%)", ((DevExpress.XtraGrid.Views.Grid.GridView)Field(grid, "gridView")).GetRowCellDisplayText(2, "Value"));
+            var view = (DevExpress.XtraGrid.Views.Grid.GridView)Field(grid, "gridView");
+            Assert.Equal(12.5.ToString("0.0") + " (%)", view.GetRowCellDisplayText(2, "Value"));
+            Assert.DoesNotContain("(", view.GetRowCellDisplayText(0, "Value"));
             Assert.NotNull(listed.Rows.Find(42L));
             // No await from here: the grid made this thread's context a window one, which nothing pumps.
             Assert.True(SessionData.Service.ConfirmEventLog(42));
