@@ -413,11 +413,8 @@ namespace DevExpress.XtraBars
         void AttachEditor(ToolStripControlHost host)
         {
             if (edit == null) return;
-            // The editor takes the item's value before it gets the item's handlers, so showing a
-            // link raises none of the item's events (as the grid's editors).
-            var editor = ((RepositoryItem)Activator.CreateInstance(edit.GetType())).CreateEditor();
-            editor.EditValue = editValue;
-            editor.Properties.Assign(edit);
+            // Showing a link raises none of the item's events (as the grid's editors).
+            var editor = edit.CreateEditor(editValue);
             editor.Width = width;
             if (EditHeight > 0) editor.Height = EditHeight;
             editorHeight = editor.Height;

@@ -85,6 +85,18 @@ namespace DevExpress.XtraEditors.Repository
             return editor;
         }
 
+        /// <summary>
+        /// A new editor of this item's kind holding the value, which it takes before it gets this
+        /// item's settings and handlers, so taking it raises none of the item's events.
+        /// </summary>
+        internal BaseEdit CreateEditor(object value)
+        {
+            var editor = ((RepositoryItem)Activator.CreateInstance(GetType())).CreateEditor();
+            editor.EditValue = value;
+            editor.Properties.Assign(this);
+            return editor;
+        }
+
         protected virtual BaseEdit CreateEditorInstance() => new BaseEdit();
 
         /// <summary>Copies another item's settings and event handlers.</summary>

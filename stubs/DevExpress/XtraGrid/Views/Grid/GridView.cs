@@ -1383,10 +1383,8 @@ namespace DevExpress.XtraGrid.Views.Grid
 
             // The editor takes the cell's value before it gets the item's handlers, so opening it
             // raises no EditValueChanging/EditValueChanged of the item.
-            var editor = ((RepositoryItem)Activator.CreateInstance(item.GetType())).CreateEditor();
+            var editor = item.CreateEditor(handle == GridControl.NewItemRowHandle ? null : GetRowCellValue(handle, column));
             editor.InplaceType = true;
-            editor.EditValue = handle == GridControl.NewItemRowHandle ? null : GetRowCellValue(handle, column);
-            editor.Properties.Assign(item);
             editor.IsModified = false;
             editor.Bounds = bounds;
             editor.KeyDown += OnEditorKeyDown;
