@@ -9,7 +9,9 @@ namespace Tests
     /// <summary>
     /// Checks a window as laid out by its designer code and resources: every visible control the
     /// designer names lies inside its parent's client area, is covered by no visible sibling and
-    /// has a size; a user control is shown in a form of its own size. Given a client size, the
+    /// has a size, a grid alone in its parent fills it; each tab page is checked shown, and the
+    /// controls of unnamed containers (a tool strip container's content panel, a split container's
+    /// panels) too. A user control is shown in a form of its own size. Given a client size, the
     /// window is checked at that size (as the program or the user sizes it).
     /// </summary>
     static class LayoutCheck
@@ -35,10 +37,20 @@ namespace Tests
 
         static void Check(Control parent, string path, List<string> problems)
         {
-            var named = parent.Controls.Cast<Control>().Where(c => c.Visible && !string.IsNullOrEmpty(c.Name)).ToList();
+            var tabs = parent as TabControl;
+            var named = parent.Controls.Cast<Control>().Where(c => (c.Visible || tabs != null) && !string.IsNullOrEmpty(c.Name)).ToList();
+            foreach (var c in parent.Controls.Cast<Control>().Where(c => c.Visible && string.IsNullOrEmpty(c.Name)))
+                Check(c, path, problems);
+            if (named.Count == 1 && named[0] is DataGridView && named[0].Bounds != parent.DisplayRectangle)
+                problems.Add(path + "/" + named[0].Name + " " + named[0].Bounds + " does not fill " + parent.DisplayRectangle);
             foreach (var c in named)
             {
                 string name = path + "/" + c.Name;
+                if (tabs != null)
+                {
+                    tabs.SelectedTab = (TabPage)c;
+                    Application.DoEvents();
+                }
                 if (c.Width <= 0 || c.Height <= 0)
                     problems.Add(name + " has no size");
                 else if (!(parent is ScrollableControl s && s.AutoScroll) && !parent.ClientRectangle.Contains(c.Bounds))

@@ -75,14 +75,17 @@ namespace Tests.Layout
             // Also at another size than their own: the Details panel at its starting width (a dock
             // panel starts 200 wide), Common settings made smaller.
             new object[] { "tavl.DetailsForm", 200, 364 }, new object[] { "telleza.FrmOptions", 300, 300 },
+            // Main > Point of interest routes: the routes window on its data source.
+            new object[] { "tavl.CustomerRouting.RoutesExplorer", 0, 0, "tavl.CustomerRouting.POIRoutesDataSource" },
         });
 
         [Theory]
         [MemberData(nameof(Views))]
-        public void ViewShowsAllItsControls(string typeName, int width = 0, int height = 0)
+        public void ViewShowsAllItsControls(string typeName, int width = 0, int height = 0, string argumentType = null)
         {
             var type = typeof(tavl.Login).Assembly.GetType(typeName, true);
-            using (var view = (Control)Activator.CreateInstance(type, true))
+            using (var view = (Control)(argumentType == null ? Activator.CreateInstance(type, true)
+                : Activator.CreateInstance(type, Activator.CreateInstance(type.Assembly.GetType(argumentType, true)))))
                 Assert.Empty(LayoutCheck.Problems(view, width > 0 ? new System.Drawing.Size(width, height) : (System.Drawing.Size?)null));
         }
     }
