@@ -188,13 +188,14 @@ namespace Tests.Jobs
             string[] savedMachinists = null;
             int savedWindows = 0;
             string shownMonth = null;
-            object savedMonth = null;
+            object savedHoliday = null;
+            TimeSpan? savedEnd = null;
             // The client's work time with a holiday on January 1 (the form edits the work time's holidays).
             var workingTime = _window.Store.Table("WorkingTime").Rows.Add(90, TrackData.ClientId, 62, 8, 0, 17, 0);
             _window.Store.Table("AnnualHolidays").Rows.Add(90, 90, (short)1, 1, "Holiday");
             var errors = _window.Run(form =>
             {
-                // Work time: the holiday's month shown by name, July picked in its cell and saved.
+                // Work time: the holiday's month shown by name, July picked in its cell, day 15 in its number cell, and saved.
                 InDialog<WorkTimeForm>(form, "workTimeBarButtonItem", dialog =>
                 {
                     var grid = MainWindow.Field<DataGridView>(dialog, "holidaysDataGridView");
@@ -205,25 +206,34 @@ namespace Tests.Jobs
                     var months = (ComboBox)grid.EditingControl;
                     months.SelectedIndex = months.FindStringExact("July");
                     grid.EndEdit();
+                    grid.CurrentCell = grid.Rows[0].Cells["Day"];
+                    grid.BeginEdit(true);
+                    ((NumericUpDown)grid.EditingControl).Value = 15;
+                    grid.EndEdit();
                     Invoke(dialog, "saveButton_Click", null, EventArgs.Empty);
-                    savedMonth = _window.Store.Table("AnnualHolidays").AsEnumerable().Where(r => (int)r["AnnualHolidayId"] == 90).Select(r => r["Month"]).FirstOrDefault();
+                    savedHoliday = _window.Store.Table("AnnualHolidays").AsEnumerable().Where(r => (int)r["AnnualHolidayId"] == 90).Select(r => r["Month"] + "/" + r["Day"]).FirstOrDefault();
                 });
                 InDialog<FrmWorkTimeWindow>(form, "workTimeWindowBarButtonItem", dialog =>
                 {
                     var add = MainWindow.Field<Button>(dialog, "btnAdd");
                     var grid = MainWindow.Field<DataGridView>(dialog, "dgvWindow");
                     MainWindow.Pump(() => add.Enabled);
-                    // A window added for VAN-2 (of no group, as the group box starts), picked in its object cell, and saved; then removed.
+                    // A window added for VAN-2 (of no group, as the group box starts), picked in its object cell, ending at 18:30 in its calendar cell, and saved; then removed.
                     Invoke(dialog, "btnAdd_Click", null, EventArgs.Empty);
                     grid.CurrentCell = grid.Rows[grid.Rows.Count - 1].Cells[0];
                     grid.BeginEdit(true);
                     var objects = (ComboBox)grid.EditingControl;
                     objects.SelectedIndex = objects.FindStringExact("VAN-2");
                     grid.EndEdit();
+                    grid.CurrentCell = grid.Rows[grid.Rows.Count - 1].Cells["windowsEnd"];
+                    grid.BeginEdit(true);
+                    ((DateTimePicker)grid.EditingControl).Value = DateTime.Today.AddHours(18.5);
+                    grid.EndEdit();
                     Invoke(dialog, "btnSave_Click", null, EventArgs.Empty);
                     MainWindow.Pump(() => add.Enabled && grid.Rows.Count == 1);
                     listed = grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].FormattedValue.ToString()).ToArray();
                     savedWindows = windows().Count;
+                    savedEnd = windows().Cast<DataRow>().Select(r => (DateTime?)r["DateTo"]).FirstOrDefault()?.TimeOfDay;
                     grid.Rows[0].Selected = true;
                     Invoke(dialog, "btnRemove_Click", null, EventArgs.Empty);
                     MainWindow.Pump(() => windows().Count == 0);
@@ -255,9 +265,10 @@ namespace Tests.Jobs
             workingTime.Table.Rows.Remove(workingTime);
             Assert.Empty(errors);
             Assert.Equal("January", shownMonth);
-            Assert.Equal((short)7, savedMonth);
+            Assert.Equal("7/15", savedHoliday);
             Assert.Equal(new[] { "VAN-2" }, listed);
             Assert.Equal(1, savedWindows);
+            Assert.Equal(new TimeSpan(18, 30, 0), savedEnd);
             Assert.Empty(windows().Cast<DataRow>());
             Assert.Equal(new[] { "Petras/" }, savedMachinists);
             Assert.Empty(machinists());
