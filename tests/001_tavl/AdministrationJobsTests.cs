@@ -207,29 +207,41 @@ namespace Tests.Jobs
         {
             await LogIn();
             bool refused = false;
+            int keysRefused = 0;
             var typist = new Timer { Interval = 200 };
             typist.Tick += (s, e) =>
             {
                 var form = Application.OpenForms.OfType<FrmEditDriver2>().SingleOrDefault();
                 if (form == null) return;
                 typist.Stop();
-                // Save with no name, then with the name and keys typed in.
+                // Job 54: Save with no name, then with the name and keys typed in: a driver id and an
+                // RFID not of 16 characters are each refused by a click of Save (the dialog and the
+                // typed text stay).
                 Call(form, "OnSaveChangesButtonClick", null, EventArgs.Empty);
                 refused = form.Visible && form.DialogResult == DialogResult.None;
                 form.DriverName = "Tomas";
                 form.IButton = 0x3F1;
-                form.DriverId = "LT1000000009";
-                form.Rfid = 0x138B;
                 form.RfidExpirationDate = new DateTime(2031, 5, 1);
-                Call(form, "OnSaveChangesButtonClick", null, EventArgs.Empty);
+                var save = MainWindow.Field<Control>(form, "saveChangesButton");
+                foreach (var key in new[] { new[] { "tachoDriverIdTextEdit", "LT1000000009", "LT10000000000009" }, new[] { "rfidIdTextEdit", "F7788", "000000000000138B" } })
+                {
+                    var box = MainWindow.Field<Control>(form, key[0]).Controls.OfType<TextBox>().Single();
+                    WindowJobsTests.Press(box);
+                    box.Text = key[1];
+                    WindowJobsTests.Press(save);
+                    keysRefused += form.Visible && form.DialogResult == DialogResult.None && box.Text == key[1] ? 1 : 0;
+                    box.Text = key[2];
+                }
+                WindowJobsTests.Press(save);
             };
             typist.Start();
 
             Assert.Equal(DialogResult.OK, ((IWin32Window)null).ShowCreateNewDriver());
             Assert.True(refused);
+            Assert.Equal(2, keysRefused);
             var tomas = SessionData.Service.GetClientDrivers(TrackData.ClientId).Tables["DRIVER"].AsEnumerable().Single(r => (string)r["Name"] == "Tomas");
             Assert.Equal(0x3F1L, tomas["IButtonId"]);
-            Assert.Equal("LT1000000009", tomas["TachoDriverId"]);
+            Assert.Equal("LT10000000000009", tomas["TachoDriverId"]);
             Assert.Equal(0x138BL, tomas["RFID"]);
             Assert.Equal(new DateTime(2031, 5, 1), ((DateTime)tomas["RfidRemoveTime"]).ToLocalTime().Date);
         }

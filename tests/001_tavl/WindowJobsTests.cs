@@ -186,7 +186,7 @@ namespace Tests.Jobs
         }
 
         /// <summary>A click of the left mouse button in the middle of the control, as the window system gives it.</summary>
-        static void Press(Control control)
+        internal static void Press(Control control)
         {
             var at = (IntPtr)((control.Height / 2 << 16) | (control.Width / 2));
             foreach (var message in new[] { 0x201, 0x202 })

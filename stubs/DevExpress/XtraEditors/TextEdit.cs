@@ -74,6 +74,7 @@ namespace DevExpress.XtraEditors
         bool updatingText;
         Type valueType;
         string acceptedText = "";
+        bool validationCancelled, unparsedText;
 
         public TextEdit()
         {
@@ -82,8 +83,10 @@ namespace DevExpress.XtraEditors
             Controls.Add(MaskBox);
             ForwardEvents(MaskBox);
             MaskBox.TextChanged += (s, e) => OnMaskBoxTextChanged();
-            MaskBox.GotFocus += (s, e) => ShowEditText();
-            MaskBox.LostFocus += (s, e) => { ParsePendingText(out _); UpdateDisplay(); };
+            // A text that is no value stays for the validation to refuse (Mono validates a click
+            // into another box after the focus moved there), and stays when the focus comes back.
+            MaskBox.GotFocus += (s, e) => { if (!unparsedText) ShowEditText(); };
+            MaskBox.LostFocus += (s, e) => { unparsedText = !ParsePendingText(out _); if (!unparsedText) UpdateDisplay(); };
             SetStyle(ControlStyles.Selectable, false);
             BackColor = SystemColors.Window;
             ApplyProperties();
@@ -122,7 +125,18 @@ namespace DevExpress.XtraEditors
         protected override void OnGotFocus(EventArgs e)
         {
             base.OnGotFocus(e);
-            if (MaskBox.Visible && MaskBox.Enabled) MaskBox.Focus();
+            if (!MaskBox.Visible || !MaskBox.Enabled) return;
+            // Mono gives the focus to the editor whose Validating was cancelled; moving it on to the
+            // box within that focus change clears Mono's failed validation, and the clicked button's
+            // Click came: the box takes it once that change is done.
+            if (validationCancelled) BeginInvoke((MethodInvoker)(() => { if (Focused) MaskBox.Focus(); }));
+            else MaskBox.Focus();
+        }
+
+        protected override void OnValidating(CancelEventArgs e)
+        {
+            base.OnValidating(e);
+            validationCancelled = e.Cancel;
         }
 
         void OnMaskBoxTextChanged()
@@ -229,7 +243,7 @@ namespace DevExpress.XtraEditors
         {
             if (MaskBox.Text == text) return;
             updatingText = true;
-            try { MaskBox.Text = text; acceptedText = text; }
+            try { MaskBox.Text = text; acceptedText = text; unparsedText = false; }
             finally { updatingText = false; }
             OnTextChanged(EventArgs.Empty);
         }
