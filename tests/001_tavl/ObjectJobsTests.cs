@@ -126,10 +126,12 @@ namespace Tests.Jobs
         // only, also after the list is refreshed (which builds the filter again from the saved
         // choice); the blank choice lists all again. The page is an administrator's (MainForm.7.cs);
         // the shared window is anna's, whose client the keys are, so its items are used as in job 22.
+        // A drop-down of the ribbon left open over that refresh (which builds the key group again)
+        // stays open, and Escape closes it (a disposed one ended the program at the next key).
         [Fact]
         public void Job10_ADepartmentKeyFilterShowsItsObjectsOnly()
         {
-            bool visible = false;
+            bool visible = false, dropDownOpen = false;
             string[] offered = null, distribution = null, refreshed = null, blank = null;
             var errors = _window.Run(form =>
             {
@@ -152,10 +154,20 @@ namespace Tests.Jobs
                     MainWindow.Pump(() => numbers().Length == 1);
                     distribution = numbers();
                     MainWindow.Pump(() => MainWindow.Field<bool>(objects, "_refreshEnabled") && MainWindow.RunningOperation == null);
+                    var zoom = ((DevExpress.XtraBars.Ribbon.RibbonControl)form.GetType().GetProperty("MainRibbonControl").GetValue(form)).Controls.OfType<ToolStrip>()
+                        .SelectMany(s => s.Items.OfType<ToolStripDropDownButton>()).First(i => ((BarItemLink)i.Tag).Item == MainWindow.Field<BarSubItem>(form, "zoomModeBarSubItem"));
+                    zoom.ShowDropDown();
                     objects.RefreshObjects(true);
                     MainWindow.Pump(() => !MainWindow.Field<bool>(objects, "_refreshEnabled"), 2);
                     MainWindow.Pump(() => MainWindow.Field<bool>(objects, "_refreshEnabled") && MainWindow.RunningOperation == null);
                     refreshed = numbers();
+                    dropDownOpen = zoom.DropDown.Visible && !zoom.DropDown.IsDisposed;
+                    if (dropDownOpen)
+                    {
+                        // Escape (WM_KEYDOWN), as Mono's message loop hands a key to the open drop-down.
+                        var escape = Message.Create(zoom.DropDown.Handle, 0x100, (IntPtr)Keys.Escape, IntPtr.Zero);
+                        zoom.DropDown.PreProcessMessage(ref escape);
+                    }
                     department().EditValue = key("");
                     filter.PerformClick();
                     MainWindow.Pump(() => numbers().Length == 2);
@@ -170,6 +182,7 @@ namespace Tests.Jobs
 
             Assert.Empty(errors);
             Assert.True(visible);
+            Assert.True(dropDownOpen);
             Assert.Equal(new[] { "", "Cold chain", "Distribution" }, offered);
             Assert.Equal(new[] { "VAN-2" }, distribution);
             Assert.Equal(new[] { "VAN-2" }, refreshed);

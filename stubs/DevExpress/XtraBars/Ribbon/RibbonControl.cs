@@ -132,6 +132,10 @@ namespace DevExpress.XtraBars.Ribbon
             // A change made on another thread (a group enabled by the track replay's start) is
             // shown by the ribbon's own thread, as a ribbon repaints on its own.
             if (IsHandleCreated && InvokeRequired) { BeginInvoke(new Action(RefreshRibbon)); return; }
+            // Rebuilding disposes the links' views, and with them an open drop-down that Mono's keyboard capture
+            // still points at (the next key ended the program): the ribbon is rebuilt once that drop-down closes.
+            var open = header.Items.OfType<ToolStripDropDownItem>().Concat(content.Items.OfType<ToolStripDropDownItem>()).FirstOrDefault(i => i.DropDown.Visible);
+            if (open != null) { open.DropDown.Closed -= OnOpenDropDownClosed; open.DropDown.Closed += OnOpenDropDownClosed; return; }
             header.SuspendLayout();
             BarItemLinkCollection.Fill(header.Items, Toolbar.ItemLinks, BarViewKind.Toolbar);
             if (ShowApplicationButton != DefaultBoolean.False && ApplicationButtonDropDownControl != null)
@@ -168,6 +172,12 @@ namespace DevExpress.XtraBars.Ribbon
                 }
             content.ResumeLayout();
             UpdateHeight();
+        }
+
+        void OnOpenDropDownClosed(object sender, EventArgs e)
+        {
+            ((ToolStripDropDown)sender).Closed -= OnOpenDropDownClosed;
+            if (IsHandleCreated) BeginInvoke(new Action(RefreshRibbon));
         }
 
         void UpdateHeight()
