@@ -1,4 +1,7 @@
+using System;
 using System.ComponentModel;
+using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 
@@ -13,16 +16,32 @@ namespace tavl
         public SafeBindingSource()
             : base()
         {
+            JoinCurrentChangedOnce();
         }
 
         public SafeBindingSource(IContainer container)
             : base(container)
         {
+            JoinCurrentChangedOnce();
         }
 
         public SafeBindingSource(object dataSource, string dataMember)
             : base(dataSource, dataMember)
         {
+            JoinCurrentChangedOnce();
+        }
+
+        /// <summary>
+        /// Mono's BindingSource joins its currency manager's CurrentChanged twice, so it raised
+        /// CurrentChanged twice for each change of the current item; its second join is left.
+        /// </summary>
+        private void JoinCurrentChangedOnce()
+        {
+            var joined = (EventHandler)typeof(BindingManagerBase).GetField("onCurrentChangedHandler", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(CurrencyManager);
+            foreach (EventHandler again in joined.GetInvocationList().Where(x => x.Target == this).Skip(1))
+            {
+                CurrencyManager.CurrentChanged -= again;
+            }
         }
 
         /// <summary>

@@ -106,12 +106,15 @@ namespace Tests.Track
         // the track to its last row (each step it took itself stopped it and asked again). Play
         // again from the last row, clicked twice, asks once more and replays from the first row
         // (its move there was taken for the user's, and the second click started a second
-        // replay). The question is shown off the window's thread, and answered on its own.
+        // replay). Paused on the second row, a click on the first asks once more and replays from
+        // there (Mono's BindingSource told each move twice, and the restart put back the row the
+        // replay had left: two questions at once, and more at each No).
+        // The question is shown off the window's thread, and answered on its own.
         [Fact]
         public void PlayAsksForTheReplayTypeOnceAndWalksTheTrack()
         {
             var prompts = new HashSet<Form>();
-            int position = -1;
+            int position = -1, paused = -1;
             var again = new List<int>();
             var errors = WithTrack((form, track, scripts) =>
             {
@@ -129,13 +132,22 @@ namespace Tests.Track
                 MainWindow.Pump(() => MainWindow.Field<bool>(track, "_inTrackReplayMode"), 5);
                 MainWindow.Pump(() => track.TrackBindingSource.Position == 2 && !MainWindow.Field<bool>(track, "_inTrackReplayMode"), 10);
                 MainWindow.Pump(() => false, 1);
+                play.PerformClick();
+                MainWindow.Pump(() => track.TrackBindingSource.Position == 1 && play.Enabled, 5);
+                play.PerformClick();
+                paused = prompts.Count;
+                var view = MainWindow.Field<BandedGridView>(track, "trackView");
+                view.FocusedRowHandle = view.GetRowHandle(0);
+                MainWindow.Pump(() => track.TrackBindingSource.Position == 2 && !MainWindow.Field<bool>(track, "_inTrackReplayMode"), 10);
+                MainWindow.Pump(() => false, 1);
                 answer.Stop();
             });
 
             Assert.Empty(errors);
-            Assert.Equal(2, prompts.Count);
+            Assert.Equal(3, paused);
+            Assert.Equal(4, prompts.Count);
             Assert.Equal(2, position);
-            Assert.Equal(new[] { 0, 1, 2 }, again);
+            Assert.Equal(new[] { 0, 1, 2, 0, 1, 0, 1, 2 }, again);
         }
 
         // Job 28: the track window's KML export writes the track's positions to the KML file it

@@ -69,12 +69,14 @@ namespace tavl.UserControls
         }
 
         /// <summary>
-        /// Selects the grid row at this binding source position and shows its point on the map.
+        /// Selects the grid row at this binding source position and shows its point on the map
+        /// (none during a replay), leaving the current row where it is: the replay's timer moves it on
+        /// meanwhile.
         /// </summary>
         private void TrackBindingSourceSetPosition(int position, bool clearPrevious = true)
         {
             SelectDataGridViewRowAsyncSafe(position, clearPrevious);
-            InvokeIfRequired(() => ShowLocation(position, clearPrevious));
+            InvokeIfRequired(() => ShowLocation(position, false));
         }
 
         /// <summary>
