@@ -105,9 +105,10 @@ namespace Tests.FM4Configuration
         }
 
         // The editors on ConfigurationXtraFormBase (FM10..FM55, ON1110) save their own way: FM53's
-        // System and GPRS tabs (the GPRS one is FM55's panel), spin editors bound on property change.
+        // System and GPRS tabs (the GPRS one is FM55's panel), spin editors bound on property change;
+        // FM55's saved event edited in its events grid.
         [Fact]
-        public async Task Fm53ConfigurationChangedOnTwoTabsIsSavedAndReadBackOnReopening()
+        public async Task Fm53AndFm55ConfigurationChangesAreSavedAndReadBackOnReopening()
         {
             await LogIn();
             var answer = new Timer { Interval = 300 };
@@ -136,6 +137,34 @@ namespace Tests.FM4Configuration
                 Application.DoEvents();
                 Assert.Equal(120, ((DevExpress.XtraEditors.SpinEdit)Find(Tab<tavl.FM4Configuration.FM53.SystemPanel>(form), "sleepTimeoutSpinEdit")).Value);
                 Assert.Equal(7002, ((DevExpress.XtraEditors.SpinEdit)Find(Tab<tavl.FM4Configuration.FM55.GprsPanel>(form), "portSpinEdit")).Value);
+            }
+
+            // Each cell typed or picked and closed (as Enter does), then Save.
+            var activeTo = DateTime.Today.AddDays(15);
+            using (var form = new tavl.FM4Configuration.FM55.ConfigurationForm(14, "CFG-FM55", Telleza.Common.Fm53Modification.Base))
+            {
+                form.Show();
+                Application.DoEvents();
+                var events = MainWindow.Field<DevExpress.XtraGrid.Views.Grid.GridView>(form, "eventsGridView");
+                foreach (var cell in new[] { ("Low", (object)"3"), ("ActiveTo", activeTo) })
+                {
+                    events.FocusedColumn = events.Columns[cell.Item1];
+                    Assert.True(events.ShowEditor());
+                    events.ActiveEditor.EditValue = cell.Item2;
+                    events.CloseEditor();
+                }
+                answer.Start();
+                ((Button)Find(form, "saveFullButton")).PerformClick();
+                answer.Stop();
+            }
+
+            using (var form = new tavl.FM4Configuration.FM55.ConfigurationForm(14, "CFG-FM55", Telleza.Common.Fm53Modification.Base))
+            {
+                form.Show();
+                Application.DoEvents();
+                var events = MainWindow.Field<DevExpress.XtraGrid.Views.Grid.GridView>(form, "eventsGridView");
+                Assert.Equal(3.0, Convert.ToDouble(events.GetRowCellValue(0, "Low")));
+                Assert.Equal(activeTo, (DateTime)events.GetRowCellValue(0, "ActiveTo"));
             }
         }
     }

@@ -1441,11 +1441,13 @@ namespace DevExpress.XtraGrid.Views.Grid
             }));
         }
 
-        // The open editor (also one that takes no focus, a check box) is closed, its value saved, as the
-        // focus leaves the grid, before what took it (a dialog's OK) acts.
+        // The open editor (also one that takes no focus, a check box) is closed, its value saved, and the
+        // focused row validated and its edit ended, as the focus leaves the grid, before what took it
+        // (a dialog's OK, a Save button) acts.
         private void OnGridLeave(object sender, EventArgs e)
         {
-            if (_editor != null) CloseEditor();
+            if (_editor != null && !CloseEditor()) return;
+            if (ValidateRowBeforeLeave(FocusedRowHandle)) EndRowEdit(FocusedRowHandle);
         }
 
         /// <summary>Saves the open editor's value to the cell; false when validation refused it.</summary>
