@@ -186,6 +186,10 @@ namespace tavl
             dgColName.DisplayStyle = DataGridViewComboBoxDisplayStyle.ComboBox;
             dgColName.AutoComplete = true;
             dgEvents.Rows.Clear();
+            // Mono's Clear keeps the new row, made before the name column's cell template and data
+            // source were set (its name cell opened no list): it is made again from them.
+            dgEvents.AllowUserToAddRows = false;
+            dgEvents.AllowUserToAddRows = true;
 
             // Only events stored for the chosen status are listed. Cell 0 holds the transport id,
             // cell 1 the combo value, cells 2 and 3 the address and message, and cell 4 the

@@ -36,6 +36,7 @@ namespace tavl
         private ObjectEdit()
         {
             InitializeComponent();
+            KeyColumn.CellTemplate = new ValueComboBoxCell();
 
             cancelButton.DialogResult = DialogResult.Cancel;
             saveButton.DialogResult = DialogResult.OK;

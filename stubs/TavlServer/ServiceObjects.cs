@@ -264,9 +264,15 @@ namespace TavlServer
             _store.Save("Object", objects, "ObjectId");
         }
 
-        /// <summary>Adds (Added rows) and removes (Deleted rows) filter keys of objects.</summary>
+        /// <summary>
+        /// Adds (Added rows), removes (Deleted rows) and changes (Modified rows: the original key
+        /// is replaced by the current one) filter keys of objects.
+        /// </summary>
         public void ObjectKeySave(DataSet dataSet)
         {
+            foreach (var changed in dataSet.Tables["ObjectKey"].AsEnumerable().Where(r => r.RowState == DataRowState.Modified))
+                foreach (var row in _store.Rows("ObjectKey").Where(r => Equals(r["ObjectId"], changed["ObjectId", DataRowVersion.Original]) && Equals(r["KeyId"], changed["KeyId", DataRowVersion.Original])).ToList())
+                    row.Table.Rows.Remove(row);
             _store.Save("ObjectKey", dataSet.Tables["ObjectKey"], "ObjectId", "KeyId");
         }
 

@@ -250,6 +250,17 @@ namespace Tests.Zones
                 geofencing("VAN-2");
                 var fm1 = Opened<FrmGeofencing>();
                 Assert.EndsWith("VAN-2", fm1.Text);
+                // Its status has no event rows: the first row's name picked from its cell's list,
+                // its address typed.
+                var events = Field<DataGridView>(fm1, "dgEvents");
+                events.CurrentCell = events[1, 0];
+                events.BeginEdit(true);
+                var names = (ComboBox)events.EditingControl;
+                names.SelectedIndex = names.FindStringExact("SMS");
+                events.CurrentCell = events[2, 0];
+                events.BeginEdit(true);
+                events.EditingControl.Text = "+37060000000";
+                events.EndEdit();
                 Field<TextBox>(fm1, "txtX1").Text = "25.2";
                 using (Answer(DialogResult.Yes))
                     Field<DevExpress.XtraEditors.SimpleButton>(fm1, "btnSave").PerformClick();
@@ -261,6 +272,8 @@ namespace Tests.Zones
             var rectangle = SessionData.Service.GetObjectGeofencing2(12).Tables["Geofencing"].AsEnumerable().Single(r => r.Field<int>("StatusId") == 3);
             Assert.Equal(25.2, rectangle.Field<double>("LT_X"), 5);
             Assert.Equal(54.6, rectangle.Field<double>("RB_Y"), 5);
+            var sentEvent = SessionData.Service.GetObjectGeofencing2(12).Tables["Event"].AsEnumerable().Single(r => r.Field<int>("StatusId") == 3);
+            Assert.Equal(new object[] { 1, "+37060000000" }, new[] { sentEvent["TransportId"], sentEvent["Address"] });
         }
 
         // Job 51: an alarm rule of maintenance services for the client's objects and recipients,

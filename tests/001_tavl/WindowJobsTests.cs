@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
@@ -197,23 +198,29 @@ namespace Tests.Jobs
 
         // Job 13: the object list's menu > Edit object; the number emptied is refused by Save (the
         // dialog stays open), then typed again and a new comment typed and saved: the list shows the
-        // object with its number and new comment.
+        // object with its number and new comment. As an administrator, the Keys tab shows the
+        // Department's key by name, and another picked from its list is stored.
         [Fact]
         public void Job13_AnEditedCommentIsShownInTheObjectList()
         {
             string shown = null, number = null;
             bool refused = false;
+            var keysShown = new List<string>();
+            object stored = null;
+            int role = SessionData.ClientContext.User.Role;
             var errors = _window.Run(form =>
             {
                 var objects = MainWindow.Objects(form);
                 var view = MainWindow.Field<GridView>(objects, "objectsGridView");
                 var menu = MainWindow.Field<PopupMenu>(objects, "objectPopupMenu");
                 var edit = menu.ItemLinks.Cast<BarItemLink>().Single(l => l.Item.Caption == tavl.Properties.Resources.EditObject).Item;
+                var objectList = objects.ObjectsBindingSource;
+                objectList.Position = Enumerable.Range(0, objectList.Count).First(i => (string)((DataRowView)objectList[i])["Number"] == "VAN-1");
                 int id = (int)((DataRowView)objects.ObjectsBindingSource.Current)["ObjectId"];
                 // The editor edits the object's row of the last messages, which come after the list.
                 MainWindow.Pump(() => objects.LastObjectMessages != null && objects.LastObjectMessages.Tables["Object"].Rows.Find(id) != null);
                 string old = (string)((DataRowView)objects.ObjectsBindingSource.Current)["Comment"];
-                Action<string> comment = text =>
+                Action<string, string> comment = (text, key) =>
                 {
                     using (When(nameof(ObjectEdit), editor =>
                     {
@@ -231,6 +238,14 @@ namespace Tests.Jobs
                                 return;
                             numberBox.Text = number;
                         }
+                        var keys = MainWindow.Field<DataGridView>(editor, "keysDataGridView");
+                        MainWindow.Field<DevExpress.XtraTab.XtraTabControl>(editor, "tabControl").SelectedTabPage = MainWindow.Field<DevExpress.XtraTab.XtraTabPage>(editor, "keysTabPage");
+                        keysShown.Add((string)keys[1, 0].FormattedValue);
+                        keys.CurrentCell = keys[1, 0];
+                        keys.BeginEdit(true);
+                        var list = (ComboBox)keys.EditingControl;
+                        list.SelectedIndex = list.FindStringExact(key);
+                        keys.CurrentCell = keys[0, 0];
                         Press(box);
                         box.Text = text;
                         Press(save);
@@ -238,16 +253,31 @@ namespace Tests.Jobs
                         edit.PerformClick();
                     MainWindow.Pump(() => (string)objects.ObjectsBindingSource.Cast<DataRowView>().Single(r => (int)r["ObjectId"] == id)["Comment"] == text);
                 };
-                comment("Cold store van");
-                for (int row = 0; row < view.RowCount; row++)
-                    if ((int)view.GetRowCellValue(row, "ObjectId") == id)
-                        shown = view.GetRowCellValue(row, "Number") + " " + view.GetRowCellValue(row, "Comment");
-                comment(old);
+                SessionData.ClientContext.User.Role = Telleza.Common.UserRoles.SystemAdmin;
+                try
+                {
+                    comment("Cold store van", "Distribution");
+                    stored = SessionData.Service.GetClientLastMsg(TrackData.ClientId, -1, false, false).Tables["ObjectKey"].Select("ObjectId = " + id)[0]["KeyId"];
+                    // The list read again (Refresh objects): the editor reads the object's keys from it.
+                    MainWindow.Pump(() => MainWindow.Field<bool>(objects, "_refreshEnabled") && MainWindow.RunningOperation == null);
+                    objects.RefreshObjects(true);
+                    MainWindow.Pump(() => objects.LastObjectMessages.Tables["ObjectKey"].Select("ObjectId = " + id + " AND KeyId = " + stored).Length > 0);
+                    for (int row = 0; row < view.RowCount; row++)
+                        if ((int)view.GetRowCellValue(row, "ObjectId") == id)
+                            shown = view.GetRowCellValue(row, "Number") + " " + view.GetRowCellValue(row, "Comment");
+                    comment(old, "Cold chain");
+                }
+                finally
+                {
+                    SessionData.ClientContext.User.Role = role;
+                }
             });
 
             Assert.Empty(errors);
             Assert.True(refused);
             Assert.Equal(number + " Cold store van", shown);
+            Assert.Equal(new[] { "Cold chain", "Distribution" }, keysShown);
+            Assert.Equal(2, stored);
         }
     }
 }
