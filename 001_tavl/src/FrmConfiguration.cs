@@ -1395,6 +1395,9 @@ namespace tavl
                     }
                 }
 
+                // The grid is bound again after the add: Mono's DataGrid, bound, moves to a first row
+                // added to an empty list before it has the row, fails, and then shows none and takes no click.
+                moduleConfigurationDataGrid.DataSource = null;
                 // A duplicate key raises ConstraintException and the row is not added. The error
                 // icon is shown next to Save instead.
                 try
@@ -1407,6 +1410,7 @@ namespace tavl
                     moduleConfigurationErrorProvider.SetError(btnSave, Properties.Resources.ErrorDublicateParams);
                     duplicateConfigError = true;
                 }
+                moduleConfigurationDataGrid.DataSource = moduleConfigurationDataView;
                 // The error is cleared only after a successful add, so a previous duplicate
                 // message does not remain.
                 if (!duplicateConfigError)
@@ -2061,6 +2065,8 @@ namespace tavl
         private void operationsToolStripDropDownButton_DropDownOpened(object sender, EventArgs e)
         {
             this.BringToFront();
+            // Mono raises the form above the already shown drop-down's window (it has no topmost windows); raise the drop-down again.
+            operationsToolStripDropDownButton.DropDown.BringToFront();
         }
 
         /// <summary>

@@ -42,10 +42,17 @@ namespace tavl
             }
         }
 
-        private void configurationParameterDataGridView_RowHeaderMouseDoubleClick(object sender, DataGridViewCellMouseEventArgs e)
+        private void configurationParameterDataGridView_MouseDoubleClick(object sender, MouseEventArgs e)
         {
-            this.OnConfigurationParameterSelected();
-            base.Close();
+            // The grid's double-click, on a row header: Mono raises no RowHeaderMouseDoubleClick,
+            // and its row header click selects the row without making it current.
+            DataGridView.HitTestInfo hit = this.configurationParameterDataGridView.HitTest(e.X, e.Y);
+            if (hit.Type == DataGridViewHitTestType.RowHeader)
+            {
+                this.bindingSource.Position = hit.RowIndex;
+                this.OnConfigurationParameterSelected();
+                base.Close();
+            }
         }
 
         protected override void Dispose(bool disposing)
@@ -81,7 +88,7 @@ namespace tavl
             this.configurationParameterDataGridView.ReadOnly = true;
             this.configurationParameterDataGridView.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.configurationParameterDataGridView.ShowEditingIcon = false;
-            this.configurationParameterDataGridView.RowHeaderMouseDoubleClick += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.configurationParameterDataGridView_RowHeaderMouseDoubleClick);
+            this.configurationParameterDataGridView.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(this.configurationParameterDataGridView_MouseDoubleClick);
             this.ParameterIdColumn.DataPropertyName = "ParameterId";
             resources.ApplyResources(this.ParameterIdColumn, "ParameterIdColumn");
             this.ParameterIdColumn.Name = "ParameterIdColumn";

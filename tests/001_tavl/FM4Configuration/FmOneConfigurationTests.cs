@@ -1,8 +1,10 @@
+using System;
 using System.Configuration;
 using System.Data;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.InteropServices;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using Jalterex.ScopedStorage;
@@ -14,7 +16,8 @@ namespace Tests.FM4Configuration
     /// <summary>
     /// Job 72: an FM_ONE object's configuration (FrmConfiguration) against the stand-in server
     /// (data/configuration.xml), as the objects list's Configuration item opens it: its parameters
-    /// listed by name, a value checked by its parameter's pattern, a changed one saved.
+    /// listed by name, a value checked by its parameter's pattern, a changed one and one added to a profile through
+    /// the Operations menu saved.
     /// </summary>
     public class FmOneConfigurationTests
     {
@@ -26,6 +29,28 @@ namespace Tests.FM4Configuration
             control.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(Descendants(c)));
 
         static Control Find(Control parent, string name) => parent.Controls.Find(name, true).Single();
+
+        /// <summary>A user's click at the middle of the bounds (the pointer moved there first).</summary>
+        static void Click(Control control, System.Drawing.Rectangle bounds, params string[] steps)
+        {
+            foreach (var step in new[] { "OnMouseMove", "OnMouseDown", "OnMouseUp" }.Concat(steps))
+                typeof(Control).GetMethod(step, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control,
+                    new object[] { new MouseEventArgs(MouseButtons.Left, 1, bounds.X + bounds.Width / 2, bounds.Y + bounds.Height / 2, 0) });
+            Application.DoEvents();
+        }
+
+        [DllImport("libX11")] static extern IntPtr XOpenDisplay(IntPtr name);
+        [DllImport("libX11")] static extern IntPtr XDefaultRootWindow(IntPtr display);
+        [DllImport("libX11")] static extern bool XTranslateCoordinates(IntPtr display, IntPtr from, IntPtr to, int x, int y, out int toX, out int toY, out IntPtr child);
+
+        /// <summary>The window the screen shows at a point: the deepest mapped X window there, the highest stacked.</summary>
+        static IntPtr WindowAt(System.Drawing.Point point)
+        {
+            IntPtr display = XOpenDisplay(IntPtr.Zero), root = XDefaultRootWindow(display), window = root;
+            while (XTranslateCoordinates(display, root, window, point.X, point.Y, out _, out _, out IntPtr child) && child != IntPtr.Zero)
+                window = child;
+            return window;
+        }
 
         [Fact]
         public async Task FmOneParameterChangedIsSavedAndReadBackOnReopening()
@@ -73,6 +98,29 @@ namespace Tests.FM4Configuration
                     Assert.NotEmpty(errors.GetError(save));
                     period["ParameterValue"] = "60";
                     values.Cast<DataRowView>().Single(r => (string)r["ParameterValue"] == "internet.test")["ParameterValue"] = "internet.changed";
+                    // Profile 1 has no parameter yet. Operations, clicked, shows its menu above the form; its Add
+                    // item lists the parameters, a double-click on one's row header adds it, and the grid shows it.
+                    ((ComboBox)Find(form, "profileComboBox")).SelectedIndex = 1;
+                    var strip = (ToolStrip)Find(form, "moduleConfigurationToolStrip");
+                    var operations = (ToolStripDropDownButton)strip.Items["operationsToolStripDropDownButton"];
+                    Click(strip, operations.Bounds);
+                    var add = operations.DropDownItems["addConfigurationParameterToolStripMenuItem"];
+                    Assert.Equal(operations.DropDown.Handle, WindowAt(operations.DropDown.PointToScreen(new System.Drawing.Point(add.Bounds.X + add.Bounds.Width / 2, add.Bounds.Y + add.Bounds.Height / 2))));
+                    var pick = new Timer { Interval = 300 };
+                    pick.Tick += (sender, e) =>
+                    {
+                        var list = Application.OpenForms.Cast<Form>().Where(f => f.Name == "FrmSelectConfigurationParameter").Select(f => (DataGridView)Find(f, "configurationParameterDataGridView")).SingleOrDefault();
+                        if (list == null)
+                            return;
+                        pick.Stop();
+                        int row = list.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["NameColumn"].Value == "Operator list").Index;
+                        Click(list, list.GetCellDisplayRectangle(-1, row, false), "OnMouseDoubleClick");
+                        list.FindForm().Close();
+                    };
+                    pick.Start();
+                    Click(operations.DropDown, add.Bounds);
+                    Assert.Equal(1, grid.VisibleRowCount);
+                    values.Cast<DataRowView>().Single(r => (string)r["Name"] == "Operator list")["ParameterValue"] = "24601";
                     answer.Start();
                     save.PerformClick();
                     answer.Stop();
@@ -82,8 +130,9 @@ namespace Tests.FM4Configuration
                 {
                     form.Show();
                     Application.DoEvents();
+                    ((ComboBox)Find(form, "profileComboBox")).SelectedIndex = 2;
                     var values = (DataView)((DataGrid)Find(form, "moduleConfigurationDataGrid")).DataSource;
-                    Assert.Equal(new[] { "60", "internet.changed" }, values.Cast<DataRowView>().Select(r => (string)r["ParameterValue"]).OrderBy(x => x).ToArray());
+                    Assert.Equal(new[] { "24601", "60", "internet.changed" }, values.Cast<DataRowView>().Select(r => (string)r["ParameterValue"]).OrderBy(x => x).ToArray());
                 }
             }
         }
