@@ -177,11 +177,13 @@ namespace Tests.Jobs
         }
 
         // Job 18: with alarms refreshed (Common settings), the object menu's Alarm item of VAN-1,
-        // whose alarm button was pressed, confirms the alarm and then sends help.
+        // whose alarm button was pressed, confirms the alarm and then sends help; the list the
+        // alarms are put in shows VAN-1's door by its name, as the list does without them.
         [Fact]
         public void Job18_AnObjectsAlarmIsConfirmedThenHelpIsSentFromTheObjectMenu()
         {
             var offered = new List<string>();
+            var door = new List<string>();
             bool refreshable = false;
             var errors = _window.Run(form =>
             {
@@ -192,12 +194,15 @@ namespace Tests.Jobs
                 // VAN-1's alarm status, once the list has the alarm columns.
                 Func<AlarmStatus?> status = () => objects.ObjectsBindingSource.Cast<DataRowView>().Where(r => r.Row.Table.Columns.Contains("AlarmStatus"))
                     .Where(r => (string)r["Number"] == "VAN-1").Select(r => (AlarmStatus?)Convert.ToInt32(r["AlarmStatus"])).FirstOrDefault();
+                Action shown = () => door.Add(view.GetRowCellDisplayText(Enumerable.Range(0, view.RowCount).First(i => (string)view.GetRowCellValue(i, "Number") == "VAN-1"), "DataSource_Door"));
+                shown();
                 AppConfig.Default.AlarmEventRefreshEnabled = true;
                 try
                 {
                     foreach (var next in new[] { AlarmStatus.Confirmed, AlarmStatus.None })
                     {
                         MainWindow.Pump(() => status() != null && MainWindow.RunningOperation == null);
+                        shown();
                         // A right click on VAN-1's row opens the object menu; its Alarm item offers the alarm's next step.
                         int row = Enumerable.Range(0, view.RowCount).First(i => (string)view.GetRowCellValue(i, "Number") == "VAN-1");
                         var grid = view.GridControl.Controls.OfType<DataGridView>().First();
@@ -229,6 +234,7 @@ namespace Tests.Jobs
 
             Assert.Empty(errors);
             Assert.Equal(new[] { tavl.Properties.Resources.ConfirmAlarm, tavl.Properties.Resources.SendAlarmHelp }, offered);
+            Assert.Equal(new[] { "Closed", "Closed", "Closed" }, door);
             Assert.Equal(0, SessionData.Service.ReadLastAlarms(TrackData.ClientId, -1).Tables[0].Rows.Count);
             Assert.True(refreshable);
         }

@@ -245,7 +245,9 @@ namespace Tests.Jobs
 
         // Job 22: each data-quality filter of the Filter page (no data in a period, no SMS since a
         // time, fewer records than a count in a period) shows the objects the server picks; the
-        // object list filter shows the objects left ticked, also after the alarms are refreshed.
+        // object list filter shows the objects left ticked, also after the alarms are refreshed;
+        // with the alarms refreshed, a data-quality filter's objects stay, and after one that
+        // finds no object Refresh objects lists the objects again.
         [Fact]
         public void Job22_EachDataQualityFilterShowsTheObjectsItPicks()
         {
@@ -262,20 +264,22 @@ namespace Tests.Jobs
                     new { Item = "filterDataNoSmsBarCheckItem", From = van2.AddDays(-1), Count = 0 },
                     new { Item = "filterDataLessDataBarCheckItem", From = van2.AddHours(-1), Count = 2 },
                 };
+                Func<string, DateTime, DateTime, int, string[]> filterData = (item, from, to, count) =>
+                {
+                    MainWindow.Pump(() => MainWindow.Field<bool>(objects, "_refreshEnabled") && MainWindow.RunningOperation == null);
+                    MainWindow.Field<BarCheckItem>(form, item).Checked = true;
+                    MainWindow.Field<BarEditItem>(form, "filterDataFromBarEditItem").EditValue = from;
+                    MainWindow.Field<BarEditItem>(form, "filterDataToBarEditItem").EditValue = to;
+                    MainWindow.Field<BarEditItem>(form, "filterDataMessageCountBarEditItem").EditValue = count;
+                    MainWindow.Field<BarButtonItem>(form, "filterDataBarButtonItem").PerformClick();
+                    MainWindow.Pump(() => !MainWindow.Field<bool>(objects, "_refreshEnabled"), 2);
+                    MainWindow.Pump(() => MainWindow.Field<bool>(objects, "_refreshEnabled") && MainWindow.RunningOperation == null);
+                    return numbers();
+                };
                 try
                 {
                     foreach (var filter in filters)
-                    {
-                        MainWindow.Pump(() => MainWindow.Field<bool>(objects, "_refreshEnabled") && MainWindow.RunningOperation == null);
-                        MainWindow.Field<BarCheckItem>(form, filter.Item).Checked = true;
-                        MainWindow.Field<BarEditItem>(form, "filterDataFromBarEditItem").EditValue = filter.From;
-                        MainWindow.Field<BarEditItem>(form, "filterDataToBarEditItem").EditValue = DateTime.Now.AddHours(1);
-                        MainWindow.Field<BarEditItem>(form, "filterDataMessageCountBarEditItem").EditValue = filter.Count;
-                        MainWindow.Field<BarButtonItem>(form, "filterDataBarButtonItem").PerformClick();
-                        MainWindow.Pump(() => !MainWindow.Field<bool>(objects, "_refreshEnabled"), 2);
-                        MainWindow.Pump(() => MainWindow.Field<bool>(objects, "_refreshEnabled") && MainWindow.RunningOperation == null);
-                        shown[filter.Item] = numbers();
-                    }
+                        shown[filter.Item] = filterData(filter.Item, filter.From, DateTime.Now.AddHours(1), filter.Count);
                     // The object list filter: VAN-2's box unticked with a click, then OK (the focus
                     // leaves the list for the button) keeps VAN-2 out of the list.
                     var pick = new Timer { Interval = 200 };
@@ -307,6 +311,14 @@ namespace Tests.Jobs
                     MainWindow.Pump(() => objects.ObjectsBindingSource.Cast<DataRowView>().Any(r => r.Row.Table.Columns.Contains("AlarmStatus"))
                         && MainWindow.Field<bool>(objects, "_refreshEnabled") && MainWindow.RunningOperation == null);
                     shown["AlarmEventRefreshEnabled"] = numbers();
+                    // A data-quality filter's objects stay when the alarms read after it are put in
+                    // the list; one of a zero-length period finds none, and Refresh objects (its
+                    // server read) lists the objects again.
+                    shown["LessDataWithAlarms"] = filterData("filterDataLessDataBarCheckItem", van2.AddHours(-1), DateTime.Now.AddHours(1), 2);
+                    shown["NoObject"] = filterData("filterDataNoDataBarCheckItem", van2.AddMinutes(1), van2.AddMinutes(1), 0);
+                    objects.RefreshObjects(false);
+                    MainWindow.Pump(() => numbers().Length > 0 && MainWindow.Field<bool>(objects, "_refreshEnabled") && MainWindow.RunningOperation == null);
+                    shown["RefreshObjects"] = numbers();
                 }
                 finally
                 {
@@ -324,6 +336,9 @@ namespace Tests.Jobs
             Assert.Equal(new[] { "VAN-2" }, shown["filterDataLessDataBarCheckItem"]);
             Assert.Equal(new[] { "VAN-1" }, shown["filterObjectListBarButtonItem"]);
             Assert.Equal(new[] { "VAN-1" }, shown["AlarmEventRefreshEnabled"]);
+            Assert.Equal(new[] { "VAN-2" }, shown["LessDataWithAlarms"]);
+            Assert.Empty(shown["NoObject"]);
+            Assert.Equal(new[] { "VAN-1" }, shown["RefreshObjects"]);
         }
 
         // Job 6: the backstage view's About page shows the program's version.

@@ -37,15 +37,16 @@ namespace tavl.UserControls
     /// <summary>Reads the objects' last messages from the server.</summary>
     internal static class MsgService
     {
-        /// <summary>The last messages of the selected client's objects, with their relations.</summary>
+        /// <summary>The last messages of the objects the object list holds, with their relations.</summary>
         public static Task<DataSet> GetLastObjectMessagesAsync()
         {
+            // Whichever way the list read them (all, the object list filter, a data-quality filter), and
+            // with the values read as the list reads them (LastObjectMessagesCompletedAsync).
+            var objectIds = MainForm.Instance.ObjectsForm.LastObjectMessages.Tables["Object"].AsEnumerable().Select(x => x.Field<int>("ObjectId")).ToArray();
             return Task.Run(() =>
             {
-                // As the list reads them (RefreshObjects): only the objects of the object list filter, when it has any.
-                var dataSet = AppConfig.Default.ShowedObjects == null || AppConfig.Default.ShowedObjects.Length == 0
-                    ? SessionData.Service.GetClientLastMsg(TrackData.ClientId, TrackData.SelectedObjectGroupId, false, false)
-                    : SessionData.Service.GetClientLastMsgByFilter(TrackData.ClientId, TrackData.SelectedObjectGroupId, AppConfig.Default.ShowedObjects, true, null);
+                var dataSet = SessionData.Service.GetClientLastMsgByFilter(TrackData.ClientId, TrackData.SelectedObjectGroupId, objectIds, true, null);
+                FrmObjects.AddClientDataSources(dataSet);
                 ObjectMessages.AddObjectRelations(dataSet);
                 return dataSet;
             });

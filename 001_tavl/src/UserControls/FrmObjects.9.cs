@@ -83,26 +83,7 @@ namespace tavl.UserControls
 		{
 			if (lastObjectMsg != null)
 			{
-				// Missing lookup tables are copied from the shared context, and tables the server
-				// sent are merged back into it, so the result always carries the latest
-				// ClientDataSource and DataSourceInterpretation.
-				if (SessionData.ClientContext.Generic != null &&
-				    SessionData.ClientContext.Generic.Tables.Contains("ClientDataSource") &&
-				    !lastObjectMsg.Tables.Contains("ClientDataSource"))
-					lastObjectMsg.Tables.Add(SessionData.ClientContext.Generic.Tables["ClientDataSource"].Copy());
-				else if (SessionData.ClientContext.Generic != null && lastObjectMsg.Tables.Contains("ClientDataSource"))
-					SessionData.ClientContext.MergeToGeneric(lastObjectMsg.Tables["ClientDataSource"]);
-
-				if (SessionData.ClientContext.Generic != null &&
-				    SessionData.ClientContext.Generic.Tables.Contains("DataSourceInterpretation") &&
-				    !lastObjectMsg.Tables.Contains("DataSourceInterpretation"))
-					lastObjectMsg.Tables.Add(SessionData.ClientContext.Generic.Tables["DataSourceInterpretation"].Copy());
-				else if (lastObjectMsg.Tables.Contains("DataSourceInterpretation"))
-					SessionData.ClientContext.MergeToGeneric(lastObjectMsg.Tables["DataSourceInterpretation"]);
-				
-				// Speeds are corrected before the merge, so rows kept from the earlier result are
-				// not corrected a second time.
-				tavl.Filtering.MessageSpeedCorrector.Correct(lastObjectMsg);
+				AddClientDataSources(lastObjectMsg);
 
 				// The merge runs only when a previous result exists for the same client and object
 				// group and has the Object, Message and Data tables; otherwise the new result
@@ -187,6 +168,34 @@ namespace tavl.UserControls
 				await ShowObjectList();
 				SetStatusAfterObjectUpdated();
 			}
+		}
+
+		/// <summary>
+		/// The values of last messages as the list reads them: the client's data sources and their
+		/// interpretations (by which it names values, On/Off) and the corrected speeds.
+		/// </summary>
+		internal static void AddClientDataSources(DataSet lastObjectMsg)
+		{
+			// Missing lookup tables are copied from the shared context, and tables the server
+			// sent are merged back into it, so the result always carries the latest
+			// ClientDataSource and DataSourceInterpretation.
+			if (SessionData.ClientContext.Generic != null &&
+			    SessionData.ClientContext.Generic.Tables.Contains("ClientDataSource") &&
+			    !lastObjectMsg.Tables.Contains("ClientDataSource"))
+				lastObjectMsg.Tables.Add(SessionData.ClientContext.Generic.Tables["ClientDataSource"].Copy());
+			else if (SessionData.ClientContext.Generic != null && lastObjectMsg.Tables.Contains("ClientDataSource"))
+				SessionData.ClientContext.MergeToGeneric(lastObjectMsg.Tables["ClientDataSource"]);
+
+			if (SessionData.ClientContext.Generic != null &&
+			    SessionData.ClientContext.Generic.Tables.Contains("DataSourceInterpretation") &&
+			    !lastObjectMsg.Tables.Contains("DataSourceInterpretation"))
+				lastObjectMsg.Tables.Add(SessionData.ClientContext.Generic.Tables["DataSourceInterpretation"].Copy());
+			else if (lastObjectMsg.Tables.Contains("DataSourceInterpretation"))
+				SessionData.ClientContext.MergeToGeneric(lastObjectMsg.Tables["DataSourceInterpretation"]);
+
+			// Speeds are corrected before the list merges the messages, so rows kept from the
+			// earlier result are not corrected a second time.
+			tavl.Filtering.MessageSpeedCorrector.Correct(lastObjectMsg);
 		}
 
 		private async void ObjectsGridView_SelectionChangedAsync(object sender, EventArgs e)
