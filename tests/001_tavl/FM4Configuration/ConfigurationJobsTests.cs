@@ -139,7 +139,7 @@ namespace Tests.FM4Configuration
                 Assert.Equal(7002, ((DevExpress.XtraEditors.SpinEdit)Find(Tab<tavl.FM4Configuration.FM55.GprsPanel>(form), "portSpinEdit")).Value);
             }
 
-            // Each cell typed or picked and closed (as Enter does), then Save.
+            // Low typed, ActiveTo picked from its drop-down's calendar, each cell closed by Enter, then Save.
             var activeTo = DateTime.Today.AddDays(15);
             using (var form = new tavl.FM4Configuration.FM55.ConfigurationForm(14, "CFG-FM55", Telleza.Common.Fm53Modification.Base))
             {
@@ -150,8 +150,20 @@ namespace Tests.FM4Configuration
                 {
                     events.FocusedColumn = events.Columns[cell.Item1];
                     Assert.True(events.ShowEditor());
-                    events.ActiveEditor.EditValue = cell.Item2;
-                    events.CloseEditor();
+                    if (events.ActiveEditor is DevExpress.XtraEditors.DateEdit date)
+                    {
+                        date.ShowPopup();
+                        typeof(MonthCalendar).GetMethod("OnDateSelected", BindingFlags.NonPublic | BindingFlags.Instance)
+                            .Invoke(Descendants(date.PopupWindow).OfType<MonthCalendar>().Single(), new object[] { new DateRangeEventArgs(activeTo, activeTo) });
+                        Application.DoEvents();
+                    }
+                    else
+                        events.ActiveEditor.EditValue = cell.Item2;
+                    var box = events.ActiveEditor.Controls[0];
+                    var enter = Message.Create(box.Handle, 0x100, (IntPtr)Keys.Enter, IntPtr.Zero); // WM_KEYDOWN
+                    if (!box.PreProcessMessage(ref enter))
+                        typeof(Control).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(box, new object[] { enter });
+                    Assert.Null(events.ActiveEditor);
                 }
                 answer.Start();
                 ((Button)Find(form, "saveFullButton")).PerformClick();

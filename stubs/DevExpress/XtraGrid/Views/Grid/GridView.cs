@@ -872,9 +872,9 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         private bool ProcessGridKey(Keys keyData)
         {
-            // Tab is a dialog key, which reaches no editor's KeyDown: the grid moves on from the open editor here (else the
-            // focus left the editor and the next value was typed into the same cell)
-            if (_editor != null && (keyData & Keys.KeyCode) == Keys.Tab)
+            // Tab and Enter are dialog keys, which reach no editor's KeyDown: the grid moves on from the open editor here (else the
+            // focus left the editor and the next value was typed into the same cell), and closes it on Enter (Mono's grid kept it open)
+            if (_editor != null && ((keyData & Keys.KeyCode) == Keys.Tab || keyData == Keys.Enter))
             {
                 OnEditorKeyDown(_editor, new KeyEventArgs(keyData));
                 return true;
