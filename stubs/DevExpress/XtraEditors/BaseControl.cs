@@ -135,6 +135,21 @@ namespace DevExpress.XtraEditors
         public UserLookAndFeel LookAndFeel { get; }
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
         public AppearanceObject Appearance { get; }
+
+        // Mono takes the caption a form without control box gets or loses with its Text, once its window is made, off or
+        // onto its client size, with no resize nor layout, while the window keeps its size on the screen: the next layout
+        // (as a drop-down's popup is disposed) moved what is docked at the bottom and left a strip below. The form keeps
+        // the client size of its window.
+        Size windowClientSize;
+
+        protected override void OnHandleCreated(EventArgs e) { base.OnHandleCreated(e); windowClientSize = ClientSize; }
+        protected override void OnClientSizeChanged(EventArgs e) { base.OnClientSizeChanged(e); windowClientSize = ClientSize; }
+
+        protected override void WndProc(ref Message m)
+        {
+            base.WndProc(ref m);
+            if (m.Msg == 0x47 && Created && !ControlBox && ClientSize != windowClientSize) ClientSize = windowClientSize; // WM_WINDOWPOSCHANGED
+        }
     }
 
     public class XtraUserControl : UserControl

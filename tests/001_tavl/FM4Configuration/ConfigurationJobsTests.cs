@@ -139,13 +139,15 @@ namespace Tests.FM4Configuration
                 Assert.Equal(7002, ((DevExpress.XtraEditors.SpinEdit)Find(Tab<tavl.FM4Configuration.FM55.GprsPanel>(form), "portSpinEdit")).Value);
             }
 
-            // Low typed, ActiveTo picked from its drop-down's calendar, each cell closed by Enter, then Save.
+            // Low typed, ActiveTo picked from its drop-down's calendar, each cell closed by Enter (the button row
+            // below stays in its place), then Save.
             var activeTo = DateTime.Today.AddDays(15);
             using (var form = new tavl.FM4Configuration.FM55.ConfigurationForm(14, "CFG-FM55", Telleza.Common.Fm53Modification.Base))
             {
                 form.Show();
                 Application.DoEvents();
                 var events = MainWindow.Field<DevExpress.XtraGrid.Views.Grid.GridView>(form, "eventsGridView");
+                var buttonsTop = Find(form, "panelControlFooter").Top;
                 foreach (var cell in new[] { ("Low", (object)"3"), ("ActiveTo", activeTo) })
                 {
                     events.FocusedColumn = events.Columns[cell.Item1];
@@ -165,6 +167,7 @@ namespace Tests.FM4Configuration
                         typeof(Control).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(box, new object[] { enter });
                     Assert.Null(events.ActiveEditor);
                 }
+                Assert.Equal(buttonsTop, Find(form, "panelControlFooter").Top);
                 answer.Start();
                 ((Button)Find(form, "saveFullButton")).PerformClick();
                 answer.Stop();
