@@ -38,18 +38,16 @@ namespace tavl.UserControls
     internal static class MsgService
     {
         /// <summary>The last messages of the objects the object list holds, with their relations.</summary>
-        public static Task<DataSet> GetLastObjectMessagesAsync()
+        public static async Task<DataSet> GetLastObjectMessagesAsync()
         {
             // Whichever way the list read them (all, the object list filter, a data-quality filter), and
-            // with the values read as the list reads them (LastObjectMessagesCompletedAsync).
+            // with the values read as the list reads them (LastObjectMessagesCompletedAsync), on the
+            // caller's thread as there: the client's data sources are the window's, shared with the list.
             var objectIds = MainForm.Instance.ObjectsForm.LastObjectMessages.Tables["Object"].AsEnumerable().Select(x => x.Field<int>("ObjectId")).ToArray();
-            return Task.Run(() =>
-            {
-                var dataSet = SessionData.Service.GetClientLastMsgByFilter(TrackData.ClientId, TrackData.SelectedObjectGroupId, objectIds, true, null);
-                FrmObjects.AddClientDataSources(dataSet);
-                ObjectMessages.AddObjectRelations(dataSet);
-                return dataSet;
-            });
+            var dataSet = await Task.Run(() => SessionData.Service.GetClientLastMsgByFilter(TrackData.ClientId, TrackData.SelectedObjectGroupId, objectIds, true, null));
+            FrmObjects.AddClientDataSources(dataSet);
+            ObjectMessages.AddObjectRelations(dataSet);
+            return dataSet;
         }
     }
 }
