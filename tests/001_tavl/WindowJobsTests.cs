@@ -199,7 +199,8 @@ namespace Tests.Jobs
         // Job 13: the object list's menu > Edit object; the number emptied is refused by Save (the
         // dialog stays open), then typed again and a new comment typed and saved: the list shows the
         // object with its number and new comment. As an administrator, the Keys tab shows the
-        // Department's key by name, and another picked from its list is stored.
+        // Department's key by name, and another picked from its list is stored; once a new record of
+        // the object reaches the server, Refresh objects lists it with the new key.
         [Fact]
         public void Job13_AnEditedCommentIsShownInTheObjectList()
         {
@@ -207,6 +208,7 @@ namespace Tests.Jobs
             bool refused = false;
             var keysShown = new List<string>();
             object stored = null;
+            DataRow record = null;
             int role = SessionData.ClientContext.User.Role;
             var errors = _window.Run(form =>
             {
@@ -258,24 +260,28 @@ namespace Tests.Jobs
                 {
                     comment("Cold store van", "Distribution");
                     stored = SessionData.Service.GetClientLastMsg(TrackData.ClientId, -1, false, false).Tables["ObjectKey"].Select("ObjectId = " + id)[0]["KeyId"];
-                    // The list read again (Refresh objects): the editor reads the object's keys from it.
+                    // A new record of the object reaches the server and Refresh objects merges it into
+                    // the list (the diff path): the editor reads the object's keys from it.
+                    record = _window.Store.Table("Message").Rows.Add(_window.Store.NextId("Message", "MessageId"), id, DateTime.Now, 25.4, 54.75, 130, 90, 70, 9);
                     MainWindow.Pump(() => MainWindow.Field<bool>(objects, "_refreshEnabled") && MainWindow.RunningOperation == null);
-                    objects.RefreshObjects(true);
-                    MainWindow.Pump(() => objects.LastObjectMessages.Tables["ObjectKey"].Select("ObjectId = " + id + " AND KeyId = " + stored).Length > 0);
+                    objects.RefreshObjects(false);
+                    MainWindow.Pump(() => MainWindow.Field<bool>(objects, "_refreshEnabled") && MainWindow.RunningOperation == null);
                     for (int row = 0; row < view.RowCount; row++)
                         if ((int)view.GetRowCellValue(row, "ObjectId") == id)
-                            shown = view.GetRowCellValue(row, "Number") + " " + view.GetRowCellValue(row, "Comment");
+                            shown = view.GetRowCellValue(row, "Number") + " " + view.GetRowCellValue(row, "Comment") + " " + view.GetRowCellValue(row, "Speed") + " " + view.GetRowCellValue(row, "ObjectFilter_1_Name");
                     comment(old, "Cold chain");
                 }
                 finally
                 {
                     SessionData.ClientContext.User.Role = role;
+                    if (record != null)
+                        _window.Store.Table("Message").Rows.Remove(record);
                 }
             });
 
             Assert.Empty(errors);
             Assert.True(refused);
-            Assert.Equal(number + " Cold store van", shown);
+            Assert.Equal(number + " Cold store van 70 Distribution", shown);
             Assert.Equal(new[] { "Cold chain", "Distribution" }, keysShown);
             Assert.Equal(2, stored);
         }

@@ -136,6 +136,10 @@ namespace tavl.UserControls
 							{
 								_lastObjectMessages.Tables["RGeoInfo"].Rows.Remove(rGeoInfo);
 							}
+							foreach (DataRow objectKey in objView[0].Row.GetChildRows("Object_ObjectKey"))
+							{
+								_lastObjectMessages.Tables["ObjectKey"].Rows.Remove(objectKey);
+							}
 							_lastObjectMessages.Tables["OBJECT"].Rows.Remove(objView[0].Row);
 						}
 					}
