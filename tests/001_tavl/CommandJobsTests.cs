@@ -189,7 +189,7 @@ namespace Tests.Jobs
             int savedWindows = 0;
             string shownMonth = null;
             object savedHoliday = null;
-            TimeSpan? savedEnd = null;
+            string savedHours = null;
             // The client's work time with a holiday on January 1 (the form edits the work time's holidays).
             var workingTime = _window.Store.Table("WorkingTime").Rows.Add(90, TrackData.ClientId, 62, 8, 0, 17, 0);
             _window.Store.Table("AnnualHolidays").Rows.Add(90, 90, (short)1, 1, "Holiday");
@@ -218,22 +218,35 @@ namespace Tests.Jobs
                     var add = MainWindow.Field<Button>(dialog, "btnAdd");
                     var grid = MainWindow.Field<DataGridView>(dialog, "dgvWindow");
                     MainWindow.Pump(() => add.Enabled);
-                    // A window added for VAN-2 (of no group, as the group box starts), picked in its object cell, ending at 18:30 in its calendar cell, and saved; then removed.
+                    // A window added for VAN-2 (of no group, as the group box starts), picked in its object cell, its hours typed into its calendar cells, and saved; then removed.
                     Invoke(dialog, "btnAdd_Click", null, EventArgs.Empty);
                     grid.CurrentCell = grid.Rows[grid.Rows.Count - 1].Cells[0];
                     grid.BeginEdit(true);
                     var objects = (ComboBox)grid.EditingControl;
                     objects.SelectedIndex = objects.FindStringExact("VAN-2");
                     grid.EndEdit();
-                    grid.CurrentCell = grid.Rows[grid.Rows.Count - 1].Cells["windowsEnd"];
-                    grid.BeginEdit(true);
-                    ((DateTimePicker)grid.EditingControl).Value = DateTime.Today.AddHours(18.5);
-                    grid.EndEdit();
+                    var wndProc = typeof(Control).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance);
+                    foreach (var typed in new[] { Tuple.Create("windowStart", "08"), Tuple.Create("windowsEnd", "18") })
+                    {
+                        grid.CurrentCell = grid.Rows[grid.Rows.Count - 1].Cells[typed.Item1];
+                        grid.BeginEdit(true);
+                        var picker = grid.EditingControl;
+                        picker.Focus();
+                        // Right to the hour part (after month, day, year), the hour, Right, the minutes, Enter: as WM_KEYDOWN and, of digits, WM_CHAR.
+                        foreach (var ch in ">>>>" + typed.Item2 + ">00\r")
+                        {
+                            var m = Message.Create(picker.Handle, 0x100, (IntPtr)(ch == '>' ? Keys.Right : ch == '\r' ? Keys.Return : (Keys)ch), IntPtr.Zero);
+                            if (!picker.PreProcessMessage(ref m))
+                                wndProc.Invoke(picker, new object[] { m });
+                            if (char.IsDigit(ch))
+                                wndProc.Invoke(picker, new object[] { Message.Create(picker.Handle, 0x102, (IntPtr)ch, IntPtr.Zero) });
+                        }
+                    }
                     Invoke(dialog, "btnSave_Click", null, EventArgs.Empty);
                     MainWindow.Pump(() => add.Enabled && grid.Rows.Count == 1);
                     listed = grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].FormattedValue.ToString()).ToArray();
                     savedWindows = windows().Count;
-                    savedEnd = windows().Cast<DataRow>().Select(r => (DateTime?)r["DateTo"]).FirstOrDefault()?.TimeOfDay;
+                    savedHours = windows().Cast<DataRow>().Select(r => ((DateTime)r["DateFrom"]).ToString("yyyy-MM-dd HH:mm") + "-" + ((DateTime)r["DateTo"]).ToString("HH:mm")).FirstOrDefault();
                     grid.Rows[0].Selected = true;
                     Invoke(dialog, "btnRemove_Click", null, EventArgs.Empty);
                     MainWindow.Pump(() => windows().Count == 0);
@@ -268,7 +281,7 @@ namespace Tests.Jobs
             Assert.Equal("7/15", savedHoliday);
             Assert.Equal(new[] { "VAN-2" }, listed);
             Assert.Equal(1, savedWindows);
-            Assert.Equal(new TimeSpan(18, 30, 0), savedEnd);
+            Assert.Equal(DateTime.Today.ToString("yyyy-MM-dd") + " 08:00-18:00", savedHours);
             Assert.Empty(windows().Cast<DataRow>());
             Assert.Equal(new[] { "Petras/" }, savedMachinists);
             Assert.Empty(machinists());

@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.Globalization;
 using System.Windows.Forms;
 
@@ -16,10 +17,14 @@ namespace Jalterex.Windows.Forms
     }
 
     /// <summary>
-    /// The calendar column under its other name.
+    /// The calendar column under its other name, that of the work-time windows: its cells show and edit the time too.
     /// </summary>
     public class CalendarColumn : DataGridViewCalendarColumn
     {
+        public CalendarColumn()
+        {
+            DefaultCellStyle.Format = CultureInfo.CurrentCulture.DateTimeFormat.ShortDatePattern + " " + CultureInfo.CurrentCulture.DateTimeFormat.ShortTimePattern;
+        }
     }
 
     public class DataGridViewCalendarCell : DataGridViewTextBoxCell
@@ -92,8 +97,27 @@ namespace Jalterex.Windows.Forms
         public void ApplyCellStyleToEditingControl(DataGridViewCellStyle dataGridViewCellStyle)
         {
             Font = dataGridViewCellStyle.Font;
+            CalendarFont = FittingFont(dataGridViewCellStyle.Font);
+            // A cell with a format of its own (the time too) is edited in it; others edit the date.
+            Format = string.IsNullOrEmpty(dataGridViewCellStyle.Format) ? DateTimePickerFormat.Short : DateTimePickerFormat.Custom;
+            CustomFormat = dataGridViewCellStyle.Format;
             CalendarForeColor = dataGridViewCellStyle.ForeColor;
             CalendarMonthBackground = dataGridViewCellStyle.BackColor;
+        }
+
+        /// <summary>Mono's calendar draws each day in a cell as high as Font.Height and leaves out a line taller than that
+        /// (8.25 pt draws no day at all), so the calendar takes the nearest size from the cell's up whose line fits.</summary>
+        static Font FittingFont(Font font)
+        {
+            using (var bitmap = new Bitmap(1, 1))
+            using (var g = Graphics.FromImage(bitmap))
+                for (float size = font.SizeInPoints; size <= font.SizeInPoints + 2; size += 0.25f)
+                {
+                    var candidate = new Font(font.FontFamily, size, font.Style);
+                    if (g.MeasureString("30", candidate, PointF.Empty, StringFormat.GenericTypographic).Height <= candidate.Height) return candidate;
+                    candidate.Dispose();
+                }
+            return font;
         }
 
         public bool EditingControlWantsInputKey(Keys keyData, bool dataGridViewWantsInputKey)
