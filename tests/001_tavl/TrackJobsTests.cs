@@ -60,13 +60,24 @@ namespace Tests.Track
 
         // Job 25: Track find for the period of the track editors loads the selected object's
         // track into the track window (its columns in their bands once the band caption tells the
-        // track) and sends it to the map as a line through its positions.
+        // track) and sends it to the map as a line through its positions. The Track to editor shown
+        // stays when a start is set (a click into it goes on to it) and takes the start as its earliest date.
         [Fact]
         public void TrackFindShowsTheTrackOfThePeriodAndSendsItToTheMap()
         {
             int rows = 0;
             string[] lines = null;
             BandedGridView view = null;
+            bool toDisposed = true;
+            var toMin = DateTime.MinValue;
+            _window.Run(form =>
+            {
+                string caption = MainWindow.Field<BarEditItem>(form, "trackToBarEditItem").Caption;
+                var shownTo = Descendants(form).OfType<Label>().First(x => x.Text == caption).Parent.Controls.OfType<DevExpress.XtraEditors.DateEdit>().Single();
+                MainWindow.Field<BarEditItem>(form, "trackFromBarEditItem").EditValue = DateTime.Today.AddDays(-2);
+                toDisposed = shownTo.IsDisposed;
+                toMin = shownTo.Properties.MinValue;
+            });
             var errors = WithTrack((form, track, scripts) =>
             {
                 rows = track.TrackBindingSource.Count;
@@ -82,6 +93,8 @@ namespace Tests.Track
             Assert.Contains("25.3", line);
             Assert.Contains("VAN-1", view.Bands["Object"].Caption);
             Assert.All(new[] { "DateTime", "Speed", "Angle", "Y", "X" }, x => Assert.Same(view.Bands["Object"], view.Columns[x].OwnerBand));
+            Assert.False(toDisposed);
+            Assert.Equal(DateTime.Today.AddDays(-2), toMin);
         }
 
         // Job 27: a shift-click on the map (the page's callback, as the page calls it) near a point

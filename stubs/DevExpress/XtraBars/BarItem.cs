@@ -358,7 +358,7 @@ namespace DevExpress.XtraBars
         public BarEditItem() { }
         public BarEditItem(BarManager manager) : base(manager) { }
 
-        /// <summary>The settings of the hosted editors; when they change the editors are made again.</summary>
+        /// <summary>The settings of the hosted editors: another item makes the editors again; a change of its settings reaches them.</summary>
         public RepositoryItem Edit
         {
             get => edit;
@@ -372,7 +372,11 @@ namespace DevExpress.XtraBars
             }
         }
 
-        void OnEditChanged(object sender, EventArgs e) => Rebuild();
+        /// <summary>Each shown editor is kept (as the one being clicked or typed into) and takes the settings again.</summary>
+        void OnEditChanged(object sender, EventArgs e)
+        {
+            foreach (var editor in Editors) editor.Properties.Assign(edit);
+        }
         public int EditHeight { get; set; } = -1;
         public int Width { get => width; set { width = value; Update(); } }
         public int Height { get; set; } = 20;

@@ -3,6 +3,7 @@
 // editors from them with CreateEditor().
 using System;
 using System.ComponentModel;
+using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.LookAndFeel;
 using DevExpress.Utils;
@@ -99,10 +100,13 @@ namespace DevExpress.XtraEditors.Repository
 
         protected virtual BaseEdit CreateEditorInstance() => new BaseEdit();
 
-        /// <summary>Copies another item's settings and event handlers.</summary>
+        /// <summary>Copies another item's settings and event handlers (an item assigned again leaves each of its handlers once).</summary>
         public virtual void Assign(RepositoryItem item)
         {
             if (item == null || item == this) return;
+            foreach (var e in GetType().GetEvents())
+                if (e.DeclaringType.IsInstanceOfType(item) && e.DeclaringType.GetField(e.Name, BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(item) is Delegate handlers)
+                    foreach (var handler in handlers.GetInvocationList()) e.RemoveEventHandler(this, handler);
             BeginUpdate();
             try
             {
