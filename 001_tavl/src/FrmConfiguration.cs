@@ -1424,9 +1424,15 @@ namespace tavl
         private void deleteModuleConfigurationParameter()
         {
             // The current row of the grid is deleted through the filtered view, so the index
-            // refers to visible rows.
+            // refers to visible rows. The grid is bound again after the delete, as after the add: Mono's
+            // DataGrid, bound, keeps its current row at a deleted last row and fails when it next enters or leaves it.
             if (moduleConfigurationDataGrid.CurrentRowIndex > -1)
-                moduleConfigurationDataView[moduleConfigurationDataGrid.CurrentRowIndex].Delete();
+            {
+                DataRowView row = moduleConfigurationDataView[moduleConfigurationDataGrid.CurrentRowIndex];
+                moduleConfigurationDataGrid.DataSource = null;
+                row.Delete();
+                moduleConfigurationDataGrid.DataSource = moduleConfigurationDataView;
+            }
         }
 
         /// <summary>

@@ -180,10 +180,11 @@ namespace TavlServer
         /// <summary>
         /// Adds a configuration (its row filled in by <paramref name="fill"/>, under a new id unless
         /// it sets one) with the content of the configuration in <paramref name="source"/>: the one
-        /// whose values it holds (the forms send the values of one configuration), its events and
+        /// whose values it holds (the forms send the values of one configuration; the module
+        /// configuration sends all of the object's, and the status of the one saved), its events and
         /// their transports. Gives its id.
         /// </summary>
-        private int AddConfiguration(DataSet source, Action<DataRow> fill)
+        private int AddConfiguration(DataSet source, Action<DataRow> fill, int? statusId = null)
         {
             var configurations = _store.Table("Configuration");
             var configuration = configurations.NewRow();
@@ -198,7 +199,8 @@ namespace TavlServer
             int id = configuration.Field<int>("ConfigurationId");
 
             Func<string, IEnumerable<DataRow>> sent = name => source.Tables.Contains(name)
-                ? source.Tables[name].AsEnumerable().Where(r => r.RowState != DataRowState.Deleted)
+                ? source.Tables[name].AsEnumerable().Where(r => r.RowState != DataRowState.Deleted
+                    && (statusId == null || !r.Table.Columns.Contains("StatusId") || Equals(r["StatusId"], statusId)))
                 : Enumerable.Empty<DataRow>();
             var sourceIds = sent("CONFIGURATIONVALUE").Select(r => r["ConfigurationId"]).Distinct().ToList();
             if (sourceIds.Count != 1)
@@ -249,7 +251,7 @@ namespace TavlServer
         /// Keeps a configuration for an object as New, to be sent to its device (by SMS only
         /// while the client may send SMS); it replaces the one still waiting. Gives its id.
         /// </summary>
-        private int SaveForObject(int objectId, DataSet configuration, bool differential, int sendMethod, string pollParameter)
+        private int SaveForObject(int objectId, DataSet configuration, bool differential, int sendMethod, string pollParameter, int? statusId = null)
         {
             var objectRow = ObjectRow(objectId);
             int clientId = objectRow.Field<int>("ClientId");
@@ -268,7 +270,7 @@ namespace TavlServer
                 r["Differential"] = differential;
                 r["SendMethod"] = sendMethod;
                 r["PollParameter"] = (object)pollParameter ?? DBNull.Value;
-            });
+            }, statusId);
         }
 
         public int SaveFm4Configuration(int objectId, DataSet configuration, int statusId, bool differential, int sendMethod)
@@ -278,7 +280,7 @@ namespace TavlServer
 
         public int SaveConfiguration2(int objectId, DataSet configuration, int statusId, bool activeConfigurationPresent)
         {
-            return SaveForObject(objectId, configuration, false, 0, null);
+            return SaveForObject(objectId, configuration, false, 0, null, statusId);
         }
 
         public int SaveConfigurationWithPollParameter(int objectId, DataSet configuration, int statusId, bool activeConfigurationPresent, string pollParameter)

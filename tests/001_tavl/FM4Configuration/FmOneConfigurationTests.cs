@@ -17,7 +17,7 @@ namespace Tests.FM4Configuration
     /// Job 72: an FM_ONE object's configuration (FrmConfiguration) against the stand-in server
     /// (data/configuration.xml), as the objects list's Configuration item opens it: its parameters
     /// listed by name, a value checked by its parameter's pattern, a changed one and one added to a profile through
-    /// the Operations menu saved.
+    /// the Operations menu saved; then, in the same window, operators ticked and a profile's last row deleted saved again.
     /// </summary>
     public class FmOneConfigurationTests
     {
@@ -70,12 +70,12 @@ namespace Tests.FM4Configuration
                 for (int i = 0; i < 300 && !login.Completed; i++)
                     await Task.Delay(100);
 
-                // The save question is answered Yes.
+                // The save question (for a New configuration, the save dialog) is answered Yes.
                 var answer = new Timer { Interval = 300 };
                 answer.Tick += (sender, e) =>
                 {
-                    foreach (var box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList())
-                        Descendants(box).OfType<Button>().First(b => b.Text == "Yes").PerformClick();
+                    foreach (var box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox") || f.Name == "FrmConfigurationSaveTemplate").ToList())
+                        Descendants(box).OfType<Button>().First(b => b.Text == "Yes" || b.Name == "yesButton").PerformClick();
                 };
                 using (var form = Open())
                 {
@@ -124,6 +124,33 @@ namespace Tests.FM4Configuration
                     answer.Start();
                     save.PerformClick();
                     answer.Stop();
+                    Assert.Contains(((DataView)grid.DataSource).Cast<DataRowView>(), r => (string)r["ParameterValue"] == "internet.changed");
+
+                    // Saved again in the same window: the operators window ticks Bite for Profile 1 beside Omnitel,
+                    // and the last row of Default (GPRS APN) is deleted.
+                    var tick = new Timer { Interval = 300 };
+                    tick.Tick += (sender, e) =>
+                    {
+                        var list = Application.OpenForms.Cast<Form>().Where(f => f.Name == "MobileOperators").Select(f => (DataGridView)Find(f, "operatorsDataGridView")).SingleOrDefault();
+                        if (list == null)
+                            return;
+                        tick.Stop();
+                        int row = list.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["Operator"].Value == "Bite").Index;
+                        Click(list, list.GetCellDisplayRectangle(list.Columns["1"].Index, row, false), "OnMouseClick");
+                        // Save, clicked, takes the focus (the grid commits the tick) and saves.
+                        var saveOperators = (Button)Find(list.FindForm(), "saveButton");
+                        saveOperators.Select();
+                        saveOperators.PerformClick();
+                    };
+                    tick.Start();
+                    operations.DropDownItems["operatorsToolStripMenuItem"].PerformClick();
+                    ((ComboBox)Find(form, "profileComboBox")).SelectedIndex = 0;
+                    Click(grid, grid.GetCellBounds(1, 0));
+                    operations.DropDownItems["deleteConfigurationParameterToolStripMenuItem"].PerformClick();
+                    answer.Start();
+                    save.Select();
+                    save.PerformClick();
+                    answer.Stop();
                 }
 
                 using (var form = Open())
@@ -132,7 +159,7 @@ namespace Tests.FM4Configuration
                     Application.DoEvents();
                     ((ComboBox)Find(form, "profileComboBox")).SelectedIndex = 2;
                     var values = (DataView)((DataGrid)Find(form, "moduleConfigurationDataGrid")).DataSource;
-                    Assert.Equal(new[] { "24601", "60", "internet.changed" }, values.Cast<DataRowView>().Select(r => (string)r["ParameterValue"]).OrderBy(x => x).ToArray());
+                    Assert.Equal(new[] { "24601,24602", "60" }, values.Cast<DataRowView>().Select(r => (string)r["ParameterValue"]).OrderBy(x => x).ToArray());
                 }
             }
         }
