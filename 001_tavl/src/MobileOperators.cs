@@ -683,8 +683,11 @@ namespace tavl
 
 			// Sorting each profile column descending puts ticked operators first. The sort string
 			// looks like "3 DESC, 5 DESC". If no profile is included, the string is empty and no
-			// sort is applied.
-			this.operatorsBindingSource.Sort = builder.ToString();
+			// sort is applied. The rows are sorted once, into the table the grid shows, not kept
+			// sorted: Mono's DataGridView, committing a tick that moved its row under a live sort,
+			// wrote the tick again into the row that then sat in its place.
+			this.dataTable = new DataView(this.dataTable, string.Empty, builder.ToString(), DataViewRowState.CurrentRows).ToTable();
+			this.operatorsBindingSource.DataSource = this.dataTable;
 
 		}
 
@@ -711,7 +714,9 @@ namespace tavl
 
 			}
 
-			this.operatorsBindingSource.Sort = builder.ToString();
+			// Sorted once, as above.
+			this.dataTable = new DataView(this.dataTable, string.Empty, builder.ToString(), DataViewRowState.CurrentRows).ToTable();
+			this.operatorsBindingSource.DataSource = this.dataTable;
 
 		}
 

@@ -126,8 +126,8 @@ namespace Tests.FM4Configuration
                     answer.Stop();
                     Assert.Contains(((DataView)grid.DataSource).Cast<DataRowView>(), r => (string)r["ParameterValue"] == "internet.changed");
 
-                    // Saved again in the same window: the operators window ticks Bite for Profile 1 beside Omnitel,
-                    // and the last row of Default (GPRS APN) is deleted.
+                    // Saved again in the same window: the operators window, Omnitel ticked for Profile 1 and listed first, ticks
+                    // Bite and unticks Omnitel (a live sort would move its row), and the last row of Default (GPRS APN) is deleted.
                     var tick = new Timer { Interval = 300 };
                     tick.Tick += (sender, e) =>
                     {
@@ -135,8 +135,8 @@ namespace Tests.FM4Configuration
                         if (list == null)
                             return;
                         tick.Stop();
-                        int row = list.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["Operator"].Value == "Bite").Index;
-                        Click(list, list.GetCellDisplayRectangle(list.Columns["1"].Index, row, false), "OnMouseClick");
+                        foreach (var name in new[] { "Bite", "Omnitel" })
+                            Click(list, list.GetCellDisplayRectangle(list.Columns["1"].Index, list.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["Operator"].Value == name).Index, false), "OnMouseClick");
                         // Save, clicked, takes the focus (the grid commits the tick) and saves.
                         var saveOperators = (Button)Find(list.FindForm(), "saveButton");
                         saveOperators.Select();
@@ -159,7 +159,7 @@ namespace Tests.FM4Configuration
                     Application.DoEvents();
                     ((ComboBox)Find(form, "profileComboBox")).SelectedIndex = 2;
                     var values = (DataView)((DataGrid)Find(form, "moduleConfigurationDataGrid")).DataSource;
-                    Assert.Equal(new[] { "24601,24602", "60" }, values.Cast<DataRowView>().Select(r => (string)r["ParameterValue"]).OrderBy(x => x).ToArray());
+                    Assert.Equal(new[] { "24602", "60" }, values.Cast<DataRowView>().Select(r => (string)r["ParameterValue"]).OrderBy(x => x).ToArray());
                 }
             }
         }
