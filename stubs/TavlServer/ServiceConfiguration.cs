@@ -72,13 +72,27 @@ namespace TavlServer
                 dataSet.Tables.Add(_store.Copy(table.ToUpperInvariant(), table, r => (!r.Table.Columns.Contains("ModuleTypeId") || r.IsNull("ModuleTypeId") || r.Field<int>("ModuleTypeId") == moduleType)
                     && (table != "ModuleTypeModification" || Equals(r["ModuleTypeModificationId"], modification))));
             // A value carries its parameter's name, pattern and comment (the module type's parameter
-            // of its ParameterId), which the editor shows and checks the value by.
-            foreach (DataRow row in dataSet.Tables["CONFIGURATIONVALUE"].Rows)
+            // of its ParameterId), which the editor shows and checks the value by, and its profile's
+            // name and mobile profile, which the editor lists beside it.
+            var values = dataSet.Tables["CONFIGURATIONVALUE"];
+            values.Columns.Add("ProfileName", typeof(string));
+            values.Columns.Add("MobileProfileId", typeof(int));
+            values.Columns.Add("MobileProfileName", typeof(string));
+            foreach (DataRow row in values.Rows)
             {
                 var parameter = dataSet.Tables["CONFIGURATIONPARAMETER"].AsEnumerable().FirstOrDefault(p => Equals(p["ParameterId"], row["ParameterId"]));
                 if (parameter != null)
                     foreach (var column in new[] { "Name", "Regexp", "Comment" })
                         row[column] = parameter[column];
+                var profile = dataSet.Tables["PROFILE"].AsEnumerable().FirstOrDefault(p => Equals(p["ProfileId"], row["ProfileId"]));
+                var mobileProfile = profile == null ? null : dataSet.Tables["MOBILEPROFILE"].AsEnumerable().FirstOrDefault(m => Equals(m["MobileProfileId"], profile["MobileProfileId"]));
+                if (profile != null)
+                    row["ProfileName"] = profile["Name"];
+                if (mobileProfile != null)
+                {
+                    row["MobileProfileId"] = mobileProfile["MobileProfileId"];
+                    row["MobileProfileName"] = mobileProfile["Name"];
+                }
             }
             var dataSources = _store.Copy("DATASOURCE", "DataSource", r => r.Field<int>("ObjectId") == objectId, DataSourceColumns);
             dataSources.Columns.Add("SourceName", typeof(string));
