@@ -72,13 +72,27 @@ namespace TavlServer
                 dataSet.Tables.Add(_store.Copy(table.ToUpperInvariant(), table, r => (!r.Table.Columns.Contains("ModuleTypeId") || r.IsNull("ModuleTypeId") || r.Field<int>("ModuleTypeId") == moduleType)
                     && (table != "ModuleTypeModification" || Equals(r["ModuleTypeModificationId"], modification))));
             // A value carries its parameter's name, pattern and comment (the module type's parameter
-            // of its ParameterId), which the editor shows and checks the value by.
-            foreach (DataRow row in dataSet.Tables["CONFIGURATIONVALUE"].Rows)
+            // of its ParameterId), which the editor shows and checks the value by, and its profile's
+            // name and mobile profile, which the editor lists beside it.
+            var values = dataSet.Tables["CONFIGURATIONVALUE"];
+            values.Columns.Add("ProfileName", typeof(string));
+            values.Columns.Add("MobileProfileId", typeof(int));
+            values.Columns.Add("MobileProfileName", typeof(string));
+            foreach (DataRow row in values.Rows)
             {
                 var parameter = dataSet.Tables["CONFIGURATIONPARAMETER"].AsEnumerable().FirstOrDefault(p => Equals(p["ParameterId"], row["ParameterId"]));
                 if (parameter != null)
                     foreach (var column in new[] { "Name", "Regexp", "Comment" })
                         row[column] = parameter[column];
+                var profile = dataSet.Tables["PROFILE"].AsEnumerable().FirstOrDefault(p => Equals(p["ProfileId"], row["ProfileId"]));
+                var mobileProfile = profile == null ? null : dataSet.Tables["MOBILEPROFILE"].AsEnumerable().FirstOrDefault(m => Equals(m["MobileProfileId"], profile["MobileProfileId"]));
+                if (profile != null)
+                    row["ProfileName"] = profile["Name"];
+                if (mobileProfile != null)
+                {
+                    row["MobileProfileId"] = mobileProfile["MobileProfileId"];
+                    row["MobileProfileName"] = mobileProfile["Name"];
+                }
             }
             var dataSources = _store.Copy("DATASOURCE", "DataSource", r => r.Field<int>("ObjectId") == objectId, DataSourceColumns);
             dataSources.Columns.Add("SourceName", typeof(string));
@@ -180,10 +194,11 @@ namespace TavlServer
         /// <summary>
         /// Adds a configuration (its row filled in by <paramref name="fill"/>, under a new id unless
         /// it sets one) with the content of the configuration in <paramref name="source"/>: the one
-        /// whose values it holds (the forms send the values of one configuration), its events and
+        /// whose values it holds (the forms send the values of one configuration; the module
+        /// configuration sends all of the object's, and the status of the one saved), its events and
         /// their transports. Gives its id.
         /// </summary>
-        private int AddConfiguration(DataSet source, Action<DataRow> fill)
+        private int AddConfiguration(DataSet source, Action<DataRow> fill, int? statusId = null)
         {
             var configurations = _store.Table("Configuration");
             var configuration = configurations.NewRow();
@@ -198,7 +213,8 @@ namespace TavlServer
             int id = configuration.Field<int>("ConfigurationId");
 
             Func<string, IEnumerable<DataRow>> sent = name => source.Tables.Contains(name)
-                ? source.Tables[name].AsEnumerable().Where(r => r.RowState != DataRowState.Deleted)
+                ? source.Tables[name].AsEnumerable().Where(r => r.RowState != DataRowState.Deleted
+                    && (statusId == null || !r.Table.Columns.Contains("StatusId") || Equals(r["StatusId"], statusId)))
                 : Enumerable.Empty<DataRow>();
             var sourceIds = sent("CONFIGURATIONVALUE").Select(r => r["ConfigurationId"]).Distinct().ToList();
             if (sourceIds.Count != 1)
@@ -249,7 +265,7 @@ namespace TavlServer
         /// Keeps a configuration for an object as New, to be sent to its device (by SMS only
         /// while the client may send SMS); it replaces the one still waiting. Gives its id.
         /// </summary>
-        private int SaveForObject(int objectId, DataSet configuration, bool differential, int sendMethod, string pollParameter)
+        private int SaveForObject(int objectId, DataSet configuration, bool differential, int sendMethod, string pollParameter, int? statusId = null)
         {
             var objectRow = ObjectRow(objectId);
             int clientId = objectRow.Field<int>("ClientId");
@@ -268,7 +284,7 @@ namespace TavlServer
                 r["Differential"] = differential;
                 r["SendMethod"] = sendMethod;
                 r["PollParameter"] = (object)pollParameter ?? DBNull.Value;
-            });
+            }, statusId);
         }
 
         public int SaveFm4Configuration(int objectId, DataSet configuration, int statusId, bool differential, int sendMethod)
@@ -278,7 +294,7 @@ namespace TavlServer
 
         public int SaveConfiguration2(int objectId, DataSet configuration, int statusId, bool activeConfigurationPresent)
         {
-            return SaveForObject(objectId, configuration, false, 0, null);
+            return SaveForObject(objectId, configuration, false, 0, null, statusId);
         }
 
         public int SaveConfigurationWithPollParameter(int objectId, DataSet configuration, int statusId, bool activeConfigurationPresent, string pollParameter)
