@@ -65,10 +65,10 @@ namespace tavl
 
             if (e.Panel == ObjectsDockPanel)
             {
-                // The toolbar button is kept down while its panel is not visible, and only if the
+                // The toolbar button is kept down while its panel is visible, and only if the
                 // button can be pressed at all. The same pattern is used for the other panels
                 // below.
-                showObjectsBarItem.Down = showObjectsBarItem.CanDown && !(e.Visibility == DevExpress.XtraBars.Docking.DockVisibility.Visible);
+                showObjectsBarItem.Down = showObjectsBarItem.CanDown && e.Visibility == DevExpress.XtraBars.Docking.DockVisibility.Visible;
                 ObjectsDockPanel.SaveVisibility();
             }      
             else if (e.Panel == TrackDockPanel) 
@@ -82,14 +82,14 @@ namespace tavl
 
                 if (_frmTrack != null)
                 {
-                    if (becameVisible)
-                        _autoRefreshSuspendResumeToggle.Resume();    //Enable auto refresh
                     if (becameHidden)
+                        _autoRefreshSuspendResumeToggle.Resume();    //Enable auto refresh
+                    if (becameVisible)
                         _autoRefreshSuspendResumeToggle.Suspend();   //Disable auto refresh
                 }
 
-                // Track reports can only be toggled while the track panel is hidden.
-                trackReportBarButtonItem.Enabled = e.Visibility == DevExpress.XtraBars.Docking.DockVisibility.Hidden;
+                // Track reports can only be toggled while the track panel is shown.
+                trackReportBarButtonItem.Enabled = e.Visibility != DevExpress.XtraBars.Docking.DockVisibility.Hidden;
                 TrackDockPanel.SaveVisibility();
 
                 //Clear trail on visibility change to avoid situation when last track trail remains on map
@@ -111,7 +111,7 @@ namespace tavl
             }
             else if (e.Panel == DetailsDockPanel)
             {
-                detailInfoBarButtonItem.Down = detailInfoBarButtonItem.CanDown && !(e.Visibility == DevExpress.XtraBars.Docking.DockVisibility.Visible);
+                detailInfoBarButtonItem.Down = detailInfoBarButtonItem.CanDown && e.Visibility == DevExpress.XtraBars.Docking.DockVisibility.Visible;
                 if (!detailInfoBarButtonItem.Down)
                 {
                     DetailsForm.VisibilityChanged(false);
@@ -120,32 +120,32 @@ namespace tavl
             }
             else if (e.Panel == RouteDockPanel)
             {
-                routePlanningBarButtonItem.Down = routePlanningBarButtonItem.CanDown && !(e.Visibility == DevExpress.XtraBars.Docking.DockVisibility.Visible);
+                routePlanningBarButtonItem.Down = routePlanningBarButtonItem.CanDown && e.Visibility == DevExpress.XtraBars.Docking.DockVisibility.Visible;
                 RouteDockPanel.SaveVisibility();
             }
             else if (e.Panel == LookUpAddressDockPanel)
             {
-                lookUpAddressBarButtonItem.Down = lookUpAddressBarButtonItem.CanDown && !(e.Visibility == DevExpress.XtraBars.Docking.DockVisibility.Visible);
+                lookUpAddressBarButtonItem.Down = lookUpAddressBarButtonItem.CanDown && e.Visibility == DevExpress.XtraBars.Docking.DockVisibility.Visible;
                 LookUpAddressDockPanel.SaveVisibility();
             }
             else if (e.Panel == IButtonDockPanel)
             {
-                iButtonBarButtonItem.Down = iButtonBarButtonItem.CanDown && !(e.Visibility == DevExpress.XtraBars.Docking.DockVisibility.Visible);
+                iButtonBarButtonItem.Down = iButtonBarButtonItem.CanDown && e.Visibility == DevExpress.XtraBars.Docking.DockVisibility.Visible;
                 IButtonDockPanel.SaveVisibility();
             }
             else if (e.Panel == GarminMailBoxDockPanel)
             {
-                garminMailBoxBarButtonItem.Down = garminMailBoxBarButtonItem.CanDown && !(e.Visibility == DevExpress.XtraBars.Docking.DockVisibility.Visible);
+                garminMailBoxBarButtonItem.Down = garminMailBoxBarButtonItem.CanDown && e.Visibility == DevExpress.XtraBars.Docking.DockVisibility.Visible;
                 GarminMailBoxDockPanel.SaveVisibility();
             }
             else if (e.Panel == WarningConsoleDockPanel)
             {
-                warningConsoleBarButtonItem.Down = warningConsoleBarButtonItem.CanDown && !(e.Visibility == DevExpress.XtraBars.Docking.DockVisibility.Visible);
+                warningConsoleBarButtonItem.Down = warningConsoleBarButtonItem.CanDown && e.Visibility == DevExpress.XtraBars.Docking.DockVisibility.Visible;
                 WarningConsoleDockPanel.SaveVisibility();
             }
             else if (e.Panel == MaintenanceServiceDockPanel)
             {
-                maintenanceServiceBarButtonItem.Down = maintenanceServiceBarButtonItem.CanDown && !(e.Visibility == DevExpress.XtraBars.Docking.DockVisibility.Visible);
+                maintenanceServiceBarButtonItem.Down = maintenanceServiceBarButtonItem.CanDown && e.Visibility == DevExpress.XtraBars.Docking.DockVisibility.Visible;
                 MaintenanceServiceDockPanel.SaveVisibility();
             }
             else if (e.Panel == GraphsDockPanel)
@@ -154,14 +154,14 @@ namespace tavl
                 // so the two stay in sync.
                 if (!GraphsDockPanel.IsVisible() && trackReportBarButtonItem.Down)
                 {
-                    trackReportBarButtonItem.Down = trackReportBarButtonItem.CanDown && !(e.Visibility == DevExpress.XtraBars.Docking.DockVisibility.Visible);
+                    trackReportBarButtonItem.Down = trackReportBarButtonItem.CanDown && e.Visibility == DevExpress.XtraBars.Docking.DockVisibility.Visible;
                 }
 
                 GraphsDockPanel.SaveVisibility();
             }
             else if (e.Panel == SmsMailBoxDockPanel)
             {
-                smsBarButtonItem.Down = smsBarButtonItem.CanDown && !(e.Visibility == DevExpress.XtraBars.Docking.DockVisibility.Visible);
+                smsBarButtonItem.Down = smsBarButtonItem.CanDown && e.Visibility == DevExpress.XtraBars.Docking.DockVisibility.Visible;
                 SmsMailBoxDockPanel.SaveVisibility();
             }
         }

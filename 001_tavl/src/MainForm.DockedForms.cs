@@ -165,6 +165,7 @@ namespace tavl
             if (panel == null)
                 return;
 
+            DockPanelVisibilityChanged(sender, e);
             bool visible = e.Visibility != DockVisibility.Hidden;
             foreach (Form form in panel.Controls.OfType<Form>())
                 form.Visible = visible;

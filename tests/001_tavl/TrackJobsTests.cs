@@ -238,7 +238,11 @@ namespace Tests.Track
                 AppConfig.Default.ShowIButton = true;
                 var item = MainWindow.Field<BarButtonItem>(form, "iButtonBarButtonItem");
                 item.PerformClick();
-                shown = ((DockPanel)form.GetType().GetProperty("IButtonDockPanel").GetValue(form)).Visibility == DockVisibility.Visible;
+                // Closed with its close box, the panel opens again at one click on the item.
+                var panel = (DockPanel)form.GetType().GetProperty("IButtonDockPanel").GetValue(form);
+                panel.Close();
+                item.PerformClick();
+                shown = panel.Visibility == DockVisibility.Visible;
                 var log = (Form)form.GetType().GetProperty("IButtonForm").GetValue(form);
                 MainWindow.Field<DevExpress.XtraEditors.DateEdit>(log, "dateFromDateEdit").EditValue = DateTime.Today.AddDays(-3);
                 MainWindow.Field<DevExpress.XtraEditors.DateEdit>(log, "dateToDateEdit").EditValue = DateTime.Today.AddDays(1);
