@@ -271,7 +271,7 @@ namespace DevExpress.XtraEditors.Popup
             int index = 0;
             foreach (var row in rows)
             {
-                var cells = columns.Select(c => c.Format(p.GetFieldValue(row, c.FieldName))).ToArray();
+                var cells = columns.Select(c => c.Format(p.GetFieldValue(row, string.IsNullOrEmpty(c.FieldName) ? p.DisplayMember : c.FieldName))).ToArray();
                 items.Add(new ListViewItem(cells) { Tag = index++ });
             }
             var sort = columns.FirstOrDefault(c => c.SortOrder != ColumnSortOrder.None);
