@@ -221,6 +221,7 @@ namespace Tests.Zones
         [Fact]
         public async Task DeviceGeofenceEditorsOfTwoModuleTypesOpenOnTheirObjectsAndSave()
         {
+            string[] fm12Values = null;
             await InMainWindow(main =>
             {
                 var objects = MainWindow.Objects(main);
@@ -264,6 +265,42 @@ namespace Tests.Zones
                 Field<TextBox>(fm1, "txtX1").Text = "25.2";
                 using (Answer(DialogResult.Yes))
                     Field<DevExpress.XtraEditors.SimpleButton>(fm1, "btnSave").PerformClick();
+
+                // VAN-3, an FM12 device's object (an FM4-family editor), with an Active configuration,
+                // a New one waiting for the device (its APN) and zone 1's data source, taken out of the
+                // server's data after.
+                var store = _window.Store;
+                var active = store.NextId("Configuration", "ConfigurationId");
+                var added = new[]
+                {
+                    store.Table("Object").Rows.Add(13, "VAN-3", "", TrackData.ClientId), store.Table("Module").Rows.Add(23, "350000000000023", 11, 0),
+                    store.Table("ModuleObject").Rows.Add(23, 13), store.Table("Configuration").Rows.Add(active, 13, TrackData.ClientId, 11, 0, 1, "", DateTime.Now.AddDays(-1), false, 0, 0),
+                    store.Table("Configuration").Rows.Add(active + 1, 13, TrackData.ClientId, 11, 0, 3, "", DateTime.Now, false, 0, 0),
+                    store.Table("ConfigurationValue").Rows.Add(active + 1, 3, null, 242, "242", "internet.test"),
+                    store.Table("DataSource").Rows.Add(store.NextId("DataSource", "DataSourceId"), 13, 2, "Geofence zone 1", "", 0, 0, 0, 1, 155),
+                };
+                try
+                {
+                    // Its New configuration picked, zone 1's centre and radius (0.75 km) typed and saved.
+                    ObjectData.Instance.GetObjectInfo(13);
+                    Call(objects, "OpenObjectGeofencing", 13, "VAN-3");
+                    var fm12 = Opened<tavl.FM4Configuration.FM12.GeoFenceForm>();
+                    var status = Field<ComboBox>(fm12, "configurationStatusComboBox");
+                    status.SelectedIndex = status.FindStringExact("New");
+                    Field<TextBox>(fm12, "circleCenterLongitudeTextBox").Text = "25.2797";
+                    Field<TextBox>(fm12, "circleCenterLatitudeTextBox").Text = "54.6872";
+                    Field<TextBox>(fm12, "circleRadiusTextBox").Text = "0.75";
+                    using (Answer(DialogResult.Yes))
+                        Field<DevExpress.XtraEditors.SimpleButton>(fm12, "saveButton").PerformClick();
+                    var values = SessionData.Service.GetConfiguration2(13).Tables["ConfigurationValue"].AsEnumerable().Where(r => r.Field<int?>("StatusId") == 3);
+                    fm12Values = new[] { 242, 33, 34, 35 }.Select(id => values.Where(r => r.Field<int?>("ParameterId") == id).Select(r => r.Field<string>("ParameterValue")).SingleOrDefault()).ToArray();
+                }
+                finally
+                {
+                    var ids = store.Rows("Configuration").Where(r => r.Field<int?>("ObjectId") == 13).Select(r => r["ConfigurationId"]).ToList();
+                    foreach (var row in added.Concat(store.Rows("Configuration").Concat(store.Rows("ConfigurationValue")).Where(r => ids.Contains(r["ConfigurationId"]))).Distinct().Where(r => r.RowState != DataRowState.Detached).ToList())
+                        row.Table.Rows.Remove(row);
+                }
             });
 
             // Each is read back from the server as the configuration waiting for the device (New).
@@ -274,6 +311,8 @@ namespace Tests.Zones
             Assert.Equal(54.6, rectangle.Field<double>("RB_Y"), 5);
             var sentEvent = SessionData.Service.GetObjectGeofencing2(12).Tables["Event"].AsEnumerable().Single(r => r.Field<int>("StatusId") == 3);
             Assert.Equal(new object[] { 1, "+37060000000" }, new[] { sentEvent["TransportId"], sentEvent["Address"] });
+            // VAN-3's New configuration: its APN kept, the zone's centre and radius in metres.
+            Assert.Equal(new[] { "internet.test", "25.2797", "54.6872", "750" }, fm12Values);
         }
 
         // Job 51: an alarm rule of maintenance services for the client's objects and recipients,

@@ -730,10 +730,12 @@ namespace tavl.FM4Configuration
 					this._configurationDataSet.Tables.Remove("ConfigurationValue");
 					this._configurationDataSet.Tables.Add(configurationValueDataView.ToTable());
 
+					// Read before AcceptChanges, after which Mono's status box has no selected value.
+					int statusId = (int)this.ConfigurationStatus;
 					// Accept changes before saving, so web service knows what was changed
 					this._configurationDataSet.AcceptChanges();
 
-					SessionData.Service.SaveConfiguration2(this._objectId, this._configurationDataSet, (int)this.ConfigurationStatus, this._activeConfigurationPressent);
+					SessionData.Service.SaveConfiguration2(this._objectId, this._configurationDataSet, statusId, this._activeConfigurationPressent);
 					this.Close();
 				}
 				finally

@@ -731,13 +731,15 @@ namespace tavl.FM4Configuration.AT1000
                     this.configurationDataSet.Tables.Remove("ConfigurationValue");
                     this.configurationDataSet.Tables.Add(dv.ToTable());
 
+                    // Read before AcceptChanges, after which Mono's status box has no selected value.
+                    int statusId = (int)this.ConfigurationStatus;
                     // Marks every row unchanged before sending, so the server receives the data
                     // set as plain contents with no change states.
                     this.configurationDataSet.AcceptChanges();
                     SessionData.Service.SaveFm4Configuration(
                                 this.objectId,
                                 this.configurationDataSet,
-                                (int)this.ConfigurationStatus,
+                                statusId,
                                 this.activeConfigurationPressent,
                                 0);
 

@@ -509,11 +509,13 @@ namespace tavl.FM4Configuration.FM10
 
                         _configurationDataSet.Tables.Remove("ConfigurationValue");
                         _configurationDataSet.Tables.Add(configurationValueView.ToTable());
+                        // Read before AcceptChanges, after which Mono's status box has no selected value.
+                        int statusId = (int)ConfigurationStatus;
                         // After this every row is Unchanged, so the service receives the full set
                         // of values, not just a diff.
                         _configurationDataSet.AcceptChanges();
 
-                        SessionData.Service.SaveConfiguration2(_objectId, _configurationDataSet, (int)ConfigurationStatus,
+                        SessionData.Service.SaveConfiguration2(_objectId, _configurationDataSet, statusId,
                                                                _activeConfigurationPressent);
 
                         Close();

@@ -501,8 +501,10 @@ namespace tavl.FM4Configuration.FM11
 					// copy made by ToTable carries the same table name.
 					_configurationDataSet.Tables.Remove("ConfigurationValue");
 					_configurationDataSet.Tables.Add(configurationValueTable.ToTable());
+					// Read before AcceptChanges, after which Mono's status box has no selected value.
+					int statusId = (int) ConfigurationStatus;
 					_configurationDataSet.AcceptChanges();
-					SessionData.Service.SaveConfiguration2(_objectId, _configurationDataSet, (int) ConfigurationStatus,
+					SessionData.Service.SaveConfiguration2(_objectId, _configurationDataSet, statusId,
 						_activeConfigurationPressent);
 					Close();
 				}

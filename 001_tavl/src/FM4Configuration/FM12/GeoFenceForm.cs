@@ -531,8 +531,10 @@ namespace tavl.FM4Configuration.FM12
 						_configurationDataSet.Tables.Remove("ConfigurationValue");
 						_configurationDataSet.Tables.Add(dataView.ToTable());
 
+						// Read before AcceptChanges, after which Mono's status box has no selected value.
+						int statusId = (int)ConfigurationStatus;
 						_configurationDataSet.AcceptChanges();
-						SessionData.Service.SaveConfiguration2(_objectId, _configurationDataSet, (int)ConfigurationStatus, _activeConfigurationPressent);
+						SessionData.Service.SaveConfiguration2(_objectId, _configurationDataSet, statusId, _activeConfigurationPressent);
 						Close();
 					}
 					finally

@@ -560,9 +560,11 @@ namespace tavl.FM4Configuration.FM2
 					};
 					_configurationDataSet.Tables.Remove("ConfigurationValue");
 					_configurationDataSet.Tables.Add(dataView.ToTable());
+					// Read before AcceptChanges, after which Mono's status box has no selected value.
+					int statusId = (int)ConfigurationStatus;
 					_configurationDataSet.AcceptChanges();
 					//sends modifications to the service
-					SessionData.Service.SaveConfiguration2(_objectId, _configurationDataSet, (int)ConfigurationStatus, _activeConfigurationPressent);
+					SessionData.Service.SaveConfiguration2(_objectId, _configurationDataSet, statusId, _activeConfigurationPressent);
 					Close();
 				}
 				finally

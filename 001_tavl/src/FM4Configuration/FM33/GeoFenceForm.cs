@@ -791,11 +791,13 @@ namespace tavl.FM4Configuration.FM33
                                 CurrentConfigurationId);
                     _configurationDataSet.Tables.Remove("ConfigurationValue");
                     _configurationDataSet.Tables.Add(dvConfigurationValues.ToTable());
+                    // Read before AcceptChanges, after which Mono's status box has no selected value.
+                    int statusId = (int)ConfigurationStatus;
                     _configurationDataSet.AcceptChanges();
 
                     // The last argument tells the server whether any row with StatusId 1 existed
                     // when statuses were loaded.
-                    SessionData.Service.SaveConfiguration2(_objectId, _configurationDataSet, (int)ConfigurationStatus, _activeConfigurationPressent);
+                    SessionData.Service.SaveConfiguration2(_objectId, _configurationDataSet, statusId, _activeConfigurationPressent);
                     Close();
                 }
                 finally

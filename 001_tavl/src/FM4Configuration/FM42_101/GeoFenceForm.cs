@@ -782,9 +782,11 @@ namespace tavl.FM4Configuration.FM42_101
 					          	};
 					_configurationDataSet.Tables.Remove("ConfigurationValue");
 					_configurationDataSet.Tables.Add(dv.ToTable());
+					// Read before AcceptChanges, after which Mono's status box has no selected value.
+					int statusId = (int)ConfigurationStatus;
 					// Marks every row unchanged before SaveConfiguration2 receives the dataset.
 					_configurationDataSet.AcceptChanges();
-					SessionData.Service.SaveConfiguration2(_objectId, _configurationDataSet, (int)ConfigurationStatus, _activeConfigurationPresent);
+					SessionData.Service.SaveConfiguration2(_objectId, _configurationDataSet, statusId, _activeConfigurationPresent);
 					Close();
 				}
 				finally
