@@ -103,6 +103,9 @@ namespace tavl
             else
             {
                 progressBar.Value = value;
+                // Painted now: the thread that builds the main window handles no message until
+                // the window is shown, so the bar's invalidation alone was never drawn.
+                progressBar.Update();
             }
         }
 

@@ -15,9 +15,6 @@ namespace tavl
         {
             InitializeComponent();
 
-            // Matches the spin boxes' height so the day list lines up with them in one row.
-            weekDaysCheckedListBox.Height = startHourNumericUpDown.Height;
-
             System.Windows.Forms.DataGridViewComboBoxColumn monthColumn = new System.Windows.Forms.DataGridViewComboBoxColumn();
             monthColumn.CellTemplate = new ValueComboBoxCell();
             monthColumn.Name = "Month";

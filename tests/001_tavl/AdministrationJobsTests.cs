@@ -79,6 +79,11 @@ namespace Tests.Jobs
                 Call(form, "ReadParameter", saved);
                 var timeZones = (ComboBox)typeof(WorkTimeForm).GetField("timeZoneComboBox", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
                 Assert.Equal(TimeZoneInfo.Local.Id, ((TimeZoneInfo)timeZones.SelectedItem).Id);
+                // The week days are all in sight once the list's window is made, as when shown (it was
+                // one row high: Mono gave the list its height set in code over its docking).
+                var days = (CheckedListBox)typeof(WorkTimeForm).GetField("weekDaysCheckedListBox", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+                Assert.NotEqual(IntPtr.Zero, days.Handle);
+                Assert.True(days.ClientSize.Height >= days.Items.Count * days.ItemHeight, days.ClientSize.ToString());
             }
         }
 
