@@ -6,7 +6,7 @@ using System.Windows.Forms;
 namespace Jalterex.Windows.Forms
 {
     /// <summary>
-    /// A progress bar drawn as a gradient from StartColor to EndColor, filled to Value percent.
+    /// A progress bar drawn as a gradient from StartColor to EndColor, filled to Value percent, on a light track.
     /// While InProgress is set the bar is drawn full, for work of unknown length.
     /// </summary>
     public class ProgressBarUserControl : UserControl
@@ -70,6 +70,7 @@ namespace Jalterex.Windows.Forms
         protected override void OnPaint(PaintEventArgs e)
         {
             base.OnPaint(e);
+            e.Graphics.FillRectangle(SystemBrushes.ControlLightLight, ClientRectangle);
             int width = InProgress ? ClientSize.Width : ClientSize.Width * Value / 100;
             if (width <= 0 || ClientSize.Height <= 0)
                 return;
