@@ -67,7 +67,18 @@ namespace DevExpress.XtraBars
 
         public event ItemClickEventHandler ItemClick;
 
-        public void PerformClick() => OnClick(null);
+        public void PerformClick() => Click(null);
+
+        /// <summary>
+        /// A click on a link (or PerformClick, a shortcut): the bar editor being typed into first gives
+        /// its value to its item, as the control stood for posts its active editor before another
+        /// item's click; a click on a strip's button moves no focus (nor does Tab there under Mono).
+        /// </summary>
+        internal void Click(BarItemLink link)
+        {
+            foreach (var item in manager?.Items.OfType<BarEditItem>() ?? Enumerable.Empty<BarEditItem>()) item.PostEditor();
+            OnClick(link);
+        }
 
         /// <summary>A click on a link: the item's own reaction, then ItemClick.</summary>
         internal virtual void OnClick(BarItemLink link)
@@ -108,7 +119,7 @@ namespace DevExpress.XtraBars
         internal virtual ToolStripItem CreateViewCore(BarItemLink link, BarViewKind kind)
         {
             ToolStripItem view = kind == BarViewKind.Menu ? new ToolStripMenuItem() : (ToolStripItem)new ToolStripButton();
-            view.Click += (s, e) => OnClick(link);
+            view.Click += (s, e) => Click(link);
             return view;
         }
 
@@ -327,7 +338,7 @@ namespace DevExpress.XtraBars
         internal override ToolStripItem CreateViewCore(BarItemLink link, BarViewKind kind) =>
             kind == BarViewKind.Menu ? new ToolStripMenuItem { Enabled = false } : (ToolStripItem)WithClick(new ToolStripStatusLabel(), link);
 
-        ToolStripItem WithClick(ToolStripItem view, BarItemLink link) { view.Click += (s, e) => OnClick(link); return view; }
+        ToolStripItem WithClick(ToolStripItem view, BarItemLink link) { view.Click += (s, e) => Click(link); return view; }
 
         internal override void ApplyState(ToolStripItem view, BarItemLink link, BarViewKind kind)
         {
@@ -399,6 +410,9 @@ namespace DevExpress.XtraBars
         }
 
         public event EventHandler EditValueChanged;
+
+        /// <summary>The shown editor being typed into takes its text (as on leaving it), which its value reaches the item with.</summary>
+        internal void PostEditor() { foreach (var editor in Editors.Where(e => e.ContainsFocus).ToList()) editor.DoValidate(); }
 
         readonly List<ToolStripControlHost> hosts = new List<ToolStripControlHost>();
         IEnumerable<BaseEdit> Editors => hosts.Select(h => EditorOf(h)).Where(e => e != null);
