@@ -301,7 +301,9 @@ namespace Tests.Track
         // Job 30, 31: the track report item opens the work time report, set to the period of the
         // track editors and the selected object, and shows the graphs of the track: the speed,
         // altitude and work time curves of the track found lie in their time axes (at opening,
-        // the axes stood at the dates while the curves stood at the points' numbers).
+        // the axes stood at the dates while the curves stood at the points' numbers). Shown a
+        // second time, the graphs list the track's sources at the top of their legend, as at first,
+        // with no exception.
         [Fact]
         public void TrackReportItemOpensTheReportForTheTrackPeriod()
         {
@@ -315,6 +317,8 @@ namespace Tests.Track
             DateTime from = default(DateTime);
             bool graphs = false;
             var curves = new Dictionary<string, int>();
+            string legend = null;
+            int disposed = -1;
             var errors = WithTrack((form, track, scripts) =>
             {
                 var item = MainWindow.Field<BarButtonItem>(form, "trackReportBarButtonItem");
@@ -332,6 +336,14 @@ namespace Tests.Track
                     curves[name] = pane.CurveList.Where(c => c.Label.Text == "VAN-1")
                         .Sum(c => Enumerable.Range(0, c.Points.Count).Count(i => c.Points[i].X >= pane.XAxis.Scale.Min && c.Points[i].X <= pane.XAxis.Scale.Max));
                 }
+                // Up, and down again: the graphs are shown a second time; the legend's rows (each
+                // source's check box and where it stands) are read, and the layout holds none of the first's.
+                item.PerformClick();
+                item.PerformClick();
+                Application.OpenForms.OfType<Telleza.Reporting.ReportForm>().FirstOrDefault()?.Close();
+                legend = string.Join(", ", MainWindow.Field<DevExpress.XtraLayout.LayoutControlGroup>(graphsForm, "legendControlGroup").Items.OfType<DevExpress.XtraLayout.LayoutControlItem>()
+                    .Where(i => i.Control is DevExpress.XtraEditors.CheckEdit c && !c.IsDisposed && c.Visible).Select(i => i.Control.Text + " at " + i.Location.Y));
+                disposed = MainWindow.Field<DevExpress.XtraLayout.LayoutControl>(graphsForm, "layoutControl1").Controls.Cast<Control>().Count(c => c.IsDisposed);
             });
 
             Assert.NotNull(report);
@@ -341,6 +353,8 @@ namespace Tests.Track
             Assert.Equal(3, curves["speedGraph"]);
             Assert.Equal(3, curves["altitudesGraph"]);
             Assert.InRange(curves["workTimeGraph"], 3, int.MaxValue);
+            Assert.Equal("Gps distance (Km) at 0, Gps speed (kmph) at 24", legend);
+            Assert.Equal(0, disposed);
         }
     }
 }

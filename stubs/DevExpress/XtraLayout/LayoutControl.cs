@@ -129,7 +129,7 @@ namespace DevExpress.XtraLayout
             item.ViewBounds = bounds;
             if (!(item is LayoutControlItem lci) || lci.Control == null) return;
             var control = lci.Control;
-            if (control.Parent != this && !control.IsDisposed) Controls.Add(control);
+            if (control.Parent != this && !control.IsDisposed && !control.Disposing) Controls.Add(control);
             control.Visible = shown;
             if (!shown) return;
             var area = ContentBounds(item, bounds);

@@ -80,7 +80,7 @@ namespace DevExpress.XtraLayout
         protected override void Dispose(bool disposing)
         {
             IsDisposing = true;
-            if (disposing) Parent?.Items.Remove(this);
+            if (disposing) Parent?.Remove(this);
             base.Dispose(disposing);
         }
     }
