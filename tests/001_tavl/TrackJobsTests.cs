@@ -301,9 +301,9 @@ namespace Tests.Track
         // Job 30, 31: the track report item opens the work time report, set to the period of the
         // track editors and the selected object, and shows the graphs of the track: the speed,
         // altitude and work time curves of the track found lie in their time axes (at opening,
-        // the axes stood at the dates while the curves stood at the points' numbers). Shown a
-        // second time, the graphs list the track's sources at the top of their legend, as at first,
-        // with no exception.
+        // the axes stood at the dates while the curves stood at the points' numbers). The legend
+        // shows each source's name in its colour (at first they had none). Shown a second time, the
+        // graphs list the track's sources at the top of their legend, as at first, with no exception.
         [Fact]
         public void TrackReportItemOpensTheReportForTheTrackPeriod()
         {
@@ -317,7 +317,7 @@ namespace Tests.Track
             DateTime from = default(DateTime);
             bool graphs = false;
             var curves = new Dictionary<string, int>();
-            string legend = null;
+            string first = null, legend = null;
             int disposed = -1;
             var errors = WithTrack((form, track, scripts) =>
             {
@@ -329,6 +329,8 @@ namespace Tests.Track
                 report?.Close();
                 graphs = ((DockPanel)form.GetType().GetProperty("GraphsDockPanel").GetValue(form)).Visibility == DockVisibility.Visible;
                 var graphsForm = form.GetType().GetProperty("GraphsForm").GetValue(form);
+                first = string.Join(", ", MainWindow.Field<DevExpress.XtraLayout.LayoutControlGroup>(graphsForm, "legendControlGroup").Items.OfType<DevExpress.XtraLayout.LayoutControlItem>()
+                    .Where(i => i.Control is DevExpress.XtraEditors.CheckEdit c && c.Visible).Select(i => i.Control.Text + " " + i.Control.ForeColor.Name));
                 foreach (var name in new[] { "speedGraph", "altitudesGraph", "workTimeGraph" })
                 {
                     var pane = MainWindow.Field<ZedGraph.ZedGraphControl>(graphsForm, name).GraphPane;
@@ -353,6 +355,7 @@ namespace Tests.Track
             Assert.Equal(3, curves["speedGraph"]);
             Assert.Equal(3, curves["altitudesGraph"]);
             Assert.InRange(curves["workTimeGraph"], 3, int.MaxValue);
+            Assert.Equal("Gps distance (Km) ff4f81bd, Gps speed (kmph) ffc0504d", first);
             Assert.Equal("Gps distance (Km) at 0, Gps speed (kmph) at 24", legend);
             Assert.Equal(0, disposed);
         }

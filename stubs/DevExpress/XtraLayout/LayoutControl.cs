@@ -71,6 +71,11 @@ namespace DevExpress.XtraLayout
         public void EndInit() { if (initCount > 0) initCount--; Relayout(); }
         public LayoutControlItem AddItem(string text, Control control) => root.AddItem(text, control);
 
+        // As a container control does, starts the bindings of the controls placed in it once it is
+        // created: a form shown the first time hands its binding context down only to children that
+        // hold none yet, and this one got the form's before (controls added to it then never bound).
+        protected override void OnCreateControl() { base.OnCreateControl(); OnBindingContextChanged(EventArgs.Empty); }
+
         internal void Relayout()
         {
             if (initCount > 0 || IsDisposed) return;
