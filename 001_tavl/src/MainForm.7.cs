@@ -584,6 +584,15 @@ namespace tavl
             SessionData.ClientContext.Generic = SessionData.Service.ReadClientStatic(Telleza.Common.Track.TrackData.ClientId);
             SessionData.ClientContext.GenericChanged += ClientContextGenericChanged;
 
+            // The new client's groups replace the previous one's, with All objects selected, and
+            // the ribbon items follow the new client's rights.
+            ShowObjectsGroupLookUp();
+            CheckWorkTimeMenuItem();
+            CheckGarminMenuItem();
+            CheckIButtonBarMenuItem();
+            CheckWarningMenuItem();
+            CheckMaintenanceServiceMenuItem();
+
             if (AppConfig.Default.GeofencingAlwaysShow)
             {
                 ZoneDataSource.Instance.SourceDataSet = null;

@@ -228,7 +228,8 @@ namespace Tests.Start
             _window.Run(form => window = form);
             var item = MainWindow.Field<DevExpress.XtraBars.BarEditItem>(window, "clientListEditItem");
             var handler = (EventHandler)Delegate.CreateDelegate(typeof(EventHandler), window, "ClientContextGenericChanged");
-            string[] chosen = null;
+            string[] chosen = null, offered = null;
+            var groups = MainWindow.Field<DevExpress.XtraBars.BarEditItem>(window, "selectGroupLookupBarItem");
             // A choice reads the client's data once: a handler that reads it again and again is
             // stopped at the third time.
             int reads = 0;
@@ -273,8 +274,13 @@ namespace Tests.Start
                     {
                         // The client list the window reads for a user who manages clients.
                         clients.SetValue(form, SessionData.Service.GetClientList().Tables["Client"]);
+                        // A group of the client shown (Vans) chosen first: the next client's groups replace it.
+                        groups.EditValue = 1;
+                        MainWindow.Pump(() => numbers().SequenceEqual(new[] { "VAN-1" }) && MainWindow.RunningOperation == null);
                         choose(8, "TRUCK-8");
                         chosen = numbers();
+                        offered = ((BindingSource)((DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit)groups.Edit).DataSource)
+                            .Cast<DataRowView>().Where(r => (int)r["GroupId"] > 0).Select(r => (string)r["Name"]).ToArray();
                     });
                     Assert.Equal(1, reads);
                 }
@@ -296,6 +302,7 @@ namespace Tests.Start
             }
 
             Assert.Equal(new[] { "TRUCK-8" }, chosen);
+            Assert.Equal(new[] { "Tractors" }, offered);
         }
 
         [Fact]

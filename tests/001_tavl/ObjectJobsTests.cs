@@ -83,8 +83,14 @@ namespace Tests.Jobs
             int rows = 0;
             string number = null;
             Exception painting = null;
+            // What an async void handler throws, Program.Main's context logs as an ERROR (Mono's drops it).
+            var log = new log4net.Appender.MemoryAppender { Threshold = log4net.Core.Level.Error };
+            log4net.Config.BasicConfigurator.Configure(log4net.LogManager.GetRepository(typeof(FrmObjects).Assembly), log);
             var errors = _window.Run(form =>
             {
+                var context = System.Threading.SynchronizationContext.Current;
+                System.Threading.SynchronizationContext.SetSynchronizationContext((System.Threading.SynchronizationContext)Activator.CreateInstance(
+                    typeof(tavl.Login).Assembly.GetType("tavl.Program+ThreadExceptionContext"), true));
                 var objects = MainWindow.Objects(form);
                 var view = MainWindow.Field<GridView>(objects, "objectsGridView");
                 var lookup = MainWindow.Field<BarEditItem>(form, "selectLocalGroupLookupBarItem");
@@ -105,6 +111,10 @@ namespace Tests.Jobs
                     }
                 };
                 objects.ObjectsBindingSource.CurrentChanged += paint;
+                // The Info window's Next selects the list's second row, beyond the group's one row.
+                view.FocusedRowHandle = 0;
+                var next = objects.SelectNextObject();
+                MainWindow.Pump(() => next.IsCompleted);
                 lookup.EditValue = 1;
                 MainWindow.Pump(() => view.RowCount == 1);
                 objects.ObjectsBindingSource.CurrentChanged -= paint;
@@ -113,9 +123,11 @@ namespace Tests.Jobs
                 number = (string)view.GetRowCellValue(0, "Number");
                 lookup.EditValue = all;
                 MainWindow.Pump(() => view.RowCount == 2);
+                System.Threading.SynchronizationContext.SetSynchronizationContext(context);
             });
 
             Assert.Empty(errors);
+            Assert.Empty(log.GetEvents().Select(e => e.RenderedMessage + " " + e.ExceptionObject));
             Assert.Null(painting);
             Assert.Equal(1, rows);
             Assert.Equal("VAN-2", number);

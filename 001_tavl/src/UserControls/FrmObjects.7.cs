@@ -194,6 +194,12 @@ namespace tavl.UserControls
 
 		public async void objectsBindingSource_CurrentChanged(object sender, EventArgs e)
 		{
+			// Each refresh binds a new source over the same rows, the earlier ones still joined here: under
+			// Mono an earlier one raises this while the current one's position still stands past the end
+			// of the newly filtered list, where there is no row to read yet (its own raise follows).
+			if (_objectsBindingSource.Position >= _objectsBindingSource.Count)
+				return;
+
 			// The current object is the selected one (Info and the other readers of SelectedObjectId
 			// act on it), as ShowCurrentObjectOnMap keeps it.
 			if (_objectsBindingSource.Current is DataRowView current && _selectedObjectId != (int)current["ObjectId"])
