@@ -71,6 +71,8 @@ namespace tavl.FM4Configuration
 		public BulkConfigurationForm()
 		{
 			this.InitializeComponent();
+			this.TemplateColumnSendMethod.CellTemplate = new ValueComboBoxCell();
+			this.TemplateColumnDifferential.CellTemplate = new ValueComboBoxCell();
 
 			// The service object is shared and outlives this form, so this handler must be removed
 			// in FormClosed. Otherwise the closed form would keep receiving completions.

@@ -144,6 +144,7 @@ namespace tavl.FM4Configuration
 		public ConfigurationForm(ModuleType moduleType, Fm42Modification moduleTypeModification)
 		{
 			InitializeComponent();
+			Condition.CellTemplate = new ValueComboBoxCell();
 
 			_moduleType = moduleType;
 			ModuleTypeModification = moduleTypeModification;
@@ -1234,9 +1235,11 @@ namespace tavl.FM4Configuration
 		private void TrySaveConfiguration(bool differential, int sendMethod)
 		{
 			// Moving focus through both grids to the button forces their Validating handlers to
-			// run, which set _hasError before the save check below.
+			// run, which set _hasError before the save check below. The edited row is ended here:
+			// Mono's grid leaves it pending, and the save copies only ended values.
 			eventsDataGrid.Focus();
 			saveFullButton.Focus();
+			BindingContext[_eventConfigurationDataView].EndCurrentEdit();
 
 			var configItem = CurrentConfigStatusItem;
 			if (!_hasError && configItem != null)

@@ -68,6 +68,7 @@ using Label = System.Windows.Forms.Label;
         public GHConfigurationForm()
         {
             InitializeComponent();
+            Condition.CellTemplate = new ValueComboBoxCell();
             SetConfigurationStatusListView(configurationStatusesListView);
             if (UserRights.GetInstance().CanConfigureModule())
             {
@@ -726,9 +727,11 @@ using Label = System.Windows.Forms.Label;
         private void TrySaveConfiguration(bool differential, Int32 sendMethod)
         {
             // Moving focus through the events grid to a button raises Validating on the grids, so
-            // _hasError reflects the latest cell edits before it is checked.
+            // _hasError reflects the latest cell edits before it is checked. The edited row is
+            // ended here: Mono's grid leaves it pending, and the save copies only ended values.
             eventsDataGrid.Focus();
             saveFullButton.Focus();
+            BindingContext[_eventConfigurationDataView].EndCurrentEdit();
             ConfigurationStatusItem item = CurrentConfigStatusItem;
             if (!_hasError && item != null)
             {

@@ -104,6 +104,42 @@ namespace Tests.FM4Configuration
             }
         }
 
+        // Job 73: a GH event row's Condition picked in its drop-down (OnBoth), the edit ended, then Save.
+        [Fact]
+        public async Task GhEventConditionPickedInItsRowIsSavedAndShownOnReopening()
+        {
+            await LogIn();
+            var answer = new Timer { Interval = 300 };
+            answer.Tick += (sender, e) =>
+            {
+                foreach (var box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList())
+                    Descendants(box).OfType<Button>().Single(b => b.Text == "Yes").PerformClick();
+            };
+            using (var form = new tavl.FM4Configuration.GHConfigurationForm(16, "CFG-GH"))
+            {
+                form.Show();
+                Application.DoEvents();
+                var events = (DataGridView)Find(form, "eventsDataGrid");
+                Assert.Equal(tavl.Properties.Resources.OnRangeExit, events.Rows[0].Cells["Condition"].FormattedValue);
+                events.CurrentCell = events.Rows[0].Cells["Condition"];
+                Assert.True(events.BeginEdit(false));
+                ((ComboBox)events.EditingControl).SelectedIndex = 2;
+                Assert.True(events.EndEdit());
+                answer.Start();
+                ((Button)Find(form, "saveFullButton")).PerformClick();
+                answer.Stop();
+            }
+
+            var stored = SessionData.Service.GetConfiguration2(16).Tables["EVENTCONFIGURATION"].Select("StatusId = 3").Single();
+            Assert.Equal(2, Convert.ToInt32(stored["Condition"]));
+            using (var form = new tavl.FM4Configuration.GHConfigurationForm(16, "CFG-GH"))
+            {
+                form.Show();
+                Application.DoEvents();
+                Assert.Equal(tavl.Properties.Resources.OnBoth, ((DataGridView)Find(form, "eventsDataGrid")).Rows[0].Cells["Condition"].FormattedValue);
+            }
+        }
+
         // The editors on ConfigurationXtraFormBase (FM10..FM55, ON1110) save their own way: FM53's
         // System and GPRS tabs (the GPRS one is FM55's panel), spin editors bound on property change;
         // FM55's saved event edited in its events grid.

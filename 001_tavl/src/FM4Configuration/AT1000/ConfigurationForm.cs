@@ -178,6 +178,7 @@ namespace tavl.FM4Configuration.AT1000
         public ConfigurationForm()
         {
             this.InitializeComponent();
+            this.Condition.CellTemplate = new ValueComboBoxCell();
 
             this.sendMethodComboBox.Visible = false;
             this.sendMethodLabel.Visible = false;
@@ -984,9 +985,11 @@ namespace tavl.FM4Configuration.AT1000
         private void trySaveConfiguration(bool differential, int sendMethod)
         {
             // Moving focus through both controls raises the grids' Validating events, so hasError
-            // is current before it is checked.
+            // is current before it is checked. The edited row is ended here: Mono's grid leaves it
+            // pending, and the save copies only ended values.
             eventsDataGrid.Focus();
             saveFullButton.Focus();		// Force event generation for DataGridView
+            BindingContext[eventConfigurationDataView].EndCurrentEdit();
 
             ConfigurationStatusItem selectedItem = CurrentConfigStatusItem;
             if (!hasError && selectedItem != null)

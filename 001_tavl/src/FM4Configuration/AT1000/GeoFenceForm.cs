@@ -89,6 +89,7 @@ namespace tavl.FM4Configuration.AT1000
         public GeoFenceForm()
         {
             InitializeComponent();
+            eventColumn.CellTemplate = new ValueComboBoxCell();
 
             circleRadiusLabel.Text = new Jalterex.Globalization.DisplayUnitsConverter(
                 AppConfig.Default.MeasurementSystem).FormatDistanceUnits(circleRadiusLabel.Text);

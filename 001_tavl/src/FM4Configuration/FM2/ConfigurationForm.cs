@@ -69,6 +69,7 @@ namespace tavl.FM4Configuration.FM2
         public ConfigurationForm()
         {
             InitializeComponent();
+            Condition.CellTemplate = new ValueComboBoxCell();
             eventsDataGrid.AutoGenerateColumns = false;
 
             SetConfigurationStatusListView(configurationStatusesListView);
@@ -945,9 +946,11 @@ namespace tavl.FM4Configuration.FM2
         /// <param name="sendMethod"></param>
         private void TrySaveConfiguration(bool differential, int sendMethod)
         {
-            // Focus grid to force it's editing controls update data source
+            // Focus grid to force it's editing controls update data source; the edited row is
+            // ended here, as Mono's grid leaves it pending and the save copies only ended values.
             eventsDataGrid.Focus();
             saveFullButton.Focus();
+            BindingContext[_eventConfigurationDataView].EndCurrentEdit();
             ConfigurationStatusItem statusItem = CurrentConfigStatusItem;
             // A failed transport address check sets _hasError and blocks saving until it passes.
             if (!this._hasError && configurationStatusesListView.Items.Count > 0 && statusItem != null)
