@@ -221,7 +221,7 @@ namespace Tests.Zones
         [Fact]
         public async Task DeviceGeofenceEditorsOfTwoModuleTypesOpenOnTheirObjectsAndSave()
         {
-            string[] fm12Values = null;
+            string[] fm12Values = null, at1000Values = null;
             await InMainWindow(main =>
             {
                 var objects = MainWindow.Objects(main);
@@ -278,6 +278,10 @@ namespace Tests.Zones
                     store.Table("Configuration").Rows.Add(active + 1, 13, TrackData.ClientId, 11, 0, 3, "", DateTime.Now, false, 0, 0),
                     store.Table("ConfigurationValue").Rows.Add(active + 1, 3, null, 242, "242", "internet.test"),
                     store.Table("DataSource").Rows.Add(store.NextId("DataSource", "DataSourceId"), 13, 2, "Geofence zone 1", "", 0, 0, 0, 1, 155),
+                    // VAN-4, an AT1000 device's object, with an Active configuration and zone 1's data source.
+                    store.Table("Object").Rows.Add(14, "VAN-4", "", TrackData.ClientId), store.Table("Module").Rows.Add(24, "350000000000024", 5, 0),
+                    store.Table("ModuleObject").Rows.Add(24, 14), store.Table("Configuration").Rows.Add(active + 2, 14, TrackData.ClientId, 5, 0, 1, "", DateTime.Now, false, 0, 0),
+                    store.Table("DataSource").Rows.Add(store.NextId("DataSource", "DataSourceId"), 14, 2, "Geofence zone 1", "", 0, 0, 0, 1, 155),
                 };
                 try
                 {
@@ -294,11 +298,37 @@ namespace Tests.Zones
                         Field<DevExpress.XtraEditors.SimpleButton>(fm12, "saveButton").PerformClick();
                     var values = SessionData.Service.GetConfiguration2(13).Tables["ConfigurationValue"].AsEnumerable().Where(r => r.Field<int?>("StatusId") == 3);
                     fm12Values = new[] { 242, 33, 34, 35 }.Select(id => values.Where(r => r.Field<int?>("ParameterId") == id).Select(r => r.Field<string>("ParameterValue")).SingleOrDefault()).ToArray();
+
+                    // VAN-4's zone 1 (no events yet): an event row added in the grid (its empty row's event
+                    // picked by name, an address typed), its centre and radius typed and saved.
+                    ObjectData.Instance.GetObjectInfo(14);
+                    Call(objects, "OpenObjectGeofencing", 14, "VAN-4");
+                    var at1000 = Opened<tavl.FM4Configuration.AT1000.GeoFenceForm>();
+                    var grid = Field<DataGridView>(at1000, "eventsDataGridView");
+                    grid.CurrentCell = grid.Rows[0].Cells["eventColumn"];
+                    grid.BeginEdit(true);
+                    var transports = (ComboBox)grid.EditingControl;
+                    transports.SelectedIndex = transports.FindStringExact("SMS");
+                    grid.CurrentCell = grid.Rows[0].Cells["addressColumn"];
+                    grid.BeginEdit(true);
+                    grid.EditingControl.Text = "+37060000001";
+                    grid.EndEdit();
+                    Field<TextBox>(at1000, "circleCenterLongitudeTextBox").Text = "25.2797";
+                    Field<TextBox>(at1000, "circleCenterLatitudeTextBox").Text = "54.6872";
+                    Field<TextBox>(at1000, "circleRadiusTextBox").Text = "0.75";
+                    using (Answer(DialogResult.Yes))
+                        Field<DevExpress.XtraEditors.SimpleButton>(at1000, "saveButton").PerformClick();
+                    var at1000Set = SessionData.Service.GetConfiguration3(14);
+                    values = at1000Set.Tables["ConfigurationValue"].AsEnumerable().Where(r => r.Field<int?>("StatusId") == 3);
+                    at1000Values = new[] { 611, 612, 613 }.Select(id => values.Where(r => r.Field<int?>("ParameterId") == id).Select(r => r.Field<string>("ParameterValue")).SingleOrDefault())
+                        .Concat(at1000Set.Tables["EventTransport"].AsEnumerable().Select(r => r["TransportId"] + " " + r["Address"])).ToArray();
                 }
                 finally
                 {
-                    var ids = store.Rows("Configuration").Where(r => r.Field<int?>("ObjectId") == 13).Select(r => r["ConfigurationId"]).ToList();
-                    foreach (var row in added.Concat(store.Rows("Configuration").Concat(store.Rows("ConfigurationValue")).Where(r => ids.Contains(r["ConfigurationId"]))).Distinct().Where(r => r.RowState != DataRowState.Detached).ToList())
+                    var ids = store.Rows("Configuration").Where(r => r.Field<int?>("ObjectId") >= 13).Select(r => r["ConfigurationId"]).ToList();
+                    var eventIds = store.Rows("EventConfiguration").Where(r => ids.Contains(r["ConfigurationId"])).Select(r => r["EventConfigurationId"]).ToList();
+                    foreach (var row in added.Concat(store.Rows("Configuration").Concat(store.Rows("ConfigurationValue")).Concat(store.Rows("EventConfiguration")).Where(r => ids.Contains(r["ConfigurationId"])))
+                        .Concat(store.Rows("EventTransport").Where(r => eventIds.Contains(r["EventConfigurationId"]))).Distinct().Where(r => r.RowState != DataRowState.Detached).ToList())
                         row.Table.Rows.Remove(row);
                 }
             });
@@ -313,6 +343,8 @@ namespace Tests.Zones
             Assert.Equal(new object[] { 1, "+37060000000" }, new[] { sentEvent["TransportId"], sentEvent["Address"] });
             // VAN-3's New configuration: its APN kept, the zone's centre and radius in metres.
             Assert.Equal(new[] { "internet.test", "25.2797", "54.6872", "750" }, fm12Values);
+            // VAN-4's New configuration: the zone's centre and radius in metres, and the event row.
+            Assert.Equal(new[] { "25.2797", "54.6872", "750", "1 +37060000001" }, at1000Values);
         }
 
         // Job 51: an alarm rule of maintenance services for the client's objects and recipients,

@@ -251,9 +251,15 @@ namespace tavl.FM4Configuration.AT1000
 
             this.eventConfigurationView = new DataView(this.configurationDataSet.Tables["EventConfiguration"]);
 
-            this.configurationDataSet.Tables["EventTransport"].TableNewRow += this.EventTransport_TableNewRow;
+            this.configurationDataSet.Tables["EventTransport"].ColumnChanged += this.EventTransport_ColumnChanged;
             this.eventTransportView = new DataView(this.configurationDataSet.Tables["EventTransport"]);
             this.eventsDataGridView.AutoGenerateColumns = false;
+            // Mono's grid mixes its own new row up with the list: entering it added the row twice,
+            // or threw NullReferenceException in CancelEdit when the add made the zone's first
+            // event configuration and so changed the filter; a row it added was shown twice once
+            // kept, and a filter change added one. The list ends in an empty row of the table
+            // instead (setEventTransportFilter).
+            this.eventsDataGridView.AllowUserToAddRows = false;
             this.eventsDataGridView.DataSource = this.eventTransportView;
         }
 
@@ -631,9 +637,9 @@ namespace tavl.FM4Configuration.AT1000
             // Both this method and getEventConfigurationId depend on the current status and zone
             // index, so they must run after those are selected.
             int clientDataSourceId = this.getGeoFenceClientDataSourceId(this.GeoFenceIndex);
-            // With no event configuration found, the filter uses Int32.MinValue, so the grid shows
-            // no rows.
-            int eventConfigurationId = Int32.MinValue;
+            // With no event configuration found, the filter uses the id getEventConfigurationId
+            // will give the one it creates, which no row has yet.
+            int eventConfigurationId = this.newEventConfigurationId();
             if (clientDataSourceId != -1)
             {
                 this.eventConfigurationView.RowFilter = string.Format(
@@ -658,6 +664,20 @@ namespace tavl.FM4Configuration.AT1000
                     CultureInfo.InvariantCulture,
                     "EventConfigurationId = {0}",
                     eventConfigurationId);
+            // A zone that can have events lists an empty last row, to be typed into.
+            int count = this.eventTransportView.Count;
+            if (clientDataSourceId != -1 && (count == 0 || !isEmptyEventRow(this.eventTransportView[count - 1].Row)))
+            {
+                DataRow row = this.eventTransportView.Table.NewRow();
+                row["EventConfigurationId"] = eventConfigurationId;
+                this.eventTransportView.Table.Rows.Add(row);
+            }
+        }
+
+        private static bool isEmptyEventRow(DataRow row)
+        {
+            return row.IsNull("TransportId") && Convert.ToString(row["Address"], CultureInfo.InvariantCulture).Length == 0
+                && Convert.ToString(row["Message"], CultureInfo.InvariantCulture).Length == 0;
         }
 
         private void GeoFenceForm_Load(object sender, EventArgs e)
@@ -737,6 +757,14 @@ namespace tavl.FM4Configuration.AT1000
                     // Marks every row unchanged before sending, so the server receives the data
                     // set as plain contents with no change states.
                     this.configurationDataSet.AcceptChanges();
+                    // The event rows left empty (the lists' last ones, one of them added again as
+                    // AcceptChanges reloads the zone under Mono) are not saved.
+                    DataTable eventTransport = this.configurationDataSet.Tables["EventTransport"];
+                    foreach (DataRow row in Array.FindAll(eventTransport.Select(), isEmptyEventRow))
+                    {
+                        row.Delete();
+                    }
+                    eventTransport.AcceptChanges();
                     SessionData.Service.SaveFm4Configuration(
                                 this.objectId,
                                 this.configurationDataSet,
@@ -1374,12 +1402,15 @@ namespace tavl.FM4Configuration.AT1000
             return id;
         }
 
-        private void EventTransport_TableNewRow(object sender, DataTableNewRowEventArgs e)
+        private void EventTransport_ColumnChanged(object sender, DataColumnChangeEventArgs e)
         {
-            // A new notification row is tied to the zone's event configuration, which is created
-            // first if needed, and then the grid filter is refreshed so the row stays visible.
-            e.Row["EventConfigurationId"] = this.getEventConfigurationId();
-            this.setEventTransportFilter();
+            // A notification row typed into is tied to the zone's event configuration, which is
+            // created first if needed (under the id the filter already names), and the grid's
+            // filter refresh then adds the next empty row.
+            if (e.Column.ColumnName != "EventConfigurationId")
+            {
+                e.Row["EventConfigurationId"] = this.getEventConfigurationId();
+            }
         }
 
         private void enableEditing(bool enable)
