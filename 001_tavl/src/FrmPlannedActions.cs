@@ -94,8 +94,7 @@ namespace tavl
                 SessionData.Service.DeletePlannedActions(Convert.ToInt32(row[IdColumn]));
             }
 
-            row.Row.Delete();
-            _plannedActions.AcceptChanges();
+            _plannedActions.Rows.Remove(row.Row);
         }
 
         private void InitializeComponent()

@@ -135,18 +135,21 @@ namespace Tests.Jobs
                 form.Show();
                 var grid = (DataGridView)typeof(FrmPlannedActions).GetField("_plannedActionsDataGridView", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
                 // The stored one renamed and two new ones typed into the list's last row (click, type, Tab), saved;
-                // one new one deleted.
+                // a new one typed, then a saved one deleted, and saved.
                 ClickCell(grid, 0, "Name");
                 TypeKeys(form, grid, "Tyre swap\t");
                 ClickCell(grid, grid.Rows.Count - 1, "Name");
                 TypeKeys(form, grid, "Oil\t2024-06-01\t90\tfilter too\tTyres\t2024-10-01\t180\twinter\t");
                 Call(form, "OnEditButtonClick", null, EventArgs.Empty);
                 Assert.Equal(new[] { "Oil 90 filter too", "Tyre swap 180 ", "Tyres 180 winter" }, stored());
-                grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().Single(r => "Oil".Equals(r.Cells["Name"].Value)).Cells["Name"];
+                ClickCell(grid, grid.Rows.Count - 1, "Name");
+                TypeKeys(form, grid, "Brakes\t2024-08-01\t30\t");
+                ClickCell(grid, grid.Rows.Cast<DataGridViewRow>().Single(r => "Oil".Equals(r.Cells["Name"].Value)).Index, "Name");
                 Call(form, "OnDeleteButtonClick", null, EventArgs.Empty);
+                Call(form, "OnEditButtonClick", null, EventArgs.Empty);
             }
 
-            Assert.Equal(new[] { "Tyre swap 180 ", "Tyres 180 winter" }, stored());
+            Assert.Equal(new[] { "Brakes 30 ", "Tyre swap 180 ", "Tyres 180 winter" }, stored());
         }
 
         /// <summary>A user's click on a cell of the grid, which takes the focus.</summary>
