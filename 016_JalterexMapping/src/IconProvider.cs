@@ -195,6 +195,10 @@ namespace Jalterex.Mapping
                 case Symbol.Marker2:
                 case Symbol.FlagSmall:
                     return "YELLOWDOT";
+                case Symbol.Ibutton:
+                    return "IBUTTON";
+                case Symbol.Ibutton_off:
+                    return "IBUTTONOFF";
                 // Default shares the green dot file with GreenDot.
                 case Symbol.Default:
                     return "GREENDOT";

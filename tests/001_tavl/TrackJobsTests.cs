@@ -237,14 +237,18 @@ namespace Tests.Track
 
         // Job 32: with the iButton option on (as the settings window sets it), the iButton item
         // shows the key readings of the selected object for the period of its window, with the
-        // driver the key belongs to.
+        // driver the key belongs to. The selected reading is sent to the map with its driver, and
+        // the status bar ends as after other finds.
         [Fact]
         public void IButtonLogListsTheKeyReadingsOfTheSelectedObject()
         {
             string[] drivers = null;
             bool shown = false;
+            string marker = null, status = null;
             var errors = _window.Run(form =>
             {
+                var frame = MainWindow.Frame(MapsManager.Default.GetActiveMap().MapControl);
+                int sent = frame.Scripts.Count;
                 // The log's period is the main window's (the track editors): given back afterwards.
                 var trackFrom = MainWindow.Field<BarEditItem>(form, "trackFromBarEditItem");
                 var from = trackFrom.EditValue;
@@ -262,6 +266,10 @@ namespace Tests.Track
                 MainWindow.Field<DevExpress.XtraEditors.SimpleButton>(log, "btFind").PerformClick();
                 MainWindow.Pump(() => MainWindow.Field<BindingSource>(log, "iButtonBindingSource")?.Count > 0, 10);
                 drivers = MainWindow.Field<BindingSource>(log, "iButtonBindingSource").Cast<DataRowView>().Select(x => x["DriverName"].ToString()).ToArray();
+                Func<string> reading = () => frame.Scripts.Skip(sent).FirstOrDefault(x => x.StartsWith("AddPushpin") && x.Contains("Rita"));
+                MainWindow.Pump(() => reading() != null, 10);
+                marker = reading();
+                status = MainWindow.Field<BarStaticItem>(form, "statusInfoStaticItem").Caption;
                 item.PerformClick();
                 AppConfig.Default.ShowIButton = false;
                 trackFrom.EditValue = from;
@@ -270,6 +278,8 @@ namespace Tests.Track
             Assert.Empty(errors);
             Assert.True(shown);
             Assert.Equal(new[] { "Rita" }, drivers);
+            Assert.NotNull(marker);
+            Assert.StartsWith(string.Format(tavl.Properties.Resources.DataFromServUpdated, ""), status);
         }
 
         // Job 26: the "last 24 h" preset shows the 24 hours up to the selected object's last
