@@ -82,6 +82,7 @@ namespace Tests.Jobs
         {
             int rows = 0;
             string number = null;
+            var refreshed = new List<string>();
             Exception painting = null;
             // What an async void handler throws, Program.Main's context logs as an ERROR (Mono's drops it).
             var log = new log4net.Appender.MemoryAppender { Threshold = log4net.Core.Level.Error };
@@ -121,6 +122,39 @@ namespace Tests.Jobs
                 rows = view.RowCount;
                 // The grid paints its rows from the shrunk list.
                 number = (string)view.GetRowCellValue(0, "Number");
+                // A refresh with the group chosen keeps its rows: a third object (VAN-3) put in the group and
+                // the list sorted by number downwards, VAN-3 is the first of all three and VAN-2, focused, the
+                // group's second row. The full refresh that lists VAN-3, the button's and the automatic one
+                // (from its timer's thread) each set the focus back while the group's filter stands.
+                var stored = _window.Store.Table("Object");
+                var van3 = stored.Rows.Add(stored.AsEnumerable().Single(r => (int)r["ObjectId"] == 12).ItemArray);
+                van3["ObjectId"] = 13;
+                van3["Number"] = "VAN-3";
+                var members = MainWindow.Field<DataSet>(objects, "_localGroupingDataSet").Tables["LOCALGROUPOBJECT"];
+                var member = members.NewRow();
+                member["LocalGroupId"] = 1;
+                member["ObjectId"] = 13;
+                members.Rows.Add(member);
+                view.Columns["DateTime"].SortOrder = DevExpress.Data.ColumnSortOrder.None;
+                view.Columns["Number"].SortOrder = DevExpress.Data.ColumnSortOrder.Descending;
+                var button = MainWindow.Field<BarButtonItem>(form, "refreshObjectsBarButtonItem");
+                foreach (var refresh in new Action[] { () => objects.RefreshObjects(true), button.PerformClick, () => Task.Run(() => objects.RefreshObjects(false)) })
+                {
+                    // A failed refresh ends them (what the automatic one's reply throws on its thread ends the runner).
+                    if (log.GetEvents().Any())
+                        break;
+                    view.FocusedRowHandle = view.RowCount - 1;
+                    refresh();
+                    MainWindow.Pump(() => !MainWindow.Field<bool>(objects, "_refreshEnabled"), 2);
+                    MainWindow.Pump(() => MainWindow.Field<bool>(objects, "_refreshEnabled") && MainWindow.RunningOperation == null);
+                    refreshed.Add(string.Join(" ", Enumerable.Range(0, view.RowCount).Select(i => view.GetRowCellValue(i, "Number"))));
+                }
+                stored.Rows.Remove(van3);
+                members.Rows.Remove(member);
+                view.Columns["Number"].SortOrder = DevExpress.Data.ColumnSortOrder.None;
+                view.Columns["DateTime"].SortOrder = DevExpress.Data.ColumnSortOrder.Descending;
+                objects.RefreshObjects(true);
+                MainWindow.Pump(() => MainWindow.Field<bool>(objects, "_refreshEnabled") && MainWindow.RunningOperation == null);
                 lookup.EditValue = all;
                 MainWindow.Pump(() => view.RowCount == 2);
                 System.Threading.SynchronizationContext.SetSynchronizationContext(context);
@@ -131,6 +165,7 @@ namespace Tests.Jobs
             Assert.Null(painting);
             Assert.Equal(1, rows);
             Assert.Equal("VAN-2", number);
+            Assert.Equal(new[] { "VAN-3 VAN-2", "VAN-3 VAN-2", "VAN-3 VAN-2" }, refreshed);
         }
 
         // Job 10: the Filter page's key filter of the client's key description "Department" offers

@@ -416,7 +416,8 @@ namespace DevExpress.XtraGrid.Views.Base
                 if (e.ListChangedType == ListChangedType.PropertyDescriptorAdded || e.ListChangedType == ListChangedType.PropertyDescriptorChanged
                     || e.ListChangedType == ListChangedType.PropertyDescriptorDeleted)
                     _properties = ItemProperties(_list);
-                _rowsDirty = true;
+                // BeginUpdate stops painting only: the rows follow the list meanwhile (a filter set on its binding source)
+                RefreshRows(!IsInitializing);
                 return;
             }
             switch (e.ListChangedType)
