@@ -104,6 +104,37 @@ namespace Tests.FM4Configuration
             }
         }
 
+        // Job 75: an FM2 configuration saved untouched keeps its inputs' flags (1300, 1320 = 1); then in
+        // the IO panel Analog input 1's flag (1320) picked Disabled is stored so, Digital input 1's
+        // (1300) left as it was.
+        [Fact]
+        public async Task Fm2InputFlagsAreKeptBySaveAndAPickedOneIsStored()
+        {
+            await LogIn();
+            var answer = new Timer { Interval = 300 };
+            answer.Tick += (sender, e) =>
+            {
+                foreach (var box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList())
+                    Descendants(box).OfType<Button>().Single(b => b.Text == "Yes").PerformClick();
+            };
+            string[] Stored() => new[] { 1300, 1320 }.Select(id => SessionData.Service.GetConfiguration2(17).Tables["CONFIGURATIONVALUE"]
+                .Select("StatusId = 3 AND ParameterId = " + id).Single()["ParameterValue"].ToString()).ToArray();
+            using (var form = new tavl.FM4Configuration.FM2.ConfigurationForm(17, "CFG-FM2"))
+            {
+                form.Show();
+                Application.DoEvents();
+                answer.Start();
+                ((Button)Find(form, "saveFullButton")).PerformClick();
+                Assert.Equal(new[] { "1", "1" }, Stored());
+                var io = Show<tavl.FM4Configuration.FM2.IOPanel>(form, field: "configurationList");
+                ((ComboBox)Find(io, "propertyInputComboBox")).SelectedIndex = 2;
+                ((ComboBox)Find(io, "propertyInputEnabledComboBox")).SelectedValue = 0;
+                ((Button)Find(form, "saveFullButton")).PerformClick();
+                answer.Stop();
+                Assert.Equal(new[] { "1", "0" }, Stored());
+            }
+        }
+
         // Job 73: a GH event row's Condition picked in its drop-down (OnBoth), the edit ended, then Save.
         [Fact]
         public async Task GhEventConditionPickedInItsRowIsSavedAndShownOnReopening()

@@ -233,7 +233,7 @@ namespace tavl.FM4Configuration.FM2
                     _CANInputMappingView = new DataView(CANInput, string.Empty, "CANInput", DataViewRowState.CurrentRows);
 
                     // detach binding, so data would not be lost during data source change
-                    propertyInputEnabledComboBox.DataBindings.Clear();
+                    ClearBindings(propertyInputEnabledComboBox);
                     propertyInputEnabledComboBox.DisplayMember = "Name";
                     propertyInputEnabledComboBox.ValueMember = "CANInput";
                     propertyInputEnabledComboBox.DataSource = _CANInputMappingView;
@@ -248,12 +248,8 @@ namespace tavl.FM4Configuration.FM2
         {
             base.SetDataBindings ();
 
-            propertyInputEnabledComboBox.DataBindings.Clear();
-            priorityComboBox.DataBindings.Clear();
-            highLevelNumericUpDown.DataBindings.Clear();
-            lowLevelNumericUpDown.DataBindings.Clear();
-            operandComboBox.DataBindings.Clear();
-            avgNumericUpDown.DataBindings.Clear();
+            ClearBindings(propertyInputEnabledComboBox, priorityComboBox, highLevelNumericUpDown,
+                          lowLevelNumericUpDown, operandComboBox, avgNumericUpDown);
 
             if (CreateNewBindingSource ())
             {
@@ -408,8 +404,27 @@ namespace tavl.FM4Configuration.FM2
             //!< Attach the ConvertEventHandler objects.
             b.Format += new ConvertEventHandler(ComboboxBinding_Format);
             b.Parse += new ConvertEventHandler(ComboboxBinding_Parse);
-            propertyInputEnabledComboBox.DataBindings.Clear();
+            ClearBindings(propertyInputEnabledComboBox);
             propertyInputEnabledComboBox.DataBindings.Add(b);
+        }
+
+        /// <summary>
+        /// Mono leaves a cleared binding listening to its control and its rows, so it went on
+        /// writing what the control shows into the row it was on and that row into the control (a
+        /// flag picked for one input was stored into the first input too, or taken back). Each
+        /// binding is made to move nothing before it is cleared.
+        /// </summary>
+        private static void ClearBindings(params Control[] controls)
+        {
+            foreach (Control control in controls)
+            {
+                foreach (Binding binding in control.DataBindings)
+                {
+                    binding.DataSourceUpdateMode = DataSourceUpdateMode.Never;
+                    binding.ControlUpdateMode = ControlUpdateMode.Never;
+                }
+                control.DataBindings.Clear();
+            }
         }
 
         void propertyInputComboBox_SelectedIndexChanged (object sender, EventArgs e)
