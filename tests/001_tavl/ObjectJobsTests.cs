@@ -151,6 +151,9 @@ namespace Tests.Jobs
                 }
                 stored.Rows.Remove(van3);
                 members.Rows.Remove(member);
+                // A refresh keeps the objects listed before (it merges its answer): VAN-3 is taken out of the list too.
+                var listed = MainWindow.Field<DataSet>(objects, "_lastObjectMessages").Tables["Object"];
+                listed.Rows.Remove(listed.AsEnumerable().Single(r => Convert.ToInt32(r["ObjectId"]) == 13));
                 view.Columns["Number"].SortOrder = DevExpress.Data.ColumnSortOrder.None;
                 view.Columns["DateTime"].SortOrder = DevExpress.Data.ColumnSortOrder.Descending;
                 objects.RefreshObjects(true);
