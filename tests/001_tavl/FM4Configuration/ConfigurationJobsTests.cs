@@ -61,6 +61,18 @@ namespace Tests.FM4Configuration
 
         static Control Find(Control parent, string name) => parent.Controls.Find(name, true).Single();
 
+        // The save question is answered Yes: a timer, started before the save, that clicks Yes on the open message box.
+        static Timer YesAnswer()
+        {
+            var answer = new Timer { Interval = 300 };
+            answer.Tick += (sender, e) =>
+            {
+                foreach (var box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList())
+                    Descendants(box).OfType<Button>().Single(b => b.Text == "Yes").PerformClick();
+            };
+            return answer;
+        }
+
         // The tab (panel) chosen in the editor's list, as a user clicks it.
         static Control Show<T>(Form form, string tab = "moduleTabPage", string listName = "configurationListBox", string field = "_configurationList") where T : class
         {
@@ -75,13 +87,7 @@ namespace Tests.FM4Configuration
         public async Task Fm4ConfigurationChangedOnTwoTabsIsSavedAndReadBackOnReopening()
         {
             await LogIn();
-            // The save question is answered Yes.
-            var answer = new Timer { Interval = 300 };
-            answer.Tick += (sender, e) =>
-            {
-                foreach (var box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList())
-                    Descendants(box).OfType<Button>().Single(b => b.Text == "Yes").PerformClick();
-            };
+            var answer = YesAnswer();
             using (var form = new tavl.FM4Configuration.ConfigurationForm(13, "CFG-FM4", ModuleType.FM_TWO, 0))
             {
                 form.Show();
@@ -111,12 +117,7 @@ namespace Tests.FM4Configuration
         public async Task Fm2InputFlagsAreKeptBySaveAndAPickedOneIsStored()
         {
             await LogIn();
-            var answer = new Timer { Interval = 300 };
-            answer.Tick += (sender, e) =>
-            {
-                foreach (var box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList())
-                    Descendants(box).OfType<Button>().Single(b => b.Text == "Yes").PerformClick();
-            };
+            var answer = YesAnswer();
             string[] Stored() => new[] { 1300, 1320 }.Select(id => SessionData.Service.GetConfiguration2(17).Tables["CONFIGURATIONVALUE"]
                 .Select("StatusId = 3 AND ParameterId = " + id).Single()["ParameterValue"].ToString()).ToArray();
             using (var form = new tavl.FM4Configuration.FM2.ConfigurationForm(17, "CFG-FM2"))
@@ -140,12 +141,7 @@ namespace Tests.FM4Configuration
         public async Task GhEventConditionPickedInItsRowIsSavedAndShownOnReopening()
         {
             await LogIn();
-            var answer = new Timer { Interval = 300 };
-            answer.Tick += (sender, e) =>
-            {
-                foreach (var box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList())
-                    Descendants(box).OfType<Button>().Single(b => b.Text == "Yes").PerformClick();
-            };
+            var answer = YesAnswer();
             using (var form = new tavl.FM4Configuration.GHConfigurationForm(16, "CFG-GH"))
             {
                 form.Show();
@@ -178,12 +174,7 @@ namespace Tests.FM4Configuration
         public async Task Fm53AndFm55ConfigurationChangesAreSavedAndReadBackOnReopening()
         {
             await LogIn();
-            var answer = new Timer { Interval = 300 };
-            answer.Tick += (sender, e) =>
-            {
-                foreach (var box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList())
-                    Descendants(box).OfType<Button>().Single(b => b.Text == "Yes").PerformClick();
-            };
+            var answer = YesAnswer();
             Control Tab<T>(Form form) where T : class => Show<T>(form, "modulesTabPage", "moduleListBoxControl", "_configurationPanels");
             using (var form = new tavl.FM4Configuration.FM53.ConfigurationForm(11, "VAN-1", 0))
             {
