@@ -282,7 +282,7 @@ namespace tavl.FM4Configuration
 
                 _CANInputMappingView = new DataView(dataTables[pos], string.Empty, "CANInput", DataViewRowState.CurrentRows);
                 ReplaceNameWithDataSourceName(_dataSourceView, _CANInputMappingView);
-                propertyInputEnabledComboBox.DataBindings.Clear();
+                ClearBindings(propertyInputEnabledComboBox);
                 propertyInputEnabledComboBox.DisplayMember = "Name";
                 propertyInputEnabledComboBox.ValueMember = "CANInput";
                 propertyInputEnabledComboBox.DataSource = _CANInputMappingView;
@@ -299,13 +299,8 @@ namespace tavl.FM4Configuration
         protected override void SetDataBindings()
         {
             base.SetDataBindings();
-            propertyInputEnabledComboBox.DataBindings.Clear();
-            priorityComboBox.DataBindings.Clear();
-            highLevelNumericUpDown.DataBindings.Clear();
-            lowLevelNumericUpDown.DataBindings.Clear();
-            operandComboBox.DataBindings.Clear();
-            avgNumericUpDown.DataBindings.Clear();
-            canBaudrateComboBox.DataBindings.Clear();
+            ClearBindings(propertyInputEnabledComboBox, priorityComboBox, highLevelNumericUpDown, lowLevelNumericUpDown,
+                          operandComboBox, avgNumericUpDown, canBaudrateComboBox);
             if (CreateNewBindingSource())
             {
                 Binding propertyInputEnabledComboBoxBinding = new Binding("SelectedValue", _bindingSource, IOSELECT_PROP_NAME, true, DataSourceUpdateMode.OnPropertyChanged);
@@ -447,7 +442,7 @@ namespace tavl.FM4Configuration
             bnd.Format += ComboboxBinding_Format;
             bnd.Parse += ComboboxBinding_Parse;
             // The old bindings are cleared so that only one binding ever drives the enabled combo.
-            propertyInputEnabledComboBox.DataBindings.Clear();
+            ClearBindings(propertyInputEnabledComboBox);
             propertyInputEnabledComboBox.DataBindings.Add(bnd);
         }
 

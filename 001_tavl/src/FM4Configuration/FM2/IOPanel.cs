@@ -408,25 +408,6 @@ namespace tavl.FM4Configuration.FM2
             propertyInputEnabledComboBox.DataBindings.Add(b);
         }
 
-        /// <summary>
-        /// Mono leaves a cleared binding listening to its control and its rows, so it went on
-        /// writing what the control shows into the row it was on and that row into the control (a
-        /// flag picked for one input was stored into the first input too, or taken back). Each
-        /// binding is made to move nothing before it is cleared.
-        /// </summary>
-        private static void ClearBindings(params Control[] controls)
-        {
-            foreach (Control control in controls)
-            {
-                foreach (Binding binding in control.DataBindings)
-                {
-                    binding.DataSourceUpdateMode = DataSourceUpdateMode.Never;
-                    binding.ControlUpdateMode = ControlUpdateMode.Never;
-                }
-                control.DataBindings.Clear();
-            }
-        }
-
         void propertyInputComboBox_SelectedIndexChanged (object sender, EventArgs e)
         {
             if (propertyInputComboBox.SelectedValue != null)
