@@ -83,6 +83,9 @@ namespace Tests.FM4Configuration
             return (Control)(object)Panel<T>(form, field);
         }
 
+        // Job 74: changes on the GPS and GPRS tabs and on the IO page (Panic picked for input 0, Disabled
+        // for input 2, both on) saved with the IO page shown: its reload shows them, only those two IO
+        // values differ from the Active ones, and reopening shows the tabs' changes.
         [Fact]
         public async Task Fm4ConfigurationChangedOnTwoTabsIsSavedAndReadBackOnReopening()
         {
@@ -96,10 +99,26 @@ namespace Tests.FM4Configuration
                 var apn = Find(Show<tavl.FM4Configuration.GprsPanel>(form), "apnTextBox");
                 Assert.Equal("internet.test", apn.Text);
                 apn.Text = "internet.changed";
+                var io = Show<tavl.FM4Configuration.IOPanel>(form);
+                var input = (ComboBox)Find(io, "propertyInputComboBox");
+                var enabled = (ComboBox)Find(io, "propertyInputEnabledComboBox");
+                var priority = (ComboBox)Find(io, "priorityComboBox");
+                input.SelectedIndex = 0;
+                priority.SelectedValue = 2;
+                input.SelectedIndex = 2;
+                enabled.SelectedValue = 0;
                 answer.Start();
                 ((Button)Find(form, "saveFullButton")).PerformClick();
                 answer.Stop();
+                input.SelectedIndex = 2;
+                Assert.Equal(0, enabled.SelectedValue);
+                input.SelectedIndex = 0;
+                Assert.Equal(new object[] { 1, 2 }, new[] { enabled.SelectedValue, priority.SelectedValue });
             }
+            var values = SessionData.Service.GetConfiguration2(13).Tables["CONFIGURATIONVALUE"];
+            string[] Io(int statusId) => values.Select("StatusId = " + statusId + " AND ProfileId = 5 AND ParameterId >= 1300 AND ParameterId <= 1600", "ParameterId")
+                .Select(r => r["ParameterId"] + "=" + r["ParameterValue"]).ToArray();
+            Assert.Equal(Io(1).Select(v => v == "1301=0" ? "1301=2" : v == "1320=1" ? "1320=0" : v), Io(3));
 
             using (var form = new tavl.FM4Configuration.ConfigurationForm(13, "CFG-FM4", ModuleType.FM_TWO, 0))
             {
