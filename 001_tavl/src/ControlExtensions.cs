@@ -275,6 +275,23 @@ namespace tavl
             return true;
         }
 
+        /// <summary>
+        /// Mono leaves a cleared binding listening to its control and its rows, so it went on
+        /// writing what the control shows into the row it was on and that row into the control (a
+        /// flag picked for one input was stored into the first input too; an eco-driving entry's
+        /// values were written into the one shown before). Each binding is made to move nothing
+        /// before it is cleared.
+        /// </summary>
+        public static void ClearBindings(this Control control)
+        {
+            foreach (Binding binding in control.DataBindings)
+            {
+                binding.DataSourceUpdateMode = DataSourceUpdateMode.Never;
+                binding.ControlUpdateMode = ControlUpdateMode.Never;
+            }
+            control.DataBindings.Clear();
+        }
+
         public static void ClearDataBindings(this Control control)
         {
             foreach (var ct in control.GetControls())

@@ -295,22 +295,13 @@ namespace tavl.FM4Configuration
 		}
 
 		/// <summary>
-		/// Mono leaves a cleared binding listening to its control and its rows, so it went on
-		/// writing what the control shows into the row it was on and that row into the control (a
-		/// flag picked for one input was stored into the first input too, or taken back; a reload
-		/// threw "list position"). Each binding is made to move nothing before it is cleared.
+		/// The controls' bindings cleared as ControlExtensions.ClearBindings does (under Mono, so that none
+		/// of them moves a value any more).
 		/// </summary>
 		protected static void ClearBindings(params Control[] controls)
 		{
 			foreach (Control control in controls)
-			{
-				foreach (Binding binding in control.DataBindings)
-				{
-					binding.DataSourceUpdateMode = DataSourceUpdateMode.Never;
-					binding.ControlUpdateMode = ControlUpdateMode.Never;
-				}
-				control.DataBindings.Clear();
-			}
+				control.ClearBindings();
 		}
 
 		protected virtual void ReplaceNameWithDataSourceName(DataView dataSourceView, DataView dataView)

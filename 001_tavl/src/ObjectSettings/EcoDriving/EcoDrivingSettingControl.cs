@@ -52,11 +52,7 @@ namespace tavl.ObjectSettings.EcoDriving
 		{
 			foreach (Control editor in _editors)
 			{
-				// Mono leaves a removed binding listening to its editor: it would write the next
-				// entry's values into this one, so it writes nothing from here on.
-				foreach (Binding binding in editor.DataBindings)
-					binding.DataSourceUpdateMode = DataSourceUpdateMode.Never;
-				editor.DataBindings.Clear();
+				editor.ClearBindings();
 				editor.Enabled = entry != null;
 			}
 			_deleteButton.Enabled = entry != null;
