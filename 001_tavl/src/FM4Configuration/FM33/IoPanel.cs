@@ -481,15 +481,8 @@ namespace tavl.FM4Configuration.FM33
         {
             base.SetDataBindings();
             // Remove all old data bindings
-            this.propertyInputEnabledLookUpEdit.DataBindings.Clear();
-            this.priorityLookUpEdit.DataBindings.Clear();
-            this.highLevelSpinEdit.DataBindings.Clear();
-            this.lowLevelSpinEdit.DataBindings.Clear();
-            this.generateEventLookUpEdit.DataBindings.Clear();
-            this.averagingConstantSpinEdit.DataBindings.Clear();
-            this.numberLookUpEdit.DataBindings.Clear();
-            this.ioSmsCheckEdit.DataBindings.Clear();
-            this.textMemoEdit.DataBindings.Clear();
+            ClearBindings(this.propertyInputEnabledLookUpEdit, this.priorityLookUpEdit, this.highLevelSpinEdit, this.lowLevelSpinEdit,
+                          this.generateEventLookUpEdit, this.averagingConstantSpinEdit, this.numberLookUpEdit, this.ioSmsCheckEdit, this.textMemoEdit);
 
             // Create new data bindings
             if (this.CreateNewBindingSource())
@@ -750,7 +743,7 @@ namespace tavl.FM4Configuration.FM33
 
             // The old binding is removed before the data source changes, so the stale binding
             // cannot push a value that is not in the new list.
-            this.propertyInputEnabledLookUpEdit.DataBindings.Clear();
+            ClearBindings(this.propertyInputEnabledLookUpEdit);
             this.propertyInputEnabledLookUpEdit.Initialize(newDatasource);
             ReCreatePropertyEnableBinding();
         }
@@ -958,7 +951,7 @@ namespace tavl.FM4Configuration.FM33
             ioPropertyOnOffBinding.Parse += ComboboxBinding_Parse;
             // The binding is cleared again just before it is added, so repeated calls never stack
             // duplicate bindings.
-            this.propertyInputEnabledLookUpEdit.DataBindings.Clear();
+            ClearBindings(this.propertyInputEnabledLookUpEdit);
             this.propertyInputEnabledLookUpEdit.DataBindings.Add(ioPropertyOnOffBinding);
             // The list is redrawn so the "(Enabled)" prefixes reflect the rebound flag.
             this.propertyInputListBoxControl.Refresh();

@@ -182,9 +182,7 @@ namespace tavl.FM4Configuration.FM33
         {
             base.SetDataBindings();
 
-            enabledCheckBox.DataBindings.Clear();
-            numberLookUpEdit.DataBindings.Clear();
-            textMemoEdit.DataBindings.Clear();
+            ClearBindings(enabledCheckBox, numberLookUpEdit, textMemoEdit);
 
             if (CreateNewBindingSource())
             {
