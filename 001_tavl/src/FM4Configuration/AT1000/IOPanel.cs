@@ -148,8 +148,9 @@ namespace tavl.FM4Configuration.AT1000
         }
 
         /// <summary>
-        /// Rebuilds the table and all bindings. Old bindings are cleared first, because adding a
-        /// second binding for the same property on a control throws.
+        /// Rebuilds the table and all bindings. Old bindings are cleared first (ClearBindings, so
+        /// that under Mono none of them moves a value any more), because adding a second binding
+        /// for the same property on a control throws.
         /// </summary>
         protected override void SetDataBindings()
         {
@@ -163,7 +164,7 @@ namespace tavl.FM4Configuration.AT1000
                 {
                     foreach (Control ctrl in c)
                     {
-                        ctrl.DataBindings.Clear();
+                        ClearBindings(ctrl);
                     }
                 }
                 c = Controls.Find("io_level_" + i + "_numericUpDown", true);
@@ -171,7 +172,7 @@ namespace tavl.FM4Configuration.AT1000
                 {
                     foreach (Control ctrl in c)
                     {
-                        ctrl.DataBindings.Clear();
+                        ClearBindings(ctrl);
                     }
                 }
                 c = Controls.Find("io_delta_" + i + "_numericUpDown", true);
@@ -179,7 +180,7 @@ namespace tavl.FM4Configuration.AT1000
                 {
                     foreach (Control ctrl in c)
                     {
-                        ctrl.DataBindings.Clear();
+                        ClearBindings(ctrl);
                     }
                 }
                 c = Controls.Find("io_average_" + i + "_numericUpDown", true);
@@ -187,7 +188,7 @@ namespace tavl.FM4Configuration.AT1000
                 {
                     foreach (Control ctrl in c)
                     {
-                        ctrl.DataBindings.Clear();
+                        ClearBindings(ctrl);
                     }
                 }
                 c = Controls.Find("io_priority_" + i + "_comboBox", true);
@@ -195,7 +196,7 @@ namespace tavl.FM4Configuration.AT1000
                 {
                     foreach (Control ctrl in c)
                     {
-                        ctrl.DataBindings.Clear();
+                        ClearBindings(ctrl);
                     }
                 }
             }
@@ -264,15 +265,15 @@ namespace tavl.FM4Configuration.AT1000
                 io_8_ = _ANALOG_IO;
             }
 
-            io_8_checkBox.DataBindings.Clear();
+            ClearBindings(io_8_checkBox);
             io_8_checkBox.DataBindings.Add("Checked", _bindingSource, _SELECT_PROP_NAME + io_8_, true, DataSourceUpdateMode.OnPropertyChanged);
-            io_level_8_numericUpDown.DataBindings.Clear();
+            ClearBindings(io_level_8_numericUpDown);
             io_level_8_numericUpDown.DataBindings.Add("Value", _bindingSource, _LEVEL_PROP_NAME + io_8_, true, DataSourceUpdateMode.OnPropertyChanged);
-            io_delta_8_numericUpDown.DataBindings.Clear();
+            ClearBindings(io_delta_8_numericUpDown);
             io_delta_8_numericUpDown.DataBindings.Add("Value", _bindingSource, _DELTA_PROP_NAME + io_8_, true, DataSourceUpdateMode.OnPropertyChanged);
-            io_average_8_numericUpDown.DataBindings.Clear();
+            ClearBindings(io_average_8_numericUpDown);
             io_average_8_numericUpDown.DataBindings.Add("Value", _bindingSource, _AVERAGE_PROP_NAME + io_8_, true, DataSourceUpdateMode.OnPropertyChanged);
-            io_priority_8_comboBox.DataBindings.Clear();
+            ClearBindings(io_priority_8_comboBox);
             io_priority_8_comboBox.DataBindings.Add("SelectedIndex", _bindingSource, _PRIORITY_PROP_NAME + (io_8_), true, DataSourceUpdateMode.OnPropertyChanged);
             #endregion
         }
@@ -370,13 +371,10 @@ namespace tavl.FM4Configuration.AT1000
                 int temp_button_io_index = _ALARMBUTTON_IO;
                 // This runs while the checkbox is still bound to the previous IO. It writes 0 to
                 // that IO's Select column, so only one of the three shared inputs stays enabled.
-                // Moving it after the Clear would leave the old input switched on.
+                // Moving it after ClearBindings would leave the old input switched on.
                 io_8_checkBox.Checked = false;
-                io_8_checkBox.DataBindings.Clear();
-                io_level_8_numericUpDown.DataBindings.Clear();
-                io_delta_8_numericUpDown.DataBindings.Clear();
-                io_average_8_numericUpDown.DataBindings.Clear();
-                io_priority_8_comboBox.DataBindings.Clear();
+                ClearBindings(io_8_checkBox, io_level_8_numericUpDown, io_delta_8_numericUpDown, io_average_8_numericUpDown,
+                              io_priority_8_comboBox);
                 io_8_checkBox.DataBindings.Add("Checked", _bindingSource, _SELECT_PROP_NAME + temp_button_io_index, true, DataSourceUpdateMode.OnPropertyChanged);
                 io_level_8_numericUpDown.DataBindings.Add("Value", _bindingSource, _LEVEL_PROP_NAME + temp_button_io_index, true, DataSourceUpdateMode.OnPropertyChanged);
                 io_delta_8_numericUpDown.DataBindings.Add("Value", _bindingSource, _DELTA_PROP_NAME + temp_button_io_index, true, DataSourceUpdateMode.OnPropertyChanged);
@@ -406,11 +404,8 @@ namespace tavl.FM4Configuration.AT1000
                 // This clears the previously shown input's Select before rebinding (see the alarm
                 // handler).
                 io_8_checkBox.Checked = false;
-                io_8_checkBox.DataBindings.Clear();
-                io_level_8_numericUpDown.DataBindings.Clear();
-                io_delta_8_numericUpDown.DataBindings.Clear();
-                io_average_8_numericUpDown.DataBindings.Clear();
-                io_priority_8_comboBox.DataBindings.Clear();
+                ClearBindings(io_8_checkBox, io_level_8_numericUpDown, io_delta_8_numericUpDown, io_average_8_numericUpDown,
+                              io_priority_8_comboBox);
                 io_8_checkBox.DataBindings.Add("Checked", _bindingSource, _SELECT_PROP_NAME + analog_io_index, true, DataSourceUpdateMode.OnPropertyChanged);
                 io_level_8_numericUpDown.DataBindings.Add("Value", _bindingSource, _LEVEL_PROP_NAME + analog_io_index, true, DataSourceUpdateMode.OnPropertyChanged);
                 io_delta_8_numericUpDown.DataBindings.Add("Value", _bindingSource, _DELTA_PROP_NAME + analog_io_index, true, DataSourceUpdateMode.OnPropertyChanged);
@@ -438,11 +433,8 @@ namespace tavl.FM4Configuration.AT1000
                 // This clears the previously shown input's Select before rebinding (see the alarm
                 // handler).
                 io_8_checkBox.Checked = false;
-                io_8_checkBox.DataBindings.Clear();
-                io_level_8_numericUpDown.DataBindings.Clear();
-                io_delta_8_numericUpDown.DataBindings.Clear();
-                io_average_8_numericUpDown.DataBindings.Clear();
-                io_priority_8_comboBox.DataBindings.Clear();
+                ClearBindings(io_8_checkBox, io_level_8_numericUpDown, io_delta_8_numericUpDown, io_average_8_numericUpDown,
+                              io_priority_8_comboBox);
                 io_8_checkBox.DataBindings.Add("Checked", _bindingSource, _SELECT_PROP_NAME + temp_io_index, true, DataSourceUpdateMode.OnPropertyChanged);
                 io_level_8_numericUpDown.DataBindings.Add("Value", _bindingSource, _LEVEL_PROP_NAME + temp_io_index, true, DataSourceUpdateMode.OnPropertyChanged);
                 io_delta_8_numericUpDown.DataBindings.Add("Value", _bindingSource, _DELTA_PROP_NAME + temp_io_index, true, DataSourceUpdateMode.OnPropertyChanged);
