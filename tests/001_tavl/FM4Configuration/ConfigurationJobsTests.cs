@@ -259,5 +259,35 @@ namespace Tests.FM4Configuration
                 Assert.Equal(activeTo, (DateTime)events.GetRowCellValue(0, "ActiveTo"));
             }
         }
+
+        // Issue 62: AT1000's row 8 is shared by the temperature (8), analog (9) and alarm button (0) inputs, its
+        // radio buttons choosing the one it shows. Temperature's level set to 30 and saved, then each input shown
+        // in turn and saved with no typing: each shows its own level, and New differs from Active only in that
+        // level and in temperature's select (a switch clears the select of the input it leaves).
+        [Fact]
+        public async Task At1000Row8SwitchedBetweenItsInputsKeepsEachInputsLevel()
+        {
+            await LogIn();
+            var answer = YesAnswer();
+            using (var form = new tavl.FM4Configuration.AT1000.ConfigurationForm(27, "CFG-AT1000"))
+            {
+                form.Show();
+                Application.DoEvents();
+                var io = Show<tavl.FM4Configuration.AT1000.IOPanel>(form, "globalTabPage", "globalConfigurationListBox", "globalConfigurationList");
+                var level = (NumericUpDown)Find(io, "io_level_8_numericUpDown");
+                decimal[] Shown(params string[] radios) => radios.Select(r => { ((RadioButton)Find(io, r)).Checked = true; return level.Value; }).ToArray();
+                Assert.Equal(20, level.Value);
+                level.Value = 30;
+                answer.Start();
+                ((Button)Find(form, "saveFullButton")).PerformClick();
+                Assert.Equal(new decimal[] { 100, 5, 30, 100 }, Shown("io_8_2_radioButton", "io_8_3_radioButton", "io_8_1_radioButton", "io_8_2_radioButton"));
+                ((Button)Find(form, "saveFullButton")).PerformClick();
+                answer.Stop();
+                Assert.Equal(new decimal[] { 30, 5, 100 }, Shown("io_8_1_radioButton", "io_8_3_radioButton", "io_8_2_radioButton"));
+            }
+            var values = SessionData.Service.GetConfiguration2(27).Tables["CONFIGURATIONVALUE"];
+            string[] Io(int statusId) => values.Select("StatusId = " + statusId, "ParameterId").Select(r => r["ParameterId"] + "=" + r["ParameterValue"]).ToArray();
+            Assert.Equal(Io(1).Select(v => v == "740=1" ? "740=0" : v == "741=20" ? "741=30" : v), Io(3));
+        }
     }
 }
