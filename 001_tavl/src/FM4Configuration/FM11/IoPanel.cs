@@ -413,7 +413,7 @@ namespace tavl.FM4Configuration.FM11
 
                 this._canInputMappingView = new DataView(dt, String.Empty, "CANInput", DataViewRowState.CurrentRows);
 
-                this.propertyInputEnabledLookUpEdit.DataBindings.Clear();
+                ClearBindings(this.propertyInputEnabledLookUpEdit);
                 this.propertyInputEnabledLookUpEdit.Properties.DisplayMember = "Name";
                 this.propertyInputEnabledLookUpEdit.Properties.ValueMember = "CANInput";
                 this.propertyInputEnabledLookUpEdit.Properties.DataSource = this._canInputMappingView;
@@ -469,14 +469,10 @@ namespace tavl.FM4Configuration.FM11
         {
             base.SetDataBindings();
             
-            // Old bindings are cleared first, because the binding source is rebuilt below and the
-            // old bindings would point at the replaced one.
-            this.propertyInputEnabledLookUpEdit.DataBindings.Clear();
-            this.priorityLookUpEdit.DataBindings.Clear();
-            this.highLevelSpinEdit.DataBindings.Clear();
-            this.lowLevelSpinEdit.DataBindings.Clear();
-            this.generateEventLookUpEdit.DataBindings.Clear();
-            this.averagingConstantSpinEdit.DataBindings.Clear();
+            // Old bindings are cleared first, so that none of them moves a value any more: the binding
+            // source is rebuilt below and the old bindings would point at the replaced one.
+            ClearBindings(this.propertyInputEnabledLookUpEdit, this.priorityLookUpEdit, this.highLevelSpinEdit,
+                this.lowLevelSpinEdit, this.generateEventLookUpEdit, this.averagingConstantSpinEdit);
 
             // When any stored parameter is missing, the source is not rebuilt and the controls
             // stay unbound, but the byte count is still refreshed below.
@@ -844,7 +840,7 @@ namespace tavl.FM4Configuration.FM11
             propertyInputBinding.Format += this.ComboboxBinding_Format;
             propertyInputBinding.Parse += this.ComboboxBinding_Parse;
 
-            this.propertyInputEnabledLookUpEdit.DataBindings.Clear();
+            ClearBindings(this.propertyInputEnabledLookUpEdit);
             if (this._ioSelectPropIdOffset > -1)
             {
                 this.propertyInputEnabledLookUpEdit.DataBindings.Add(propertyInputBinding);

@@ -203,10 +203,8 @@ namespace tavl.FM4Configuration.FM11
             base.SetDataBindings();
 
             // Old bindings are removed first, because a control cannot hold two bindings to the
-            // same property.
-            enabledCheckBox.DataBindings.Clear();
-            numberComboBox.DataBindings.Clear();
-            textMemoEdit.DataBindings.Clear();
+            // same property, and so that none of them moves a value into the rebuilt rows.
+            ClearBindings(enabledCheckBox, numberComboBox, textMemoEdit);
 
             if (!CreateNewBindingSource())
                 return;
