@@ -52,11 +52,11 @@ namespace Tests.FM4Configuration
         static System.Collections.Generic.IEnumerable<Control> Descendants(Control control) =>
             control.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(Descendants(c)));
 
-        static T Panel<T>(Form form, string field = "_configurationList") where T : class
+        static object Panel(Form form, Type page, string field = "_configurationList")
         {
             var panels = (System.Collections.Generic.List<System.Collections.Generic.KeyValuePair<string, tavl.FM4Configuration.IConfigurationPanel>>)
                 form.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
-            return panels.Select(p => p.Value).OfType<T>().Single();
+            return panels.Select(p => p.Value).Single(page.IsInstanceOfType);
         }
 
         static Control Find(Control parent, string name) => parent.Controls.Find(name, true).Single();
@@ -74,13 +74,16 @@ namespace Tests.FM4Configuration
         }
 
         // The tab (panel) chosen in the editor's list, as a user clicks it.
-        static Control Show<T>(Form form, string tab = "moduleTabPage", string listName = "configurationListBox", string field = "_configurationList") where T : class
+        static Control Show<T>(Form form, string tab = "moduleTabPage", string listName = "configurationListBox", string field = "_configurationList") where T : class =>
+            Show(form, typeof(T), tab, listName, field);
+
+        static Control Show(Form form, Type page, string tab = "moduleTabPage", string listName = "configurationListBox", string field = "_configurationList")
         {
             ((TabControl)Find(form, "tabControl")).SelectedTab = (TabPage)Find(form, tab);
             var list = (ListBox)Find(form, listName);
-            list.SelectedIndex = Enumerable.Range(0, list.Items.Count).Single(i => list.Items[i] is System.Collections.Generic.KeyValuePair<string, tavl.FM4Configuration.IConfigurationPanel> item && item.Value is T);
+            list.SelectedIndex = Enumerable.Range(0, list.Items.Count).Single(i => list.Items[i] is System.Collections.Generic.KeyValuePair<string, tavl.FM4Configuration.IConfigurationPanel> item && page.IsInstanceOfType(item.Value));
             Application.DoEvents();
-            return (Control)(object)Panel<T>(form, field);
+            return (Control)Panel(form, page, field);
         }
 
         // Job 74: changes on the GPS and GPRS tabs and on the IO page (Panic picked for input 0, Disabled
@@ -184,6 +187,74 @@ namespace Tests.FM4Configuration
                 Application.DoEvents();
                 Assert.Equal(tavl.Properties.Resources.OnBoth, ((DataGridView)Find(form, "eventsDataGrid")).Rows[0].Cells["Condition"].FormattedValue);
             }
+        }
+
+        // Issue 62 (jobs 76-79): on an editor's IO or SMS events page a later row changed (IO: enabled, high
+        // level; SMS: enabled, text) and saved, then on the reloaded page, after a switch to Active (where the
+        // save's reload stands) and back to New, another later row changed and saved: New differs from Active
+        // only in the values given (the first row untouched) and New's page shows them. The editor opened as
+        // the objects list's Configuration item does (a modification argument: its base value).
+        [Theory]
+        [InlineData("FM11.ConfigurationForm", 21, "CAR-301", "FM11.IoPanel", 1, 2, "320=1", "322=7.5", "330=1", "332=5")]
+        [InlineData("FM11.ConfigurationForm", 21, "CAR-301", "FM11.SmsEventUserControl", 3, 5, "-875=1,0,R9 event B", "-873=1,0,R9 event C")]
+        public async Task ALaterRowChangedAfterAReloadIsStoredAloneOnIoAndSmsEventPages(string editor, int objectId, string objectNumber, string page, int row, int otherRow, params string[] changed)
+        {
+            await LogIn();
+            var answer = YesAnswer();
+            var types = typeof(tavl.FM4Configuration.IConfigurationPanel).Assembly;
+            var constructor = types.GetType("tavl.FM4Configuration." + editor, true).GetConstructors()
+                .Single(c => c.GetParameters().Take(2).Select(p => p.ParameterType).SequenceEqual(new[] { typeof(int), typeof(string) }));
+            var values = new[] { ("7.5", "R9 event B"), ("5", "R9 event C") };
+            using (var form = (Form)constructor.Invoke(new object[] { objectId, objectNumber }
+                .Concat(constructor.GetParameters().Skip(2).Select(p => Activator.CreateInstance(p.ParameterType))).ToArray()))
+            {
+                form.Show();
+                Application.DoEvents();
+                var shown = Show(form, types.GetType("tavl.FM4Configuration." + page, true));
+                bool io = shown.Controls.Find("propertyInputListBoxControl", true).Any();
+                void Pick(int index)
+                {
+                    if (io)
+                        ((ListBox)Find(shown, "propertyInputListBoxControl")).SelectedIndex = index;
+                    else
+                        MainWindow.Field<DevExpress.XtraGrid.Views.Grid.GridView>(shown, "smsEventGridView").FocusedRowHandle = index;
+                }
+                (string, string) Shown(int index)
+                {
+                    Pick(index);
+                    return io ? (((DevExpress.XtraEditors.BaseEdit)Find(shown, "propertyInputEnabledLookUpEdit")).EditValue + "", ((DevExpress.XtraEditors.SpinEdit)Find(shown, "highLevelSpinEdit")).Value.ToString(System.Globalization.CultureInfo.InvariantCulture))
+                        : (((DevExpress.XtraEditors.CheckEdit)Find(shown, "enabledCheckBox")).Checked + "", Find(shown, "textMemoEdit").Text);
+                }
+                void ChangeAndSave(int index, (string, string) value)
+                {
+                    Pick(index);
+                    if (io)
+                    {
+                        ((DevExpress.XtraEditors.BaseEdit)Find(shown, "propertyInputEnabledLookUpEdit")).EditValue = 1;
+                        ((DevExpress.XtraEditors.SpinEdit)Find(shown, "highLevelSpinEdit")).Value = decimal.Parse(value.Item1, System.Globalization.CultureInfo.InvariantCulture);
+                    }
+                    else
+                    {
+                        ((DevExpress.XtraEditors.CheckEdit)Find(shown, "enabledCheckBox")).Checked = true;
+                        Find(shown, "textMemoEdit").Text = value.Item2;
+                    }
+                    answer.Start();
+                    ((Button)Find(form, "saveFullButton")).PerformClick();
+                    answer.Stop();
+                }
+                var statuses = MainWindow.Field<DevExpress.XtraGrid.Views.Grid.GridView>(form, "configurationStatusesGridView");
+                void Status(int id) => statuses.FocusedRowHandle = Enumerable.Range(0, statuses.RowCount).Single(i => Convert.ToInt32(statuses.GetDataRow(i)["StatusId"]) == id);
+                ChangeAndSave(row, values[0]);
+                Status(1);
+                Status(3);
+                ChangeAndSave(otherRow, values[1]);
+                Status(3);
+                Assert.Equal(values.Select(v => io ? ("1", v.Item1) : ("True", v.Item2)), new[] { Shown(row), Shown(otherRow) });
+            }
+            var stored = SessionData.Service.GetConfiguration2(objectId).Tables["CONFIGURATIONVALUE"];
+            string[] Stored(int statusId) => stored.Select("StatusId = " + statusId).Select(r => r["ProfileId"] + ":" + r["ParameterId"] + "=" + r["ParameterValue"]).ToArray();
+            Assert.Equal(Stored(1).Length, Stored(3).Length);
+            Assert.Equal(changed.OrderBy(v => v), Stored(3).Except(Stored(1)).Select(v => v.Substring(v.IndexOf(':') + 1)).OrderBy(v => v));
         }
 
         // The editors on ConfigurationXtraFormBase (FM10..FM55, ON1110) save their own way: FM53's
