@@ -247,21 +247,16 @@ namespace tavl.FM4Configuration.FM55
         }
 
         /// <summary>
-        /// Existing bindings are cleared first so that rebinding to a new binding source never
-        /// leaves two bindings on one editor. Bindings are added only if all parameters were found.
-        /// The byte count is refreshed either way.
+        /// Existing bindings are cleared first (ClearBindings, so that none of them moves a value
+        /// any more) before rebinding to a new binding source. Bindings are added only if all
+        /// parameters were found. The byte count is refreshed either way.
         /// </summary>
         protected override void SetDataBindings()
         {
             base.SetDataBindings();
             
-            this.propertyInputEnabledLookUpEdit.DataBindings.Clear();
-
-            this.priorityLookUpEdit.DataBindings.Clear();
-            this.highLevelSpinEdit.DataBindings.Clear();
-            this.lowLevelSpinEdit.DataBindings.Clear();
-            this.generateEventLookUpEdit.DataBindings.Clear();
-            this.averagingConstantSpinEdit.DataBindings.Clear();
+            ClearBindings(this.propertyInputEnabledLookUpEdit, this.priorityLookUpEdit, this.highLevelSpinEdit,
+                this.lowLevelSpinEdit, this.generateEventLookUpEdit, this.averagingConstantSpinEdit);
 
             if (CreateNewBindingSource())
             {
@@ -416,7 +411,7 @@ namespace tavl.FM4Configuration.FM55
                     true, DataSourceUpdateMode.OnPropertyChanged);
             binding.Format += this.ComboboxBinding_Format;
             binding.Parse += this.ComboboxBinding_Parse;
-            this.propertyInputEnabledLookUpEdit.DataBindings.Clear();
+            ClearBindings(this.propertyInputEnabledLookUpEdit);
             this.propertyInputEnabledLookUpEdit.DataBindings.Add(binding);
             this.propertyInputListBoxControl.Refresh();
         }
