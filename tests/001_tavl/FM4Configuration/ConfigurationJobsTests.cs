@@ -188,7 +188,7 @@ namespace Tests.FM4Configuration
 
         // The editors on ConfigurationXtraFormBase (FM10..FM55, ON1110) save their own way: FM53's
         // System and GPRS tabs (the GPRS one is FM55's panel), spin editors bound on property change;
-        // FM55's saved event edited in its events grid.
+        // FM55's saved event edited in its events grid, and a pick on a later input of its IO page.
         [Fact]
         public async Task Fm53AndFm55ConfigurationChangesAreSavedAndReadBackOnReopening()
         {
@@ -257,6 +257,36 @@ namespace Tests.FM4Configuration
                 var events = MainWindow.Field<DevExpress.XtraGrid.Views.Grid.GridView>(form, "eventsGridView");
                 Assert.Equal(3.0, Convert.ToDouble(events.GetRowCellValue(0, "Low")));
                 Assert.Equal(activeTo, (DateTime)events.GetRowCellValue(0, "ActiveTo"));
+            }
+
+            // FM55's IO page (issue 62): Enabled and High 9 picked for Digital input 2 (input 1) are stored
+            // alone, input 0 (Panic, high 7) left as it was, and shown on reopening.
+            DevExpress.XtraEditors.ListBoxControl Inputs(Control io) => (DevExpress.XtraEditors.ListBoxControl)Find(io, "propertyInputListBoxControl");
+            using (var form = new tavl.FM4Configuration.FM55.ConfigurationForm(14, "CFG-FM55", Telleza.Common.Fm53Modification.Base))
+            {
+                form.Show();
+                Application.DoEvents();
+                var io = Tab<tavl.FM4Configuration.FM55.IoPanel>(form);
+                Inputs(io).SelectedIndex = 1;
+                ((DevExpress.XtraEditors.LookUpEdit)Find(io, "propertyInputEnabledLookUpEdit")).EditValue = 1;
+                ((DevExpress.XtraEditors.SpinEdit)Find(io, "highLevelSpinEdit")).Value = 9;
+                answer.Start();
+                ((Button)Find(form, "saveFullButton")).PerformClick();
+                answer.Stop();
+            }
+            var values = SessionData.Service.GetConfiguration2(14).Tables["CONFIGURATIONVALUE"];
+            string[] Io(int statusId) => values.Select("StatusId = " + statusId + " AND ProfileId = 9 AND ParameterId >= 300 AND ParameterId < 680", "ParameterId")
+                .Select(r => r["ParameterId"] + "=" + r["ParameterValue"]).ToArray();
+            Assert.Equal(Io(1).Select(v => v == "310=0" ? "310=1" : v == "312=0" ? "312=9" : v), Io(3));
+
+            using (var form = new tavl.FM4Configuration.FM55.ConfigurationForm(14, "CFG-FM55", Telleza.Common.Fm53Modification.Base))
+            {
+                form.Show();
+                Application.DoEvents();
+                var io = Tab<tavl.FM4Configuration.FM55.IoPanel>(form);
+                Inputs(io).SelectedIndex = 1;
+                Assert.Equal(1, Convert.ToInt32(((DevExpress.XtraEditors.LookUpEdit)Find(io, "propertyInputEnabledLookUpEdit")).EditValue));
+                Assert.Equal(9, ((DevExpress.XtraEditors.SpinEdit)Find(io, "highLevelSpinEdit")).Value);
             }
         }
     }
