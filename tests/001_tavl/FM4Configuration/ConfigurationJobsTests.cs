@@ -197,6 +197,8 @@ namespace Tests.FM4Configuration
         [Theory]
         [InlineData("FM11.ConfigurationForm", 21, "CAR-301", "FM11.IoPanel", 1, 2, "320=1", "322=7.5", "330=1", "332=5")]
         [InlineData("FM11.ConfigurationForm", 21, "CAR-301", "FM11.SmsEventUserControl", 3, 5, "-875=1,0,R9 event B", "-873=1,0,R9 event C")]
+        [InlineData("FM33.ConfigurationForm", 26, "CFG-FM33", "FM33.IoPanel", 2, 3, "1340=1", "1342=7.5", "1350=1", "1352=5", "102=0,0,Analog input 2", "103=0,0,Digital output 1")]
+        [InlineData("FM33.ConfigurationForm", 26, "CFG-FM33", "FM33.SmsEventUserControl", 3, 9, "128=1,0,R9 event B", "134=1,0,R9 event C")]
         public async Task ALaterRowChangedAfterAReloadIsStoredAloneOnIoAndSmsEventPages(string editor, int objectId, string objectNumber, string page, int row, int otherRow, params string[] changed)
         {
             await LogIn();
