@@ -120,22 +120,19 @@ namespace tavl.FM4Configuration.FM53
         protected override void SetDataBindings()
         {
             base.SetDataBindings();
-            // Old bindings are removed before new ones are added. Adding a second binding for the
-            // same property of a control throws.
-            enableLookUpEdit.DataBindings.Clear();
-            idTypeLookUpEdit.DataBindings.Clear();
-            eTxbCanId.DataBindings.Clear();
-            canBaudrateLookUpEdit.DataBindings.Clear();
-            canModeLookUpEdit.DataBindings.Clear();
+            // Old bindings are made to move nothing and removed (ClearBindings) before new ones
+            // are added over the refilled tables. Adding a second binding for the same property
+            // of a control throws.
+            ClearBindings(enableLookUpEdit, idTypeLookUpEdit, eTxbCanId, canBaudrateLookUpEdit, canModeLookUpEdit);
             for (int i = 0; i < 8; i++)
             {
                 // outDataMaskNCheckEdit is bound to bit N-1. The designer puts outDataMask1 in the
                 // rightmost column, so bit 0 sits on the LSB side.
                 CheckEdit c = pnlOoutputDataMask.Controls.Find(string.Format("outDataMask{0}CheckEdit", i + 1), false)[0] as CheckEdit;
                 if (c != null)
-                    c.DataBindings.Clear();
+                    ClearBindings(c);
             }
-            propertyInputListBoxControl.DataBindings.Clear();
+            ClearBindings(propertyInputListBoxControl);
             if (CreateNewBindingSource())
             {
                 enableLookUpEdit.DataBindings.Add("EditValue", _bindingSource, "Active", false,

@@ -98,7 +98,8 @@ namespace tavl.FM4Configuration.FM55
         }
 
         /// <summary>
-        /// Old bindings are removed first so that repeated calls do not add a second binding to the
+        /// Old bindings are made to move nothing and removed first (ClearBindings), so that they
+        /// leave the refilled tables alone and repeated calls do not add a second binding to the
         /// same property.
         /// </summary>
         protected override void SetDataBindings()
@@ -107,20 +108,16 @@ namespace tavl.FM4Configuration.FM55
 
             #region Can Unbindings
 
-            enableLookUpEdit.DataBindings.Clear();
-            idTypeLookUpEdit.DataBindings.Clear();
-            eTxbCanId.DataBindings.Clear();
-            canBaudrateLookUpEdit.DataBindings.Clear();
-            canModeLookUpEdit.DataBindings.Clear();
+            ClearBindings(enableLookUpEdit, idTypeLookUpEdit, eTxbCanId, canBaudrateLookUpEdit, canModeLookUpEdit);
             for (int index = 0; index < 8; index++)
             {
                 var chckEdit = (CheckEdit)pnlOoutputDataMask.Controls.Find(string.Format("outDataMask{0}CheckEdit", index + 1), false)[0];
                 if (chckEdit != null)
                 {
-                    chckEdit.DataBindings.Clear();
+                    ClearBindings(chckEdit);
                 }
             }
-            propertyInputListBoxControl.DataBindings.Clear();
+            ClearBindings(propertyInputListBoxControl);
 
             #endregion
 
