@@ -326,12 +326,8 @@ namespace tavl.FM4Configuration.FM12
         {
             base.SetDataBindings();
 
-            propertyInputEnabledLookUpEdit.DataBindings.Clear();
-            priorityLookUpEdit.DataBindings.Clear();
-            highLevelSpinEdit.DataBindings.Clear();
-            lowLevelSpinEdit.DataBindings.Clear();
-            generateEventLookUpEdit.DataBindings.Clear();
-            averagingConstantSpinEdit.DataBindings.Clear();
+            ClearBindings(propertyInputEnabledLookUpEdit, priorityLookUpEdit, highLevelSpinEdit, lowLevelSpinEdit,
+                          generateEventLookUpEdit, averagingConstantSpinEdit);
 
             // The enable and the three lookups convert between stored and displayed values through
             // the Format and Parse handlers. The spin edits bind the raw column values.
@@ -582,7 +578,7 @@ namespace tavl.FM4Configuration.FM12
 
             // Task 32019: disable Value change events which occur if BindingContext gets 
             // different values on refresh
-            propertyInputEnabledLookUpEdit.DataBindings.Clear();
+            ClearBindings(propertyInputEnabledLookUpEdit);
             propertyInputEnabledLookUpEdit.Initialize(newDatasource);
 
             ReCreatePropertyEnableBinding();
@@ -723,7 +719,7 @@ namespace tavl.FM4Configuration.FM12
             enableBinding.Format += ComboboxBinding_Format;
             enableBinding.Parse += ComboboxBinding_Parse;
 
-            this.propertyInputEnabledLookUpEdit.DataBindings.Clear();
+            ClearBindings(this.propertyInputEnabledLookUpEdit);
             this.propertyInputEnabledLookUpEdit.DataBindings.Add(enableBinding);
 
             propertyInputListBoxControl.Refresh();

@@ -148,9 +148,7 @@ namespace tavl.FM4Configuration.FM12
         {
             base.SetDataBindings();
 
-            enabledCheckBox.DataBindings.Clear();
-            numberComboBox.DataBindings.Clear();
-            textMemoEdit.DataBindings.Clear();
+            ClearBindings(enabledCheckBox, numberComboBox, textMemoEdit);
 
 
             if (CreateNewBindingSource())
