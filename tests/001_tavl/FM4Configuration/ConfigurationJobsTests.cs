@@ -197,6 +197,7 @@ namespace Tests.FM4Configuration
         [Theory]
         [InlineData("FM11.ConfigurationForm", 21, "CAR-301", "FM11.IoPanel", 1, 2, "320=1", "322=7.5", "330=1", "332=5")]
         [InlineData("FM11.ConfigurationForm", 21, "CAR-301", "FM11.SmsEventUserControl", 3, 5, "-875=1,0,R9 event B", "-873=1,0,R9 event C")]
+        [InlineData("FM12.ConfigurationForm", 22, "CFG-FM12", "FM12.IoPanel", 1, 2, "320=1", "322=7.5", "330=1", "332=5")]
         public async Task ALaterRowChangedAfterAReloadIsStoredAloneOnIoAndSmsEventPages(string editor, int objectId, string objectNumber, string page, int row, int otherRow, params string[] changed)
         {
             await LogIn();
