@@ -211,9 +211,7 @@ namespace tavl.FM4Configuration.FM10
 
             // Old bindings are removed first. WinForms rejects a second binding to the same
             // control property, and rebinding happens on every call.
-            enabledCheckBox.DataBindings.Clear();
-            numberComboBox.DataBindings.Clear();
-            textMemoEdit.DataBindings.Clear();
+            ClearBindings(enabledCheckBox, numberComboBox, textMemoEdit);
 
             if (CreateNewBindingSource())
             {

@@ -177,9 +177,7 @@ namespace tavl.FM4Configuration.FM34
             base.SetDataBindings();
 
             // clear all current bindings
-            this.enabledCheckBox.DataBindings.Clear();
-            this.numberComboBox.DataBindings.Clear();
-            this.textMemoEdit.DataBindings.Clear();
+            ClearBindings(this.enabledCheckBox, this.numberComboBox, this.textMemoEdit);
 
             // create a new binding source
             if (CreateNewBindingSource())

@@ -246,12 +246,8 @@ namespace tavl.FM4Configuration.ON1110 {
 
         protected override void SetDataBindings() {
             base.SetDataBindings();
-            propertyInputEnabledLookUpEdit.DataBindings.Clear();
-            priorityLookUpEdit.DataBindings.Clear();
-            highLevelSpinEdit.DataBindings.Clear();
-            lowLevelSpinEdit.DataBindings.Clear();
-            generateEventLookUpEdit.DataBindings.Clear();
-            averagingConstantSpinEdit.DataBindings.Clear();
+            ClearBindings(propertyInputEnabledLookUpEdit, priorityLookUpEdit, highLevelSpinEdit,
+                          lowLevelSpinEdit, generateEventLookUpEdit, averagingConstantSpinEdit);
             // The old bindings are cleared before rebuilding so no control stays bound to a
             // discarded BindingSource; if the rebuild fails the controls stay unbound.
             if (CreateNewBindingSource()) {

@@ -199,9 +199,7 @@ namespace tavl.FM4Configuration.ON1110
             base.SetDataBindings();
 
             // remove old bindings.
-            enabledCheckBox.DataBindings.Clear();
-            numberComboBox.DataBindings.Clear();
-            textMemoEdit.DataBindings.Clear();
+            ClearBindings(enabledCheckBox, numberComboBox, textMemoEdit);
 
             // Register updates on controls with new bindings.
             if (CreateNewBindingSource())
