@@ -52,11 +52,11 @@ namespace Tests.FM4Configuration
         static System.Collections.Generic.IEnumerable<Control> Descendants(Control control) =>
             control.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(Descendants(c)));
 
-        static T Panel<T>(Form form, string field = "_configurationList") where T : class
+        static object Panel(Form form, Type page, string field = "_configurationList")
         {
             var panels = (System.Collections.Generic.List<System.Collections.Generic.KeyValuePair<string, tavl.FM4Configuration.IConfigurationPanel>>)
                 form.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
-            return panels.Select(p => p.Value).OfType<T>().Single();
+            return panels.Select(p => p.Value).Single(page.IsInstanceOfType);
         }
 
         static Control Find(Control parent, string name) => parent.Controls.Find(name, true).Single();
@@ -74,13 +74,16 @@ namespace Tests.FM4Configuration
         }
 
         // The tab (panel) chosen in the editor's list, as a user clicks it.
-        static Control Show<T>(Form form, string tab = "moduleTabPage", string listName = "configurationListBox", string field = "_configurationList") where T : class
+        static Control Show<T>(Form form, string tab = "moduleTabPage", string listName = "configurationListBox", string field = "_configurationList") where T : class =>
+            Show(form, typeof(T), tab, listName, field);
+
+        static Control Show(Form form, Type page, string tab = "moduleTabPage", string listName = "configurationListBox", string field = "_configurationList")
         {
             ((TabControl)Find(form, "tabControl")).SelectedTab = (TabPage)Find(form, tab);
             var list = (ListBox)Find(form, listName);
-            list.SelectedIndex = Enumerable.Range(0, list.Items.Count).Single(i => list.Items[i] is System.Collections.Generic.KeyValuePair<string, tavl.FM4Configuration.IConfigurationPanel> item && item.Value is T);
+            list.SelectedIndex = Enumerable.Range(0, list.Items.Count).Single(i => list.Items[i] is System.Collections.Generic.KeyValuePair<string, tavl.FM4Configuration.IConfigurationPanel> item && page.IsInstanceOfType(item.Value));
             Application.DoEvents();
-            return (Control)(object)Panel<T>(form, field);
+            return (Control)Panel(form, page, field);
         }
 
         // Job 74: changes on the GPS and GPRS tabs and on the IO page (Panic picked for input 0, Disabled
@@ -186,9 +189,79 @@ namespace Tests.FM4Configuration
             }
         }
 
+        // Issue 62 (jobs 76-79): on an editor's IO or SMS events page a later row changed (IO: enabled, high
+        // level; SMS: enabled, text) and saved, then on the reloaded page, after a switch to Active (where the
+        // save's reload stands) and back to New, another later row changed and saved: New differs from Active
+        // only in the values given (the first row untouched) and New's page shows them. The editor opened as
+        // the objects list's Configuration item does (a modification argument: its base value).
+        [Theory]
+        [InlineData("FM11.ConfigurationForm", 21, "CAR-301", "FM11.IoPanel", 1, 2, "320=1", "322=7.5", "330=1", "332=5")]
+        [InlineData("FM11.ConfigurationForm", 21, "CAR-301", "FM11.SmsEventUserControl", 3, 5, "-875=1,0,R9 event B", "-873=1,0,R9 event C")]
+        [InlineData("FM33.ConfigurationForm", 26, "CFG-FM33", "FM33.IoPanel", 2, 3, "1340=1", "1342=7.5", "1350=1", "1352=5", "102=0,0,Analog input 2", "103=0,0,Digital output 1")]
+        [InlineData("FM33.ConfigurationForm", 26, "CFG-FM33", "FM33.SmsEventUserControl", 3, 9, "128=1,0,R9 event B", "134=1,0,R9 event C")]
+        public async Task ALaterRowChangedAfterAReloadIsStoredAloneOnIoAndSmsEventPages(string editor, int objectId, string objectNumber, string page, int row, int otherRow, params string[] changed)
+        {
+            await LogIn();
+            var answer = YesAnswer();
+            var types = typeof(tavl.FM4Configuration.IConfigurationPanel).Assembly;
+            var constructor = types.GetType("tavl.FM4Configuration." + editor, true).GetConstructors()
+                .Single(c => c.GetParameters().Take(2).Select(p => p.ParameterType).SequenceEqual(new[] { typeof(int), typeof(string) }));
+            var values = new[] { ("7.5", "R9 event B"), ("5", "R9 event C") };
+            using (var form = (Form)constructor.Invoke(new object[] { objectId, objectNumber }
+                .Concat(constructor.GetParameters().Skip(2).Select(p => Activator.CreateInstance(p.ParameterType))).ToArray()))
+            {
+                form.Show();
+                Application.DoEvents();
+                var shown = Show(form, types.GetType("tavl.FM4Configuration." + page, true));
+                bool io = shown.Controls.Find("propertyInputListBoxControl", true).Any();
+                void Pick(int index)
+                {
+                    if (io)
+                        ((ListBox)Find(shown, "propertyInputListBoxControl")).SelectedIndex = index;
+                    else
+                        MainWindow.Field<DevExpress.XtraGrid.Views.Grid.GridView>(shown, "smsEventGridView").FocusedRowHandle = index;
+                }
+                (string, string) Shown(int index)
+                {
+                    Pick(index);
+                    return io ? (((DevExpress.XtraEditors.BaseEdit)Find(shown, "propertyInputEnabledLookUpEdit")).EditValue + "", ((DevExpress.XtraEditors.SpinEdit)Find(shown, "highLevelSpinEdit")).Value.ToString(System.Globalization.CultureInfo.InvariantCulture))
+                        : (((DevExpress.XtraEditors.CheckEdit)Find(shown, "enabledCheckBox")).Checked + "", Find(shown, "textMemoEdit").Text);
+                }
+                void ChangeAndSave(int index, (string, string) value)
+                {
+                    Pick(index);
+                    if (io)
+                    {
+                        ((DevExpress.XtraEditors.BaseEdit)Find(shown, "propertyInputEnabledLookUpEdit")).EditValue = 1;
+                        ((DevExpress.XtraEditors.SpinEdit)Find(shown, "highLevelSpinEdit")).Value = decimal.Parse(value.Item1, System.Globalization.CultureInfo.InvariantCulture);
+                    }
+                    else
+                    {
+                        ((DevExpress.XtraEditors.CheckEdit)Find(shown, "enabledCheckBox")).Checked = true;
+                        Find(shown, "textMemoEdit").Text = value.Item2;
+                    }
+                    answer.Start();
+                    ((Button)Find(form, "saveFullButton")).PerformClick();
+                    answer.Stop();
+                }
+                var statuses = MainWindow.Field<DevExpress.XtraGrid.Views.Grid.GridView>(form, "configurationStatusesGridView");
+                void Status(int id) => statuses.FocusedRowHandle = Enumerable.Range(0, statuses.RowCount).Single(i => Convert.ToInt32(statuses.GetDataRow(i)["StatusId"]) == id);
+                ChangeAndSave(row, values[0]);
+                Status(1);
+                Status(3);
+                ChangeAndSave(otherRow, values[1]);
+                Status(3);
+                Assert.Equal(values.Select(v => io ? ("1", v.Item1) : ("True", v.Item2)), new[] { Shown(row), Shown(otherRow) });
+            }
+            var stored = SessionData.Service.GetConfiguration2(objectId).Tables["CONFIGURATIONVALUE"];
+            string[] Stored(int statusId) => stored.Select("StatusId = " + statusId).Select(r => r["ProfileId"] + ":" + r["ParameterId"] + "=" + r["ParameterValue"]).ToArray();
+            Assert.Equal(Stored(1).Length, Stored(3).Length);
+            Assert.Equal(changed.OrderBy(v => v), Stored(3).Except(Stored(1)).Select(v => v.Substring(v.IndexOf(':') + 1)).OrderBy(v => v));
+        }
+
         // The editors on ConfigurationXtraFormBase (FM10..FM55, ON1110) save their own way: FM53's
         // System and GPRS tabs (the GPRS one is FM55's panel), spin editors bound on property change;
-        // FM55's saved event edited in its events grid.
+        // FM55's saved event edited in its events grid, and a pick on a later input of its IO page.
         [Fact]
         public async Task Fm53AndFm55ConfigurationChangesAreSavedAndReadBackOnReopening()
         {
@@ -258,6 +331,66 @@ namespace Tests.FM4Configuration
                 Assert.Equal(3.0, Convert.ToDouble(events.GetRowCellValue(0, "Low")));
                 Assert.Equal(activeTo, (DateTime)events.GetRowCellValue(0, "ActiveTo"));
             }
+
+            // FM55's IO page (issue 62): Enabled and High 9 picked for Digital input 2 (input 1) are stored
+            // alone, input 0 (Panic, high 7) left as it was, and shown on reopening.
+            DevExpress.XtraEditors.ListBoxControl Inputs(Control io) => (DevExpress.XtraEditors.ListBoxControl)Find(io, "propertyInputListBoxControl");
+            using (var form = new tavl.FM4Configuration.FM55.ConfigurationForm(14, "CFG-FM55", Telleza.Common.Fm53Modification.Base))
+            {
+                form.Show();
+                Application.DoEvents();
+                var io = Tab<tavl.FM4Configuration.FM55.IoPanel>(form);
+                Inputs(io).SelectedIndex = 1;
+                ((DevExpress.XtraEditors.LookUpEdit)Find(io, "propertyInputEnabledLookUpEdit")).EditValue = 1;
+                ((DevExpress.XtraEditors.SpinEdit)Find(io, "highLevelSpinEdit")).Value = 9;
+                answer.Start();
+                ((Button)Find(form, "saveFullButton")).PerformClick();
+                answer.Stop();
+            }
+            var values = SessionData.Service.GetConfiguration2(14).Tables["CONFIGURATIONVALUE"];
+            string[] Io(int statusId) => values.Select("StatusId = " + statusId + " AND ProfileId = 9 AND ParameterId >= 300 AND ParameterId < 680", "ParameterId")
+                .Select(r => r["ParameterId"] + "=" + r["ParameterValue"]).ToArray();
+            Assert.Equal(Io(1).Select(v => v == "310=0" ? "310=1" : v == "312=0" ? "312=9" : v), Io(3));
+
+            using (var form = new tavl.FM4Configuration.FM55.ConfigurationForm(14, "CFG-FM55", Telleza.Common.Fm53Modification.Base))
+            {
+                form.Show();
+                Application.DoEvents();
+                var io = Tab<tavl.FM4Configuration.FM55.IoPanel>(form);
+                Inputs(io).SelectedIndex = 1;
+                Assert.Equal(1, Convert.ToInt32(((DevExpress.XtraEditors.LookUpEdit)Find(io, "propertyInputEnabledLookUpEdit")).EditValue));
+                Assert.Equal(9, ((DevExpress.XtraEditors.SpinEdit)Find(io, "highLevelSpinEdit")).Value);
+            }
+        }
+
+        // Issue 62: AT1000's row 8 is shared by the temperature (8), analog (9) and alarm button (0) inputs, its
+        // radio buttons choosing the one it shows. Temperature's level set to 30 and saved, then each input shown
+        // in turn and saved with no typing: each shows its own level, and New differs from Active only in that
+        // level and in temperature's select (a switch clears the select of the input it leaves).
+        [Fact]
+        public async Task At1000Row8SwitchedBetweenItsInputsKeepsEachInputsLevel()
+        {
+            await LogIn();
+            var answer = YesAnswer();
+            using (var form = new tavl.FM4Configuration.AT1000.ConfigurationForm(27, "CFG-AT1000"))
+            {
+                form.Show();
+                Application.DoEvents();
+                var io = Show<tavl.FM4Configuration.AT1000.IOPanel>(form, "globalTabPage", "globalConfigurationListBox", "globalConfigurationList");
+                var level = (NumericUpDown)Find(io, "io_level_8_numericUpDown");
+                decimal[] Shown(params string[] radios) => radios.Select(r => { ((RadioButton)Find(io, r)).Checked = true; return level.Value; }).ToArray();
+                Assert.Equal(20, level.Value);
+                level.Value = 30;
+                answer.Start();
+                ((Button)Find(form, "saveFullButton")).PerformClick();
+                Assert.Equal(new decimal[] { 100, 5, 30, 100 }, Shown("io_8_2_radioButton", "io_8_3_radioButton", "io_8_1_radioButton", "io_8_2_radioButton"));
+                ((Button)Find(form, "saveFullButton")).PerformClick();
+                answer.Stop();
+                Assert.Equal(new decimal[] { 30, 5, 100 }, Shown("io_8_1_radioButton", "io_8_3_radioButton", "io_8_2_radioButton"));
+            }
+            var values = SessionData.Service.GetConfiguration2(27).Tables["CONFIGURATIONVALUE"];
+            string[] Io(int statusId) => values.Select("StatusId = " + statusId, "ParameterId").Select(r => r["ParameterId"] + "=" + r["ParameterValue"]).ToArray();
+            Assert.Equal(Io(1).Select(v => v == "740=1" ? "740=0" : v == "741=20" ? "741=30" : v), Io(3));
         }
     }
 }
