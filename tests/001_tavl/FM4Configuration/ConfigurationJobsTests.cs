@@ -199,6 +199,10 @@ namespace Tests.FM4Configuration
         [InlineData("FM11.ConfigurationForm", 21, "CAR-301", "FM11.SmsEventUserControl", 3, 5, "-875=1,0,R9 event B", "-873=1,0,R9 event C")]
         [InlineData("FM33.ConfigurationForm", 26, "CFG-FM33", "FM33.IoPanel", 2, 3, "1340=1", "1342=7.5", "1350=1", "1352=5", "102=0,0,Analog input 2", "103=0,0,Digital output 1")]
         [InlineData("FM33.ConfigurationForm", 26, "CFG-FM33", "FM33.SmsEventUserControl", 3, 9, "128=1,0,R9 event B", "134=1,0,R9 event C")]
+        [InlineData("ON1110.ConfigurationForm", 23, "CFG-ON1110", "ON1110.IoPanel", 1, 2, "1180=1", "1182=7.5", "1190=1", "1192=5")]
+        [InlineData("ON1110.ConfigurationForm", 23, "CFG-ON1110", "ON1110.SmsEventUserControl", 4, 6, "130=1,0,R9 event B", "134=1,0,R9 event C")]
+        [InlineData("FM10.ConfigurationForm", 24, "CFG-FM10", "FM10.SmsEventUserControl", 2, 3, "120=1,0,R9 event B", "121=1,0,R9 event C")]
+        [InlineData("FM34.ConfigurationForm", 25, "CFG-FM34", "FM34.SmsEventUserControl", 3, 6, "126=1,0,R9 event B", "130=1,0,R9 event C")]
         public async Task ALaterRowChangedAfterAReloadIsStoredAloneOnIoAndSmsEventPages(string editor, int objectId, string objectNumber, string page, int row, int otherRow, params string[] changed)
         {
             await LogIn();
