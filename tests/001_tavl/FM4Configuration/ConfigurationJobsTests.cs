@@ -266,7 +266,8 @@ namespace Tests.FM4Configuration
 
         // The editors on ConfigurationXtraFormBase (FM10..FM55, ON1110) save their own way: FM53's
         // System and GPRS tabs (the GPRS one is FM55's panel), spin editors bound on property change;
-        // FM55's saved event edited in its events grid, and a pick on a later input of its IO page.
+        // FM55's saved event edited in its events grid, and a pick on a later input of its IO page;
+        // a pick on a later input of FM53's and FM55's Manual CAN pages.
         [Fact]
         public async Task Fm53AndFm55ConfigurationChangesAreSavedAndReadBackOnReopening()
         {
@@ -366,6 +367,31 @@ namespace Tests.FM4Configuration
                 Assert.Equal(1, Convert.ToInt32(((DevExpress.XtraEditors.LookUpEdit)Find(io, "propertyInputEnabledLookUpEdit")).EditValue));
                 Assert.Equal(9, ((DevExpress.XtraEditors.SpinEdit)Find(io, "highLevelSpinEdit")).Value);
             }
+
+            // FM53's and FM55's Manual CAN pages (issue 62), two CAN inputs listed: after a save's reload, CAN ID 7
+            // and Standard ID picked for the second input are stored for it alone, the first input left as it was.
+            void ManualCan<T>(Form form, int objectId) where T : class
+            {
+                using (form)
+                {
+                    form.Show();
+                    Application.DoEvents();
+                    var can = Tab<T>(form);
+                    answer.Start();
+                    ((Button)Find(form, "saveFullButton")).PerformClick();
+                    ((DevExpress.XtraEditors.ListBoxControl)Find(can, "propertyInputListBoxControl")).SelectedIndex = 1;
+                    var canId = Find(can, "eTxbCanId");
+                    Assert.Equal("101", canId.Text);
+                    canId.Text = "7";
+                    ((DevExpress.XtraEditors.LookUpEdit)Find(can, "idTypeLookUpEdit")).EditValue = 0;
+                    ((Button)Find(form, "saveFullButton")).PerformClick();
+                    answer.Stop();
+                }
+                var stored = SessionData.Service.GetConfiguration2(objectId).Tables["CONFIGURATIONVALUE"];
+                Assert.Equal(new[] { "1", "100", "0", "7" }, new[] { 770, 772, 780, 782 }.Select(id => stored.Select("StatusId = 3 AND ParameterId = " + id).Single()["ParameterValue"].ToString()));
+            }
+            ManualCan<tavl.FM4Configuration.FM53.ManualCanPanel>(new tavl.FM4Configuration.FM53.ConfigurationForm(11, "VAN-1", 0), 11);
+            ManualCan<tavl.FM4Configuration.FM55.ManualCanPanel>(new tavl.FM4Configuration.FM55.ConfigurationForm(14, "CFG-FM55", Telleza.Common.Fm53Modification.Base), 14);
         }
 
         // Issue 62: AT1000's row 8 is shared by the temperature (8), analog (9) and alarm button (0) inputs, its
