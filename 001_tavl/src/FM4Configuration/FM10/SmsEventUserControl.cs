@@ -227,6 +227,8 @@ namespace tavl.FM4Configuration.FM10
 
                 var textBinding = new Binding("Text", _bindingSource, SmsTextPropName, true, DataSourceUpdateMode.OnPropertyChanged);
                 textMemoEdit.DataBindings.Add(textBinding);
+                // The position is set to the row the grid already has focused.
+                smsEventGridView_FocusedRowChanged(null, null);
             }
         }
 

@@ -221,6 +221,8 @@ namespace tavl.FM4Configuration.FM11
 
             Binding b3 = new Binding("Text", _bindingSource, SmsTextPropName, true, DataSourceUpdateMode.OnPropertyChanged);
             textMemoEdit.DataBindings.Add(b3);
+            // The position is set to the row the grid already has focused.
+            smsEventGridView_FocusedRowChanged(null, null);
         }
 
         private bool CreateNewBindingSource()

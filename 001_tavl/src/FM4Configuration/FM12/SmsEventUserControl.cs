@@ -167,6 +167,8 @@ namespace tavl.FM4Configuration.FM12
 
                 var bindingText = new Binding("Text", _bindingSource, SMSTEXT_PROP_NAME, true, DataSourceUpdateMode.OnPropertyChanged);
                 this.textMemoEdit.DataBindings.Add(bindingText);
+                // The position is set to the row the grid already has focused.
+                smsEventGridView_FocusedRowChanged(null, null);
             }
         }
 

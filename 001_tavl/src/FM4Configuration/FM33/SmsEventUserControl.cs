@@ -198,6 +198,8 @@ namespace tavl.FM4Configuration.FM33
 
                 tmpBinding = new Binding("Text", _bindingSource, SMSTEXT_PROP_NAME, true, DataSourceUpdateMode.OnPropertyChanged);
                 textMemoEdit.DataBindings.Add(tmpBinding);
+                // The position is set to the row the grid already has focused.
+                smsEventGridView_FocusedRowChanged(null, null);
             }
         }
 

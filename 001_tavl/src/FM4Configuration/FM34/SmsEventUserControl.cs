@@ -194,6 +194,8 @@ namespace tavl.FM4Configuration.FM34
 
                 b = new Binding("Text", _bindingSource, SmsTextPropertyName, true, DataSourceUpdateMode.OnPropertyChanged);
                 this.textMemoEdit.DataBindings.Add(b);
+                // The position is set to the row the grid already has focused.
+                smsEventGridView_FocusedRowChanged(null, null);
             }
         }
 

@@ -221,6 +221,8 @@ namespace tavl.FM4Configuration.ON1110
                  * _bindingSource position to the needed. */
                 var textBinding = new Binding("Text", _bindingSource, SmsTextPropName, true, DataSourceUpdateMode.OnPropertyChanged);
                 textMemoEdit.DataBindings.Add(textBinding);
+                // The position is set to the row the grid already has focused.
+                smsEventGridView_FocusedRowChanged(null, null);
             }
         }
 
