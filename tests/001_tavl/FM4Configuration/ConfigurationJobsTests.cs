@@ -354,10 +354,12 @@ namespace Tests.FM4Configuration
                 answer.Stop();
             }
             var values = SessionData.Service.GetConfiguration2(14).Tables["CONFIGURATIONVALUE"];
-            string[] Io(int statusId) => values.Select("StatusId = " + statusId + " AND ProfileId = 9 AND ParameterId >= 300 AND ParameterId < 680", "ParameterId")
+            string[] Io(int statusId, int profileId = 9) => values.Select("StatusId = " + statusId + " AND ProfileId = " + profileId + " AND ParameterId >= 300 AND ParameterId < 680", "ParameterId")
                 .Select(r => r["ParameterId"] + "=" + r["ParameterValue"]).ToArray();
             Assert.Equal(Io(1).Select(v => v == "310=0" ? "310=1" : v == "312=0" ? "312=9" : v), Io(3));
 
+            // Issue 65: Profile 2 (id 10) picked with input 1 still selected, High 5 typed: stored as input 1's in
+            // that profile alone.
             using (var form = new tavl.FM4Configuration.FM55.ConfigurationForm(14, "CFG-FM55", Telleza.Common.Fm53Modification.Base))
             {
                 form.Show();
@@ -366,7 +368,16 @@ namespace Tests.FM4Configuration
                 Inputs(io).SelectedIndex = 1;
                 Assert.Equal(1, Convert.ToInt32(((DevExpress.XtraEditors.LookUpEdit)Find(io, "propertyInputEnabledLookUpEdit")).EditValue));
                 Assert.Equal(9, ((DevExpress.XtraEditors.SpinEdit)Find(io, "highLevelSpinEdit")).Value);
+                ((DevExpress.XtraEditors.LookUpEdit)Find(form, "profileLookUpEdit")).EditValue = 10;
+                ((DevExpress.XtraEditors.SpinEdit)Find(io, "highLevelSpinEdit")).Value = 5;
+                answer.Start();
+                ((Button)Find(form, "saveFullButton")).PerformClick();
+                answer.Stop();
             }
+            var profile9 = Io(3);
+            values = SessionData.Service.GetConfiguration2(14).Tables["CONFIGURATIONVALUE"];
+            Assert.Equal(profile9, Io(3));
+            Assert.Equal(Io(1, 10).Select(v => v == "312=0" ? "312=5" : v), Io(3, 10));
 
             // FM53's and FM55's Manual CAN pages (issue 62), two CAN inputs listed: after a save's reload, CAN ID 7
             // and Standard ID picked for the second input are stored for it alone, the first input left as it was.

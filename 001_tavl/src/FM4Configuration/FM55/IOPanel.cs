@@ -291,6 +291,8 @@ namespace tavl.FM4Configuration.FM55
                 binding = new Binding("Value", _bindingSource, FM55Constants.IoAvgPropName,
                     true, DataSourceUpdateMode.OnPropertyChanged);
                 this.averagingConstantSpinEdit.DataBindings.Add(binding);
+                // Run by hand so the binding position matches the selection already there.
+                this.OnPropertyInputListBoxControlSelectedIndexChanged(null, EventArgs.Empty);
             }
 
             UpdateBytesUsed();
