@@ -388,6 +388,9 @@ namespace Tests.FM4Configuration
                     form.Show();
                     Application.DoEvents();
                     var can = Tab<T>(form);
+                    // Issue 65: laid out the first time shown: the CAN input list beside its group box, each mask box in its own cell.
+                    Assert.False(Find(can, "propertyInputListBoxControl").Bounds.IntersectsWith(Find(can, "gpbCanInput").Bounds));
+                    Assert.Equal(8, Find(can, "pnlOoutputDataMask").Controls.Cast<Control>().Select(c => c.Location).Distinct().Count());
                     answer.Start();
                     ((Button)Find(form, "saveFullButton")).PerformClick();
                     ((DevExpress.XtraEditors.ListBoxControl)Find(can, "propertyInputListBoxControl")).SelectedIndex = 1;

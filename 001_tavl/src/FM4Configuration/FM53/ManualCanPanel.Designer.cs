@@ -390,6 +390,7 @@ namespace tavl.FM4Configuration.FM53
             this.panel1.PerformLayout();
             this.pnlOoutputDataMask1.ResumeLayout(false);
             this.pnlOoutputDataMask.ResumeLayout(false);
+            this.pnlOoutputDataMask.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.outDataMask1CheckEdit.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.outDataMask2CheckEdit.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.outDataMask3CheckEdit.Properties)).EndInit();
@@ -405,10 +406,12 @@ namespace tavl.FM4Configuration.FM53
             ((System.ComponentModel.ISupportInitialize)(this.canInputErrorProvider)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.propertyInputListBoxControl)).EndInit();
             this.tableLayoutPanel2.ResumeLayout(false);
+            this.tableLayoutPanel2.PerformLayout();
             this.tableLayoutPanel3.ResumeLayout(false);
             this.tableLayoutPanel3.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.canBaudrateLookUpEdit.Properties)).EndInit();
             this.tableLayoutPanel4.ResumeLayout(false);
+            this.tableLayoutPanel4.PerformLayout();
             this.ResumeLayout(false);
         }
     }

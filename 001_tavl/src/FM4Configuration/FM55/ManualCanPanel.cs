@@ -1026,6 +1026,7 @@ namespace tavl.FM4Configuration.FM55
             panel1.PerformLayout();
             pnlOoutputDataMask1.ResumeLayout(false);
             pnlOoutputDataMask.ResumeLayout(false);
+            pnlOoutputDataMask.PerformLayout();
             ((ISupportInitialize)outDataMask1CheckEdit.Properties).EndInit();
             ((ISupportInitialize)outDataMask2CheckEdit.Properties).EndInit();
             ((ISupportInitialize)outDataMask3CheckEdit.Properties).EndInit();
@@ -1040,10 +1041,12 @@ namespace tavl.FM4Configuration.FM55
             ((ISupportInitialize)canInputErrorProvider).EndInit();
             ((ISupportInitialize)propertyInputListBoxControl).EndInit();
             tableLayoutPanel2.ResumeLayout(false);
+            tableLayoutPanel2.PerformLayout();
             tableLayoutPanel3.ResumeLayout(false);
             tableLayoutPanel3.PerformLayout();
             ((ISupportInitialize)canBaudrateLookUpEdit.Properties).EndInit();
             tableLayoutPanel4.ResumeLayout(false);
+            tableLayoutPanel4.PerformLayout();
             ResumeLayout(false);
         }
 
