@@ -368,6 +368,26 @@ namespace Tests.FM4Configuration
                 Assert.Equal(9, ((DevExpress.XtraEditors.SpinEdit)Find(io, "highLevelSpinEdit")).Value);
             }
 
+            // FM53's IO page (issue 65): Digital input 2 (input 1) selected, then Profile 2 picked, Enabled and High 9
+            // set: stored under input 1 in profile 2 alone.
+            using (var form = new tavl.FM4Configuration.FM53.ConfigurationForm(11, "VAN-1", 0))
+            {
+                form.Show();
+                Application.DoEvents();
+                var io = Tab<tavl.FM4Configuration.FM53.IOPanel>(form);
+                Inputs(io).SelectedIndex = 1;
+                ((DevExpress.XtraEditors.LookUpEdit)Find(form, "profileLookUpEdit")).EditValue = 2;
+                ((DevExpress.XtraEditors.LookUpEdit)Find(io, "propertyInputEnabledLookUpEdit")).EditValue = 1;
+                ((DevExpress.XtraEditors.SpinEdit)Find(io, "highLevelSpinEdit")).Value = 9;
+                answer.Start();
+                ((Button)Find(form, "saveFullButton")).PerformClick();
+                answer.Stop();
+            }
+            var fm53 = SessionData.Service.GetConfiguration2(11).Tables["CONFIGURATIONVALUE"];
+            string[] Fm53Io(int statusId) => fm53.Select("StatusId = " + statusId + " AND ParameterId >= 300 AND ParameterId < 700", "ProfileId, ParameterId")
+                .Select(r => r["ProfileId"] + ":" + r["ParameterId"] + "=" + r["ParameterValue"]).ToArray();
+            Assert.Equal(Fm53Io(1).Select(v => v == "2:310=0" ? "2:310=1" : v == "2:312=0" ? "2:312=9" : v), Fm53Io(3));
+
             // FM53's and FM55's Manual CAN pages (issue 62), two CAN inputs listed: after a save's reload, CAN ID 7
             // and Standard ID picked for the second input are stored for it alone, the first input left as it was.
             void ManualCan<T>(Form form, int objectId) where T : class

@@ -295,6 +295,9 @@ namespace tavl.FM4Configuration.FM53
                 Binding averageSpinEditBinding = new Binding("Value", _bindingSource, FM53Constants.IoAvgPropName, true,
                     DataSourceUpdateMode.OnPropertyChanged);
                 averagingConstantSpinEdit.DataBindings.Add(averageSpinEditBinding);
+
+                // Run by hand so the new binding position matches the input already selected.
+                propertyInputListBoxControl_SelectedIndexChanged(null, EventArgs.Empty);
             }
 
             // Runs even when no binding source could be built. The count is 0 in that case.
