@@ -148,6 +148,14 @@ namespace Tests.Reporting
                 Assert.True(report.ReportData != null, description.ReportId);
                 try { report.GetReportData(Query(11, 12)); } catch (Exception e) { throw new Exception(description.ReportId, e); }
                 Assert.True(report.ReportData.Tables.Count > 1, description.ReportId);
+                // TRK-65's second digital input (Pump) is named in the DIN2 reports' headers; its trip's work time is listed.
+                if (description.ReportId.StartsWith("REPORT.DIN2"))
+                {
+                    var header = report.ReportDocument.ReportDefinition.ReportObjects[description.ReportId.EndsWith("GEO") ? "DIN2StatusHeader" : "ReportNameHeader"];
+                    Assert.Contains("Pump", ((CrystalDecisions.CrystalReports.Engine.TextObject)header).Text);
+                    report.GetReportData(Query(65));
+                    Assert.Equal("00:20:00", report.ReportData.Tables["Day"].Rows.Cast<DataRow>().Single()["WorkTime"]);
+                }
             }
 
             Report workTime = NewReport(descriptions.Single(d => d.ReportId == "REPORT.WORKTIME"));

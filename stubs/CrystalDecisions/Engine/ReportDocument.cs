@@ -1,7 +1,8 @@
 // Stand-in for the Crystal Reports engine (CrystalDecisions.CrystalReports.Engine): the real engine
 // is a renderer with native parts that is not available here. A report document keeps the DataSet
-// and the formula field texts it is given; it does not read .rpt layouts, so it has no sections or
-// report objects of its own. Export writes the tables of its DataSet to the file and format asked.
+// and the formula field and text object texts it is given; it does not read .rpt layouts, so it has
+// no sections of its own, and its fields and text objects are those asked for by name. Export writes
+// the tables of its DataSet to the file and format asked.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -230,7 +231,10 @@ namespace CrystalDecisions.CrystalReports.Engine
         public string Text { get; set; }
     }
 
-    /// <summary>The objects of the report layout; an object the layout does not hold is null.</summary>
+    /// <summary>
+    /// The objects of the report layout. Without a layout there are none to begin with: a blank text
+    /// object is added the first time one is asked for by name and then keeps the text it is given.
+    /// </summary>
     public class ReportObjects : IEnumerable
     {
         private readonly List<ReportObject> _objects = new List<ReportObject>();
@@ -247,7 +251,17 @@ namespace CrystalDecisions.CrystalReports.Engine
 
         public ReportObject this[string name]
         {
-            get { return _objects.Find(o => o.Name == name); }
+            get
+            {
+                ReportObject reportObject = _objects.Find(o => o.Name == name);
+                if (reportObject == null)
+                {
+                    reportObject = new TextObject { Name = name, Text = string.Empty };
+                    _objects.Add(reportObject);
+                }
+
+                return reportObject;
+            }
         }
 
         public IEnumerator GetEnumerator()
