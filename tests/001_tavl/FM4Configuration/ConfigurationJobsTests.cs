@@ -191,8 +191,8 @@ namespace Tests.FM4Configuration
 
         // Issue 62 (jobs 76-79): on an editor's IO or SMS events page a later row changed (IO: enabled, high
         // level; SMS: enabled, text) and saved, then on the reloaded page, after a switch to Active (where the
-        // save's reload stands) and back to New, another later row changed and saved (issue 65: an SMS row
-        // picked before the switch and kept focused across it): New differs from Active only in the values
+        // save's reload stands) and back to New, another later row changed and saved (issue 65: the row
+        // picked before the switch and kept selected across it): New differs from Active only in the values
         // given (the first row untouched) and New's page shows them. The editor opened as the objects list's
         // Configuration item does (a modification argument: its base value).
         [Theory]
@@ -200,7 +200,7 @@ namespace Tests.FM4Configuration
         [InlineData("FM11.ConfigurationForm", 21, "CAR-301", "FM11.SmsEventUserControl", 3, 5, "-875=1,0,R9 event B", "-873=1,0,R9 event C")]
         [InlineData("FM12.ConfigurationForm", 22, "CFG-FM12", "FM12.IoPanel", 1, 2, "320=1", "322=7.5", "330=1", "332=5")]
         [InlineData("FM12.ConfigurationForm", 22, "CFG-FM12", "FM12.SmsEventUserControl", 3, 4, "125=1,0,R9 event B", "126=1,0,R9 event C")]
-        [InlineData("FM33.ConfigurationForm", 26, "CFG-FM33", "FM33.IoPanel", 2, 3, "1340=1", "1342=7.5", "1350=1", "1352=5", "102=0,0,Analog input 2", "103=0,0,Digital output 1")]
+        [InlineData("FM33.ConfigurationForm", 26, "CFG-FM33", "FM33.IoPanel", 2, 3, "1340=1", "1342=7.5", "1350=1", "1352=5", "100=0,0,Ignition", "102=0,0,Analog input 2", "103=0,0,Digital output 1")]
         [InlineData("FM33.ConfigurationForm", 26, "CFG-FM33", "FM33.SmsEventUserControl", 3, 9, "128=1,0,R9 event B", "134=1,0,R9 event C")]
         [InlineData("ON1110.ConfigurationForm", 23, "CFG-ON1110", "ON1110.IoPanel", 1, 2, "1180=1", "1182=7.5", "1190=1", "1192=5")]
         [InlineData("ON1110.ConfigurationForm", 23, "CFG-ON1110", "ON1110.SmsEventUserControl", 4, 6, "130=1,0,R9 event B", "134=1,0,R9 event C")]
@@ -254,8 +254,7 @@ namespace Tests.FM4Configuration
                 var statuses = MainWindow.Field<DevExpress.XtraGrid.Views.Grid.GridView>(form, "configurationStatusesGridView");
                 void Status(int id) => statuses.FocusedRowHandle = Enumerable.Range(0, statuses.RowCount).Single(i => Convert.ToInt32(statuses.GetDataRow(i)["StatusId"]) == id);
                 ChangeAndSave(row, values[0]);
-                if (!io)
-                    Pick(otherRow);
+                Pick(otherRow);
                 Status(1);
                 Status(3);
                 ChangeAndSave(otherRow, values[1]);

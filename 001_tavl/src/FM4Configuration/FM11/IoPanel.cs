@@ -507,6 +507,8 @@ namespace tavl.FM4Configuration.FM11
                 // This is called directly to apply the enable filter and reset an enable value
                 // that no longer matches any entry, now that the new binding source exists.
                 this.propertyInputGridLookUpEdit_EditValueChanged(null, EventArgs.Empty);
+                // Run by hand so the new binding position matches the input already selected.
+                this.propertyInputListBoxControl_SelectedIndexChanged(null, EventArgs.Empty);
             }
 
             this.UpdateBytesUsed();

@@ -357,6 +357,8 @@ namespace tavl.FM4Configuration.FM12
 
                 var avgBinding = new Binding("Value", BindingSource, IOAVG_PROP_NAME, true, DataSourceUpdateMode.OnPropertyChanged);
                 averagingConstantSpinEdit.DataBindings.Add(avgBinding);
+                // Run by hand so the new binding position matches the input already selected.
+                propertyInputListBoxControl_SelectedIndexChanged(null, EventArgs.Empty);
 
                 // The refresh runs after the bindings exist, so the lookup validation and the
                 // bytes display see the new data.

@@ -533,6 +533,8 @@ namespace tavl.FM4Configuration.FM33
                 // Sms text
                 Binding textBinding = new Binding("Text", this._bindingSource, SMSTEXT_PROP_NAME, true, DataSourceUpdateMode.OnPropertyChanged);
                 this.textMemoEdit.DataBindings.Add(textBinding);
+                // Run by hand so the new binding position matches the input already selected.
+                this.propertyInputListBoxControl_SelectedIndexChanged(null, EventArgs.Empty);
                 // This count is refreshed again just below whether or not the bindings were
                 // created, so the byte display is always updated.
                 this.UpdateBytesAvailable();

@@ -280,6 +280,8 @@ namespace tavl.FM4Configuration.ON1110 {
                 var avgBinding = new Binding("Value", BindingSource, IoAvgPropName, true,
                     DataSourceUpdateMode.OnPropertyChanged);
                 averagingConstantSpinEdit.DataBindings.Add(avgBinding);
+                // Run by hand so the new binding position matches the input already selected.
+                propertyInputListBoxControl_SelectedIndexChanged(null, EventArgs.Empty);
                 // Called after the bindings exist so the byte count reflects the freshly loaded
                 // rows.
                 OnIoElementChanged();
