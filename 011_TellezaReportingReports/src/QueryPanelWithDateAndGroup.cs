@@ -265,6 +265,24 @@ namespace Telleza.Reporting.Reports
             return true;
         }                
 
+        /// <summary>
+        /// Set values to date from field
+        /// </summary>
+        public override void SetDateTimeFrom(DateTime fromValue)
+        {
+            // An end-of-day value such as 23:59:59 is the start of the next day.
+            dateFrom.Value = fromValue.AddSeconds(1).Date;
+        }
+
+        /// <summary>
+        /// Set values to date fields
+        /// </summary>
+        public override void SetDateTimeRange(DateTime fromValue, DateTime toValue)
+        {
+            dateFrom.Value = fromValue.Date;
+            dateTo.Value = toValue.Date;
+        }
+
         private void QueryPanelWithTime_Load(object sender, EventArgs e)
         {
             SetPredefinedTimeRange((int)PredefinedTimeRange.Today);            

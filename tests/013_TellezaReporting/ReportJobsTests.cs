@@ -101,19 +101,38 @@ namespace Tests.Reporting
                     ((IButtonControl)box.AcceptButton).PerformClick();
                 }
             };
-            using (var form = new ReportForm(NewReport(Descriptions().Single(d => d.ReportId == "REPORT.STOPS")), "Test Fleet"))
-            {
-                form.Show();
-                Application.DoEvents();
-                var panel = Descendants(form).OfType<QueryPanelBase>().Single();
-                panel.SetDateTimeRange(DateTime.Today.AddDays(-60), DateTime.Today.AddDays(1).AddSeconds(-1));
-                answer.Start();
-                // The viewer's Refresh button.
-                Descendants(form).OfType<CrystalDecisions.Windows.Forms.CrystalReportViewer>().Single().RefreshReport();
-                answer.Stop();
-                Assert.Equal(1, questions);
-                Assert.True(DateTime.Now.AddDays(-31).AddMinutes(-1) < ((QueryPanelWithTimeRange)panel).DateFrom);
-            }
+            // A panel with hours and the two date-only panels (DIN2 work time daily, General work time daily).
+            foreach (var id in new[] { "REPORT.STOPS", "REPORT.DIN2WORKTIMEDAILY", "REPORT.GENERALWORKTIMEDAILY" })
+                using (var form = new ReportForm(NewReport(Descriptions().Single(d => d.ReportId == id)), "Test Fleet"))
+                {
+                    form.Show();
+                    Application.DoEvents();
+                    var panel = Descendants(form).OfType<QueryPanelBase>().Single();
+                    var viewer = Descendants(form).OfType<CrystalDecisions.Windows.Forms.CrystalReportViewer>().Single();
+                    Func<string, DateTime> query = key => Convert.ToDateTime(panel.GetQuery().Tables["Query"].Rows.Cast<DataRow>().Single(r => (string)r["Key"] == key)["Value"]);
+                    questions = 0;
+                    panel.SetDateTimeRange(DateTime.Today.AddDays(-60), DateTime.Today.AddDays(1).AddSeconds(-1));
+                    answer.Start();
+                    // The viewer's Refresh button.
+                    viewer.RefreshReport();
+                    answer.Stop();
+                    Assert.Equal(1, questions);
+                    // OK on the correction question moves From to the allowed start's day (DateTo is cut to now).
+                    Assert.True(DateTime.Today.AddDays(-31) <= query("DateFrom"), id);
+                    if (id == "REPORT.STOPS")
+                        continue;
+                    // From after To: OK on the swap question puts the dates in order.
+                    panel.SetDateTimeRange(DateTime.Today.AddDays(-1), DateTime.Today.AddDays(-2));
+                    answer.Start();
+                    viewer.RefreshReport();
+                    answer.Stop();
+                    Assert.Equal(2, questions);
+                    Assert.Equal(DateTime.Today.AddDays(-2), query("DateFrom"));
+                    Assert.Equal(DateTime.Today.AddSeconds(-1), query("DateTo"));
+                    // An end of day given as the start is the next day.
+                    panel.SetDateTimeFrom(DateTime.Today.AddSeconds(-1));
+                    Assert.Equal(DateTime.Today, query("DateFrom"));
+                }
         }
 
         static System.Collections.Generic.IEnumerable<Control> Descendants(Control control) =>
