@@ -120,7 +120,10 @@ namespace Tests.Reporting
                     // OK on the correction question moves From to the allowed start's day (DateTo is cut to now).
                     Assert.True(DateTime.Today.AddDays(-31) <= query("DateFrom"), id);
                     if (id == "REPORT.STOPS")
+                    {
+                        Assert.True(DateTime.Now.AddDays(-31).AddMinutes(-1) < ((QueryPanelWithTimeRange)panel).DateFrom);
                         continue;
+                    }
                     // From after To: OK on the swap question puts the dates in order.
                     panel.SetDateTimeRange(DateTime.Today.AddDays(-1), DateTime.Today.AddDays(-2));
                     answer.Start();
