@@ -16,7 +16,7 @@ namespace tavl.AppSettings
         private static readonly Regex RgbDataRegex = new Regex(@"(\d+),\s*(\d+),\s*(\d+)(?:,\s*(\d+(?:\.\d+)?))?", RegexOptions.IgnoreCase | RegexOptions.Compiled);
         private static readonly Regex NamedColorRegex = new Regex(@"^[A-Z]+$", RegexOptions.IgnoreCase | RegexOptions.Compiled);
         private static readonly Regex HexColorRegex = new Regex(@"^#?([A-F0-9]{6}|[A-F0-9]{3})$", RegexOptions.IgnoreCase | RegexOptions.Compiled);
-        private static readonly Regex IntArrayRegex = new Regex(@"^(((\d+),\s*)+)(?:,\s*(\d+(?:\.\d+)?))?$", RegexOptions.Compiled);
+        private static readonly Regex IntArrayRegex = new Regex(@"^(((\d+),\s*)+)(?:,?\s*(\d+(?:\.\d+)?))?$", RegexOptions.Compiled);
 
         public static string ConvertToString(object value)
         {
