@@ -195,20 +195,16 @@ namespace tavl.Camera
 		}
 
 		/// <summary>
-		/// Must stay consistent with Equals: positive Ids hash to the Id itself, so equal records
-		/// (same Id) share a hash regardless of Status.
+		/// Must stay consistent with Equals: the Id is left out, so a local placeholder and the
+		/// matching server record share a hash.
 		/// </summary>
 		public override int GetHashCode()
 		{
-			if (this.Id > 0)
-			{
-				return this.Id;
-			}
 			// unchecked lets the 397 multiplications wrap instead of throwing when overflow
 			// checking is on.
 			unchecked
 			{
-				int result = this.Id;
+				int result = (int)this.Status;
 				result = (result * 397) ^ this.ClientId;
 				result = (result * 397) ^ this.ObjectId;
 				result = (result * 397) ^ this.ImageId.GetHashCode();
