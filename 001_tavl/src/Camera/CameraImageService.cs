@@ -135,7 +135,10 @@ namespace tavl.Camera
                 updated = builder.ToImmutable();
 
                 oldValue = Interlocked.CompareExchange(ref _metadataCache, updated, original);
-            } while (oldValue != null && oldValue != original);
+                if (oldValue == original)
+                    break;
+                original = oldValue;
+            } while (oldValue != null);
 
             return LoadPreviewImagesFromServiceAsync();
         }
@@ -217,7 +220,7 @@ namespace tavl.Camera
         public CameraImageMetadata GetMetadata(int objectId, int imageId, DateTime dateTime)
         {
             // An objectId of -1 matches an image from any object.
-            var metadata = _metadataCache.Values.FirstOrDefault(x => (objectId == -1 || x.ObjectId == objectId) && x.ImageId == imageId);
+            var metadata = (_metadataCache ?? ImmutableDictionary<int, CameraImageMetadata>.Empty).Values.FirstOrDefault(x => (objectId == -1 || x.ObjectId == objectId) && x.ImageId == imageId);
 
             if (metadata != null)
                 return metadata;
@@ -237,7 +240,7 @@ namespace tavl.Camera
             if (error != CameraImageError.NoError)
                 return CameraImageMetadata.CreateError(objectId, dateTime, error);
 
-            var savedMetadata = _metadataCache.Values.FirstOrDefault(x => x.ObjectId == objectId && x.ImageId == imageId);
+            var savedMetadata = (_metadataCache ?? ImmutableDictionary<int, CameraImageMetadata>.Empty).Values.FirstOrDefault(x => x.ObjectId == objectId && x.ImageId == imageId);
 
             if (savedMetadata != null)
                 return savedMetadata;
@@ -249,7 +252,7 @@ namespace tavl.Camera
 
                 await UpdateMetadataCacheAsync(metadataDataSet);
 
-                var metadata = _metadataCache.Values.FirstOrDefault(x => x.ObjectId == objectId && x.ImageId == imageId);
+                var metadata = (_metadataCache ?? ImmutableDictionary<int, CameraImageMetadata>.Empty).Values.FirstOrDefault(x => x.ObjectId == objectId && x.ImageId == imageId);
 
                 // If the server still returns nothing for this image, it is treated as pending
                 // rather than as an error.
@@ -342,7 +345,8 @@ namespace tavl.Camera
                 {
                     var imageId = (int)row["_$$CameraImage_Column"];
 
-                    var metadata = metadataMap.Values.FirstOrDefault(x => x.ImageId == imageId);
+                    var rowObjectId = row.Field<int>("ObjectId");
+                    var metadata = metadataMap.Values.FirstOrDefault(x => x.ObjectId == rowObjectId && x.ImageId == imageId);
                     if (metadata == null)
                     {
                         // Images that are not cached are fetched one at a time, so a long track
