@@ -152,6 +152,7 @@ namespace tavl
 
 		protected virtual async Task OnDataReceived(IDictionary<string, IDictionary<int, object>> columns)
 		{
+			var currentState = _userState;
 			Merge(_values, columns);
 
 			var dataReceived = DataReceived;
@@ -164,7 +165,7 @@ namespace tavl
 
 			// Reset here as well as in CompleteOperation, so a subclass that calls OnDataReceived
 			// directly still allows the next fetch.
-			_userState = null;
+			Interlocked.CompareExchange(ref _userState, null, currentState);
 		}
 
 		protected virtual void OnCancelled()
