@@ -43,7 +43,9 @@ namespace tavl.CommandLine.Utility
             {
                 // Look for new parameters (-,/ or --) and a
                 // possible enclosed value (=,:)
-                Parts = Spliter.Split(Txt, 3);
+                Parts = (Parameter != null && !Regex.IsMatch(Txt, @"^-{1,2}|^/"))
+                    ? new string[] { Txt }
+                    : Spliter.Split(Txt, 3);
 
                 switch (Parts.Length)
                 {
