@@ -34,6 +34,7 @@ namespace tavl.Commands
 
         private readonly int _objectId;
         private readonly string _number;
+        private readonly UserState _userState = new UserState();
 
         private IContainer components;
         private DevExpress.XtraGrid.GridControl gridControlCommands;
@@ -68,6 +69,9 @@ namespace tavl.Commands
 
         private void Service_ReadCommandsCompleted(object sender, ReadCommandsCompletedEventArgs e)
         {
+            if (!ReferenceEquals(e.UserState, _userState))
+                return;
+
             if (e.Error != null)
             {
                 Log.Error(e.Error);
@@ -94,7 +98,7 @@ namespace tavl.Commands
             Type.DisplayFormat.Format = new TypeColumnFormatter();
             Status.DisplayFormat.Format = new StatusColumnFormatter();
             DataLength.DisplayFormat.Format = new DataLengthColumnFormatter();
-            SessionData.Service.ReadCommandsAsync(_objectId, allUsers: false, userState: new UserState());
+            SessionData.Service.ReadCommandsAsync(_objectId, allUsers: false, userState: _userState);
         }
 
         /// <summary>
@@ -237,9 +241,10 @@ namespace tavl.Commands
         /// </summary>
         private ButtonType GetUnboudColumnType(ColumnView grid, int rowIndex)
         {
-            // Data is read from the list source by row index, while Status and Type are read by
-            // view row handle.
-            var isData = grid.GetListSourceRowCellValue(rowIndex, "Data") != null;
+            // Data is read from the list source at the source index of the row handle, while
+            // Status and Type are read by view row handle.
+            var data = grid.GetListSourceRowCellValue(grid.GetDataSourceRowIndex(rowIndex), "Data");
+            var isData = data != null && !(data is DBNull);
             if(!isData)
             {
                 return ButtonType.None;
