@@ -319,9 +319,9 @@ namespace tavl
                 {
 
                     string name = e.Label.Trim();
-                    // A blank name is rejected and the old text is kept. A non-blank name is sent
-                    // to the service trimmed.
-                    if (name.Length == 0)
+                    // A blank name, or a name for a row that is no template, is rejected and the
+                    // old text is kept. A non-blank template name is sent to the service trimmed.
+                    if ((name.Length == 0) || !IsTemplateConfiguration(item))
                     {
                         e.CancelEdit = true;
                     }
