@@ -84,9 +84,10 @@ namespace tavl.CustomerRouting
             // removal when the new one is added.
             ClearFromMap(pointId);
             var pushpin = await ShowOnMap(rowView.Row, center);
-            // CreatePushpin returns null for a row without coordinates, so this line fails for
+            // CreatePushpin returns null for a row without coordinates, so nothing is recorded for
             // such a point.
-            _points2pushpin[pointId] = (int)pushpin.Tag;
+            if (pushpin != null)
+                _points2pushpin[pointId] = (int)pushpin.Tag;
             return pushpin;
         }
 
@@ -95,7 +96,8 @@ namespace tavl.CustomerRouting
             ClearFromMap(pointId);
             var point = SourceDataSet.Tables["POI"].Rows.Find(pointId);
             var pushpin = await ShowOnMap(point, center);
-            _points2pushpin[pointId] = (int)pushpin.Tag;
+            if (pushpin != null)
+                _points2pushpin[pointId] = (int)pushpin.Tag;
             return pushpin;
         }
 
@@ -107,7 +109,8 @@ namespace tavl.CustomerRouting
                 var pushpin = await ShowOnMap(pointId, false);
                 // The locations are gathered in the given order and used only to compute the zoom
                 // bounds.
-                route.Add(pushpin.Location);
+                if (pushpin != null)
+                    route.Add(pushpin.Location);
             }
 
             if (zoom)
@@ -147,7 +150,8 @@ namespace tavl.CustomerRouting
         public static async Task<Pushpin> ShowOnMap(DataRow point, bool center) 
         {
             var pushpin = CreatePushpin(point);
-            await MapsManager.Default.AddPushpinAsync(pushpin, center);
+            if (pushpin != null)
+                await MapsManager.Default.AddPushpinAsync(pushpin, center);
             return pushpin;
         }
 
