@@ -112,8 +112,8 @@ namespace tavl.CustomerRouting
             segmentIdComboBox.ValueMember = "Value";
             segmentIdComboBox.DataSource = new EnumBindingList<CustomerSegment>();
 
-            // These handlers are attached to the shared MapsManager.Default and are not detached
-            // in Dispose or on closing, so the map keeps a reference to every instance created.
+            // These handlers are attached to the shared MapsManager.Default and are detached
+            // in Dispose, so the map does not keep disposed instances alive.
             MapsManager.Default.ClickEvent += Default_ClickEvent;
             MapsManager.Default.DoubleClickEvent += Default_DoubleClickEvent;
 
@@ -339,14 +339,17 @@ namespace tavl.CustomerRouting
         }
 
         /// <summary>
-        /// A double-click always updates the current record's location, whether or not capture mode
-        /// is on, then leaves capture mode.
+        /// A double-click updates the current record's location only while capture mode is on,
+        /// then leaves capture mode.
         /// </summary>
         async void Default_DoubleClickEvent(object sender, MapClickEventArgs e)
         {
-            PointDataSource.UpdateCurrentCustomerLocation(e.Latitude, e.Longitude);
-            await PointDataSource.ShowOnMap(true);
-            ExitPlacemarkCaptureMode();
+            if (PlacemarkCaptureMode)
+            {
+                PointDataSource.UpdateCurrentCustomerLocation(e.Latitude, e.Longitude);
+                await PointDataSource.ShowOnMap(true);
+                ExitPlacemarkCaptureMode();
+            }
         }
 
         private async void showOnMapToolStripButton_Click(object sender, EventArgs e)
@@ -408,6 +411,11 @@ namespace tavl.CustomerRouting
 
         protected override void Dispose(bool disposing)
         {
+            if (disposing)
+            {
+                MapsManager.Default.ClickEvent -= Default_ClickEvent;
+                MapsManager.Default.DoubleClickEvent -= Default_DoubleClickEvent;
+            }
             if (disposing && (components != null))
             {
                 components.Dispose();
