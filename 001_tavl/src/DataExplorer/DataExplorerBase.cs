@@ -144,7 +144,8 @@ namespace tavl.DataExplorer
                     _dataSource.ReadDataByClient(Telleza.Common.Track.TrackData.ClientId);
 
                     _dataSource.BindingSource.CurrentChanged += OnDataSourceBindingSourceCurrentChanged;
-                    _listDataGridView.Source = _dataSource;
+                    if (_listDataGridView != null)
+                        _listDataGridView.Source = _dataSource;
                     bindingNavigator.BindingSource = _dataSource.BindingSource;
 
                     AddDetailsDataBindings();
