@@ -261,6 +261,10 @@ namespace tavl.DataExplorer
                 {
                     // Do nothing.
                 }
+                catch (InvalidConstraintException)
+                {
+                    // Do nothing.
+                }
 
                 try
                 {
@@ -271,6 +275,10 @@ namespace tavl.DataExplorer
                     }
                 }
                 catch (VersionNotFoundException)
+                {
+                    // Do nothing.
+                }
+                catch (InvalidConstraintException)
                 {
                     // Do nothing.
                 }
