@@ -44,6 +44,7 @@ namespace tavl
     {
       if (e.Error != null)
       {
+        _getDriverInfoCompleted = true;
         throw e.Error;
       }
       if (e.Cancelled)
