@@ -380,7 +380,7 @@ namespace tavl.FM4Configuration.AT1000
                 _logger.Error("While loading AT1000 module configuration data.", ex);
                 SoapErrorInfo se = SoapExceptionParser.ExtractError(ex);
                 // Only an "Application" error disables saving and clears the data. Any other SOAP
-                // error leaves _configuration as it was, and loading goes on with it.
+                // error is shown and leaves _configuration as it was, without rebinding it.
                 if (se.ErrorCode.Equals("Application", StringComparison.InvariantCultureIgnoreCase))
                 {
                     this.saveFullButton.Enabled = false;
@@ -389,6 +389,11 @@ namespace tavl.FM4Configuration.AT1000
                     this._configuration = null;
 
                     RtlAwareMessageBox.Show(this, se.ErrorMessage, string.Empty, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                }
+                else
+                {
+                    RtlAwareMessageBox.Show(this, se.ErrorMessage, string.Empty, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    return;
                 }
             }
 
