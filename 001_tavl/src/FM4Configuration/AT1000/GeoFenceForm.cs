@@ -137,7 +137,16 @@ namespace tavl.FM4Configuration.AT1000
             }
             set
             {
-                this.configurationStatusComboBox.SelectedValue = value;
+                // The combo box value is the ConfigurationId, so the configuration row that has the
+                // requested status is selected.
+                if (this.configurationDataSet != null)
+                {
+                    DataRow[] rows = this.configurationDataSet.Tables["STATUS"].Select(string.Format(CultureInfo.InvariantCulture, "StatusId = {0}", (int)value));
+                    if (rows.Length > 0)
+                    {
+                        this.configurationStatusComboBox.SelectedValue = rows[0]["ConfigurationId"];
+                    }
+                }
             }
         }
         public int GeoFenceIndex
@@ -342,8 +351,9 @@ namespace tavl.FM4Configuration.AT1000
             {
                 RowFilter = string.Format(
                         CultureInfo.InvariantCulture,
-                        "StatusId = {0} AND ID = {1}",
+                        "StatusId = {0} AND ConfigurationId = {1} AND ID = {2}",
                         (int)this.ConfigurationStatus,
+                        this.CurrentConfigurationId,
                         GeoFenceFrameBorderSizeId)
             };
         }
@@ -859,12 +869,12 @@ namespace tavl.FM4Configuration.AT1000
             int shapeType, priority, enterEvent, exitEvent;
             double fenceStartX, fenceStartY, fenceEndX, fenceEndY;
 
-            for (int i = 0; i < 20; i++)
+            for (int i = 0; i < GeoFenceConfigurationCount; i++)
             {
-                newGeoFenceConfigurationId = GeoFenceConfigurationIdBase + (i - 1) * GeoFenceConfigurationIdIncrement;
+                newGeoFenceConfigurationId = GeoFenceConfigurationIdBase + i * GeoFenceConfigurationIdIncrement;
                 dataView.RowFilter = rowFilter + " AND ID = " + newGeoFenceConfigurationId;
 
-                if (dataView.Count == 0)
+                if (dataView.Count == 0 || dataView[0]["ParameterValue"] == DBNull.Value)
                 {
                     continue;
                 }
@@ -880,7 +890,7 @@ namespace tavl.FM4Configuration.AT1000
 
                 dataView.RowFilter = rowFilter + " AND ID = " + (newGeoFenceConfigurationId + GeoFenceConfigurationX1IdDelta);
 
-                if (dataView.Count == 0)
+                if (dataView.Count == 0 || dataView[0]["ParameterValue"] == DBNull.Value)
                 {
                     continue;
                 }
@@ -889,7 +899,7 @@ namespace tavl.FM4Configuration.AT1000
 
                 dataView.RowFilter = rowFilter + " AND ID = " + (newGeoFenceConfigurationId + GeoFenceConfigurationY1IdDelta);
 
-                if (dataView.Count == 0)
+                if (dataView.Count == 0 || dataView[0]["ParameterValue"] == DBNull.Value)
                 {
                     continue;
                 }
@@ -898,7 +908,7 @@ namespace tavl.FM4Configuration.AT1000
 
                 dataView.RowFilter = rowFilter + " AND ID = " + (newGeoFenceConfigurationId + GeoFenceConfigurationX2IdDelta);
 
-                if (dataView.Count == 0)
+                if (dataView.Count == 0 || dataView[0]["ParameterValue"] == DBNull.Value)
                 {
                     continue;
                 }
@@ -918,7 +928,7 @@ namespace tavl.FM4Configuration.AT1000
                         this.circles.Add(MapsManager.Default.DrawCircle(fenceStartX, fenceStartY, fenceEndX, false));
                     }
                 }
-                else if (dataView.Count != 0)
+                else if (dataView.Count != 0 && dataView[0]["ParameterValue"] != DBNull.Value)
                 {
                     fenceEndY = double.Parse(dataView[0]["ParameterValue"].ToString(), CultureInfo.InvariantCulture);
                     if (fenceStartX != 0 && fenceStartY != 0 && fenceEndX != 0 && fenceEndY != 0)
