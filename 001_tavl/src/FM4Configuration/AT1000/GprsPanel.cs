@@ -77,11 +77,11 @@ namespace tavl.FM4Configuration.AT1000
       this.t.Columns.Add(GprsPanel._GPRS_USERNAME_NAME, typeof(String));
       this.t.Columns.Add(GprsPanel._GPRS_PASSWORD_NAME, typeof(String));
       this.t.Columns.Add(GprsPanel._GPRS_IP_NAME, typeof(String));
-      this.t.Columns.Add(GprsPanel._GPRS_PORT_NAME, typeof(Int16));
+      this.t.Columns.Add(GprsPanel._GPRS_PORT_NAME, typeof(UInt16));
 
-      // This runs after InitializeComponent, so the port limit becomes 32767 to match the Int16
+      // This runs after InitializeComponent, so the port limit becomes 65535 to match the UInt16
       // column rather than the designer value.
-      this.portNumericUpDown.Maximum = Int16.MaxValue;
+      this.portNumericUpDown.Maximum = UInt16.MaxValue;
     }
 
     public override void PullData()
