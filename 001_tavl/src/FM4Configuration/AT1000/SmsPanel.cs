@@ -57,12 +57,10 @@ namespace tavl.FM4Configuration.AT1000
       DataRowView v = (DataRowView)_bindingSource.Current;
       SetCurrentStatusParameterValue(_SERVER_NO_ID, v[_SERVER_NO_NAME]);
       // Row i of the grid goes back to parameter 161 + i, so rows 0 to 8 cover IDs 161 to 169;
-      // this relies on the grid keeping the load order, which holds because users cannot add,
-      // delete or sort-insert rows.
-      for (int i = 0; i < _authNoBindingSource.Count; ++i)
+      // the rows are read from the table, which keeps the load order even when the grid is sorted.
+      for (int i = 0; i < _authNumbersT.Rows.Count; ++i)
       {
-        v = _authNoBindingSource[i] as DataRowView;
-        SetCurrentStatusParameterValue(_AUTH_NO_FROM_ID + i, v[_AUTH_NO_NAME]);
+        SetCurrentStatusParameterValue(_AUTH_NO_FROM_ID + i, _authNumbersT.Rows[i][_AUTH_NO_NAME]);
       }
     }
 
