@@ -218,8 +218,8 @@ namespace tavl.FM4Configuration
                 // Only the box being left is reset, even if a different box pushed the value over.
                 // For example, with the 11-bit type, "08" in the second byte gives 0x800 = 2048,
                 // which is above 2047.
-                if (CANID > maxValue ||
-                    MaskId > maxValue)
+                if ((uint)CANID > (uint)maxValue ||
+                    (uint)MaskId > (uint)maxValue)
                     textBox.Text = @"00";
             }
         }
