@@ -425,8 +425,8 @@ namespace tavl.FM4Configuration
 				var errorInfo = SoapExceptionParser.ExtractError(ex);
 
 				// Only the "Application" error code disables the save buttons and clears the
-				// dataset. Any other SOAP error leaves the previous _configuration in place, and
-				// loading goes on with it.
+				// dataset. Any other SOAP error is shown and leaves the previous _configuration in
+				// place, and loading stops without processing it again.
 				if (errorInfo.ErrorCode.Equals("Application", StringComparison.InvariantCultureIgnoreCase))
 				{
 					saveFullButton.Enabled = false;
@@ -437,6 +437,12 @@ namespace tavl.FM4Configuration
 
 					RtlAwareMessageBox.Show(this, errorInfo.ErrorMessage, string.Empty, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 				}
+				else
+				{
+					RtlAwareMessageBox.Show(this, errorInfo.ErrorMessage, string.Empty, MessageBoxButtons.OK, MessageBoxIcon.Error);
+				}
+
+				return;
 			}
 
 			if (_configuration == null)
@@ -1461,11 +1467,11 @@ namespace tavl.FM4Configuration
 
 	  /// <summary>
 	  /// Returns the IO property mapped to the source. It is -1 when the source is not in the data
-	  /// source table, and 0 when the source has no mapping or no data source table is loaded.
+	  /// source table, has no mapping or no data source table is loaded.
 	  /// </summary>
 	  public int getBindingNumber(object clientDataSourceID)
     {
-       int result = 0;
+       int result = -1;
       if (_dataSourceDataView != null)
       {
         DataRow[] rows = _dataSourceDataView.Table.Select("ClientDataSourceId =" + clientDataSourceID);
@@ -1716,7 +1722,7 @@ namespace tavl.FM4Configuration
 
         private void EventAdded(int value)
         {
-           if (_iopanel._bindingSource != null)
+           if (_iopanel._bindingSource != null && value > -1)
        {
          // Profiles 0 to 3 are switched through in turn, so that IOPriority is set in every
          // profile's view. This assumes the combo box has at least four profiles.
