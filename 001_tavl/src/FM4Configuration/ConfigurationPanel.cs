@@ -56,6 +56,8 @@ namespace tavl.FM4Configuration
 						                DataViewRowState.CurrentRows)
 					                : new DataView(_table, "", "ID, ProfileId, StatusId, ConfigurationId",
 						                DataViewRowState.CurrentRows);
+			else
+				_filteredView = null;
 			// Runs even with a null table, and then lookups return null until data is pushed.
 			SetFilter(profileId, profileNum, configurationStatus, configurationId);
 		}
