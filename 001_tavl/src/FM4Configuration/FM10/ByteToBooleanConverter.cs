@@ -22,12 +22,12 @@ namespace tavl.FM4Configuration.FM10
 			if (value is bool)
 			{
 				bool boolValue = (bool) value;
-				// Returns a boxed int, not a byte, so the bound source receives 0 or 1 as an int.
-				return boolValue ? 1 : 0;
+				// Returns a boxed byte, so the bound source receives 0 or 1 as a byte.
+				return boolValue ? (byte) 1 : (byte) 0;
 			}
 			else
 			{
-				return 0;
+				return (byte) 0;
 			}
 		}
 	}
