@@ -366,7 +366,7 @@ namespace tavl.FM4Configuration.FM10
                 var soapError = SoapExceptionParser.ExtractError(ex);
                 // An "Application" error means the configuration cannot be loaded for this object;
                 // saving and reloading are disabled and the form stays empty. Other SOAP errors
-                // leave the previous dataset in place.
+                // are shown and leave the previous dataset in place, without loading it again.
                 if (soapError.ErrorCode.Equals("Application", StringComparison.InvariantCultureIgnoreCase))
                 {
                     saveFullButton.Enabled = false;
@@ -375,6 +375,12 @@ namespace tavl.FM4Configuration.FM10
                     _configuration = null;
                     XtraMessageBox.Show(this, soapError.ErrorMessage,
                                         string.Empty, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                }
+                else
+                {
+                    XtraMessageBox.Show(this, soapError.ErrorMessage,
+                                        string.Empty, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return;
                 }
             }
 
@@ -1219,12 +1225,12 @@ namespace tavl.FM4Configuration.FM10
         }
 
         /// <summary>
-        /// Returns the IOProperty number of the source's data-source mapping, -1 when the client
-        /// data source is not in DATASOURCE, and 0 when no mapping row exists.
+        /// Returns the IOProperty number of the source's data-source mapping, and -1 when the
+        /// client data source is not in DATASOURCE or no mapping row exists.
         /// </summary>
         private int GetBindingNumber(object clientDataSourceId)
         {
-            int rowNumber = 0;
+            int rowNumber = -1;
             if (_dataSourceDataView != null)
             {
                 // find propertyMap ID
@@ -1425,6 +1431,11 @@ namespace tavl.FM4Configuration.FM10
         /// </summary>
         private void EventAdded(int value)
         {
+            if (value < 0)
+            {
+                return;
+            }
+
             _iopanel.BindingSource.Position = value;
 
             var row = _iopanel.BindingSource.Current as DataRowView;
