@@ -100,7 +100,16 @@ namespace tavl.FM4Configuration.FM10
             }
             set
             {
-                configurationStatusComboBox.SelectedValue = value;
+                // The combo box value is the ConfigurationId, so the configuration row that has the
+                // requested status is selected.
+                if (_configurationDataSet != null)
+                {
+                    DataRow[] rows = _configurationDataSet.Tables["STATUS"].Select(string.Format(CultureInfo.InvariantCulture, "StatusId = {0}", (int)value));
+                    if (rows.Length > 0)
+                    {
+                        configurationStatusComboBox.SelectedValue = rows[0]["ConfigurationId"];
+                    }
+                }
             }
         }
         public int GeoFenceIndex
@@ -269,14 +278,14 @@ namespace tavl.FM4Configuration.FM10
         }
 
         /// <summary>
-        /// The filter uses StatusId only, with no ConfigurationId. The first row matching the
-        /// status is taken.
+        /// The filter uses StatusId and ConfigurationId, so the selected configuration's row is
+        /// taken.
         /// </summary>
         private DataView CreateGeoFenceFrameBorderValuesView()
         {
             var geoFenceFrameBorderSizeView = new DataView(_configurationDataSet.Tables["ConfigurationValue"])
             {
-                RowFilter = string.Format(CultureInfo.InvariantCulture, "StatusId = {0} AND ID = {1}", (int)ConfigurationStatus, GeoFenceFrameBorderSizeId)
+                RowFilter = string.Format(CultureInfo.InvariantCulture, "StatusId = {0} AND ConfigurationId = {1} AND ID = {2}", (int)ConfigurationStatus, CurrentConfigurationId, GeoFenceFrameBorderSizeId)
             };
             return geoFenceFrameBorderSizeView;
         }
@@ -600,11 +609,11 @@ namespace tavl.FM4Configuration.FM10
                 // any required row is skipped.
                 string cachedRowFilter = configurationValueView.RowFilter;
 
-                for (var ii = 0; ii < 20; ii++)
+                for (var ii = 0; ii < GeoFenceConfigurationCount; ii++)
                 {
-                    int currentGeoFenceConfigurationId = GeoFenceConfigurationIdBase + (ii - 1)* GeoFenceConfigurationIdIncrement;
+                    int currentGeoFenceConfigurationId = GeoFenceConfigurationIdBase + ii * GeoFenceConfigurationIdIncrement;
                     configurationValueView.RowFilter = cachedRowFilter + " AND ID = " + (currentGeoFenceConfigurationId + GeoFenceShapeIdDelta);
-                    if (configurationValueView.Count == 0)
+                    if (configurationValueView.Count == 0 || configurationValueView[0]["ParameterValue"] == DBNull.Value)
                     {
                         continue;
                     }
@@ -616,35 +625,35 @@ namespace tavl.FM4Configuration.FM10
                     int.TryParse((string) configurationValueView[0]["ParameterValue"], out shapeType);
 
                     configurationValueView.RowFilter = cachedRowFilter + " AND ID = " + (currentGeoFenceConfigurationId + GeoFencePriorityIdDelta);
-                    if (configurationValueView.Count == 0)
+                    if (configurationValueView.Count == 0 || configurationValueView[0]["ParameterValue"] == DBNull.Value)
                     {
                         continue;
                     }
                     int.TryParse((string) configurationValueView[0]["ParameterValue"], out priority);
 
                     configurationValueView.RowFilter = cachedRowFilter + " AND ID = " + (currentGeoFenceConfigurationId + GeoFenceGenerateEventIdDelta);
-                    if (configurationValueView.Count == 0)
+                    if (configurationValueView.Count == 0 || configurationValueView[0]["ParameterValue"] == DBNull.Value)
                     {
                         continue;
                     }
                     int.TryParse((string) configurationValueView[0]["ParameterValue"], out generateEvent);
 
                     configurationValueView.RowFilter = cachedRowFilter + " AND ID = " + (currentGeoFenceConfigurationId + GeoFenceConfigurationX1IdDelta);
-                    if (configurationValueView.Count == 0)
+                    if (configurationValueView.Count == 0 || configurationValueView[0]["ParameterValue"] == DBNull.Value)
                     {
                         continue;
                     }
                     double x1 = double.Parse(configurationValueView[0]["ParameterValue"].ToString(), CultureInfo.InvariantCulture);
 
                     configurationValueView.RowFilter = cachedRowFilter + " AND ID = " + (currentGeoFenceConfigurationId + GeoFenceConfigurationY1IdDelta);
-                    if (configurationValueView.Count == 0)
+                    if (configurationValueView.Count == 0 || configurationValueView[0]["ParameterValue"] == DBNull.Value)
                     {
                         continue;
                     }
                     double y1 = double.Parse(configurationValueView[0]["ParameterValue"].ToString(), CultureInfo.InvariantCulture);
 
                     configurationValueView.RowFilter = cachedRowFilter + " AND ID = " + (currentGeoFenceConfigurationId + GeoFenceConfigurationX2IdDelta);
-                    if (configurationValueView.Count == 0)
+                    if (configurationValueView.Count == 0 || configurationValueView[0]["ParameterValue"] == DBNull.Value)
                     {
                         continue;
                     }
@@ -668,7 +677,7 @@ namespace tavl.FM4Configuration.FM10
                     }
                     else
                     {
-                        if (configurationValueView.Count == 0)
+                        if (configurationValueView.Count == 0 || configurationValueView[0]["ParameterValue"] == DBNull.Value)
                         {
                             continue;
                         }
