@@ -110,7 +110,7 @@ namespace tavl.FM4Configuration.FM10
 			{
 				// Port 0 is how the disabled state is kept, since the backup port handler maps 0
 				// back to off.
-				backupPortSpinEdit.EditValue = 0;
+				backupPortSpinEdit.EditValue = 0m;
 			}
 		}
 
