@@ -149,6 +149,8 @@ namespace tavl.FM4Configuration.FM10
 			SetObdParameters();
 			OnPropertyChanged("SetDataBindings");
 			OnPropertyChanged("FuelCalculationMethod");
+			OnPropertyChanged("CoefficientTitle");
+			OnPropertyChanged("CoefficientUnits");
 		}
 
 		public void ClearDataBindings()
