@@ -212,7 +212,7 @@ namespace tavl.FM4Configuration.FM10
         {
             if (string.IsNullOrEmpty(e.Value.ToString()))
             {
-                e.Value = 0;
+                e.Value = string.Empty;
                 return;
             }
 
