@@ -312,7 +312,7 @@ namespace tavl.FM4Configuration.FM11
 				_logger.Error("While loading FM11 module configuration data.", e);
 				Telleza.SoapUtilities.SoapErrorInfo errInfo = Telleza.SoapUtilities.SoapExceptionParser.ExtractError(e);
 				// An "Application" error is shown as information and blocks every save; other SOAP
-				// errors leave _configuration unchanged, so the previous data may still be used.
+				// errors are shown and leave _configuration unchanged, without loading it again.
 				if (errInfo.ErrorCode.Equals("Application", StringComparison.InvariantCultureIgnoreCase))
 				{
 					saveFullButton.Enabled = false;
@@ -320,6 +320,11 @@ namespace tavl.FM4Configuration.FM11
 					saveAsTemplateButton.Enabled = false;
 					_configuration = null;
 					RtlAwareMessageBox.Show(this, errInfo.ErrorMessage, "", MessageBoxButtons.OK, MessageBoxIcon.Information);
+				}
+				else
+				{
+					RtlAwareMessageBox.Show(this, errInfo.ErrorMessage, "", MessageBoxButtons.OK, MessageBoxIcon.Error);
+					return;
 				}
 			}
 
@@ -981,7 +986,11 @@ namespace tavl.FM4Configuration.FM11
 				_eventConfigurationDataView.Table.Rows.Add(row);
 				// A new event sets IOPriority 1 on the matching IO row. The IO row is found by
 				// position, using the IO property number as the index.
-				EventAdded(GetBindingNumber(dataSourceRow["ClientDataSourceId"]));
+				int bindingNumber = GetBindingNumber(dataSourceRow["ClientDataSourceId"]);
+				if (bindingNumber > -1)
+				{
+					EventAdded(bindingNumber);
+				}
 			}
 			SetAvailableDataSourcesInEventConfiguration();
 			SetEventTransportFilter();
@@ -989,11 +998,11 @@ namespace tavl.FM4Configuration.FM11
 
 		private int GetBindingNumber(object clientDataSourceId)
 		{
-			int pos = 0;
+			int pos = -1;
 			if (_dataSourceDataView != null)
 			{
 				DataRow[] drs = _dataSourceDataView.Table.Select("ClientDataSourceId =" + clientDataSourceId);
-				// Unknown data source gives -1; a source with no IO mapping gives 0.
+				// Unknown data source gives -1; a source with no IO mapping also gives -1.
 				if (drs.Length <= 0) return -1;
 				object SourceNameId = drs[0]["SourceNameId"];
 				drs = _configuration.Tables["FM11IOPROPERTYMAPPING"].DefaultView.Table.Select("DataSourceNameId=" + SourceNameId);
