@@ -75,7 +75,19 @@ namespace tavl.FM4Configuration.FM11
 				// -1 means no configuration row is selected; it maps to the enum's default value.
 				return statusId == -1 ? default(ConfigurationStatus) : (ConfigurationStatus) statusId;
 			}
-			set { configurationStatusComboBox.SelectedValue = value; }
+			set
+			{
+				// The combo box value is the ConfigurationId, so the configuration row that has the
+				// requested status is selected.
+				if (_configurationDataSet != null)
+				{
+					DataRow[] rows = _configurationDataSet.Tables["STATUS"].Select(string.Format(CultureInfo.InvariantCulture, "StatusId = {0}", (int)value));
+					if (rows.Length > 0)
+					{
+						configurationStatusComboBox.SelectedValue = rows[0]["ConfigurationId"];
+					}
+				}
+			}
 		}
 
 		public int GeoFenceIndex
@@ -266,7 +278,7 @@ namespace tavl.FM4Configuration.FM11
 		{
 			var view = new DataView(_configurationDataSet.Tables[@"ConfigurationValue"]);
 			view.RowFilter =
-				string.Format(CultureInfo.InvariantCulture, "StatusId = {0} AND ID = {1}", (int) ConfigurationStatus, GeoFenceFrameBorderSizeId);
+				string.Format(CultureInfo.InvariantCulture, "StatusId = {0} AND ConfigurationId = {1} AND ID = {2}", (int) ConfigurationStatus, CurrentConfigurationId, GeoFenceFrameBorderSizeId);
 			return view;
 		}
 
@@ -591,7 +603,7 @@ namespace tavl.FM4Configuration.FM11
 					// X2 and Y2 deltas.
 					var indexId = GeoFenceConfigurationIdBase + index * GeoFenceConfigurationIdIncrement;
 					configurationValueTable.RowFilter = string.Format("{0} AND ID = {1}", baseFilter, indexId);
-					if (configurationValueTable.Count == 0)
+					if (configurationValueTable.Count == 0 || configurationValueTable[0]["ParameterValue"] == DBNull.Value)
 						continue;
 					// int.Parse throws if the stored shape value is not an integer. Shape values
 					// other than circle or rectangle fall through the switch and draw nothing.
@@ -653,7 +665,7 @@ namespace tavl.FM4Configuration.FM11
 			// lookup starts again from the configuration-only filter instead of adding to the
 			// previous ID clause.
 			dataView.RowFilter = rowFilter + " AND ID = " + parameterId;
-			return dataView.Count > 0
+			return dataView.Count > 0 && dataView[0]["ParameterValue"] != DBNull.Value
 				? double.Parse(dataView[0]["ParameterValue"].ToString(), CultureInfo.InvariantCulture)
 				: 0;
 		}
