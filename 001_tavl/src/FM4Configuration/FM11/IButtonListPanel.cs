@@ -202,10 +202,12 @@ namespace tavl.FM4Configuration.FM11
             if (str.Length < 16 && str.Length > 0)
             {
                 e.ErrorText = "Entered iButton ID is too short";
+                e.Valid = false;
             }
             if (!Converter.IsHex(str))
             {
                 e.ErrorText = "Entered ID does not match required format";
+                e.Valid = false;
             }
         }
 
