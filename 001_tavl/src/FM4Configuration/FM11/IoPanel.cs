@@ -330,10 +330,12 @@ namespace tavl.FM4Configuration.FM11
                 int ioOperand            = ioPropId + this._ioOperandPropIdOffset;
                 int ioAveragingConstant  = ioPropId + this._ioAvgPropIdOffset;
 
-                // In priority mode the select offset is -1, so this write goes to the id just
-                // before the priority id, and the priority column is written again on the next
-                // line.
-                this.SetCurrentStatusParameterValue(ioSelect, mappedProperty[this._ioSelectPropName], ConfigurationParameterCategory.IoElements);
+                // In priority mode the select offset is -1 and there is no separate enable
+                // field, so only the priority column is written.
+                if (this._ioSelectPropIdOffset > -1)
+                {
+                    this.SetCurrentStatusParameterValue(ioSelect, mappedProperty[this._ioSelectPropName], ConfigurationParameterCategory.IoElements);
+                }
                 this.SetCurrentStatusParameterValue(ioPriority, mappedProperty[IoPriorityPropName], ConfigurationParameterCategory.IoElements);
 
                 // Levels are written with the invariant culture so the stored text always uses a
