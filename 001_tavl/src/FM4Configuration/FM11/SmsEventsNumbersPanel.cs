@@ -199,8 +199,8 @@ namespace tavl.FM4Configuration.FM11
         {
             if (string.IsNullOrEmpty(e.Value.ToString()))
             {
-                // An empty cell is stored as 0 rather than as an empty string.
-                e.Value = 0;
+                // An empty cell is stored as an empty string.
+                e.Value = string.Empty;
             }
             else
             {
