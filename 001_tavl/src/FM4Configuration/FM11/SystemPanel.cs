@@ -150,8 +150,8 @@ namespace tavl.FM4Configuration.FM11
                 parameterObjects.AddRange(new List<ConfigurationParameterObject>()
             {
                     ignitionSourceLookUpEdit.CreateParameterObject(4,"Ignition Source", ConfigurationParameterCategory.Parameter),
-                    highVoltageSpinEdit.CreateParameterObject(5,"Low Voltage Level", ConfigurationParameterCategory.Parameter),
-                    lowVoltageSpinEdit.CreateParameterObject(6,"High Voltage Level", ConfigurationParameterCategory.Parameter)
+                    lowVoltageSpinEdit.CreateParameterObject(5,"Low Voltage Level", ConfigurationParameterCategory.Parameter),
+                    highVoltageSpinEdit.CreateParameterObject(6,"High Voltage Level", ConfigurationParameterCategory.Parameter)
                 });
             }
 
