@@ -330,8 +330,8 @@ namespace tavl.FM4Configuration.FM12
             {
                 _logger.Error("While loading FM12 module configuration data.", error);
                 // An "Application" fault disables saving and reloading and clears the data. The
-                // method then returns before any table is bound. Other SOAP faults are logged and
-                // swallowed, so any DataSet already held is bound again.
+                // method then returns before any table is bound. Other SOAP faults are shown, and
+                // any DataSet already held is kept as it is, without binding it again.
                 SoapErrorInfo errorInfo = SoapExceptionParser.ExtractError(error);
                 if (errorInfo.ErrorCode.Equals("Application", StringComparison.InvariantCultureIgnoreCase))
                 {
@@ -340,6 +340,11 @@ namespace tavl.FM4Configuration.FM12
                     saveAsTemplateButton.Enabled = false;
                     _configuration = null;
                     RtlAwareMessageBox.Show(this, errorInfo.ErrorMessage, string.Empty, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                }
+                else
+                {
+                    RtlAwareMessageBox.Show(this, errorInfo.ErrorMessage, string.Empty, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return;
                 }
             }
 
@@ -1072,9 +1077,9 @@ namespace tavl.FM4Configuration.FM12
 
         private int GetBindingNumber(object clientDataSourceId)
         {
-            // This is 0 when there is no data source view or no mapping, and -1 when the data
+            // This is -1 when there is no data source view or no mapping, or when the data
             // source id is unknown.
-            var bindingNumber = 0; // by default binded to Io1                
+            var bindingNumber = -1;
             if (_dataSourceDataView != null)
             {
                 var drs = _dataSourceDataView.Table.Select("ClientDataSourceId =" + clientDataSourceId);
@@ -1286,8 +1291,9 @@ namespace tavl.FM4Configuration.FM12
 
         private void EventAdded(int value)
         {
-            // The binding position is the I/O property number, so a missing mapping (-1) gives no
-            // current row and nothing is changed.
+            // The binding position is the I/O property number; a missing mapping (-1) changes
+            // nothing.
+            if (value < 0) return;
             _iopanel.BindingSource.Position = value;
             var row = _iopanel.BindingSource.Current as DataRowView;
             if (row == null) return;
