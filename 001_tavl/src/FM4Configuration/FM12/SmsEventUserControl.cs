@@ -177,7 +177,7 @@ namespace tavl.FM4Configuration.FM12
             // The stored value is "enabled,number,text". Only one digit is accepted for enabled,
             // and the text group keeps everything after the second comma, commas included. For
             // example, "1,2,Alarm, door" gives 1, 2 and "Alarm, door".
-            Regex re = new Regex(@"(?<enabled>\d),(?<telephoneIndex>\d+),(?<smsText>.*)", RegexOptions.Compiled | RegexOptions.CultureInvariant);
+            Regex re = new Regex(@"(?<enabled>\d),(?<telephoneIndex>\d+),(?<smsText>.*)", RegexOptions.Compiled | RegexOptions.CultureInvariant | RegexOptions.Singleline);
 
             // This is cleared first, so a failed parse below never leaves a binding source
             // pointing at half-filled rows.
