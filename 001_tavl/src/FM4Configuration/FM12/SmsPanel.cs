@@ -313,6 +313,7 @@ namespace tavl.FM4Configuration.FM12
             // one optional leading '+'.
             if (val.Length > 0 && !match.Success)
             {
+                e.Valid = false;
                 e.ErrorText = "Entered phone number does not meet the standard";
             }
         }
