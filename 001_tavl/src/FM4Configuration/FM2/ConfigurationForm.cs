@@ -290,6 +290,12 @@ namespace tavl.FM4Configuration.FM2
                     RtlAwareMessageBox.Show(this, errorInfo.ErrorMessage, String.Empty,
                         MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 }
+                else
+                {
+                    RtlAwareMessageBox.Show(this, errorInfo.ErrorMessage, String.Empty,
+                        MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return;
+                }
             }
             // Covers both a failed load and a server reply with no data. The form then stays as it
             // was.
@@ -392,6 +398,8 @@ namespace tavl.FM4Configuration.FM2
         /// </summary>
         private void PrepareTableForPanic()
         {
+            if (!_configuration.Tables.Contains("DATASOURCE"))
+                return;
             foreach (DataRow drow in _configuration.Tables["EVENTCONFIGURATION"].Rows)
             {
                 // An event row may match several DATASOURCE rows. Each one that has a mapping is
@@ -1203,12 +1211,12 @@ namespace tavl.FM4Configuration.FM2
 
         /// <summary>
         /// Maps a client data source to its IO property number through DATASOURCE and
-        /// FM4IOPROPERTYMAPPING. Returns -1 when the source has no DATASOURCE row. Returns 0 when
-        /// there is no mapping or no data is loaded.
+        /// FM4IOPROPERTYMAPPING. Returns -1 when the source has no DATASOURCE row, when there is
+        /// no mapping or when no data is loaded.
         /// </summary>
         public int getBindingNumber(object clientDataSourceID)
         {
-            int bindingNumber = 0;
+            int bindingNumber = -1;
             if (_dataSourceDataView != null)
             {
                 DataRow[] ds = _dataSourceDataView.Table.Select("ClientDataSourceId =" + clientDataSourceID);
@@ -1381,6 +1389,8 @@ namespace tavl.FM4Configuration.FM2
         /// </summary>
         private void EventAdded(int value)
         {
+            if (value < 0)
+                return;
             iopanel._bindingSource.Position = value;
             DataRowView r = iopanel._bindingSource.Current as DataRowView;
             if (r != null)
