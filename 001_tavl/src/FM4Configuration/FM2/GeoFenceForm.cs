@@ -92,7 +92,19 @@ namespace tavl.FM4Configuration.FM2
 
 				return default(ConfigurationStatus);
 			}
-			set { configurationStatusComboBox.SelectedValue = value; }
+			set
+			{
+				if (_configurationDataSet == null)
+				{
+					return;
+				}
+
+				var rows = _configurationDataSet.Tables["STATUS"].Select(string.Format(CultureInfo.InvariantCulture, "StatusId = {0}", (int)value));
+				if (rows.Length > 0)
+				{
+					configurationStatusComboBox.SelectedValue = rows[0]["ConfigurationId"];
+				}
+			}
 		}
 
 		public int GeoFenceIndex
@@ -271,7 +283,7 @@ namespace tavl.FM4Configuration.FM2
 			var dataView = new DataView(_configurationDataSet.Tables["ConfigurationValue"])
 			{
 				RowFilter = string.Format(CultureInfo.InvariantCulture,
-					"StatusId = {0} AND ID = {1}", (int)ConfigurationStatus, GeoFenceFrameBorderSizeId),
+					"StatusId = {0} AND ConfigurationId = {1} AND ID = {2}", CurrentStatusId, CurrentConfigurationId, GeoFenceFrameBorderSizeId),
 			};
 
 			return dataView;
@@ -642,12 +654,12 @@ namespace tavl.FM4Configuration.FM2
 
 			var filter = parameterDataView.RowFilter;
 
-			for (var index = 0; index < GeoFenceConfigurationCount * 4; index++)
+			for (var index = 0; index < GeoFenceConfigurationCount; index++)
 			{
-				var geoFenceConfigurationId = GeoFenceConfigurationIdBase + ((index - 1) * GeoFenceConfigurationIdIncrement);
+				var geoFenceConfigurationId = GeoFenceConfigurationIdBase + (index * GeoFenceConfigurationIdIncrement);
 
 				parameterDataView.RowFilter = filter + " AND ID = " + geoFenceConfigurationId;
-				if (parameterDataView.Count == 0)
+				if (parameterDataView.Count == 0 || parameterDataView[0]["ParameterValue"] == DBNull.Value)
 				{
 					continue;
 				}
@@ -656,7 +668,7 @@ namespace tavl.FM4Configuration.FM2
 				ParseGeoFenceConfiguration(byte.Parse(parameterDataView[0]["ParameterValue"].ToString(), CultureInfo.InvariantCulture), out shapeType, out priority, out enterEvent, out exitEvent);
 
 				parameterDataView.RowFilter = filter + " AND ID = " + (geoFenceConfigurationId + GeoFenceConfigurationX1IdDelta);
-				if (parameterDataView.Count == 0)
+				if (parameterDataView.Count == 0 || parameterDataView[0]["ParameterValue"] == DBNull.Value)
 				{
 					continue;
 				}
@@ -664,7 +676,7 @@ namespace tavl.FM4Configuration.FM2
 				var x1 = double.Parse(parameterDataView[0]["ParameterValue"].ToString(), CultureInfo.InvariantCulture);
 
 				parameterDataView.RowFilter = filter + " AND ID = " + (geoFenceConfigurationId + GeoFenceConfigurationY1IdDelta);
-				if (parameterDataView.Count == 0)
+				if (parameterDataView.Count == 0 || parameterDataView[0]["ParameterValue"] == DBNull.Value)
 				{
 					continue;
 				}
@@ -672,7 +684,7 @@ namespace tavl.FM4Configuration.FM2
 				var y1 = double.Parse(parameterDataView[0]["ParameterValue"].ToString(), CultureInfo.InvariantCulture);
 
 				parameterDataView.RowFilter = filter + " AND ID = " + (geoFenceConfigurationId + GeoFenceConfigurationX2IdDelta);
-				if (parameterDataView.Count == 0)
+				if (parameterDataView.Count == 0 || parameterDataView[0]["ParameterValue"] == DBNull.Value)
 				{
 					continue;
 				}
@@ -689,7 +701,7 @@ namespace tavl.FM4Configuration.FM2
 					x2 /= 1000;  //to km
 					_circles.Add(MapsManager.Default.DrawCircle(x1, y1, x2, false));
 				}
-				else if (parameterDataView.Count != 0)
+				else if (parameterDataView.Count != 0 && parameterDataView[0]["ParameterValue"] != DBNull.Value)
 				{
 					var y2 = double.Parse(parameterDataView[0]["ParameterValue"].ToString(), CultureInfo.InvariantCulture);
 					if (x1.Equals(0d) || y1.Equals(0d) || x2.Equals(0d) || y2.Equals(0d)) continue;
