@@ -568,8 +568,12 @@ namespace tavl.FM4Configuration.FM2
 
                 // The binding source row is read by the combo item index, so the mapping view
                 // order must match the row order of t.
-                DataRowView itemBaseView = (DataRowView)_bindingSource[e.Index];
-                int selected = Convert.ToInt32(itemBaseView[IOSELECT_PROP_NAME], NumberFormatInfo.InvariantInfo);
+                int selected = IOPROPERTY_DISABLED_ID;
+                if (_bindingSource != null && e.Index < _bindingSource.Count)
+                {
+                    DataRowView itemBaseView = (DataRowView)_bindingSource[e.Index];
+                    selected = Convert.ToInt32(itemBaseView[IOSELECT_PROP_NAME], NumberFormatInfo.InvariantInfo);
+                }
                 if (selected == IOPROPERTY_DISABLED_ID || !mapped)
                     propertyName += (string.IsNullOrEmpty(units) ? string.Empty : " (" + units + ")");
                 else if (selected == IOPROPERTY_ENABLED_ID)
