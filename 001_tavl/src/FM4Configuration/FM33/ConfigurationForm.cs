@@ -321,7 +321,7 @@ namespace tavl.FM4Configuration.FM33
                 var errorInf = SoapExceptionParser.ExtractError(ex);
                 // An "Application" fault turns the form read-only: the save and reload buttons are
                 // disabled and the configuration is cleared, so the method returns below. Other
-                // SOAP faults are only logged and any previously loaded data stays.
+                // SOAP faults are shown and any previously loaded data stays, not loaded again.
                 if (errorInf.ErrorCode.Equals("Application", StringComparison.InvariantCultureIgnoreCase))
                 {
                     saveFullButton.Enabled = false;
@@ -329,6 +329,11 @@ namespace tavl.FM4Configuration.FM33
                     saveAsTemplateButton.Enabled = false;
                     _configuration = null;
                     RtlAwareMessageBox.Show(this, errorInf.ErrorMessage, string.Empty, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                }
+                else
+                {
+                    RtlAwareMessageBox.Show(this, errorInf.ErrorMessage, string.Empty, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return;
                 }
             }
 
@@ -1085,12 +1090,12 @@ namespace tavl.FM4Configuration.FM33
         }
 
         /// <summary>
-        /// Returns -1 when the data source is not on the object, 0 when there is no data source
+        /// Returns -1 when the data source is not on the object, when there is no data source
         /// view or no mapping, otherwise the I/O property number.
         /// </summary>
         private int GetBindingNumber(object clientDataSourceId)
         {
-            int ioBinding = 0;
+            int ioBinding = -1;
             if (_dataSourceDataView != null)
             {
                 DataRow[] rows = _dataSourceDataView.Table.Select("ClientDataSourceId =" + clientDataSourceId);
@@ -1308,6 +1313,10 @@ namespace tavl.FM4Configuration.FM33
 
         private void EventAdded(int value)
         {
+            if (value < 0)
+            {
+                return;
+            }
             _iopanel.BindingSource.Position = value;
             var currentRow = _iopanel.BindingSource.Current as DataRowView;
             if (currentRow != null)
