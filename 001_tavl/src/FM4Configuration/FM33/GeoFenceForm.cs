@@ -145,7 +145,19 @@ namespace tavl.FM4Configuration.FM33
 
             set
             {
-                configurationStatusComboBox.SelectedValue = value;
+                if (_configurationDataSet == null || !_configurationDataSet.Tables.Contains("STATUS"))
+                {
+                    return;
+                }
+
+                // The combo box value is the ConfigurationId, so select the configuration row that
+                // has the requested status.
+                DataRow[] rows = _configurationDataSet.Tables["STATUS"].Select(string.Format(
+                    CultureInfo.InvariantCulture, "StatusId = {0}", (int)value));
+                if (rows.Length > 0)
+                {
+                    configurationStatusComboBox.SelectedValue = rows[0]["ConfigurationId"];
+                }
             }
         }
 
@@ -441,7 +453,7 @@ namespace tavl.FM4Configuration.FM33
         {
             DataView dv = new DataView(_configurationDataSet.Tables["ConfigurationValue"]);
             dv.RowFilter = string.Format(CultureInfo.InvariantCulture,
-                "StatusId = {0} AND ID = {1}", (int)ConfigurationStatus, GeoFenceFrameBorderSizeId);
+                "StatusId = {0} AND ConfigurationId = {1} AND ID = {2}", (int)ConfigurationStatus, CurrentConfigurationId, GeoFenceFrameBorderSizeId);
 
             return dv;
         }
@@ -892,7 +904,7 @@ namespace tavl.FM4Configuration.FM33
 
                 // Read shape type.
                 dv.RowFilter = str1 + " AND ID = " + (configId + GeoFenceShapeIdDelta);
-                if (dv.Count == 0)
+                if (dv.Count == 0 || dv[0]["ParameterValue"] == DBNull.Value)
                     continue;
 
                 int shapeType;
@@ -902,7 +914,7 @@ namespace tavl.FM4Configuration.FM33
 
                 // Read priority.
                 dv.RowFilter = str1 + " AND ID = " + (configId + GeoFencePriorityIdDelta);
-                if (dv.Count == 0)
+                if (dv.Count == 0 || dv[0]["ParameterValue"] == DBNull.Value)
                     continue;
 
                 int priority;
@@ -910,7 +922,7 @@ namespace tavl.FM4Configuration.FM33
 
                 // Read generate event flag.
                 dv.RowFilter = str1 + " AND ID = " + (configId + GeoFenceGenerateEventIdDelta);
-                if (dv.Count == 0)
+                if (dv.Count == 0 || dv[0]["ParameterValue"] == DBNull.Value)
                     continue;
 
                 int genEvent;
@@ -918,21 +930,21 @@ namespace tavl.FM4Configuration.FM33
 
                 // Read coordinate x1.
                 dv.RowFilter = str1 + " AND ID = " + (configId + GeoFenceConfigurationX1IdDelta);
-                if (dv.Count == 0)
+                if (dv.Count == 0 || dv[0]["ParameterValue"] == DBNull.Value)
                     continue;
 
                 double x1 = double.Parse(dv[0]["ParameterValue"].ToString(), CultureInfo.InvariantCulture);
 
                 // Read coordinate y1.
                 dv.RowFilter = str1 + " AND ID = " + (configId + GeoFenceConfigurationY1IdDelta);
-                if (dv.Count == 0)
+                if (dv.Count == 0 || dv[0]["ParameterValue"] == DBNull.Value)
                     continue;
 
                 double y1 = double.Parse(dv[0]["ParameterValue"].ToString(), CultureInfo.InvariantCulture);
 
                 // Read coordinate x2.
                 dv.RowFilter = str1 + " AND ID = " + (configId + GeoFenceConfigurationX2IdDelta);
-                if (dv.Count == 0)
+                if (dv.Count == 0 || dv[0]["ParameterValue"] == DBNull.Value)
                     continue;
 
                 double x2 = double.Parse(dv[0]["ParameterValue"].ToString(), CultureInfo.InvariantCulture);
@@ -959,7 +971,7 @@ namespace tavl.FM4Configuration.FM33
 
                     // Rectangle
                     default:
-                        if (dv.Count == 0)
+                        if (dv.Count == 0 || dv[0]["ParameterValue"] == DBNull.Value)
                             continue;
 
                         double y2 = double.Parse(dv[0]["ParameterValue"].ToString(), CultureInfo.InvariantCulture);
