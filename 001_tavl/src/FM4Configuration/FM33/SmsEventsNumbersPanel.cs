@@ -227,10 +227,10 @@ namespace tavl.FM4Configuration.FM33
 
         private void smsEventNumbersGridView_ValidatingEditor(object sender, DevExpress.XtraEditors.Controls.BaseContainerValidateEditorEventArgs e)
         {
-            // An empty cell is replaced with 0 and skips the pattern check.
+            // An empty cell is stored as an empty slot and skips the pattern check.
             if (string.IsNullOrEmpty(e.Value.ToString()))
             {
-                e.Value = 0;
+                e.Value = string.Empty;
                 return;
             }
 
@@ -239,6 +239,7 @@ namespace tavl.FM4Configuration.FM33
 
             if (numberText.Length > 0 && !matcher.Success)
             {
+                e.Valid = false;
                 e.ErrorText = "Entered phone number does not meet the standard";
             }
         }
