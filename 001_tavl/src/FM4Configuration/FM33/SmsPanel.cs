@@ -157,7 +157,7 @@ namespace tavl.FM4Configuration.FM33
 			SetCurrentStatusParameterValue(SMSLOGIN_PROP_ID, row[SMSLOGIN_PROP_NAME]);
 			SetCurrentStatusParameterValue(SMSPASS_PROP_ID, row[SMSPASS_PROP_NAME]);
 
-			string smsServerPhoneValue = (string)row[SMSSERVERPHONE_PROP_NAME];
+			string smsServerPhoneValue = row[SMSSERVERPHONE_PROP_NAME] as string ?? string.Empty;
 			// '+' is only for display. Numbers are written to the device as digits only, for
 			// example "+3706..." becomes "3706...".
 			smsServerPhoneValue = smsServerPhoneValue.Replace("+", "");
@@ -467,6 +467,7 @@ namespace tavl.FM4Configuration.FM33
 			Match m = PhoneNumberRegex.Match(value);
 			if (value.Length > 0 && !m.Success)
 			{
+				e.Valid = false;
 				e.ErrorText = "Entered phone number does not meet the standard";
 			}
 
@@ -478,6 +479,7 @@ namespace tavl.FM4Configuration.FM33
 			Match m = PhoneNumberRegex.Match(value);
 			if (value.Length > 0 && !m.Success)
 			{
+				e.Valid = false;
 				e.ErrorText = "Entered phone number does not meet the standard";
 			}
 		}
