@@ -371,6 +371,12 @@ namespace tavl.FM4Configuration.FM34
                     _configuration = null;
                     RtlAwareMessageBox.Show(this, details.ErrorMessage, string.Empty, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 }
+                else
+                {
+                    // Any other server error is shown, and the data already loaded is kept as it is.
+                    RtlAwareMessageBox.Show(this, details.ErrorMessage, string.Empty, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return;
+                }
             }
             // Stops here when nothing could be loaded.
             if (_configuration == null)
@@ -1158,11 +1164,11 @@ namespace tavl.FM4Configuration.FM34
 
         /// <summary>
         /// Returns the IO property number for a client data source. Returns -1 when no data source
-        /// row exists, and 0 when the source has no mapping.
+        /// row exists or the source has no mapping.
         /// </summary>
         private int GetBindingNumber(object clientDataSourceId)
         {
-            int bindingNumber = 0;
+            int bindingNumber = -1;
             if (_dataSourceDataView != null)
             {
                 DataRow[] result = _dataSourceDataView.Table.Select(string.Concat("ClientDataSourceId =", clientDataSourceId));
@@ -1413,6 +1419,11 @@ namespace tavl.FM4Configuration.FM34
         /// </summary>
         private void EventAdded(int value)
         {
+            if (value < 0)
+            {
+                return;
+            }
+
             _iopanel.BindingSource.Position = value;
 
             var currentRow = _iopanel.BindingSource.Current as DataRowView;
