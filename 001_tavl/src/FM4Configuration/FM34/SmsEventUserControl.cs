@@ -205,7 +205,7 @@ namespace tavl.FM4Configuration.FM34
             // then the rest of the string as message text, commas included. "1,3,Door open, check"
             // gives enabled 1, index 3, text "Door open, check".
             const String regexPattern = @"(?<enabled>\d),(?<telephoneIndex>\d+),(?<smsText>.*)";
-            Regex eventRegex = new Regex(regexPattern, RegexOptions.CultureInvariant | RegexOptions.Compiled);
+            Regex eventRegex = new Regex(regexPattern, RegexOptions.CultureInvariant | RegexOptions.Compiled | RegexOptions.Singleline);
 
             _bindingSource = null;
             // clear old contents
