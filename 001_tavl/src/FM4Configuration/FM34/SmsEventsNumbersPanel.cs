@@ -174,10 +174,10 @@ namespace tavl.FM4Configuration.FM34
 
         private void authPhoneNumbersGridView_ValidatingEditor(object sender, BaseContainerValidateEditorEventArgs e)
         {
-            // An empty cell is accepted and stored as 0.
+            // An empty cell is accepted and stored as an empty slot.
             if (String.IsNullOrEmpty(e.Value.ToString()))
             {
-                e.Value = 0;
+                e.Value = String.Empty;
                 return;
             }
             var str = e.Value.ToString();
@@ -185,7 +185,10 @@ namespace tavl.FM4Configuration.FM34
 
             // A complete number must be an optional leading plus followed by at least one digit.
             if (str.Length > 0 && !match.Success)
+            {
+                e.Valid = false;
                 e.ErrorText = "Entered phone number does not meet the standard";
+            }
         }
     }
 }
