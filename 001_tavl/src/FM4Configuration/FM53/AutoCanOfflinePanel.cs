@@ -1469,8 +1469,8 @@ namespace tavl.FM4Configuration.FM53
                 // Value is assigned only after the new limits are set, so a value valid for this
                 // parameter is not clamped by the previous parameter's range. Value throws if it
                 // falls outside Minimum and Maximum.
-                this.lowLevelNumericUpDown.Value = this._lowLevel;
-                this.highLevelNumericUpDown.Value = this._highLevel;
+                this.lowLevelNumericUpDown.Value = Math.Min(this.lowLevelNumericUpDown.Maximum, Math.Max(this.lowLevelNumericUpDown.Minimum, this._lowLevel));
+                this.highLevelNumericUpDown.Value = Math.Min(this.highLevelNumericUpDown.Maximum, Math.Max(this.highLevelNumericUpDown.Minimum, this._highLevel));
                 this.comboBoxSendDataToServer.SelectedValue = this._sendDataToServer;
                 this.comboBoxDataAqcuisitionType.SelectedValue = this._dataAcquisition;
                 // Both unit labels show the row's DefaultValue text, such as "km/h", next to the
