@@ -319,9 +319,8 @@ namespace tavl.FM4Configuration.FM53
             {
                 _logger.Error("While loading FM53 module configuration data.", e);
                 Telleza.SoapUtilities.SoapErrorInfo error = Telleza.SoapUtilities.SoapExceptionParser.ExtractError(e);
-                // Only an "Application" SOAP error disables saving and shows the message. Any
-                // other SOAP error is logged and swallowed, and the rest of the method runs on
-                // whatever _configuration held before.
+                // Only an "Application" SOAP error disables saving. Any other SOAP error is shown,
+                // and whatever _configuration held before is kept without loading it again.
                 if (error.ErrorCode.Equals("Application", StringComparison.InvariantCultureIgnoreCase))
                 {
                     saveFullButton.Enabled = false;
@@ -330,6 +329,11 @@ namespace tavl.FM4Configuration.FM53
                     _configuration = null;
 
                     XtraMessageBox.Show(this, error.ErrorMessage, string.Empty, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                }
+                else
+                {
+                    XtraMessageBox.Show(this, error.ErrorMessage, string.Empty, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return;
                 }
             }
 
@@ -458,7 +462,7 @@ namespace tavl.FM4Configuration.FM53
                         // -1 stays when no CAN mapping exists for the source. The CAN branch below
                         // then never runs.
                         int canInputId = -1;
-                        DataRow[] InputCanMapping = canInputsMappingTable.Select("DataSourceNameId  =" + row["SourceNameId"]);
+                        DataRow[] InputCanMapping = canInputsMappingTable != null ? canInputsMappingTable.Select("DataSourceNameId  =" + row["SourceNameId"]) : new DataRow[0];
                         if (InputCanMapping.Length > 0)
                             canInputId = Convert.ToInt32(InputCanMapping[0]["CANInput"]);
 
@@ -1176,14 +1180,14 @@ namespace tavl.FM4Configuration.FM53
 
         public int GetBindingNumber(object clientDataSourceId)
         {
-            int position = 0;
+            int position = -1;
             if (_dataSourceDataView != null)
             {
                 DataRow[] dataSource = _dataSourceDataView.Table.Select("ClientDataSourceId =" + clientDataSourceId);
                 if (dataSource.Length <= 0)
                 {
-                    // -1 means the client data source is unknown. 0 means it is known but has no
-                    // IO mapping. EventAdded gets either value as a binding position.
+                    // -1 means the client data source is unknown or has no IO mapping. EventAdded
+                    // then changes nothing.
                     return -1;
                 }
 
@@ -1262,7 +1266,7 @@ namespace tavl.FM4Configuration.FM53
 
         private void EventAdded(int value)
         {
-            if (_iopanel._bindingSource != null)
+            if (_iopanel._bindingSource != null && value > -1)
             {
                 // Workaround so that IOPriority would be properly filled for the first time
                 for (int i = 0; i < 4; i++)
