@@ -69,7 +69,7 @@ namespace tavl.FM4Configuration.FM53
         };
         /// <summary>
         /// Values skip 3, so index and value differ from SW21 onward (SW21 is index 3, value 4).
-        /// priorityComboBox_Validated stores the value, but LoadParameters restores by index.
+        /// priorityComboBox_Validated stores the value, and LoadParameters restores by value.
         /// </summary>
         private readonly List<KeyValuePair<string, int>> _priority = new List<KeyValuePair<string, int>>
                                                                          {
@@ -194,7 +194,16 @@ namespace tavl.FM4Configuration.FM53
             }
             set
             {
-                configurationStatusComboBox.SelectedValue = value;
+                // The combo box value is the ConfigurationId, so the configuration row that has the
+                // requested status is selected.
+                if (_configurationDataSet != null)
+                {
+                    DataRow[] rows = _configurationDataSet.Tables["STATUS"].Select(string.Format(CultureInfo.InvariantCulture, "StatusId = {0}", (int)value));
+                    if (rows.Length > 0)
+                    {
+                        configurationStatusComboBox.SelectedValue = rows[0]["ConfigurationId"];
+                    }
+                }
             }
         }
 
@@ -646,9 +655,10 @@ namespace tavl.FM4Configuration.FM53
                 shapeComboBox.SelectedIndex = 0;
             }
 
-            if (0 <= priority && priority < priorityComboBox.Items.Count)
+            int priorityIndex = _priority.FindIndex(p => p.Value == priority);
+            if (0 <= priorityIndex && priorityIndex < priorityComboBox.Items.Count)
             {
-                priorityComboBox.SelectedIndex = priority;
+                priorityComboBox.SelectedIndex = priorityIndex;
             }
             else
             {
@@ -986,7 +996,7 @@ namespace tavl.FM4Configuration.FM53
                     var idBase = GetGeoFenceConfigurationId(i);
 
                     parameterView.RowFilter = parameterRowFilter + " AND ID = " + idBase;
-                    if (parameterView.Count == 0)
+                    if (parameterView.Count == 0 || parameterView[0]["ParameterValue"] == DBNull.Value)
                     {
                         continue;
                     }
@@ -1073,7 +1083,7 @@ namespace tavl.FM4Configuration.FM53
         private double GetCoordinate(DataView dataView, string rowFilter, int parameterId)
         {
             dataView.RowFilter = rowFilter + " AND ID = " + parameterId;
-            if (dataView.Count != 0)
+            if (dataView.Count != 0 && dataView[0]["ParameterValue"] != DBNull.Value)
             {
                 // Throws FormatException if a stored value is not an invariant-culture number.
                 return double.Parse(dataView[0]["ParameterValue"].ToString(), CultureInfo.InvariantCulture);
