@@ -51,15 +51,17 @@ namespace tavl.FM4Configuration.FM53
 			// written.
 			_bindingSource.EndEdit();
 
-			var stringIDs = new object[_bindingSource.Count];
+			var stringIDs = new object[759 - 710 + 1];
 
 			for (var i = 0; i < stringIDs.Length; i++)
 			{
 				try
 				{
-					// A row that cannot be read as a DataRowView is sent as all zeros instead of
-					// aborting the whole write.
-					var dataRow = Convert.ToString(((DataRowView)_bindingSource[i])[IButtonName]);
+					// A row that cannot be read as a DataRowView, or a slot with no row, is sent as
+					// all zeros instead of aborting the whole write.
+					var dataRow = i < _bindingSource.Count
+						? Convert.ToString(((DataRowView)_bindingSource[i])[IButtonName])
+						: "0000000000000000";
 					stringIDs[i] = dataRow;
 				}
 				catch
@@ -70,8 +72,8 @@ namespace tavl.FM4Configuration.FM53
 
 			}
 
-			// Sends every row the binding source holds. Rows added or deleted in the grid change
-			// this count, so it is not always 50.
+			// Always sends exactly the 50 slots of the range. Rows beyond 50 are dropped and
+			// missing rows are sent as all zeros.
 			SetCurrentProfileParameterRange(710, 759, stringIDs, ConfigurationParameterCategory.IButton);
 		}
 
@@ -174,12 +176,14 @@ namespace tavl.FM4Configuration.FM53
 			if (s.Length < 16 && s.Length > 0)
 			{
 				e.ErrorText = Resources.IButtonNoToShort;
+				e.Valid = false;
 			}
 
 			// When text is both short and not hex, this message replaces the length message.
 			if (!Converter.IsHex(s))
 			{
 				e.ErrorText = Resources.IButtonIDDoesNotMatchRequiredFormat;
+				e.Valid = false;
 			}
 		}
 
