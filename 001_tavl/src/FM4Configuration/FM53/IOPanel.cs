@@ -540,9 +540,8 @@ namespace tavl.FM4Configuration.FM53
                             if (!Equals(clientDsId, string.Empty))
                             {
                                 var enabledEvents = _eventConfigurationDataView.ToTable().Select("ClientDataSourceId =" + clientDsId);
-                                // For the CAN input, any configured event locks the editors,
-                                // including the enable lookup itself.
-                                propertyInputEnabledLookUpEdit.Enabled = enabledEvents.Length == 0;
+                                // For the CAN input, any configured event locks the editors.
+                                priorityLookUpEdit.Enabled = enabledEvents.Length == 0;
                                 highLevelSpinEdit.Enabled = enabledEvents.Length == 0;
                                 lowLevelSpinEdit.Enabled = enabledEvents.Length == 0;
                                 generateEventLookUpEdit.Enabled = enabledEvents.Length == 0;
@@ -608,7 +607,7 @@ namespace tavl.FM4Configuration.FM53
                     string state = row["IOFlag"] as string;
                     // Only rows whose flag text parses to exactly 1 are counted. For example,
                     // enabling just IO_DIN1 and IO_AIN1 gives 2 + 3 = 5 bytes.
-                    if (state != null && int.TryParse(state, out enabled) && Equals(enabled, 1))
+                    if (i < IoElementSizes.Length && state != null && int.TryParse(state, out enabled) && Equals(enabled, 1))
                         usedBytes += IoElementSizes[i].Size;
                 }
 
