@@ -176,8 +176,8 @@ namespace tavl.FM4Configuration.FM53
 
         /// <summary>
         /// Loads the ten inputs and the bus settings from the current profile into the local
-        /// tables. Returns false as soon as any parameter is missing; _bindingSource may then be
-        /// null or point at partly filled tables, and SetDataBindings adds no bindings.
+        /// tables. Returns false as soon as any parameter is missing; _bindingSource is then null,
+        /// and SetDataBindings adds no bindings.
         /// </summary>
         public bool CreateNewBindingSource()
         {
@@ -210,7 +210,6 @@ namespace tavl.FM4Configuration.FM53
                 t.Rows.Add(r);
             }
 
-            _bindingSource = new BindingSource(t, string.Empty);
             t2.Clear();
             r = t2.NewRow();
             // Parameter 761 holds the listening mode. Both single-row tables use the
@@ -229,6 +228,7 @@ namespace tavl.FM4Configuration.FM53
             t3.Rows.Add(r);
             _canBaudrateBindingSource = new BindingSource(t3, string.Empty);
 
+            _bindingSource = new BindingSource(t, string.Empty);
             return true;
         }
 
