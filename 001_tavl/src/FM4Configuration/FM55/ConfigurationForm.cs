@@ -291,7 +291,7 @@ namespace tavl.FM4Configuration.FM55
                 Telleza.SoapUtilities.SoapErrorInfo error = Telleza.SoapUtilities.SoapExceptionParser.ExtractError(ex);
                 // An "Application" error means the configuration cannot be edited, so all saving
                 // and reloading is disabled and the dataset is dropped. Any other SOAP error is
-                // logged only, and loading carries on with the previous dataset.
+                // shown, and the previous dataset is kept without loading it again.
                 if (error.ErrorCode.Equals("Application", StringComparison.InvariantCultureIgnoreCase))
                 {
                     saveFullButton.Enabled = false;
@@ -299,6 +299,11 @@ namespace tavl.FM4Configuration.FM55
                     saveAsTemplateButton.Enabled = false;
                     _configuration = null;
                     XtraMessageBox.Show(this, error.ErrorMessage, string.Empty, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                }
+                else
+                {
+                    XtraMessageBox.Show(this, error.ErrorMessage, string.Empty, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return;
                 }
             }
             // Nothing below may run without a dataset, because every view is built from it.
@@ -405,7 +410,7 @@ namespace tavl.FM4Configuration.FM55
                             // below is then skipped.
                             int my = -1;
 
-                            DataRow[] myrow = mp.Select("DataSourceNameId  =" + datasource["SourceNameId"]);
+                            DataRow[] myrow = mp != null ? mp.Select("DataSourceNameId  =" + datasource["SourceNameId"]) : new DataRow[0];
                             if (myrow.Length > 0)
                             {
                                 my = Convert.ToInt32(myrow[0]["CANInput"]);
@@ -1064,11 +1069,11 @@ namespace tavl.FM4Configuration.FM55
 
         public int GetBindingNumber(object clientDataSourceId)
         {
-            int i = 0;
+            int i = -1;
             if (_dataSourceDataView != null)
             {
                 DataRow[] rows = _dataSourceDataView.Table.Select("ClientDataSourceId =" + clientDataSourceId);
-                // Returns -1 when the source is unknown and 0 when it has no IO property mapping.
+                // Returns -1 when the source is unknown or has no IO property mapping.
                 if (rows.Length <= 0) { return -1; }
                 object sourceNameId = rows[0]["SourceNameId"];
                 rows = _configuration.Tables["FM55IOPROPERTYMAPPING"].DefaultView.Table.Select("DataSourceNameId=" + sourceNameId);
@@ -1124,12 +1129,12 @@ namespace tavl.FM4Configuration.FM55
 
         private void EventAdded(int value)
         {
-            if (_iopanel._bindingSource != null)
+            if (_iopanel._bindingSource != null && value > -1)
             {
                 // Sets IOPriority 1 on the new event's IO property in each of the first four
                 // profiles. Changing ItemIndex switches profile through SwitchProfile, which
-                // pushes the edit into the panels. value is -1 when the source has no data source
-                // row.
+                // pushes the edit into the panels. Nothing is set when value is -1 (no data source
+                // row or no IO property mapping).
                 for (int i = 0; i < 4; i++)
                 {
                     _iopanel._bindingSource.Position = value;
