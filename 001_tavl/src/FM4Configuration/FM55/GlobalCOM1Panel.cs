@@ -166,7 +166,7 @@ namespace tavl.FM4Configuration.FM55
         {
             var rs485Mode = ConfigurationForm.Instance.Rs485Mode;
             if (rs485Mode != 97 || 
-                (int)com1ModeLookUpEdit.EditValue != 97 && 
+                Convert.ToInt32(com1ModeLookUpEdit.EditValue) != 97 && 
                 ConfigurationForm.Instance.Com2Mode != 97)
             {
                 return true;
