@@ -207,11 +207,13 @@ namespace tavl.FM4Configuration.FM55
             if (value.Length < 16 && value.Length > 0)
             {
                 e.ErrorText = Properties.Resources.IButtonNoToShort;
+                e.Valid = false;
             }
 
             if (!Converter.IsHex(value))
             {
                 e.ErrorText = Properties.Resources.IButtonIDDoesNotMatchRequiredFormat;
+                e.Valid = false;
             }
         }
 
