@@ -596,7 +596,7 @@ namespace tavl.FM4Configuration.FM55
                             {
                                 DataRow[] theRow1 =
                                     eventConfigurationDataView.ToTable().Select("ClientDataSourceId =" + id);
-                                this.propertyInputEnabledLookUpEdit.Enabled = theRow1.Length == 0;
+                                this.priorityLookUpEdit.Enabled = theRow1.Length == 0;
                                 this.highLevelSpinEdit.Enabled = theRow1.Length == 0;
                                 this.lowLevelSpinEdit.Enabled = theRow1.Length == 0;
                                 this.generateEventLookUpEdit.Enabled = theRow1.Length == 0;
@@ -662,7 +662,7 @@ namespace tavl.FM4Configuration.FM55
                     // The "as string" cast means a non-string value is treated as not enabled.
                     string value = row["IOFlag"] as string;
                     int v;
-                    if (value != null && Int32.TryParse(value, out v) && Equals(v, 1))
+                    if (value != null && Int32.TryParse(value, out v) && Equals(v, 1) && i < this._ioElementSizes.Length)
                     {
                         res += this._ioElementSizes[i].Size;
                     }
