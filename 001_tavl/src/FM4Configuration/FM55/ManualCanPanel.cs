@@ -219,6 +219,7 @@ namespace tavl.FM4Configuration.FM55
             object value = GetCurrentProfileParameterValue(760, ConfigurationParameterCategory.BaseIO);
             if (value == null)
             {
+                BindingSource = null;
                 return false;
             }
             row3[FM55Constants.CanModePropName] = value;
