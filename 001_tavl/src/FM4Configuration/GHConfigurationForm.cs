@@ -212,8 +212,7 @@ using Label = System.Windows.Forms.Label;
                 _logger.Error("While loading FM4 module configuration data.", ex);
                 Telleza.SoapUtilities.SoapErrorInfo errorInfo = Telleza.SoapUtilities.SoapExceptionParser.ExtractError(ex);
                 // An "Application" fault leaves the form read-only with no data. Other SOAP faults
-                // are only logged, and _configuration keeps its earlier value, which is null on
-                // the first load.
+                // are shown, and _configuration keeps its earlier value without loading it again.
                 if (errorInfo.ErrorCode.Equals("Application", StringComparison.InvariantCultureIgnoreCase))
                 {
                     saveFullButton.Enabled = false;
@@ -221,6 +220,11 @@ using Label = System.Windows.Forms.Label;
                     saveAsTemplateButton.Enabled = false;
                     _configuration = null;
                     RtlAwareMessageBox.Show(this, errorInfo.ErrorMessage, string.Empty, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    return;
+                }
+                else
+                {
+                    RtlAwareMessageBox.Show(this, errorInfo.ErrorMessage, string.Empty, MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return;
                 }
             }
@@ -298,8 +302,8 @@ using Label = System.Windows.Forms.Label;
 
 		/// <summary>
 		/// This copies High, Low and Condition of a changed event row into the record currently
-		/// shown in iopanel. The condition text is mapped through getConditionIndex, so text it
-		/// does not list is stored as -1.
+		/// shown in iopanel. A numeric condition key is stored as is; other text is mapped through
+		/// getConditionIndex, so text it does not list is stored as -1.
 		/// </summary>
 		private void Table_RowChanged(object sender, DataRowChangeEventArgs e)
 		{
@@ -310,7 +314,10 @@ using Label = System.Windows.Forms.Label;
 				{
 					record["IOHighLevel"] = e.Row["High"];
 					record["IOLowLevel"] = e.Row["Low"];
-					record["IOOperand"] = getConditionIndex(e.Row["Condition"].ToString());
+					int conditionKey;
+					record["IOOperand"] = int.TryParse(e.Row["Condition"].ToString(), NumberStyles.Integer, CultureInfo.InvariantCulture, out conditionKey)
+						? conditionKey
+						: getConditionIndex(e.Row["Condition"].ToString());
 					iopanel._bindingSource.EndEdit();
 				}
 			}
