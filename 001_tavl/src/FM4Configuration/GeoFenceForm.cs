@@ -114,7 +114,19 @@ namespace tavl.FM4Configuration
 				return statusId != -1 ? (ConfigurationStatus)statusId : ConfigurationStatus.New;
 			}
 
-			set { this.configurationStatusComboBox.SelectedValue = value; }
+			set
+			{
+				// The combo box value is the ConfigurationId, so the configuration row that has the
+				// requested status is selected.
+				if (this._configurationDataSet != null)
+				{
+					DataRow[] rows = this._configurationDataSet.Tables["STATUS"].Select(string.Format(CultureInfo.InvariantCulture, "StatusId = {0}", (int)value));
+					if (rows.Length > 0)
+					{
+						this.configurationStatusComboBox.SelectedValue = rows[0]["ConfigurationId"];
+					}
+				}
+			}
 		}
 
 		public int ProfileId
@@ -817,7 +829,7 @@ namespace tavl.FM4Configuration
 				int configurationBaseId = GeoFenceConfigurationIdBase + index * GeoFenceConfigurationIdIncrement;
 
 				dataView.RowFilter = parameterRowFilter + " AND ID = " + configurationBaseId;
-				if (dataView.Count == 0)
+				if (dataView.Count == 0 || dataView[0]["ParameterValue"] == DBNull.Value)
 				{
 					continue;
 				}
@@ -831,21 +843,21 @@ namespace tavl.FM4Configuration
 
 				// Parse circle geozone by X1,Y1,X2
 				dataView.RowFilter = parameterRowFilter + " AND ID = " + (configurationBaseId + GeoFenceConfigurationX1IdDelta);
-				if (dataView.Count == 0)
+				if (dataView.Count == 0 || dataView[0]["ParameterValue"] == DBNull.Value)
 				{
 					continue;
 				}
 				double x1 = double.Parse(dataView[0]["ParameterValue"].ToString(), CultureInfo.InvariantCulture);
 
 				dataView.RowFilter = parameterRowFilter + " AND ID = " + (configurationBaseId + GeoFenceConfigurationY1IdDelta);
-				if (dataView.Count == 0)
+				if (dataView.Count == 0 || dataView[0]["ParameterValue"] == DBNull.Value)
 				{
 					continue;
 				}
 				double y1 = double.Parse(dataView[0]["ParameterValue"].ToString(), CultureInfo.InvariantCulture);
 
 				dataView.RowFilter = parameterRowFilter + " AND ID = " + (configurationBaseId + GeoFenceConfigurationX2IdDelta);
-				if (dataView.Count == 0)
+				if (dataView.Count == 0 || dataView[0]["ParameterValue"] == DBNull.Value)
 				{
 					continue;
 				}
@@ -865,7 +877,7 @@ namespace tavl.FM4Configuration
 				}
 				else
 				{
-					if (dataView.Count == 0)
+					if (dataView.Count == 0 || dataView[0]["ParameterValue"] == DBNull.Value)
 					{
 						continue;
 					}
