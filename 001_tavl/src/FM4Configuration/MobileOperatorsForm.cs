@@ -256,10 +256,12 @@ namespace tavl.FM4Configuration
             if ( newIndex == -1 )
                 return; //should not happen
 
+            DataRow neighbourRow = ( (DataRowView)_selectedSource[newIndex] ).Row;
+
             // Both rows are changed before AcceptChanges. The view re-sorts by priority, and the
             // moved row is then found again to keep it highlighted.
             drv["Priority"] = priority - 1;
-            ( (DataRowView)_selectedSource[newIndex] )["Priority"] = priority;
+            neighbourRow["Priority"] = priority;
 
             _dataTable.AcceptChanges();
             _selectedSource.Position = _selectedSource.Find( "Priority", priority - 1 );
@@ -277,9 +279,11 @@ namespace tavl.FM4Configuration
             if ( newIndex == -1 )
                 return; //should not happen
 
+            DataRow neighbourRow = ( (DataRowView)_selectedSource[newIndex] ).Row;
+
             // This mirrors PriorityUp. Moving down is refused on the last selected row.
             drv["Priority"] = priority + 1;
-            ( (DataRowView)_selectedSource[newIndex] )["Priority"] = priority;
+            neighbourRow["Priority"] = priority;
 
             _dataTable.AcceptChanges();
             _selectedSource.Position = _selectedSource.Find( "Priority", priority + 1 );
@@ -370,9 +374,14 @@ namespace tavl.FM4Configuration
                 else if( _selectedSource != null )
                 {
                     //row was removed => update rows after it
+                    int newPriority = 0;
                     for ( int i = 0; i < _selectedSource.Count; i++ )
                     {
-                        ( (DataRowView)_selectedSource[i] ).Row["Priority"] = i;
+                        DataRow selectedRow = ( (DataRowView)_selectedSource[i] ).Row;
+                        if ( selectedRow == e.Row )
+                            continue;
+
+                        selectedRow["Priority"] = newPriority++;
                     }
                 }
             }
