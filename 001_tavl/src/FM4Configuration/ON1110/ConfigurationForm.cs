@@ -264,8 +264,7 @@ namespace tavl.FM4Configuration.ON1110
 				SoapErrorInfo error = SoapExceptionParser.ExtractError(ex);
 
 				// Only "Application" errors disable saving and clear the configuration. Other SOAP
-				// errors are only logged, and loading continues with whatever _configuration
-				// already held.
+				// errors are shown, and the form keeps what it already shows.
 				if (error.ErrorCode.Equals("Application", StringComparison.InvariantCultureIgnoreCase))
 				{
 					saveFullButton.Enabled = false;
@@ -275,6 +274,11 @@ namespace tavl.FM4Configuration.ON1110
 
 					RtlAwareMessageBox.Show(this, error.ErrorMessage, string.Empty, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 				}
+				else
+				{
+					RtlAwareMessageBox.Show(this, error.ErrorMessage, string.Empty, MessageBoxButtons.OK, MessageBoxIcon.Error);
+				}
+				return;
 			}
 
 			if (_configuration == null)
@@ -1038,12 +1042,12 @@ namespace tavl.FM4Configuration.ON1110
 
 		private int GetBindingNumber(object clientDataSourceId)
 		{
-			int value = 0; // default
+			int value = -1; // default
 			if (_dataSourceDataView != null)
 			{
 				var drDataSourceRow = _dataSourceDataView.Table.Select("ClientDataSourceId =" + clientDataSourceId);
-				// The return is -1 when the data source row is missing. It is 0 when the view is
-				// not loaded or no mapping row exists.
+				// The return is -1 when the data source row is missing, when the view is not
+				// loaded or when no mapping row exists.
 				if (drDataSourceRow.Length <= 0)
 					return -1;
 
@@ -1264,6 +1268,8 @@ namespace tavl.FM4Configuration.ON1110
 		{
 			// The value from GetBindingNumber becomes the IO panel's row position, which receives
 			// IOPriority 1.
+			if (value < 0)
+				return;
 			_iopanel.BindingSource.Position = value;
 			var rowIoProp = _iopanel.BindingSource.Current as DataRowView;
 			if (rowIoProp != null)
