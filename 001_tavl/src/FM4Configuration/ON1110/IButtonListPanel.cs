@@ -199,10 +199,12 @@ namespace tavl.FM4Configuration.ON1110
             if (val.Length < 16 && val.Length > 0)
             {
                 e.ErrorText = Resources.IButtonNoToShort;
+                e.Valid = false;
             }
             if (!Converter.IsHex(val))
             {
                 e.ErrorText = Resources.IButtonIDDoesNotMatchRequiredFormat;
+                e.Valid = false;
             }
         }
     }
