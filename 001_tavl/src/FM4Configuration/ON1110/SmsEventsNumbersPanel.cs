@@ -192,7 +192,7 @@ namespace tavl.FM4Configuration.ON1110
         {
             if (String.IsNullOrEmpty(e.Value.ToString()))
             {
-                e.Value = 0;
+                e.Value = String.Empty;
                 return;
             }
             String num = e.Value.ToString();
@@ -201,7 +201,10 @@ namespace tavl.FM4Configuration.ON1110
             // The error text rejects the edit and keeps the editor open until the value is
             // corrected.
             if (num.Length > 0 && !m.Success)
+            {
+                e.Valid = false;
                 e.ErrorText = "Entered phone number does not meet the standard";
+            }
         }
 
         private void InitializeComponent()
