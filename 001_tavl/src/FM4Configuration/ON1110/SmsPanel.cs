@@ -105,9 +105,9 @@ namespace tavl.FM4Configuration.ON1110
             this.SetCurrentStatusParameterValue(SmsLoginPropId, row[SmsLoginPropName], ConfigurationParameterCategory.Setting);
             this.SetCurrentStatusParameterValue(SmsPassPropId, row[SmsPassPropName], ConfigurationParameterCategory.Setting);
 
-            // The server phone column is typed string and was filled from a non-null parameter, so
-            // the cast expects a string; the plus sign is stripped before the value is stored.
-            var phoneNum = (string)row[SmsServerPhonePropName];
+            // A cleared server phone box leaves no string in the row and is stored as an empty
+            // value; the plus sign is stripped before the value is stored.
+            var phoneNum = row[SmsServerPhonePropName] as string ?? string.Empty;
             phoneNum = phoneNum.Replace("+", "");
             this.SetCurrentStatusParameterValue(SmsServerPhonePropId, phoneNum, ConfigurationParameterCategory.Setting);
 
@@ -362,6 +362,7 @@ namespace tavl.FM4Configuration.ON1110
             // error text marks the value invalid.
             if (enteredText.Length > 0 && !match.Success)
             {
+                e.Valid = false;
                 e.ErrorText = "Entered phone number does not meet the standard";
             }
         }
