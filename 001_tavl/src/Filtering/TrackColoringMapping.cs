@@ -132,9 +132,9 @@ namespace tavl.Filtering
             {
                 return DefaultLineColor;
             }
-            // Nullable cast lets DBNull become null, which never counts as off.
-            var ignition0 = (bool?)dataRow0[IgnitionColumnName];
-            var ignition1 = (bool?)dataRow1[IgnitionColumnName];
+            // Field<bool?> reads DBNull as null, which never counts as off.
+            var ignition0 = dataRow0.Field<bool?>(IgnitionColumnName);
+            var ignition1 = dataRow1.Field<bool?>(IgnitionColumnName);
             // Gray only when both ends report ignition off; one off end keeps the default colour.
             if (ignition0.HasValue && !ignition0.Value && ignition1.HasValue && !ignition1.Value)
             {
