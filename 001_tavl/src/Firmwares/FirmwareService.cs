@@ -46,7 +46,11 @@ namespace tavl.Firmwares
             using (var fs = File.Open(fileName, FileMode.Open, FileAccess.Read, FileShare.Read))
             {
                 firmware = new byte[fs.Length];
-                await fs.ReadAsync(firmware, 0, firmware.Length);
+                int offset = 0, count;
+                while (offset < firmware.Length && (count = await fs.ReadAsync(firmware, offset, firmware.Length - offset)) > 0)
+                {
+                    offset += count;
+                }
             }
 
             // The file is closed before the upload starts. The whole image is held in memory.
