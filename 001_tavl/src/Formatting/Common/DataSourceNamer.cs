@@ -85,13 +85,13 @@ namespace tavl.Formatting.Common
         {
             int objectId = dataSource.ObjectId;
             HashSet<string> columnNames = _objectColumnNames[objectId];
-            string name = dataSource.Name.Trim();
+            string name = (dataSource.Name ?? string.Empty).Trim();
             int suffixNumber = 1;
             // The count restarts from the trimmed base name each time. If "Speed" and "Speed 1"
             // are taken, the input becomes "Speed 2".
             while (columnNames.Contains(name))
             {
-                name = dataSource.Name.Trim() + " " + suffixNumber;
+                name = (dataSource.Name ?? string.Empty).Trim() + " " + suffixNumber;
                 suffixNumber++;
             }
 
