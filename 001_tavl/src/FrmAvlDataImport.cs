@@ -476,9 +476,9 @@ namespace tavl
                 // for good on a full set of slots.
                 while (!_semaphore.WaitOne(PacketDataSize))
                 {
-                    if(_isCanceled)break;
-                    if(_errorReading != null)break;
-                    if(_errorSending != null)break;
+                    if(_isCanceled)return;
+                    if(_errorReading != null)return;
+                    if(_errorSending != null)return;
                 }
 
                 // The state is registered before the async call starts, under the same lock the
