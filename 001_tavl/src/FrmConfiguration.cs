@@ -836,13 +836,26 @@ namespace tavl
         {
             int saveResult = 0;
             // Display values are turned back into the stored form before sending, and only when
-            // the module tab was bound, that is, with the module right. Rows stay in stored form
-            // until the next load.
+            // the module tab was bound, that is, with the module right. After a successful send,
+            // rows stay in stored form until the next load; on failure they return to display form.
+            bool converted = false;
             if (convertParameterToUserFriendlyForm)
                 if (UserRights.GetInstance().CanConfigureModule())
+                {
                     ConvertParametersFromUserFriendlyForm();
+                    converted = true;
+                }
 
-            saveResult = SessionData.Service.SaveConfiguration2(objectId, configurationDataSet, statusId, false);
+            try
+            {
+                saveResult = SessionData.Service.SaveConfiguration2(objectId, configurationDataSet, statusId, false);
+            }
+            catch
+            {
+                if (converted)
+                    ConvertModuleParametersToUserFriendlyForm();
+                throw;
+            }
             infoToolStripStatusLabel.Text = Properties.Resources.ConfigurationSaved;
             return saveResult;
         }
@@ -973,12 +986,26 @@ namespace tavl
             if (dr == DialogResult.OK)
             {
                 // As in SaveConfiguration, values are converted to stored form before sending. The
-                // button handler reloads afterwards to show them in display form again.
+                // button handler reloads afterwards to show them in display form again; on failure
+                // they return to display form here.
+                bool converted = false;
                 if (convertParameterToUserFriendlyForm)
                     if (UserRights.GetInstance().CanConfigureModule())
+                    {
                         ConvertParametersFromUserFriendlyForm();
+                        converted = true;
+                    }
 
-                saveResult = SessionData.Service.SaveConfigurationAsTemplate(objectSelector.SelectedObjects, configurationDataSet, CurrentConfigStatusItem.StatusId);
+                try
+                {
+                    saveResult = SessionData.Service.SaveConfigurationAsTemplate(objectSelector.SelectedObjects, configurationDataSet, CurrentConfigStatusItem.StatusId);
+                }
+                catch
+                {
+                    if (converted)
+                        ConvertModuleParametersToUserFriendlyForm();
+                    throw;
+                }
                 infoToolStripStatusLabel.Text = Properties.Resources.ConfigAsTemplateSaved;
             }
 
@@ -1022,6 +1049,7 @@ namespace tavl
 
             foreach (System.Data.DataRow row in moduleConfigurationDataView.Table.Rows)
             {
+                if (row.RowState != DataRowState.Deleted)
                 if (int.TryParse(row["ID"].ToString(), out parameterId))
                 {
                     foreach (int dailyParameterId in dailyParameters)
@@ -1109,7 +1137,7 @@ namespace tavl
             foreach (System.Data.DataRow row in moduleConfigurationDataView.Table.Rows)
             {
                 // Deleted rows are skipped, because reading a field of a deleted row throws. The
-                // reverse conversion runs only at load time, where this check is not made.
+                // reverse conversion makes the same check.
                 if (row.RowState != DataRowState.Deleted)
                     if (int.TryParse(row["ID"].ToString(), out parameterId))
                     {
