@@ -187,9 +187,13 @@ namespace tavl
                     else if (b > -1)
                     {
                         int beginning = b + rfidMessage.Length;
+                        string details = ex.Message.Substring(beginning);
+                        int end = details.IndexOf("#", StringComparison.Ordinal);
+                        if (end > -1)
+                            details = details.Substring(0, end);
 
                         string message = string.Format(Resources.IButtonAssignErrorMessage,
-                            Rfid.GetValueOrDefault(), beginning);
+                            Rfid.GetValueOrDefault(), string.IsNullOrEmpty(details) ? string.Empty : "(" + details + ")");
 
                         MessageBox.Show(this,
                             message,
