@@ -22,6 +22,12 @@ namespace tavl
 		private DataTable features;
 
 		/// <summary>
+		/// Features the selected role allows but the editor's rights or the master group keep out
+		/// of the list.
+		/// </summary>
+		private readonly System.Collections.Generic.HashSet<int> hiddenFeatures = new System.Collections.Generic.HashSet<int>();
+
+		/// <summary>
 		/// User id if editing existing user. Null if creating new user.
 		/// </summary>
 		internal int? loginId;
@@ -374,6 +380,12 @@ namespace tavl
 		{
 			foreach (DataRow item in features.Rows)
 			{
+				// Features kept out of the list by the editor's rights keep their stored state.
+				if (hiddenFeatures.Contains((int)item["FeatureId"]))
+				{
+					continue;
+				}
+
 				if ((bool)item["Enabled"])
 				{
 					if (!featuresCheckedListBox.CheckedItems.Contains(item["Name"]))
@@ -422,6 +434,7 @@ namespace tavl
 		private void LoadFeatures()
 		{
 			featuresCheckedListBox.Items.Clear();
+			hiddenFeatures.Clear();
 
 			if (features == null)
 			{
@@ -500,6 +513,7 @@ namespace tavl
 
 				if (!enabledForCurrent)
 				{
+					hiddenFeatures.Add(feature);
 					continue;
 				}
 
@@ -514,6 +528,7 @@ namespace tavl
 				{
 					if (featureLimitedInMasterGroup)
 					{
+						hiddenFeatures.Add(feature);
 						continue;
 					}
 				}
