@@ -329,9 +329,9 @@ namespace tavl
                         this.Width = sum + widthFactor;
                     }
                 }
-                else if (this._buttons == MessageBoxButtons.YesNo)
+                else if (this._buttons == MessageBoxButtons.YesNo || this._buttons == MessageBoxButtons.YesNoCancel)
                 {
-                    buttonsWidth = btnDetails.Width + btnYes.Width + btnNo.Width + widthFactor + iconSize;
+                    buttonsWidth = btnDetails.Width + btnYes.Width + btnNo.Width + (btnCancel != null ? btnCancel.Width : 0) + widthFactor + iconSize;
                     if (buttonsWidth > sum)
                     {
                         this.Width = buttonsWidth;
@@ -384,6 +384,7 @@ namespace tavl
                         {
                             userFriendlyMessage = String.Format(System.Globalization.CultureInfo.CurrentCulture, Properties.Resources.ServerErrorParams, errorMessage);
                         }
+                        this.lblError.Text = userFriendlyMessage;
                         // For SOAP faults only the stack trace goes to the details box. The
                         // message text is already summarised above.
                         debugInfo = _exception.StackTrace + Environment.NewLine;
