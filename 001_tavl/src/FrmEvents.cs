@@ -129,6 +129,11 @@ namespace tavl
 
 		protected override void Dispose(bool disposing)
 		{
+			if (disposing)
+			{
+				EventService.Default.Received -= OnEventDataReceived;
+			}
+
 			if (disposing && components != null)
 			{
 				components.Dispose();
