@@ -138,7 +138,7 @@ namespace tavl
                 {
                     cmbStatus.SelectedItem = geoData.Tables["Status"].Rows[i]["Name"].ToString();
                 }
-                else
+                else if (cmbStatus.SelectedIndex < 0)
                 {
                     cmbStatus.SelectedIndex = 0;
                 }
@@ -316,9 +316,9 @@ namespace tavl
                         for (int i = 0; i < dgEvents.Rows.Count - 1; i++)
                         {
                             dRow = dEvent.NewRow();
-                            // The event's ObjectId is taken from the main form's current
-                            // selection, not from this dialog's objectId field.
-                            dRow["ObjectId"] = MainForm.Instance.ObjectsForm.SelectedObjectId;
+                            // The event's ObjectId is taken from this dialog's objectId field,
+                            // the same as the geofencing row.
+                            dRow["ObjectId"] = objectId;
                             dRow["TransportId"] = Convert.ToInt32(dgEvents.Rows[i].Cells[0].Value, CultureInfo.InvariantCulture);
 
                                 if (dgEvents[2, i].Value != null)
