@@ -37,6 +37,7 @@ namespace tavl
 		private int _moduleType = -1;
 		private int _objectId = -1;
 		private RadioObject[] _radioObjects;
+		private UserState _objectsState;
 
 		#endregion
 
@@ -44,9 +45,15 @@ namespace tavl
 
 		public FrmGprsObj()
 		{
-			// The handler is attached to the shared service, so it stays attached after this form
-			// closes and fires for every later GetClientObjectsExt completion.
+			// The handler is attached to the shared service and is detached again when this form
+			// closes, so later GetClientObjectsExt completions do not reach a closed form.
 			SessionData.Service.GetClientObjectsExtCompleted += Service_GetClientObjectsExtCompleted;
+			FormClosed += (s, args) =>
+			{
+				SessionData.Service.GetClientObjectsExtCompleted -= Service_GetClientObjectsExtCompleted;
+				// A load still pending is no longer waited for.
+				MainForm.Instance.RemoveAsyncOperation(_objectsState);
+			};
 			InitializeComponent();
 			panel2.AutoScroll = true; // Add scrolling.
 
@@ -108,13 +115,14 @@ namespace tavl
 		/// <summary>
 		/// Used to fetch all objects from database
 		/// </summary>
-		private static void GetFullObjectDataSet()
+		private void GetFullObjectDataSet()
 		{
 			try
 			{
 				var state = new UserState();
 				SessionData.Service.GetClientObjectsExtAsync(Telleza.Common.Track.TrackData.ClientId, true, state);
 				MainForm.Instance.AddAsyncOperation(state);
+				_objectsState = state;
 			}
 			catch (WebException wex)
 			{
