@@ -210,9 +210,9 @@ namespace tavl {
 
                     Log.Error(e.Error);
 
-                    System.Threading.Thread.Sleep(1000 * (int)Math.Pow(loginRetryCount, 2));
-
-                    btnLogin_Click(btnLogin, new System.EventArgs());
+                    var retryTimer = new System.Windows.Forms.Timer { Interval = 1000 * (int)Math.Pow(loginRetryCount, 2) };
+                    retryTimer.Tick += (s, a) => { retryTimer.Stop(); retryTimer.Dispose(); btnLogin_Click(btnLogin, new System.EventArgs()); };
+                    retryTimer.Start();
 
                     return;
                 }
@@ -298,6 +298,9 @@ namespace tavl {
                         Jalterex.Windows.Forms.RtlAwareMessageBox.Show(this, message, Properties.Resources.Error, MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
                 }
+            }
+            catch (System.Exception exc) {
+                Program.LogAndShowExeption(exc);
             }
 
             if (!IsValidLogin) {
