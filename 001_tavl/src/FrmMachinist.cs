@@ -30,12 +30,18 @@ namespace tavl
 
             this.dgvMachinist.AutoGenerateColumns = false;
             tavl.SessionData.Service.ReadClientMachinistsCompleted += new ReadClientMachinistsCompletedEventHandler(machinist_ReadClientMachinistCompleted);
+            this.Disposed += delegate
+            {
+                tavl.SessionData.Service.ReadClientMachinistsCompleted -= new ReadClientMachinistsCompletedEventHandler(machinist_ReadClientMachinistCompleted);
+            };
 
             if (machinistsDs == null)
             {
                 UserState state = new UserState("ReadClientMachinistsAsync", Telleza.Common.Track.TrackData.ClientId);
                 tavl.SessionData.Service.ReadClientMachinistsAsync(Telleza.Common.Track.TrackData.ClientId, state);
                 MainForm.Instance.AddAsyncOperation(state);
+                // A read still pending when the form goes is no longer waited for.
+                this.Disposed += delegate { MainForm.Instance.RemoveAsyncOperation(state); };
             }
         }
 
