@@ -73,8 +73,13 @@ namespace tavl
 		{
 			if (AppConfig.Default.TraceEvents)
 			{
+				// The grid takes no null set, so the shown set is emptied for it first.
+				if (this._eventsMessagesDataSet != null)
+				{
+					this._eventsMessagesDataSet.Clear();
+					this.eventsGridControl.SetEventsDataSet(this._eventsMessagesDataSet);
+				}
 				this._eventsMessagesDataSet = null;
-				this.eventsGridControl.Refresh();
 
 				this.FetchLastEventId();
 			}
@@ -345,8 +350,12 @@ namespace tavl
 		{
 			if (AppConfig.Default.TraceEvents)
 			{
+				if (this._eventsMessagesDataSet != null)
+				{
+					this._eventsMessagesDataSet.Clear();
+					this.eventsGridControl.SetEventsDataSet(this._eventsMessagesDataSet);
+				}
 				this._eventsMessagesDataSet = null;
-				this.eventsGridControl.Refresh();
 				this.FetchLastEventId();
 				GetFeatureEvents();
 				// Polls at once for the new client instead of waiting for the next tick.
