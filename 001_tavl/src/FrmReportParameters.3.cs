@@ -179,9 +179,7 @@ namespace tavl
                     // After the server delete, the local override is dropped and the data reread,
                     // so the default value reappears through the merge.
                     parameters.Tables["PARAMETER"].Rows.Remove(row);
-                    parameters.AcceptChanges();
-                    parameters.Merge(this.readData());
-                    parameters.AcceptChanges();
+                    parameters.Merge(this.readData(), true);
                     this.OnParametersChanged();
                 }
             }
