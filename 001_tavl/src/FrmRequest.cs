@@ -202,6 +202,8 @@ namespace tavl
 						}
 					}
 				}
+				// Restores the controls when no query was issued; otherwise waits for completions.
+				EnableOperations(true);
 			}
 			catch (Exception exc)
 			{
@@ -546,6 +548,14 @@ namespace tavl
 
 		protected override void Dispose(bool disposing)
 		{
+			if (disposing)
+			{
+				SessionData.Service.GetClientLastRequestCompleted -= Service_GetClientLastRequestCompleted;
+				SessionData.Service.GetClientLastRequestByObjCompleted -= Service_GetClientLastRequestByObjCompleted;
+				// Queries still pending are no longer waited for.
+				foreach (var state in _pendingOperations)
+					MainForm.Instance.RemoveAsyncOperation(state);
+			}
 			if (disposing && components != null)
 			{
 				components.Dispose();
