@@ -62,6 +62,7 @@ namespace tavl
     private string _selectedCommandName = "";
     private bool _selectAllAfterLoaded;
     private DataRow _previousSelectedCmdRow;
+    private int[] _objectIdsForSmsCmd;
 
     public FrmSendCommand(IEnumerable<int> selectedObjectsIds)
       : this()
@@ -104,7 +105,7 @@ namespace tavl
         return;
       }
 
-      int[] objectIdsForSmsCmd = null;
+      int[] objectIdsForSmsCmd = _objectIdsForSmsCmd;
 
       // Only a command change needs the server list; switching the filter reuses the rows and just
       // re-evaluates visibility.
@@ -118,6 +119,7 @@ namespace tavl
         {
           objectIdsForSmsCmd[count] = (int)objForCmdDS.Tables[0].Rows[count]["ObjectId"];
         }
+        _objectIdsForSmsCmd = objectIdsForSmsCmd;
       }
 
       foreach (DataRow r in objectsDT.Rows)
@@ -407,10 +409,12 @@ namespace tavl
 							throw;
 						}
 					}
-					catch (Exception ex)
-					{
-						log.Error("While sending SMS commands", ex);
-					}
+				}
+				catch (Exception ex)
+				{
+					log.Error("While sending SMS commands", ex);
+					RtlAwareMessageBox.Show(this, "Error while sending SMS commands: " + ex.Message,
+						Properties.Resources.SendCommandDialogCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
 				}
 				finally
 				{
