@@ -49,6 +49,11 @@ namespace tavl
 			: this(driverId)
 		{
 			this.clientId = clientId;
+
+			// The templates were loaded for the default client in this(); load them again for
+			// the given client.
+			smsTemplatesDataTable = null;
+			smsComboBox.DataSource = _SmsTemplates;
 		}
 
 		private delegate void EnableControlsDelegate(bool enable);
@@ -238,13 +243,13 @@ namespace tavl
 		}
 		private string SendSms()
 		{
-			var selectedDriversCount = _SelectedDriversCount;
+			var selectedDriversCount = (int)Invoke(new Func<int>(() => _SelectedDriversCount));
 
 			// \n is replaced before \r is removed, so "a\r\nb" becomes "a b".
-			string message = tbMessages.Text.Substring(0).Replace("\n", " ").Replace("\r", "");
+			string message = ((string)Invoke(new Func<string>(() => tbMessages.Text))).Substring(0).Replace("\n", " ").Replace("\r", "");
 
 			StringBuilder resultBuilder = new StringBuilder();
-			KeyValuePair<string, int>[] selectedDrivers = _SelectedDrivers;
+			KeyValuePair<string, int>[] selectedDrivers = (KeyValuePair<string, int>[])Invoke(new Func<KeyValuePair<string, int>[]>(() => _SelectedDrivers));
 
 			try
 			{
@@ -294,7 +299,23 @@ namespace tavl
 		{
 			SendSMSDelegate del = ar.AsyncState as SendSMSDelegate;
 
-			string result = del.EndInvoke(ar);
+			string result;
+
+			try
+			{
+				result = del.EndInvoke(ar);
+			}
+			catch (Exception)
+			{
+				result = string.Empty;
+
+				ShowResultsMessageBoxDelegate showError = delegate(string details)
+				{
+					XtraMessageBox.Show(this, details, Properties.Resources.WebError);
+				};
+
+				BeginInvoke(showError, new object[] { _WebServiceErrorDetails });
+			}
 
 			if (result.Length > 0)
 			{
