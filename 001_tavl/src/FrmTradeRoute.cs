@@ -169,8 +169,9 @@ namespace tavl
                     else
                     {
                         // Rows.Find needs a primary key on the point-of-sale table and returns
-                        // null for an unknown id, so a stop linked to a missing item throws here.
-                        tradePointRow["TradePointItemName"] = tradePointItems.Rows.Find( tradePointRow["TradePointItemId"] )["Name"];
+                        // null for an unknown id, so a stop linked to a missing item shows no name.
+                        var itemRow = tradePointItems.Rows.Find( tradePointRow["TradePointItemId"] );
+                        tradePointRow["TradePointItemName"] = itemRow == null ? (object)string.Empty : itemRow["Name"];
                     }
                     // Marks the added display value as unchanged so the copied rows carry no
                     // pending edits.
@@ -400,10 +401,9 @@ namespace tavl
                 var index = (int)trawRouteZoneRow["Index"];
                 var selectedRowIndex = dgwRoute.SelectedRows[0].Index;
 
-                // Compares the Index value with the row count, so with gaps the selected stop may
-                // already be last; the lookup below then finds nothing and the method returns
-                // without a call.
-                if( index < dgwRoute.Rows.Count )
+                // Compares the selected grid row position with the row count; if no stop follows,
+                // the lookup below finds nothing and the method returns without a call.
+                if( selectedRowIndex < dgwRoute.Rows.Count - 1 )
                 {
                     // Fallback when no higher Index exists; the DataView picks the nearest higher
                     // Index. Example: indices 0, 2, 5 with 2 selected give nextIndex 5.
@@ -554,7 +554,7 @@ namespace tavl
         private void dgwZones_CellClick( object sender, DataGridViewCellEventArgs e )
         {
             // Column 3 is EditTradePointColumn, the edit image cell.
-            if( e.ColumnIndex == 3 )
+            if( e.ColumnIndex == 3 && e.RowIndex >= 0 )
             {
                 if( dgwZones.Rows[e.RowIndex].DataBoundItem is DataRowView tradeRouteZoneRow )
                 {
