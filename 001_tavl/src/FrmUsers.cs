@@ -188,7 +188,7 @@ namespace tavl
                     {
                         // The handlers ignore sender and args, so passing null is enough for
                         // keyboard shortcuts.
-                        btDelete_Click(null, null);
+                        if (btDelete.Enabled) btDelete_Click(null, null);
                         break;
                     }
                 case System.Windows.Forms.Keys.Enter:
