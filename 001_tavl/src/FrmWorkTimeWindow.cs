@@ -31,6 +31,7 @@ namespace tavl
         internal static readonly ILog logger = LogManager.GetLogger(System.Reflection.MethodBase.GetCurrentMethod().DeclaringType);
         private DataSet workWindowsDs;
         private string[] stationsList;
+        private readonly List<UserState> pendingStates = new List<UserState>();
 
         private System.ComponentModel.IContainer components;
         private System.Windows.Forms.GroupBox grpComplex;
@@ -83,6 +84,7 @@ namespace tavl
                 UserState state = new UserState("ReadRailroadStationsAsync", new object[] { Telleza.Common.Track.TrackData.ClientId });
                 SessionData.Service.ReadRailroadStationsAsync(state);
                 MainForm.Instance.AddAsyncOperation(state);
+                pendingStates.Add(state);
             }
 
             //sets data grid view combobox datasource
@@ -246,6 +248,7 @@ namespace tavl
                 // A null group selection is sent as -1.
                 SessionData.Service.ReadWorkTimeWindowByDateAndGroupAsync(SessionData.ClientContext.User.Id, (cmbGroup.SelectedValue == null) ? -1 : (int)cmbGroup.SelectedValue, Telleza.Common.Track.TrackData.ClientId, dateFrom.Value, state);
                 MainForm.Instance.AddAsyncOperation(state);
+                pendingStates.Add(state);
                 // Controls stay disabled until the read completes, so the date or group cannot
                 // start a second read meanwhile.
                 toggleUI(false);
@@ -293,6 +296,15 @@ namespace tavl
             if (disposing && (components != null))
             {
                 components.Dispose();
+            }
+            if (disposing)
+            {
+                MainForm.Instance.ObjectsForm.ObjectsBindingSourceChanged -= new EventHandler(ObjectsForm_ObjectsBindingSourceChanged);
+                SessionData.Service.ReadRailroadStationsCompleted -= new tavl.WebRef.ReadRailroadStationsCompletedEventHandler(railroadStations_ReadRailroadStationsCompleted);
+                SessionData.Service.ReadWorkTimeWindowByDateAndGroupCompleted -= new tavl.WebRef.ReadWorkTimeWindowByDateAndGroupCompletedEventHandler(workWindows_ReadWorkTimeWindowByDateAndGroupCompleted);
+                // Reads still pending are no longer waited for.
+                foreach (UserState state in pendingStates)
+                    MainForm.Instance.RemoveAsyncOperation(state);
             }
             base.Dispose(disposing);
         }
