@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Globalization;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 
@@ -71,8 +72,8 @@ namespace tavl.GprsCommands
         public override string GetCommandParameter(int profile)
         {
             // Parameter ids are offset by 1000 per profile, e.g. id 12 in profile 2 becomes 2012.
-            // The value is formatted with the current culture, so the decimal separator can vary.
-            return string.Format(" {0} {1}", Id + profile * 1000, Value);
+            // The value is formatted with the invariant culture, so the decimal separator is always a dot.
+            return string.Format(CultureInfo.InvariantCulture, " {0} {1}", Id + profile * 1000, Value);
         }
 
         protected override Control CreateValueControl()
