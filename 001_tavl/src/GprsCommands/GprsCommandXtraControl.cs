@@ -141,7 +141,7 @@ namespace tavl.GprsCommands
                }).ToArray();
          // Each editor fills the next placeholder in the order it was added to the group, so the
          // Add* calls in Initialize must match the {n} order of the format. A null format, as for
-         // "exec" or the commands with no case, yields an empty string, whatever was entered.
+         // the commands with no case, yields an empty string, whatever was entered.
          return string.Format(CultureInfo.InvariantCulture, _paramFormat ?? string.Empty, args);
       }
 
@@ -400,9 +400,9 @@ namespace tavl.GprsCommands
 
             // EXEC
             case "exec":
-               // No format is set here, so GetParameters returns an empty string for this command,
-               // however the text is validated.
+               // The command text is sent after a space.
                AddTextControl(Resources.CommandLabel, ValidateNotBlank(Resources.ValidateExecBlank));
+               _paramFormat = " {0}";
                break;
 
             // SN
