@@ -196,8 +196,8 @@ namespace tavl
                 }
 
                 Debug.Assert(e.Result != null);
-                // Only SoapException is caught here; other errors, including the support-role
-                // rejection, escape this handler and Completed is not set.
+                // Errors here, including the support-role rejection, are caught below so that
+                // Completed is still set.
                 SetContext(Service.CopyClientContext(e.Result));
             }
             catch (SoapException soapException)
@@ -208,6 +208,10 @@ namespace tavl
                 {
                     Program.LogAndShowExeption(soapException);
                 }
+            }
+            catch (Exception ex)
+            {
+                Program.LogAndShowExeption(ex);
             }
 
             Debug.Assert(IsValidLogin || Settings.Default.QuickMode);
