@@ -89,11 +89,15 @@ namespace tavl
 
         public async Task ShowEvents()
         {
+            await SetActiveOperationForm(EventsForm);
             if (GraphsDockPanel.Visibility == DockVisibility.Visible)
             {
                 GraphsDockPanel.Hide();
             }
             EventsDockPanel.ShowDockPanel();
+            // The window hides itself when it stops being the active view (HideEvents, also just
+            // above when it was active already); a panel already shown does not show it again.
+            EventsForm.Show();
             await EventsForm.ShowLocation();
         }
 
