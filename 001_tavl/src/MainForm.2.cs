@@ -50,7 +50,7 @@ namespace tavl
         {
             // Captured before anything else runs, so the scheduler belongs to the UI thread that
             // builds the form; TaskFactory later uses it to put work back on that thread.
-            _scheduler = TaskScheduler.Current;
+            _scheduler = TaskScheduler.FromCurrentSynchronizationContext();
             
             var sw = Stopwatch.StartNew();
             // ribbon localization
