@@ -930,7 +930,7 @@ namespace tavl
                 case "No Data":
                     filterDataFromBarEditItem.Visibility = BarItemVisibility.OnlyInRuntime;
                     filterDataToBarEditItem.Visibility = BarItemVisibility.OnlyInRuntime;
-                    filterDataChannelBarSubItem.Visibility = BarItemVisibility.Never;
+                    filterDataChannelBarSubItem.Visibility = BarItemVisibility.OnlyInRuntime;
                     filterDataTypeBarSubItem.Visibility = BarItemVisibility.Never;
                     filterDataOutgoingBarCheckItem.Visibility = BarItemVisibility.Never;
                     filterDataMessageCountBarEditItem.Visibility = BarItemVisibility.Never;
