@@ -234,7 +234,7 @@ namespace tavl {
 			// 
 			// saveFileCSV
 			// 
-			this.saveFileCSV.CheckFileExists = true;
+			this.saveFileCSV.CheckFileExists = false;
 			this.saveFileCSV.DefaultExt = "csv";
 			// 
 			// mainRibbonControl
