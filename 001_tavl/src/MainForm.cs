@@ -335,10 +335,11 @@ namespace tavl
             {
                 using (IEnumerator<UserState> enumerator = asyncOperationsUserStates.GetEnumerator())
                 {
-                    while (enumerator.Current != null && enumerator.MoveNext() && enumerator.Current.BackgroundTask)
+                    bool hasNext;
+                    while ((hasNext = enumerator.MoveNext()) && enumerator.Current.BackgroundTask)
                     {
                     }
-                    if (enumerator.Current != null && !enumerator.Current.BackgroundTask)
+                    if (hasNext && enumerator.Current != null && !enumerator.Current.BackgroundTask)
                     {
                         // A pending foreground request shows an indeterminate marquee, because its
                         // completion percentage is not known.
