@@ -469,8 +469,9 @@ namespace tavl.Mapping {
             .Where(r => {
               var value = r.Field<long?>("RFID");
               // A null RFID compares as 0 in GetValueOrDefault, so HasValue is what excludes null
-              // ids. Field<DateTime> throws if RfidRemoveTime is null on a row whose RFID matches.
-              return value.GetValueOrDefault() == rfid && value.HasValue && r.Field<DateTime>("RfidRemoveTime") > gpsTime;
+              // ids. A null RfidRemoveTime counts as a current assignment.
+              var removeTime = r.Field<DateTime?>("RfidRemoveTime");
+              return value.GetValueOrDefault() == rfid && value.HasValue && (!removeTime.HasValue || removeTime.Value > gpsTime);
             })
             .Select(r => r.Field<string>("Name"))
             .FirstOrDefault();
@@ -481,7 +482,7 @@ namespace tavl.Mapping {
     public static string GetObjectPushpinDetails(DataRow objectRow) {
       var messageId = objectRow.Field<long?>(@"MessageId") ?? -1;
       var objectId = objectRow.Field<int?>(@"ObjectId") ?? -1;
-      var gpsTime = (DateTime)objectRow["DateTime"];
+      var gpsTime = objectRow.Field<DateTime?>("DateTime") ?? new DateTime(2000, 01, 01);
       var rfidInfo = objectRow.Table.Columns.Contains(@"RFID") ? GetRfidInfo(objectRow["RFID"], gpsTime) : string.Empty;
       rfidInfo = string.IsNullOrEmpty(rfidInfo) ? string.Empty : string.Concat("\n", rfidInfo);
 
@@ -551,8 +552,7 @@ namespace tavl.Mapping {
       // be joined without empty lines.
       pins = pins.Length > 0 ? string.Concat("\n", pins) : pins;
 
-      // A null DateTime falls back to 2000-01-01. The gpsTime cast earlier already requires a
-      // non-null value, though.
+      // A null DateTime falls back to 2000-01-01, the same as gpsTime earlier.
       var dateTime = objectRow.Field<DateTime?>("DateTime") ?? new DateTime(2000, 01, 01);
       var speed = objectRow.Field<int?>(@"Speed") ?? 255;
 
