@@ -370,6 +370,7 @@ namespace tavl.Mapping
         private int _currentTrackLineId = -1;
 
         private readonly Dictionary<int, List<CachedAddress>> _cachedAddressList = new Dictionary<int, List<CachedAddress>>();
+        private readonly object _cachedAddressLock = new object();
         /// <summary>
         /// Numeric id of the reverse-geocoding source; RevGeocodingSource casts it to that enum.
         /// </summary>
@@ -419,8 +420,11 @@ namespace tavl.Mapping
         {
             _currentRevGeoSourceId = revGeoSourceId;
 
-            if (!_cachedAddressList.ContainsKey(_currentRevGeoSourceId))
-                _cachedAddressList.Add(_currentRevGeoSourceId, new List<CachedAddress>());
+            lock (_cachedAddressLock)
+            {
+                if (!_cachedAddressList.ContainsKey(_currentRevGeoSourceId))
+                    _cachedAddressList.Add(_currentRevGeoSourceId, new List<CachedAddress>());
+            }
 
             foreach (IInterMap map in GetAllMaps())
             {
@@ -1508,10 +1512,14 @@ namespace tavl.Mapping
         {
             var cAddressNew = new CachedAddress(lon, lat);
 
-            if (!_cachedAddressList.ContainsKey(revGeoSourceId))
-                _cachedAddressList[revGeoSourceId] = new List<CachedAddress>();
+            CachedAddress cached;
+            lock (_cachedAddressLock)
+            {
+                if (!_cachedAddressList.ContainsKey(revGeoSourceId))
+                    _cachedAddressList[revGeoSourceId] = new List<CachedAddress>();
 
-            var cached = _cachedAddressList[revGeoSourceId].Find(ca => ca.Equals(cAddressNew));
+                cached = _cachedAddressList[revGeoSourceId].Find(ca => ca.Equals(cAddressNew));
+            }
             if (cached != null)
             {
                 return cached.Address;
@@ -1535,7 +1543,10 @@ namespace tavl.Mapping
                 cAddressNew.Address = Jalterex.Mapping.Properties.Resources.NotFound;
 
             // The cache list only grows, and the lookup is a linear search.
-            _cachedAddressList[revGeoSourceId].Add(cAddressNew);
+            lock (_cachedAddressLock)
+            {
+                _cachedAddressList[revGeoSourceId].Add(cAddressNew);
+            }
 
             return cAddressNew.Address;
         }
