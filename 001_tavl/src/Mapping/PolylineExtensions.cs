@@ -43,6 +43,9 @@ namespace tavl.Mapping
                 }
             }
 
+            if (lastSegment != null)
+                newLineSegmentCollection.Add(lastSegment);
+
             // The input polyline is changed in place and also returned.
             polyline.LineSegmentCollection = newLineSegmentCollection;
             return polyline;
