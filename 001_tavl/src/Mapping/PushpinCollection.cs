@@ -144,6 +144,7 @@ namespace tavl.Mapping
                 Dictionary<IInterMap, int> ids = item.Value;
 
                 int id = Interlocked.Increment(ref _lastPushpinId);
+                pushpin.Tag = id; // Set the pushpin tag, so we can access the pushpin buildInfo on the map mousedown event.
                 _pushpins.Add(id, ids);
                 wentToTask.Add(pushpin, id);
             }
