@@ -385,12 +385,8 @@ namespace tavl
 			configRows = configurationDataSet.Tables["ConfigurationValue"].Select(string.Format(CultureInfo.InvariantCulture, "StatusId = {0} AND ID = {1} AND ProfileId = {2} AND ConfigurationId = {3}",
 				 statusId, FM4OperatorsListParameterId, profileId, configurationId));
 
-			// When no operators-list value is stored for this profile, no rows are added at all
-			// and the grid stays empty.
-			if (configRows.Length == 0)
-			{
-				return;
-			}
+			// When no operators-list value is stored for this profile, the code list is empty
+			// and every operator starts unticked.
 			if (configRows != null && configRows.Length > 0)
 			{
 				mobileOpCodesString = configRows[0]["ParameterValue"].ToString();
