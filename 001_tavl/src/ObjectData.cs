@@ -258,8 +258,9 @@ namespace tavl
 
             if (e.Error != null)
             {
-                // Rethrowing means subscribers are not notified for a failed request.
-                throw e.Error;
+                // Subscribers receive the error through the event args, with a null row.
+                OnGetObjectInfoCompleted(null, e);
+                return;
             }
 
             if (e.Cancelled)
