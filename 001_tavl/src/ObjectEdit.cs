@@ -193,6 +193,7 @@ namespace tavl
                 // the finally block restores it even when a call throws.
                 saveButton.Enabled = false;
 
+                BindingContext[ObjectTable].EndCurrentEdit();
                 var ds = new DataSet { Locale = System.Globalization.CultureInfo.InvariantCulture };
                 ds.Tables.Add(ObjectTable);
 
