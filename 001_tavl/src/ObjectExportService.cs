@@ -20,6 +20,7 @@ public sealed class ObjectExportService {
 
 	private readonly ConcurrentDictionary<int, DataSet> _resultSets = new ConcurrentDictionary<int, DataSet>();
 	private readonly ConcurrentDictionary<int, string> _pendingExportFileNames = new ConcurrentDictionary<int, string>();
+	private readonly ConcurrentDictionary<object, int> _pendingRequests = new ConcurrentDictionary<object, int>();
 
 	private ObjectExportService()
 	{
@@ -64,6 +65,7 @@ public sealed class ObjectExportService {
 			// The earlier ones are never written.
 			_pendingExportFileNames.AddOrUpdate(clientId, fileName, (_, f) => fileName);
 			var userState = new UserState("ObjectExportService.Export", new object[] { clientId, fileName });
+			_pendingRequests[userState] = clientId;
 			SessionData.Service.GetClientObjectsExtAsync(clientId, true, userState);
 			return;
 		}
@@ -217,9 +219,20 @@ public sealed class ObjectExportService {
 	private void OnGetClientObjectsExtCompleted(object sender, WebRef.GetClientObjectsExtCompletedEventArgs e)
 	{
 		MainForm.Instance.RemoveAsyncOperation(e.UserState);
+		int requestedClientId = 0;
+		var requested = e.UserState != null && _pendingRequests.TryRemove(e.UserState, out requestedClientId);
 		if (e.Error != null)
 		{
-			throw e.Error;
+			Log.ErrorFormat("GetClientObjectsExtCompleted: {0}", e.Error);
+			if (requested)
+			{
+				string pendingFileName;
+				_pendingExportFileNames.TryRemove(requestedClientId, out pendingFileName);
+				OperationsExtensions.Stop(Operations.ObjectExport);
+				ControlExtensions.BeginInvoke(MainForm.Instance, new Action(() =>
+					XtraMessageBox.Show(MainForm.Instance, Properties.Resources.ObjectExportError, Properties.Resources.Error, MessageBoxButtons.OK, MessageBoxIcon.Hand)));
+			}
+			return;
 		}
 
 		if (e.Cancelled)
