@@ -186,8 +186,8 @@ namespace tavl.ObjectSettings
                 // This line throws if the load has not finished or has failed, because _dataSet is
                 // still null. The form then stays open and the exception is only logged.
                 await Update(_objectId, _dataSet.Tables["ObjectSettings"].Copy());
-                // Reached only when Update completes. The static Update catches and logs its own
-                // errors, so the form closes even if the server call failed.
+                // Reached only when Update completes. The static Update logs and rethrows its
+                // errors, so the form stays open if the server call failed.
                 Close();
             }
             catch (Exception ex)
@@ -241,6 +241,7 @@ namespace tavl.ObjectSettings
             {
                 // log
                 Log.Error(ex);
+                throw;
             }
         }
     }
