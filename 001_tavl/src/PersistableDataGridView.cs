@@ -182,12 +182,12 @@ namespace tavl
 			// Reloading applies the edited layout to the live columns.
 			this.LoadComponentSettings();
 			// ZoneColumnAdded fires only for objectsDataGridView when Zone was hidden, is now
-			// visible, and the first row's Zone cell is empty; a null cell value would throw here.
+			// visible, and the first row's Zone cell is empty; a null cell value counts as empty.
 			if (Name != "objectsDataGridView"
 			    || zoneVisibility
 			    || !Columns["Zone"].Visible
 			    || Rows.Count <= 0
-			    || Rows[0].Cells["Zone"].Value.ToString() != "")
+			    || Convert.ToString(Rows[0].Cells["Zone"].Value) != "")
 			{
 				return;
 			}
