@@ -357,7 +357,7 @@ namespace tavl.Routing {
       if (CanRemove) {
         _routeStops.Remove(stop);
       }
-      else {
+      else if (stop != null) {
         stop.Name = string.Empty;
       }
 
@@ -698,6 +698,11 @@ namespace tavl.Routing {
     /// </summary>
     public void SearchRoute() {
       ClearPolyline();
+
+      if (RouteStops.Count == 0) {
+        InvalidateProperties();
+        return;
+      }
 
       var first = RouteStops.First();
       var last = RouteStops.Last();
