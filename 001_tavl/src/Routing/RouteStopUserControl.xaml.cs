@@ -21,6 +21,7 @@ namespace tavl.Routing
 
         private readonly Query _query = new Query();
         private bool _startDragging;
+        private IDisposable _subscription;
 
         public RouteStopUserControl()
         {
@@ -118,6 +119,11 @@ namespace tavl.Routing
         private void OnDataContextChanged(object sender,
             DependencyPropertyChangedEventArgs e)
         {
+            if (_subscription != null)
+            {
+                _subscription.Dispose();
+                _subscription = null;
+            }
             var stop = e.NewValue as RouteStop;
             if (stop != null)
             {
@@ -138,9 +144,9 @@ namespace tavl.Routing
                 var o = from query in queries
                         from result in search(query)
                         select result;
-                // The subscription is never disposed, so every stop this control was bound to
-                // keeps triggering searches.
-                o.ObserveOnDispatcher().Subscribe(OnSearchDone);
+                // The subscription is disposed when the data context changes, so only the stop
+                // currently bound triggers searches.
+                _subscription = o.ObserveOnDispatcher().Subscribe(OnSearchDone);
             }
         }
 
