@@ -45,21 +45,22 @@ namespace tavl
                                            });
             }
 
-            // The handler is removed again only after it finds a matching completion source, so
-            // the subscription lasts until one completes.
-            service.GetAddressFromCoordinatesCompleted += OnGetAddressFromCoordinatesCompletedCompleted;
+            // Each call subscribes its own handler, which ignores other calls' completions and is
+            // removed again once its own completion arrives.
+            Action<object, GetAddressFromCoordinatesCompletedEventArgs> handler = null;
+            handler = (sender, e) => {
+                if (!ReferenceEquals(e.UserState, completionSource)) return;
+                service.GetAddressFromCoordinatesCompleted -= handler.Invoke;
+                OnGetAddressFromCoordinatesCompletedCompleted(sender, e);
+            };
+            service.GetAddressFromCoordinatesCompleted += handler.Invoke;
             service.GetAddressFromCoordinatesAsync(clientId, loginId, lon, lat, revGeoSourceId, completionSource);
             return completionSource.Task;
         }
 
         private static void OnGetAddressFromCoordinatesCompletedCompleted(object sender, GetAddressFromCoordinatesCompletedEventArgs e)
         {
-            if (!e.Resolve(x => x.Result)) return;
-
-            var service = sender as Service;
-            if (service != null) {
-                service.GetAddressFromCoordinatesCompleted -= OnGetAddressFromCoordinatesCompletedCompleted;
-            }
+            e.Resolve(x => x.Result);
         }
 
         private static bool Resolve<TAsyncCompletedEventArgs, TResult>(this TAsyncCompletedEventArgs e, Func<TAsyncCompletedEventArgs, TResult> resultSelector) where TAsyncCompletedEventArgs : AsyncCompletedEventArgs {
