@@ -27,7 +27,7 @@ namespace tavl {
 
 		private void okButton_Click(object sender, EventArgs e) {
 			// Runs the Validating handlers, so an empty comment stops the insert here.
-			if (this.ValidateChildren()) {
+			if (this.ValidateChildren() && serviceTypeComboBox.SelectedValue != null) {
 				setBusyStatus(true);
 				var userState = new UserState();
 				SessionData.Service.InsertServiceStatusAsync(((int)serviceTypeComboBox.SelectedValue), (int)objectRow["ObjectId"], commentTextBox.Text, userState);
@@ -108,6 +108,10 @@ namespace tavl {
 		protected override void Dispose(bool disposing) {
 			if (disposing && components != null) {
 				components.Dispose();
+			}
+			if (disposing) {
+				SessionData.Service.ReadServiceStatusTypeListCompleted -= Service_ReadServiceStatusTypeListCompleted;
+				SessionData.Service.InsertServiceStatusCompleted -= Service_InsertServiceStatusCompleted;
 			}
 			base.Dispose(disposing);
 		}
