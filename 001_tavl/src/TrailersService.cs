@@ -302,6 +302,11 @@ namespace tavl
         // First object id is trailer id, second - object id, taken from the latest state of each object.
         private static IDictionary<int, int?> GetTrailerToObjectMap()
         {
+            if (MainForm.Instance.ObjectsForm.LastObjectMessages == null)
+            {
+                return new Dictionary<int, int?>();
+            }
+
             return _trailerToObjectMap ?? (_trailerToObjectMap = BuildTrailerToObjectMap());
         }
 
@@ -325,6 +330,11 @@ namespace tavl
         // First object id is object id, second - trailer id, taken from the latest state of each object.
         private static IDictionary<int, int> GetObjectToTrailerMap()
         {
+            if (MainForm.Instance.ObjectsForm.LastObjectMessages == null)
+            {
+                return new Dictionary<int, int>();
+            }
+
             return _objectToTrailerMap ?? (_objectToTrailerMap = BuildObjectToTrailerMap());
         }
 
