@@ -42,6 +42,10 @@ namespace tavl.UserControls
                         DialogResult = DialogResult.OK;
                         Close();
                     }
+                    else
+                    {
+                        DialogResult = DialogResult.Retry;
+                    }
                 }
                 else
                 {
@@ -55,6 +59,7 @@ namespace tavl.UserControls
             {
                 // Errors are only logged; the user gets no message.
                 MainForm.Log.Error(ex);                
+                DialogResult = DialogResult.Retry;
             }
         }
 
