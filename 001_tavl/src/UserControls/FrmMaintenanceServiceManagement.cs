@@ -68,6 +68,13 @@ namespace tavl.UserControls
         /// both the grid columns and the rows from the returned DataSet.
         /// </summary>
         private void Service_GetClientMaintenanceServicesCompleted(object sender, WebRef.GetClientMaintenanceServicesCompletedEventArgs e) {
+            if (e.Cancelled)
+                return;
+            if (e.Error != null) {
+                XtraMessageBox.Show(this, e.Error.Message);
+                return;
+            }
+
             DataSet result = e.Result;
             // The key is set only when the server sent a MaintenanceServiceObject table.
             // GetMaintenanceServiceObjectDictionary still reads that table unconditionally.
