@@ -34,6 +34,7 @@ namespace tavl.UserControls
         protected LayoutControl mainLayoutControl;
         protected LayoutControlGroup mainLayoutControlGroup;
         private BarButtonItem resetBarButtonItem;
+        private bool statusResetPending;
 
         protected FrmMaintenanceServiceObjectBase()
         {
@@ -129,7 +130,7 @@ namespace tavl.UserControls
 
         /// <summary>
         /// In create mode the plan is built from the editors and inserted. In edit mode an update
-        /// is sent only when a limit changed. If a server call throws, DialogResult is not set and
+        /// is sent only when a limit changed or the status was reset. If a server call throws, DialogResult is not set and
         /// the dialog stays open.
         /// </summary>
         private void saveBarButtonItem_ItemClick(object sender, ItemClickEventArgs e)
@@ -193,17 +194,19 @@ namespace tavl.UserControls
         }
 
         /// <summary>
-        /// True when either stored tick value differs from the value now in the editors.
+        /// True when the status was reset or either stored tick value differs from the value now in the editors.
         /// </summary>
         protected bool IsUpdateRequired()
         {
-            return MaintenanceServiceObject.AlarmLimit != GetAlarmLimit()
+            return statusResetPending
+                   || MaintenanceServiceObject.AlarmLimit != GetAlarmLimit()
                    || MaintenanceServiceObject.ExpirationLimit != GetExpirationLimit();
         }
 
         private void resetBarButtonItem_ItemClick(object sender, ItemClickEventArgs e)
         {
             Reset();
+            statusResetPending = true;
         }
 
         /// <summary>
