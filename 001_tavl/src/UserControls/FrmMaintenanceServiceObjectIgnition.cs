@@ -128,12 +128,12 @@ namespace tavl.UserControls
         {
             // Hours times ticks per hour. For example, 10 hours gives 360,000,000,000 ticks. The
             // spin MaxValue keeps the product within a long.
-            return Convert.ToInt64((decimal) _alarmLimitSpinEdit.EditValue) * _oneHourInTicks;
+            return Convert.ToInt64(_alarmLimitSpinEdit.EditValue) * _oneHourInTicks;
         }
 
         protected override long GetExpirationLimit()
         {
-            return Convert.ToInt64((decimal) _expirationLimitSpinEdit.EditValue) * _oneHourInTicks;
+            return Convert.ToInt64(_expirationLimitSpinEdit.EditValue) * _oneHourInTicks;
         }
 
         protected override DateTime GetDateCreated()
