@@ -225,13 +225,13 @@ namespace tavl.UserControls
                 }
 
                 // Limits are set in meters. Convert to kilometers.
-                var alarmLimitKm = displayUnits.DisplayUnitsFromKm(this.MaintenanceServiceObject.AlarmLimit > 0 ? this.MaintenanceServiceObject.AlarmLimit / 1000 : 0);
+                var alarmLimitKm = displayUnits.DisplayUnitsFromKm(this.MaintenanceServiceObject.AlarmLimit > 0 ? this.MaintenanceServiceObject.AlarmLimit / 1000d : 0);
                 // The value is rounded to a whole number because the spin edit is integer-only
                 // (IsFloatValue = false).
                 this._alarmLimitSpinEdit.EditValue = Math.Round(alarmLimitKm, 0);
 
                 // Limits are set in meters. Convert to kilometers.
-                var expirationLimitKm = displayUnits.DisplayUnitsFromKm(this.MaintenanceServiceObject.ExpirationLimit > 0 ? this.MaintenanceServiceObject.ExpirationLimit / 1000 : 0);
+                var expirationLimitKm = displayUnits.DisplayUnitsFromKm(this.MaintenanceServiceObject.ExpirationLimit > 0 ? this.MaintenanceServiceObject.ExpirationLimit / 1000d : 0);
                 this._expirationLimitSpinEdit.EditValue = Math.Round(expirationLimitKm, 0);
             }
         }
@@ -241,9 +241,8 @@ namespace tavl.UserControls
             var displayUnits = AppConfig.CurrentDisplayUnitsConverter;
             var alarmLimit = Convert.ToInt64(this._alarmLimitSpinEdit.EditValue);
             var alarmLimitKm = displayUnits.KmFromDisplayUnits(alarmLimit);
-            // The cast drops any fractional kilometer before scaling to meters, so 2.7 km is
-            // stored as 2000 m, not 2700 m.
-            var alarmLimitM = (long)alarmLimitKm * 1000;
+            // Kilometers are scaled to meters before the cast, so 2.7 km is stored as 2700 m.
+            var alarmLimitM = (long)Math.Round(alarmLimitKm * 1000);
             return alarmLimitM;
         }
 
@@ -252,7 +251,7 @@ namespace tavl.UserControls
             var displayUnits = AppConfig.CurrentDisplayUnitsConverter;
             var expirationLimit = Convert.ToInt64(this._expirationLimitSpinEdit.EditValue);
             var expirationLimitKm = displayUnits.KmFromDisplayUnits(expirationLimit);
-            var expirationLimitM = (long)expirationLimitKm * 1000;
+            var expirationLimitM = (long)Math.Round(expirationLimitKm * 1000);
             return expirationLimitM;
         }
 
