@@ -69,6 +69,9 @@ namespace tavl.UserControls
 				}
 				catch (Exception err)
 				{
+					_refreshing = false;
+					EnableRefresh(true);
+					Operations.ReceivingObjectData.Stop();
 					Program.LogAndShowExeption(err);
 				}
 			}
