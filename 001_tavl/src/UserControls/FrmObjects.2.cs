@@ -272,8 +272,12 @@ namespace tavl.UserControls
                     unknown.Add(Obj["Number"].ToString());
                     continue;
                 }
-                if (Convert.ToInt16(signalStrength) <= 0 ||
-                    ((Convert.ToInt16(deviceStatus) & (UInt16)DeviceStatusCameraNoth) == 0D))
+                int signalValue;
+                int statusValue;
+                if (!int.TryParse(signalStrength, out signalValue) ||
+                    !int.TryParse(deviceStatus, out statusValue) ||
+                    signalValue <= 0 ||
+                    ((statusValue & (UInt16)DeviceStatusCameraNoth) == 0D))
                 {
                     unknown.Add(Obj["Number"].ToString());
                     continue;
