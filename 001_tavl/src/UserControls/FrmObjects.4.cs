@@ -228,10 +228,9 @@ namespace tavl.UserControls
                         }
                     }
 
-                    // A row that holds any non-null value is dropped from the diff here, whether
-                    // or not it was flagged as removed. Only rows whose values are all DBNull stay
-                    // in diffTable after this loop.
-                    if (false == row.ItemArray.All(x => x is DBNull))
+                    // A row flagged as removed is dropped from the diff here. Only changed rows
+                    // stay in diffTable after this loop.
+                    if ((int)row["Removed"] == 1)
                     {
                         diffTable.Rows.Remove(row);
                     }
@@ -258,7 +257,7 @@ namespace tavl.UserControls
                             // Keeps the Activity value from the existing row, because the whole
                             // ItemArray copy below would otherwise replace it with the value from
                             // the diff.
-                            if (_objectsTable.Rows[i]["Activity"] != null)
+                            if (!(_objectsTable.Rows[i]["Activity"] is DBNull))
                                 item["Activity"] = Convert.ToInt32(_objectsTable.Rows[i]["Activity"]);
                             // Overwrites every column of the matched row. The column counts of
                             // both tables must match, or the assignment throws.
