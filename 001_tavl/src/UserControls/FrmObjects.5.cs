@@ -425,16 +425,17 @@ namespace tavl.UserControls
 						{
 							// An empty Data cell becomes a null byte array instead of a failing
 							// cast.
-							var data = msgTbl.Rows[0]["Data"].ToString() == ""
+							var msgRow = msgTbl.Rows.Find(row["MessageId"]);
+							var data = msgRow["Data"].ToString() == ""
 								? null
-								: (ByteArray)msgTbl.Rows[0]["Data"];
+								: (ByteArray)msgRow["Data"];
 							var newVin = VinHandlerHelper.HandleVin(
 								objId,
 								(string)row["VIN"],
 								(string)row["Manufacturer"],
 								(string)row["Number"],
-								(byte?)msgTbl.Rows[0]["Proto"],
-								(DateTime?)msgTbl.Rows[0]["DateTime"],
+								(byte?)msgRow["Proto"],
+								(DateTime?)msgRow["DateTime"],
 								data,
 								(bool)row["RemoveLastDigitWhenParsing"]);
 							if ((bool)row["SwapToDriverId"])
@@ -921,7 +922,7 @@ namespace tavl.UserControls
             bool hasFailedAlarm = false;
 
             // Only a completed call that is not cancelled can report an error here. A cancelled
-            // call still continues and adds e.Result.
+            // or failed call adds no alarms.
             if (e.Cancelled == false)
 			{
 			    if (e.Error != null)
@@ -943,11 +944,16 @@ namespace tavl.UserControls
                 userState.Data.ErrorMessage = e.Error != null ? e.Error.Message : string.Empty;
             }
             MainForm.Instance.SetInfoStatusStrip(most_recent_alarm_message, Color.Blue);
+            // The request has ended, whatever its outcome: a pending one shows a marquee.
+            MainForm.Instance.RemoveAsyncOperation(userState);
 
 		    // The flag is set again around the update so that alarm actions and nested refreshes
 		    // are blocked while alarms are merged.
 		    _refreshing = true;
-			await AddAlarms(e.Result);
+			if (!e.Cancelled && e.Error == null)
+				await AddAlarms(e.Result);
+			else
+				Operations.ReceivingObjectData.Stop();
 			await Task.Yield();
 			if (RefreshObjectsAfterRefreshAlarms && AppConfig.Default.AlarmEventRefreshEnabled)
 			{
