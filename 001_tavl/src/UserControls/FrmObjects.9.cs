@@ -41,11 +41,10 @@ namespace tavl.UserControls
 		#region Async, simple methods
 		private async Task ObjectsGridView_FocusedRowChangedAsync(object sender, FocusedRowChangedEventArgs e)
 		{
-			// Row 0 has no row above it, so nothing is selected for it; otherwise the row above
-			// the focused one is selected.
-			if (objectsGridView.FocusedRowHandle > 0)
+			// The focused data row is selected.
+			if (objectsGridView.FocusedRowHandle >= 0)
 			{
-				int rowNumber = objectsGridView.GetDataSourceRowIndex(objectsGridView.FocusedRowHandle - 1);
+				int rowNumber = objectsGridView.GetDataSourceRowIndex(objectsGridView.FocusedRowHandle);
 				await SelectObject(rowNumber);
 			}
 		}
