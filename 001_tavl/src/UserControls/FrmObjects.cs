@@ -478,6 +478,7 @@ namespace tavl.UserControls
                 }
                 _currentChanged = false;
                 _objectsBindingSource.ResetCurrentItem();
+                objectsGridView.RowClick -= objectsGridView_RowClick;
                 objectsGridView.RowClick += objectsGridView_RowClick;
             });
         }
