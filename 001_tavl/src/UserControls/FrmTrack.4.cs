@@ -168,8 +168,10 @@ namespace tavl.UserControls
             }
 
             // The formatter gets the whole source row, so it can format one cell using other
-            // columns. A null result falls back to "-".
-            e.DisplayText = TrackDataFormatter.Format(dataTable, dataColumn, dataTable.Rows[e.ListSourceRowIndex], e.Value) ?? "-";
+            // columns; outside a data row (a negative index, as for filter popup values) it gets
+            // none. A null result falls back to "-".
+            var dataRow = e.ListSourceRowIndex >= 0 ? dataTable.Rows[e.ListSourceRowIndex] : null;
+            e.DisplayText = TrackDataFormatter.Format(dataTable, dataColumn, dataRow, e.Value) ?? "-";
         }
 
         
