@@ -138,7 +138,14 @@ namespace tavl.UserControls
                 return;
             }
             _isGeneratingReport = true;
-            await RefreshData();
+            try
+            {
+                await RefreshData();
+            }
+            finally
+            {
+                _isGeneratingReport = false;
+            }
         }
 
         private async Task ShowGraph()
