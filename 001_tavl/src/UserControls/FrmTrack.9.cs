@@ -5,6 +5,7 @@ using System.Data;
 using System.Drawing;
 using System.IO;
 using System.IO.Compression;
+using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Threading.Tasks;
 using System.Windows;
@@ -136,7 +137,7 @@ namespace tavl.UserControls
                 using (var memoryStream = new MemoryStream(e.Result))
                 using (var zipStream = new GZipStream(memoryStream, CompressionMode.Decompress))
                 {
-                    var bf = new BinaryFormatter();
+                    var bf = new BinaryFormatter { Binder = new TrackDataSetBinder() };
                     var result = (DataSet)bf.Deserialize(zipStream);
                     TrackType = "Advanced";
                     await Bind(result);
@@ -240,6 +241,24 @@ namespace tavl.UserControls
 			else
 			{
 				TrackBindingSourceCurrentChanged = false;
+			}
+		}
+
+		private sealed class TrackDataSetBinder : SerializationBinder
+		{
+			public override Type BindToType(string assemblyName, string typeName)
+			{
+				var type = Type.GetType(typeName + ", " + assemblyName, false);
+				var element = type;
+				while (element != null && element.IsArray)
+					element = element.GetElementType();
+				if (element == null || !(element.Assembly == typeof(DataSet).Assembly || element.IsPrimitive
+					|| element == typeof(string) || element == typeof(object) || element == typeof(decimal)
+					|| element == typeof(DateTime) || element == typeof(TimeSpan) || element == typeof(Guid)
+					|| element == typeof(System.Version) || element == typeof(System.Collections.Hashtable)
+					|| element == typeof(System.Collections.ArrayList) || element == typeof(System.Collections.BitArray)))
+					throw new SerializationException("Unexpected type in track data: " + typeName);
+				return type;
 			}
 		}
 		#endregion private Methods
