@@ -215,7 +215,10 @@ namespace tavl.UserControls
                     // With no message data there is nothing to query. EnableOperations(false) has
                     // already run at this point.
                     if (MainForm.Instance.ObjectsForm.LastObjectMessages == null)
+                    {
+                        EnableOperations(true);
                         return;
+                    }
 
                     var dsv = new DataView(MainForm.Instance.ObjectsForm.LastObjectMessages.Tables["Object"]);
                     foreach (DataRow clientRow in MainForm.Instance.ClientDataTable.Rows)
@@ -235,6 +238,7 @@ namespace tavl.UserControls
                             _pendingOperations.Add(state);
                         }
                     }
+                    EnableOperations(true);
                 }
             }
             catch (Exception ex)
