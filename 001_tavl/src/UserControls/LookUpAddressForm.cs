@@ -436,7 +436,7 @@ namespace tavl.UserControls
       // one throttle. A burst of these within one second gives a single save, made one second
       // after the last event.
       var observables = Observable.Merge(Observable.Merge(AddMyLocationObs, RenameMyPlaceObs), dockPanelObs);
-      observables.Throttle(TimeSpan.FromSeconds(1)).Subscribe(x => SaveLocationsToService());
+      observables.Throttle(TimeSpan.FromSeconds(1)).ObserveOn(this).Subscribe(x => SaveLocationsToService());
     }
 
     private async void OnVisibilityChanged(object sender, VisibilityChangedEventArgs e)
