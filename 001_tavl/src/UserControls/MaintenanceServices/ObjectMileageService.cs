@@ -87,8 +87,7 @@ namespace tavl.UserControls.MaintenanceServices
             {
                 if (e.Error != null)
                 {
-                    // Rethrown so that SOAP faults reach the catch below; any other exception type
-                    // escapes the handler.
+                    // Rethrown so that the catches below report it through ErrorReceived.
                     throw e.Error;
                 }
                 else if (e.Cancelled)
@@ -105,6 +104,10 @@ namespace tavl.UserControls.MaintenanceServices
                 var parsedError = Telleza.SoapUtilities.SoapExceptionParser.ExtractError(error);
                 var eventArgs = new ErrorMessageEventArgs(parsedError.ErrorMessage);
                 OnErrorReceived(eventArgs);
+            }
+            catch (Exception error)
+            {
+                OnErrorReceived(new ErrorMessageEventArgs(error.Message));
             }
         }
 
@@ -149,6 +152,10 @@ namespace tavl.UserControls.MaintenanceServices
                 var eventArgs = new ErrorMessageEventArgs(parsedError.ErrorMessage);
                 OnErrorReceived(eventArgs);
             }
+            catch (Exception error)
+            {
+                OnErrorReceived(new ErrorMessageEventArgs(error.Message));
+            }
         }
 
         public override void GetMileageAsync(int objectId)
@@ -189,6 +196,10 @@ namespace tavl.UserControls.MaintenanceServices
                 var parsedError = Telleza.SoapUtilities.SoapExceptionParser.ExtractError(error);
                 var eventArgs = new ErrorMessageEventArgs(parsedError.ErrorMessage);
                 OnErrorReceived(eventArgs);
+            }
+            catch (Exception error)
+            {
+                OnErrorReceived(new ErrorMessageEventArgs(error.Message));
             }
         }
 
