@@ -23,7 +23,12 @@ namespace tavl.UserControls.MaintenanceServices
             {
                 if (e.Error != null)
                 {
-                    // Cancellation isn't checked; only SOAP faults are turned into ErrorReceived.
+                    // Cancellation isn't checked; errors other than SOAP faults are reported by their message.
+                    if (!(e.Error is System.Web.Services.Protocols.SoapException))
+                    {
+                        OnErrorReceived(new ErrorMessageEventArgs(e.Error.Message));
+                        return;
+                    }
                     throw e.Error;
                 }
 
