@@ -742,7 +742,7 @@ namespace tavl.UserControls
                 sendsimpleButton.Enabled = false;
 
                 // SendSms runs on a thread-pool thread through the delegate's BeginInvoke. The
-                // driver controls and the send button stay disabled until OnShowResultsMessageBox
+                // driver controls and the send button stay disabled until SendSmsCallback
                 // re-enables them on the UI thread.
                 SendSmsDelegate taskHandler = SendSms;
                 taskHandler.BeginInvoke(SendSmsCallback, taskHandler);
@@ -767,7 +767,8 @@ namespace tavl.UserControls
         {
             // Line breaks are flattened to spaces so the text goes out as one line. "\r\n" becomes
             // a single space, because the "\n" is replaced before the "\r" is dropped.
-            var message = smsTextmemoEdit.Text.Substring(0).Replace("\n", " ").Replace("\r", "");
+            var message = ((string) Invoke(new Func<string>(() => smsTextmemoEdit.Text.Substring(0))))
+                .Replace("\n", " ").Replace("\r", "");
             var results = new StringBuilder();
 
             try
@@ -791,7 +792,7 @@ namespace tavl.UserControls
             }
             catch (System.Web.Services.Protocols.SoapException soapException)
             {
-                sendsimpleButton.Enabled = true;
+                BeginInvoke(new Action(() => sendsimpleButton.Enabled = true));
 
                 var soapError = Telleza.SoapUtilities.SoapExceptionParser.ExtractError(soapException);
 
@@ -816,17 +817,27 @@ namespace tavl.UserControls
         private delegate void ShowResultsMessageBoxDelegate(string results);
 
         /// <summary>
-        /// Runs on the thread-pool thread. EndInvoke rethrows any exception SendSms let escape. An
-        /// empty result shows no box, and in that case nothing re-enables the driver controls.
+        /// Runs on the thread-pool thread. Any exception SendSms let escape is logged and treated
+        /// as an empty result. An empty result shows no box and only re-enables the driver controls.
         /// </summary>
         private void SendSmsCallback(IAsyncResult ar)
         {
             var taskHandler = (SendSmsDelegate) ar.AsyncState;
 
-            var resultMessage = taskHandler.EndInvoke(ar);
+            string resultMessage;
+            try
+            {
+                resultMessage = taskHandler.EndInvoke(ar);
+            }
+            catch (Exception exception)
+            {
+                Log.Error("SendSms()", exception);
+                resultMessage = string.Empty;
+            }
 
             if (resultMessage.Length <= 0)
             {
+                BeginInvoke(new Action(() => EnableDriverControls(true)));
                 return;
             }
 
