@@ -42,10 +42,18 @@ namespace tavl.UserControls.Track
         }
 
         /// <summary>
-        /// Reassigned by RefreshSources without a change notification. Only SelectedGroup notifies
-        /// bindings.
+        /// Reassigned by RefreshSources, which notifies bindings of the new list.
         /// </summary>
-        public IList<TrackColoringGroup> Groups { get; set; }
+        private IList<TrackColoringGroup> _groups;
+        public IList<TrackColoringGroup> Groups
+        {
+            get { return _groups; }
+            set
+            {
+                _groups = value;
+                OnPropertyChanged();
+            }
+        }
 
         private TrackColoringGroup _coloringGroup;
         public TrackColoringGroup SelectedGroup
