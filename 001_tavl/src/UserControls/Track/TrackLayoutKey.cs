@@ -27,21 +27,21 @@ namespace tavl.UserControls.Track
 		}
 
 		/// <summary>
-		/// Accepts only text with exactly three "_"-separated parts. The first must be an integer
-		/// and the third a TrackType name. The middle part is not read.
+		/// Accepts only text with two or three "_"-separated parts. The first must be an integer
+		/// and the last a TrackType name. With three parts the middle part is not read.
 		/// </summary>
 		public static bool TryParse(string value, out TrackLayoutKey key)
 		{
 			key = null;
 
 			var separated = value.Split(new string[] { Separator }, StringSplitOptions.None);
-			if (separated.Length != 3) return false;
+			if (separated.Length != 2 && separated.Length != 3) return false;
 
 			int clientId;
 			if (!int.TryParse(separated[0], NumberStyles.Integer, CultureInfo.InvariantCulture, out clientId)) return false;
 
 			TrackType type;
-			if (!Enum.TryParse(separated[2], out type)) return false;
+			if (!Enum.TryParse(separated[separated.Length - 1], out type)) return false;
 
 			key = new TrackLayoutKey(clientId, type);
 			return true;
