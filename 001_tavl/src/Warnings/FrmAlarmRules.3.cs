@@ -147,13 +147,13 @@ namespace tavl.Warnings
         /// <param name="e"> </param>
         private void FrmAlarmRules_FormClosing(object sender, FormClosingEventArgs e)
         {
-            CheckForChangesAndSave();
+            e.Cancel = !CheckForChangesAndSave() && !_isSaved;
         }
 
         private bool CheckForChangesAndSave()
         {
-            // Returning true means the caller may go on. It returns false only when the user
-            // declined and the changes were rolled back.
+            // Returning true means the caller may go on. It returns false when the user
+            // declined and the changes were rolled back, or when the save failed.
             if (!_frmAlarmRulesDataSet.HasChanges() || _isSaved)
             {
                 return true;
@@ -172,13 +172,15 @@ namespace tavl.Warnings
                 }
                 catch (Exception ex)
                 {
-                    // A failed save is only logged, and the method still returns true below.
-                    // Closing the form or moving to another row therefore goes ahead even though
-                    // the save failed.
+                    // A failed save is logged and the changes stay marked as unsaved, so the
+                    // user is asked again and closing the form is held back.
                     if (Log.IsDebugEnabled)
                     {
                         Log.DebugFormat("CheckForChangesAndSave(): {0}", ex);
                     }
+
+                    _isSaved = false;
+                    return false;
                 }
             }
             else
