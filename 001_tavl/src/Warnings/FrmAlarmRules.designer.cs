@@ -67,8 +67,8 @@ namespace tavl.Warnings
             }
 
             _groupDataSet = groupDataSet;
-            groupDataSet.Tables["Group"].Columns["GroupId"].AllowDBNull = true;
             groupDataSet.Tables["Group"].PrimaryKey = new[] { groupDataSet.Tables["Group"].Columns["GroupId"] };
+            groupDataSet.Tables["Group"].Columns["GroupId"].AllowDBNull = true;
 
             if (UserRights.GetInstance().CanAccessObjectsWithOutGroups())
             {
@@ -95,7 +95,7 @@ namespace tavl.Warnings
                 _groupBindingSource.RaiseListChangedEvents = true;
             }
 
-            groupBarEditItem.EditValue = groupRepositoryItemLookUpEdit.GetDataSourceValue("GroupId", 0);
+            groupBarEditItem.EditValue = groupRepositoryItemLookUpEdit.GetDataSourceValue("GroupId", _groupBindingSource.Position);
 
             OnSelectedGroupChanged(new SelectedGroupChangedEventArgs(groupBarEditItem.EditValue as int?));
         }
