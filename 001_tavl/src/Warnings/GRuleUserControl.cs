@@ -83,9 +83,9 @@ namespace tavl.Warnings
                 // The grid binds to the composed table, not to the link table directly.
                 mainDataGridView.DataSource = _dataSource.ComposedBindingSource;
 
-                CheckListAssigned();
-
                 Frozen = false;
+
+                CheckListAssigned();
             }
         }
 
@@ -129,9 +129,9 @@ namespace tavl.Warnings
                 selectAllButton.Enabled        = !value;
                 clearSelectionButton.Enabled   = !value;
                 includeAllCheckEdit.Enabled    = !value;
-                // When frozen, the grid turns read-only only if include-all is on. Unfrozen, it is
+                // When frozen, the grid is read-only. Unfrozen, it is
                 // always editable.
-                mainDataGridView.ReadOnly      = value && includeAllCheckEdit.Checked;
+                mainDataGridView.ReadOnly      = value;
             }
         }
 
@@ -332,7 +332,7 @@ namespace tavl.Warnings
             // The rule is switched to an explicit list and rebuilt first. Setting each checkbox
             // then fires OnCellValueChanged, which adds a link per row. Without AllowChange only
             // the list mode changes.
-            mainDataGridView.ReadOnly           = true;
+            mainDataGridView.ReadOnly           = false;
             _dataSource.AssignedList            = true; //assignes(deletes) every element from lists datatable
             _dataSource.PolulateList();
 
@@ -465,7 +465,7 @@ namespace tavl.Warnings
         /// </summary>
         private void CheckListAssigned()
         {
-            if (Frozen)
+            if (Frozen || _dataSource == null)
             {
                 return;
             }
