@@ -635,12 +635,12 @@ namespace tavl.Warnings
             _warningRecipientBindingSource.Filter = newFormula + " OR WarningRecipientId IS NULL"; // WarningRecipients without client (console)
             _warningPolicyBindingSource.Filter = newFormula;
 
-            // Reads the filtered column items, so the default for new rows follows the selected
-            // group. With no visible policy, the previous default stays.
-            if (_warningPolicyColumn.Items.Count > 0)
+            // Reads the filtered policy binding source, so the default for new rows follows the
+            // selected group. With no visible policy, the previous default stays.
+            if (_warningPolicyBindingSource.Count > 0)
             {
                 // assign default policy
-                var defaultRow = (DataRowView)_warningPolicyColumn.Items[0];
+                var defaultRow = (DataRowView)_warningPolicyBindingSource[0];
                 // Row[0] is taken to be WarningPolicyId, so this depends on the column order
                 // returned by the service.
                 _warnPolicyIdDefault = (int)defaultRow.Row[0];
