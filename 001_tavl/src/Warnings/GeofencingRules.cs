@@ -190,7 +190,8 @@ namespace tavl.Warnings
         {
             // Max of the id column, plus one. For ids 3 and 7 the next id is 8. An empty table
             // gives null and so 1. Ids are only unique within the loaded data.
-            var max = dataTable.AsEnumerable().Max(row => row[rowIdColumn]);
+            var max = dataTable.AsEnumerable().Max(row => row.RowState == DataRowState.Deleted
+                ? row[rowIdColumn, DataRowVersion.Original] : row[rowIdColumn]);
             return max != null ? (int) max + 1 : 1;
         }
 
@@ -737,6 +738,11 @@ namespace tavl.Warnings
                 var notVisibleobjectsRows = _objectsDataTable.Select(string.Format("NOT {0}", objects.RowFilter));
                 foreach (var objectRow in notVisibleobjectsRows)
                 {
+                    if (_objectsDataTable.Select(string.Format("({0}) AND ObjectId = {1}",
+                            objects.RowFilter, objectRow["ObjectId"])).Length > 0)
+                    {
+                        continue;
+                    }
                     // Rows.Find looks up by primary key, so the values must be in key order:
                     // object id first, then rule id.
                     var existingRow = _rulesDataSet.Tables["GRULEOBJECT"].Rows.Find(new[] 
@@ -869,7 +875,8 @@ namespace tavl.Warnings
         }
 
         private void OnNewToolStripMenuItemClick(object sender, EventArgs e) {
-            var dataTable = _geoRulesBindingSource.DataSource as DataTable;
+            var dataView = _geoRulesBindingSource.DataSource as DataView;
+            var dataTable = dataView != null ? dataView.Table : _geoRulesBindingSource.DataSource as DataTable;
             if (dataTable == null)
             {
                 return;
