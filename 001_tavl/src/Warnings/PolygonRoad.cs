@@ -166,14 +166,14 @@ namespace tavl.Warnings {
                                     double b1 = y2 + diameter - k1 * (x2 - diameter * 2);
                                 
                                     double b2 = y2 + diameter - k2 * (x2 - diameter * 2);
-                                    result1[ind1++] = GetIntersectionNorm(k1, b1, k2, b2);
+                                    result1[ind1++] = k1 == k2 ? new GpsLocation(y2 + diameter, x2 - diameter * 2) : GetIntersectionNorm(k1, b1, k2, b2);
 
                             
                                     b1 = y2 - (diameter) - k1 * (x2 + (diameter * 2));
                                     b2 = y2  - (diameter) - k2 * (x2  + (diameter*2));
 
 
-                                    result2[ind2-- - 1] = GetIntersectionNorm(k1, b1, k2, b2);
+                                    result2[ind2-- - 1] = k1 == k2 ? new GpsLocation(y2 - diameter, x2 + diameter * 2) : GetIntersectionNorm(k1, b1, k2, b2);
 
 
 
@@ -188,11 +188,11 @@ namespace tavl.Warnings {
                                 {
                                     double b1 = y2 - diameter - k1 * (x2 + diameter * 2);
                                     double b2 = y2 - diameter - k2 * (x2 + diameter * 2);
-                                    result1[ind1++] = GetIntersectionNorm(k1, b1, k2, b2);
+                                    result1[ind1++] = k1 == k2 ? new GpsLocation(y2 - diameter, x2 + diameter * 2) : GetIntersectionNorm(k1, b1, k2, b2);
 
                                     b1 = y2 + diameter - k1 * (x2 - diameter * 2);
                                     b2 = y2 + diameter - k2 * (x2 - diameter * 2);
-                                    result2[ind2-- -1] = GetIntersectionNorm(k1, b1, k2, b2);
+                                    result2[ind2-- -1] = k1 == k2 ? new GpsLocation(y2 + diameter, x2 - diameter * 2) : GetIntersectionNorm(k1, b1, k2, b2);
                                 }
 
                                 else
@@ -403,14 +403,14 @@ namespace tavl.Warnings {
                                 {
                                     double b1 = y2 - diameter - k1 * (x2 - diameter * 2);
                                     double b2 = y2 - diameter - k2 * (x2 - diameter * 2);
-                                    result1[ind1++] = GetIntersectionNorm(k1, b1, k2, b2);
+                                    result1[ind1++] = k1 == k2 ? new GpsLocation(y2 - diameter, x2 - diameter * 2) : GetIntersectionNorm(k1, b1, k2, b2);
 
 
                                     b1 = y2 + diameter - k1 * (x2 + diameter * 2);
                                     b2 = y2 + diameter - k2 * (x2 + diameter * 2);
 
 
-                                    result2[ind2-- - 1] = GetIntersectionNorm(k1, b1, k2, b2);
+                                    result2[ind2-- - 1] = k1 == k2 ? new GpsLocation(y2 + diameter, x2 + diameter * 2) : GetIntersectionNorm(k1, b1, k2, b2);
                                 }
                             }
                             else if (x3 - x2 > 0 && y3 - y2 < 0)
@@ -419,11 +419,11 @@ namespace tavl.Warnings {
                                 {
                                     double b1 = y2 + diameter - k1 * (x2 + diameter * 2);
                                     double b2 = y2 + diameter - k2 * (x2 + diameter * 2);
-                                    result1[ind1++] = GetIntersectionNorm(k1, b1, k2, b2);
+                                    result1[ind1++] = k1 == k2 ? new GpsLocation(y2 + diameter, x2 + diameter * 2) : GetIntersectionNorm(k1, b1, k2, b2);
 
                                     b1 = y2 - diameter - k1 * (x2 - diameter * 2);
                                     b2 = y2 - diameter - k2 * (x2 - diameter * 2);
-                                    result2[ind2-- - 1] = GetIntersectionNorm(k1, b1, k2, b2);
+                                    result2[ind2-- - 1] = k1 == k2 ? new GpsLocation(y2 - diameter, x2 - diameter * 2) : GetIntersectionNorm(k1, b1, k2, b2);
                                 }
                                 else
                                 {
@@ -702,11 +702,11 @@ namespace tavl.Warnings {
                                     {
                                        
                                             double b2 = y2 - diameter - k2 * (x2 + diameter * 2);
-                                            result1[ind1++] = GetIntersectionVer(x2 + diameter * 2, k2, b2);
+                                            result1[ind1++] = GetIntersectionVer(x2 - diameter * 2, k2, b2);
 
 
                                             b2 = y2 + diameter - k2 * (x2 - diameter * 2);
-                                            result2[ind2-- - 1] = GetIntersectionVer(x2 - diameter * 2, k2, b2);
+                                            result2[ind2-- - 1] = GetIntersectionVer(x2 + diameter * 2, k2, b2);
                                     }
 
                                     else if (x3 - x2 > 0 && y3 - y2 > 0)
@@ -714,11 +714,11 @@ namespace tavl.Warnings {
                                             
 
                                             double b2 = y2 + diameter - k2 * (x2 - diameter * 2);
-                                            result1[ind1++] = GetIntersectionVer(x2 + diameter * 2, k2, b2);
+                                            result1[ind1++] = GetIntersectionVer(x2 - diameter * 2, k2, b2);
 
 
                                             b2 = y2 - diameter - k2 * (x2 + diameter * 2);
-                                            result2[ind2-- - 1] = GetIntersectionVer(x2 - diameter * 2, k2, b2);
+                                            result2[ind2-- - 1] = GetIntersectionVer(x2 + diameter * 2, k2, b2);
                                     }
 
                                 }
@@ -729,21 +729,21 @@ namespace tavl.Warnings {
                                     {
                                            
                                             double b2 = y2 + diameter - k2 * (x2 + diameter * 2);
-                                            result1[ind1++] = GetIntersectionVer(x2 + diameter * 2, k2, b2);
+                                            result1[ind1++] = GetIntersectionVer(x2 - diameter * 2, k2, b2);
 
 
                                             b2 = y2 - diameter - k2 * (x2 - diameter * 2);
-                                            result2[ind2-- - 1] = GetIntersectionVer(x2 - diameter * 2, k2, b2);
+                                            result2[ind2-- - 1] = GetIntersectionVer(x2 + diameter * 2, k2, b2);
                                     }
                                     else if (x3 - x2 < 0 && y3 - y2 > 0)
                                     {
                                            
                                             double b2 = y2 - diameter - k2 * (x2 - diameter * 2);
-                                            result1[ind1++] = GetIntersectionVer(x2 + diameter * 2, k2, b2);
+                                            result1[ind1++] = GetIntersectionVer(x2 - diameter * 2, k2, b2);
 
 
                                             b2 = y2 + diameter - k2 * (x2 + diameter * 2);
-                                            result2[ind2-- - 1] = GetIntersectionVer(x2 - diameter * 2, k2, b2);
+                                            result2[ind2-- - 1] = GetIntersectionVer(x2 + diameter * 2, k2, b2);
                                     }
                                 }
 
