@@ -72,13 +72,19 @@ namespace tavl.Warnings
 
         /// <summary>
         /// Adds only pairs not already present (same key and value), then refreshes so the total
-        /// and next/last links include them. _current and _counter are not moved.
+        /// and next/last links include them. _current and _counter are not moved unless the list
+        /// was empty, in which case the first pair is shown.
         /// </summary>
         public void AppendList(IEnumerable<KeyValuePair<string, string>> enumerable)
         {
             foreach (var kvp in enumerable)
                 if (!_list.Contains(kvp))
                     _list.AddLast(kvp);
+            if (_current == null)
+            {
+                _current = _list.First;
+                _counter = 1;
+            }
             DisplayCurrent();
         }
 
