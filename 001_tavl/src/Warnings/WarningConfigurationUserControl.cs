@@ -542,18 +542,17 @@ namespace tavl.Warnings
 		private void warningForeColorComboBox_SelectedIndexChanged( object sender, EventArgs e )
 		{
 			string newColor = warningForeColorComboBox.SelectedItem.ToString( );
-			if( subscriptionsTreeView.SelectedNode.Index >= 0 )
+			if( subscriptionsTreeView.SelectedNode.Parent != null && subscriptionsTreeView.SelectedNode.Parent.Parent == null )
 			{
 				subscriptionsTreeView.SelectedNode.ForeColor = Color.FromName( newColor );
 				_dataSet.Tables[ "PARAMETER" ].DefaultView.RowFilter = String.Empty;
 
 				DataView view = _dataSet.Tables[ "PARAMETER" ].DefaultView;
-				// The ParamValue row is matched through the node's Index, but it was created from
-				// the WarningTypeId. The two agree only while deprecated types sort after the
-				// others.
+				// The ParamValue row is matched through the node's Tag, the WarningTypeId it was
+				// created from.
 				view.RowFilter = String.Format( CultureInfo.InvariantCulture, "Name='{0}'",
 					String.Format( CultureInfo.InvariantCulture, Properties.Resources.WarningType_ForeColor,
-					subscriptionsTreeView.SelectedNode.Index ) );
+					( int )subscriptionsTreeView.SelectedNode.Tag ) );
 
 				if( view.Count > 0 )
 				{
@@ -804,7 +803,7 @@ namespace tavl.Warnings
 				else
 				{
 					var subscribedWarningId = _dataSet.Tables[ "SUBSCRIBEDWARNING" ].AsEnumerable( ).Where(
-						t => t.Field<int>( "WarningTypeId" ).Equals( 0 ) ).Select( t => new
+						t => t.RowState != DataRowState.Deleted && t.Field<int>( "WarningTypeId" ).Equals( 0 ) ).Select( t => new
 					{
 						id = t.Field<int>( "SubscribedWarning" )
 					} ).FirstOrDefault( );
