@@ -510,7 +510,14 @@ namespace tavl.Warnings
                 Convert.ToInt32(dataSet.Tables["ConsoleWarning"].Rows[0]["WarningTypeId"]);
             if (warningTypeId == SpecialSymbolWarningTypeId)
             {
-                await AddNotWorkingPushpinOnMap();
+                DataRow warningRow = _warningList != null
+                    ? _warningList.Tables["ConsoleWarning"].Rows.Find(
+                        dataSet.Tables["ConsoleWarning"].Rows[0]["WarningId"])
+                    : null;
+                if (warningRow != null)
+                {
+                    await AddNotWorkingPushpinOnMap(warningRow);
+                }
             }
         }
 
@@ -649,16 +656,15 @@ namespace tavl.Warnings
                 }
                 else
                 {
+                    int currentWarningId = GetCurrentWarningId();
                     ApplyConsoleWarningRelations(ref dataSet);
                     _warningList.Merge(dataSet, false, MissingSchemaAction.AddWithKey);
                     if (_bindingSource != null)
                     {
-                        // New rows are assumed to land before the current row, so the position is
-                        // shifted by the number of new rows to keep the same warning selected. For
-                        // example, position 3 plus 2 new rows gives position 5.
+                        // The position is looked up again by WarningId after the merge, so the
+                        // same warning stays selected wherever the new rows land.
                         _bindingSource.Position =
-                            _bindingSource.Position +
-                            dataSet.Tables["CONSOLEWARNING"].Rows.Count;
+                            _bindingSource.Find("WarningId", currentWarningId);
                     }
                 }
 
@@ -698,14 +704,13 @@ namespace tavl.Warnings
             await AddWarningInfoToMap();
         }
 
-        private async Task AddNotWorkingPushpinOnMap()
+        private async Task AddNotWorkingPushpinOnMap(DataRow warningRow)
         {
-            if (_bindingSource != null && _bindingSource.Current != null &&
-                ((DataRowView) _bindingSource.Current)["MessageId"] != DBNull.Value &&
+            if (warningRow["MessageId"] != DBNull.Value &&
                 _detailsDataSet != null && _detailsDataSet.Tables.Contains("Message"))
             {
                 DataRow messageRow =
-                    _detailsDataSet.Tables["Message"].Rows.Find(((DataRowView) _bindingSource.Current)["MessageId"]);
+                    _detailsDataSet.Tables["Message"].Rows.Find(warningRow["MessageId"]);
                 if (messageRow != null)
                 {
                     // A VectorSpeed of 255 is treated as location not available. The user is told
@@ -720,7 +725,7 @@ namespace tavl.Warnings
                         messageRow, Symbol.Dyn50);
                     if (string.IsNullOrEmpty(pushpin.Title))
                     {
-                        pushpin.Title = ((DataRowView) _bindingSource.Current)["Number"].ToString();
+                        pushpin.Title = warningRow["Number"].ToString();
                     }
 
                     var gpsTime = (DateTime) messageRow["GpsTime"];
@@ -1489,6 +1494,16 @@ namespace tavl.Warnings
                 AppConfig.Default.WarningConsoleDetailsPanelCollapsed =
                     splitContainer.Panel2Collapsed;
                 AppConfig.Default.Save();
+
+                SessionData.Service.GetConsoleWarningsByDateCompleted -=
+                    Service_GetConsoleWarningsByDateCompleted;
+                SessionData.Service.GetConsoleWarningDetailsCompleted -=
+                    Service_GetConsoleWarningDetailsCompleted;
+                SessionData.Service.GetClientConsoleWarningsCompleted -=
+                    Service_GetClientConsoleWarningsCompleted;
+                SessionData.Service.GetWarningConfigurationCompleted -=
+                    Service_GetWarningConfigurationCompleted;
+                MainForm.Instance.SelectedClientChanged -= OnMainFormSelectedClientChanged;
 
                 components.Dispose();
             }
