@@ -110,7 +110,7 @@ namespace tavl.Warnings
                 int wnt = -1;
                 // The value is parsed with the invariant culture so it does not depend on the
                 // user's number format. A value that does not parse is shown unchanged.
-                if (int.TryParse(e.Value.ToString(), NumberStyles.Integer, CultureInfo.InvariantCulture, out wnt)) {
+                if (e.Value != null && int.TryParse(e.Value.ToString(), NumberStyles.Integer, CultureInfo.InvariantCulture, out wnt)) {
                     // Enum.ToObject accepts numbers with no named member, so an unknown code still
                     // reaches the name lookup.
                     WarningNotificationType wnType = (WarningNotificationType)Enum.ToObject(typeof(WarningNotificationType), wnt);
