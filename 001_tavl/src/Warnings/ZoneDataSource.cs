@@ -183,7 +183,12 @@ namespace tavl.Warnings
             {
                 row.Delete();
             }
+            rows = SourceDataSet.Tables["ZoneParameter"].Select(string.Format(CultureInfo.InvariantCulture, "ZoneId = {0}", sourceZoneId));
             SourceDataSet.Merge(zoneSet, false);
+            foreach (DataRow row in rows)
+            {
+                row.Delete();
+            }
         }
 
         public override void Delete(DataRow row)
@@ -619,7 +624,7 @@ namespace tavl.Warnings
         private static ICollection<IGpsLocation> VertexCollectionFromPolygonTable(DataTable polygonTable, int zoneId)
         {
             return polygonTable.Rows.OfType<DataRow>().Where(
-                x => object.Equals(x["ZoneId"], zoneId)).Select(x => new { Order = x.Field<int>("Order"), X = x.Field<double>("X"), Y = x.Field<double>("Y") }).OrderBy(x => x.Order).Select(x => new GpsLocation(x.Y, x.X)).OfType<IGpsLocation>().ToList();
+                x => x.RowState != DataRowState.Deleted && object.Equals(x["ZoneId"], zoneId)).Select(x => new { Order = x.Field<int>("Order"), X = x.Field<double>("X"), Y = x.Field<double>("Y") }).OrderBy(x => x.Order).Select(x => new GpsLocation(x.Y, x.X)).OfType<IGpsLocation>().ToList();
         }
 
         /// <summary>
