@@ -292,7 +292,7 @@ namespace tavl.Warnings
 					// The save runs asynchronously. On success the import operation is stopped in
 					// OnManageGeofencingZonesCompleted, and only exceptions thrown up to this call
 					// are handled by the catch below.
-					SessionData.Service.ManageGeofencingZonesAsync(zonesDataSet);
+					SessionData.Service.ManageGeofencingZonesAsync(zonesDataSet, state);
 				}
 				catch (Exception ex)
 				{
@@ -1238,6 +1238,7 @@ namespace tavl.Warnings
 			}
 
 			MapsManager.Default.GeoFencingZoneEvent -= MapsManager_GeoFencingZoneEvent;
+			SessionData.Service.ManageGeofencingZonesCompleted -= OnManageGeofencingZonesCompleted;
 		}
 
 		private void zoneBindingSource_ListChanged(object sender, ListChangedEventArgs e)
