@@ -235,12 +235,16 @@ namespace tavl.WebRef {
                 if (Log.IsDebugEnabled)
                     Log.DebugFormat("[{0}] InvokeAsync({1}, {2}) failed. Retrying (Retry count remaining: {4}) {3}", stopwatch.Elapsed, methodName, string.Join(", ", parameters), ex, retryCount - 1);
                 // Pause grows by 500 ms per retry already used: with RetryCount 5 the waits are
-                // 1000, 1500, 2000, 2500 ms before attempts 2 to 5. The wait blocks whichever
-                // thread runs this completion callback.
-                System.Threading.Thread.Sleep(1000 + (1000 / 2 * (RetryCount - retryCount)));
+                // 1000, 1500, 2000, 2500 ms before attempts 2 to 5. The wait does not block the
+                // thread; the retry starts afterwards on the current synchronization context.
+                var retryScheduler = System.Threading.SynchronizationContext.Current != null
+                    ? System.Threading.Tasks.TaskScheduler.FromCurrentSynchronizationContext()
+                    : System.Threading.Tasks.TaskScheduler.Default;
                 // The userState passed on here is the same one as before, so CancelAsync with the
                 // caller's id still reaches the retried call.
-                this.InvokeAsync(methodName, parameters, callback, userState, retryCount - 1, stopwatch);
+                System.Threading.Tasks.Task.Delay(1000 + (1000 / 2 * (RetryCount - retryCount))).ContinueWith(
+                    _ => this.InvokeAsync(methodName, parameters, callback, userState, retryCount - 1, stopwatch),
+                    retryScheduler);
                 return;
             }
 
