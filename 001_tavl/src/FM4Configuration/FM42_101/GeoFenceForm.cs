@@ -155,7 +155,19 @@ namespace tavl.FM4Configuration.FM42_101
 				var id = CurrentStatusId;
 				return id == -1 ? ConfigurationStatus.None : (ConfigurationStatus)id;
 			}
-			set { configurationStatusComboBox.SelectedValue = value; }
+			set
+			{
+				// The combo box value is the ConfigurationId, so the configuration row that has the
+				// requested status is selected.
+				if (_configurationDataSet != null)
+				{
+					DataRow[] rows = _configurationDataSet.Tables["STATUS"].Select(string.Format(CultureInfo.InvariantCulture, "StatusId = {0}", (int)value));
+					if (rows.Length > 0)
+					{
+						configurationStatusComboBox.SelectedValue = rows[0]["ConfigurationId"];
+					}
+				}
+			}
 		}
 
 		private int ProfileId
