@@ -267,6 +267,58 @@ namespace Tests.FM4Configuration
             Assert.Equal(changed.OrderBy(v => v), Stored(3).Except(Stored(1)).Select(v => v.Substring(v.IndexOf(':') + 1)).OrderBy(v => v));
         }
 
+        // Issue 71: a reload the server refuses with a fault other than Application (here a session it no longer
+        // knows) is shown, and the editor keeps the configuration it shows (it went on with it and added its
+        // ValidityPeriod column a second time).
+        [Theory]
+        [InlineData("FM10.ConfigurationForm", 24, "CFG-FM10")]
+        [InlineData("FM11.ConfigurationForm", 21, "CAR-301")]
+        [InlineData("FM12.ConfigurationForm", 22, "CFG-FM12")]
+        [InlineData("FM33.ConfigurationForm", 26, "CFG-FM33")]
+        [InlineData("FM34.ConfigurationForm", 25, "CFG-FM34")]
+        [InlineData("FM53.ConfigurationForm", 11, "VAN-1")]
+        [InlineData("FM55.ConfigurationForm", 14, "CFG-FM55")]
+        [InlineData("ON1110.ConfigurationForm", 23, "CFG-ON1110")]
+        public async Task AReloadTheServerRefusesIsShownAndTheEditorKeepsItsConfiguration(string editor, int objectId, string objectNumber)
+        {
+            await LogIn();
+            var constructor = typeof(tavl.FM4Configuration.IConfigurationPanel).Assembly.GetType("tavl.FM4Configuration." + editor, true).GetConstructors()
+                .Single(c => c.GetParameters().Take(2).Select(p => p.ParameterType).SequenceEqual(new[] { typeof(int), typeof(string) }));
+            var shown = new System.Collections.Generic.List<string>();
+            var answer = new Timer { Interval = 300 };
+            answer.Tick += (sender, e) =>
+            {
+                foreach (var box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm" && f.Visible).ToList())
+                {
+                    shown.Add(MainWindow.Field<string>(box, "msgbox_text"));
+                    box.DialogResult = DialogResult.OK;
+                }
+            };
+            using (var form = (Form)constructor.Invoke(new object[] { objectId, objectNumber }
+                .Concat(constructor.GetParameters().Skip(2).Select(p => Activator.CreateInstance(p.ParameterType))).ToArray()))
+            {
+                form.Show();
+                Application.DoEvents();
+                var statuses = MainWindow.Field<DevExpress.XtraGrid.Views.Grid.GridView>(form, "configurationStatusesGridView");
+                int rows = statuses.RowCount;
+                Assert.True(rows > 0);
+                var session = SessionData.Service.SessionHeaderValue;
+                SessionData.Service.SessionHeaderValue = new tavl.WebRef.SessionHeader { SessionID = "ended" };
+                answer.Start();
+                try
+                {
+                    ((Button)Find(form, "updateFromServerButton")).PerformClick();
+                }
+                finally
+                {
+                    answer.Stop();
+                    SessionData.Service.SessionHeaderValue = session;
+                }
+                Assert.Equal(new[] { "Login session is not valid or has expired." }, shown);
+                Assert.Equal(rows, statuses.RowCount);
+            }
+        }
+
         // The editors on ConfigurationXtraFormBase (FM10..FM55, ON1110) save their own way: FM53's
         // System and GPRS tabs (the GPRS one is FM55's panel), spin editors bound on property change;
         // FM55's saved event edited in its events grid, and a pick on a later input of its IO page;
