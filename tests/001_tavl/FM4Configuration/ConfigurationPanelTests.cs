@@ -56,6 +56,27 @@ namespace Tests.FM4Configuration
         }
 
         [Fact]
+        public void AServerPortAbove32767IsShownAndWrittenBackUnchanged()
+        {
+            var table = ConfigurationValues(101, "0", 102, "internet", 103, "user", 104, "secret",
+                105, "10.0.0.1", 106, "50000");
+
+            using (var form = new Form())
+            {
+                var panel = new tavl.FM4Configuration.AT1000.GprsPanel();
+                form.Controls.Add(panel);
+                form.CreateControl();
+
+                panel.PushData(table, -1, -1, 2, 7);
+                Assert.Equal(50000m, ((NumericUpDown)Find(panel, "portNumericUpDown")).Value);
+
+                panel.PullData();
+            }
+
+            Assert.Equal("50000", table.Select("ID = 106").Single()["PARAMETERVALUE"]);
+        }
+
+        [Fact]
         public void ServerPhoneBeyondTheNumberRangeIsRefused()
         {
             using (var panel = new tavl.FM4Configuration.FM12.SmsPanel())
