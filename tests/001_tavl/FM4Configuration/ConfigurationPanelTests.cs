@@ -77,6 +77,29 @@ namespace Tests.FM4Configuration
         }
 
         [Fact]
+        public void TheLowAndHighVoltageLevelsOfACanAutomatAreShownAndWrittenBackInTheirPlaces()
+        {
+            var table = ConfigurationValues(0, "0", 1, "0", 2, "0", 3, "0", 4, "1", 5, "8000", 6, "13000",
+                -800, "60", -799, "0", -798, "0");
+            var original = table.Rows.Cast<DataRow>().Select(r => r["PARAMETERVALUE"]).ToArray();
+
+            using (var form = new Form())
+            {
+                var panel = new tavl.FM4Configuration.FM11.SystemPanel(Telleza.Common.Fm11Modification.Fm11_CAN_Automat_GB_TAM);
+                form.Controls.Add(panel);
+                form.CreateControl();
+
+                panel.PushData(table, -1, -1, 2, 7);
+                Assert.Equal(8000m, ((DevExpress.XtraEditors.SpinEdit)Find(panel, "lowVoltageSpinEdit")).Value);
+                Assert.Equal(13000m, ((DevExpress.XtraEditors.SpinEdit)Find(panel, "highVoltageSpinEdit")).Value);
+
+                panel.PullData();
+            }
+
+            Assert.Equal(original, table.Rows.Cast<DataRow>().Select(r => r["PARAMETERVALUE"]).ToArray());
+        }
+
+        [Fact]
         public void ServerPhoneBeyondTheNumberRangeIsRefused()
         {
             using (var panel = new tavl.FM4Configuration.FM12.SmsPanel())
