@@ -95,6 +95,10 @@ namespace Tests.Jobs
                     boxes.Add(MainWindow.Field<GridView>(dialog, "objectGridView").GridControl.Controls.OfType<DataGridView>().First().Columns["selectedObjectColumn"].GetType().Name);
                     typeof(DataGridView).GetMethod("OnCellMouseDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[]
                         { new DataGridViewCellMouseEventArgs(grid.Columns.Cast<DataGridViewColumn>().First(c => c.Visible).Index, 0, 2, 2, new MouseEventArgs(MouseButtons.Left, 2, 2, 2, 0)) });
+                    // The object filter switched to the other choice and back still lists only the objects whose module knows it.
+                    var filter = MainWindow.Field<DevExpress.XtraEditors.ComboBoxEdit>(dialog, "objectFilterComboBoxEdit");
+                    filter.SelectedIndex = 1 - filter.SelectedIndex;
+                    filter.SelectedIndex = 1 - filter.SelectedIndex;
                     reader.Start();
                     using (Zones.GeofencingAndWarningJobsTests.Answer(DialogResult.OK))
                         MainWindow.Field<DevExpress.XtraEditors.SimpleButton>(dialog, "btSend").PerformClick();
