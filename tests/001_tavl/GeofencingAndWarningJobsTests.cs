@@ -263,6 +263,8 @@ namespace Tests.Zones
                 events.EditingControl.Text = "+37060000000";
                 events.EndEdit();
                 Field<TextBox>(fm1, "txtX1").Text = "25.2";
+                // VAN-1 chosen in the object list meanwhile: the event is still VAN-2's.
+                objects.ObjectsBindingSource.Position = Enumerable.Range(0, objects.ObjectsBindingSource.Count).First(i => (string)((DataRowView)objects.ObjectsBindingSource[i])["Number"] == "VAN-1");
                 using (Answer(DialogResult.Yes))
                     Field<DevExpress.XtraEditors.SimpleButton>(fm1, "btnSave").PerformClick();
 
