@@ -252,6 +252,7 @@ namespace Tests.Jobs
         public void Job22_EachDataQualityFilterShowsTheObjectsItPicks()
         {
             var shown = new Dictionary<string, string[]>();
+            var channelShown = new Dictionary<string, bool>();
             var errors = _window.Run(form =>
             {
                 var objects = MainWindow.Objects(form);
@@ -268,6 +269,8 @@ namespace Tests.Jobs
                 {
                     MainWindow.Pump(() => MainWindow.Field<bool>(objects, "_refreshEnabled") && MainWindow.RunningOperation == null);
                     MainWindow.Field<BarCheckItem>(form, item).Checked = true;
+                    // The channel choice is offered with the filter that reads it (no data).
+                    channelShown[item] = MainWindow.Field<BarSubItem>(form, "filterDataChannelBarSubItem").Visibility != BarItemVisibility.Never;
                     MainWindow.Field<BarEditItem>(form, "filterDataFromBarEditItem").EditValue = from;
                     MainWindow.Field<BarEditItem>(form, "filterDataToBarEditItem").EditValue = to;
                     MainWindow.Field<BarEditItem>(form, "filterDataMessageCountBarEditItem").EditValue = count;
@@ -332,6 +335,9 @@ namespace Tests.Jobs
 
             Assert.Empty(errors);
             Assert.Equal(new[] { "VAN-1" }, shown["filterDataNoDataBarCheckItem"]);
+            Assert.True(channelShown["filterDataNoDataBarCheckItem"]);
+            Assert.False(channelShown["filterDataNoSmsBarCheckItem"]);
+            Assert.False(channelShown["filterDataLessDataBarCheckItem"]);
             Assert.Equal(new[] { "VAN-1", "VAN-2" }, shown["filterDataNoSmsBarCheckItem"]);
             Assert.Equal(new[] { "VAN-2" }, shown["filterDataLessDataBarCheckItem"]);
             Assert.Equal(new[] { "VAN-1" }, shown["filterObjectListBarButtonItem"]);
