@@ -149,6 +149,51 @@ namespace Tests.Jobs
             Assert.Equal(DBNull.Value, removed);
         }
 
+        // Job 58 in miles: VAN-1's by-mileage service (column 3) created with limits of 3 miles keeps
+        // them: stored as 4828 m (3 miles, not the whole kilometres of 4000 m) and shown again as 3.
+        [Fact]
+        public void Job58_AServiceByMileageInMilesKeepsTheLimitsEntered()
+        {
+            MaintenanceServiceObjectModel saved = null;
+            object shown = null;
+            var system = tavl.AppConfig.Default.MeasurementSystem;
+            var errors = _window.Run(form =>
+            {
+                var item = MainWindow.Field<BarButtonItem>(form, "maintenanceServiceBarButtonItem");
+                item.PerformClick();
+                var management = (FrmMaintenanceServiceManagement)form.GetType().GetProperty("MaintenanceServiceManagementForm").GetValue(form);
+                var view = MainWindow.Field<GridView>(management, "gridViewMaintenanceService");
+                MainWindow.Pump(() => view.RowCount == 2);
+                var service = (MaintenanceServiceModel)view.Columns["3"].Tag;
+                try
+                {
+                    tavl.AppConfig.Default.MeasurementSystem = global::Jalterex.Globalization.MeasurementSystem.Imperial;
+                    using (var dialog = FrmMaintenanceServiceObjectFactory.CreateFrmMaintenanceServiceObject(11, service, null))
+                    {
+                        MainWindow.Field<DevExpress.XtraEditors.SpinEdit>(dialog, "_alarmLimitSpinEdit").EditValue = 3m;
+                        MainWindow.Field<DevExpress.XtraEditors.SpinEdit>(dialog, "_expirationLimitSpinEdit").EditValue = 3m;
+                        Invoke(dialog, "saveBarButtonItem_ItemClick", null, null);
+                        saved = dialog.MaintenanceServiceObject;
+                    }
+                    // The edit dialog of the saved service, as the list opens it.
+                    using (var dialog = FrmMaintenanceServiceObjectFactory.CreateFrmMaintenanceServiceObject(11, service, saved))
+                        shown = MainWindow.Field<DevExpress.XtraEditors.SpinEdit>(dialog, "_alarmLimitSpinEdit").EditValue;
+                }
+                finally
+                {
+                    tavl.AppConfig.Default.MeasurementSystem = system;
+                    if (saved != null)
+                        SessionData.Service.DeleteMaintenanceServiceObject(saved.MaintenanceServiceObjectId);
+                    item.PerformClick();
+                }
+            });
+
+            Assert.Empty(errors);
+            Assert.Equal(4828, saved.AlarmLimit);
+            Assert.Equal(4828, saved.ExpirationLimit);
+            Assert.Equal(3.0, Convert.ToDouble(shown));
+        }
+
         [Fact]
         public void Job68_ExtraTrackingIsStartedForTheSelectedObjectAndStopped()
         {
