@@ -99,6 +99,31 @@ namespace Tests.Zones
                 source.Position = source.Find("Name", "Block");
                 using (Answer(DialogResult.Yes))
                     Click(explorer, "bindingNavigatorDeleteItem");
+
+                // A polygon zone of type road drawn on the map (the map's event as its page raises
+                // it): its polyline runs straight up and right through one point, then straight up
+                // and left through another. The corridor's corners there lie on its edges, not NaN.
+                Click(explorer, "bindingNavigatorAddNewItem");
+                MainWindow.Field<ComboBox>(explorer, "typeComboBox").SelectedValue = (short)2;
+                MainWindow.Field<ComboBox>(explorer, "polyTypeComboBox").SelectedValue = (int)PolygonType.Road;
+                Type(MainWindow.Field<TextBox>(explorer, "nameTextBox"), "Avenue");
+                var table = explorer.DataSource.SourceDataSet.Tables["PolygonZone"];
+                int before = table.Rows.Count;
+                Func<double, double, global::Jalterex.Gps.IGpsLocation> at = (lat, lon) => new global::Jalterex.Gps.GpsLocation(lat, lon);
+                var line = new[] { at(54, 25), at(54.5, 25.5), at(55, 26), at(55.5, 25.5), at(56, 25) }.ToList();
+                Call(explorer, "MapsManager_GeoFencingZoneEvent", null, new global::Jalterex.Mapping.GeoFenceZoneSelectedEventArgs(line, global::Jalterex.Mapping.GeoFenceZoneType.Polygon));
+                MainWindow.Pump(() => table.Rows.Count == before + 10, 10);
+                Click(explorer, "saveToolStripButton");
+                zones = new ZoneDataSource();
+                zones.ReadDataByClient(TrackData.ClientId, true);
+                var avenue = zones.SourceDataSet.Tables["Zone"].AsEnumerable().Single(r => (string)r["Name"] == "Avenue")["ZoneId"];
+                var corners = zones.SourceDataSet.Tables["PolygonZone"].AsEnumerable().Where(r => r["ZoneId"].Equals(avenue))
+                    .SelectMany(r => new[] { Convert.ToDouble(r["X"]), Convert.ToDouble(r["Y"]) }).ToArray();
+                source.Position = source.Find("Name", "Avenue");
+                using (Answer(DialogResult.Yes))
+                    Click(explorer, "bindingNavigatorDeleteItem");
+                Assert.Equal(20, corners.Length);
+                Assert.DoesNotContain(corners, double.IsNaN);
             });
         }
 
