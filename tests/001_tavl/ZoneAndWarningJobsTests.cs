@@ -163,6 +163,7 @@ namespace Tests.Zones
             var path = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xml");
             var names = new[] { "Exported 1", "Exported 2" };
             var texts = new System.Collections.Generic.List<string>();
+            int left = -1;
             // The client's other zones are disabled meanwhile, so the export holds the two only (an
             // import refuses the names the client has).
             var others = SessionData.Service.GetClientGeofencingZones(TrackData.ClientId).Tables["Zone"].AsEnumerable().Where(r => r.Field<bool>("Enabled")).Select(r => r.Field<int>("ZoneId")).ToList();
@@ -213,12 +214,17 @@ namespace Tests.Zones
                         Click(explorer, "bindingNavigatorDeleteItem");
                 }
                 Assert.Empty(ServerNames<ZoneDataSource>("Zone").Intersect(names));
+                // The main window's requests in progress (a foreground one keeps its progress bar running).
+                Func<UserState[]> requests = () => MainWindow.Field<System.Collections.IEnumerable>(main, "asyncOperationsUserStates").Cast<UserState>().Where(x => !x.BackgroundTask).ToArray();
+                var earlier = requests();
                 using (Answer(DialogResult.OK, texts))
                 {
                     Click(explorer, "importToolStripButton");
                     MainWindow.Pump(() => texts.Count > 0 || ServerNames<ZoneDataSource>("Zone").Intersect(names).Count() == 2 && MainWindow.RunningOperation == null);
                 }
                 typer.Stop();
+                MainWindow.Pump(() => !requests().Except(earlier).Any(), 10);
+                left = requests().Except(earlier).Count();
             });
             enable(true);
             var zones = SessionData.Service.GetClientGeofencingZones(TrackData.ClientId).Tables["Zone"].AsEnumerable().Where(r => names.Contains(r.Field<string>("Name"))).ToList();
@@ -229,6 +235,8 @@ namespace Tests.Zones
             Assert.Empty(errors);
             Assert.Empty(texts);
             Assert.Equal(names, zones.Select(r => r.Field<string>("Name")).OrderBy(x => x));
+            // The import's request is no longer counted as running once it is done.
+            Assert.Equal(0, left);
         }
 
         static System.Collections.Generic.IEnumerable<Control> Descendants(Control control)
