@@ -233,7 +233,7 @@ namespace tavl.FM4Configuration.FM11
             Regex regex
                 = new Regex(
                 @"(?<enabled>\d),(?<telephoneIndex>\d+),(?<smsText>.*)",
-                RegexOptions.Compiled | RegexOptions.CultureInvariant);
+                RegexOptions.Compiled | RegexOptions.CultureInvariant | RegexOptions.Singleline);
             _bindingSource = null;
 
             _dataTable.Clear();
