@@ -243,7 +243,7 @@ namespace tavl.FM4Configuration.FM10
             var statusParametrRegex =
                 new Regex(
                     @"(?<enabled>\d),(?<telephoneIndex>\d+),(?<smsText>.*)",
-                    RegexOptions.Compiled | RegexOptions.CultureInvariant);
+                    RegexOptions.Compiled | RegexOptions.CultureInvariant | RegexOptions.Singleline);
 
             // The binding source is cleared before building. If parsing fails below, it stays
             // null, so SetDataBindings adds no bindings and the focus handler and PullData do
