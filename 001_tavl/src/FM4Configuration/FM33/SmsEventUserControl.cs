@@ -211,7 +211,8 @@ namespace tavl.FM4Configuration.FM33
             Regex SmsRule = new Regex(
                 @"(?<enabled>\d),(?<telephoneIndex>\d+),(?<smsText>.*)",
                 RegexOptions.Compiled |
-                RegexOptions.CultureInvariant);
+                RegexOptions.CultureInvariant |
+                RegexOptions.Singleline);
 
             _bindingSource = null;
             // The table is cleared first so a rebuild does not add a second set of 15 rows.
