@@ -231,7 +231,7 @@ namespace tavl.FM4Configuration.ON1110
             // Stored value format is "enabled,numberIndex,text", e.g. "1,2,Speeding" gives enabled
             // 1, number index 2, text "Speeding". Only one digit is accepted for enabled, and the
             // text may contain commas because the last group takes the rest.
-            Regex smsEventRegex = new Regex(@"(?<enabled>\d),(?<telephoneIndex>\d+),(?<smsText>.*)", RegexOptions.CultureInvariant | RegexOptions.Compiled);
+            Regex smsEventRegex = new Regex(@"(?<enabled>\d),(?<telephoneIndex>\d+),(?<smsText>.*)", RegexOptions.CultureInvariant | RegexOptions.Compiled | RegexOptions.Singleline);
 
             // Cleared first so a failed rebuild leaves no stale source that PullData or the focus
             // handler could write through.
