@@ -800,7 +800,7 @@ namespace tavl.FM4Configuration.FM33
         private bool CreateNewBindingSource()
         {
             //Create regular expression to parse sms event strings
-            System.Text.RegularExpressions.Regex regex = new System.Text.RegularExpressions.Regex("(?<enabled>\\d),(?<telephoneIndex>\\d+),(?<smsText>.*)", System.Text.RegularExpressions.RegexOptions.Compiled | System.Text.RegularExpressions.RegexOptions.CultureInvariant);
+            System.Text.RegularExpressions.Regex regex = new System.Text.RegularExpressions.Regex("(?<enabled>\\d),(?<telephoneIndex>\\d+),(?<smsText>.*)", System.Text.RegularExpressions.RegexOptions.Compiled | System.Text.RegularExpressions.RegexOptions.CultureInvariant | System.Text.RegularExpressions.RegexOptions.Singleline);
 
             //Initialize data
             this.BindingSource = null;
