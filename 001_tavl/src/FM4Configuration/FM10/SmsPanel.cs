@@ -150,7 +150,7 @@ namespace tavl.FM4Configuration.FM10
 			SetCurrentStatusParameterValue(SmsPassPropId, r[SmsPassPropName], Telleza.Common.ConfigurationParameterCategory.Setting);
 			SetCurrentStatusParameterValue(OnIncomingCallId, r[OnIncomingCallName], Telleza.Common.ConfigurationParameterCategory.Setting);
 
-			var number = (string)r[SmsServerPhonePropName];
+			var number = r[SmsServerPhonePropName] as string ?? string.Empty;
 			// The value written back never contains '+'. "+4912" is stored as "4912".
 			number = number.Replace("+", "");
 			SetCurrentStatusParameterValue(SmsServerPhonePropId, number, Telleza.Common.ConfigurationParameterCategory.Setting);
@@ -367,9 +367,10 @@ namespace tavl.FM4Configuration.FM10
 
 			var match = PhoneNumberRegex.Match(str);
 
-			// Empty cells are accepted. Setting ErrorText only shows the message next to the cell.
+			// Empty cells are accepted. Any other text that fails the pattern is refused.
 			if (str.Length > 0 && !match.Success)
 			{
+				e.Valid = false;
 				e.ErrorText = "Entered phone number does not meet the standard";
 			}
 		}
