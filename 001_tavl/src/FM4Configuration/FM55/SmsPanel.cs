@@ -318,7 +318,10 @@ namespace tavl.FM4Configuration.FM55
             // An empty number is accepted. Any other value that fails the pattern is rejected with
             // this message.
             if (value.Length > 0 && !match.Success)
+            {
+                e.Valid = false;
                 e.ErrorText = @"Entered phone number does not meet the standard";
+            }
         }
 
         /// <summary> 
