@@ -353,12 +353,13 @@ namespace tavl.FM4Configuration.FM34
     private void authPhoneNumbersGridView_ValidatingEditor(object sender, DevExpress.XtraEditors.Controls.BaseContainerValidateEditorEventArgs e)
     {
       // An empty cell passes. A non-empty cell that fails the pattern gets an error text set on
-      // the event.
+      // the event and is refused.
       string s = e.Value.ToString();
       var match = PhoneNumberRegex.Match(s);
 
       if (s.Length > 0 && !match.Success)
       {
+        e.Valid = false;
         e.ErrorText = "Entered phone number does not meet the standard";
       }
     }
