@@ -105,13 +105,23 @@ namespace Tests.Jobs
             using (var form = new CommandListForm(11, "VAN-1"))
             {
                 // As SetData binds the list; then the Data cell's editor as the grid asks for it.
+                // A second command like the first, but its device answered no data, gets no button.
+                var commands = answers[0].Tables["Commands"];
+                var noData = commands.Rows[0].ItemArray;
+                noData[commands.Columns["Id"].Ordinal] = 5;
+                noData[commands.Columns["Data"].Ordinal] = DBNull.Value;
+                commands.Rows.Add(noData);
                 Func<string, object> field = name => typeof(CommandListForm).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
                 ((GridControl)field("gridControlCommands")).DataSource = new BindingSource(answers[0], "Commands");
-                var cell = new CustomRowCellEditEventArgs(0, (GridColumn)field("DataAction"), (RepositoryItem)field("repositoryItemButtonEditAction"));
-                typeof(CommandListForm).GetMethod("gridViewCommands_CustomRowCellEdit", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, cell });
-                var button = ((RepositoryItemButtonEdit)cell.RepositoryItem).Buttons[0];
-                Assert.True(button.Visible);
-                Assert.Equal(4, button.Tag);
+                Func<int, EditorButton> button = row =>
+                {
+                    var cell = new CustomRowCellEditEventArgs(row, (GridColumn)field("DataAction"), (RepositoryItem)field("repositoryItemButtonEditAction"));
+                    typeof(CommandListForm).GetMethod("gridViewCommands_CustomRowCellEdit", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, cell });
+                    return ((RepositoryItemButtonEdit)cell.RepositoryItem).Buttons[0];
+                };
+                Assert.True(button(0).Visible);
+                Assert.Equal(4, button(0).Tag);
+                Assert.False(button(1).Visible);
             }
 
             // The command data window's text for the data the button reads.
