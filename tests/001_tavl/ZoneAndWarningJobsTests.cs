@@ -299,6 +299,12 @@ namespace Tests.Zones
                     using (Answer(DialogResult.Yes))
                         Click(explorer, "bindingNavigatorDeleteItem");
                     Assert.DoesNotContain(command + " 2", ServerNames(explorer));
+
+                    // A new one, not yet placed: Show on map (of its details page) has nothing to draw.
+                    Click(explorer, "bindingNavigatorAddNewItem");
+                    var shown = ((tavl.CustomerRouting.BasePOIDataSource)explorer.DataSource).ShowOnMap(true);
+                    MainWindow.Pump(() => shown.IsCompleted, 5);
+                    Assert.Null(shown.Result);
                     explorer.Dispose();
                 }
             }));
