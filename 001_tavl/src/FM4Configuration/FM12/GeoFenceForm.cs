@@ -156,7 +156,19 @@ namespace tavl.FM4Configuration.FM12
 				// When no status row is selected, this returns the enum default and not -1.
 				return currentStatusId != -1 ? (ConfigurationStatus)currentStatusId : default(ConfigurationStatus);
 			}
-			set { configurationStatusComboBox.SelectedValue = value; }
+			set
+			{
+				// The combo box value is the ConfigurationId, so the configuration row that has the
+				// requested status is selected.
+				if (_configurationDataSet != null)
+				{
+					DataRow[] rows = _configurationDataSet.Tables["STATUS"].Select(string.Format(CultureInfo.InvariantCulture, "StatusId = {0}", (int)value));
+					if (rows.Length > 0)
+					{
+						configurationStatusComboBox.SelectedValue = rows[0]["ConfigurationId"];
+					}
+				}
+			}
 		}
 
 		public int GeoFenceIndex
@@ -311,7 +323,7 @@ namespace tavl.FM4Configuration.FM12
 		{
 			DataView view = new DataView(_configurationDataSet.Tables["ConfigurationValue"])
 			{
-				RowFilter = string.Format(CultureInfo.InvariantCulture, "StatusId = {0} AND ID = {1}", (int)ConfigurationStatus, GeoFenceFrameBorderSizeId)
+				RowFilter = string.Format(CultureInfo.InvariantCulture, "StatusId = {0} AND ConfigurationId = {1} AND ID = {2}", (int)ConfigurationStatus, CurrentConfigurationId, GeoFenceFrameBorderSizeId)
 			};
 			return view;
 		}
@@ -612,35 +624,35 @@ namespace tavl.FM4Configuration.FM12
 			{
 				var geoFenceConfigurationIdBase = GeoFenceConfigurationIdBase + geoFenceIndex * GeoFenceConfigurationIdIncrement;
 				view.RowFilter = baseRowFilter + " AND ID = " + (geoFenceConfigurationIdBase + GeoFenceShapeIdDelta);
-				if (view.Count == 0)
+				if (view.Count == 0 || view[0]["ParameterValue"] == DBNull.Value)
 					continue;
 
 				int shapeType;
 				int.TryParse((string)view[0]["ParameterValue"], out shapeType);
 				view.RowFilter = baseRowFilter + " AND ID = " + (geoFenceConfigurationIdBase + GeoFencePriorityIdDelta);
-				if (view.Count == 0)
+				if (view.Count == 0 || view[0]["ParameterValue"] == DBNull.Value)
 					continue;
 
 				int priority;
 				int.TryParse((string)view[0]["ParameterValue"], out priority);
 				view.RowFilter = baseRowFilter + " AND ID = " + (geoFenceConfigurationIdBase + GeoFenceGenerateEventIdDelta);
-				if (view.Count == 0)
+				if (view.Count == 0 || view[0]["ParameterValue"] == DBNull.Value)
 					continue;
 
 				int enterEvent;
 				int.TryParse((string)view[0]["ParameterValue"], out enterEvent);
 				view.RowFilter = baseRowFilter + " AND ID = " + (geoFenceConfigurationIdBase + GeoFenceConfigurationX1IdDelta);
-				if (view.Count == 0)
+				if (view.Count == 0 || view[0]["ParameterValue"] == DBNull.Value)
 					continue;
 
 				double x1 = double.Parse(view[0]["ParameterValue"].ToString(), CultureInfo.InvariantCulture);
 				view.RowFilter = baseRowFilter + " AND ID = " + (geoFenceConfigurationIdBase + GeoFenceConfigurationY1IdDelta);
-				if (view.Count == 0)
+				if (view.Count == 0 || view[0]["ParameterValue"] == DBNull.Value)
 					continue;
 
 				double y1 = double.Parse(view[0]["ParameterValue"].ToString(), CultureInfo.InvariantCulture);
 				view.RowFilter = baseRowFilter + " AND ID = " + (geoFenceConfigurationIdBase + GeoFenceConfigurationX2IdDelta);
-				if (view.Count == 0)
+				if (view.Count == 0 || view[0]["ParameterValue"] == DBNull.Value)
 					continue;
 
 				double x2 = double.Parse(view[0]["ParameterValue"].ToString(), CultureInfo.InvariantCulture);
@@ -658,7 +670,7 @@ namespace tavl.FM4Configuration.FM12
 				}
 				else
 				{
-					if (view.Count == 0)
+					if (view.Count == 0 || view[0]["ParameterValue"] == DBNull.Value)
 						continue;
 
 					double y2 = double.Parse(view[0]["ParameterValue"].ToString(), CultureInfo.InvariantCulture);
