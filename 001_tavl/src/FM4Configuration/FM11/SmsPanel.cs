@@ -144,7 +144,7 @@ namespace tavl.FM4Configuration.FM11
             SetCurrentStatusParameterValue(_smsPassPropId, rowView[SmsPassPropName],
                 ConfigurationParameterCategory.Tcp);
 
-            var serverPhone = ((string) rowView[SmsServerPhonePropName]);
+            var serverPhone = rowView[SmsServerPhonePropName] as string ?? string.Empty;
             // Any '+' is stripped before saving, so "+123" is stored as "123".
             serverPhone = serverPhone.Replace("+", ""); // since it is a number, plus is unacceptable
 
