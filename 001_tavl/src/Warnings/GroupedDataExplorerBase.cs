@@ -192,8 +192,8 @@ namespace tavl.Warnings
             GroupDataSet = groupDataSet;
             // Allowing null GroupId and keying on it lets the "no group" row with a null id be
             // added. Sorting by GroupId later groups that row with other null-keyed rows.
-            groupDataSet.Tables[@"Group"].Columns[@"GroupId"].AllowDBNull = true;
             groupDataSet.Tables[@"Group"].PrimaryKey = new[] { groupDataSet.Tables[@"Group"].Columns[@"GroupId"] };
+            groupDataSet.Tables[@"Group"].Columns[@"GroupId"].AllowDBNull = true;
             if (UserRights.GetInstance().CanAccessObjectsWithOutGroups())
             {
                 var groupRow = groupDataSet.Tables[@"Group"].NewRow();
