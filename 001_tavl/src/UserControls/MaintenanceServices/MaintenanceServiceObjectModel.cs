@@ -89,10 +89,10 @@ namespace tavl.UserControls.MaintenanceServices
                 default:
                         var converter = new Jalterex.Globalization.DisplayUnitsConverter(AppConfig.Default.MeasurementSystem);
                         var unit = converter.DistanceUnits;
-                        // Meters to whole km by integer division before conversion, so 1999 m
-                        // becomes 1 km.
-                        var alarmMileage = converter.DisplayUnitsFromKm(AlarmLimit > 0 ? AlarmLimit / 1000 : 0);
-                        var expirationMileage = converter.DisplayUnitsFromKm(ExpirationLimit > 0 ? ExpirationLimit / 1000 : 0);
+                        // Meters to km with the fraction kept before conversion, so 1999 m
+                        // becomes 1.999 km.
+                        var alarmMileage = converter.DisplayUnitsFromKm(AlarmLimit > 0 ? AlarmLimit / 1000d : 0);
+                        var expirationMileage = converter.DisplayUnitsFromKm(ExpirationLimit > 0 ? ExpirationLimit / 1000d : 0);
                         return String.Format("Prealarm: {1}{0}\nAlarm: {2}{0}", unit,
                             Math.Round(alarmMileage, 0), Math.Round(expirationMileage, 0));
             }
