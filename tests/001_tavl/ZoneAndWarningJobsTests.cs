@@ -99,6 +99,31 @@ namespace Tests.Zones
                 source.Position = source.Find("Name", "Block");
                 using (Answer(DialogResult.Yes))
                     Click(explorer, "bindingNavigatorDeleteItem");
+
+                // A polygon zone of type road drawn on the map (the map's event as its page raises
+                // it): its polyline runs straight up and right through one point, then straight up
+                // and left through another. The corridor's corners there lie on its edges, not NaN.
+                Click(explorer, "bindingNavigatorAddNewItem");
+                MainWindow.Field<ComboBox>(explorer, "typeComboBox").SelectedValue = (short)2;
+                MainWindow.Field<ComboBox>(explorer, "polyTypeComboBox").SelectedValue = (int)PolygonType.Road;
+                Type(MainWindow.Field<TextBox>(explorer, "nameTextBox"), "Avenue");
+                var table = explorer.DataSource.SourceDataSet.Tables["PolygonZone"];
+                int before = table.Rows.Count;
+                Func<double, double, global::Jalterex.Gps.IGpsLocation> at = (lat, lon) => new global::Jalterex.Gps.GpsLocation(lat, lon);
+                var line = new[] { at(54, 25), at(54.5, 25.5), at(55, 26), at(55.5, 25.5), at(56, 25) }.ToList();
+                Call(explorer, "MapsManager_GeoFencingZoneEvent", null, new global::Jalterex.Mapping.GeoFenceZoneSelectedEventArgs(line, global::Jalterex.Mapping.GeoFenceZoneType.Polygon));
+                MainWindow.Pump(() => table.Rows.Count == before + 10, 10);
+                Click(explorer, "saveToolStripButton");
+                zones = new ZoneDataSource();
+                zones.ReadDataByClient(TrackData.ClientId, true);
+                var avenue = zones.SourceDataSet.Tables["Zone"].AsEnumerable().Single(r => (string)r["Name"] == "Avenue")["ZoneId"];
+                var corners = zones.SourceDataSet.Tables["PolygonZone"].AsEnumerable().Where(r => r["ZoneId"].Equals(avenue))
+                    .SelectMany(r => new[] { Convert.ToDouble(r["X"]), Convert.ToDouble(r["Y"]) }).ToArray();
+                source.Position = source.Find("Name", "Avenue");
+                using (Answer(DialogResult.Yes))
+                    Click(explorer, "bindingNavigatorDeleteItem");
+                Assert.Equal(20, corners.Length);
+                Assert.DoesNotContain(corners, double.IsNaN);
             });
         }
 
@@ -138,6 +163,7 @@ namespace Tests.Zones
             var path = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xml");
             var names = new[] { "Exported 1", "Exported 2" };
             var texts = new System.Collections.Generic.List<string>();
+            int left = -1;
             // The client's other zones are disabled meanwhile, so the export holds the two only (an
             // import refuses the names the client has).
             var others = SessionData.Service.GetClientGeofencingZones(TrackData.ClientId).Tables["Zone"].AsEnumerable().Where(r => r.Field<bool>("Enabled")).Select(r => r.Field<int>("ZoneId")).ToList();
@@ -188,12 +214,17 @@ namespace Tests.Zones
                         Click(explorer, "bindingNavigatorDeleteItem");
                 }
                 Assert.Empty(ServerNames<ZoneDataSource>("Zone").Intersect(names));
+                // The main window's requests in progress (a foreground one keeps its progress bar running).
+                Func<UserState[]> requests = () => MainWindow.Field<System.Collections.IEnumerable>(main, "asyncOperationsUserStates").Cast<UserState>().Where(x => !x.BackgroundTask).ToArray();
+                var earlier = requests();
                 using (Answer(DialogResult.OK, texts))
                 {
                     Click(explorer, "importToolStripButton");
                     MainWindow.Pump(() => texts.Count > 0 || ServerNames<ZoneDataSource>("Zone").Intersect(names).Count() == 2 && MainWindow.RunningOperation == null);
                 }
                 typer.Stop();
+                MainWindow.Pump(() => !requests().Except(earlier).Any(), 10);
+                left = requests().Except(earlier).Count();
             });
             enable(true);
             var zones = SessionData.Service.GetClientGeofencingZones(TrackData.ClientId).Tables["Zone"].AsEnumerable().Where(r => names.Contains(r.Field<string>("Name"))).ToList();
@@ -204,6 +235,8 @@ namespace Tests.Zones
             Assert.Empty(errors);
             Assert.Empty(texts);
             Assert.Equal(names, zones.Select(r => r.Field<string>("Name")).OrderBy(x => x));
+            // The import's request is no longer counted as running once it is done.
+            Assert.Equal(0, left);
         }
 
         static System.Collections.Generic.IEnumerable<Control> Descendants(Control control)
@@ -266,6 +299,12 @@ namespace Tests.Zones
                     using (Answer(DialogResult.Yes))
                         Click(explorer, "bindingNavigatorDeleteItem");
                     Assert.DoesNotContain(command + " 2", ServerNames(explorer));
+
+                    // A new one, not yet placed: Show on map (of its details page) has nothing to draw.
+                    Click(explorer, "bindingNavigatorAddNewItem");
+                    var shown = ((tavl.CustomerRouting.BasePOIDataSource)explorer.DataSource).ShowOnMap(true);
+                    MainWindow.Pump(() => shown.IsCompleted, 5);
+                    Assert.Null(shown.Result);
                     explorer.Dispose();
                 }
             }));
