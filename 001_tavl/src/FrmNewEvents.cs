@@ -350,13 +350,7 @@ namespace tavl
 		{
 			if (AppConfig.Default.TraceEvents)
 			{
-				if (this._eventsMessagesDataSet != null)
-				{
-					this._eventsMessagesDataSet.Clear();
-					this.eventsGridControl.SetEventsDataSet(this._eventsMessagesDataSet);
-				}
-				this._eventsMessagesDataSet = null;
-				this.FetchLastEventId();
+				this.Clear();
 				GetFeatureEvents();
 				// Polls at once for the new client instead of waiting for the next tick.
 				this.GetNewEvents();

@@ -20,7 +20,6 @@ public sealed class ObjectExportService {
 
 	private readonly ConcurrentDictionary<int, DataSet> _resultSets = new ConcurrentDictionary<int, DataSet>();
 	private readonly ConcurrentDictionary<int, string> _pendingExportFileNames = new ConcurrentDictionary<int, string>();
-	private readonly ConcurrentDictionary<object, int> _pendingRequests = new ConcurrentDictionary<object, int>();
 
 	private ObjectExportService()
 	{
@@ -65,7 +64,6 @@ public sealed class ObjectExportService {
 			// The earlier ones are never written.
 			_pendingExportFileNames.AddOrUpdate(clientId, fileName, (_, f) => fileName);
 			var userState = new UserState("ObjectExportService.Export", new object[] { clientId, fileName });
-			_pendingRequests[userState] = clientId;
 			SessionData.Service.GetClientObjectsExtAsync(clientId, true, userState);
 			return;
 		}
@@ -219,15 +217,15 @@ public sealed class ObjectExportService {
 	private void OnGetClientObjectsExtCompleted(object sender, WebRef.GetClientObjectsExtCompletedEventArgs e)
 	{
 		MainForm.Instance.RemoveAsyncOperation(e.UserState);
-		int requestedClientId = 0;
-		var requested = e.UserState != null && _pendingRequests.TryRemove(e.UserState, out requestedClientId);
 		if (e.Error != null)
 		{
 			Log.ErrorFormat("GetClientObjectsExtCompleted: {0}", e.Error);
-			if (requested)
+			// Only an export's own request carries its method name and client id.
+			var userState = e.UserState as UserState;
+			if (userState != null && userState.MethodName == "ObjectExportService.Export")
 			{
 				string pendingFileName;
-				_pendingExportFileNames.TryRemove(requestedClientId, out pendingFileName);
+				_pendingExportFileNames.TryRemove((int)userState.TaskArgs[0], out pendingFileName);
 				OperationsExtensions.Stop(Operations.ObjectExport);
 				ControlExtensions.BeginInvoke(MainForm.Instance, new Action(() =>
 					XtraMessageBox.Show(MainForm.Instance, Properties.Resources.ObjectExportError, Properties.Resources.Error, MessageBoxButtons.OK, MessageBoxIcon.Hand)));

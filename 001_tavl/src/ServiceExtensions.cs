@@ -47,13 +47,13 @@ namespace tavl
 
             // Each call subscribes its own handler, which ignores other calls' completions and is
             // removed again once its own completion arrives.
-            Action<object, GetAddressFromCoordinatesCompletedEventArgs> handler = null;
+            GetAddressFromCoordinatesCompletedEventHandler handler = null;
             handler = (sender, e) => {
                 if (!ReferenceEquals(e.UserState, completionSource)) return;
-                service.GetAddressFromCoordinatesCompleted -= handler.Invoke;
+                service.GetAddressFromCoordinatesCompleted -= handler;
                 OnGetAddressFromCoordinatesCompletedCompleted(sender, e);
             };
-            service.GetAddressFromCoordinatesCompleted += handler.Invoke;
+            service.GetAddressFromCoordinatesCompleted += handler;
             service.GetAddressFromCoordinatesAsync(clientId, loginId, lon, lat, revGeoSourceId, completionSource);
             return completionSource.Task;
         }

@@ -49,6 +49,15 @@ namespace tavl.Camera
         public static CameraImageService Instance => LazyInstance.Value;
 
         private ImmutableDictionary<int, CameraImageMetadata> _metadataCache = ImmutableDictionary<int, CameraImageMetadata>.Empty;
+
+        /// <summary>
+        /// The cache as read once, empty after Clear has set it to null.
+        /// </summary>
+        private ImmutableDictionary<int, CameraImageMetadata> MetadataCache
+        {
+            get { return _metadataCache ?? ImmutableDictionary<int, CameraImageMetadata>.Empty; }
+        }
+
         CancellationTokenSource _cancellationTokenSource;
 
         private CameraImageService()
@@ -220,7 +229,7 @@ namespace tavl.Camera
         public CameraImageMetadata GetMetadata(int objectId, int imageId, DateTime dateTime)
         {
             // An objectId of -1 matches an image from any object.
-            var metadata = (_metadataCache ?? ImmutableDictionary<int, CameraImageMetadata>.Empty).Values.FirstOrDefault(x => (objectId == -1 || x.ObjectId == objectId) && x.ImageId == imageId);
+            var metadata = MetadataCache.Values.FirstOrDefault(x => (objectId == -1 || x.ObjectId == objectId) && x.ImageId == imageId);
 
             if (metadata != null)
                 return metadata;
@@ -240,7 +249,7 @@ namespace tavl.Camera
             if (error != CameraImageError.NoError)
                 return CameraImageMetadata.CreateError(objectId, dateTime, error);
 
-            var savedMetadata = (_metadataCache ?? ImmutableDictionary<int, CameraImageMetadata>.Empty).Values.FirstOrDefault(x => x.ObjectId == objectId && x.ImageId == imageId);
+            var savedMetadata = MetadataCache.Values.FirstOrDefault(x => x.ObjectId == objectId && x.ImageId == imageId);
 
             if (savedMetadata != null)
                 return savedMetadata;
@@ -252,7 +261,7 @@ namespace tavl.Camera
 
                 await UpdateMetadataCacheAsync(metadataDataSet);
 
-                var metadata = (_metadataCache ?? ImmutableDictionary<int, CameraImageMetadata>.Empty).Values.FirstOrDefault(x => x.ObjectId == objectId && x.ImageId == imageId);
+                var metadata = MetadataCache.Values.FirstOrDefault(x => x.ObjectId == objectId && x.ImageId == imageId);
 
                 // If the server still returns nothing for this image, it is treated as pending
                 // rather than as an error.
