@@ -232,7 +232,7 @@ namespace tavl
         private IEnumerable<int> GetObjectsInPolygon(System.Data.DataSet zonesDataSet, System.Data.DataRow zoneRow, IDictionary<int, IGpsLocation> objectLocations)
         {
             var polygonPoints =
-                (from x in GetZoneRow(zonesDataSet, zoneRow, "CircleZone").OrderBy(x => x["Order"])
+                (from x in GetZoneRow(zonesDataSet, zoneRow, "PolygonZone").OrderBy(x => x["Order"])
                  select new GpsLocation(Convert.ToDouble(x["Y"]), Convert.ToDouble(x["X"]))).OfType<IGpsLocation>().ToArray();
 
             // A polygon needs at least three vertices to enclose an area. Fewer vertices give no
