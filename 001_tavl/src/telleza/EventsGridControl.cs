@@ -208,10 +208,10 @@ namespace telleza {
             unit = string.Empty;
           }
 
-          // The value is converted using the wrapped unit string, then formatted with the row's
+          // The value is converted from the row's metric unit, then formatted with the row's
           // own Format string in the current culture. A value of 12.5 with a unit "km" and format
           // "0.0" is shown as "12.5 (km)" if the converter leaves it unchanged.
-          e.DisplayText = AppConfig.CurrentDisplayUnitsConverter.DisplayUnitsFrom(unit, (double) e.Value).ToString(dataRow["Format"].ToString(), System.Globalization.CultureInfo.CurrentCulture) + unit;
+          e.DisplayText = AppConfig.CurrentDisplayUnitsConverter.DisplayUnitsFrom(dataRow["Units"].ToString(), (double) e.Value).ToString(dataRow["Format"].ToString(), System.Globalization.CultureInfo.CurrentCulture) + unit;
         }
         else {
           e.DisplayText = "-";
