@@ -188,10 +188,11 @@ namespace telleza.FM4Configuration
             DataRow dataRow = this._dataTable.NewRow();
             object tmp = this.GetCurrentProfileParameterValue(SendParametersPanel.SendPeriodPropId, ConfigurationParameterCategory.Values);
             object val = tmp;
+            int parsedValue;
             // The stored value is a string, so it is parsed and checked against the control's own
             // Minimum and Maximum before binding. With the designer limits of 5 to 65535, a stored
             // "3" stops the binding here and the control keeps its previous value.
-            if (tmp == null || (decimal)System.Int32.Parse((string)val) < this.sendPeriodNumericUpDown.Minimum || (decimal)System.Int32.Parse((string)val) > this.sendPeriodNumericUpDown.Maximum)
+            if (tmp == null || !System.Int32.TryParse((string)val, out parsedValue) || (decimal)parsedValue < this.sendPeriodNumericUpDown.Minimum || (decimal)parsedValue > this.sendPeriodNumericUpDown.Maximum)
             {
                 return false;
             }
@@ -201,7 +202,7 @@ namespace telleza.FM4Configuration
             val = tmp;
             // Checked the same way against the time step control's limits, whose minimum is 1000.
             // Neither value is added to the table unless both pass.
-            if (tmp == null || (decimal)System.Int32.Parse((string)val) < this.timeStepNumericUpDown.Minimum || (decimal)System.Int32.Parse((string)val) > this.timeStepNumericUpDown.Maximum)
+            if (tmp == null || !System.Int32.TryParse((string)val, out parsedValue) || (decimal)parsedValue < this.timeStepNumericUpDown.Minimum || (decimal)parsedValue > this.timeStepNumericUpDown.Maximum)
             {
                 return false;
             }
