@@ -12,6 +12,7 @@ namespace telleza
 		private readonly string _comment;
 		private UserState _pendingOperationUserState;
 		private readonly System.Collections.Generic.List<string> _geoZones = new System.Collections.Generic.List<string>();
+		private readonly System.Collections.Generic.Dictionary<DataRow, string> _geoZonesByRow = new System.Collections.Generic.Dictionary<DataRow, string>();
 
 		public FrmDestinationListFull()
 		{
@@ -33,9 +34,10 @@ namespace telleza
 		{
 			if (e.ColumnIndex == destinationsGridView.Columns["GeoZone"].Index)
 			{
-				// _geoZones holds one name per view row, in view order. The grid is bound only
-				// after the list is complete, so every row index has an entry.
-				e.Value = _geoZones[e.RowIndex];
+				// _geoZonesByRow holds one name per data row, so sorting the view keeps names with
+				// their rows. The grid is bound only after the lookup is complete.
+				var drv = (DataRowView)destinationsGridView.Rows[e.RowIndex].DataBoundItem;
+				e.Value = _geoZonesByRow[drv.Row];
 				e.FormattingApplied = true;
 			}
 		}
@@ -84,6 +86,7 @@ namespace telleza
 			string s = "";
 			if (e.Result.Tables.Contains("ZONE") && e.Result.Tables["ZONE"].Rows.Count > 0)
 				s = e.Result.Tables["ZONE"].Rows[0]["Name"].ToString();
+			_geoZonesByRow[_destinationsView[_geoZones.Count].Row] = s;
 			_geoZones.Add(s);
 			GetZoneNames();
 		}
