@@ -149,8 +149,9 @@ namespace telleza {
         }
 
         private void GetSmsMessagesAsync(DateTime dateFrom, DateTime dateTo) {
-            // The filter button stays disabled until the completion handler runs. This prevents
-            // overlapping full loads. VisibleChanged also checks it before starting a load.
+            // The filter button stays disabled until the completion handler runs, or the start fails
+            // with a WebException, after which none runs. This prevents overlapping full loads.
+            // VisibleChanged also checks it before starting a load.
             EnableGetSmsMessages(false);
 
             try {
@@ -167,6 +168,7 @@ namespace telleza {
                 if (MainForm.Log.IsErrorEnabled) {
                     MainForm.Log.Error("GetSmsMessages. " + ex);
                 }
+                EnableGetSmsMessages(true);
             }
             catch (Exception ex) {
                 if (MainForm.Log.IsErrorEnabled) {
@@ -267,10 +269,10 @@ namespace telleza {
 
         private void btReply_Click(object sender, EventArgs e) {
             // Reply is offered only when a row is selected. The ClientId column exists only for
-            // some result sets, so the client id is passed only when that column is present.
+            // some result sets, so the client id is passed only when that column is present and holds a value.
             if(_messageBindingSource != null && _messageBindingSource.Current != null && ((DataRowView)_messageBindingSource.Current)["DriverId"] != null) {
                 FrmSendMessage frmSendMessage;
-                if (_messagesDataTable.Columns.Contains("ClientId")) {
+                if (_messagesDataTable.Columns.Contains("ClientId") && ((DataRowView)_messageBindingSource.Current)["ClientId"] != DBNull.Value) {
                     frmSendMessage = new FrmSendMessage((int)((DataRowView)_messageBindingSource.Current)["DriverId"], (int)((DataRowView)_messageBindingSource.Current)["ClientId"]);
                 }
                 else {
