@@ -31,9 +31,12 @@ namespace telleza {
         }
 
         private void OnLoad(object sender, System.EventArgs e) {
-            Timer.Elapsed += delegate {
-                SplashScreenManager.CloseForm(false);
-            };
+            Timer.Elapsed -= OnTimerElapsed;
+            Timer.Elapsed += OnTimerElapsed;
+        }
+
+        private static void OnTimerElapsed(object sender, ElapsedEventArgs e) {
+            SplashScreenManager.CloseForm(false);
         }
 
         public override void SetCaption(string caption) {
