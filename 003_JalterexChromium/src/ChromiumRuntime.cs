@@ -22,6 +22,7 @@ namespace Jalterex.Chromium
 		private static ChromiumRuntime _instance;
 		private bool _isMainProcess = true;
 		private ChromiumApplication _application;
+		private bool _isInitialized;
 
 		public ChromiumRuntime(params string[] args)
 		{
@@ -160,7 +161,7 @@ namespace Jalterex.Chromium
 				LogFile = "cef.log",
 				ResourcesDirPath = Path.GetDirectoryName(new Uri(Assembly.GetEntryAssembly().CodeBase).LocalPath),
 				RemoteDebuggingPort = port,
-				BrowserSubprocessPath = Path.GetFullPath(Assembly.GetExecutingAssembly().ManifestModule.Name),
+				BrowserSubprocessPath = new Uri(Assembly.GetEntryAssembly().CodeBase).LocalPath,
 			};
 
 			// This is recorded so that DoEvents pumps manually only when the loop is single
@@ -170,6 +171,7 @@ namespace Jalterex.Chromium
 			Log.InfoFormat("Remote debugging port: {0}", port);
 
 			CefRuntime.Initialize(cefMainArgs, settings, this.Application, IntPtr.Zero);
+			_isInitialized = true;
 
 			if (!settings.MultiThreadedMessageLoop)
 			{
@@ -216,8 +218,10 @@ namespace Jalterex.Chromium
 		{
 			if (isDisposing)
 				GC.SuppressFinalize(this);
-			// This runs from the finalizer as well, so Shutdown is called on the finalizer thread
-			// if Dispose was never called.
+			// Shutdown is called only from Dispose, once, and only after Initialize has completed.
+			if (!isDisposing || !_isInitialized)
+				return;
+			_isInitialized = false;
 			CefRuntime.Shutdown();
 		}
 	}
