@@ -76,7 +76,7 @@ namespace Jalterex.Chromium
 			var pair = members
 				.OfType<MethodInfo>()
 				.Select(x => new { Method = x, Parameters = x.GetParameters() })
-				.OrderBy(x => x.Parameters.Length - values.Length)
+				.OrderBy(x => Math.Abs(x.Parameters.Length - values.Length))
 				.FirstOrDefault();
 
 			if (pair != null)
