@@ -47,6 +47,8 @@ namespace Jalterex.Chromium
 		{
 			// The dynamic cast defers overload choice to run time, so the runtime type picks a
 			// ToValueCore overload. Types with no overload fall to the object overload.
+			if (value == null)
+				return ToValueCore((object)null);
 			return ToValueCore(value as dynamic);
 		}
 
