@@ -192,7 +192,7 @@ namespace Jalterex.DevExpressExtensions.Controls
 
         private void SelectObjectNodes(IEnumerable<int> idList)
         {
-            if (_source == null)
+            if (_source == null || !_source.Any())
             {
                 return;
             }
