@@ -191,10 +191,9 @@ namespace Telleza.Common {
     }
 
     private bool PurgeCore(DateTime dateTime) {
-      // Walks from the newest item and stops at the first item not older than dateTime. Since the
-      // list is newest-first, the first item too new ends the walk, so anything older behind it is
-      // kept until a later purge.
-      return (DeleteCore(x => x.Value.DateCreated<dateTime,deleteOnlyFirst:false,exitIfNotMatch:true)>0);
+      // Walks every item from the newest and deletes each one older than dateTime, so items too
+      // new do not end the walk.
+      return (DeleteCore(x => x.Value.DateCreated<dateTime,deleteOnlyFirst:false,exitIfNotMatch:false)>0);
     }
 
     /// <summary>
