@@ -156,6 +156,7 @@ namespace Telleza.Common
                     }
                 }
                 _dataSet = value;
+                ClearDataSourceCache();
                 // Raised even when the value is null, so handlers must accept a null Generic.
                 OnGenericChanged();
             }
@@ -342,6 +343,7 @@ namespace Telleza.Common
                 // this does not raise GenericChanged.
                 _dataSet.Merge(dataSet);
                 _dataSet.AcceptChanges();
+                ClearDataSourceCache();
             }
         }
 
@@ -364,6 +366,7 @@ namespace Telleza.Common
                 ApplyRelations(ref dataSet);
                 _dataSet.Merge(dataSet);
                 _dataSet.AcceptChanges();
+                ClearDataSourceCache();
             }
         }
 
@@ -420,9 +423,9 @@ namespace Telleza.Common
 
         public DataRow GetClientDataSourceRow(InputType inputType, int clientId)
         {
-            // Sets RowFilter on the shared DefaultView, which changes the view for every other
-            // user of this table and is not thread-safe.
-            DataView view = Generic.Tables["ClientDataSource"].DefaultView;
+            // Sets RowFilter on a view owned by this call, so other users of this table are
+            // not affected.
+            DataView view = new DataView(Generic.Tables["ClientDataSource"]);
             view.RowFilter = string.Format(
                  CultureInfo.InvariantCulture,
                  "Type = {0} AND ClientId = {1}",
@@ -520,7 +523,7 @@ namespace Telleza.Common
                 {
                     // A missing or null entry falls through and is rebuilt below
                     Dictionary<int, DataRow> val;
-                    if (_dataSourceCache.TryGetValue((int)inputType, out val) && val != null)
+                    if (_cacheClientId == clientId && _dataSourceCache.TryGetValue((int)inputType, out val) && val != null)
                         return val;
                 }
                 finally
@@ -552,6 +555,20 @@ namespace Telleza.Common
                 _dataSourceCache[(int)inputType] = cache;
 
                 return cache;
+            }
+            finally
+            {
+                _dataSourceCacheLock.ExitWriteLock();
+            }
+        }
+
+        private void ClearDataSourceCache()
+        {
+            _dataSourceCacheLock.EnterWriteLock();
+            try
+            {
+                _dataSourceCache.Clear();
+                _cacheClientId = -1;
             }
             finally
             {
