@@ -102,9 +102,8 @@ namespace Telleza.Common
 		{
 			comparer ??= Comparer<T>.Default;
 
-			// Sorting uses the default ordering of the keys, not the given comparer, while the
-			// overlap tests below use the comparer.
-			enumerable = enumerable.OrderBy(x => x.Key);
+			// Sorting uses the given comparer, as do the overlap tests below.
+			enumerable = enumerable.OrderBy(x => x.Key, comparer);
 
 			var hasLast = false;
 			T keyLast = default, valLast = default;
