@@ -33,6 +33,7 @@ namespace Telleza.Common
 		private readonly TDataSet _dataSet2;
 		private readonly IDictionary<string, DataTableMerger> _mergers = new Dictionary<string, DataTableMerger>();
 		private readonly IDictionary<string, Type> _dataTables;
+		private readonly ISet<string> _copiedTables = new HashSet<string>();
 
 		/// <summary>
 		/// Constructor for data set merger.
@@ -72,6 +73,7 @@ namespace Telleza.Common
 			if (resultDataTable == null)
 			{
 				_dataSet1.Tables.Add(_dataSet2.Tables[name].Copy());
+				_copiedTables.Add(name);
 				return null;
 			}
 			// When only the first set has the table, there is nothing to merge, and null is
@@ -114,7 +116,7 @@ namespace Telleza.Common
 				{
 					_dataSet1.Tables.Add(dataTable2.Copy());
 				}
-				else if (dataTable2 != null)
+				else if (dataTable2 != null && !_copiedTables.Contains(table.Name))
 				{
 					DataTableMerger merger;
 					// Tables without a registered merger fall back to the standard
