@@ -161,7 +161,11 @@ namespace Telleza.Common
 					// When only the first row exists, the result row stays unchanged.
 					foreach (var column in _columns.Keys)
 					{
-						resultDataRow[column] = Merge(column, dataRow1[column], dataRow2[column]);
+						if (!_resultDataTable.Columns.Contains(column))
+							continue;
+						object value1 = dataRow1.Table.Columns.Contains(column) ? dataRow1[column] : DBNull.Value;
+						object value2 = dataRow2.Table.Columns.Contains(column) ? dataRow2[column] : DBNull.Value;
+						resultDataRow[column] = Merge(column, value1, value2);
 					}
 				}
 			}
