@@ -64,8 +64,10 @@ namespace Telleza.Common
 
 		public static DateTimeOffset ToOffset(this DateTime dateTime, TimeZoneInfo timeZoneInfo)
 		{
-			// The input is always read with the machine's local offset, whatever its Kind.
-			var dateTimeOffset = new DateTimeOffset(dateTime, TimeZoneInfo.Local.GetUtcOffset(dateTime));
+			// A UTC input keeps a zero offset; any other input is read with the machine's local offset.
+			var dateTimeOffset = dateTime.Kind == DateTimeKind.Utc
+				? new DateTimeOffset(dateTime)
+				: new DateTimeOffset(dateTime, TimeZoneInfo.Local.GetUtcOffset(dateTime));
 			return TimeZoneInfo.ConvertTime(dateTimeOffset, timeZoneInfo);
 		}
 
