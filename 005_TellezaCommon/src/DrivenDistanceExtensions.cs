@@ -25,7 +25,7 @@ namespace Telleza.Common
 			var table =
 				dataTable.AsEnumerable()
 				.Where(x => x.ObjectId == state.ObjectId)
-				.Where(x => state.DateStarted.Date <= x.Day && x.Day <= state.DateEnded.Date.AddDays(1));
+				.Where(x => state.DateStarted.Date <= x.Day && x.Day <= state.DateEnded.Date);
 
 			foreach (var row in table)
 			{
