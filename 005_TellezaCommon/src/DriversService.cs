@@ -48,7 +48,7 @@ namespace Telleza.Common
                              })
                 .Where(x => !String.IsNullOrEmpty(x.DriverId))
                 .Where(x => !String.IsNullOrEmpty(x.Name))
-                .GroupBy(x => x.DriverId)
+                .GroupBy(x => x.DriverId, StringComparer.InvariantCultureIgnoreCase)
                 .ToDictionary(x => x.Key, x => x.First().Name, StringComparer.InvariantCultureIgnoreCase);
 
             _iButtonDriverNames = dataSet.GetTable("Driver")
