@@ -167,7 +167,7 @@ namespace Telleza.Common
 		{
 			// An empty addition is contained in every string, so a non-empty container comes back
 			// unchanged. With "a, b" and "b", the result is also unchanged.
-			if (!string.IsNullOrEmpty(container) && container.Contains(addition))
+			if (!string.IsNullOrEmpty(container) && addition != null && container.Contains(addition))
 				return container;
 			// An empty container returns the addition as it is, even if that is null.
 			if (string.IsNullOrEmpty(container))
