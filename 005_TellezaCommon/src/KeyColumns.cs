@@ -37,9 +37,8 @@ namespace Telleza.Common
 		/// </returns>
 		public override bool Equals(object obj)
 		{
-			// Comparing with an object of another type throws InvalidCastException instead of
-			// returning false.
-			return Equals((KeyColumns)obj);
+			// Comparing with an object of another type returns false.
+			return Equals(obj as KeyColumns);
 		}
 
 		/// <summary>
