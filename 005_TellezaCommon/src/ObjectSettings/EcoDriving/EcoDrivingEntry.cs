@@ -109,7 +109,6 @@ namespace Telleza.Common.ObjectSettings.EcoDriving
         private double _max;
 
         [XmlElement]
-        [DefaultValue(1d)]
         public double Max
         {
             get
