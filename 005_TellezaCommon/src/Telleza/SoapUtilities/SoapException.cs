@@ -158,8 +158,10 @@ namespace Telleza.SoapUtilities
 		/// <returns>extracted SoapErrorInfo object or null</returns>
 		public static SoapErrorInfo ExtractError(SoapException ex)
 		{			
-			// Throws ArgumentNullException through SoapDetailElement when the exception has no
+			// Returns null when the exception has no
 			// detail element.
+			if (ex.Detail == null)
+				return null;
 			SoapErrorInfo errInfo = SoapDetailElement.ExtractError(ex.Detail);
 						
 			return errInfo;
