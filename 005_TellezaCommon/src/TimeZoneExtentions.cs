@@ -295,7 +295,7 @@ namespace Telleza.Common
         {
             // Takes the client wall time from the instant, then adds the difference between the
             // server offset and the client offset.
-            return clientDateTimeOffset.LocalDateTime.Add(Jalterex.Globalization.TimeZoneInfo.CurrentTimeZone.CurrentUtcOffset - clientDateTimeOffset.Offset);
+            return clientDateTimeOffset.DateTime.Add(Jalterex.Globalization.TimeZoneInfo.CurrentTimeZone.CurrentUtcOffset - clientDateTimeOffset.Offset);
         }
     }
 }
