@@ -74,18 +74,20 @@ namespace Telleza.Common.Track.Filters
 			var flagjump = false;
 
 			// Checking/correcting second point for no jump.
-			if (time0 - time1 < gpsExpired && (Math.Abs(x0 - x1) > 5 || Math.Abs(y0 - y1) > 5))
+			if (time1 - time0 < gpsExpired && (Math.Abs(x0 - x1) > 5 || Math.Abs(y0 - y1) > 5))
 			{
 				var x2 = (double)possiblyCorrect[2]["X"];
 				var y2 = (double)possiblyCorrect[2]["Y"];
 				var time2 = (DateTime)possiblyCorrect[2][GpsTimeColumnName];
 
-				if (time1 - time2 < gpsExpired && Math.Abs(x1 - x2) < 5 && Math.Abs(y1 - y2) < 5)
+				if (time2 - time1 < gpsExpired && Math.Abs(x1 - x2) < 5 && Math.Abs(y1 - y2) < 5)
 				{
 					// Point after[1] is not close to before[0], but point after[1]
 					// is close to second after[2]. So, first point is wrong.
 					possiblyCorrect[0]["X"] = x1;
 					possiblyCorrect[0]["Y"] = y1;
+					x0 = x1;
+					y0 = y1;
 				}
 				else
 				{
@@ -110,7 +112,7 @@ namespace Telleza.Common.Track.Filters
 				{
 					time1 = (DateTime)row[GpsTimeColumnName];
 
-					if (time0 - time1 < gpsExpired && (Math.Abs(x0 - x1) > 5 || Math.Abs(y0 - y1) > 5))
+					if (time1 - time0 < gpsExpired && (Math.Abs(x0 - x1) > 5 || Math.Abs(y0 - y1) > 5))
 					{
 						if (flagjump == false)
 						{
