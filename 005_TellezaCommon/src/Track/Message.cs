@@ -62,6 +62,10 @@ namespace Telleza.Common.Track
 			{
 				current._flag = previous._flag;
 			}
+			if (current._visibleSatelites == null)
+			{
+				current._visibleSatelites = previous._visibleSatelites;
+			}
 			// When SYS_NewGr is set, the data list starts a new group and is kept as sent, so
 			// nothing from previous is carried over.
 			if (current.Data == null || current.SYS_NewGr != null || previous.Data == null)
@@ -165,6 +169,10 @@ namespace Telleza.Common.Track
 			else
 			{
 				result._flag = current._flag;
+			}
+			if (previous._visibleSatelites != current._visibleSatelites)
+			{
+				result._visibleSatelites = current._visibleSatelites;
 			}
 			result.Id = current.Id;
 			result.GpsTime = current.GpsTime;
