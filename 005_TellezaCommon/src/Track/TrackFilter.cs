@@ -65,7 +65,7 @@ namespace Telleza.Common.Track
 
 		/// <summary>
 		/// When filtering is disabled, every row is kept. With optimization off, every row is
-		/// dropped.
+		/// kept.
 		/// </summary>
 		public bool Filter(DataRow dataRow0, DataRow dataRow1, bool isLast)
 		{
@@ -73,7 +73,7 @@ namespace Telleza.Common.Track
 				return true;
 
 			if (!_optimize)
-				return false;
+				return true;
 
 				// Rows below the minimum satellite count are dropped before any speed or ignition
 				// changes are made to them.
@@ -203,12 +203,12 @@ namespace Telleza.Common.Track
 				return null;
 			}
 
-			// Only double columns are read. A value of 0 means ignition on, any other value means
-			// off.
+			// Only double columns are read. A value of 0 means ignition off, any other value means
+			// on.
 			if (_ignitionColumn.DataType == typeof(double))
 			{
 				double? ignition = GetDataSourceValue(dataRow, _ignitionColumn);
-				return ignition == null ? null : new Nullable<bool>(Math.Abs(ignition.Value) < 0.00001);
+				return ignition == null ? null : new Nullable<bool>(Math.Abs(ignition.Value) >= 0.00001);
 			}
 
 			return null;
