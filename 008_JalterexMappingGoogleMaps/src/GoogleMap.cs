@@ -173,7 +173,7 @@ namespace Jalterex.Mapping.GoogleMaps
         {
             // Reading Enabled goes through MapControl, so it can start the page address fetch and
             // create the control as a side effect.
-            get { return _enabled && ((ChromeMapControl)MapControl).MapEnabled; }
+            get { return _enabled && MapControl != null && ((ChromeMapControl)MapControl).MapEnabled; }
             set
             {
                 _enabled = value;
