@@ -44,7 +44,7 @@ namespace Jalterex.Mapping.OpenLayers
                     path = GetPath(assembly, x),
                     type = GetContentType(x)
                 })
-                .Where(x => !string.IsNullOrWhiteSpace(x.path) || !string.IsNullOrWhiteSpace(x.type))
+                .Where(x => !string.IsNullOrWhiteSpace(x.path) && !string.IsNullOrWhiteSpace(x.type))
                 .Select(x => new
                 {
                     x.path,
@@ -59,7 +59,7 @@ namespace Jalterex.Mapping.OpenLayers
         {
             // Strips the namespace prefix, e.g. "Jalterex.Mapping.OpenLayers.js.map.js" becomes
             // "js.map.js".
-            return !path.StartsWith(ResourcePrefix) && path.Length > ResourcePrefix.Length ? null : path.Substring(ResourcePrefix.Length);
+            return !path.StartsWith(ResourcePrefix) || path.Length <= ResourcePrefix.Length ? null : path.Substring(ResourcePrefix.Length);
         }
 
         private static string GetContentType(string path)
