@@ -523,8 +523,15 @@ namespace Jalterex.Ports
                                 {
                                     // Only add the port if the type of the value is REG_SZ.
                                     if (regType == REG_SZ)
+                                    {
+                                        RegCloseKey(hRegKey);
+                                        SetupDiDestroyDeviceInfoList(hDevInfoSet);
                                         return portName.ToString();
+                                    }
                                 }
+
+                                RegCloseKey(hRegKey);
+                                SetupDiDestroyDeviceInfoList(hDevInfoSet);
 
                                 // A matching device without a REG_SZ PortName ends the search with
                                 // String.Empty.
