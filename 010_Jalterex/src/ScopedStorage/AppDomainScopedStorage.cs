@@ -3,8 +3,8 @@ using System.Collections.Generic;
 namespace Jalterex.ScopedStorage
 {
     /// <summary>
-    /// Values are shared by all threads in the application domain for its lifetime; the dictionary
-    /// has no locking.
+    /// Values are shared by all threads in the application domain for its lifetime; access to the
+    /// dictionary is locked.
     /// </summary>
     public sealed class AppDomainScopedStorage : ScopedStorage
     {
@@ -15,13 +15,19 @@ namespace Jalterex.ScopedStorage
             get
             {
                 // A missing key reads as null rather than throwing.
-                if (!Storage.ContainsKey(key))
-                    return null;
-                return Storage[key];
+                lock (Storage)
+                {
+                    if (!Storage.ContainsKey(key))
+                        return null;
+                    return Storage[key];
+                }
             }
             set
             {
-                Storage[key] = value;
+                lock (Storage)
+                {
+                    Storage[key] = value;
+                }
             }
         }
     }
