@@ -370,7 +370,7 @@ namespace Telleza.Reporting.Reports
             resources.ApplyResources(this.resetButton1, "resetButton1");
             this.resetButton1.Image = global::Telleza.Reporting.Reports.Properties.Resources.Edit_UndoHS;
             this.resetButton1.Name = "resetButton1";
-            this.resetButton1.Tag = "DISTANCEDATASOURCE";
+            this.resetButton1.Tag = "DISTCALCDATASOURCE";
             this.resetButton1.UseVisualStyleBackColor = true;
             this.resetButton1.Click += new System.EventHandler(this.resetButton_Click);
             // 
