@@ -347,7 +347,7 @@ namespace Telleza.Reporting.Reports
             resources.ApplyResources(this.resetButton1, "resetButton1");
             this.resetButton1.Image = global::Telleza.Reporting.Reports.Properties.Resources.Edit_UndoHS;
             this.resetButton1.Name = "resetButton1";
-            this.resetButton1.Tag = "SPEEDMAX";
+            this.resetButton1.Tag = "DRIVERIDTYPE";
             this.toolTip.SetToolTip(this.resetButton1, resources.GetString("resetButton1.ToolTip"));
             this.resetButton1.Click += new EventHandler(resetButton_Click);
             // 
