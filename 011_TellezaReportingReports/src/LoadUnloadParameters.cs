@@ -332,9 +332,9 @@ namespace Telleza.Reporting.Reports
         private void decimal_Format(object sender, ConvertEventArgs e)
         {
             decimal value;
-            // Unlike distance_Format, this parses with the current culture. Stored text must
+            // Like distance_Format, this parses with the invariant culture. Stored text must
             // therefore match what distance_Parse and decimal_Parse write in that culture.
-            if (e.DesiredType == typeof(decimal) && decimal.TryParse(e.Value.ToString(), out value))
+            if (e.DesiredType == typeof(decimal) && decimal.TryParse(e.Value.ToString(), NumberStyles.Number, CultureInfo.InvariantCulture, out value))
             {
                 e.Value = value;
             }
@@ -351,7 +351,7 @@ namespace Telleza.Reporting.Reports
             // Non-decimal values pass through unchanged.
             if (e.DesiredType == typeof(string) && e.Value is decimal)
             {
-                e.Value = e.Value.ToString();
+                e.Value = ((decimal)e.Value).ToString(CultureInfo.InvariantCulture);
             }
         }
 
