@@ -138,9 +138,9 @@ namespace Telleza.Reporting.Reports
 			DateTimePicker dp = sender as DateTimePicker;
 			if (dp != null)
 			{
-				// The picker uses Time format, so its text is a time of day such as "00:05", which
-				// parses as a five-minute span.
-				if (TimeSpan.Parse(dp.Text) < MinParameter)
+				// The picker uses Time format, so the time of day of its value, such as 00:05, is
+				// read as a five-minute span.
+				if (dp.Value.TimeOfDay < MinParameter)
 				{
 					// Values under 15 minutes are snapped back to the 15-minute default before the
 					// write, so the stored value is never below MinParameter; a picker showing
