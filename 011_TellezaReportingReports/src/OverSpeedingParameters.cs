@@ -101,7 +101,7 @@ namespace Telleza.Reporting.Reports
             // With no stored row, the binding gives no selection.
             if (dataView.Count == 0)
             {
-                RP_DISTANCEDATASOURCE_Cmb.SelectedValue = 0;
+                RP_DISTANCEDATASOURCE_Cmb.SelectedValue = "0";
             }
         }
 
