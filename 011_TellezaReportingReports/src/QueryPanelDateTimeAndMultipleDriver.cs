@@ -72,7 +72,6 @@ namespace Telleza.Reporting.Reports
                 var item in query)
             {
                 item.CheckState = CheckState.Checked;
-                break;
             }
         }
 
