@@ -326,9 +326,10 @@ namespace Telleza.Reporting.Reports
                             filteredObjects = ObjectsWithoutGroup;
                             break;
                         default:
-                            // The selected id must be a key of ObjectByGroup, which holds every
-                            // group id except All.
-                            filteredObjects = ObjectByGroup[selectedGroup];
+                            // ObjectByGroup holds every group id except All, unless it was left
+                            // empty; a missing id gives an empty vehicle list.
+                            Dictionary<int, string> groupObjects;
+                            filteredObjects = ObjectByGroup.TryGetValue(selectedGroup, out groupObjects) ? groupObjects : null;
                             break;
                     }
                 }
