@@ -131,7 +131,7 @@ namespace Telleza.Reporting.Reports
 						this.objectsComboBox.SelectedValue = (int)data["Value"];
 						// Falls back to the first row when the preselected object is not in the
 						// filtered list.
-						if (this.objectsComboBox.SelectedIndex < 0)
+						if (this.objectsComboBox.SelectedIndex < 0 && this.objectsComboBox.Items.Count > 0)
 						{
 							this.objectsComboBox.SelectedIndex = 0;
 						}
