@@ -168,9 +168,9 @@ namespace Telleza.Reporting.Reports
 				FormulaFieldDefinition field = this.Report.ReportDocument.DataDefinition.FormulaFields["DateTimeFrom"];
 				field.Text = string.Format(System.Globalization.CultureInfo.InvariantCulture, "DateTime({0}, {1}, {2}, {3}, {4}, {5})", this.dateFrom.Value.Year, this.dateFrom.Value.Month, this.dateFrom.Value.Day, 0, 0, 0);
 				this.Report.ReportDocument.DataDefinition.FormulaFields["DateTimeTo"].Text = string.Format(System.Globalization.CultureInfo.InvariantCulture, "DateTime({0}, {1}, {2}, {3}, {4}, {5})", this.endOfDay().Year, this.endOfDay().Month, this.endOfDay().Day, this.endOfDay().Hour, this.endOfDay().Minute, this.endOfDay().Second);
-				// Uses the selected vehicle even when its checkbox is cleared; with nothing
-				// selected the cast throws and the catch leaves the field at its old value.
-				this.Report.ReportDocument.DataDefinition.FormulaFields["ObjectNumber"].Text = string.Format(System.Globalization.CultureInfo.InvariantCulture, "'{0}'", ((DataRowView)this.objectsComboBox.SelectedItem)["Number"]);
+				// Uses the selected vehicle only when its checkbox is ticked, otherwise the field is
+				// blank; with nothing selected the cast throws and the catch leaves the field at its old value.
+				this.Report.ReportDocument.DataDefinition.FormulaFields["ObjectNumber"].Text = this.objectCheckBox.Checked ? string.Format(System.Globalization.CultureInfo.InvariantCulture, "'{0}'", ((DataRowView)this.objectsComboBox.SelectedItem)["Number"]) : "''";
 			}
 			catch
 			{
