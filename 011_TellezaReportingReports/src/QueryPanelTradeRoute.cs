@@ -120,9 +120,9 @@ namespace Telleza.Reporting.Reports
                     if (rowObject != null)
                     {
                         // An initial id that is not in the list leaves no selection, so the first
-                        // entry is chosen instead; this throws if the list is empty.
+                        // entry is chosen instead when the list has any entries.
                         objectsComboBox.SelectedValue = (int)rowObject["Value"];
-                        if (objectsComboBox.SelectedIndex < 0)
+                        if (objectsComboBox.SelectedIndex < 0 && objectsComboBox.Items.Count > 0)
                             objectsComboBox.SelectedIndex = 0;
                     }
                 }
@@ -147,7 +147,7 @@ namespace Telleza.Reporting.Reports
 
                 // The number is wrapped in single quotes to make a Crystal string literal; with no
                 // selected item this throws and the catch below leaves the formulas unchanged.
-                Report.ReportDocument.DataDefinition.FormulaFields["ObjectNumber"].Text = string.Format(CultureInfo.InvariantCulture, "'{0}'", ((DataRowView)objectsComboBox.SelectedItem)["Number"]);
+                Report.ReportDocument.DataDefinition.FormulaFields["ObjectNumber"].Text = string.Format(CultureInfo.InvariantCulture, "'{0}'", objectCheckBox.Checked ? ((DataRowView)objectsComboBox.SelectedItem)["Number"] : string.Empty);
             }
             catch
             { }
