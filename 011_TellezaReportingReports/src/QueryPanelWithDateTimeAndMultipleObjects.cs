@@ -86,6 +86,14 @@ namespace Telleza.Reporting.Reports
 	    public override void SetData(DataSet queryDatas)
 		{
 			QueryData = queryDatas;
+			// The stored thresholds are shown before the user can change them, so a run saves only
+			// a threshold the user changed.
+			if (_filterByMinSpeed && _filterByMinTime && Report != null && Report.ReportDescription.ReportId == "REPORT.WORKTIME")
+			{
+				_parameters = Report.IReportDataSource.GetReportParameters(Report.ReportDescription.ReportId);
+				_parameters.AcceptChanges();
+				ShowThresholds();
+			}
 			if (QueryData != null)
 			{
 				if (QueryData.Tables.Contains("OBJECT"))
@@ -148,7 +156,12 @@ namespace Telleza.Reporting.Reports
 
 			if (_filterByMinSpeed && _filterByMinTime && Report.ReportDescription.ReportId == "REPORT.WORKTIME")
 			{
-				if (_parameters != null && _parameters.Tables[0].Rows.Count != 0)
+				if (_parameters == null)
+				{
+					_parameters = Report.IReportDataSource.GetReportParameters(Report.ReportDescription.ReportId);
+					_parameters.AcceptChanges();
+				}
+				if (_parameters.Tables[0].Rows.Count != 0)
 				{
 					// Each lookup indexes [0] of the Select result, so both named rows must exist
 					// whenever the table has any rows.
@@ -179,17 +192,11 @@ namespace Telleza.Reporting.Reports
 				}
 				else
 				{
-					// The first call only loads the stored thresholds without saving. After that,
-					// the controls take the stored values below and overwrite whatever the user
-					// typed.
+					// With no stored rows, the thresholds are only reloaded without saving.
 					_parameters = Report.IReportDataSource.GetReportParameters(Report.ReportDescription.ReportId);
 					_parameters.AcceptChanges();
 				}
-				if (_parameters.Tables[0].Rows.Count != 0)
-				{
-					numericUpDownMinSpeed.Value = decimal.Parse(_parameters.Tables[0].Select("Name = 'RP_WORKTIME_MINSPEED'")[0]["ParamValue"].ToString());
-					numericUpDownMinTime.Value = decimal.Parse(_parameters.Tables[0].Select("Name = 'RP_WORKTIME_MINTIME'")[0]["ParamValue"].ToString());
-				}
+				ShowThresholds();
 			}
 
 			if (_filterByMinSpeed)
@@ -203,6 +210,15 @@ namespace Telleza.Reporting.Reports
 			}
 
 			InsertOrUpdateRequestParameters(workTimeParams);
+		}
+
+		private void ShowThresholds()
+		{
+			if (_parameters.Tables.Count != 0 && _parameters.Tables[0].Rows.Count != 0)
+			{
+				numericUpDownMinSpeed.Value = decimal.Parse(_parameters.Tables[0].Select("Name = 'RP_WORKTIME_MINSPEED'")[0]["ParamValue"].ToString());
+				numericUpDownMinTime.Value = decimal.Parse(_parameters.Tables[0].Select("Name = 'RP_WORKTIME_MINTIME'")[0]["ParamValue"].ToString());
+			}
 		}
 
         /// <summary>
