@@ -100,7 +100,7 @@ namespace Telleza.Reporting.Reports
 			{
 				// Fails when nothing is selected; the catch then leaves the ObjectNumber formula
 				// unchanged.
-				string objectNumber = ((KeyValuePair<string,int>)objectsComboBox.SelectedItem).Key;
+				string objectNumber = objectCheckBox.Checked ? String.Empty : ((KeyValuePair<string,int>)objectsComboBox.SelectedItem).Key;
 				// Single quotes are doubled so the number stays one Crystal string literal.
 				Report.ReportDocument.DataDefinition.FormulaFields["ObjectNumber"].Text = String.Format(CultureInfo.InvariantCulture, "'{0}'", (objectNumber ?? String.Empty).Replace("'", "''"));
 			}
