@@ -325,6 +325,7 @@ namespace Telleza.Reporting.Reports
             this.resetButton1.Tag = "SPEEDTIME";
             this.toolTip.SetToolTip(this.resetButton1, resources.GetString("resetButton1.ToolTip"));
             this.resetButton1.UseVisualStyleBackColor = true;
+            this.resetButton1.Click += new System.EventHandler(this.resetButton_Click);
             // 
             // maximalStopSpeedLabel
             // 
@@ -351,6 +352,7 @@ namespace Telleza.Reporting.Reports
             this.resetButton2.Tag = "SPEEDMAX";
             this.toolTip.SetToolTip(this.resetButton2, resources.GetString("resetButton2.ToolTip"));
             this.resetButton2.UseVisualStyleBackColor = true;
+            this.resetButton2.Click += new System.EventHandler(this.resetButton_Click);
             // 
             // groupBox1
             // 
