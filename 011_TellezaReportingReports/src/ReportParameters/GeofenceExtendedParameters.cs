@@ -278,7 +278,7 @@ namespace Telleza.Reporting.Reports.ReportParameters
 			decimal newValue;
 
 			// Text that does not parse as a decimal is passed through unchanged.
-			if (e.DesiredType == typeof(decimal) && decimal.TryParse(e.Value.ToString(), out newValue))
+			if (e.DesiredType == typeof(decimal) && decimal.TryParse(e.Value.ToString(), NumberStyles.Number, CultureInfo.InvariantCulture, out newValue))
 			{
 				e.Value = newValue;
 			}
@@ -288,7 +288,7 @@ namespace Telleza.Reporting.Reports.ReportParameters
 		{
 			if (e.DesiredType == typeof(string) && e.Value is decimal)
 			{
-				e.Value = e.Value.ToString();
+				e.Value = ((decimal)e.Value).ToString(CultureInfo.InvariantCulture);
 			}
 		}
 
