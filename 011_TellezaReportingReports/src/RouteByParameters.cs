@@ -542,8 +542,8 @@ namespace Telleza.Reporting.Reports
             // 
             // tableLayoutPanel2
             // 
-            this.tableLayoutPanel2.Controls.Add(this.engineShiftTimeDateTimePicker, 0, 1);
-            this.tableLayoutPanel2.Controls.Add(this.speedShiftTimeDateTimePicker, 0, 0);
+            this.tableLayoutPanel2.Controls.Add(this.engineShiftTimeDateTimePicker, 1, 1);
+            this.tableLayoutPanel2.Controls.Add(this.speedShiftTimeDateTimePicker, 1, 0);
             this.tableLayoutPanel2.Controls.Add(this.resetButton4, 2, 0);
             this.tableLayoutPanel2.Controls.Add(this.label3, 0, 0);
             this.tableLayoutPanel2.Controls.Add(this.label4, 0, 1);
