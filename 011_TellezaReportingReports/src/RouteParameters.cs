@@ -195,11 +195,11 @@ namespace Telleza.Reporting.Reports
         }
 
         /// <summary>
-        /// The two temperature limits are editable only while the show-errors box is unchecked.
+        /// The two temperature limits are editable only while the show-errors box is checked.
         /// </summary>
         private void CheckTemperatureControls()
         {
-            bool enabled = !RP_ROUTE_SHOWTEMPERATUREERRORScheckBox.Checked;
+            bool enabled = RP_ROUTE_SHOWTEMPERATUREERRORScheckBox.Checked;
 
             RP_ROUTE_MINIMUMTEMPERATUREnumericUpDown.Enabled = enabled;
             RP_ROUTE_MAXIMUMTEMPERATUREnumericUpDown.Enabled = enabled;
