@@ -170,7 +170,7 @@ namespace Telleza.Reporting.Reports
 		{
 			foreach (Button button in resetButtons)
 			{
-				// The button's Tag selects the parameter row; an empty Tag, as on resetButton1,
+				// The button's Tag selects the parameter row; an empty Tag
 				// matches the row named by the bare prefix, "RP_ZONEVISITOR".
 				DataRow[] rs = Parameters.Tables["PARAMETER"].Select(GetRowFilter(paramNamePrefix, button.Tag));
 				if (rs.Length > 0)
@@ -378,7 +378,7 @@ namespace Telleza.Reporting.Reports
             resources.ApplyResources(this.resetButton1, "resetButton1");
             this.resetButton1.Image = global::Telleza.Reporting.Reports.Properties.Resources.Edit_UndoHS;
             this.resetButton1.Name = "resetButton1";
-            this.resetButton1.Tag = "";
+            this.resetButton1.Tag = "DistCalcDataSource";
             this.toolTip.SetToolTip(this.resetButton1, resources.GetString("resetButton1.ToolTip"));
             this.resetButton1.UseVisualStyleBackColor = true;
             this.resetButton1.Click += new System.EventHandler(this.resetButton_Click);
