@@ -69,6 +69,9 @@ namespace Telleza.Reporting
         /// </summary>
         private void exportToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            if (_report == null)
+                return;
+
             var dlg = new SaveFileDialog
             {
                 Filter = ReportManager.Instance.AdvancedExportMenu
