@@ -118,7 +118,22 @@ namespace Telleza.Reporting
 
 			set
 			{
+				if (_reportDataSource != null)
+				{
+					_reportDataSource.GetReportDataCompleted -= reportDataSource_GetReportDataCompleted;
+					_reportDataSource.GetReportDataForExportCompleted -=
+						reportDataSource_GetReportDataForExportCompleted;
+				}
+
 				_reportDataSource = value;
+
+				if (_reportDataSource != null)
+				{
+					_reportDataSource.GetReportDataCompleted += reportDataSource_GetReportDataCompleted;
+					_reportDataSource.GetReportDataForExportCompleted +=
+						reportDataSource_GetReportDataForExportCompleted;
+				}
+
 				// The converter is cached per data source, so it is reset here and rebuilt lazily
 				// from the new source's MeasurementSystem.
 				_currentDisplayUnitsConverter = null;
@@ -743,7 +758,7 @@ namespace Telleza.Reporting
 							&& r.Field<double>("TotalPouring").Equals(0d))
 						.ForEach(row => row.Delete()); 
 
-					if (reportData.Tables["OBJECT"].Rows.Count == 0)
+					if (reportData.Tables["OBJECT"].Select().Length == 0)
 					{
 						DataRow objectRow = reportData.Tables["OBJECT"].NewRow();
 						objectRow["ObjectId"] = 0;
