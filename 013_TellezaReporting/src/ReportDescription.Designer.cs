@@ -44,6 +44,7 @@ namespace Telleza.Reporting {
         
         private int order;
 
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
         public Image LargeImage
         {
             get { return _largeImage; }
@@ -54,6 +55,7 @@ namespace Telleza.Reporting {
             }
         }
 
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
         public Image SmallImage
         {
             get { return _smallImage; }
