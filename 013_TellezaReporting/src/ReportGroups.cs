@@ -56,11 +56,11 @@ namespace Telleza.Reporting
                 .Select(s => s.ToUpperInvariant());
             foreach (string group in reportGroupNames)
 			{
-			    // Reports whose Group is null or empty belong to no group; the name filter above
-			    // drops empty names, so they never reach this comparison.
+			    // Reports whose Group is null or empty belong to no group; they match no group
+			    // name in this comparison.
 			    ReportDescription[] reportDescriptionsArray = reportDescriptions
 			        .Select(x => x.Value)
-			        .Where(x => x.Group.Equals(group, StringComparison.InvariantCultureIgnoreCase))
+			        .Where(x => string.Equals(x.Group, group, StringComparison.InvariantCultureIgnoreCase))
 			        .ToArray();
 			    groups.Add(group, new ReportGroup(group, reportDescriptionsArray));
 			}
