@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.IO;
+using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 using CrystalDecisions.CrystalReports.Engine;
@@ -58,15 +59,21 @@ namespace Telleza.Reporting
             {
                 try
                 {
-                    var dummy = new ReportDocument();
-                    dummy.Dispose();
-                    return true;
+                    return ProbeReportDocument();
                 }
                 catch
                 {
                     return false;
                 }
             }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private static bool ProbeReportDocument()
+        {
+            var dummy = new ReportDocument();
+            dummy.Dispose();
+            return true;
         }
 
         public bool AdvancedExportMenu { get; set; }
@@ -207,9 +214,12 @@ namespace Telleza.Reporting
                             Log.Error("applyResources on ReportDescription failed!", ex);
                         }
 
-                        // Two description files with the same ReportId make Add throw and stop the
-                        // scan.
-                        reportDescriptions.Add(reportDescription.ReportId, reportDescription);
+                        // A later description file with an already seen ReportId is logged and
+                        // skipped.
+                        if (reportDescriptions.ContainsKey(reportDescription.ReportId))
+                            Log.Error("Duplicate report id " + reportDescription.ReportId + " in " + file, null);
+                        else
+                            reportDescriptions.Add(reportDescription.ReportId, reportDescription);
                     }
                 }
             }
