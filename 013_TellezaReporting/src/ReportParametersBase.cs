@@ -59,9 +59,7 @@ namespace Telleza.Reporting
 					// The override leaves the local set, then a fresh read is merged in so the row
 					// it shadowed shows again.
 					Parameters.Tables["PARAMETER"].Rows.Remove(row);
-					Parameters.AcceptChanges();
-					Parameters.Merge(ReadData());
-					Parameters.AcceptChanges();
+					Parameters.Merge(ReadData(), true);
 
 					OnParametersChanged();
 				}
