@@ -260,7 +260,7 @@ namespace Jalterex.Mapping
             string path = this.GetSymbolSetBasePath(pushpin.SymbolSet);
             // Other symbols use the directory of the pushpin's own set and its own size.
             string name1 = GetIconBaseName(pushpin.Symbol, pushpin.Size, this._format, null);
-            return Path.Combine(path, name1);
+            return name1 == null ? null : Path.Combine(path, name1);
         }
 
         /// <summary>
@@ -289,7 +289,7 @@ namespace Jalterex.Mapping
                 width = 68;
             }
 
-            return new Size(height, width);
+            return new Size(width, height);
         }
 
         /// <summary>
