@@ -538,9 +538,9 @@ namespace Jalterex.Mapping
                         {
                             foreach (var submap in submaps.Keys)
                             {
-                                // Add throws on a key already present in the common parameters,
-                                // which drops this map through the catch below.
-                                tmpParameters.Add(submap, submaps[submap]);
+                                // A key already present in the common parameters is overridden
+                                // by the map-specific value.
+                                tmpParameters[submap] = submaps[submap];
                             }
                         }
                         else
@@ -573,8 +573,8 @@ namespace Jalterex.Mapping
 				}
 				catch (Exception ex) {
 					// Errors are logged only for files whose name carries the prefix;
-					// GetNameFromAssemlbyName strips it, so this matches only names repeating it.
-					if (name.Contains (Prefix)) {
+					// GetNameFromAssemlbyName strips it, so the file name is checked instead.
+					if (Path.GetFileName (map[0]).Contains (Prefix)) {
 						Log.Error ("While trying to load map: " + name, ex);
 					}
 				}
