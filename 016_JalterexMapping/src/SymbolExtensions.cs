@@ -144,7 +144,7 @@ namespace Jalterex.Mapping
 
                     // Compares the full colour value, so only pixels exactly equal to transparent
                     // black are replaced, not other fully transparent colours.
-                    if (color == Color.Transparent)
+                    if (color.ToArgb() == Color.FromArgb(0, Color.Black).ToArgb())
                     {
                         image.SetPixel(x, y, Color.White);
                     }
@@ -170,11 +170,15 @@ namespace Jalterex.Mapping
                 using (image)
                 using (var stream = new MemoryStream())
                 {
-                    // The encoded stream is never read back, so the returned bitmap is a copy of
-                    // the original pixels.
+                    // The encoded stream is read back, so the returned bitmap is a copy of the
+                    // converted pixels.
                     image.Save(stream, codec, parameters);
+                    stream.Position = 0;
 
-                    return new Bitmap(new Bitmap(image));
+                    using (var converted = new Bitmap(stream))
+                    {
+                        return new Bitmap(converted);
+                    }
                 }
             }
             catch
