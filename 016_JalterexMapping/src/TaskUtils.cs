@@ -47,9 +47,10 @@ namespace Jalterex.Mapping
                     // A token that can be cancelled completes the returned task as cancelled once
                     // it fires, even while the callback is still running; the callback is not
                     // interrupted and its later result is dropped.
+                    CancellationTokenRegistration registration = default(CancellationTokenRegistration);
                     if (cancellationToken.CanBeCanceled)
                     {
-                        cancellationToken.Register(
+                        registration = cancellationToken.Register(
                             () =>
                             {
                                 // invoked on cancellation
@@ -66,6 +67,10 @@ namespace Jalterex.Mapping
                     catch (Exception ex)
                     {
                         tcs.TrySetException(ex);
+                    }
+                    finally
+                    {
+                        registration.Dispose();
                     }
 
                     return tcs.Task;
