@@ -54,10 +54,9 @@ namespace Jalterex.Mapping.MapPoint
 
         private MapPoint.Map _map;
         /// <summary>
-        /// This field is static, so every instance uses the control from the most recent
-        /// Initialise.
+        /// This field holds the control passed to this instance's Initialise.
         /// </summary>
-        private static AxMapPoint.AxMappointControl _mapPointControl;
+        private AxMapPoint.AxMappointControl _mapPointControl;
 
         private int _points;
         private MapPoint.Pushpin _push1, _push2;
@@ -125,9 +124,8 @@ namespace Jalterex.Mapping.MapPoint
                     // Load custom symbols
                     LoadCustomSymbols();
 
-                    // These handlers are attached on every Initialise. Capture mode attaches
-                    // OnBeforeDblClick a second time, and ExitGeoFencingCaptureMode removes only
-                    // that second one.
+                    // These handlers are attached on every Initialise. Capture mode does not
+                    // attach OnBeforeDblClick again, so it stays attached once.
                     _mapPointControl.BeforeClick += MapPointControlBeforeClick;
                     _mapPointControl.BeforeDblClick += OnBeforeDblClick;
                     _mapPointControl.SelectionChange += OnSelectionChange;
@@ -466,7 +464,6 @@ namespace Jalterex.Mapping.MapPoint
 
             _selectingPolygon = new Collection<IGpsLocation>();
             _points = 0;
-            _mapPointControl.BeforeDblClick += OnBeforeDblClick;
             _mapPointControl.BeforeClick += OnBeforeClick;
             _mapPointControl.PreviewKeyDown += OnPreviewKeyDown;
         }
@@ -475,7 +472,6 @@ namespace Jalterex.Mapping.MapPoint
         {
             // Removes only the handlers added by EnterGeoFencingCaptureMode. The double-click
             // handler attached during Initialise stays.
-            _mapPointControl.BeforeDblClick -= OnBeforeDblClick;
             _mapPointControl.BeforeClick -= OnBeforeClick;
             _mapPointControl.PreviewKeyDown -= OnPreviewKeyDown;
             
@@ -1444,8 +1440,8 @@ namespace Jalterex.Mapping.MapPoint
 
         private IGpsLocation PointToGps(Point point)
         {
-            // Divide by 2 to get image center
-            MapPoint.Location mapLocation = _map.XYToLocation(point.X / 2, point.Y / 2);
+            // The point is used as given, in map pixels
+            MapPoint.Location mapLocation = _map.XYToLocation(point.X, point.Y);
             if (mapLocation == null)
                 return null;
 
