@@ -113,21 +113,22 @@ namespace tavl.FM4Configuration.FM2
             DataRow dr = t.NewRow();
 
             Object obj = null;
+            int value;
 
             //Send Period
             obj = GetCurrentStatusParameterValue(SENDPERIOD_PROP_ID);
-            // Stored values are strings. int.Parse throws on text that is not an integer, and
-            // out-of-range values skip binding entirely, leaving the spin boxes unbound.
-            if (obj == null || (decimal)int.Parse((string)obj) < this.sendPeriodNumericUpDown.Minimum ||
-                (decimal)int.Parse((string)obj) > this.sendPeriodNumericUpDown.Maximum)
+            // Stored values are strings. Text that is not an integer, and out-of-range values,
+            // skip binding entirely, leaving the spin boxes unbound.
+            if (obj == null || !int.TryParse((string)obj, out value) || (decimal)value < this.sendPeriodNumericUpDown.Minimum ||
+                (decimal)value > this.sendPeriodNumericUpDown.Maximum)
                 return false;
 
             dr[SENDPERIOD_PROP_NAME] = obj;
 
             //TimeStep
             obj = GetCurrentStatusParameterValue(TIMESTEP_PROP_ID);
-            if (obj == null || (decimal)int.Parse((string)obj) < this.timeStepNumericUpDown.Minimum ||
-                (decimal)int.Parse((string)obj) > this.timeStepNumericUpDown.Maximum)
+            if (obj == null || !int.TryParse((string)obj, out value) || (decimal)value < this.timeStepNumericUpDown.Minimum ||
+                (decimal)value > this.timeStepNumericUpDown.Maximum)
                 return false;
 
             dr[TIMESTEP_PROP_NAME] = obj;
