@@ -111,13 +111,14 @@ namespace tavl.Formatting.Common
             string format = _format;
             if (units == null)
                 return value.ToString(format);
-            // A unit string the converter does not recognise comes back as Units.None. It is then
-            // kept as written, and the converter is still asked to convert the value under that
-            // string.
+            // The value is converted from its stored unit and shown with the name of the unit it
+            // is converted to. A unit string the converter does not recognise comes back as
+            // Units.None; it is then kept as written, and the value as it is.
             var origUnits = converter.GetUnits(units);
-            if (origUnits != Jalterex.Globalization.Units.None)
-                units = converter.LocalizedUnitsStringFromUnits(origUnits);
-            return converter.DisplayUnitsFrom(units, value).ToString(format) + " " + units;
+            var shownUnits = converter.UnitsConverter.FindDestinationUnits(origUnits);
+            if (shownUnits != Jalterex.Globalization.Units.None)
+                units = converter.LocalizedUnitsStringFromUnits(shownUnits);
+            return converter.DisplayUnitsFrom(origUnits, value).ToString(format) + " " + units;
         }
         /// <summary>
         /// Builds display descriptions from the DATA, DataSourceInterpretation, ClientDataSource
