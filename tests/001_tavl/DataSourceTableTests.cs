@@ -73,6 +73,14 @@ namespace Tests.ObjectList
         }
 
         [Fact]
+        public void ADataSourceValueInLitresIsShownInGallonsWithTheirName()
+        {
+            var converter = new global::Jalterex.Globalization.DisplayUnitsConverter(global::Jalterex.Globalization.MeasurementSystem.Imperial);
+            var fuel = new tavl.Formatting.Common.DataSource(1, 11, 1, "Fuel", "l", "0.0", 0, 100, "Fuel", Telleza.Common.InputType.Undefined, false, new tavl.Formatting.Common.Interpretation[0]);
+            Assert.Equal(2.2.ToString("0.0") + " " + converter.VolumeUnits, fuel.FormatValue(10, converter));
+        }
+
+        [Fact]
         public void AValueSelectorCannotBeSetTwice()
         {
             var table = new DataSourceTable<Item>();

@@ -52,6 +52,12 @@ namespace Tests.Jobs
             var view = (DevExpress.XtraGrid.Views.Grid.GridView)Field(grid, "gridView");
             Assert.Equal(12.5.ToString("0.0") + " (%)", view.GetRowCellDisplayText(2, "Value"));
             Assert.DoesNotContain("(", view.GetRowCellDisplayText(0, "Value"));
+            // Shown in miles, a value in km is converted from its metric unit: 12.5 km is 7.8 mi.
+            var system = AppConfig.Default.MeasurementSystem;
+            AppConfig.Default.MeasurementSystem = global::Jalterex.Globalization.MeasurementSystem.Imperial;
+            listed.Rows[2]["Units"] = "km";
+            try { Assert.Equal(7.8.ToString("0.0") + " (mi)", view.GetRowCellDisplayText(2, "Value")); }
+            finally { AppConfig.Default.MeasurementSystem = system; }
             Assert.NotNull(listed.Rows.Find(42L));
             // No await from here: the grid made this thread's context a window one, which nothing pumps.
             Assert.True(SessionData.Service.ConfirmEventLog(42));

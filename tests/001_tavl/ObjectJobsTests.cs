@@ -377,6 +377,31 @@ namespace Tests.Jobs
             Assert.InRange(today["VAN-1"], 0, month["VAN-1"]);
         }
 
+        // The list's Zone column names the polygon zone an object is in (a triangle around VAN-1).
+        [Fact]
+        public void TheZoneColumnNamesThePolygonZoneAnObjectIsIn()
+        {
+            object zone = null;
+            var errors = _window.Run(form =>
+            {
+                var objects = MainWindow.Objects(form);
+                var van1 = objects.ObjectsBindingSource.Cast<DataRowView>().Single(r => (string)r["Number"] == "VAN-1");
+                double x = Convert.ToDouble(van1["X"]), y = Convert.ToDouble(van1["Y"]);
+                var zones = new DataSet();
+                zones.Tables.Add("Zone").Columns.AddRange(new[] { new DataColumn("ZoneId", typeof(int)), new DataColumn("Name"), new DataColumn("Type", typeof(int)), new DataColumn("Margin", typeof(double)) });
+                zones.Tables["Zone"].Rows.Add(2, "Market", 2, 0.001);
+                zones.Tables.Add("PolygonZone").Columns.AddRange(new[] { new DataColumn("ZoneId", typeof(int)), new DataColumn("X", typeof(double)), new DataColumn("Y", typeof(double)), new DataColumn("Order", typeof(int)) });
+                for (int i = 0; i < 3; i++)
+                    zones.Tables["PolygonZone"].Rows.Add(2, x + (i - 1) * 0.1, y + (i == 1 ? 0.1 : -0.1), i);
+                var provider = MainWindow.Field<IList<IObjectColumnsProvider>>(objects, "_objectColumnsProviders").OfType<ZonesColumnsProvider>().Single();
+                var values = (IDictionary<string, IDictionary<int, object>>)typeof(ZonesColumnsProvider).GetMethod("CreateDataSet", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(provider, new object[] { zones });
+                values["Zone"].TryGetValue(Convert.ToInt32(van1["ObjectId"]), out zone);
+            });
+
+            Assert.Empty(errors);
+            Assert.Equal("Market", zone);
+        }
+
         // Job 11: the Details item shows the details panel with the selected object's number and
         // comment; selecting another object shows that object's values.
         [Fact]
