@@ -88,8 +88,8 @@ namespace tavl
 
         /// <summary>
         /// Starts the asynchronous request for sent messages. The filter button stays disabled
-        /// until the completion handler runs. A WebException is logged only; any other exception is
-        /// logged and rethrown.
+        /// until the completion handler runs. A WebException, after which none runs, is logged and
+        /// the button enabled again; any other exception is logged and rethrown.
         /// </summary>
         void GetSentDataAsync(DateTime dateFrom, DateTime dateTo)
         {
@@ -113,6 +113,7 @@ namespace tavl
             {
                 if (MainForm.Log.IsErrorEnabled)
                     MainForm.Log.Error("GetSentGprsMessages. " + exc);
+                EnableFilterButton(true);
             }
             catch (Exception exc)
             {
@@ -143,6 +144,7 @@ namespace tavl
             {
                 if (MainForm.Log.IsErrorEnabled)
                     MainForm.Log.Error("GetReceivedGprsMessages. " + exc);
+                EnableFilterButton(true);
             }
             catch (Exception exc)
             {
