@@ -42,5 +42,19 @@ namespace Tests.DevExpressExtensions
                 Assert.Equal(new[] { 7, 7, 9 }, tree.SelectedItems.OrderBy(x => x));
             }
         }
+
+        [Fact]
+        public void SelectingUnitsWhenTheClientHasNoUnitsTicksNothing()
+        {
+            using (var tree = new GroupedUnitTree())
+            {
+                var data = QueryData();
+                data.Tables["object"].Rows.Clear();
+                tree.Init(data);
+                tree.SelectedItems = new[] { 7 };
+
+                Assert.Empty(tree.SelectedItems);
+            }
+        }
     }
 }
