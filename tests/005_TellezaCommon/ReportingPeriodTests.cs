@@ -29,5 +29,49 @@ namespace Tests.TellezaCommon
             Assert.Equal(30, context.GetObjectMaximumReportingPeriod(1, 7));
             Assert.Equal(-1, context.GetObjectMaximumReportingPeriod(1, 8));
         }
+
+        [Fact]
+        public void ObjectDataSourceLookupSeesDataSourcesMergedAfterIt()
+        {
+            ScopedStorageProvider.Current = new AppDomainScopedStorage();
+            var generic = new DataSet();
+            DataTable clientSources = generic.Tables.Add("CLIENTDATASOURCE");
+            clientSources.Columns.Add("ClientDataSourceId", typeof(int));
+            clientSources.Columns.Add("ClientId", typeof(int));
+            clientSources.Columns.Add("Type", typeof(short));
+            clientSources.Rows.Add(903, 901, (short)InputType.Fuel);
+            DataTable sources = generic.Tables.Add("DATASOURCE");
+            sources.Columns.Add("DataSourceId", typeof(int));
+            sources.Columns.Add("ClientDataSourceId", typeof(int));
+            sources.Columns.Add("ObjectId", typeof(int));
+            sources.Rows.Add(910, 903, 7);
+            var context = ClientContext.Default;
+            context.Generic = generic;
+            Assert.Equal(903, context.GetObjectClientDataSourceId(InputType.Fuel, 901, 7));
+
+            // Object 8's data source comes later, as the object list's refresh merges it in.
+            DataTable more = sources.Clone();
+            more.Rows.Add(911, 903, 8);
+            context.MergeToGeneric(more);
+            Assert.Equal(903, context.GetObjectClientDataSourceId(InputType.Fuel, 901, 8));
+        }
+
+        [Fact]
+        public void TachographIdsDifferingInCaseGiveTheFirstDriversName()
+        {
+            ScopedStorageProvider.Current = new AppDomainScopedStorage();
+            var generic = new DataSet();
+            DataTable drivers = generic.Tables.Add("DRIVER");
+            drivers.Columns.Add("DriverId", typeof(int));
+            drivers.Columns.Add("TachoDriverId", typeof(string));
+            drivers.Columns.Add("Name", typeof(string));
+            drivers.Columns.Add("iButtonId", typeof(long));
+            drivers.Columns.Add("RFID", typeof(long));
+            drivers.Rows.Add(1, "lt100a", "Rita", null, null);
+            drivers.Rows.Add(2, "LT100A", "Tomas", null, null);
+            ClientContext.Default.Generic = generic;
+
+            Assert.Equal("Rita", new DriversService().GetTachoDriverName("Lt100A"));
+        }
     }
 }
