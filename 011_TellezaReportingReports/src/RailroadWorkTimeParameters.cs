@@ -173,15 +173,15 @@ namespace Telleza.Reporting.Reports
         {
             decimal dValue;
             // Stored values are strings; Format turns them into the decimal the NumericUpDown
-            // shows. This uses the current culture, unlike distance_Format.
-            if (e.DesiredType == typeof(decimal) && Decimal.TryParse(e.Value.ToString(), out dValue))
+            // shows. Like distance_Format, this uses the invariant culture.
+            if (e.DesiredType == typeof(decimal) && Decimal.TryParse(e.Value.ToString(), NumberStyles.Number, CultureInfo.InvariantCulture, out dValue))
                 e.Value = dValue;
         }
 
         private void decimal_Parse(object sender, ConvertEventArgs e)
         {
             if (e.DesiredType == typeof(string) && e.Value is decimal)
-                e.Value = e.Value.ToString();
+                e.Value = ((decimal)e.Value).ToString(CultureInfo.InvariantCulture);
         }
 
         private void distance_Format(object sender, ConvertEventArgs e)
