@@ -297,9 +297,9 @@ namespace Telleza.Reporting.Reports
         private void decimal_Format(object sender, ConvertEventArgs e)
         {
             decimal decimalValue;
-            // decimal_Format parses the stored text with the current culture, unlike
+            // decimal_Format parses the stored text with the invariant culture, like
             // distance_Format. Text that fails to parse is passed on unconverted.
-            if (e.DesiredType == typeof(decimal) && decimal.TryParse(e.Value.ToString(), out decimalValue))
+            if (e.DesiredType == typeof(decimal) && decimal.TryParse(e.Value.ToString(), NumberStyles.Number, CultureInfo.InvariantCulture, out decimalValue))
             {
                 e.Value = decimalValue;
             }
@@ -309,7 +309,7 @@ namespace Telleza.Reporting.Reports
         {
             if (e.DesiredType == typeof(string) && e.Value is decimal)
             {
-                e.Value = e.Value.ToString();
+                e.Value = ((decimal)e.Value).ToString(CultureInfo.InvariantCulture);
             }
         }
 
