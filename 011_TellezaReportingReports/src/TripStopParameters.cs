@@ -386,14 +386,14 @@ namespace Telleza.Reporting.Reports
 			decimal value;
 			// A value that does not parse as a decimal is left unchanged for the binding to
 			// handle.
-			if (decimal.TryParse(e.Value.ToString(), out value))
+			if (decimal.TryParse(e.Value.ToString(), NumberStyles.Number, CultureInfo.InvariantCulture, out value))
 				e.Value = value;
 		}
 
 		protected static void OnDecimalParse(object sender, ConvertEventArgs e)
 		{
 			if ((e.DesiredType == typeof (string) && e.Value is decimal))
-				e.Value = e.Value.ToString();
+				e.Value = ((decimal)e.Value).ToString(CultureInfo.InvariantCulture);
 		}
 
 		protected static void OnDateTimeFormat(object sender, ConvertEventArgs e)
