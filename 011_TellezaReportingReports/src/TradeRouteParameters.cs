@@ -280,16 +280,16 @@ namespace Telleza.Reporting.Reports
     {
       decimal value;
 
-      // Parses with the current culture. If the stored text does not parse, the value is passed on
+      // Parses with the invariant culture. If the stored text does not parse, the value is passed on
       // unchanged.
-      if (e.DesiredType == typeof(decimal) && decimal.TryParse(e.Value.ToString(), out value))
+      if (e.DesiredType == typeof(decimal) && decimal.TryParse(e.Value.ToString(), NumberStyles.Number, CultureInfo.InvariantCulture, out value))
         e.Value = value;
     }
 
     private void decimal_Parse(object sender, ConvertEventArgs e)
     {
       if (e.DesiredType == typeof(string) && e.Value is decimal)
-        e.Value = e.Value.ToString();
+        e.Value = ((decimal)e.Value).ToString(CultureInfo.InvariantCulture);
     }
 
     private void distance_Format(object sender, ConvertEventArgs e)
