@@ -295,7 +295,7 @@ namespace Telleza.Reporting.Reports
         {
             decimal conVal;
             //jei visos salygos atitinka, tai konvertuojam 
-            if (e.DesiredType == typeof(decimal) && decimal.TryParse(e.Value.ToString(), out conVal))
+            if (e.DesiredType == typeof(decimal) && decimal.TryParse(e.Value.ToString(), NumberStyles.Number, CultureInfo.InvariantCulture, out conVal))
             {
                 e.Value = conVal;
             }
@@ -310,9 +310,9 @@ namespace Telleza.Reporting.Reports
         {
             if (e.DesiredType == typeof(string) && e.Value is decimal)
             {
-                // Writes the text in the current culture. This is the counterpart of
+                // Writes the text in the invariant culture. This is the counterpart of
                 // decimal_Format.
-                e.Value = e.Value.ToString();
+                e.Value = ((decimal)e.Value).ToString(CultureInfo.InvariantCulture);
             }
         }
 
