@@ -451,7 +451,7 @@ namespace Telleza.Reporting.Reports
         {
             decimal decimalNr;
 
-            if (e.DesiredType == typeof(decimal) && decimal.TryParse(e.Value.ToString(), out decimalNr))
+            if (e.DesiredType == typeof(decimal) && decimal.TryParse(e.Value.ToString(), NumberStyles.Number, CultureInfo.InvariantCulture, out decimalNr))
                 e.Value = decimalNr;
         }
         /// <summary>
@@ -462,7 +462,7 @@ namespace Telleza.Reporting.Reports
         private void decimal_Parse(object sender, ConvertEventArgs e)
         {
             if (e.DesiredType == typeof(string) && e.Value is decimal)
-                e.Value = e.Value.ToString();
+                e.Value = ((decimal)e.Value).ToString(CultureInfo.InvariantCulture);
         }
         /// <summary>
         /// Booleans are stored as the invariant strings "True" and "False".
