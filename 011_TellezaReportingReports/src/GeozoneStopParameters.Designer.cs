@@ -256,7 +256,7 @@ namespace Telleza.Reporting.Reports
         {
             decimal decimalVerge;
             if (e.DesiredType == typeof(decimal)
-                && decimal.TryParse(e.Value.ToString(), out decimalVerge))
+                && decimal.TryParse(e.Value.ToString(), NumberStyles.Number, CultureInfo.InvariantCulture, out decimalVerge))
             {
                 e.Value = decimalVerge;
             }
@@ -270,7 +270,7 @@ namespace Telleza.Reporting.Reports
             if (e.DesiredType == typeof(string)
                 && e.Value is decimal)
             {
-                e.Value = e.Value.ToString();
+                e.Value = ((decimal)e.Value).ToString(CultureInfo.InvariantCulture);
             }
         }
 
