@@ -150,6 +150,7 @@ namespace Telleza.Reporting.Reports
             resources.ApplyResources(this.resetButton1, "resetButton1");
             this.resetButton1.Image = global::Telleza.Reporting.Reports.Properties.Resources.Edit_UndoHS;
             this.resetButton1.Name = "resetButton1";
+            this.resetButton1.Tag = "DETECTSTOPS";
             this.toolTip.SetToolTip(this.resetButton1, resources.GetString("resetButton1.ToolTip"));
             this.resetButton1.UseVisualStyleBackColor = true;
             this.resetButton1.Click += new System.EventHandler(this.resetButton_Click);
