@@ -155,7 +155,7 @@ namespace Telleza.Reporting.Reports
             resources.ApplyResources(resetButton8, "resetButton8");
             resetButton8.Image = Resources.Edit_UndoHS;
             resetButton8.Name = "resetButton8";
-            resetButton8.Tag = "LOCATIONSOURCE";
+            resetButton8.Tag = "RGEODATASOURCE";
             resetButton8.UseVisualStyleBackColor = true;
             // 
             // label4
