@@ -178,7 +178,7 @@ namespace Telleza.Reporting.Reports
             // because WriteValueToDataSource needs a row to write to.
             if (dv.Count == 0)
             {
-                cmb_RP_SPEEDDATASOURCE.SelectedValue = 0;
+                cmb_RP_SPEEDDATASOURCE.SelectedValue = "0";
             }
             #endregion
 
@@ -201,7 +201,7 @@ namespace Telleza.Reporting.Reports
 
             if (dv.Count == 0)
             {
-                cmb_RP_DISTANCEDATASOURCE.SelectedValue = 0;
+                cmb_RP_DISTANCEDATASOURCE.SelectedValue = "0";
             }
             #endregion
 
@@ -226,7 +226,7 @@ namespace Telleza.Reporting.Reports
             {
                 // Movement source is also disabled when no row exists, unlike speed and distance,
                 // which stay editable.
-                cmb_RP_MOVEMENTSOURCE.SelectedValue = 0;
+                cmb_RP_MOVEMENTSOURCE.SelectedValue = "0";
                 cmb_RP_MOVEMENTSOURCE.Enabled = false;
             }
             #endregion
