@@ -180,7 +180,7 @@ namespace Telleza.Reporting.Reports
                 // With no row for this parameter, the combo falls back to the first entry and has
                 // nothing to write to.
                 if (labelDataView.Count == 0)
-                    cmb_RP_SPEEDDATASOURCE.SelectedValue = 0;
+                    cmb_RP_SPEEDDATASOURCE.SelectedValue = "0";
 
 
                 var distanceValues = new List<KeyValuePair<string, string>>();
@@ -199,7 +199,7 @@ namespace Telleza.Reporting.Reports
                 labelDataView = new DataView(Parameters.Tables["PARAMETER"]) { RowFilter = string.Format(System.Globalization.CultureInfo.InvariantCulture, NameRowFilter, string.Format(System.Globalization.CultureInfo.InvariantCulture, ParamNameFormat, _paramNamePrefix, "DISTANCEDATASOURCE")) };
                 cmb_RP_DISTANCEDATASOURCE.DataBindings.Add("SelectedValue", labelDataView, "ParamValue", false, DataSourceUpdateMode.OnPropertyChanged);
                 if (labelDataView.Count == 0)
-                    cmb_RP_DISTANCEDATASOURCE.SelectedValue = 0;
+                    cmb_RP_DISTANCEDATASOURCE.SelectedValue = "0";
 
                 var movementValues = new List<KeyValuePair<string, string>>();
 
@@ -219,7 +219,7 @@ namespace Telleza.Reporting.Reports
                 cmb_RP_MOVEMENTSOURCE.DataBindings.Add("SelectedValue", labelDataView, "ParamValue", false, DataSourceUpdateMode.OnPropertyChanged);
                 if (labelDataView.Count == 0)
                 {
-                    cmb_RP_MOVEMENTSOURCE.SelectedValue = 0;
+                    cmb_RP_MOVEMENTSOURCE.SelectedValue = "0";
                     // Without a stored movement source the combo is locked and the timer controls
                     // keep their designer state; otherwise their enabled state follows the stored
                     // value.
@@ -260,7 +260,7 @@ namespace Telleza.Reporting.Reports
                 // The missing-row default for the stop-speed threshold is the "less than 5" entry,
                 // not the first one.
                 if (labelDataView.Count == 0)
-                    cmb_RP_MAXSTOPSPEED.SelectedValue = 5;
+                    cmb_RP_MAXSTOPSPEED.SelectedValue = "5";
 
                 labelDataView = new DataView(Parameters.Tables["PARAMETER"]) { RowFilter = string.Format(System.Globalization.CultureInfo.InvariantCulture, NameRowFilter, string.Format(System.Globalization.CultureInfo.InvariantCulture, ParamNameFormat, _paramNamePrefix, "MINLASTSTOPDURATION")) };
                 binding = new Binding("Value", labelDataView, "ParamValue", true, DataSourceUpdateMode.OnPropertyChanged);
@@ -284,7 +284,7 @@ namespace Telleza.Reporting.Reports
                 cmb_RP_SHOWLASTSTOP.DataBindings.Add("SelectedValue", labelDataView, "ParamValue", true, DataSourceUpdateMode.OnPropertyChanged);
                 if (labelDataView.Count == 0)
                 {
-                    cmb_RP_SHOWLASTSTOP.SelectedValue = 0;
+                    cmb_RP_SHOWLASTSTOP.SelectedValue = "0";
                     cmb_RP_SHOWLASTSTOP.Enabled = false;
                 }
                 else
