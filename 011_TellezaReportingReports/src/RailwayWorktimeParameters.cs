@@ -118,9 +118,9 @@ namespace Telleza.Reporting.Reports
             RP_STOPSOURCE_Cmb.DataBindings.Add("SelectedValue", filteredView, "ParamValue", false, DataSourceUpdateMode.OnPropertyChanged);
             if (filteredView.Count == 0)
             {
-                // With no stored row the default is Speed. The list values are strings, so the int
-                // assigned here has to match one of them for the selection to take effect.
-                RP_STOPSOURCE_Cmb.SelectedValue = (int)StopSource.Speed;
+                // With no stored row the default is Speed. The list values are strings, so the value
+                // assigned here is one too, or it would match none of them.
+                RP_STOPSOURCE_Cmb.SelectedValue = ((int)StopSource.Speed).ToString();
             }
 
             // RP_DISTANCEDATASOURCE_Cmb
