@@ -1,5 +1,7 @@
 using System;
 using System.Data;
+using System.Globalization;
+using System.Threading;
 using System.Windows.Forms;
 using Jalterex.ScopedStorage;
 using Telleza.Common;
@@ -22,9 +24,34 @@ namespace Tests.ReportingReports
         }
     }
 
+    /// <summary>Answers with one stored parameter, the client's own (ClientId 7), and keeps what is saved.</summary>
+    public class OneParameterDataSource : NoParametersDataSource, IReportDataSource
+    {
+        public static string Name, Value;
+        public static DataSet Saved;
+
+        public new DataSet GetReportParameters(string reportId)
+        {
+            DataSet parameters = base.GetReportParameters(reportId);
+            parameters.Tables[0].Rows.Add(1, 7, null, 1, reportId, Name, "string", null, Value);
+            DataTable groups = parameters.Tables.Add("ZONEGROUP");
+            groups.Columns.Add("ZoneGroupId", typeof(int));
+            groups.Columns.Add("Name");
+            parameters.AcceptChanges();
+            return parameters;
+        }
+
+        public new int SaveReportParameters(DataSet parameters)
+        {
+            Saved = parameters;
+            return 0;
+        }
+    }
+
     /// <summary>
     /// The report, mapping and extension parts' windows as their designer code and resources lay them
-    /// out: every control shows inside its parent, under no sibling, and the window holds them all.
+    /// out: every control shows inside its parent, under no sibling, and the window holds them all;
+    /// and the report parameters dialogs' editors on their stored rows.
     /// </summary>
     public class LayoutTests
     {
@@ -127,6 +154,101 @@ namespace Tests.ReportingReports
             AssertLaidOut(view);
         }
 
+        /// <summary>The reset button beside a setting deletes the client's own stored value of that setting.</summary>
+        [Theory]
+        [InlineData("REPORT.DIN2WORKTIMEGEO", "RP_DIN2WORKTIMEGEO_DISTCALCDATASOURCE", "resetButton1")]
+        [InlineData("REPORT.GROUP", "RP_GROUP_DRIVERIDTYPE", "resetButton1")]
+        [InlineData("REPORT.LOADUNLOAD", "RP_LOADUNLOAD_DETECTSTOPS", "resetButton1")]
+        [InlineData("REPORT.RAILROADWORKTIME", "RP_RAILROADWORKTIME_SPEEDTIME", "resetButton1")]
+        [InlineData("REPORT.ZONEVISITOR", "RP_ZONEVISITOR_DistCalcDataSource", "resetButton1")]
+        public void ParametersResetButtonDeletesTheClientsValueOfItsSetting(string reportId, string name, string button)
+        {
+            OneParameterDataSource.Name = name;
+            OneParameterDataSource.Value = "1";
+            OneParameterDataSource.Saved = null;
+            using (var form = ShownParametersForm(reportId))
+            {
+                var reset = (Button)form.Controls.Find(button, true)[0];
+                Assert.True(reset.Enabled);
+                reset.PerformClick();
+                DataRow deleted = OneParameterDataSource.Saved.Tables[0].Rows[0];
+                Assert.Equal(DataRowState.Deleted, deleted.RowState);
+                Assert.Equal(name, deleted["Name", DataRowVersion.Original]);
+            }
+        }
+
+        /// <summary>A stored decimal is invariant text: read and written back alike under a comma culture.</summary>
+        [Theory]
+        [InlineData("REPORT.LOADUNLOAD", "RP_LOADUNLOAD_ENGINTIME", "RP_TRIPSTOP_ENGINTIMENumericUpDown")]
+        [InlineData("REPORT.GEOFENCEEXTENDED", "RP_GEOFENCEEXTENDED_MAX_STOP_SPEED", "maxSpeedNumericUpDown")]
+        [InlineData("REPORT.RAILROADWORKTIME", "RP_RAILROADWORKTIME_SPEEDTIME", "RP_RAILROADWORKTIME_SPEEDTIMENumericUpDown")]
+        [InlineData("REPORT.TRIPSTOP", "RP_TRIPSTOP_ENGINTIME", "RP_TRIPSTOP_ENGINTIMENumericUpDown")]
+        public void ParametersDecimalKeepsItsPointUnderACommaCulture(string reportId, string name, string control)
+        {
+            OneParameterDataSource.Name = name;
+            OneParameterDataSource.Value = "2.5";
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                using (var form = ShownParametersForm(reportId))
+                {
+                    var editor = (NumericUpDown)form.Controls.Find(control, true)[0];
+                    Assert.Equal(2.5m, editor.Value);
+                    editor.Value = 3.5m;
+                    Assert.Equal("3.5", ((DataView)editor.DataBindings["Value"].DataSource)[0]["ParamValue"]);
+                }
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+            }
+        }
+
+        /// <summary>A no-data timeout under 15 minutes goes back to 15, under a 12-hour clock too.</summary>
+        [Fact]
+        public void NoDataTimeoutUnderAQuarterHourGoesBackToIt()
+        {
+            OneParameterDataSource.Name = "RP_NoDataNoFix_MinNoDataTimeout";
+            OneParameterDataSource.Value = "00:30";
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
+            try
+            {
+                using (var form = ShownParametersForm("REPORT.NoDataNoFix"))
+                {
+                    var picker = (DateTimePicker)form.Controls.Find("dateTimePickerMinNoDataTimeout", true)[0];
+                    picker.Value = DateTime.Today.AddMinutes(5);
+                    Assert.Equal(TimeSpan.FromMinutes(15), picker.Value.TimeOfDay);
+                }
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+            }
+        }
+
+        /// <summary>With no stored value, a source list shows its default entry.</summary>
+        [Theory]
+        [InlineData("REPORT.OVERSPEEDINGBYOBJECT", "RP_DISTANCEDATASOURCE_Cmb", "0")]
+        [InlineData("REPORT.WORKHOURS", "cmb_RP_MAXSTOPSPEED", "5")]
+        [InlineData("REPORT.RAILWAYWORKTIMEDAILY", "RP_STOPSOURCE_Cmb", "0")]
+        public void ParametersSourceListWithNoStoredValueShowsItsDefault(string reportId, string control, string value)
+        {
+            OneParameterDataSource.Name = "RP_NONE";
+            using (var form = ShownParametersForm(reportId))
+                Assert.Equal(value, ((ComboBox)form.Controls.Find(control, true)[0]).SelectedValue);
+        }
+
+        static Telleza.Reporting.ReportParametersBase ShownParametersForm(string reportId)
+        {
+            var form = new TavlReportSource().GetParametersForm(reportId);
+            form.Report = NewReport(reportId, typeof(OneParameterDataSource));
+            form.Show();
+            Application.DoEvents();
+            return form;
+        }
+
         public LayoutTests()
         {
             // The report window reads the user's rights, as after the program's login.
@@ -138,13 +260,13 @@ namespace Tests.ReportingReports
             new UserRights(context);
         }
 
-        static Report NewReport(string reportId)
+        static Report NewReport(string reportId, Type dataSource = null)
         {
             return new Report(new ReportDescription
             {
                 ReportId = reportId,
                 ReportFile = "Report.rpt",
-                ReportDataSource = typeof(NoParametersDataSource).AssemblyQualifiedName
+                ReportDataSource = (dataSource ?? typeof(NoParametersDataSource)).AssemblyQualifiedName
             });
         }
 
