@@ -137,9 +137,6 @@ namespace Telleza.Reporting.Reports {
             if (objects.Count > 0) {
                 foreach (var item in objectsComboBox.Properties.GetItems().Cast<CheckedListBoxItem>().Where(item => objects.Contains(item.Value))) {
                     item.CheckState = CheckState.Checked;
-                    // The loop stops after the first match, so only one preselected driver gets
-                    // checked.
-                    break;
                 }
             }
 
