@@ -111,12 +111,9 @@ namespace Telleza.Reporting.Reports
                     var prevObjects = (from DataRow r in initData.Rows where r[0].ToString().StartsWith("ObjectId") select r[1]).ToList();
                     if (prevObjects.Count > 0)
                     {
-                        // Only the first remembered object found in the list is checked again; the
-                        // break stops after one, even when several ObjectId entries were saved.
                         foreach (var item in objectsComboBox.Properties.GetItems().Cast<CheckedListBoxItem>().Where(item => prevObjects.Contains(item.Value)))
                         {
                             item.CheckState = CheckState.Checked;
-                            break;
                         }
                     }
                 }
