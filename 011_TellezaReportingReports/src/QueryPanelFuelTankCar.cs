@@ -164,7 +164,7 @@ namespace Telleza.Reporting.Reports
 					// Quotes are doubled because the text becomes a single-quoted formula string
 					// literal; a number like O'Brien is written as 'O''Brien'. Any failure is
 					// swallowed so the report still prints without this field.
-					Report.ReportDocument.DataDefinition.FormulaFields["ObjectNumber"].Text = String.Format(CultureInfo.InvariantCulture, "'{0}'", (objectsComboBox.Properties.GetDisplayText(objectsComboBox.EditValue) ?? String.Empty).Replace("'", "''"));
+					Report.ReportDocument.DataDefinition.FormulaFields["ObjectNumber"].Text = String.Format(CultureInfo.InvariantCulture, "'{0}'", ((objectsCheckEdit.Checked ? objectsComboBox.Properties.GetDisplayText(objectsComboBox.EditValue) : null) ?? String.Empty).Replace("'", "''"));
 				}
 			}
 			catch
