@@ -142,8 +142,8 @@ namespace Telleza.Reporting.Reports
 					{
 						this.objectsComboBox.SelectedValue = (int)data["Value"];
 						// Falls back to the first row when the preselected object is not in the
-						// list.
-						if (this.objectsComboBox.SelectedIndex < 0)
+						// list and the list has any rows.
+						if (this.objectsComboBox.SelectedIndex < 0 && this.objectsComboBox.Items.Count > 0)
 						{
 							this.objectsComboBox.SelectedIndex = 0;
 						}
