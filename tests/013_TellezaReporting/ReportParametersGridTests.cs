@@ -1,6 +1,7 @@
 using System.Data;
 using System.Globalization;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
@@ -80,6 +81,26 @@ namespace Tests.TellezaReporting
                 // 100 km/h is stored; an imperial user reads it in mph with at most one decimal.
                 Assert.Equal((100 / 1.609344).ToString("0.#", CultureInfo.CurrentCulture), view.GetRowCellDisplayText(0, "ParamValue"));
                 Assert.Equal("text", view.GetRowCellDisplayText(1, "ParamValue"));
+            }
+        }
+
+        [Fact]
+        public void ResettingAnOverrideKeepsTheUnsavedEditOfAnotherParameter()
+        {
+            var report = new Report(new ReportDescription { ReportId = "speeding", ReportFile = "speeding.rpt", ReportDataSource = typeof(StoredParametersDataSource).AssemblyQualifiedName });
+            using (var form = new ReportParametersGrid { Report = report })
+            {
+                form.Show();
+                Application.DoEvents();
+                var parameters = (DataSet)typeof(ReportParametersBase).GetField("Parameters", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+                DataTable table = parameters.Tables["PARAMETER"];
+                table.Rows.Find(1)["ParamValue"] = "90";
+
+                // The note is the client's override; its reset must not undo the speed limit typed before.
+                form.Reset(table.Rows.Find(2));
+
+                Assert.Equal("90", table.Rows.Find(1)["ParamValue"]);
+                Assert.True(parameters.HasChanges());
             }
         }
     }
