@@ -157,7 +157,7 @@ namespace tavl
             {
                 string message = String.Empty;
 
-                // The status is treated as flags: Expired combined with LimitReached has its own
+                // Expired and out of SMS, which the server sends as its own value, has its own
                 // message. A value with no case leaves the message empty, but the box is still
                 // shown.
                 switch (status)
@@ -171,7 +171,7 @@ namespace tavl
                     case Telleza.Common.SmsSendingStatus.Expired:
                         message = Properties.Resources.SmsSendingExpired;
                         break;
-                    case Telleza.Common.SmsSendingStatus.Expired | Telleza.Common.SmsSendingStatus.LimitReached:
+                    case Telleza.Common.SmsSendingStatus.ExpiredOutOfSms:
                         message = Properties.Resources.SendingExpiredOutOfSms;
                         break;
                 }
