@@ -46,6 +46,10 @@ namespace Tests.Map
             var maps = global::Jalterex.Mapping.MapUtils.GetAvailableMaps(tavlFolder);
 
             Assert.Contains("OpenStreetMap", maps.Values.Select(x => x.Name));
+
+            // A map's own parameter of a name the common parameters also give overrides it.
+            var parameters = new Dictionary<string, object> { { "CommonParameters", new Dictionary<string, object> { { "Zoom", 1 } } }, { "OpenStreetMap", new Dictionary<string, object> { { "Zoom", 2 } } } };
+            Assert.Contains("OpenStreetMap", global::Jalterex.Mapping.MapUtils.GetAvailableMaps(tavlFolder, parameters).Keys);
         }
 
         // Job 38: a right-click on the map page (its callback, as the page calls it: the page's

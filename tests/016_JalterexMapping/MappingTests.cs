@@ -64,6 +64,11 @@ namespace Tests.Mapping
             Assert.True(System.IO.File.Exists(System.IO.Path.Combine(target, "GREENNW.png")));
             Assert.True(System.IO.File.Exists(System.IO.Path.Combine(target, "GREENNW.bmp")));
             Assert.False(System.IO.File.Exists(System.IO.Path.Combine(target, "Other.png")));
+            // The BMP copy has no transparency: the blank icon's transparent pixels turn white.
+            using (var bmp = new Bitmap(System.IO.Path.Combine(target, "GREENNW.bmp")))
+            {
+                Assert.Equal(Color.White.ToArgb(), bmp.GetPixel(0, 0).ToArgb());
+            }
         }
 
         [Fact]
@@ -85,6 +90,9 @@ namespace Tests.Mapping
 
             Assert.Equal("file:///symbols/BLINKINGDOT.gif", icons.GetIconPath(blinking));
             Assert.Equal("file:///icons/depot.png", icons.GetIconPath(placemark));
+            // A placemark without its own icon has no path; a modern symbol is 68 wide, 20 high.
+            Assert.Null(icons.GetIconPath(new Pushpin(new GpsLocation(1, 2), "depot", "")));
+            Assert.Equal(new Size(68, 20), icons.GetIconSize(new Pushpin(new GpsLocation(1, 2), "car", "", Symbol.GreenDot, default(BalloonState), SymbolSize.Modern, SymbolState.None)));
         }
 
         [Fact]
