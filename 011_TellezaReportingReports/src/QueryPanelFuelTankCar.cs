@@ -111,12 +111,9 @@ namespace Telleza.Reporting.Reports
                     var prevObjects = (from DataRow r in initData.Rows where r[0].ToString().StartsWith("ObjectId") select r[1]).ToList();
                     if (prevObjects.Count > 0)
                     {
-                        // Only the first remembered object found in the list is checked again; the
-                        // break stops after one, even when several ObjectId entries were saved.
                         foreach (var item in objectsComboBox.Properties.GetItems().Cast<CheckedListBoxItem>().Where(item => prevObjects.Contains(item.Value)))
                         {
                             item.CheckState = CheckState.Checked;
-                            break;
                         }
                     }
                 }
@@ -167,7 +164,7 @@ namespace Telleza.Reporting.Reports
 					// Quotes are doubled because the text becomes a single-quoted formula string
 					// literal; a number like O'Brien is written as 'O''Brien'. Any failure is
 					// swallowed so the report still prints without this field.
-					Report.ReportDocument.DataDefinition.FormulaFields["ObjectNumber"].Text = String.Format(CultureInfo.InvariantCulture, "'{0}'", (objectsComboBox.Properties.GetDisplayText(objectsComboBox.EditValue) ?? String.Empty).Replace("'", "''"));
+					Report.ReportDocument.DataDefinition.FormulaFields["ObjectNumber"].Text = String.Format(CultureInfo.InvariantCulture, "'{0}'", ((objectsCheckEdit.Checked ? objectsComboBox.Properties.GetDisplayText(objectsComboBox.EditValue) : null) ?? String.Empty).Replace("'", "''"));
 				}
 			}
 			catch

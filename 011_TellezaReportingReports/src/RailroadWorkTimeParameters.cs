@@ -173,15 +173,15 @@ namespace Telleza.Reporting.Reports
         {
             decimal dValue;
             // Stored values are strings; Format turns them into the decimal the NumericUpDown
-            // shows. This uses the current culture, unlike distance_Format.
-            if (e.DesiredType == typeof(decimal) && Decimal.TryParse(e.Value.ToString(), out dValue))
+            // shows. Like distance_Format, this uses the invariant culture.
+            if (e.DesiredType == typeof(decimal) && Decimal.TryParse(e.Value.ToString(), NumberStyles.Number, CultureInfo.InvariantCulture, out dValue))
                 e.Value = dValue;
         }
 
         private void decimal_Parse(object sender, ConvertEventArgs e)
         {
             if (e.DesiredType == typeof(string) && e.Value is decimal)
-                e.Value = e.Value.ToString();
+                e.Value = ((decimal)e.Value).ToString(CultureInfo.InvariantCulture);
         }
 
         private void distance_Format(object sender, ConvertEventArgs e)
@@ -325,6 +325,7 @@ namespace Telleza.Reporting.Reports
             this.resetButton1.Tag = "SPEEDTIME";
             this.toolTip.SetToolTip(this.resetButton1, resources.GetString("resetButton1.ToolTip"));
             this.resetButton1.UseVisualStyleBackColor = true;
+            this.resetButton1.Click += new System.EventHandler(this.resetButton_Click);
             // 
             // maximalStopSpeedLabel
             // 
@@ -351,6 +352,7 @@ namespace Telleza.Reporting.Reports
             this.resetButton2.Tag = "SPEEDMAX";
             this.toolTip.SetToolTip(this.resetButton2, resources.GetString("resetButton2.ToolTip"));
             this.resetButton2.UseVisualStyleBackColor = true;
+            this.resetButton2.Click += new System.EventHandler(this.resetButton_Click);
             // 
             // groupBox1
             // 
