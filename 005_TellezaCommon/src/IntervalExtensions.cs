@@ -376,9 +376,10 @@ namespace Telleza.Common
         {
             // Any end of the form hh:59:59 becomes the next whole hour; for example 23:59:59
             // becomes 1.00:00:00, which adds as the next midnight.
-            if (timeEnd.Add(TimeSpan.FromSeconds(1)).Minutes == 0 && timeEnd.Add(TimeSpan.FromSeconds(1)).Seconds == 0)
+            var nextSecond = timeEnd.Add(TimeSpan.FromSeconds(1));
+            if (nextSecond.Minutes == 0 && nextSecond.Seconds == 0)
             {
-                timeEnd = timeEnd.Add(TimeSpan.FromSeconds(1)); // 08:59:59 => 09:00:00
+                timeEnd = nextSecond; // 08:59:59 => 09:00:00
             }
 
             return timeEnd;

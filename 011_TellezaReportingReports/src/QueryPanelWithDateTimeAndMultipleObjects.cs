@@ -156,12 +156,7 @@ namespace Telleza.Reporting.Reports
 
 			if (_filterByMinSpeed && _filterByMinTime && Report.ReportDescription.ReportId == "REPORT.WORKTIME")
 			{
-				if (_parameters == null)
-				{
-					_parameters = Report.IReportDataSource.GetReportParameters(Report.ReportDescription.ReportId);
-					_parameters.AcceptChanges();
-				}
-				if (_parameters.Tables[0].Rows.Count != 0)
+				if (_parameters != null && _parameters.Tables[0].Rows.Count != 0)
 				{
 					// Each lookup indexes [0] of the Select result, so both named rows must exist
 					// whenever the table has any rows.
@@ -192,7 +187,7 @@ namespace Telleza.Reporting.Reports
 				}
 				else
 				{
-					// With no stored rows, the thresholds are only reloaded without saving.
+					// With none read yet or no stored rows, the thresholds are only reloaded without saving.
 					_parameters = Report.IReportDataSource.GetReportParameters(Report.ReportDescription.ReportId);
 					_parameters.AcceptChanges();
 				}

@@ -158,8 +158,7 @@ namespace Telleza.SoapUtilities
 		/// <returns>extracted SoapErrorInfo object or null</returns>
 		public static SoapErrorInfo ExtractError(SoapException ex)
 		{			
-			// Returns null when the exception has no
-			// detail element.
+			// Returns null when the exception has no detail element.
 			if (ex.Detail == null)
 				return null;
 			SoapErrorInfo errInfo = SoapDetailElement.ExtractError(ex.Detail);
