@@ -88,7 +88,7 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public async Task Job55_AUsersRoleAndFeaturesAreEdited()
+        public async Task AUsersRoleAndFeaturesAreEdited()
         {
             await LogIn();
             // Both windows are internal to the program.
@@ -122,7 +122,7 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public async Task Job71_PlannedActionsAreCreatedEditedAndDeleted()
+        public async Task PlannedActionsAreCreatedEditedAndDeleted()
         {
             await LogIn();
             Func<string[]> stored = () => SessionData.Service.GetPlannedActionsByObject(11).Tables[0].AsEnumerable()

@@ -27,7 +27,7 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void Job60_TheSendCommandSubMenuListsTheCommandsOfAnObjectAfterAnObjectWithout()
+        public void TheSendCommandSubMenuListsTheCommandsOfAnObjectAfterAnObjectWithout()
         {
             var commands = new List<string>();
             var errors = _window.Run(form =>
@@ -60,7 +60,7 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void Job61_ACommandSentToTheSelectedObjectsListsEachObjectsResult()
+        public void ACommandSentToTheSelectedObjectsListsEachObjectsResult()
         {
             var results = new List<string>();
             var boxes = new List<string>();
@@ -115,7 +115,7 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void Job58_AServiceByDateIsCreatedForAnObjectListedAndRemoved()
+        public void AServiceByDateIsCreatedForAnObjectListedAndRemoved()
         {
             MaintenanceServiceObjectModel listed = null;
             object removed = null;
@@ -152,7 +152,7 @@ namespace Tests.Jobs
         // Job 58 in miles: VAN-1's by-mileage service (column 3) created with limits of 3 miles keeps
         // them: stored as 4828 m (3 miles, not the whole kilometres of 4000 m) and shown again as 3.
         [Fact]
-        public void Job58_AServiceByMileageInMilesKeepsTheLimitsEntered()
+        public void AServiceByMileageInMilesKeepsTheLimitsEntered()
         {
             MaintenanceServiceObjectModel saved = null;
             object shown = null;
@@ -195,7 +195,7 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void Job68_ExtraTrackingIsStartedForTheSelectedObjectAndStopped()
+        public void ExtraTrackingIsStartedForTheSelectedObjectAndStopped()
         {
             string progress = null, status = null;
             var errors = _window.Run(form =>
@@ -229,7 +229,7 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void Job57_AWorkTimeWindowAndAMachinistAreCreatedAndDeleted()
+        public void AWorkTimeWindowAndAMachinistAreCreatedAndDeleted()
         {
             string[] listed = null;
             Func<DataRowCollection> windows = () => SessionData.Service.ReadWorkTimeWindowByDateAndGroup(3, -1, TrackData.ClientId, DateTime.Now).Tables[0].Rows;
@@ -337,7 +337,7 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void Job59_AServiceStatusIsSetForTheSelectedObjectAndReadInTheObjectList()
+        public void AServiceStatusIsSetForTheSelectedObjectAndReadInTheObjectList()
         {
             object read = null;
             var errors = _window.Run(form =>
@@ -369,7 +369,7 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void Job65_AGarminMessageIsSentToTwoObjects()
+        public void AGarminMessageIsSentToTwoObjects()
         {
             var errors = _window.Run(form =>
             {
@@ -396,7 +396,7 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void Job67_AnArrivalTimeIsRequestedForAnObjectAndItsStatusShown()
+        public void AnArrivalTimeIsRequestedForAnObjectAndItsStatusShown()
         {
             string status = null;
             var errors = _window.Run(form =>
@@ -436,7 +436,7 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void Job62_AGprsCommandIsSentToAnObjectFromTheGprsCommandsWindow()
+        public void AGprsCommandIsSentToAnObjectFromTheGprsCommandsWindow()
         {
             string shown = null;
             var shownIn = TimeSpan.MaxValue;
@@ -519,7 +519,7 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void Job63_TheGprsMailboxListsTheGprsMessagesSentToTheObjects()
+        public void TheGprsMailboxListsTheGprsMessagesSentToTheObjects()
         {
             var listed = new List<string>();
             var errors = _window.Run(form =>
@@ -542,7 +542,7 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void Job66_ANewGarminDestinationFromAZoneIsListedForTheObject()
+        public void ANewGarminDestinationFromAZoneIsListedForTheObject()
         {
             var listed = new List<string>();
             object position = null;
@@ -588,7 +588,7 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void Job56_AGroupIsCreatedRenamedAndDeletedInTheGroupsWindow()
+        public void AGroupIsCreatedRenamedAndDeletedInTheGroupsWindow()
         {
             string[] created = null, renamed = null;
             Func<string[]> stored = () => Zones.GeofencingAndWarningJobsTests.ServerNames<GroupManagementDataSource>("GROUP");

@@ -174,7 +174,7 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void Job64_AnSmsTemplateIsCreatedPutInTheMessageAndDeleted()
+        public void AnSmsTemplateIsCreatedPutInTheMessageAndDeleted()
         {
             string text = null;
             string[] listed = null, left = null;
@@ -228,7 +228,7 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void Job64_AReceivedSmsIsAnsweredFromTheSmsMailbox()
+        public void AReceivedSmsIsAnsweredFromTheSmsMailbox()
         {
             var messages = _window.Store.Table("SmsMessage");
             DataRow reply = null;
@@ -287,7 +287,7 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void Job65_AGarminMessageReceivedIsAnsweredFromTheGarminMailbox()
+        public void AGarminMessageReceivedIsAnsweredFromTheGarminMailbox()
         {
             var messages = _window.Store.Table("GarminMessage");
             DataRow reply = null;

@@ -29,7 +29,7 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void Job8_AnAutomaticRefreshKeepsTheObjectList()
+        public void AnAutomaticRefreshKeepsTheObjectList()
         {
             int before = 0, after = 0;
             var errors = _window.Run(form =>
@@ -50,7 +50,7 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void Job14_TwoSelectedObjectsStaySelectedOnARightClickAndAreHidden()
+        public void TwoSelectedObjectsStaySelectedOnARightClickAndAreHidden()
         {
             int selected = 0;
             int[] shown = null;
@@ -78,7 +78,7 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void Job15_ALocalGroupShowsItsObjectsOnly()
+        public void ALocalGroupShowsItsObjectsOnly()
         {
             int rows = 0;
             string number = null;
@@ -179,7 +179,7 @@ namespace Tests.Jobs
         // A drop-down of the ribbon left open over that refresh (which builds the key group again)
         // stays open, and Escape closes it (a disposed one ended the program at the next key).
         [Fact]
-        public void Job10_ADepartmentKeyFilterShowsItsObjectsOnly()
+        public void ADepartmentKeyFilterShowsItsObjectsOnly()
         {
             bool visible = false, dropDownOpen = false;
             string[] offered = null, distribution = null, refreshed = null, blank = null;
@@ -243,7 +243,7 @@ namespace Tests.Jobs
         // whose alarm button was pressed, confirms the alarm and then sends help; the list the
         // alarms are put in shows VAN-1's door by its name, as the list does without them.
         [Fact]
-        public void Job18_AnObjectsAlarmIsConfirmedThenHelpIsSentFromTheObjectMenu()
+        public void AnObjectsAlarmIsConfirmedThenHelpIsSentFromTheObjectMenu()
         {
             var offered = new List<string>();
             var door = new List<string>();
@@ -305,7 +305,7 @@ namespace Tests.Jobs
         // Job 12: the object menu's Info shows the focused object's details; Next shows the next
         // object's, Previous the first one's again.
         [Fact]
-        public void Job12_InfoShowsTheObjectAndNextAndPreviousMoveThroughTheList()
+        public void InfoShowsTheObjectAndNextAndPreviousMoveThroughTheList()
         {
             var shown = new List<string>();
             var errors = _window.Run(form =>
@@ -350,7 +350,7 @@ namespace Tests.Jobs
         // the server computes it from the records (VAN-1 drove between its three records; VAN-2
         // has one record).
         [Fact]
-        public void Job23_TheListShowsTheDistanceDrivenTodayAndThisMonth()
+        public void TheListShowsTheDistanceDrivenTodayAndThisMonth()
         {
             var month = new Dictionary<string, double>();
             var today = new Dictionary<string, double>();
@@ -405,7 +405,7 @@ namespace Tests.Jobs
         // Job 11: the Details item shows the details panel with the selected object's number and
         // comment; selecting another object shows that object's values.
         [Fact]
-        public void Job11_TheDetailsPanelShowsTheSelectedObjectsValues()
+        public void TheDetailsPanelShowsTheSelectedObjectsValues()
         {
             var shown = new List<string>();
             var errors = _window.Run(form =>
@@ -443,7 +443,7 @@ namespace Tests.Jobs
         // object draws the selected object's pushpin centred, All objects zooms to the rectangle of
         // all the objects (VAN-1 at 54.7, 25.3; VAN-2 at 54.8, 24.9).
         [Fact]
-        public void Job9_ZoomModesCentreTheSelectedObjectOrZoomToAllObjects()
+        public void ZoomModesCentreTheSelectedObjectOrZoomToAllObjects()
         {
             var sent = new List<string[]>();
             string selected = null;
@@ -489,7 +489,7 @@ namespace Tests.Jobs
         // of the data file). The menu opened again saves nothing, and the cell keeps its address
         // over an automatic refresh.
         [Fact]
-        public void Job17_EachReverseGeocodingSourceGivesTheAddresses()
+        public void EachReverseGeocodingSourceGivesTheAddresses()
         {
             var saved = new List<string>();
             var balloons = new List<string>();
@@ -565,7 +565,7 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void Job56_AnObjectIsPutInAGroupByTheObjectGroupingWindowAndTakenOut()
+        public void AnObjectIsPutInAGroupByTheObjectGroupingWindowAndTakenOut()
         {
             var saved = new List<string>();
             var errors = _window.Run(form =>
@@ -593,7 +593,7 @@ namespace Tests.Jobs
         // object: IMEI and VIN (shown as the column chooser shows them) the object's packets, any
         // other column its data. The other kinds' columns are not made by the list.
         [Fact]
-        public void Job24_DoubleClickingACellOpensTheWindowOfItsColumn()
+        public void DoubleClickingACellOpensTheWindowOfItsColumn()
         {
             var opened = new List<string>();
             string number = null;

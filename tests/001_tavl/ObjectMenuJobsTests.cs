@@ -26,7 +26,7 @@ namespace Tests.Jobs
         // Job 7: the pushpins the object list sends the map carry each object's values in their
         // labels (its time and speed), placeholders filled.
         [Fact]
-        public void Job7_PushpinLabelsSentToTheMapCarryTheObjectsValues()
+        public void PushpinLabelsSentToTheMapCarryTheObjectsValues()
         {
             string label = null, time = null;
             var errors = _window.Run(form =>
@@ -48,7 +48,7 @@ namespace Tests.Jobs
         // Job 16: the object menu's Trailer sub-menu of VAN-1 attaches VAN-2 (a trailer), then
         // detaches it (the question answered Yes); the server keeps each state.
         [Fact]
-        public void Job16_ATrailerIsAttachedThenDetachedFromTheObjectMenu()
+        public void ATrailerIsAttachedThenDetachedFromTheObjectMenu()
         {
             var stored = new List<object>();
             bool arrow = true;
@@ -109,7 +109,7 @@ namespace Tests.Jobs
         // clicked in turn and OK clicked, stores the object's settings with each entry's own values
         // on the server.
         [Fact]
-        public void Job20_ObjectSettingsWithANewEcoDrivingEntryAreSaved()
+        public void ObjectSettingsWithANewEcoDrivingEntryAreSaved()
         {
             string stored = null, listed = null, reopened = null;
             string[] entries = null;
@@ -197,7 +197,7 @@ namespace Tests.Jobs
         // Job 21: the object list exported from the Main page's export item, once as CSV and once
         // as KML (the save dialog's file type), is written to the file typed, with both objects.
         [Fact]
-        public void Job21_ObjectListExportedAsCsvAndKmlReadBack()
+        public void ObjectListExportedAsCsvAndKmlReadBack()
         {
             string csvPath = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".csv"), kmlPath = Path.ChangeExtension(csvPath, ".kml");
             string[] csv = null;
@@ -249,7 +249,7 @@ namespace Tests.Jobs
         // with the alarms refreshed, a data-quality filter's objects stay, and after one that
         // finds no object Refresh objects lists the objects again.
         [Fact]
-        public void Job22_EachDataQualityFilterShowsTheObjectsItPicks()
+        public void EachDataQualityFilterShowsTheObjectsItPicks()
         {
             var shown = new Dictionary<string, string[]>();
             var channelShown = new Dictionary<string, bool>();
@@ -349,7 +349,7 @@ namespace Tests.Jobs
 
         // Job 6: the backstage view's About page shows the program's version.
         [Fact]
-        public void Job6_AboutPageShowsTheProgramsVersion()
+        public void AboutPageShowsTheProgramsVersion()
         {
             string[] shown = null;
             var errors = _window.Run(form =>
@@ -368,7 +368,7 @@ namespace Tests.Jobs
         // photo; the photo's record, chosen in the advanced track, shows the server's photo in the
         // preview. The server's rows the photo added are removed after.
         [Fact]
-        public void Job19_ACameraPhotoTakenFromTheObjectMenuShowsInThePreview()
+        public void ACameraPhotoTakenFromTheObjectMenuShowsInThePreview()
         {
             var store = _window.Store;
             var tables = new[] { "Message", "Data", "CameraImage" }.Select(x => store.Table(x)).ToArray();

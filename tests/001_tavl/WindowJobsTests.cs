@@ -69,7 +69,7 @@ namespace Tests.Jobs
         // Job 89: Tools > Common settings, the stop speed changed in the settings grid and Close
         // pressed: the dialog closes and the setting is kept (saved).
         [Fact]
-        public void Job89_CommonSettingsKeepAChangedStopSpeedAfterClose()
+        public void CommonSettingsKeepAChangedStopSpeedAfterClose()
         {
             short before = AppConfig.Default.StopSpeed, kept = 0;
             bool left = false;
@@ -104,7 +104,7 @@ namespace Tests.Jobs
         // shows its value as its data source names it and is put on the map; confirmed, they leave
         // the list and the server keeps who confirmed them.
         [Fact]
-        public void Job34_AnEventArrivingWhileTracedIsListedAsNewAndConfirmed()
+        public void AnEventArrivingWhileTracedIsListedAsNewAndConfirmed()
         {
             var events = _window.Store.Table("EventLog");
             int interval = AppConfig.Default.TraceEventsInterval, listed = 0, left = -1;
@@ -161,7 +161,7 @@ namespace Tests.Jobs
         // objects of its module type (VAN-1); all selected and Send applies the template to them:
         // the server keeps a new configuration of VAN-1 to send.
         [Fact]
-        public void Job80_BulkConfigurationSendsTheTemplateToTheObjectsOfItsModuleType()
+        public void BulkConfigurationSendsTheTemplateToTheObjectsOfItsModuleType()
         {
             string[] templates = null, objects = null;
             var errors = _window.Run(form =>
@@ -202,7 +202,7 @@ namespace Tests.Jobs
         // Department's key by name, and another picked from its list is stored; once a new record of
         // the object reaches the server, Refresh objects lists it with the new key.
         [Fact]
-        public void Job13_AnEditedCommentIsShownInTheObjectList()
+        public void AnEditedCommentIsShownInTheObjectList()
         {
             string shown = null, number = null;
             bool refused = false;
