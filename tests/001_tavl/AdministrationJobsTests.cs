@@ -222,7 +222,7 @@ namespace Tests.Jobs
                 var form = Application.OpenForms.OfType<FrmEditDriver2>().SingleOrDefault();
                 if (form == null) return;
                 typist.Stop();
-                // Job 54: Save with no name, then with the name and keys typed in: a driver id and an
+                // Save with no name, then with the name and keys typed in: a driver id and an
                 // RFID not of 16 characters are each refused by a click of Save (the dialog and the
                 // typed text stay).
                 Call(form, "OnSaveChangesButtonClick", null, EventArgs.Empty);

@@ -149,7 +149,7 @@ namespace Tests.Jobs
             Assert.Equal(DBNull.Value, removed);
         }
 
-        // Job 58 in miles: VAN-1's by-mileage service (column 3) created with limits of 3 miles keeps
+        // A service in miles: VAN-1's by-mileage service (column 3) created with limits of 3 miles keeps
         // them: stored as 4828 m (3 miles, not the whole kilometres of 4000 m) and shown again as 3.
         [Fact]
         public void AServiceByMileageInMilesKeepsTheLimitsEntered()

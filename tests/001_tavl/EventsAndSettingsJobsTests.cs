@@ -15,7 +15,7 @@ using Xunit;
 namespace Tests.Jobs
 {
     /// <summary>
-    /// Events (job 33/34) and AVL import (job 86) against the stand-in server with the data of
+    /// Events and AVL import against the stand-in server with the data of
     /// data/events.xml, after the program's command-line login.
     /// </summary>
     public class EventsAndSettingsJobsTests : IDisposable

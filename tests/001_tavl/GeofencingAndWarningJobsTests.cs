@@ -14,7 +14,7 @@ using Xunit;
 namespace Tests.Zones
 {
     /// <summary>
-    /// Geofencing and warning jobs (45, 46, 49, 51, 52) in the shared main window (data/main.xml):
+    /// Geofencing and warning jobs in the shared main window (data/main.xml):
     /// each window opened from the main window as its ribbon item opens it and worked as a user
     /// does.
     /// </summary>
@@ -349,7 +349,7 @@ namespace Tests.Zones
             Assert.Equal(new[] { "25.2797", "54.6872", "750", "1 +37060000001" }, at1000Values);
         }
 
-        // Job 51: an alarm rule of maintenance services for the client's objects and recipients,
+        // An alarm rule of maintenance services for the client's objects and recipients,
         // with the service shown (and ticked) by its code.
         [Fact]
         public async Task AlarmRuleWithObjectsRecipientsAndAMaintenanceServiceIsSaved()

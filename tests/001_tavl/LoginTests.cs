@@ -67,7 +67,7 @@ namespace Tests.Start
             Assert.False(string.IsNullOrEmpty(SessionData.Service.SessionHeaderValue.SessionID));
         }
 
-        // Job 3: each answer sets the program's keep-alive by the session header of the exchange
+        // Each answer sets the program's keep-alive by the session header of the exchange
         // before it (the login's, for the first call after it), which pings the server 10 s
         // before the session would expire (here a session of 21 s).
         [Fact]
@@ -91,7 +91,7 @@ namespace Tests.Start
             Assert.Contains(" Ping", calls());
         }
 
-        // Job 5: at login the splash tells a user whose client may not send SMS so, in one notice.
+        // At login the splash tells a user whose client may not send SMS so, in one notice.
         [Fact]
         public void SmsNoticeAtLoginTellsOnceThatTheClientMayNotSendSms()
         {
@@ -137,7 +137,7 @@ namespace Tests.Start
             }
         }
 
-        // Job 91: Connection settings with a proxy that asks for a user and password: the login's
+        // Connection settings with a proxy that asks for a user and password: the login's
         // SOAP calls go through it with them (a server on this machine would not take the proxy,
         // so the server is named by a name only the proxy knows).
         [Fact]
@@ -212,7 +212,7 @@ namespace Tests.Start
             _window = window;
         }
 
-        // Job 4: a system administrator chooses a client in the client list, and the object list
+        // A system administrator chooses a client in the client list, and the object list
         // shows that client's objects. The shared window is anna's: for this job the program logs
         // in root@test of data/server.xml, and anna again afterwards.
         [Fact]

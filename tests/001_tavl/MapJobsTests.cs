@@ -34,7 +34,7 @@ namespace Tests.Map
             WebRequest.DefaultWebProxy = _systemProxy;
         }
 
-        // Job 35: the map plug-ins the program finds beside tavl.exe (its build folder) include
+        // The map plug-ins the program finds beside tavl.exe (its build folder) include
         // OpenStreetMap, drawn by the OpenLayers plug-in.
         [Fact]
         public void MapScanBesideTavlExeOffersOpenStreetMapBesideGoogleMaps()
@@ -52,7 +52,7 @@ namespace Tests.Map
             Assert.Contains("OpenStreetMap", global::Jalterex.Mapping.MapUtils.GetAvailableMaps(tavlFolder, parameters).Keys);
         }
 
-        // Job 38: a right-click on the map page (its callback, as the page calls it: the page's
+        // A right-click on the map page (its callback, as the page calls it: the page's
         // script, which the blank browser stand-in can't run, joins the right-click to it) offers
         // the map menu for that point; Find in Google Maps opens the point in the web browser, or
         // says it can't.
@@ -91,7 +91,7 @@ namespace Tests.Map
             Assert.Null(thrown);
         }
 
-        // Job 39: an address search asks the geocoder, answered with the data file's place; in the
+        // An address search asks the geocoder, answered with the data file's place; in the
         // look-up address window a search with two places lists them by name, the next search too.
         [Fact]
         public void AddressSearchFindsThePlaceOfTheDataFile()
@@ -128,7 +128,7 @@ namespace Tests.Map
             Assert.All(listed, x => Assert.Equal(new[] { "Fuel station, Vilnius", "Market Hall, Vilnius" }, x));
         }
 
-        // Job 40: the route search of route planning (RouteManager.SearchRoute, whose WPF stops
+        // The route search of route planning (RouteManager.SearchRoute, whose WPF stops
         // window Mono can't load) asks the directions service for a route through the stops in
         // their order, answered with a route through those points.
         [Fact]
@@ -143,7 +143,7 @@ namespace Tests.Map
             Assert.InRange(route.Distance, 150000, 170000);
         }
 
-        // Job 37: the print item (Other group, Ctrl+P) opens the print dialog of the map page's
+        // The print item (Other group, Ctrl+P) opens the print dialog of the map page's
         // browser, and the developer tools item its developer tools, whose console holds the
         // scripts the program sent the page.
         [Fact]
@@ -171,7 +171,7 @@ namespace Tests.Map
             Assert.Equal(sent, console);
         }
 
-        // Job 36: the OpenStreetMap tab's browser is given its page from the OpenLayers plug-in's
+        // The OpenStreetMap tab's browser is given its page from the OpenLayers plug-in's
         // local server, which serves it (a missing path: OpenLayersHttpServerTests).
         [Fact]
         public void OpenStreetMapPageComesFromThePluginsLocalServer()

@@ -171,11 +171,11 @@ namespace Tests.Jobs
             Assert.Equal(new[] { "VAN-3 VAN-2", "VAN-3 VAN-2", "VAN-3 VAN-2" }, refreshed);
         }
 
-        // Job 10: the Filter page's key filter of the client's key description "Department" offers
+        // The Filter page's key filter of the client's key description "Department" offers
         // its keys; Distribution chosen and Filter objects clicked lists the objects with that key
         // only, also after the list is refreshed (which builds the filter again from the saved
         // choice); the blank choice lists all again. The page is an administrator's (MainForm.7.cs);
-        // the shared window is anna's, whose client the keys are, so its items are used as in job 22.
+        // the shared window is anna's, whose client the keys are, so its items are used as in the data-quality filters' test.
         // A drop-down of the ribbon left open over that refresh (which builds the key group again)
         // stays open, and Escape closes it (a disposed one ended the program at the next key).
         [Fact]
@@ -239,7 +239,7 @@ namespace Tests.Jobs
             Assert.Equal(new[] { "VAN-1", "VAN-2" }, blank);
         }
 
-        // Job 18: with alarms refreshed (Common settings), the object menu's Alarm item of VAN-1,
+        // With alarms refreshed (Common settings), the object menu's Alarm item of VAN-1,
         // whose alarm button was pressed, confirms the alarm and then sends help; the list the
         // alarms are put in shows VAN-1's door by its name, as the list does without them.
         [Fact]
@@ -302,7 +302,7 @@ namespace Tests.Jobs
             Assert.True(refreshable);
         }
 
-        // Job 12: the object menu's Info shows the focused object's details; Next shows the next
+        // The object menu's Info shows the focused object's details; Next shows the next
         // object's, Previous the first one's again.
         [Fact]
         public void InfoShowsTheObjectAndNextAndPreviousMoveThroughTheList()
@@ -346,7 +346,7 @@ namespace Tests.Jobs
             Assert.Contains(shown[1], new[] { "VAN-1", "VAN-2" });
         }
 
-        // Job 23: the object list shows each object's distance driven today and this month, as
+        // The object list shows each object's distance driven today and this month, as
         // the server computes it from the records (VAN-1 drove between its three records; VAN-2
         // has one record).
         [Fact]
@@ -402,7 +402,7 @@ namespace Tests.Jobs
             Assert.Equal("Market", zone);
         }
 
-        // Job 11: the Details item shows the details panel with the selected object's number and
+        // The Details item shows the details panel with the selected object's number and
         // comment; selecting another object shows that object's values.
         [Fact]
         public void TheDetailsPanelShowsTheSelectedObjectsValues()
@@ -439,7 +439,7 @@ namespace Tests.Jobs
             Assert.Equal(new[] { "VAN-1 First van", "VAN-2 Second van" }, shown.OrderBy(x => x).ToArray());
         }
 
-        // Job 9: the zoom modes as the map page is given them, once it said it has loaded: Follow
+        // The zoom modes as the map page is given them, once it said it has loaded: Follow
         // object draws the selected object's pushpin centred, All objects zooms to the rectangle of
         // all the objects (VAN-1 at 54.7, 25.3; VAN-2 at 54.8, 24.9).
         [Fact]
@@ -482,7 +482,7 @@ namespace Tests.Jobs
             Assert.DoesNotContain(sent[2], x => centred(x));
         }
 
-        // Job 17: each reverse-geocoding source the object menu offers (a right click on VAN-1's
+        // Each reverse-geocoding source the object menu offers (a right click on VAN-1's
         // row, the sources' sub-menu), chosen there, is saved for the user and asked for the
         // address a pushpin's balloon shows (as the map page reports a balloon shown); the list's
         // reverse-geocoding cell is filled from the last records (VAN-1 stands at the fuel station
@@ -589,7 +589,7 @@ namespace Tests.Jobs
             Assert.Equal(new[] { "11,12", "11" }, saved);
         }
 
-        // Job 24: a double-click on a cell of the list opens the window of its column for that
+        // A double-click on a cell of the list opens the window of its column for that
         // object: IMEI and VIN (shown as the column chooser shows them) the object's packets, any
         // other column its data. The other kinds' columns are not made by the list.
         [Fact]

@@ -23,7 +23,7 @@ namespace Tests.Jobs
             _window = window;
         }
 
-        // Job 7: the pushpins the object list sends the map carry each object's values in their
+        // The pushpins the object list sends the map carry each object's values in their
         // labels (its time and speed), placeholders filled.
         [Fact]
         public void PushpinLabelsSentToTheMapCarryTheObjectsValues()
@@ -45,7 +45,7 @@ namespace Tests.Jobs
             Assert.DoesNotContain("{", label);
         }
 
-        // Job 16: the object menu's Trailer sub-menu of VAN-1 attaches VAN-2 (a trailer), then
+        // The object menu's Trailer sub-menu of VAN-1 attaches VAN-2 (a trailer), then
         // detaches it (the question answered Yes); the server keeps each state.
         [Fact]
         public void ATrailerIsAttachedThenDetachedFromTheObjectMenu()
@@ -104,7 +104,7 @@ namespace Tests.Jobs
             Assert.True(arrow);
         }
 
-        // Job 20: the object menu's Object settings of VAN-1, two eco-driving entries added with
+        // The object menu's Object settings of VAN-1, two eco-driving entries added with
         // New, their fields typed (Tab between them; the entry list shows the name), the rows
         // clicked in turn and OK clicked, stores the object's settings with each entry's own values
         // on the server.
@@ -194,7 +194,7 @@ namespace Tests.Jobs
             Assert.Equal("Harsh braking", reopened);
         }
 
-        // Job 21: the object list exported from the Main page's export item, once as CSV and once
+        // The object list exported from the Main page's export item, once as CSV and once
         // as KML (the save dialog's file type), is written to the file typed, with both objects.
         [Fact]
         public void ObjectListExportedAsCsvAndKmlReadBack()
@@ -243,7 +243,7 @@ namespace Tests.Jobs
             Assert.Contains("24.9,54.8", kml);
         }
 
-        // Job 22: each data-quality filter of the Filter page (no data in a period, no SMS since a
+        // Each data-quality filter of the Filter page (no data in a period, no SMS since a
         // time, fewer records than a count in a period) shows the objects the server picks; the
         // object list filter shows the objects left ticked, also after the alarms are refreshed;
         // with the alarms refreshed, a data-quality filter's objects stay, and after one that
@@ -347,7 +347,7 @@ namespace Tests.Jobs
             Assert.Equal(new[] { "VAN-1" }, shown["RefreshObjects"]);
         }
 
-        // Job 6: the backstage view's About page shows the program's version.
+        // The backstage view's About page shows the program's version.
         [Fact]
         public void AboutPageShowsTheProgramsVersion()
         {
@@ -364,7 +364,7 @@ namespace Tests.Jobs
             Assert.Contains(Application.ProductVersion, shown);
         }
 
-        // Job 19: the object menu's camera item of VAN-1 (its MVC 300 camera) has the camera take a
+        // The object menu's camera item of VAN-1 (its MVC 300 camera) has the camera take a
         // photo; the photo's record, chosen in the advanced track, shows the server's photo in the
         // preview. The server's rows the photo added are removed after.
         [Fact]

@@ -18,7 +18,7 @@ namespace Tests.Settings
     /// </summary>
     public class SettingsTests
     {
-        // Job 88: the exported file holds the settings' values; a changed file imported changes
+        // The exported file holds the settings' values; a changed file imported changes
         // those values only.
         [Fact]
         public void ImportingExportedSettingsAfterAChangeRestoresTheSetting()
@@ -81,7 +81,7 @@ namespace Tests.Settings
                 p => Converter.ConvertToString(typeof(AppConfig).GetProperty(p.Name).GetValue(AppConfig.Default)));
         }
 
-        // Job 94: a first start with tavl.exe.imported.config beside the program (a user settings
+        // A first start with tavl.exe.imported.config beside the program (a user settings
         // file of another install) takes the settings it holds.
         [Fact]
         public void AFirstStartTakesTheSettingsOfTheImportedConfigBesideTheProgram()

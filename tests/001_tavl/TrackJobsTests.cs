@@ -58,7 +58,7 @@ namespace Tests.Track
             });
         }
 
-        // Job 25: Track find for the period of the track editors loads the selected object's
+        // Track find for the period of the track editors loads the selected object's
         // track into the track window (its columns in their bands once the band caption tells the
         // track) and sends it to the map as a line through its positions. The Track to editor shown
         // stays when a start is set (a click into it goes on to it) and takes the start as its earliest date.
@@ -97,7 +97,7 @@ namespace Tests.Track
             Assert.Equal(DateTime.Today.AddDays(-2), toMin);
         }
 
-        // Job 27: a shift-click on the map (the page's callback, as the page calls it) near a point
+        // A shift-click on the map (the page's callback, as the page calls it) near a point
         // of the track selects that point's row in the track grid.
         [Fact]
         public void MapClickNearATrackPointSelectsItsRow()
@@ -115,7 +115,7 @@ namespace Tests.Track
             Assert.Equal(1, position);
         }
 
-        // Job 27: play asks once for the replay type (No: the timed replay) and the replay walks
+        // Play asks once for the replay type (No: the timed replay) and the replay walks
         // the track to its last row (each step it took itself stopped it and asked again). Play
         // again from the last row, clicked twice, asks once more and replays from the first row
         // (its move there was taken for the user's, and the second click started a second
@@ -163,7 +163,7 @@ namespace Tests.Track
             Assert.Equal(new[] { 0, 1, 2, 0, 1, 0, 1, 2 }, again);
         }
 
-        // Job 28: the track window's KML export writes the track's positions to the KML file it
+        // The track window's KML export writes the track's positions to the KML file it
         // opens, and its CSV export the track's rows to the file picked in the save dialog.
         [Fact]
         public void KmlAndCsvExportsWriteTheTrackReadBack()
@@ -208,7 +208,7 @@ namespace Tests.Track
             return control.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(Descendants(x)));
         }
 
-        // Job 29: the geo-tunnel item opens the zone window on a new road zone through the track's
+        // The geo-tunnel item opens the zone window on a new road zone through the track's
         // points; the name typed into its name box, Save clicked straight away, is stored with it.
         [Fact]
         public void GeoTunnelFromTheTrackIsSavedAsARoadZoneWithTheNameTyped()
@@ -235,7 +235,7 @@ namespace Tests.Track
             Assert.Contains("Track tunnel", names);
         }
 
-        // Job 32: with the iButton option on (as the settings window sets it), the iButton item
+        // With the iButton option on (as the settings window sets it), the iButton item
         // shows the key readings of the selected object for the period of its window, with the
         // driver the key belongs to. The selected reading is sent to the map with its driver, and
         // the status bar ends as after other finds.
@@ -282,7 +282,7 @@ namespace Tests.Track
             Assert.StartsWith(string.Format(tavl.Properties.Resources.DataFromServUpdated, ""), status);
         }
 
-        // Job 26: the "last 24 h" preset shows the 24 hours up to the selected object's last
+        // The "last 24 h" preset shows the 24 hours up to the selected object's last
         // message, without the range dialog.
         [Fact]
         public void Last24HoursPresetEndsAtTheSelectedObjectsLastMessage()
@@ -308,7 +308,7 @@ namespace Tests.Track
             Assert.Equal(lastMessage.AddDays(-1), from);
         }
 
-        // Job 30, 31: the track report item opens the work time report, set to the period of the
+        // The track report item opens the work time report, set to the period of the
         // track editors and the selected object, and shows the graphs of the track: the speed,
         // altitude and work time curves of the track found lie in their time axes (at opening,
         // the axes stood at the dates while the curves stood at the points' numbers). The legend

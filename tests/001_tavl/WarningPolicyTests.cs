@@ -8,7 +8,7 @@ using static Tests.Zones.GeofencingAndWarningJobsTests;
 namespace Tests.Warnings
 {
     /// <summary>
-    /// Job 50: warning policies in their window, opened from the shared main window as its ribbon
+    /// Warning policies in their window, opened from the shared main window as its ribbon
     /// item opens it.
     /// </summary>
     [Collection(MainWindow.Name)]

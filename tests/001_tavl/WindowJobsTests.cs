@@ -66,7 +66,7 @@ namespace Tests.Jobs
             return timer;
         }
 
-        // Job 89: Tools > Common settings, the stop speed changed in the settings grid and Close
+        // Tools > Common settings, the stop speed changed in the settings grid and Close
         // pressed: the dialog closes and the setting is kept (saved).
         [Fact]
         public void CommonSettingsKeepAChangedStopSpeedAfterClose()
@@ -99,7 +99,7 @@ namespace Tests.Jobs
             Assert.Equal(before + 3, kept);
         }
 
-        // Job 34: Trace events on (as the common settings set it), events the server gets while
+        // Trace events on (as the common settings set it), events the server gets while
         // the new events window polls are listed there; a digital one selected (after the other)
         // shows its value as its data source names it and is put on the map; confirmed, they leave
         // the list and the server keeps who confirmed them.
@@ -157,7 +157,7 @@ namespace Tests.Jobs
             Assert.False(arrived.IsNull("LoginId"));
         }
 
-        // Job 80: Tools > Bulk configuration lists the client's template and the main window's
+        // Tools > Bulk configuration lists the client's template and the main window's
         // objects of its module type (VAN-1); all selected and Send applies the template to them:
         // the server keeps a new configuration of VAN-1 to send.
         [Fact]
@@ -196,7 +196,7 @@ namespace Tests.Jobs
             Application.DoEvents();
         }
 
-        // Job 13: the object list's menu > Edit object; the number emptied is refused by Save (the
+        // The object list's menu > Edit object; the number emptied is refused by Save (the
         // dialog stays open), then typed again and a new comment typed and saved: the list shows the
         // object with its number and new comment. As an administrator, the Keys tab shows the
         // Department's key by name, and another picked from its list is stored; once a new record of

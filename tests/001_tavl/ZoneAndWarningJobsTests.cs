@@ -19,7 +19,7 @@ using static Tests.Zones.GeofencingAndWarningJobsTests;
 namespace Tests.Zones
 {
     /// <summary>
-    /// Jobs of zones, zone groups, points of interest and routes (jobs 41, 43, 44, 47, 48), each opened from the
+    /// Zones, zone groups, points of interest and routes, each opened from the
     /// main window as its ribbon item opens it.
     /// </summary>
     [Collection(MainWindow.Name)]
@@ -155,7 +155,7 @@ namespace Tests.Zones
             });
         }
 
-        // Job 42: two zones exported to the file typed in the save dialog, deleted, and
+        // Two zones exported to the file typed in the save dialog, deleted, and
         // imported back from the file typed in the open dialog (the explorer's Export and Import buttons).
         [Fact]
         public void TwoZonesAreExportedToAFileDeletedAndImportedBack()
@@ -244,7 +244,7 @@ namespace Tests.Zones
             return control.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(Descendants(x)));
         }
 
-        // Job 43: a circle drawn on the map page (its callback, as the page calls it) becomes a
+        // A circle drawn on the map page (its callback, as the page calls it) becomes a
         // zone of the client at once.
         [Fact]
         public void ACircleDrawnOnTheMapBecomesAZone()
@@ -273,7 +273,7 @@ namespace Tests.Zones
             SessionData.Service.DeleteGeofencingZone((int)zone["ZoneId"]);
         }
 
-        // Job 47: New point of interest and New customer of the map's menu (the command the Google
+        // New point of interest and New customer of the map's menu (the command the Google
         // Maps page sends, as the maps manager hands it on) open their explorer on a new row at the
         // point; saved, renamed, deleted.
         [Fact]
@@ -317,7 +317,7 @@ namespace Tests.Zones
             return source.SourceDataSet.Tables["POI"].AsEnumerable().Select(r => r["Name"].ToString()).ToArray();
         }
 
-        // Job 48: the trade routes window lists the client's zones at its first opening (no zone
+        // The trade routes window lists the client's zones at its first opening (no zone
         // data read yet since the start; it bound the zone data before that was filled) and the
         // route of an agent; the point of interest routes window saves a new route.
         [Fact]

@@ -17,7 +17,7 @@ using Xunit;
 namespace Tests.Reporting
 {
     /// <summary>
-    /// The report jobs (82): the reports the program lists, each run against the stand-in server
+    /// The report jobs: the reports the program lists, each run against the stand-in server
     /// (data/reports.xml: a client with every right) as the main window's report items run them.
     /// </summary>
     public class ReportJobsTests : IDisposable

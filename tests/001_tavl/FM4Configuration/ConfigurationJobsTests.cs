@@ -15,7 +15,7 @@ using Xunit;
 namespace Tests.FM4Configuration
 {
     /// <summary>
-    /// The device configuration jobs (72-80) against the stand-in server (data/reports.xml: an
+    /// The device configuration jobs against the stand-in server (data/reports.xml: an
     /// FM_TWO and an FM53 object with their configurations), as the objects list's Configuration item runs them.
     /// </summary>
     public class ConfigurationJobsTests : IDisposable
@@ -86,7 +86,7 @@ namespace Tests.FM4Configuration
             return (Control)Panel(form, page, field);
         }
 
-        // Job 74: changes on the GPS and GPRS tabs and on the IO page (Panic picked for input 0, Disabled
+        // Changes on the GPS and GPRS tabs and on the IO page (Panic picked for input 0, Disabled
         // for input 2, both on) saved with the IO page shown: its reload shows them, only those two IO
         // values differ from the Active ones, and reopening shows the tabs' changes.
         [Fact]
@@ -132,7 +132,7 @@ namespace Tests.FM4Configuration
             }
         }
 
-        // Job 75: an FM2 configuration saved untouched keeps its inputs' flags (1300, 1320 = 1); then in
+        // An FM2 configuration saved untouched keeps its inputs' flags (1300, 1320 = 1); then in
         // the IO panel Analog input 1's flag (1320) picked Disabled is stored so, Digital input 1's
         // (1300) left as it was.
         [Fact]
@@ -158,7 +158,7 @@ namespace Tests.FM4Configuration
             }
         }
 
-        // Job 73: a GH event row's Condition picked in its drop-down (OnBoth), the edit ended, then Save.
+        // A GH event row's Condition picked in its drop-down (OnBoth), the edit ended, then Save.
         [Fact]
         public async Task GhEventConditionPickedInItsRowIsSavedAndShownOnReopening()
         {
@@ -189,9 +189,9 @@ namespace Tests.FM4Configuration
             }
         }
 
-        // Issue 62 (jobs 76-79): on an editor's IO or SMS events page a later row changed (IO: enabled, high
+        // On an editor's IO or SMS events page a later row changed (IO: enabled, high
         // level; SMS: enabled, text) and saved, then on the reloaded page, after a switch to Active (where the
-        // save's reload stands) and back to New, another later row changed and saved (issue 65: the row
+        // save's reload stands) and back to New, another later row changed and saved (the row
         // picked before the switch and kept selected across it): New differs from Active only in the values
         // given (the first row untouched) and New's page shows them. The editor opened as the objects list's
         // Configuration item does (a modification argument: its base value).
@@ -267,7 +267,7 @@ namespace Tests.FM4Configuration
             Assert.Equal(changed.OrderBy(v => v), Stored(3).Except(Stored(1)).Select(v => v.Substring(v.IndexOf(':') + 1)).OrderBy(v => v));
         }
 
-        // Issue 71: a reload the server refuses with a fault other than Application (here a session it no longer
+        // A reload the server refuses with a fault other than Application (here a session it no longer
         // knows) is shown, and the editor keeps the configuration it shows (it went on with it and added its
         // ValidityPeriod column a second time).
         [Theory]
@@ -393,7 +393,7 @@ namespace Tests.FM4Configuration
                 Assert.Equal(activeTo, (DateTime)events.GetRowCellValue(0, "ActiveTo"));
             }
 
-            // FM55's IO page (issue 62): Enabled and High 9 picked for Digital input 2 (input 1) are stored
+            // FM55's IO page: Enabled and High 9 picked for Digital input 2 (input 1) are stored
             // alone, input 0 (Panic, high 7) left as it was, and shown on reopening.
             DevExpress.XtraEditors.ListBoxControl Inputs(Control io) => (DevExpress.XtraEditors.ListBoxControl)Find(io, "propertyInputListBoxControl");
             using (var form = new tavl.FM4Configuration.FM55.ConfigurationForm(14, "CFG-FM55", Telleza.Common.Fm53Modification.Base))
@@ -413,7 +413,7 @@ namespace Tests.FM4Configuration
                 .Select(r => r["ParameterId"] + "=" + r["ParameterValue"]).ToArray();
             Assert.Equal(Io(1).Select(v => v == "310=0" ? "310=1" : v == "312=0" ? "312=9" : v), Io(3));
 
-            // Issue 65: Profile 2 (id 10) picked with input 1 still selected, High 5 typed: stored as input 1's in
+            // Profile 2 (id 10) picked with input 1 still selected, High 5 typed: stored as input 1's in
             // that profile alone.
             using (var form = new tavl.FM4Configuration.FM55.ConfigurationForm(14, "CFG-FM55", Telleza.Common.Fm53Modification.Base))
             {
@@ -434,7 +434,7 @@ namespace Tests.FM4Configuration
             Assert.Equal(profile9, Io(3));
             Assert.Equal(Io(1, 10).Select(v => v == "312=0" ? "312=5" : v), Io(3, 10));
 
-            // FM53's IO page (issue 65): Digital input 2 (input 1) selected, then Profile 2 picked, Enabled and High 9
+            // FM53's IO page: Digital input 2 (input 1) selected, then Profile 2 picked, Enabled and High 9
             // set: stored under input 1 in profile 2 alone.
             using (var form = new tavl.FM4Configuration.FM53.ConfigurationForm(11, "VAN-1", 0))
             {
@@ -454,7 +454,7 @@ namespace Tests.FM4Configuration
                 .Select(r => r["ProfileId"] + ":" + r["ParameterId"] + "=" + r["ParameterValue"]).ToArray();
             Assert.Equal(Fm53Io(1).Select(v => v == "2:310=0" ? "2:310=1" : v == "2:312=0" ? "2:312=9" : v), Fm53Io(3));
 
-            // FM53's and FM55's Manual CAN pages (issue 62), two CAN inputs listed: after a save's reload, CAN ID 7
+            // FM53's and FM55's Manual CAN pages, two CAN inputs listed: after a save's reload, CAN ID 7
             // and Standard ID picked for the second input are stored for it alone, the first input left as it was.
             void ManualCan<T>(Form form, int objectId) where T : class
             {
@@ -463,7 +463,7 @@ namespace Tests.FM4Configuration
                     form.Show();
                     Application.DoEvents();
                     var can = Tab<T>(form);
-                    // Issue 65: laid out the first time shown: the CAN input list beside its group box, each mask box in its own cell.
+                    // Laid out the first time shown: the CAN input list beside its group box, each mask box in its own cell.
                     Assert.False(Find(can, "propertyInputListBoxControl").Bounds.IntersectsWith(Find(can, "gpbCanInput").Bounds));
                     Assert.Equal(8, Find(can, "pnlOoutputDataMask").Controls.Cast<Control>().Select(c => c.Location).Distinct().Count());
                     answer.Start();
@@ -483,7 +483,7 @@ namespace Tests.FM4Configuration
             ManualCan<tavl.FM4Configuration.FM55.ManualCanPanel>(new tavl.FM4Configuration.FM55.ConfigurationForm(14, "CFG-FM55", Telleza.Common.Fm53Modification.Base), 14);
         }
 
-        // Issue 62: AT1000's row 8 is shared by the temperature (8), analog (9) and alarm button (0) inputs, its
+        // AT1000's row 8 is shared by the temperature (8), analog (9) and alarm button (0) inputs, its
         // radio buttons choosing the one it shows. Temperature's level set to 30 and saved, then each input shown
         // in turn and saved with no typing: each shows its own level, and New differs from Active only in that
         // level and in temperature's select (a switch clears the select of the input it leaves).

@@ -14,7 +14,7 @@ using Xunit;
 namespace Tests.FM4Configuration
 {
     /// <summary>
-    /// Job 72: an FM_ONE object's configuration (FrmConfiguration) against the stand-in server
+    /// An FM_ONE object's configuration (FrmConfiguration) against the stand-in server
     /// (data/configuration.xml), as the objects list's Configuration item opens it: its parameters
     /// listed by name, a value checked by its parameter's pattern, a changed one and one added to a profile through
     /// the Operations menu saved; then, in the same window, operators ticked and a profile's last row deleted saved again.
