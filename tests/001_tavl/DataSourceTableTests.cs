@@ -22,8 +22,8 @@ namespace Tests.ObjectList
         public void FillTakesEachColumnValueFromItsSelector()
         {
             var table = new DataSourceTable<Item>("Objects");
-            table.Column<int>("Id", c => c.Value(x => (object)x.Id));
-            table.Column<string>("Client", c => c.Value((object)"Client A"));
+            table.Column<int>("Id", c => c.Value(x => x.Id));
+            table.Column<string>("Client", c => c.Value("Client A"));
             table.Column<string>("Comment", c => c.Hidden());
 
             table.Fill(new[] { new Item { Id = 7, Name = "A" }, new Item { Id = 9 } });
@@ -38,9 +38,9 @@ namespace Tests.ObjectList
         public void DisplayTextUsesTheTypedFormatterAndShowsBlankAsDash()
         {
             var table = new DataSourceTable<Item>();
-            var speed = table.Column<int>("Speed", c => c.Value(x => (object)x.Id)
+            var speed = table.Column<int>("Speed", c => c.Value(x => x.Id)
                                                          .Display<int>((row, v) => v == 255 ? "n/a" : v + " km/h"));
-            var name = table.Column<string>("Name", c => c.Value(x => (object)x.Name));
+            var name = table.Column<string>("Name", c => c.Value(x => x.Name));
 
             table.Fill(new[] { new Item { Id = 255, Name = " " }, new Item { Id = 40, Name = "A" } });
 
@@ -54,8 +54,8 @@ namespace Tests.ObjectList
         public void TheGridShowsTheColumnsThatHoldDataThroughTheirDisplayTexts()
         {
             var table = new DataSourceTable<Item>("Objects");
-            table.Column<int>("Id", c => c.Value(x => (object)x.Id).Display<int>((row, v) => "#" + v));
-            table.Column<string>("Comment", c => c.Value(x => (object)x.Name));
+            table.Column<int>("Id", c => c.Value(x => x.Id).Display<int>((row, v) => "#" + v));
+            table.Column<string>("Comment", c => c.Value(x => x.Name));
             table.Fill(new[] { new Item { Id = 7 } });
 
             using (var grid = new GridControl())
@@ -86,7 +86,7 @@ namespace Tests.ObjectList
             var table = new DataSourceTable<Item>();
 
             Assert.Throws<InvalidOperationException>(
-                () => table.Column<int>("Id", c => c.Value(x => (object)x.Id).Value(x => (object)0)));
+                () => table.Column<int>("Id", c => c.Value(x => x.Id).Value(x => 0)));
         }
     }
 }

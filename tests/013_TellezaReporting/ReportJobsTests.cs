@@ -98,7 +98,7 @@ namespace Tests.Reporting
                 foreach (var box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList())
                 {
                     questions++;
-                    ((IButtonControl)box.AcceptButton).PerformClick();
+                    box.AcceptButton.PerformClick();
                 }
             };
             // A panel with hours and the two date-only panels (DIN2 work time daily, General work time daily).
@@ -242,7 +242,7 @@ namespace Tests.Reporting
                             Descendants(open).OfType<Button>().Single(b => b.Text == "Save").PerformClick();
                         }
                         else if (open.GetType().Name.Contains("MessageBox"))
-                            ((IButtonControl)open.CancelButton).PerformClick();
+                            open.CancelButton.PerformClick();
                     }
                 };
                 answer.Start();
