@@ -91,7 +91,7 @@ namespace tavl
         private DockPanel _smsMailBoxDockPanel;
         // from MainForm.cs
         private DockPanel _maintenanceServiceDockPanel;
-        // from MainForm.3.cs
+        // from MainForm.ClosingAndObjectGroups.cs
 		void ClientContextGenericChanged(object sender, EventArgs e)
 		{
 			ShowObjectsGroupLookUp();
@@ -103,7 +103,7 @@ namespace tavl
 		}
         // from MainForm.10.cs
         private delegate void CheckStopAsyncOperationsHandler();
-        // from MainForm.3.cs
+        // from MainForm.ClosingAndObjectGroups.cs
 		async void AppConfigPropertyChanged(object sender, PropertyChangedEventArgs e)
 		{
 			switch (e.PropertyName)
@@ -171,7 +171,7 @@ namespace tavl
 					break;
 			}
 		}
-        // from MainForm.5.cs
+        // from MainForm.RibbonCommands.cs
         /// <summary>
         /// Reads the interval from the editors and shows the tracks asynchronously. It stops
         /// silently when there is no interval editor or the dates cannot be read. Other errors are
@@ -229,7 +229,7 @@ namespace tavl
                 Cursor.Current = Cursors.Default;
             }
         }
-        // from MainForm.5.cs
+        // from MainForm.RibbonCommands.cs
         /// <summary>
         /// Applies a group selection: it checks exactly the vehicles in the group and unchecks all
         /// others, then refreshes the driven-distance view. When the selection is cleared, it
@@ -459,7 +459,7 @@ namespace tavl
                 activeForm.Focus();
             });
         }
-            // from MainForm.2.cs (kept out: it calls ProducerControllers, TrackDataController, DefaultMapForm, MapControl, ContextController, View_NavBarControl and an object grid that exist nowhere; the built MainFormLoad runs InitializeAsyncCore, which loads the same data through the forms that exist)
+            // from MainForm.ConstructorAndPublicMembers.cs (kept out: it calls ProducerControllers, TrackDataController, DefaultMapForm, MapControl, ContextController, View_NavBarControl and an object grid that exist nowhere; the built MainFormLoad runs InitializeAsyncCore, which loads the same data through the forms that exist)
         private async void MainFormLoad(object sender, EventArgs e)
         {
             base.OnLoad(EventArgs.Empty);
@@ -660,7 +660,7 @@ namespace tavl
             _filterController.Initialize();
         }
 
-        // from MainForm.3.cs (kept out: it calls RibbonButtonVisibilityContext, LoginToClientAsync, ObjectGroupData and more that exist nowhere; the built handler loads the chosen client through ClientContextGenericChanged)
+        // from MainForm.ClosingAndObjectGroups.cs (kept out: it calls RibbonButtonVisibilityContext, LoginToClientAsync, ObjectGroupData and more that exist nowhere; the built handler loads the chosen client through ClientContextGenericChanged)
 		private async void OnClientListLookUpEditValueChanged(object sender, EventArgs e)
 		{
 			RibbonButtonVisibilityContext.Value.ClientAuthenticate(AppConfig.Default.DefaultClientId);
@@ -698,7 +698,7 @@ namespace tavl
 			using (CultureScope.NewThreadScope(ParametersData.LanguageCulture))
 				RefreshTexts();
 		}
-        // from MainForm.3.cs (kept out: it reads FrmObjects.KeyDescriptionTable/KeysTable, SearchStringBarEdit and AddFilterSubItems that exist nowhere; the built one builds the key filters through SetKeyDropDowns)
+        // from MainForm.ClosingAndObjectGroups.cs (kept out: it reads FrmObjects.KeyDescriptionTable/KeysTable, SearchStringBarEdit and AddFilterSubItems that exist nowhere; the built one builds the key filters through SetKeyDropDowns)
 		public async void CreateObjectsFilters(bool loadSavedSelections)
 		{
 			var co = objectsFilterRibbonPageGroup.ItemLinks.ToList();
@@ -748,7 +748,7 @@ namespace tavl
 				await this.SetObjectFilter(false);
 			}
 		}
-        // from MainForm.3.cs (kept out: it calls LoadEventsAsync, LastDateTo and an events grid that exist nowhere; the built one reads the events editors through MessageListFilterChanged)
+        // from MainForm.ClosingAndObjectGroups.cs (kept out: it calls LoadEventsAsync, LastDateTo and an events grid that exist nowhere; the built one reads the events editors through MessageListFilterChanged)
 		public async Task UpdateEventsMessageList()
 		{
 			// Grid updates are suspended during loading and always resumed in finally, even if the
@@ -765,7 +765,7 @@ namespace tavl
 				_eventsMessageListDataGrid.EndUpdate();
 			}
 		}
-        // from MainForm.4.cs (kept out: it calls DataManager, RefreshableDataType and a dockManager that exist nowhere; the built handler runs BarItemShowObjectsClick)
+        // from MainForm.RibbonGroups.cs (kept out: it calls DataManager, RefreshableDataType and a dockManager that exist nowhere; the built handler runs BarItemShowObjectsClick)
     private async void ShowObjectsBarItemItemClick(object sender, ItemClickEventArgs e) {
       // The button is disabled while the refresh is awaited, so repeated clicks cannot start
       // overlapping refreshes.
@@ -782,13 +782,13 @@ namespace tavl
 
       showObjectsBarItem.Enabled = true;
     }
-        // from MainForm.4.cs (kept out: it calls DataManager that exists nowhere; the built handler runs BtnRefreshClick)
+        // from MainForm.RibbonGroups.cs (kept out: it calls DataManager that exists nowhere; the built handler runs BtnRefreshClick)
     private async void RefreshObjectsBarButtonItemItemClick(object sender, ItemClickEventArgs e) {
       refreshObjectsBarButtonItem.Enabled = false;
       await DataManager.Instance.ManualRefreshData().FastConfigureAwait(Log);
       refreshObjectsBarButtonItem.Enabled = true;
     }
-        // from MainForm.4.cs (kept out: it calls gmap_Object that exists nowhere; the built one runs BarItemZoomModeChecked)
+        // from MainForm.RibbonGroups.cs (kept out: it calls gmap_Object that exists nowhere; the built one runs BarItemZoomModeChecked)
     private async void SetZoomMode(ObjectsZoomMode mode) {
       // Calls made before the map exists are ignored.
       if(gmap_Object == null) {
@@ -878,7 +878,7 @@ namespace tavl
             };
             await Task.WhenAll(tasks);
         }
-        // from MainForm.5.cs (kept out: it calls GetIntervalEditors, GetTrackDates, CustomVehicle, EventsMailForm and CheckDeviceStateForObjects that exist nowhere; the built handler loads the events of the events editors through MessageListFilterChanged)
+        // from MainForm.RibbonCommands.cs (kept out: it calls GetIntervalEditors, GetTrackDates, CustomVehicle, EventsMailForm and CheckDeviceStateForObjects that exist nowhere; the built handler loads the events of the events editors through MessageListFilterChanged)
         /// <summary>
         /// Loads the events for the selected vehicles in the chosen interval. The device state
         /// check in the finally block runs even after an early return or a failure.
@@ -922,7 +922,7 @@ namespace tavl
                 CheckDeviceStateForObjects();
             }
         }
-        // from MainForm.5.cs (kept out: after the dialog it calls ObservableConnection, slide-show buttons, FrmTrack.ContinuousShow/ShowTrackSorted and FrmObjects.SelectedDrivers/SelectedObjects that exist nowhere; the built handler gives the dialog range to the track editors and shows the track through ShowTrackOnClick)
+        // from MainForm.RibbonCommands.cs (kept out: after the dialog it calls ObservableConnection, slide-show buttons, FrmTrack.ContinuousShow/ShowTrackSorted and FrmObjects.SelectedDrivers/SelectedObjects that exist nowhere; the built handler gives the dialog range to the track editors and shows the track through ShowTrackOnClick)
         /// <summary>
         /// Shows the tracks for the range picked in the dialog. The caption is updated only after
         /// the finally block has restored the cursor, and only if showing the track did not throw.
@@ -994,7 +994,7 @@ namespace tavl
 
             OnTrackRangeChanged(_dateFrom, _dateTo);
         }
-        // from MainForm.5.cs (kept out: it calls GetIntervalEditors, GetTrackDates, dateFromEditor, Driver, CustomVehicle and StartTrackReport that exist nowhere; the built handler runs trackReportBarButtonItem_DownChanged, the track reports of the check button)
+        // from MainForm.RibbonCommands.cs (kept out: it calls GetIntervalEditors, GetTrackDates, dateFromEditor, Driver, CustomVehicle and StartTrackReport that exist nowhere; the built handler runs trackReportBarButtonItem_DownChanged, the track reports of the check button)
         /// <summary>
         /// Builds the report query from the interval editors and the selection, then starts the
         /// track report. Errors are only logged.
