@@ -101,7 +101,7 @@ namespace tavl
 			CheckWarningMenuItem();
 			CheckMaintenanceServiceMenuItem();
 		}
-        // from MainForm.10.cs
+        // from MainForm.ActiveOperation.cs
         private delegate void CheckStopAsyncOperationsHandler();
         // from MainForm.ClosingAndObjectGroups.cs
 		async void AppConfigPropertyChanged(object sender, PropertyChangedEventArgs e)
@@ -333,7 +333,7 @@ namespace tavl
                 }
             }
         }
-        // from MainForm.6.cs
+        // from MainForm.DockPanels.cs
         /// <summary>
         /// Hosts one operation form at a time inside OperationsDockPanel, replacing the previous
         /// one. Throws on a disposed form because it could not be shown again.
@@ -371,7 +371,7 @@ namespace tavl
                 ActiveOperationForm.Show();
             });
         }
-        // from MainForm.6.cs
+        // from MainForm.DockPanels.cs
         private async Task ShowObjects(bool showObjectsForm, bool repaint)
         {
             if (ObjectsForm == null)
@@ -397,7 +397,7 @@ namespace tavl
                 await ObjectProvider.Default.UpdateProperties(properties, repaint);
             }
         }
-        // from MainForm.6.cs
+        // from MainForm.DockPanels.cs
         private Task ShowEvents()
         {
             return Tasks.OnUiThread<Task>(this, async () =>
@@ -804,7 +804,7 @@ namespace tavl
         Log.Error("Failed update objects zoom mode", exception);
       }
     }
-        // from MainForm.7.cs (kept out: it calls DialogControllers, ShowObjectGroupsInMap, ShowSelectedObjectLocationAsync and members of MapContextMenuItemClickEventArgs that exist nowhere; the built handler runs the map menu commands through OnMapContextMenuCommand)
+        // from MainForm.MapsAndClientLoading.cs (kept out: it calls DialogControllers, ShowObjectGroupsInMap, ShowSelectedObjectLocationAsync and members of MapContextMenuItemClickEventArgs that exist nowhere; the built handler runs the map menu commands through OnMapContextMenuCommand)
         private void MapsManagerContextMenuItemClickEvent(object sender, MapContextMenuItemClickEventArgs e)
         {
             // The handler body is run through this form's Invoke, so its UI work happens on the
@@ -840,7 +840,7 @@ namespace tavl
                 }
             });
         }
-        // from MainForm.6.cs (kept out: it calls TrackPlayerService, MasterTrackPlayerService, FrmTrack.Track and TrackData members that exist nowhere; MainForm.10 ShowTrack is built)
+        // from MainForm.DockPanels.cs (kept out: it calls TrackPlayerService, MasterTrackPlayerService, FrmTrack.Track and TrackData members that exist nowhere; MainForm.ActiveOperation.cs ShowTrack is built)
         private async Task ShowTrack()
         {
             var canTrackHistory = _userRights.CanUseTrackHistory();

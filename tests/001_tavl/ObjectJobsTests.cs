@@ -174,7 +174,7 @@ namespace Tests.Jobs
         // The Filter page's key filter of the client's key description "Department" offers
         // its keys; Distribution chosen and Filter objects clicked lists the objects with that key
         // only, also after the list is refreshed (which builds the filter again from the saved
-        // choice); the blank choice lists all again. The page is an administrator's (MainForm.7.cs);
+        // choice); the blank choice lists all again. The page is an administrator's (MainForm.MapsAndClientLoading.cs);
         // the shared window is anna's, whose client the keys are, so its items are used as in the data-quality filters' test.
         // A drop-down of the ribbon left open over that refresh (which builds the key group again)
         // stays open, and Escape closes it (a disposed one ended the program at the next key).

@@ -303,7 +303,7 @@ namespace Tests.Jobs
                         ok.PerformClick();
                     };
                     pick.Start();
-                    // The item is enabled once an administrator picked a client (MainForm.7.cs).
+                    // The item is enabled once an administrator picked a client (MainForm.MapsAndClientLoading.cs).
                     form.GetType().GetMethod("filterObjectListBarButtonItem_ItemClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(form, new object[] { null, null });
                     pick.Stop();
                     MainWindow.Pump(() => numbers().SequenceEqual(new[] { "VAN-1" }) && MainWindow.Field<bool>(objects, "_refreshEnabled"), 10);
