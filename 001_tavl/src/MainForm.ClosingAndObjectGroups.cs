@@ -191,9 +191,9 @@ namespace tavl
 		{
 			// The session ending event may arrive off the UI thread, so the check item is changed
 			// through the form's invoke.
-			ControlExtensions.Invoke(this, (Action)(() => {
+			ControlExtensions.Invoke(this, () => {
 				automaticObjectsRefreshBarCheckItem.Down = false;
-			}));
+			});
 		}
 
 		private void OnClientListLookUpEditValueChanged(object sender, EventArgs e)
@@ -368,7 +368,7 @@ namespace tavl
 
 			selectLocalGroupLookupBarItem.Visibility = DevExpress.XtraBars.BarItemVisibility.OnlyInRuntime;
 
-			bool e = false;
+			bool selectionRestored = false;
 
 			// Rows 0 and 1 were just inserted with ids -1 and -2, so the previous selection is
 			// restored whenever it is one of those pseudo-groups or still exists in the reloaded
@@ -377,7 +377,7 @@ namespace tavl
 			{
 				if (selectedId == (int)localGroup.Rows[i]["LocalGroupId"])
 				{
-					e = true;
+					selectionRestored = true;
 					// The handler is detached while EditValue is set so restoring the selection
 					// does not re-run SetObjectFilter and reload the object list.
 					selectLocalGroupLookupBarItem.EditValueChanged -= SelectLocalGroupLookupBarItemEditValueChanged;
@@ -388,7 +388,7 @@ namespace tavl
 
 			// When the previous selection no longer exists, fall back to -1, the "all objects"
 			// row, again without firing the change handler.
-			if (!e)
+			if (!selectionRestored)
 			{
 				selectedId = -1;
 
@@ -480,12 +480,10 @@ namespace tavl
 
 		public string CurrentObjectTrackDefaultFileName(string extension)
 		{
-			var result = StringUtils.ReplaceInvalidFileNameChars(string.Format(
+			return StringUtils.ReplaceInvalidFileNameChars(string.Format(
 				CultureInfo.InvariantCulture, "{0}_{1}_{2}.{3}",
 				TrackData.SelectedObject, DateFrom.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture),
 				DateTo.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture), extension), '$');
-
-			return result;
 		}
 
 		public static void TryOpenKmlFile(string fileName)
@@ -611,10 +609,10 @@ namespace tavl
 				    // above 0), because the zone must belong to a group they can see.
 				    if (!_userRights.CanAccessObjectsWithOutGroups())
 				    {
-                        var barItem = Instance.ObjectGroupBindingSource;
-                        if (barItem != null && barItem.Current != null)
+                        var groupBindingSource = Instance.ObjectGroupBindingSource;
+                        if (groupBindingSource != null && groupBindingSource.Current != null)
                         {
-                            var selectedRow = (DataRowView)barItem.Current;
+                            var selectedRow = (DataRowView)groupBindingSource.Current;
                             // This sets RowFilter on the shared group view, so the group lookup
                             // stays filtered to real groups afterwards.
                             selectedRow.DataView.RowFilter = "GroupId > 0";
@@ -709,12 +707,12 @@ namespace tavl
 
 			if (mainRibbonControl.SelectedPage == reportsRibbonPage)
 			{
-				var q = this.GetQATLink(e.CustomizationMenu.ItemLinks);
-				if (q != null)
+				var minimizeRibbonLink = this.GetQATLink(e.CustomizationMenu.ItemLinks);
+				if (minimizeRibbonLink != null)
 				{
 					// The link is shown only when right-clicking empty space in a non-empty page
 					// group.
-					q.Visible = e.HitInfo.InPageGroup && !e.HitInfo.InPageItem && !(e.HitInfo.PageGroup.ItemLinks.Count < 1);
+					minimizeRibbonLink.Visible = e.HitInfo.InPageGroup && !e.HitInfo.InPageItem && !(e.HitInfo.PageGroup.ItemLinks.Count < 1);
 				}
 			}
 		}
