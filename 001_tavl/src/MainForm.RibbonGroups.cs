@@ -154,24 +154,24 @@ namespace tavl {
           // Reports are ordered by Order, then by ShortName. Each button carries its
           // ReportDescription in Tag for the click handler.
           var baseReports =
-            from kv in (IEnumerable<KeyValuePair<string, ReportDescription>>)reportGroup.BaseReports
+            from kv in reportGroup.BaseReports
             select kv.Value 
-              into d
-              orderby d.Order, d.ShortName
-              select d into g
+              into description
+              orderby description.Order, description.ShortName
+              select description into report
                      select new DevExpress.XtraBars.BarButtonItem {
-                       Name             = string.Format("{0}_BarButtonItem",g.ReportId),
-                       Caption          = g.ShortName,
-                       Description      = g.Description,
+                       Name             = string.Format("{0}_BarButtonItem",report.ReportId),
+                       Caption          = report.ShortName,
+                       Description      = report.Description,
                        SuperTip         = new DevExpress.Utils.SuperToolTip {
                          Items = {
-                                   new DevExpress.Utils.ToolTipTitleItem {Text = g.Name},
-                                   new DevExpress.Utils.ToolTipItem {Text = g.Description}
+                                   new DevExpress.Utils.ToolTipTitleItem {Text = report.Name},
+                                   new DevExpress.Utils.ToolTipItem {Text = report.Description}
                                  }
                        },
-                       Tag              = g,
+                       Tag              = report,
                        Visibility       = DevExpress.XtraBars.BarItemVisibility.Always,
-                       Glyph            = g.SmallImage ?? Properties.Resources.defaultReport
+                       Glyph            = report.SmallImage ?? Properties.Resources.defaultReport
                      };
 
           var baseReportBarButtons = baseReports.ToList();
@@ -192,27 +192,27 @@ namespace tavl {
               };
 
             var customReports =
-              from kv in (IEnumerable<KeyValuePair<string, ReportDescription>>)reportGroup.CustomReports
+              from kv in reportGroup.CustomReports
               select kv.Value
-                into d
-                orderby d.Order, d.ShortName
-                select d into g
+                into description
+                orderby description.Order, description.ShortName
+                select description into report
                        select new DevExpress.XtraBars.BarButtonItem {
-                         Name = string.Format("{0}_BarButtonItem", g.ReportId),
-                         Caption = g.ShortName,
-                         Description = g.Description,
+                         Name = string.Format("{0}_BarButtonItem", report.ReportId),
+                         Caption = report.ShortName,
+                         Description = report.Description,
                          SuperTip = new DevExpress.Utils.SuperToolTip {
                            Items = {
-                                   new DevExpress.Utils.ToolTipTitleItem {Text = g.Name},
-                                   new DevExpress.Utils.ToolTipItem {Text = g.Description}
+                                   new DevExpress.Utils.ToolTipTitleItem {Text = report.Name},
+                                   new DevExpress.Utils.ToolTipItem {Text = report.Description}
                                  }
                          },
-                         Tag = g,
+                         Tag = report,
                          Visibility = DevExpress.XtraBars.BarItemVisibility.Always,
-                         Glyph = g.SmallImage ?? Properties.Resources.defaultReport
+                         Glyph = report.SmallImage ?? Properties.Resources.defaultReport
                        };
 
-            BarButtonItem[] customReportBarButtons = customReports.ToList().ToArray();
+            BarButtonItem[] customReportBarButtons = customReports.ToArray();
             customReportBarButtons.ToList()
               .ForEach(b => b.ItemClick += OnReportBarItemClicked);
             subMenuItem.ItemLinks.AddRange(customReportBarButtons.OfType<DevExpress.XtraBars.BarItem>().ToArray());
