@@ -104,7 +104,7 @@ namespace tavl
             DateTime yesterdayStart = yesterday.AddDays(1);
             DateTime yesterdayEnd = yesterdayStart.AddSeconds(-1);
 
-            var firstDayOfCulture = (DayOfWeek) CultureInfo.CurrentCulture.DateTimeFormat.FirstDayOfWeek;
+            var firstDayOfCulture = CultureInfo.CurrentCulture.DateTimeFormat.FirstDayOfWeek;
             // Steps back from today to the culture's first day of the week. For example, with a
             // Monday-first culture on a Wednesday the difference is 3 - 1 = 2, so the week starts
             // two days earlier.
@@ -261,9 +261,7 @@ namespace tavl
                 return DateTime.MaxValue;
             }
 
-            DateTime lastMessageTime = Convert.ToDateTime(rowMessage["GpsTime"]);
-
-            return lastMessageTime;
+            return Convert.ToDateTime(rowMessage["GpsTime"]);
         }
 
 
@@ -324,8 +322,7 @@ namespace tavl
 
         private void userManualBackstageViewButtonItem_ItemClick(object sender, BackstageViewItemEventArgs e)
         {
-            string userManualFile = GetUserManualFile();
-            OpenUserManual(userManualFile);
+            OpenUserManual(GetUserManualFile());
         }
 
         /// <summary>
