@@ -272,15 +272,15 @@ namespace tavl
                     }
                 }
 
-                foreach (var activeMap in mapForms.Keys)
+                foreach (var mapName in mapForms.Keys)
                 {
                     // A provider that fails to load is logged and skipped, so the other maps still
                     // open.
                     try
                     {
-                        Log.Info("Map " + activeMap + " is installed.");
+                        Log.Info("Map " + mapName + " is installed.");
 
-                        var mapForm = MapsManager.Default.GetMapForm(activeMap);
+                        var mapForm = MapsManager.Default.GetMapForm(mapName);
                         mapForm.MdiParent = this;
                         mapForm.Show();
                     }
@@ -337,7 +337,7 @@ namespace tavl
         private void MapsManagerContextMenuItemClickEvent(object sender, MapContextMenuItemClickEventArgs e)
         {
             // The map manager may raise the event off the UI thread.
-            ControlExtensions.Invoke(this, (Action)(() => OnMapContextMenuCommand(e)));
+            ControlExtensions.Invoke(this, () => OnMapContextMenuCommand(e));
         }
 
         /// <summary>
@@ -345,10 +345,10 @@ namespace tavl
         /// </summary>
         private void OnPrintBarButtonItemClick(object sender, ItemClickEventArgs e)
         {
-            var find = MapsManager.Default.GetActiveMap();
-            if (find != null)
+            var activeMap = MapsManager.Default.GetActiveMap();
+            if (activeMap != null)
             {
-                find.Print(string.Empty);
+                activeMap.Print(string.Empty);
             }
         }
 
@@ -358,10 +358,10 @@ namespace tavl
         /// </summary>
         private void OnOpenDevToolsButtonItemClick(object sender, ItemClickEventArgs e)
         {
-            var find = MapsManager.Default.GetActiveMap();
-            if (find != null)
+            var activeMap = MapsManager.Default.GetActiveMap();
+            if (activeMap != null)
             {
-                find.OpenDevTools();
+                activeMap.OpenDevTools();
             }
         }
 
