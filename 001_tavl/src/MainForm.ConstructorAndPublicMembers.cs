@@ -72,7 +72,7 @@ namespace tavl
             _instance = this;
 
             // Creating progress form causing it's constructor to execute
-            var temp = Splash.SplashController<UserControls.FrmWaiting>.Instance;
+            _ = Splash.SplashController<UserControls.FrmWaiting>.Instance;
 
             if (Log.IsDebugEnabled) { Log.Debug("Starting splash screen..."); }
             // The splash is started before InitializeComponent so it shows while the heavy control

@@ -163,7 +163,7 @@ namespace tavl
 
                 string caption = keyDescriptionRow["Name"].ToString();
 
-                BarEditItem includeKeyForm = new BarEditItem
+                BarEditItem keyFilterItem = new BarEditItem
                     {
                         Caption = caption,
                         Width = 150                            
@@ -171,7 +171,7 @@ namespace tavl
                 RepositoryItemLookUpEdit repository =
                     new RepositoryItemLookUpEdit { NullValuePrompt = "Select key value" };
 
-                includeKeyForm.Edit = repository;
+                keyFilterItem.Edit = repository;
 
                 repository.DataSource = showingKeys;
                 repository.Columns.Add(new DevExpress.XtraEditors.Controls.LookUpColumnInfo("Name", 150, "Name"));
@@ -181,7 +181,7 @@ namespace tavl
                 repository.Tag = keyDescriptionRow["KeyDescriptionId"];
 
                 // default value
-                includeKeyForm.EditValue = string.Empty;
+                keyFilterItem.EditValue = string.Empty;
 
                 if (loadSavedSelections)
                 {
@@ -189,11 +189,11 @@ namespace tavl
                     int savedFilterKey = FindSavedObjectFilterKey(keyDescriptionId);
                     if (savedFilterKey != -1)
                     {
-                        includeKeyForm.EditValue = savedFilterKey;
+                        keyFilterItem.EditValue = savedFilterKey;
                     }
                 }
 
-                objectsFilterRibbonPageGroup.ItemLinks.Add(includeKeyForm);
+                objectsFilterRibbonPageGroup.ItemLinks.Add(keyFilterItem);
             }
 
             if (objectsFilterRibbonPageGroup.ItemLinks.Count > 2)

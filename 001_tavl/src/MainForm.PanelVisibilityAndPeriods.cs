@@ -245,8 +245,8 @@ namespace tavl
             // The editors are written in an order that depends on whether the new start is past
             // the old end. Writing "from" first when it is later than the current "to" would
             // briefly leave from > to in the editors.
-            DateTime startDate = Convert.ToDateTime(trackToBarEditItem.EditValue);
-            if (startDate < dateFrom)
+            DateTime currentDateTo = Convert.ToDateTime(trackToBarEditItem.EditValue);
+            if (currentDateTo < dateFrom)
             {
                 trackToBarEditItem.EditValue = dateTo;
                 trackFromBarEditItem.EditValue = dateFrom;
