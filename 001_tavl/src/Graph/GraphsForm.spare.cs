@@ -280,7 +280,7 @@ namespace tavl.Graph
             await TaskEx.Delay(1);
         }
 
-        // From GraphsForm.cs: GraphsForm.5.cs gives this member again (as ShowMessage, renamed
+        // From GraphsForm.cs: GraphsForm.SetData.cs gives this member again (as ShowMessage, renamed
         // SelectMessage there), and that one is built.
         public async Task SelectMessage(long messageId, bool clearPreviouse)
         {
@@ -397,7 +397,7 @@ namespace tavl.Graph
             }
         }
 
-        // From GraphsForm.3.cs: showActivitySpansToolStripMenuItem_Click (GraphsForm.5.cs) gives it again
+        // From GraphsForm.ZedGraphPanes.cs: showActivitySpansToolStripMenuItem_Click (GraphsForm.SetData.cs) gives it again
         // (it saves the setting and rebuilds the graphs), and that one is wired.
         /// <summary>
         /// The check state and the configuration flag are toggled first. The pane objects are then
