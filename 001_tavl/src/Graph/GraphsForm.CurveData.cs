@@ -32,26 +32,26 @@ namespace tavl.Graph
             var altitudePointList = new PointPairList();
             var speedPointList = new PointPairList();
 
-            var view2 = graphicData.Tables["MESSAGE"].DefaultView;
+            var messageView = graphicData.Tables["MESSAGE"].DefaultView;
             // The filter is set on the table's shared default view, so it stays on that view after
             // this method.
-            view2.RowFilter = "ObjectId = '" + objectId + "'";
+            messageView.RowFilter = "ObjectId = '" + objectId + "'";
 
             // Message row
-            foreach (DataRowView row2 in view2)
+            foreach (DataRowView messageRow in messageView)
             {
-                var timeStamp = new XDate((DateTime)row2["GpsTime"]);
-                double value = (int)row2["Altitude"];
+                var timeStamp = new XDate((DateTime)messageRow["GpsTime"]);
+                double altitude = (int)messageRow["Altitude"];
                 {
                     //For alt graph no unit conv needed
-                    double val = (int)row2["VectorSpeed"];
+                    double speed = (int)messageRow["VectorSpeed"];
                     // A speed of 255 is treated as no valid speed and plotted as 0.
-                    if (Math.Abs(val - 255.0) < double.Epsilon) val = 0;
-                    altitudePointList.Add(timeStamp, value);
-                    val = new DisplayUnitsConverter(AppConfig.Default.MeasurementSystem).DisplayUnitsFromKm(val);
+                    if (Math.Abs(speed - 255.0) < double.Epsilon) speed = 0;
+                    altitudePointList.Add(timeStamp, altitude);
+                    speed = new DisplayUnitsConverter(AppConfig.Default.MeasurementSystem).DisplayUnitsFromKm(speed);
                     // Rounding to one decimal goes through a culture-formatted string and back, so
                     // both steps must use the same culture.
-                    speedPointList.Add(timeStamp, Convert.ToDouble(val.ToString("0.#", CultureInfo.CurrentCulture.NumberFormat), CultureInfo.CurrentCulture.NumberFormat));
+                    speedPointList.Add(timeStamp, Convert.ToDouble(speed.ToString("0.#", CultureInfo.CurrentCulture.NumberFormat), CultureInfo.CurrentCulture.NumberFormat));
                 }
             }
 
@@ -126,10 +126,10 @@ namespace tavl.Graph
             var minValue = (double)dataSourceRow["Min"];
             var maxValue = (double)dataSourceRow["Max"];
 
-            var view2 = graphicData.Tables["DATA"].DefaultView;
-            view2.RowFilter = "DataSourceId = '" + dataSourceRow["DataSourceId"] + "' AND NOT Value IS NULL";
+            var dataView = graphicData.Tables["DATA"].DefaultView;
+            dataView.RowFilter = "DataSourceId = '" + dataSourceRow["DataSourceId"] + "' AND NOT Value IS NULL";
 
-            var dataCount = view2.Count;
+            var dataCount = dataView.Count;
             if (dataCount == 0)
                 return null;
 
@@ -146,15 +146,15 @@ namespace tavl.Graph
 
             //Find child rows
             var messageDataReleation = graphicData.Relations.Cast<DataRelation>().First(r => r.ParentTable.TableName.Equals("MESSAGE", StringComparison.InvariantCultureIgnoreCase) && r.ChildTable.TableName.Equals("DATA", StringComparison.InvariantCultureIgnoreCase));
-            foreach (DataRowView row2 in view2)
+            foreach (DataRowView dataRowView in dataView)
             {
 
-                var messageRow = row2.Row.GetParentRow(messageDataReleation);
+                var messageRow = dataRowView.Row.GetParentRow(messageDataReleation);
 
                 var gpsTimeStamp = new XDate((DateTime)messageRow["GpsTime"]);
                 // Null values are already filtered out by the view, so the 0 fallback is not
                 // reached here.
-                var value = row2["Value"] == DBNull.Value ? 0 : (double)row2["Value"];
+                var value = dataRowView["Value"] == DBNull.Value ? 0 : (double)dataRowView["Value"];
 
                 //Only add points in range
                 if (maxValue >= value && value >= minValue)
