@@ -120,26 +120,24 @@ namespace tavl.Graph
                     var arrow = new ArrowObj(x, yOffset, x, 1);
                     arrow.IsArrowHead = false;
                     arrow.Line.Color = dataSourceLine.Color;
-                    var gObj2 = arrow;
-                    graphPane.GraphObjList.Add(gObj2);
+                    graphPane.GraphObjList.Add(arrow);
                     currentIteration++;
                 }
 
                 currentIteration = 0;
                 foreach (double idleSpanX in idleSpans.Keys)
                 {
-                    var x1 = (float)idleSpanX;
+                    var x = (float)idleSpanX;
                     // Idle labels alternate just above Y = 0, and their stems drop to 0.
-                    var yOffset1 = currentIteration % 2 == 0 ? 0.05f : 0.12f;
-                    var span1 = new TextObj(StringUtils.StringFromTimeSpan(idleSpans[idleSpanX]), x1, yOffset1);
-                    SetTextItemProperties(span1);
-                    graphPane.GraphObjList.Add(span1);
+                    var yOffset = currentIteration % 2 == 0 ? 0.05f : 0.12f;
+                    var span = new TextObj(StringUtils.StringFromTimeSpan(idleSpans[idleSpanX]), x, yOffset);
+                    SetTextItemProperties(span);
+                    graphPane.GraphObjList.Add(span);
 
-                    var arrow1 = new ArrowObj(x1, yOffset1, x1, 0);
-                    arrow1.IsArrowHead = false;
-                    arrow1.Line.Color = dataSourceLine.Color;
-                    var gObj3 = arrow1;
-                    graphPane.GraphObjList.Add(gObj3);
+                    var arrow = new ArrowObj(x, yOffset, x, 0);
+                    arrow.IsArrowHead = false;
+                    arrow.Line.Color = dataSourceLine.Color;
+                    graphPane.GraphObjList.Add(arrow);
                     currentIteration++;
                 }
             }
@@ -385,7 +383,7 @@ namespace tavl.Graph
         /// </summary>
         private long GetMessageIdAtTime(DateTime time)
         {
-            var selectPart = string.Format(CultureInfo.InvariantCulture, "Convert(GpsTime,System.String) = '{0}'", new object[] { time });
+            var selectPart = string.Format(CultureInfo.InvariantCulture, "Convert(GpsTime,System.String) = '{0}'", time);
             var foundRows = _graphicsData.Tables["MESSAGE"].Select(selectPart);
             if (foundRows.Length > 0)
             {
