@@ -150,7 +150,7 @@ namespace tavl.Graph
 
         private void DelayedControlKeyResset()
         {
-            ThreadPool.QueueUserWorkItem(param0 =>
+            ThreadPool.QueueUserWorkItem(state =>
                                          {
                                              try
                                              {
@@ -448,7 +448,7 @@ namespace tavl.Graph
         private async Task UpdateSelection(DateTime dateFrom, DateTime dateTo)
         {
             DataSource[] selectedDataSources = _dataSources.Values.Where(x => x.HasData && x.Series.Visible && x.MessageIdSortedSessionReadGroups.Count > 0).ToArray();
-            await MainForm.Instance.TrackForm.SelectAsync(selectedDataSources, getMessagesAroundSelection, dateFrom, dateTo);
+            await MainForm.Instance.TrackForm.SelectAsync(selectedDataSources, SelectedRangeMessages, dateFrom, dateTo);
         }
 
         private void ShowGraphInfo(DateTime dateTime)
@@ -479,12 +479,12 @@ namespace tavl.Graph
             DataSource[] selectedDataSources = _dataSources.Values.Where(x => x.HasData && x.Series.Visible).ToArray();
 
             if (showInformationCheckEdit.Checked)
-                await FrmGraphInfo.Instance.Show(selectedDataSources, RangeType.Range, dateFrom, dateTo, getMessagesAroundSelection);
+                await FrmGraphInfo.Instance.Show(selectedDataSources, RangeType.Range, dateFrom, dateTo, SelectedRangeMessages);
 
             if (updateTrackCheckEdit.Checked)
             {
                 // ShowForSelection
-                await MainForm.Instance.TrackForm.SelectAsync(selectedDataSources, getMessagesAroundSelection, dateFrom, dateTo);
+                await MainForm.Instance.TrackForm.SelectAsync(selectedDataSources, SelectedRangeMessages, dateFrom, dateTo);
             }
         }
 
@@ -502,11 +502,11 @@ namespace tavl.Graph
 
         private async void OnUpdateTrackChanged(object sender, EventArgs e)
         {
-            getMessagesAroundSelection.Checked = updateTrackCheckEdit.Checked;
+            SelectedRangeMessages.Checked = updateTrackCheckEdit.Checked;
 
             if (!updateTrackCheckEdit.Checked)
             {
-                await MainForm.Instance.TrackForm.SelectAsync(new DataSource[] { }, getMessagesAroundSelection, MainForm.Instance.TrackForm.DateFrom, MainForm.Instance.TrackForm.DateTo);
+                await MainForm.Instance.TrackForm.SelectAsync(new DataSource[] { }, SelectedRangeMessages, MainForm.Instance.TrackForm.DateFrom, MainForm.Instance.TrackForm.DateTo);
             }
         }
 
@@ -521,12 +521,12 @@ namespace tavl.Graph
                 return message;
 
             double minTimeSpan = double.MaxValue;
-            foreach (var m1 in messagesByDateTime.Values)
+            foreach (var candidate in messagesByDateTime.Values)
             {
-                var diff = Math.Abs((m1.DateTime - dateTime).TotalSeconds);
+                var diff = Math.Abs((candidate.DateTime - dateTime).TotalSeconds);
                 if (diff > minTimeSpan)
                     return message;
-                message = m1;
+                message = candidate;
                 minTimeSpan = diff;
             }
             return message;

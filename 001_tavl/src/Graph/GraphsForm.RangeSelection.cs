@@ -23,7 +23,7 @@ namespace tavl.Graph
         /// The messages of the selected range; it also takes the neighbours of the range while
         /// "update track" is on (OnUpdateTrackChanged).
         /// </summary>
-        private MessagesAroundSelection getMessagesAroundSelection
+        private MessagesAroundSelection SelectedRangeMessages
         {
             get { return _messagesAroundSelection ?? (_messagesAroundSelection = new MessagesAroundSelection(() => _messagesByDateTime)); }
         }
