@@ -23,8 +23,7 @@ namespace tavl.Graph
 
             // Digital is read as nullable so a null column gives false instead of throwing; the
             // other columns here must be non-null.
-            var isDigital = clientDataSourceRow.Field<bool?>("Digital");
-            IsDigital = isDigital ?? false;
+            IsDigital = clientDataSourceRow.Field<bool?>("Digital") ?? false;
         }
 
         public int ClientDataSourceId { get; set; }

@@ -390,7 +390,7 @@ namespace tavl.Graph
 
             // First and last non-null readings; with none, the null difference becomes NaN.
             // Example: 1200.5 then 1250.0 gives 49.5.
-            var value = (double?) lastValue - firstValue ?? Double.NaN;
+            var value = lastValue - firstValue ?? Double.NaN;
             if (HasUnits)
             {
                 return String.Format("{0} ({1})", GetString(value), Units);

@@ -21,11 +21,9 @@ namespace tavl.Graph
         {
             get
             {
-                WorkTimeMessage message1 = From;
-                WorkTimeMessage message2 = To;
-                if (message1 != null && message2 != null)
+                if (From != null && To != null)
                 {
-                    return message2.DateTime - message1.DateTime;
+                    return To.DateTime - From.DateTime;
                 }
                 return TimeSpan.Zero;
             }
