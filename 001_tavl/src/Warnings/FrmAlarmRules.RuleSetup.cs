@@ -346,11 +346,11 @@ namespace tavl.Warnings
             var primaryKeyColumn = targetTable.PrimaryKey[0].ColumnName;
             // The id is computed locally from the table's primary key column, so it must be set
             // before Find can locate the row.
-            var maxId = DataSourceBase.GetNextId(targetTable, primaryKeyColumn);
-            _selectedRuleId = maxId;
+            var newRuleId = DataSourceBase.GetNextId(targetTable, primaryKeyColumn);
+            _selectedRuleId = newRuleId;
 
             args.RowView.BeginEdit();
-            args.RowView.Row["WarningRuleId"] = maxId;
+            args.RowView.Row["WarningRuleId"] = newRuleId;
             args.RowView.Row["ClientId"] = TrackData.ClientId;
             // The new rule takes the current group so it stays visible under the active group
             // filter.
@@ -363,14 +363,14 @@ namespace tavl.Warnings
 
             // Find returns -1 when the filter hides the new row; then the grid is not locked and
             // no selection moves to it.
-            var findItem = _rulesBindingSource.Find(primaryKeyColumn, maxId);
-            if (findItem != -1)
+            var newRowIndex = _rulesBindingSource.Find(primaryKeyColumn, newRuleId);
+            if (newRowIndex != -1)
             {
                 // The row is made current before the editors are filled from it: Mono's AddNew
                 // leaves the position on the previous rule, whose name and comment stayed.
-                _rulesBindingSource.Position = findItem;
+                _rulesBindingSource.Position = newRowIndex;
                 AssignedDataFilter(false);
-                rulesDataGridView.Rows[findItem].Selected = true;
+                rulesDataGridView.Rows[newRowIndex].Selected = true;
                 nameTextBox.Focus();
                 _newRowNotSaved = true;
 
@@ -535,9 +535,7 @@ namespace tavl.Warnings
                 nameTextBox.Text = (((DataRowView) _rulesBindingSource.Current).Row["Name"]).ToString();
                 commentTextBox.Text = (((DataRowView) _rulesBindingSource.Current).Row["Comment"]).ToString();
                 // A null Type throws from Convert.ToInt32 cast of DBNull.
-                var t = Convert.ToInt32((((DataRowView) _rulesBindingSource.Current).Row["Type"]));
-
-                typeLookUpEdit.EditValue = t;
+                typeLookUpEdit.EditValue = Convert.ToInt32((((DataRowView) _rulesBindingSource.Current).Row["Type"]));
 
                 warningRulesCanParameters.SetData(((DataRowView) _rulesBindingSource.Current).Row);
                 GetSettings();
