@@ -77,10 +77,10 @@ namespace tavl
                 #region REFLECTION
                 
                 var enumType = typeof(RevGeocodingSource);
-                var f = enumType.GetField(item.ToString());
+                var field = enumType.GetField(item.ToString());
                 // The attribute is read from the enum field by its name. Two members sharing one
                 // numeric value resolve to the same field name, so they are handled the same way.
-                var attributes = f.GetCustomAttributes(typeof(AssociatedExtraFeatureAttribute), true);
+                var attributes = field.GetCustomAttributes(typeof(AssociatedExtraFeatureAttribute), true);
 
                 #endregion
 
@@ -115,15 +115,15 @@ namespace tavl
             cmb_RP_GL_RGEOINFOSOURCE.ValueMember = "Key";
             cmb_RP_GL_RGEOINFOSOURCE.DataSource = ds;
 
-            var rPARAMETERDataView = new DataView(parameters.Tables["PARAMETER"]);
-            rPARAMETERDataView.RowFilter = String.Format(CultureInfo.InvariantCulture, nameRowFilter, String.Format(CultureInfo.InvariantCulture, PARAMFORMAT, PARAMPREFIX, "RGEOINFOSOURCE"));
+            var parameterView = new DataView(parameters.Tables["PARAMETER"]);
+            parameterView.RowFilter = String.Format(CultureInfo.InvariantCulture, nameRowFilter, String.Format(CultureInfo.InvariantCulture, PARAMFORMAT, PARAMPREFIX, "RGEOINFOSOURCE"));
             // OnPropertyChanged writes a new selection to the row as soon as it changes. This
             // happens without waiting for validation or for the form to close.
-            cmb_RP_GL_RGEOINFOSOURCE.DataBindings.Add("SelectedValue", rPARAMETERDataView, "ParamValue", false, DataSourceUpdateMode.OnPropertyChanged);
+            cmb_RP_GL_RGEOINFOSOURCE.DataBindings.Add("SelectedValue", parameterView, "ParamValue", false, DataSourceUpdateMode.OnPropertyChanged);
 
             // If there is no stored row for this parameter, the selector is locked because there
             // is nothing for it to write to.
-            if (rPARAMETERDataView.Count == 0)
+            if (parameterView.Count == 0)
             {
                 cmb_RP_GL_RGEOINFOSOURCE.Enabled = false;
             }
@@ -153,11 +153,11 @@ namespace tavl
             cmb_RP_GL_PLACEINFOSOURCE.DataSource = placeInfoSourceDataSource;
 
             //create binding for cmb.
-            rPARAMETERDataView = new DataView(parameters.Tables["PARAMETER"]);
-            rPARAMETERDataView.RowFilter = String.Format(CultureInfo.InvariantCulture, nameRowFilter, String.Format(CultureInfo.InvariantCulture, PARAMFORMAT, PARAMPREFIX, "PLACEINFOSOURCE"));
-            cmb_RP_GL_PLACEINFOSOURCE.DataBindings.Add("SelectedValue", rPARAMETERDataView, "ParamValue", false, DataSourceUpdateMode.OnPropertyChanged);
+            parameterView = new DataView(parameters.Tables["PARAMETER"]);
+            parameterView.RowFilter = String.Format(CultureInfo.InvariantCulture, nameRowFilter, String.Format(CultureInfo.InvariantCulture, PARAMFORMAT, PARAMPREFIX, "PLACEINFOSOURCE"));
+            cmb_RP_GL_PLACEINFOSOURCE.DataBindings.Add("SelectedValue", parameterView, "ParamValue", false, DataSourceUpdateMode.OnPropertyChanged);
 
-            if (rPARAMETERDataView.Count == 0)
+            if (parameterView.Count == 0)
             {
                 // This default is set after the binding is added, so when no row exists it only
                 // sets what the combo shows. Unlike the geocoding source, the combo stays enabled
@@ -182,13 +182,13 @@ namespace tavl
             cmb_RP_GL_SPEEDSOURCE.DataSource = speedSourceDataSource;
 
             //create binding for cmb.
-            rPARAMETERDataView = new DataView(parameters.Tables["PARAMETER"]);
-            rPARAMETERDataView.RowFilter = String.Format(CultureInfo.InvariantCulture, nameRowFilter, String.Format(CultureInfo.InvariantCulture, PARAMFORMAT, PARAMPREFIX, "SPEEDSOURCE"));
-            cmb_RP_GL_SPEEDSOURCE.DataBindings.Add("SelectedValue", rPARAMETERDataView, "ParamValue", false, DataSourceUpdateMode.OnPropertyChanged);
+            parameterView = new DataView(parameters.Tables["PARAMETER"]);
+            parameterView.RowFilter = String.Format(CultureInfo.InvariantCulture, nameRowFilter, String.Format(CultureInfo.InvariantCulture, PARAMFORMAT, PARAMPREFIX, "SPEEDSOURCE"));
+            cmb_RP_GL_SPEEDSOURCE.DataBindings.Add("SelectedValue", parameterView, "ParamValue", false, DataSourceUpdateMode.OnPropertyChanged);
 
             // The same default applies as for place info source: with no stored row the first code
             // is shown and the combo stays enabled.
-            if (rPARAMETERDataView.Count == 0)
+            if (parameterView.Count == 0)
             {
                 cmb_RP_GL_SPEEDSOURCE.SelectedValue = 0;
             }
@@ -211,11 +211,11 @@ namespace tavl
             cmb_RP_GL_DISTANCESOURCE.DataSource = distanceSourceDataSource;
 
             //create binding for cmb.
-            rPARAMETERDataView = new DataView(parameters.Tables["PARAMETER"]);
-            rPARAMETERDataView.RowFilter = String.Format(CultureInfo.InvariantCulture, nameRowFilter, String.Format(CultureInfo.InvariantCulture, PARAMFORMAT, PARAMPREFIX, "DISTANCESOURCE"));
-            cmb_RP_GL_DISTANCESOURCE.DataBindings.Add("SelectedValue", rPARAMETERDataView, "ParamValue", false, DataSourceUpdateMode.OnPropertyChanged);
+            parameterView = new DataView(parameters.Tables["PARAMETER"]);
+            parameterView.RowFilter = String.Format(CultureInfo.InvariantCulture, nameRowFilter, String.Format(CultureInfo.InvariantCulture, PARAMFORMAT, PARAMPREFIX, "DISTANCESOURCE"));
+            cmb_RP_GL_DISTANCESOURCE.DataBindings.Add("SelectedValue", parameterView, "ParamValue", false, DataSourceUpdateMode.OnPropertyChanged);
 
-            if (rPARAMETERDataView.Count == 0)
+            if (parameterView.Count == 0)
             {
                 cmb_RP_GL_DISTANCESOURCE.SelectedValue = 0;
             }
@@ -238,11 +238,11 @@ namespace tavl
             cmb_RP_GL_TRIPSTOP.DataSource = tripStopDataSource;
 
             //create binding for TRIPSTOP cmb.
-            rPARAMETERDataView = new DataView(parameters.Tables["PARAMETER"]);
-            rPARAMETERDataView.RowFilter = String.Format(CultureInfo.InvariantCulture, nameRowFilter, String.Format(CultureInfo.InvariantCulture, PARAMFORMAT, PARAMPREFIX, "TRIPSTOP"));
-            cmb_RP_GL_TRIPSTOP.DataBindings.Add("SelectedValue", rPARAMETERDataView, "ParamValue", false, DataSourceUpdateMode.OnPropertyChanged);
+            parameterView = new DataView(parameters.Tables["PARAMETER"]);
+            parameterView.RowFilter = String.Format(CultureInfo.InvariantCulture, nameRowFilter, String.Format(CultureInfo.InvariantCulture, PARAMFORMAT, PARAMPREFIX, "TRIPSTOP"));
+            cmb_RP_GL_TRIPSTOP.DataBindings.Add("SelectedValue", parameterView, "ParamValue", false, DataSourceUpdateMode.OnPropertyChanged);
 
-            if (rPARAMETERDataView.Count == 0)
+            if (parameterView.Count == 0)
             {
                 // With no stored row the combo is locked on speed-based detection.
                 // EnableShiftTimers is then not run, so the related controls keep their designer
@@ -275,11 +275,11 @@ namespace tavl
             cmb_RP_GL_FUELSOURCE.DataSource = fuelSourceDataSource;
 
             //create binding for cmb.
-            rPARAMETERDataView = new DataView(parameters.Tables["PARAMETER"]);
-            rPARAMETERDataView.RowFilter = String.Format(CultureInfo.InvariantCulture, nameRowFilter, String.Format(CultureInfo.InvariantCulture, PARAMFORMAT, PARAMPREFIX, "FUELSOURCE"));
-            cmb_RP_GL_FUELSOURCE.DataBindings.Add("SelectedValue", rPARAMETERDataView, "ParamValue", false, DataSourceUpdateMode.OnPropertyChanged);
+            parameterView = new DataView(parameters.Tables["PARAMETER"]);
+            parameterView.RowFilter = String.Format(CultureInfo.InvariantCulture, nameRowFilter, String.Format(CultureInfo.InvariantCulture, PARAMFORMAT, PARAMPREFIX, "FUELSOURCE"));
+            cmb_RP_GL_FUELSOURCE.DataBindings.Add("SelectedValue", parameterView, "ParamValue", false, DataSourceUpdateMode.OnPropertyChanged);
 
-            if (rPARAMETERDataView.Count == 0)
+            if (parameterView.Count == 0)
             {
                 cmb_RP_GL_FUELSOURCE.SelectedValue = 0;
             }
@@ -303,13 +303,13 @@ namespace tavl
             cmb_RP_GL_MAXSTOPSPEED.DataSource = maxStopSpeedDataSource;
 
             //create binding for cmb.
-            rPARAMETERDataView = new DataView(parameters.Tables["PARAMETER"]);
-            rPARAMETERDataView.RowFilter = String.Format(CultureInfo.InvariantCulture, nameRowFilter, String.Format(CultureInfo.InvariantCulture, PARAMFORMAT, PARAMPREFIX, "MAXSTOPSPEED"));
+            parameterView = new DataView(parameters.Tables["PARAMETER"]);
+            parameterView.RowFilter = String.Format(CultureInfo.InvariantCulture, nameRowFilter, String.Format(CultureInfo.InvariantCulture, PARAMFORMAT, PARAMPREFIX, "MAXSTOPSPEED"));
             // Unlike the combos above, formatting is enabled here. The stored text is converted to
             // the type of SelectedValue before it is matched.
-            cmb_RP_GL_MAXSTOPSPEED.DataBindings.Add("SelectedValue", rPARAMETERDataView, "ParamValue", true, DataSourceUpdateMode.OnPropertyChanged);
+            cmb_RP_GL_MAXSTOPSPEED.DataBindings.Add("SelectedValue", parameterView, "ParamValue", true, DataSourceUpdateMode.OnPropertyChanged);
 
-            if (rPARAMETERDataView.Count == 0)
+            if (parameterView.Count == 0)
             {
                 // The default is 5, the "less than 5" entry, not the first entry.
                 cmb_RP_GL_MAXSTOPSPEED.SelectedValue = 5;
@@ -331,11 +331,11 @@ namespace tavl
             cmb_RP_GL_SHOWLASTSTOP.DataSource = showlaststopSourceDataSource;
 
             //create binding for cmb.
-            rPARAMETERDataView = new DataView(parameters.Tables["PARAMETER"]);
-            rPARAMETERDataView.RowFilter = String.Format(CultureInfo.InvariantCulture, nameRowFilter, String.Format(CultureInfo.InvariantCulture, PARAMFORMAT, PARAMPREFIX, "SHOWLASTSTOP"));
-            cmb_RP_GL_SHOWLASTSTOP.DataBindings.Add("SelectedValue", rPARAMETERDataView, "ParamValue", true, DataSourceUpdateMode.OnPropertyChanged);
+            parameterView = new DataView(parameters.Tables["PARAMETER"]);
+            parameterView.RowFilter = String.Format(CultureInfo.InvariantCulture, nameRowFilter, String.Format(CultureInfo.InvariantCulture, PARAMFORMAT, PARAMPREFIX, "SHOWLASTSTOP"));
+            cmb_RP_GL_SHOWLASTSTOP.DataBindings.Add("SelectedValue", parameterView, "ParamValue", true, DataSourceUpdateMode.OnPropertyChanged);
 
-            if (rPARAMETERDataView.Count == 0)
+            if (parameterView.Count == 0)
             {
                 // With no stored row the combo is locked on "disabled", and EnableShowLastStop is
                 // skipped. The minimum stop time picker therefore keeps its designer state.
@@ -355,16 +355,16 @@ namespace tavl
 
             #region COMPLEXBINDINGS
 
-            rPARAMETERDataView = new DataView(parameters.Tables["PARAMETER"]);
-            rPARAMETERDataView.RowFilter = String.Format(CultureInfo.InvariantCulture, nameRowFilter, String.Format(CultureInfo.InvariantCulture, PARAMFORMAT, PARAMPREFIX, "SEPARATEWORKTIME"));
+            parameterView = new DataView(parameters.Tables["PARAMETER"]);
+            parameterView.RowFilter = String.Format(CultureInfo.InvariantCulture, nameRowFilter, String.Format(CultureInfo.InvariantCulture, PARAMFORMAT, PARAMPREFIX, "SEPARATEWORKTIME"));
             // This binding is built by hand instead of through BindControl so the Count check
             // below can reuse the same view.
-            var binding = new Binding("Checked", rPARAMETERDataView, "ParamValue", true, DataSourceUpdateMode.OnPropertyChanged);
+            var binding = new Binding("Checked", parameterView, "ParamValue", true, DataSourceUpdateMode.OnPropertyChanged);
             binding.Parse += bool_Parse;
             binding.Format += bool_Format;
             ckb_RP_GL_SEPARATEWORKTIME.DataBindings.Add(binding);
 
-            if (rPARAMETERDataView.Count == 0)
+            if (parameterView.Count == 0)
             {
                 // With no stored row the checkbox and both time-point pickers are locked together.
                 // The pickers only make sense while separate work time is enabled.
@@ -393,8 +393,8 @@ namespace tavl
         {
             // Every binding gets its own DataView filtered to one parameter row. If the row is
             // absent the view is empty and the control shows no stored value.
-            var rPARAMETERDataView = new DataView(parameters.Tables["PARAMETER"]);
-            rPARAMETERDataView.RowFilter = String.Format(CultureInfo.InvariantCulture, nameRowFilter, String.Format(CultureInfo.InvariantCulture, PARAMFORMAT, PARAMPREFIX, paramName));
+            var parameterView = new DataView(parameters.Tables["PARAMETER"]);
+            parameterView.RowFilter = String.Format(CultureInfo.InvariantCulture, nameRowFilter, String.Format(CultureInfo.InvariantCulture, PARAMFORMAT, PARAMPREFIX, paramName));
 
             Binding binding = null;
 
@@ -407,7 +407,7 @@ namespace tavl
                     // A CheckBox needs bool_Parse and bool_Format because the ParamValue column
                     // holds text. "True" and "False" are turned back into a bool for the Checked
                     // property.
-                    binding = new Binding("Checked", rPARAMETERDataView, "ParamValue", true, DataSourceUpdateMode.OnPropertyChanged);
+                    binding = new Binding("Checked", parameterView, "ParamValue", true, DataSourceUpdateMode.OnPropertyChanged);
                     binding.Parse += bool_Parse;
                     binding.Format += bool_Format;
                     break;
@@ -417,12 +417,12 @@ namespace tavl
                     // NumericUpDown relies on formatting being enabled, so the default conversion
                     // turns the stored text into a decimal. A value outside the control's Minimum
                     // or Maximum is not clamped here.
-                    binding = new Binding("Value", rPARAMETERDataView, "ParamValue", true, DataSourceUpdateMode.OnPropertyChanged);
+                    binding = new Binding("Value", parameterView, "ParamValue", true, DataSourceUpdateMode.OnPropertyChanged);
                     break;
 
                 case "DateTimePicker":
 
-                    binding = new Binding("Value", rPARAMETERDataView, "ParamValue", true, DataSourceUpdateMode.OnPropertyChanged);
+                    binding = new Binding("Value", parameterView, "ParamValue", true, DataSourceUpdateMode.OnPropertyChanged);
                     // A DateTimePicker stores a time of day as a count of seconds. 01:30:15 is
                     // written as 1*3600 + 30*60 + 15 = 5415.
                     binding.Parse += binding_ParseDateTime;
@@ -431,7 +431,7 @@ namespace tavl
 
                 case "TextBox":
 
-                    binding = new Binding("Text", rPARAMETERDataView, "ParamValue", true, DataSourceUpdateMode.OnPropertyChanged);
+                    binding = new Binding("Text", parameterView, "ParamValue", true, DataSourceUpdateMode.OnPropertyChanged);
                     break;
 
                 default:
@@ -609,14 +609,14 @@ namespace tavl
             {
                 // The Tag on each button names the parameter it resets. Only the first matching
                 // row is checked.
-                var idx = parameters.Tables["PARAMETER"].Select(GetRowFilter(PARAMPREFIX, item.Tag));
-                if (idx.Length > 0)
+                var rows = parameters.Tables["PARAMETER"].Select(GetRowFilter(PARAMPREFIX, item.Tag));
+                if (rows.Length > 0)
                 {
 
                     // A button is enabled only when the value is set for a client or a login, so
                     // there is something to reset. A row where both are null, or a missing row,
                     // leaves it disabled.
-                    if (idx[0]["ClientId"] != System.DBNull.Value || idx[0]["LoginId"] != System.DBNull.Value)
+                    if (rows[0]["ClientId"] != System.DBNull.Value || rows[0]["LoginId"] != System.DBNull.Value)
                     {
                         item.Enabled = true;
                     }
