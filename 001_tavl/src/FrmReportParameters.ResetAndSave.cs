@@ -98,8 +98,8 @@ namespace tavl
             {
                 // Collects names from the reset buttons found anywhere under the selected tab
                 // page.
-                var c = GetActiveTabParamNames(tabControlReportParams.SelectedTab, new List<string>());
-                if (c.Count > 0)
+                var tabParamNames = GetActiveTabParamNames(tabControlReportParams.SelectedTab, new List<string>());
+                if (tabParamNames.Count > 0)
                 {
                     // Selects the rows that override defaults for this client, either client-wide
                     // (LoginId null) or for the current user.
@@ -109,7 +109,7 @@ namespace tavl
                     foreach (var row in parameters.Tables["PARAMETER"].Select(strFilter))
                     {
                         // Only parameters whose reset button lies on the selected tab are reset.
-                        if (c.Contains(((string)row["Name"])))
+                        if (tabParamNames.Contains(((string)row["Name"])))
                         {
                             try
                             {
