@@ -18,10 +18,10 @@ namespace Telleza.Reporting.Reports.WebService {
                 // Take one snapshot of the list before the loop. Each later pass starts from the
                 // value CompareExchange returned, not from a fresh read, so no pass can pair an
                 // old list with a newer compare.
-                GetUserFeaturesCompletedEventHandler GetUserFeaturesCompleted2 = this.an;
+                GetUserFeaturesCompletedEventHandler latest = this.an;
 				GetUserFeaturesCompletedEventHandler current;
 				do {
-					current = GetUserFeaturesCompleted2;
+					current = latest;
 					// Delegate.Combine never changes current; it builds a new invocation list. If
 					// current is null, updated is just value. If value is null, updated is
 					// current. The same handler added twice appears twice and will be invoked
@@ -32,18 +32,18 @@ namespace Telleza.Reporting.Reports.WebService {
 					// removed a handler after current was read, the write is skipped and the loop
 					// retries with the newer list. A plain assignment here would silently drop
 					// that other thread's change.
-					GetUserFeaturesCompleted2 = System.Threading.Interlocked.CompareExchange<GetUserFeaturesCompletedEventHandler>(ref this.an, updated, current);
+					latest = System.Threading.Interlocked.CompareExchange<GetUserFeaturesCompletedEventHandler>(ref this.an, updated, current);
 				}
-				while ((object)GetUserFeaturesCompleted2 != (object)current);
+				while ((object)latest != (object)current);
             }
             // Unsubscribing mirrors add: snapshot, build a new list without value, then publish
             // only if nothing changed meanwhile.
             remove {
-				GetUserFeaturesCompletedEventHandler GetUserFeaturesCompleted2 = this.an;
+				GetUserFeaturesCompletedEventHandler latest = this.an;
 				GetUserFeaturesCompletedEventHandler current;
 				do
 				{
-					current = GetUserFeaturesCompleted2;
+					current = latest;
 					// Delegate.Remove drops the last occurrence of value's invocation list and
 					// returns a new delegate. If value is not subscribed, updated is current
 					// unchanged, so the exchange succeeds and removal is a no-op. Removing the
@@ -51,9 +51,9 @@ namespace Telleza.Reporting.Reports.WebService {
 					GetUserFeaturesCompletedEventHandler updated = (GetUserFeaturesCompletedEventHandler)System.Delegate.Remove(current, value);
 					// Same compare-and-swap as in add. A removal racing with an add on another
 					// thread is retried, so neither change overwrites the other.
-					GetUserFeaturesCompleted2 = System.Threading.Interlocked.CompareExchange<GetUserFeaturesCompletedEventHandler>(ref this.an, updated, current);
+					latest = System.Threading.Interlocked.CompareExchange<GetUserFeaturesCompletedEventHandler>(ref this.an, updated, current);
 				}
-				while ((object)GetUserFeaturesCompleted2 != (object)current);
+				while ((object)latest != (object)current);
             }
         }
 
@@ -63,30 +63,30 @@ namespace Telleza.Reporting.Reports.WebService {
         /// </summary>
         public event EnableUserFeatureCompletedEventHandler EnableUserFeatureCompleted {
             add {
-                EnableUserFeatureCompletedEventHandler EnableUserFeatureCompleted2 = this.ao;
+                EnableUserFeatureCompletedEventHandler latest = this.ao;
 				EnableUserFeatureCompletedEventHandler current;
 				do
 				{
-					current = EnableUserFeatureCompleted2;
+					current = latest;
 					EnableUserFeatureCompletedEventHandler updated = (EnableUserFeatureCompletedEventHandler)System.Delegate.Combine(current, value);
 					// Retry until the value read back equals the snapshot used to build updated;
 					// only then is updated the stored list.
-					EnableUserFeatureCompleted2 = System.Threading.Interlocked.CompareExchange<EnableUserFeatureCompletedEventHandler>(ref this.ao, updated, current);
+					latest = System.Threading.Interlocked.CompareExchange<EnableUserFeatureCompletedEventHandler>(ref this.ao, updated, current);
 				}
-				while ((object)EnableUserFeatureCompleted2 != (object)current);
+				while ((object)latest != (object)current);
             }
             remove {
-				EnableUserFeatureCompletedEventHandler EnableUserFeatureCompleted2 = this.ao;
+				EnableUserFeatureCompletedEventHandler latest = this.ao;
 				EnableUserFeatureCompletedEventHandler current;
 				do
 				{
-					current = EnableUserFeatureCompleted2;
+					current = latest;
 					// Removing a handler not present, or a null value, leaves this.ao unchanged
 					// after one pass.
 					EnableUserFeatureCompletedEventHandler updated = (EnableUserFeatureCompletedEventHandler)System.Delegate.Remove(current, value);
-					EnableUserFeatureCompleted2 = System.Threading.Interlocked.CompareExchange<EnableUserFeatureCompletedEventHandler>(ref this.ao, updated, current);
+					latest = System.Threading.Interlocked.CompareExchange<EnableUserFeatureCompletedEventHandler>(ref this.ao, updated, current);
 				}
-				while ((object)EnableUserFeatureCompleted2 != (object)current);
+				while ((object)latest != (object)current);
             }
         }
         
@@ -96,28 +96,28 @@ namespace Telleza.Reporting.Reports.WebService {
         /// </summary>
         public event DisableUserFeatureCompletedEventHandler DisableUserFeatureCompleted {
             add {
-                DisableUserFeatureCompletedEventHandler DisableUserFeatureCompleted2 = this.ap;
+                DisableUserFeatureCompletedEventHandler latest = this.ap;
 				DisableUserFeatureCompletedEventHandler current;
 				do
 				{
-					current = DisableUserFeatureCompleted2;
+					current = latest;
 					DisableUserFeatureCompletedEventHandler updated = (DisableUserFeatureCompletedEventHandler)System.Delegate.Combine(current, value);
 					// A failed exchange hands back the newer list, which becomes current on the
 					// next pass.
-					DisableUserFeatureCompleted2 = System.Threading.Interlocked.CompareExchange<DisableUserFeatureCompletedEventHandler>(ref this.ap, updated, current);
+					latest = System.Threading.Interlocked.CompareExchange<DisableUserFeatureCompletedEventHandler>(ref this.ap, updated, current);
 				}
-				while ((object)DisableUserFeatureCompleted2 != (object)current);
+				while ((object)latest != (object)current);
             }
             remove {
-				DisableUserFeatureCompletedEventHandler DisableUserFeatureCompleted2 = this.ap;
+				DisableUserFeatureCompletedEventHandler latest = this.ap;
 				DisableUserFeatureCompletedEventHandler current;
 				do
 				{
-					current = DisableUserFeatureCompleted2;
+					current = latest;
 					DisableUserFeatureCompletedEventHandler updated = (DisableUserFeatureCompletedEventHandler)System.Delegate.Remove(current, value);
-					DisableUserFeatureCompleted2 = System.Threading.Interlocked.CompareExchange<DisableUserFeatureCompletedEventHandler>(ref this.ap, updated, current);
+					latest = System.Threading.Interlocked.CompareExchange<DisableUserFeatureCompletedEventHandler>(ref this.ap, updated, current);
 				}
-				while ((object)DisableUserFeatureCompleted2 != (object)current);
+				while ((object)latest != (object)current);
             }
         }
         
@@ -127,28 +127,28 @@ namespace Telleza.Reporting.Reports.WebService {
         /// </summary>
         public event GetConfigurationCompletedEventHandler GetConfigurationCompleted {
             add {
-                GetConfigurationCompletedEventHandler GetConfigurationCompleted2 = this.aq;
+                GetConfigurationCompletedEventHandler latest = this.aq;
 				GetConfigurationCompletedEventHandler current;
 				do
 				{
-					current = GetConfigurationCompleted2;
+					current = latest;
 					GetConfigurationCompletedEventHandler updated = (GetConfigurationCompletedEventHandler)System.Delegate.Combine(current, value);
-					GetConfigurationCompleted2 = System.Threading.Interlocked.CompareExchange<GetConfigurationCompletedEventHandler>(ref this.aq, updated, current);
+					latest = System.Threading.Interlocked.CompareExchange<GetConfigurationCompletedEventHandler>(ref this.aq, updated, current);
 				}
-				while ((object)GetConfigurationCompleted2 != (object)current);
+				while ((object)latest != (object)current);
             }
             remove {
-				GetConfigurationCompletedEventHandler GetConfigurationCompleted2 = this.aq;
+				GetConfigurationCompletedEventHandler latest = this.aq;
 				GetConfigurationCompletedEventHandler current;
 				do
 				{
 					// Each retry recomputes the removal against the latest list, so a handler
 					// added meanwhile by another thread is kept.
-					current = GetConfigurationCompleted2;
+					current = latest;
 					GetConfigurationCompletedEventHandler updated = (GetConfigurationCompletedEventHandler)System.Delegate.Remove(current, value);
-					GetConfigurationCompleted2 = System.Threading.Interlocked.CompareExchange<GetConfigurationCompletedEventHandler>(ref this.aq, updated, current);
+					latest = System.Threading.Interlocked.CompareExchange<GetConfigurationCompletedEventHandler>(ref this.aq, updated, current);
 				}
-				while ((object)GetConfigurationCompleted2 != (object)current);
+				while ((object)latest != (object)current);
             }
         }
         
@@ -157,29 +157,29 @@ namespace Telleza.Reporting.Reports.WebService {
         /// </summary>
         public event GetConfiguration2CompletedEventHandler GetConfiguration2Completed {
             add {
-                GetConfiguration2CompletedEventHandler GetConfiguration2Completed2 = this.ar;
+                GetConfiguration2CompletedEventHandler latest = this.ar;
 				GetConfiguration2CompletedEventHandler current;
 				do
 				{
-					current = GetConfiguration2Completed2;
+					current = latest;
 					GetConfiguration2CompletedEventHandler updated = (GetConfiguration2CompletedEventHandler)System.Delegate.Combine(current, value);
 					// Equality below is tested by reference. Delegate's == operator compares
 					// invocation lists by value, so two distinct but equal lists would stop the
 					// loop too early; the casts to object avoid that.
-					GetConfiguration2Completed2 = System.Threading.Interlocked.CompareExchange<GetConfiguration2CompletedEventHandler>(ref this.ar, updated, current);
+					latest = System.Threading.Interlocked.CompareExchange<GetConfiguration2CompletedEventHandler>(ref this.ar, updated, current);
 				}
-				while ((object)GetConfiguration2Completed2 != (object)current);
+				while ((object)latest != (object)current);
             }
             remove {
-				GetConfiguration2CompletedEventHandler GetConfiguration2Completed2 = this.ar;
+				GetConfiguration2CompletedEventHandler latest = this.ar;
 				GetConfiguration2CompletedEventHandler current;
 				do
 				{
-					current = GetConfiguration2Completed2;
+					current = latest;
 					GetConfiguration2CompletedEventHandler updated = (GetConfiguration2CompletedEventHandler)System.Delegate.Remove(current, value);
-					GetConfiguration2Completed2 = System.Threading.Interlocked.CompareExchange<GetConfiguration2CompletedEventHandler>(ref this.ar, updated, current);
+					latest = System.Threading.Interlocked.CompareExchange<GetConfiguration2CompletedEventHandler>(ref this.ar, updated, current);
 				}
-				while ((object)GetConfiguration2Completed2 != (object)current);
+				while ((object)latest != (object)current);
             }
         }
         
@@ -189,26 +189,26 @@ namespace Telleza.Reporting.Reports.WebService {
         /// </summary>
         public event SaveConfigurationCompletedEventHandler SaveConfigurationCompleted {
             add {
-                SaveConfigurationCompletedEventHandler SaveConfigurationCompleted2 = this.at;
+                SaveConfigurationCompletedEventHandler latest = this.at;
 				SaveConfigurationCompletedEventHandler current;
 				do
 				{
-					current = SaveConfigurationCompleted2;
+					current = latest;
 					SaveConfigurationCompletedEventHandler updated = (SaveConfigurationCompletedEventHandler)System.Delegate.Combine(current, value);
-					SaveConfigurationCompleted2 = System.Threading.Interlocked.CompareExchange<SaveConfigurationCompletedEventHandler>(ref this.at, updated, current);
+					latest = System.Threading.Interlocked.CompareExchange<SaveConfigurationCompletedEventHandler>(ref this.at, updated, current);
 				}
-				while ((object)SaveConfigurationCompleted2 != (object)current);
+				while ((object)latest != (object)current);
             }
             remove {
-				SaveConfigurationCompletedEventHandler SaveConfigurationCompleted2 = this.at;
+				SaveConfigurationCompletedEventHandler latest = this.at;
 				SaveConfigurationCompletedEventHandler current;
 				do
 				{
-					current = SaveConfigurationCompleted2;
+					current = latest;
 					SaveConfigurationCompletedEventHandler updated = (SaveConfigurationCompletedEventHandler)System.Delegate.Remove(current, value);
-					SaveConfigurationCompleted2 = System.Threading.Interlocked.CompareExchange<SaveConfigurationCompletedEventHandler>(ref this.at, updated, current);
+					latest = System.Threading.Interlocked.CompareExchange<SaveConfigurationCompletedEventHandler>(ref this.at, updated, current);
 				}
-				while ((object)SaveConfigurationCompleted2 != (object)current);
+				while ((object)latest != (object)current);
             }
         }
         
@@ -217,26 +217,26 @@ namespace Telleza.Reporting.Reports.WebService {
         /// </summary>
         public event SaveConfiguration2CompletedEventHandler SaveConfiguration2Completed {
             add {
-                SaveConfiguration2CompletedEventHandler SaveConfiguration2Completed2 = this.au;
+                SaveConfiguration2CompletedEventHandler latest = this.au;
 				SaveConfiguration2CompletedEventHandler current;
 				do
 				{
-					current = SaveConfiguration2Completed2;
+					current = latest;
 					SaveConfiguration2CompletedEventHandler updated = (SaveConfiguration2CompletedEventHandler)System.Delegate.Combine(current, value);
-					SaveConfiguration2Completed2 = System.Threading.Interlocked.CompareExchange<SaveConfiguration2CompletedEventHandler>(ref this.au, updated, current);
+					latest = System.Threading.Interlocked.CompareExchange<SaveConfiguration2CompletedEventHandler>(ref this.au, updated, current);
 				}
-				while ((object)SaveConfiguration2Completed2 != (object)current);
+				while ((object)latest != (object)current);
             }
             remove {
-				SaveConfiguration2CompletedEventHandler SaveConfiguration2Completed2 = this.au;
+				SaveConfiguration2CompletedEventHandler latest = this.au;
 				SaveConfiguration2CompletedEventHandler current;
 				do
 				{
-					current = SaveConfiguration2Completed2;
+					current = latest;
 					SaveConfiguration2CompletedEventHandler updated = (SaveConfiguration2CompletedEventHandler)System.Delegate.Remove(current, value);
-					SaveConfiguration2Completed2 = System.Threading.Interlocked.CompareExchange<SaveConfiguration2CompletedEventHandler>(ref this.au, updated, current);
+					latest = System.Threading.Interlocked.CompareExchange<SaveConfiguration2CompletedEventHandler>(ref this.au, updated, current);
 				}
-				while ((object)SaveConfiguration2Completed2 != (object)current);
+				while ((object)latest != (object)current);
             }
         }
         
@@ -245,29 +245,29 @@ namespace Telleza.Reporting.Reports.WebService {
         /// </summary>
         public event SaveFm4ConfigurationCompletedEventHandler SaveFm4ConfigurationCompleted {
             add {
-                SaveFm4ConfigurationCompletedEventHandler SaveFm4ConfigurationCompleted2 = this.av;
+                SaveFm4ConfigurationCompletedEventHandler latest = this.av;
 				SaveFm4ConfigurationCompletedEventHandler current;
 				do
 				{
-					current = SaveFm4ConfigurationCompleted2;
+					current = latest;
 					SaveFm4ConfigurationCompletedEventHandler updated = (SaveFm4ConfigurationCompletedEventHandler)System.Delegate.Combine(current, value);
-					SaveFm4ConfigurationCompleted2 = System.Threading.Interlocked.CompareExchange<SaveFm4ConfigurationCompletedEventHandler>(ref this.av, updated, current);
+					latest = System.Threading.Interlocked.CompareExchange<SaveFm4ConfigurationCompletedEventHandler>(ref this.av, updated, current);
 				}
-				while ((object)SaveFm4ConfigurationCompleted2 != (object)current);
+				while ((object)latest != (object)current);
             }
             remove {
-				SaveFm4ConfigurationCompletedEventHandler SaveFm4ConfigurationCompleted2 = this.av;
+				SaveFm4ConfigurationCompletedEventHandler latest = this.av;
 				SaveFm4ConfigurationCompletedEventHandler current;
 				do
 				{
-					current = SaveFm4ConfigurationCompleted2;
+					current = latest;
 					// Remove matches by target and method, so a handler created from the same
 					// instance method on the same object is removed even if it is a different
 					// delegate instance.
 					SaveFm4ConfigurationCompletedEventHandler updated = (SaveFm4ConfigurationCompletedEventHandler)System.Delegate.Remove(current, value);
-					SaveFm4ConfigurationCompleted2 = System.Threading.Interlocked.CompareExchange<SaveFm4ConfigurationCompletedEventHandler>(ref this.av, updated, current);
+					latest = System.Threading.Interlocked.CompareExchange<SaveFm4ConfigurationCompletedEventHandler>(ref this.av, updated, current);
 				}
-				while ((object)SaveFm4ConfigurationCompleted2 != (object)current);
+				while ((object)latest != (object)current);
             }
         }
         
@@ -276,26 +276,26 @@ namespace Telleza.Reporting.Reports.WebService {
         /// </summary>
         public event SaveBulkConfigurationCompletedEventHandler SaveBulkConfigurationCompleted {
             add {
-                SaveBulkConfigurationCompletedEventHandler SaveBulkConfigurationCompleted2 = this.aw;
+                SaveBulkConfigurationCompletedEventHandler latest = this.aw;
 				SaveBulkConfigurationCompletedEventHandler current;
 				do
 				{
-					current = SaveBulkConfigurationCompleted2;
+					current = latest;
 					SaveBulkConfigurationCompletedEventHandler updated = (SaveBulkConfigurationCompletedEventHandler)System.Delegate.Combine(current, value);
-					SaveBulkConfigurationCompleted2 = System.Threading.Interlocked.CompareExchange<SaveBulkConfigurationCompletedEventHandler>(ref this.aw, updated, current);
+					latest = System.Threading.Interlocked.CompareExchange<SaveBulkConfigurationCompletedEventHandler>(ref this.aw, updated, current);
 				}
-				while ((object)SaveBulkConfigurationCompleted2 != (object)current);
+				while ((object)latest != (object)current);
             }
             remove {
-				SaveBulkConfigurationCompletedEventHandler SaveBulkConfigurationCompleted2 = this.aw;
+				SaveBulkConfigurationCompletedEventHandler latest = this.aw;
 				SaveBulkConfigurationCompletedEventHandler current;
 				do
 				{
-					current = SaveBulkConfigurationCompleted2;
+					current = latest;
 					SaveBulkConfigurationCompletedEventHandler updated = (SaveBulkConfigurationCompletedEventHandler)System.Delegate.Remove(current, value);
-					SaveBulkConfigurationCompleted2 = System.Threading.Interlocked.CompareExchange<SaveBulkConfigurationCompletedEventHandler>(ref this.aw, updated, current);
+					latest = System.Threading.Interlocked.CompareExchange<SaveBulkConfigurationCompletedEventHandler>(ref this.aw, updated, current);
 				}
-				while ((object)SaveBulkConfigurationCompleted2 != (object)current);
+				while ((object)latest != (object)current);
             }
         }
         
@@ -304,26 +304,26 @@ namespace Telleza.Reporting.Reports.WebService {
         /// </summary>
         public event RenameConfigurationTemplateCompletedEventHandler RenameConfigurationTemplateCompleted {
             add {
-                RenameConfigurationTemplateCompletedEventHandler RenameConfigurationTemplateCompleted2 = this.ax;
+                RenameConfigurationTemplateCompletedEventHandler latest = this.ax;
 				RenameConfigurationTemplateCompletedEventHandler current;
 				do
 				{
-					current = RenameConfigurationTemplateCompleted2;
+					current = latest;
 					RenameConfigurationTemplateCompletedEventHandler updated = (RenameConfigurationTemplateCompletedEventHandler)System.Delegate.Combine(current, value);
-					RenameConfigurationTemplateCompleted2 = System.Threading.Interlocked.CompareExchange<RenameConfigurationTemplateCompletedEventHandler>(ref this.ax, updated, current);
+					latest = System.Threading.Interlocked.CompareExchange<RenameConfigurationTemplateCompletedEventHandler>(ref this.ax, updated, current);
 				}
-				while ((object)RenameConfigurationTemplateCompleted2 != (object)current);
+				while ((object)latest != (object)current);
             }
             remove {
-				RenameConfigurationTemplateCompletedEventHandler RenameConfigurationTemplateCompleted2 = this.ax;
+				RenameConfigurationTemplateCompletedEventHandler latest = this.ax;
 				RenameConfigurationTemplateCompletedEventHandler current;
 				do
 				{
-					current = RenameConfigurationTemplateCompleted2;
+					current = latest;
 					RenameConfigurationTemplateCompletedEventHandler updated = (RenameConfigurationTemplateCompletedEventHandler)System.Delegate.Remove(current, value);
-					RenameConfigurationTemplateCompleted2 = System.Threading.Interlocked.CompareExchange<RenameConfigurationTemplateCompletedEventHandler>(ref this.ax, updated, current);
+					latest = System.Threading.Interlocked.CompareExchange<RenameConfigurationTemplateCompletedEventHandler>(ref this.ax, updated, current);
 				}
-				while ((object)RenameConfigurationTemplateCompleted2 != (object)current);
+				while ((object)latest != (object)current);
             }
         }
         
@@ -332,26 +332,26 @@ namespace Telleza.Reporting.Reports.WebService {
         /// </summary>
         public event DeleteConfigurationTemplateCompletedEventHandler DeleteConfigurationTemplateCompleted {
             add {
-                DeleteConfigurationTemplateCompletedEventHandler DeleteConfigurationTemplateCompleted2 = this.ay;
+                DeleteConfigurationTemplateCompletedEventHandler latest = this.ay;
 				DeleteConfigurationTemplateCompletedEventHandler current;
 				do
 				{
-					current = DeleteConfigurationTemplateCompleted2;
+					current = latest;
 					DeleteConfigurationTemplateCompletedEventHandler updated = (DeleteConfigurationTemplateCompletedEventHandler)System.Delegate.Combine(current, value);
-					DeleteConfigurationTemplateCompleted2 = System.Threading.Interlocked.CompareExchange<DeleteConfigurationTemplateCompletedEventHandler>(ref this.ay, updated, current);
+					latest = System.Threading.Interlocked.CompareExchange<DeleteConfigurationTemplateCompletedEventHandler>(ref this.ay, updated, current);
 				}
-				while ((object)DeleteConfigurationTemplateCompleted2 != (object)current);
+				while ((object)latest != (object)current);
             }
             remove {
-				DeleteConfigurationTemplateCompletedEventHandler DeleteConfigurationTemplateCompleted2 = this.ay;
+				DeleteConfigurationTemplateCompletedEventHandler latest = this.ay;
 				DeleteConfigurationTemplateCompletedEventHandler current;
 				do
 				{
-					current = DeleteConfigurationTemplateCompleted2;
+					current = latest;
 					DeleteConfigurationTemplateCompletedEventHandler updated = (DeleteConfigurationTemplateCompletedEventHandler)System.Delegate.Remove(current, value);
-					DeleteConfigurationTemplateCompleted2 = System.Threading.Interlocked.CompareExchange<DeleteConfigurationTemplateCompletedEventHandler>(ref this.ay, updated, current);
+					latest = System.Threading.Interlocked.CompareExchange<DeleteConfigurationTemplateCompletedEventHandler>(ref this.ay, updated, current);
 				}
-				while ((object)DeleteConfigurationTemplateCompleted2 != (object)current);
+				while ((object)latest != (object)current);
             }
         }
         
@@ -360,26 +360,26 @@ namespace Telleza.Reporting.Reports.WebService {
         /// </summary>
         public event GetConfigurationListCompletedEventHandler GetConfigurationListCompleted {
             add {
-                GetConfigurationListCompletedEventHandler GetConfigurationListCompleted2 = this.az;
+                GetConfigurationListCompletedEventHandler latest = this.az;
 				GetConfigurationListCompletedEventHandler current;
 				do
 				{
-					current = GetConfigurationListCompleted2;
+					current = latest;
 					GetConfigurationListCompletedEventHandler updated = (GetConfigurationListCompletedEventHandler)System.Delegate.Combine(current, value);
-					GetConfigurationListCompleted2 = System.Threading.Interlocked.CompareExchange<GetConfigurationListCompletedEventHandler>(ref this.az, updated, current);
+					latest = System.Threading.Interlocked.CompareExchange<GetConfigurationListCompletedEventHandler>(ref this.az, updated, current);
 				}
-				while ((object)GetConfigurationListCompleted2 != (object)current);
+				while ((object)latest != (object)current);
             }
             remove {
-				GetConfigurationListCompletedEventHandler GetConfigurationListCompleted2 = this.az;
+				GetConfigurationListCompletedEventHandler latest = this.az;
 				GetConfigurationListCompletedEventHandler current;
 				do
 				{
-					current = GetConfigurationListCompleted2;
+					current = latest;
 					GetConfigurationListCompletedEventHandler updated = (GetConfigurationListCompletedEventHandler)System.Delegate.Remove(current, value);
-					GetConfigurationListCompleted2 = System.Threading.Interlocked.CompareExchange<GetConfigurationListCompletedEventHandler>(ref this.az, updated, current);
+					latest = System.Threading.Interlocked.CompareExchange<GetConfigurationListCompletedEventHandler>(ref this.az, updated, current);
 				}
-				while ((object)GetConfigurationListCompleted2 != (object)current);
+				while ((object)latest != (object)current);
             }
         }
         
@@ -388,26 +388,26 @@ namespace Telleza.Reporting.Reports.WebService {
         /// </summary>
         public event SaveConfigurationAsTemplateCompletedEventHandler SaveConfigurationAsTemplateCompleted {
             add {
-                SaveConfigurationAsTemplateCompletedEventHandler SaveConfigurationAsTemplateCompleted2 = this.ba;
+                SaveConfigurationAsTemplateCompletedEventHandler latest = this.ba;
 				SaveConfigurationAsTemplateCompletedEventHandler current;
 				do
 				{
-					current = SaveConfigurationAsTemplateCompleted2;
+					current = latest;
 					SaveConfigurationAsTemplateCompletedEventHandler updated = (SaveConfigurationAsTemplateCompletedEventHandler)System.Delegate.Combine(current, value);
-					SaveConfigurationAsTemplateCompleted2 = System.Threading.Interlocked.CompareExchange<SaveConfigurationAsTemplateCompletedEventHandler>(ref this.ba, updated, current);
+					latest = System.Threading.Interlocked.CompareExchange<SaveConfigurationAsTemplateCompletedEventHandler>(ref this.ba, updated, current);
 				}
-				while ((object)SaveConfigurationAsTemplateCompleted2 != (object)current);
+				while ((object)latest != (object)current);
             }
             remove {
-				SaveConfigurationAsTemplateCompletedEventHandler SaveConfigurationAsTemplateCompleted2 = this.ba;
+				SaveConfigurationAsTemplateCompletedEventHandler latest = this.ba;
 				SaveConfigurationAsTemplateCompletedEventHandler current;
 				do
 				{
-					current = SaveConfigurationAsTemplateCompleted2;
+					current = latest;
 					SaveConfigurationAsTemplateCompletedEventHandler updated = (SaveConfigurationAsTemplateCompletedEventHandler)System.Delegate.Remove(current, value);
-					SaveConfigurationAsTemplateCompleted2 = System.Threading.Interlocked.CompareExchange<SaveConfigurationAsTemplateCompletedEventHandler>(ref this.ba, updated, current);
+					latest = System.Threading.Interlocked.CompareExchange<SaveConfigurationAsTemplateCompletedEventHandler>(ref this.ba, updated, current);
 				}
-				while ((object)SaveConfigurationAsTemplateCompleted2 != (object)current);
+				while ((object)latest != (object)current);
             }
         }
         
@@ -416,26 +416,26 @@ namespace Telleza.Reporting.Reports.WebService {
         /// </summary>
         public event SaveConfigurationAsGlobalTemplateCompletedEventHandler SaveConfigurationAsGlobalTemplateCompleted {
             add {
-                SaveConfigurationAsGlobalTemplateCompletedEventHandler SaveConfigurationAsGlobalTemplateCompleted2 = this.bb;
+                SaveConfigurationAsGlobalTemplateCompletedEventHandler latest = this.bb;
 				SaveConfigurationAsGlobalTemplateCompletedEventHandler current;
 				do
 				{
-					current = SaveConfigurationAsGlobalTemplateCompleted2;
+					current = latest;
 					SaveConfigurationAsGlobalTemplateCompletedEventHandler updated = (SaveConfigurationAsGlobalTemplateCompletedEventHandler)System.Delegate.Combine(current, value);
-					SaveConfigurationAsGlobalTemplateCompleted2 = System.Threading.Interlocked.CompareExchange<SaveConfigurationAsGlobalTemplateCompletedEventHandler>(ref this.bb, updated, current);
+					latest = System.Threading.Interlocked.CompareExchange<SaveConfigurationAsGlobalTemplateCompletedEventHandler>(ref this.bb, updated, current);
 				}
-				while ((object)SaveConfigurationAsGlobalTemplateCompleted2 != (object)current);
+				while ((object)latest != (object)current);
             }
             remove {
-				SaveConfigurationAsGlobalTemplateCompletedEventHandler SaveConfigurationAsGlobalTemplateCompleted2 = this.bb;
+				SaveConfigurationAsGlobalTemplateCompletedEventHandler latest = this.bb;
 				SaveConfigurationAsGlobalTemplateCompletedEventHandler current;
 				do
 				{
-					current = SaveConfigurationAsGlobalTemplateCompleted2;
+					current = latest;
 					SaveConfigurationAsGlobalTemplateCompletedEventHandler updated = (SaveConfigurationAsGlobalTemplateCompletedEventHandler)System.Delegate.Remove(current, value);
-					SaveConfigurationAsGlobalTemplateCompleted2 = System.Threading.Interlocked.CompareExchange<SaveConfigurationAsGlobalTemplateCompletedEventHandler>(ref this.bb, updated, current);
+					latest = System.Threading.Interlocked.CompareExchange<SaveConfigurationAsGlobalTemplateCompletedEventHandler>(ref this.bb, updated, current);
 				}
-				while ((object)SaveConfigurationAsGlobalTemplateCompleted2 != (object)current);
+				while ((object)latest != (object)current);
             }
         }
         
@@ -444,26 +444,26 @@ namespace Telleza.Reporting.Reports.WebService {
         /// </summary>
         public event GetGlobalConfigurationCompletedEventHandler GetGlobalConfigurationCompleted {
             add {
-                GetGlobalConfigurationCompletedEventHandler GetGlobalConfigurationCompleted2 = this.bc;
+                GetGlobalConfigurationCompletedEventHandler latest = this.bc;
 				GetGlobalConfigurationCompletedEventHandler current;
 				do
 				{
-					current = GetGlobalConfigurationCompleted2;
+					current = latest;
 					GetGlobalConfigurationCompletedEventHandler updated = (GetGlobalConfigurationCompletedEventHandler)System.Delegate.Combine(current, value);
-					GetGlobalConfigurationCompleted2 = System.Threading.Interlocked.CompareExchange<GetGlobalConfigurationCompletedEventHandler>(ref this.bc, updated, current);
+					latest = System.Threading.Interlocked.CompareExchange<GetGlobalConfigurationCompletedEventHandler>(ref this.bc, updated, current);
 				}
-				while ((object)GetGlobalConfigurationCompleted2 != (object)current);
+				while ((object)latest != (object)current);
             }
             remove {
-				GetGlobalConfigurationCompletedEventHandler GetGlobalConfigurationCompleted2 = this.bc;
+				GetGlobalConfigurationCompletedEventHandler latest = this.bc;
 				GetGlobalConfigurationCompletedEventHandler current;
 				do
 				{
-					current = GetGlobalConfigurationCompleted2;
+					current = latest;
 					GetGlobalConfigurationCompletedEventHandler updated = (GetGlobalConfigurationCompletedEventHandler)System.Delegate.Remove(current, value);
-					GetGlobalConfigurationCompleted2 = System.Threading.Interlocked.CompareExchange<GetGlobalConfigurationCompletedEventHandler>(ref this.bc, updated, current);
+					latest = System.Threading.Interlocked.CompareExchange<GetGlobalConfigurationCompletedEventHandler>(ref this.bc, updated, current);
 				}
-				while ((object)GetGlobalConfigurationCompleted2 != (object)current);
+				while ((object)latest != (object)current);
             }
         }
         
@@ -472,26 +472,26 @@ namespace Telleza.Reporting.Reports.WebService {
         /// </summary>
         public event GetConfigurationParametersCompletedEventHandler GetConfigurationParametersCompleted {
             add {
-                GetConfigurationParametersCompletedEventHandler GetConfigurationParametersCompleted2 = this.bd;
+                GetConfigurationParametersCompletedEventHandler latest = this.bd;
 				GetConfigurationParametersCompletedEventHandler current;
 				do
 				{
-					current = GetConfigurationParametersCompleted2;
+					current = latest;
 					GetConfigurationParametersCompletedEventHandler updated = (GetConfigurationParametersCompletedEventHandler)System.Delegate.Combine(current, value);
-					GetConfigurationParametersCompleted2 = System.Threading.Interlocked.CompareExchange<GetConfigurationParametersCompletedEventHandler>(ref this.bd, updated, current);
+					latest = System.Threading.Interlocked.CompareExchange<GetConfigurationParametersCompletedEventHandler>(ref this.bd, updated, current);
 				}
-				while ((object)GetConfigurationParametersCompleted2 != (object)current);
+				while ((object)latest != (object)current);
             }
             remove {
-				GetConfigurationParametersCompletedEventHandler GetConfigurationParametersCompleted2 = this.bd;
+				GetConfigurationParametersCompletedEventHandler latest = this.bd;
 				GetConfigurationParametersCompletedEventHandler current;
 				do
 				{
-					current = GetConfigurationParametersCompleted2;
+					current = latest;
 					GetConfigurationParametersCompletedEventHandler updated = (GetConfigurationParametersCompletedEventHandler)System.Delegate.Remove(current, value);
-					GetConfigurationParametersCompleted2 = System.Threading.Interlocked.CompareExchange<GetConfigurationParametersCompletedEventHandler>(ref this.bd, updated, current);
+					latest = System.Threading.Interlocked.CompareExchange<GetConfigurationParametersCompletedEventHandler>(ref this.bd, updated, current);
 				}
-				while ((object)GetConfigurationParametersCompleted2 != (object)current);
+				while ((object)latest != (object)current);
             }
         }
         
@@ -500,26 +500,26 @@ namespace Telleza.Reporting.Reports.WebService {
         /// </summary>
         public event GetConfigurationParametersByModuleTypeCompletedEventHandler GetConfigurationParametersByModuleTypeCompleted {
             add {
-                GetConfigurationParametersByModuleTypeCompletedEventHandler GetConfigurationParametersByModuleTypeCompleted2 = this.be;
+                GetConfigurationParametersByModuleTypeCompletedEventHandler latest = this.be;
 				GetConfigurationParametersByModuleTypeCompletedEventHandler current;
 				do
 				{
-					current = GetConfigurationParametersByModuleTypeCompleted2;
+					current = latest;
 					GetConfigurationParametersByModuleTypeCompletedEventHandler updated = (GetConfigurationParametersByModuleTypeCompletedEventHandler)System.Delegate.Combine(current, value);
-					GetConfigurationParametersByModuleTypeCompleted2 = System.Threading.Interlocked.CompareExchange<GetConfigurationParametersByModuleTypeCompletedEventHandler>(ref this.be, updated, current);
+					latest = System.Threading.Interlocked.CompareExchange<GetConfigurationParametersByModuleTypeCompletedEventHandler>(ref this.be, updated, current);
 				}
-				while ((object)GetConfigurationParametersByModuleTypeCompleted2 != (object)current);
+				while ((object)latest != (object)current);
             }
             remove {
-				GetConfigurationParametersByModuleTypeCompletedEventHandler GetConfigurationParametersByModuleTypeCompleted2 = this.be;
+				GetConfigurationParametersByModuleTypeCompletedEventHandler latest = this.be;
 				GetConfigurationParametersByModuleTypeCompletedEventHandler current;
 				do
 				{
-					current = GetConfigurationParametersByModuleTypeCompleted2;
+					current = latest;
 					GetConfigurationParametersByModuleTypeCompletedEventHandler updated = (GetConfigurationParametersByModuleTypeCompletedEventHandler)System.Delegate.Remove(current, value);
-					GetConfigurationParametersByModuleTypeCompleted2 = System.Threading.Interlocked.CompareExchange<GetConfigurationParametersByModuleTypeCompletedEventHandler>(ref this.be, updated, current);
+					latest = System.Threading.Interlocked.CompareExchange<GetConfigurationParametersByModuleTypeCompletedEventHandler>(ref this.be, updated, current);
 				}
-				while ((object)GetConfigurationParametersByModuleTypeCompleted2 != (object)current);
+				while ((object)latest != (object)current);
             }
         }
         
@@ -528,26 +528,26 @@ namespace Telleza.Reporting.Reports.WebService {
         /// </summary>
         public event ObjectKeySaveCompletedEventHandler ObjectKeySaveCompleted {
             add {
-                ObjectKeySaveCompletedEventHandler ObjectKeySaveCompleted2 = this.bf;
+                ObjectKeySaveCompletedEventHandler latest = this.bf;
 				ObjectKeySaveCompletedEventHandler current;
 				do
 				{
-					current = ObjectKeySaveCompleted2;
+					current = latest;
 					ObjectKeySaveCompletedEventHandler updated = (ObjectKeySaveCompletedEventHandler)System.Delegate.Combine(current, value);
-					ObjectKeySaveCompleted2 = System.Threading.Interlocked.CompareExchange<ObjectKeySaveCompletedEventHandler>(ref this.bf, updated, current);
+					latest = System.Threading.Interlocked.CompareExchange<ObjectKeySaveCompletedEventHandler>(ref this.bf, updated, current);
 				}
-				while ((object)ObjectKeySaveCompleted2 != (object)current);
+				while ((object)latest != (object)current);
             }
             remove {
-				ObjectKeySaveCompletedEventHandler ObjectKeySaveCompleted2 = this.bf;
+				ObjectKeySaveCompletedEventHandler latest = this.bf;
 				ObjectKeySaveCompletedEventHandler current;
 				do
 				{
-					current = ObjectKeySaveCompleted2;
+					current = latest;
 					ObjectKeySaveCompletedEventHandler updated = (ObjectKeySaveCompletedEventHandler)System.Delegate.Remove(current, value);
-					ObjectKeySaveCompleted2 = System.Threading.Interlocked.CompareExchange<ObjectKeySaveCompletedEventHandler>(ref this.bf, updated, current);
+					latest = System.Threading.Interlocked.CompareExchange<ObjectKeySaveCompletedEventHandler>(ref this.bf, updated, current);
 				}
-				while ((object)ObjectKeySaveCompleted2 != (object)current);
+				while ((object)latest != (object)current);
             }
         }
         
@@ -556,26 +556,26 @@ namespace Telleza.Reporting.Reports.WebService {
         /// </summary>
         public event KeySaveCompletedEventHandler KeySaveCompleted {
             add {
-                KeySaveCompletedEventHandler KeySaveCompleted2 = this.bg;
+                KeySaveCompletedEventHandler latest = this.bg;
 				KeySaveCompletedEventHandler current;
 				do
 				{
-					current = KeySaveCompleted2;
+					current = latest;
 					KeySaveCompletedEventHandler updated = (KeySaveCompletedEventHandler)System.Delegate.Combine(current, value);
-					KeySaveCompleted2 = System.Threading.Interlocked.CompareExchange<KeySaveCompletedEventHandler>(ref this.bg, updated, current);
+					latest = System.Threading.Interlocked.CompareExchange<KeySaveCompletedEventHandler>(ref this.bg, updated, current);
 				}
-				while ((object)KeySaveCompleted2 != (object)current);
+				while ((object)latest != (object)current);
             }
             remove {
-				KeySaveCompletedEventHandler KeySaveCompleted2 = this.bg;
+				KeySaveCompletedEventHandler latest = this.bg;
 				KeySaveCompletedEventHandler current;
 				do
 				{
-					current = KeySaveCompleted2;
+					current = latest;
 					KeySaveCompletedEventHandler updated = (KeySaveCompletedEventHandler)System.Delegate.Remove(current, value);
-					KeySaveCompleted2 = System.Threading.Interlocked.CompareExchange<KeySaveCompletedEventHandler>(ref this.bg, updated, current);
+					latest = System.Threading.Interlocked.CompareExchange<KeySaveCompletedEventHandler>(ref this.bg, updated, current);
 				}
-				while ((object)KeySaveCompleted2 != (object)current);
+				while ((object)latest != (object)current);
             }
         }
         
@@ -584,26 +584,26 @@ namespace Telleza.Reporting.Reports.WebService {
         /// </summary>
         public event ObjectUpdateCompletedEventHandler ObjectUpdateCompleted {
             add {
-                ObjectUpdateCompletedEventHandler ObjectUpdateCompleted2 = this.bh;
+                ObjectUpdateCompletedEventHandler latest = this.bh;
 				ObjectUpdateCompletedEventHandler current;
 				do
 				{
-					current = ObjectUpdateCompleted2;
+					current = latest;
 					ObjectUpdateCompletedEventHandler updated = (ObjectUpdateCompletedEventHandler)System.Delegate.Combine(current, value);
-					ObjectUpdateCompleted2 = System.Threading.Interlocked.CompareExchange<ObjectUpdateCompletedEventHandler>(ref this.bh, updated, current);
+					latest = System.Threading.Interlocked.CompareExchange<ObjectUpdateCompletedEventHandler>(ref this.bh, updated, current);
 				}
-				while ((object)ObjectUpdateCompleted2 != (object)current);
+				while ((object)latest != (object)current);
             }
             remove {
-				ObjectUpdateCompletedEventHandler ObjectUpdateCompleted2 = this.bh;
+				ObjectUpdateCompletedEventHandler latest = this.bh;
 				ObjectUpdateCompletedEventHandler current;
 				do
 				{
-					current = ObjectUpdateCompleted2;
+					current = latest;
 					ObjectUpdateCompletedEventHandler updated = (ObjectUpdateCompletedEventHandler)System.Delegate.Remove(current, value);
-					ObjectUpdateCompleted2 = System.Threading.Interlocked.CompareExchange<ObjectUpdateCompletedEventHandler>(ref this.bh, updated, current);
+					latest = System.Threading.Interlocked.CompareExchange<ObjectUpdateCompletedEventHandler>(ref this.bh, updated, current);
 				}
-				while ((object)ObjectUpdateCompleted2 != (object)current);
+				while ((object)latest != (object)current);
             }
         }
         
@@ -612,26 +612,26 @@ namespace Telleza.Reporting.Reports.WebService {
         /// </summary>
         public event GetClientObjectsCompletedEventHandler GetClientObjectsCompleted {
             add {
-                GetClientObjectsCompletedEventHandler GetClientObjectsCompleted2 = this.bi;
+                GetClientObjectsCompletedEventHandler latest = this.bi;
 				GetClientObjectsCompletedEventHandler current;
 				do
 				{
-					current = GetClientObjectsCompleted2;
+					current = latest;
 					GetClientObjectsCompletedEventHandler updated = (GetClientObjectsCompletedEventHandler)System.Delegate.Combine(current, value);
-					GetClientObjectsCompleted2 = System.Threading.Interlocked.CompareExchange<GetClientObjectsCompletedEventHandler>(ref this.bi, updated, current);
+					latest = System.Threading.Interlocked.CompareExchange<GetClientObjectsCompletedEventHandler>(ref this.bi, updated, current);
 				}
-				while ((object)GetClientObjectsCompleted2 != (object)current);
+				while ((object)latest != (object)current);
             }
             remove {
-				GetClientObjectsCompletedEventHandler GetClientObjectsCompleted2 = this.bi;
+				GetClientObjectsCompletedEventHandler latest = this.bi;
 				GetClientObjectsCompletedEventHandler current;
 				do
 				{
-					current = GetClientObjectsCompleted2;
+					current = latest;
 					GetClientObjectsCompletedEventHandler updated = (GetClientObjectsCompletedEventHandler)System.Delegate.Remove(current, value);
-					GetClientObjectsCompleted2 = System.Threading.Interlocked.CompareExchange<GetClientObjectsCompletedEventHandler>(ref this.bi, updated, current);
+					latest = System.Threading.Interlocked.CompareExchange<GetClientObjectsCompletedEventHandler>(ref this.bi, updated, current);
 				}
-				while ((object)GetClientObjectsCompleted2 != (object)current);
+				while ((object)latest != (object)current);
             }
         }
         
@@ -640,26 +640,26 @@ namespace Telleza.Reporting.Reports.WebService {
         /// </summary>
         public event GetClientObjectsExtCompletedEventHandler GetClientObjectsExtCompleted {
             add {
-                GetClientObjectsExtCompletedEventHandler GetClientObjectsExtCompleted2 = this.bj;
+                GetClientObjectsExtCompletedEventHandler latest = this.bj;
 				GetClientObjectsExtCompletedEventHandler current;
 				do
 				{
-					current = GetClientObjectsExtCompleted2;
+					current = latest;
 					GetClientObjectsExtCompletedEventHandler updated = (GetClientObjectsExtCompletedEventHandler)System.Delegate.Combine(current, value);
-					GetClientObjectsExtCompleted2 = System.Threading.Interlocked.CompareExchange<GetClientObjectsExtCompletedEventHandler>(ref this.bj, updated, current);
+					latest = System.Threading.Interlocked.CompareExchange<GetClientObjectsExtCompletedEventHandler>(ref this.bj, updated, current);
 				}
-				while ((object)GetClientObjectsExtCompleted2 != (object)current);
+				while ((object)latest != (object)current);
             }
             remove {
-				GetClientObjectsExtCompletedEventHandler GetClientObjectsExtCompleted2 = this.bj;
+				GetClientObjectsExtCompletedEventHandler latest = this.bj;
 				GetClientObjectsExtCompletedEventHandler current;
 				do
 				{
-					current = GetClientObjectsExtCompleted2;
+					current = latest;
 					GetClientObjectsExtCompletedEventHandler updated = (GetClientObjectsExtCompletedEventHandler)System.Delegate.Remove(current, value);
-					GetClientObjectsExtCompleted2 = System.Threading.Interlocked.CompareExchange<GetClientObjectsExtCompletedEventHandler>(ref this.bj, updated, current);
+					latest = System.Threading.Interlocked.CompareExchange<GetClientObjectsExtCompletedEventHandler>(ref this.bj, updated, current);
 				}
-				while ((object)GetClientObjectsExtCompleted2 != (object)current);
+				while ((object)latest != (object)current);
             }
         }
         
@@ -668,26 +668,26 @@ namespace Telleza.Reporting.Reports.WebService {
         /// </summary>
         public event GetObjectsCompletedEventHandler GetObjectsCompleted {
             add {
-                GetObjectsCompletedEventHandler GetObjectsCompleted2 = this.bk;
+                GetObjectsCompletedEventHandler latest = this.bk;
 				GetObjectsCompletedEventHandler current;
 				do
 				{
-					current = GetObjectsCompleted2;
+					current = latest;
 					GetObjectsCompletedEventHandler updated = (GetObjectsCompletedEventHandler)System.Delegate.Combine(current, value);
-					GetObjectsCompleted2 = System.Threading.Interlocked.CompareExchange<GetObjectsCompletedEventHandler>(ref this.bk, updated, current);
+					latest = System.Threading.Interlocked.CompareExchange<GetObjectsCompletedEventHandler>(ref this.bk, updated, current);
 				}
-				while ((object)GetObjectsCompleted2 != (object)current);
+				while ((object)latest != (object)current);
             }
             remove {
-				GetObjectsCompletedEventHandler GetObjectsCompleted2 = this.bk;
+				GetObjectsCompletedEventHandler latest = this.bk;
 				GetObjectsCompletedEventHandler current;
 				do
 				{
-					current = GetObjectsCompleted2;
+					current = latest;
 					GetObjectsCompletedEventHandler updated = (GetObjectsCompletedEventHandler)System.Delegate.Remove(current, value);
-					GetObjectsCompleted2 = System.Threading.Interlocked.CompareExchange<GetObjectsCompletedEventHandler>(ref this.bk, updated, current);
+					latest = System.Threading.Interlocked.CompareExchange<GetObjectsCompletedEventHandler>(ref this.bk, updated, current);
 				}
-				while ((object)GetObjectsCompleted2 != (object)current);
+				while ((object)latest != (object)current);
             }
         }
         
@@ -696,26 +696,26 @@ namespace Telleza.Reporting.Reports.WebService {
         /// </summary>
         public event GetObjectsIdListBySmsCommandCompletedEventHandler GetObjectsIdListBySmsCommandCompleted {
             add {
-                GetObjectsIdListBySmsCommandCompletedEventHandler GetObjectsIdListBySmsCommandCompleted2 = this.bl;
+                GetObjectsIdListBySmsCommandCompletedEventHandler latest = this.bl;
 				GetObjectsIdListBySmsCommandCompletedEventHandler current;
 				do
 				{
-					current = GetObjectsIdListBySmsCommandCompleted2;
+					current = latest;
 					GetObjectsIdListBySmsCommandCompletedEventHandler updated = (GetObjectsIdListBySmsCommandCompletedEventHandler)System.Delegate.Combine(current, value);
-					GetObjectsIdListBySmsCommandCompleted2 = System.Threading.Interlocked.CompareExchange<GetObjectsIdListBySmsCommandCompletedEventHandler>(ref this.bl, updated, current);
+					latest = System.Threading.Interlocked.CompareExchange<GetObjectsIdListBySmsCommandCompletedEventHandler>(ref this.bl, updated, current);
 				}
-				while ((object)GetObjectsIdListBySmsCommandCompleted2 != (object)current);
+				while ((object)latest != (object)current);
             }
             remove {
-				GetObjectsIdListBySmsCommandCompletedEventHandler GetObjectsIdListBySmsCommandCompleted2 = this.bl;
+				GetObjectsIdListBySmsCommandCompletedEventHandler latest = this.bl;
 				GetObjectsIdListBySmsCommandCompletedEventHandler current;
 				do
 				{
-					current = GetObjectsIdListBySmsCommandCompleted2;
+					current = latest;
 					GetObjectsIdListBySmsCommandCompletedEventHandler updated = (GetObjectsIdListBySmsCommandCompletedEventHandler)System.Delegate.Remove(current, value);
-					GetObjectsIdListBySmsCommandCompleted2 = System.Threading.Interlocked.CompareExchange<GetObjectsIdListBySmsCommandCompletedEventHandler>(ref this.bl, updated, current);
+					latest = System.Threading.Interlocked.CompareExchange<GetObjectsIdListBySmsCommandCompletedEventHandler>(ref this.bl, updated, current);
 				}
-				while ((object)GetObjectsIdListBySmsCommandCompleted2 != (object)current);
+				while ((object)latest != (object)current);
             }
         }
         
@@ -724,26 +724,26 @@ namespace Telleza.Reporting.Reports.WebService {
         /// </summary>
         public event UpdateObjectGroupsCompletedEventHandler UpdateObjectGroupsCompleted {
             add {
-                UpdateObjectGroupsCompletedEventHandler UpdateObjectGroupsCompleted2 = this.bm;
+                UpdateObjectGroupsCompletedEventHandler latest = this.bm;
 				UpdateObjectGroupsCompletedEventHandler current;
 				do
 				{
-					current = UpdateObjectGroupsCompleted2;
+					current = latest;
 					UpdateObjectGroupsCompletedEventHandler updated = (UpdateObjectGroupsCompletedEventHandler)System.Delegate.Combine(current, value);
-					UpdateObjectGroupsCompleted2 = System.Threading.Interlocked.CompareExchange<UpdateObjectGroupsCompletedEventHandler>(ref this.bm, updated, current);
+					latest = System.Threading.Interlocked.CompareExchange<UpdateObjectGroupsCompletedEventHandler>(ref this.bm, updated, current);
 				}
-				while ((object)UpdateObjectGroupsCompleted2 != (object)current);
+				while ((object)latest != (object)current);
             }
             remove {
-				UpdateObjectGroupsCompletedEventHandler UpdateObjectGroupsCompleted2 = this.bm;
+				UpdateObjectGroupsCompletedEventHandler latest = this.bm;
 				UpdateObjectGroupsCompletedEventHandler current;
 				do
 				{
-					current = UpdateObjectGroupsCompleted2;
+					current = latest;
 					UpdateObjectGroupsCompletedEventHandler updated = (UpdateObjectGroupsCompletedEventHandler)System.Delegate.Remove(current, value);
-					UpdateObjectGroupsCompleted2 = System.Threading.Interlocked.CompareExchange<UpdateObjectGroupsCompletedEventHandler>(ref this.bm, updated, current);
+					latest = System.Threading.Interlocked.CompareExchange<UpdateObjectGroupsCompletedEventHandler>(ref this.bm, updated, current);
 				}
-				while ((object)UpdateObjectGroupsCompleted2 != (object)current);
+				while ((object)latest != (object)current);
             }
         }
         
@@ -752,26 +752,26 @@ namespace Telleza.Reporting.Reports.WebService {
         /// </summary>
         public event GetLoginObjectsCompletedEventHandler GetLoginObjectsCompleted {
             add {
-                GetLoginObjectsCompletedEventHandler GetLoginObjectsCompleted2 = this.bn;
+                GetLoginObjectsCompletedEventHandler latest = this.bn;
 				GetLoginObjectsCompletedEventHandler current;
 				do
 				{
-					current = GetLoginObjectsCompleted2;
+					current = latest;
 					GetLoginObjectsCompletedEventHandler updated = (GetLoginObjectsCompletedEventHandler)System.Delegate.Combine(current, value);
-					GetLoginObjectsCompleted2 = System.Threading.Interlocked.CompareExchange<GetLoginObjectsCompletedEventHandler>(ref this.bn, updated, current);
+					latest = System.Threading.Interlocked.CompareExchange<GetLoginObjectsCompletedEventHandler>(ref this.bn, updated, current);
 				}
-				while ((object)GetLoginObjectsCompleted2 != (object)current);
+				while ((object)latest != (object)current);
             }
             remove {
-				GetLoginObjectsCompletedEventHandler GetLoginObjectsCompleted2 = this.bn;
+				GetLoginObjectsCompletedEventHandler latest = this.bn;
 				GetLoginObjectsCompletedEventHandler current;
 				do
 				{
-					current = GetLoginObjectsCompleted2;
+					current = latest;
 					GetLoginObjectsCompletedEventHandler updated = (GetLoginObjectsCompletedEventHandler)System.Delegate.Remove(current, value);
-					GetLoginObjectsCompleted2 = System.Threading.Interlocked.CompareExchange<GetLoginObjectsCompletedEventHandler>(ref this.bn, updated, current);
+					latest = System.Threading.Interlocked.CompareExchange<GetLoginObjectsCompletedEventHandler>(ref this.bn, updated, current);
 				}
-				while ((object)GetLoginObjectsCompleted2 != (object)current);
+				while ((object)latest != (object)current);
             }
         }
         
@@ -781,29 +781,29 @@ namespace Telleza.Reporting.Reports.WebService {
         /// </summary>
         public event AttachLoginObjectCompletedEventHandler AttachLoginObjectCompleted {
             add {
-                AttachLoginObjectCompletedEventHandler AttachLoginObjectCompleted2 = this.bo;
+                AttachLoginObjectCompletedEventHandler latest = this.bo;
 				AttachLoginObjectCompletedEventHandler current;
 				do
 				{
-					current = AttachLoginObjectCompleted2;
+					current = latest;
 					AttachLoginObjectCompletedEventHandler updated = (AttachLoginObjectCompletedEventHandler)System.Delegate.Combine(current, value);
 					// The loop ends only when no other thread changed this.bo between the read and
 					// the exchange; under contention it may run several passes but each pass does
 					// bounded work.
-					AttachLoginObjectCompleted2 = System.Threading.Interlocked.CompareExchange<AttachLoginObjectCompletedEventHandler>(ref this.bo, updated, current);
+					latest = System.Threading.Interlocked.CompareExchange<AttachLoginObjectCompletedEventHandler>(ref this.bo, updated, current);
 				}
-				while ((object)AttachLoginObjectCompleted2 != (object)current);
+				while ((object)latest != (object)current);
             }
             remove {
-				AttachLoginObjectCompletedEventHandler AttachLoginObjectCompleted2 = this.bo;
+				AttachLoginObjectCompletedEventHandler latest = this.bo;
 				AttachLoginObjectCompletedEventHandler current;
 				do
 				{
-					current = AttachLoginObjectCompleted2;
+					current = latest;
 					AttachLoginObjectCompletedEventHandler updated = (AttachLoginObjectCompletedEventHandler)System.Delegate.Remove(current, value);
-					AttachLoginObjectCompleted2 = System.Threading.Interlocked.CompareExchange<AttachLoginObjectCompletedEventHandler>(ref this.bo, updated, current);
+					latest = System.Threading.Interlocked.CompareExchange<AttachLoginObjectCompletedEventHandler>(ref this.bo, updated, current);
 				}
-				while ((object)AttachLoginObjectCompleted2 != (object)current);
+				while ((object)latest != (object)current);
             }
         }
     }
