@@ -18,7 +18,7 @@ namespace tavl.WebRef {
                 DisableUserFeatureCompletedEventHandler Handler;
                 // This is a single snapshot of the current list. Every later step in this pass
                 // works from it, so a concurrent change can only show up as a failed swap below.
-                DisableUserFeatureCompletedEventHandler currHandler = this.ckl;
+                DisableUserFeatureCompletedEventHandler currHandler = this.DisableUserFeatureCompletedEvent;
                 do {
                     Handler = currHandler;
                     // Delegates are immutable, so Combine builds a new list and the snapshot is
@@ -28,7 +28,7 @@ namespace tavl.WebRef {
                     // The swap succeeds only if the field still holds the snapshot. The returned
                     // value is whatever the field held just before the swap, and that is what the
                     // loop condition tests.
-                    currHandler = System.Threading.Interlocked.CompareExchange(ref this.ckl, newHandler, Handler);
+                    currHandler = System.Threading.Interlocked.CompareExchange(ref this.DisableUserFeatureCompletedEvent, newHandler, Handler);
                 }
                 while ((currHandler != Handler));
             }
@@ -36,7 +36,7 @@ namespace tavl.WebRef {
             // cannot lose each other's change.
             remove {
                 DisableUserFeatureCompletedEventHandler Handler;
-                DisableUserFeatureCompletedEventHandler currHandler = this.ckl;
+                DisableUserFeatureCompletedEventHandler currHandler = this.DisableUserFeatureCompletedEvent;
                 do {
                     Handler = currHandler;
                     // Remove takes out only the last occurrence of value. A handler subscribed
@@ -45,7 +45,7 @@ namespace tavl.WebRef {
                     // When the last handler is removed, Remove yields null and the field goes back
                     // to having no subscribers. A handler that was never subscribed leaves the
                     // list unchanged, and the swap still succeeds.
-                    currHandler = System.Threading.Interlocked.CompareExchange(ref this.ckl, newHandler, Handler);
+                    currHandler = System.Threading.Interlocked.CompareExchange(ref this.DisableUserFeatureCompletedEvent, newHandler, Handler);
                 }
                 while ((currHandler != Handler));
             }
@@ -60,25 +60,25 @@ namespace tavl.WebRef {
                 // The read is taken fresh on every call, so a subscription made while a call is in
                 // flight still lands in the list. Whether it sees that call's completion depends
                 // on when the list is read for raising.
-                GetConfigurationCompletedEventHandler currHandler = this.ckm;
+                GetConfigurationCompletedEventHandler currHandler = this.GetConfigurationCompletedEvent;
                 do {
                     Handler = currHandler;
                     // On a retry, Handler has been refreshed from the last swap result, so the new
                     // list is rebuilt on the latest state and no earlier subscriber is dropped.
                     GetConfigurationCompletedEventHandler newHandler = ((GetConfigurationCompletedEventHandler)(System.Delegate.Combine(Handler, value)));
-                    currHandler = System.Threading.Interlocked.CompareExchange(ref this.ckm, newHandler, Handler);
+                    currHandler = System.Threading.Interlocked.CompareExchange(ref this.GetConfigurationCompletedEvent, newHandler, Handler);
                 }
                 while ((currHandler != Handler));
             }
             // If value was never added, the loop finishes in one pass and has no effect.
             remove {
                 GetConfigurationCompletedEventHandler Handler;
-                GetConfigurationCompletedEventHandler currHandler = this.ckm;
+                GetConfigurationCompletedEventHandler currHandler = this.GetConfigurationCompletedEvent;
                 do {
                     Handler = currHandler;
                     // With a null snapshot, Remove returns null and the field stays empty.
                     GetConfigurationCompletedEventHandler newHandler = ((GetConfigurationCompletedEventHandler)(System.Delegate.Remove(Handler, value)));
-                    currHandler = System.Threading.Interlocked.CompareExchange(ref this.ckm, newHandler, Handler);
+                    currHandler = System.Threading.Interlocked.CompareExchange(ref this.GetConfigurationCompletedEvent, newHandler, Handler);
                 }
                 while ((currHandler != Handler));
             }
@@ -90,13 +90,13 @@ namespace tavl.WebRef {
             // retries on another.
             add {
                 GetConfiguration2CompletedEventHandler Handler;
-                GetConfiguration2CompletedEventHandler currHandler = this.ckn;
+                GetConfiguration2CompletedEventHandler currHandler = this.GetConfiguration2CompletedEvent;
                 do {
                     Handler = currHandler;
                     GetConfiguration2CompletedEventHandler newHandler = ((GetConfiguration2CompletedEventHandler)(System.Delegate.Combine(Handler, value)));
                     // A failed swap costs one extra Combine. Under heavy contention the loop spins
                     // until one attempt wins, and it never blocks.
-                    currHandler = System.Threading.Interlocked.CompareExchange(ref this.ckn, newHandler, Handler);
+                    currHandler = System.Threading.Interlocked.CompareExchange(ref this.GetConfiguration2CompletedEvent, newHandler, Handler);
                 }
                 while ((currHandler != Handler));
             }
@@ -104,11 +104,11 @@ namespace tavl.WebRef {
             // and method. A new lambda with the same body does not match.
             remove {
                 GetConfiguration2CompletedEventHandler Handler;
-                GetConfiguration2CompletedEventHandler currHandler = this.ckn;
+                GetConfiguration2CompletedEventHandler currHandler = this.GetConfiguration2CompletedEvent;
                 do {
                     Handler = currHandler;
                     GetConfiguration2CompletedEventHandler newHandler = ((GetConfiguration2CompletedEventHandler)(System.Delegate.Remove(Handler, value)));
-                    currHandler = System.Threading.Interlocked.CompareExchange(ref this.ckn, newHandler, Handler);
+                    currHandler = System.Threading.Interlocked.CompareExchange(ref this.GetConfiguration2CompletedEvent, newHandler, Handler);
                 }
                 while ((currHandler != Handler));
             }
@@ -120,14 +120,14 @@ namespace tavl.WebRef {
             // equality on the delegate is enough because every change produces a new object.
             add {
                 GetConfiguration3CompletedEventHandler Handler;
-                GetConfiguration3CompletedEventHandler currHandler = this.cko;
+                GetConfiguration3CompletedEventHandler currHandler = this.GetConfiguration3CompletedEvent;
                 do {
                     Handler = currHandler;
                     GetConfiguration3CompletedEventHandler newHandler = ((GetConfiguration3CompletedEventHandler)(System.Delegate.Combine(Handler, value)));
                     // This compare-and-swap is the only write to the field in this accessor, so
                     // readers always see either the old list or the new one, never a half-built
                     // list.
-                    currHandler = System.Threading.Interlocked.CompareExchange(ref this.cko, newHandler, Handler);
+                    currHandler = System.Threading.Interlocked.CompareExchange(ref this.GetConfiguration3CompletedEvent, newHandler, Handler);
                 }
                 while ((currHandler != Handler));
             }
@@ -135,11 +135,11 @@ namespace tavl.WebRef {
             // the field may become null.
             remove {
                 GetConfiguration3CompletedEventHandler Handler;
-                GetConfiguration3CompletedEventHandler currHandler = this.cko;
+                GetConfiguration3CompletedEventHandler currHandler = this.GetConfiguration3CompletedEvent;
                 do {
                     Handler = currHandler;
                     GetConfiguration3CompletedEventHandler newHandler = ((GetConfiguration3CompletedEventHandler)(System.Delegate.Remove(Handler, value)));
-                    currHandler = System.Threading.Interlocked.CompareExchange(ref this.cko, newHandler, Handler);
+                    currHandler = System.Threading.Interlocked.CompareExchange(ref this.GetConfiguration3CompletedEvent, newHandler, Handler);
                 }
                 while ((currHandler != Handler));
             }
@@ -151,13 +151,13 @@ namespace tavl.WebRef {
             // completion.
             add {
                 SaveConfigurationCompletedEventHandler Handler;
-                SaveConfigurationCompletedEventHandler currHandler = this.ckp;
+                SaveConfigurationCompletedEventHandler currHandler = this.SaveConfigurationCompletedEvent;
                 do {
                     Handler = currHandler;
                     // Combine keeps the order of calls, so handlers run in the order they were
                     // added.
                     SaveConfigurationCompletedEventHandler newHandler = ((SaveConfigurationCompletedEventHandler)(System.Delegate.Combine(Handler, value)));
-                    currHandler = System.Threading.Interlocked.CompareExchange(ref this.ckp, newHandler, Handler);
+                    currHandler = System.Threading.Interlocked.CompareExchange(ref this.SaveConfigurationCompletedEvent, newHandler, Handler);
                 }
                 while ((currHandler != Handler));
             }
@@ -165,11 +165,11 @@ namespace tavl.WebRef {
             // raise holds its own immutable list.
             remove {
                 SaveConfigurationCompletedEventHandler Handler;
-                SaveConfigurationCompletedEventHandler currHandler = this.ckp;
+                SaveConfigurationCompletedEventHandler currHandler = this.SaveConfigurationCompletedEvent;
                 do {
                     Handler = currHandler;
                     SaveConfigurationCompletedEventHandler newHandler = ((SaveConfigurationCompletedEventHandler)(System.Delegate.Remove(Handler, value)));
-                    currHandler = System.Threading.Interlocked.CompareExchange(ref this.ckp, newHandler, Handler);
+                    currHandler = System.Threading.Interlocked.CompareExchange(ref this.SaveConfigurationCompletedEvent, newHandler, Handler);
                 }
                 while ((currHandler != Handler));
             }
@@ -180,24 +180,24 @@ namespace tavl.WebRef {
             // The same compare-and-swap add, on its own backing field.
             add {
                 SaveConfiguration2CompletedEventHandler Handler;
-                SaveConfiguration2CompletedEventHandler currHandler = this.ckq;
+                SaveConfiguration2CompletedEventHandler currHandler = this.SaveConfiguration2CompletedEvent;
                 do {
                     Handler = currHandler;
                     // A null value leaves the list as it was, so subscribing null is a no-op
                     // rather than an error.
                     SaveConfiguration2CompletedEventHandler newHandler = ((SaveConfiguration2CompletedEventHandler)(System.Delegate.Combine(Handler, value)));
-                    currHandler = System.Threading.Interlocked.CompareExchange(ref this.ckq, newHandler, Handler);
+                    currHandler = System.Threading.Interlocked.CompareExchange(ref this.SaveConfiguration2CompletedEvent, newHandler, Handler);
                 }
                 while ((currHandler != Handler));
             }
             // The same compare-and-swap remove, on its own backing field.
             remove {
                 SaveConfiguration2CompletedEventHandler Handler;
-                SaveConfiguration2CompletedEventHandler currHandler = this.ckq;
+                SaveConfiguration2CompletedEventHandler currHandler = this.SaveConfiguration2CompletedEvent;
                 do {
                     Handler = currHandler;
                     SaveConfiguration2CompletedEventHandler newHandler = ((SaveConfiguration2CompletedEventHandler)(System.Delegate.Remove(Handler, value)));
-                    currHandler = System.Threading.Interlocked.CompareExchange(ref this.ckq, newHandler, Handler);
+                    currHandler = System.Threading.Interlocked.CompareExchange(ref this.SaveConfiguration2CompletedEvent, newHandler, Handler);
                 }
                 while ((currHandler != Handler));
             }
@@ -209,13 +209,13 @@ namespace tavl.WebRef {
             // because reading the field again after Combine would reopen the race the loop closes.
             add {
                 SaveConfigurationWithPollParameterCompletedEventHandler Handler;
-                SaveConfigurationWithPollParameterCompletedEventHandler currHandler = this.ckr;
+                SaveConfigurationWithPollParameterCompletedEventHandler currHandler = this.SaveConfigurationWithPollParameterCompletedEvent;
                 do {
                     Handler = currHandler;
                     SaveConfigurationWithPollParameterCompletedEventHandler newHandler = ((SaveConfigurationWithPollParameterCompletedEventHandler)(System.Delegate.Combine(Handler, value)));
                     // Swap against the snapshot, not against a fresh read of the field. Otherwise
                     // a change made by another thread in between could be overwritten.
-                    currHandler = System.Threading.Interlocked.CompareExchange(ref this.ckr, newHandler, Handler);
+                    currHandler = System.Threading.Interlocked.CompareExchange(ref this.SaveConfigurationWithPollParameterCompletedEvent, newHandler, Handler);
                 }
                 while ((currHandler != Handler));
             }
@@ -223,11 +223,11 @@ namespace tavl.WebRef {
             // concurrent adds.
             remove {
                 SaveConfigurationWithPollParameterCompletedEventHandler Handler;
-                SaveConfigurationWithPollParameterCompletedEventHandler currHandler = this.ckr;
+                SaveConfigurationWithPollParameterCompletedEventHandler currHandler = this.SaveConfigurationWithPollParameterCompletedEvent;
                 do {
                     Handler = currHandler;
                     SaveConfigurationWithPollParameterCompletedEventHandler newHandler = ((SaveConfigurationWithPollParameterCompletedEventHandler)(System.Delegate.Remove(Handler, value)));
-                    currHandler = System.Threading.Interlocked.CompareExchange(ref this.ckr, newHandler, Handler);
+                    currHandler = System.Threading.Interlocked.CompareExchange(ref this.SaveConfigurationWithPollParameterCompletedEvent, newHandler, Handler);
                 }
                 while ((currHandler != Handler));
             }
@@ -238,24 +238,24 @@ namespace tavl.WebRef {
             // The add accessor for this event works like the others.
             add {
                 SaveFm4ConfigurationCompletedEventHandler Handler;
-                SaveFm4ConfigurationCompletedEventHandler currHandler = this.cks;
+                SaveFm4ConfigurationCompletedEventHandler currHandler = this.SaveFm4ConfigurationCompletedEvent;
                 do {
                     Handler = currHandler;
                     SaveFm4ConfigurationCompletedEventHandler newHandler = ((SaveFm4ConfigurationCompletedEventHandler)(System.Delegate.Combine(Handler, value)));
                     // Retries happen only when another thread subscribed or unsubscribed at the
                     // same moment.
-                    currHandler = System.Threading.Interlocked.CompareExchange(ref this.cks, newHandler, Handler);
+                    currHandler = System.Threading.Interlocked.CompareExchange(ref this.SaveFm4ConfigurationCompletedEvent, newHandler, Handler);
                 }
                 while ((currHandler != Handler));
             }
             // Remove is a no-op when value is absent or null.
             remove {
                 SaveFm4ConfigurationCompletedEventHandler Handler;
-                SaveFm4ConfigurationCompletedEventHandler currHandler = this.cks;
+                SaveFm4ConfigurationCompletedEventHandler currHandler = this.SaveFm4ConfigurationCompletedEvent;
                 do {
                     Handler = currHandler;
                     SaveFm4ConfigurationCompletedEventHandler newHandler = ((SaveFm4ConfigurationCompletedEventHandler)(System.Delegate.Remove(Handler, value)));
-                    currHandler = System.Threading.Interlocked.CompareExchange(ref this.cks, newHandler, Handler);
+                    currHandler = System.Threading.Interlocked.CompareExchange(ref this.SaveFm4ConfigurationCompletedEvent, newHandler, Handler);
                 }
                 while ((currHandler != Handler));
             }
@@ -266,24 +266,24 @@ namespace tavl.WebRef {
             // The add accessor for the bulk-save completion works like the others.
             add {
                 SaveBulkConfigurationCompletedEventHandler Handler;
-                SaveBulkConfigurationCompletedEventHandler currHandler = this.ckt;
+                SaveBulkConfigurationCompletedEventHandler currHandler = this.SaveBulkConfigurationCompletedEvent;
                 do {
                     Handler = currHandler;
                     SaveBulkConfigurationCompletedEventHandler newHandler = ((SaveBulkConfigurationCompletedEventHandler)(System.Delegate.Combine(Handler, value)));
                     // When the swap fails, currHandler already holds the fresh value, so the next
                     // pass needs no extra read.
-                    currHandler = System.Threading.Interlocked.CompareExchange(ref this.ckt, newHandler, Handler);
+                    currHandler = System.Threading.Interlocked.CompareExchange(ref this.SaveBulkConfigurationCompletedEvent, newHandler, Handler);
                 }
                 while ((currHandler != Handler));
             }
             // Removing the only handler leaves the field null.
             remove {
                 SaveBulkConfigurationCompletedEventHandler Handler;
-                SaveBulkConfigurationCompletedEventHandler currHandler = this.ckt;
+                SaveBulkConfigurationCompletedEventHandler currHandler = this.SaveBulkConfigurationCompletedEvent;
                 do {
                     Handler = currHandler;
                     SaveBulkConfigurationCompletedEventHandler newHandler = ((SaveBulkConfigurationCompletedEventHandler)(System.Delegate.Remove(Handler, value)));
-                    currHandler = System.Threading.Interlocked.CompareExchange(ref this.ckt, newHandler, Handler);
+                    currHandler = System.Threading.Interlocked.CompareExchange(ref this.SaveBulkConfigurationCompletedEvent, newHandler, Handler);
                 }
                 while ((currHandler != Handler));
             }
@@ -294,12 +294,12 @@ namespace tavl.WebRef {
             // The add loop for the template-rename completion.
             add {
                 RenameConfigurationTemplateCompletedEventHandler Handler;
-                RenameConfigurationTemplateCompletedEventHandler currHandler = this.cku;
+                RenameConfigurationTemplateCompletedEventHandler currHandler = this.RenameConfigurationTemplateCompletedEvent;
                 do {
                     Handler = currHandler;
                     RenameConfigurationTemplateCompletedEventHandler newHandler = ((RenameConfigurationTemplateCompletedEventHandler)(System.Delegate.Combine(Handler, value)));
                     // The loop terminates as soon as no other writer interleaves.
-                    currHandler = System.Threading.Interlocked.CompareExchange(ref this.cku, newHandler, Handler);
+                    currHandler = System.Threading.Interlocked.CompareExchange(ref this.RenameConfigurationTemplateCompletedEvent, newHandler, Handler);
                 }
                 while ((currHandler != Handler));
             }
@@ -307,11 +307,11 @@ namespace tavl.WebRef {
             // list as it is.
             remove {
                 RenameConfigurationTemplateCompletedEventHandler Handler;
-                RenameConfigurationTemplateCompletedEventHandler currHandler = this.cku;
+                RenameConfigurationTemplateCompletedEventHandler currHandler = this.RenameConfigurationTemplateCompletedEvent;
                 do {
                     Handler = currHandler;
                     RenameConfigurationTemplateCompletedEventHandler newHandler = ((RenameConfigurationTemplateCompletedEventHandler)(System.Delegate.Remove(Handler, value)));
-                    currHandler = System.Threading.Interlocked.CompareExchange(ref this.cku, newHandler, Handler);
+                    currHandler = System.Threading.Interlocked.CompareExchange(ref this.RenameConfigurationTemplateCompletedEvent, newHandler, Handler);
                 }
                 while ((currHandler != Handler));
             }
@@ -322,23 +322,23 @@ namespace tavl.WebRef {
             // The add loop for the template-delete completion.
             add {
                 DeleteConfigurationTemplateCompletedEventHandler Handler;
-                DeleteConfigurationTemplateCompletedEventHandler currHandler = this.ckv;
+                DeleteConfigurationTemplateCompletedEventHandler currHandler = this.DeleteConfigurationTemplateCompletedEvent;
                 do {
                     Handler = currHandler;
                     DeleteConfigurationTemplateCompletedEventHandler newHandler = ((DeleteConfigurationTemplateCompletedEventHandler)(System.Delegate.Combine(Handler, value)));
                     // The swap publishes the new list to every thread at once.
-                    currHandler = System.Threading.Interlocked.CompareExchange(ref this.ckv, newHandler, Handler);
+                    currHandler = System.Threading.Interlocked.CompareExchange(ref this.DeleteConfigurationTemplateCompletedEvent, newHandler, Handler);
                 }
                 while ((currHandler != Handler));
             }
             // Remove follows the last-occurrence rule.
             remove {
                 DeleteConfigurationTemplateCompletedEventHandler Handler;
-                DeleteConfigurationTemplateCompletedEventHandler currHandler = this.ckv;
+                DeleteConfigurationTemplateCompletedEventHandler currHandler = this.DeleteConfigurationTemplateCompletedEvent;
                 do {
                     Handler = currHandler;
                     DeleteConfigurationTemplateCompletedEventHandler newHandler = ((DeleteConfigurationTemplateCompletedEventHandler)(System.Delegate.Remove(Handler, value)));
-                    currHandler = System.Threading.Interlocked.CompareExchange(ref this.ckv, newHandler, Handler);
+                    currHandler = System.Threading.Interlocked.CompareExchange(ref this.DeleteConfigurationTemplateCompletedEvent, newHandler, Handler);
                 }
                 while ((currHandler != Handler));
             }
@@ -349,23 +349,23 @@ namespace tavl.WebRef {
             // The add loop for the configuration-list completion.
             add {
                 GetConfigurationListCompletedEventHandler Handler;
-                GetConfigurationListCompletedEventHandler currHandler = this.ckw;
+                GetConfigurationListCompletedEventHandler currHandler = this.GetConfigurationListCompletedEvent;
                 do {
                     Handler = currHandler;
                     GetConfigurationListCompletedEventHandler newHandler = ((GetConfigurationListCompletedEventHandler)(System.Delegate.Combine(Handler, value)));
                     // The swap's return value drives the retry check.
-                    currHandler = System.Threading.Interlocked.CompareExchange(ref this.ckw, newHandler, Handler);
+                    currHandler = System.Threading.Interlocked.CompareExchange(ref this.GetConfigurationListCompletedEvent, newHandler, Handler);
                 }
                 while ((currHandler != Handler));
             }
             // Removing the last subscriber resets the field to null.
             remove {
                 GetConfigurationListCompletedEventHandler Handler;
-                GetConfigurationListCompletedEventHandler currHandler = this.ckw;
+                GetConfigurationListCompletedEventHandler currHandler = this.GetConfigurationListCompletedEvent;
                 do {
                     Handler = currHandler;
                     GetConfigurationListCompletedEventHandler newHandler = ((GetConfigurationListCompletedEventHandler)(System.Delegate.Remove(Handler, value)));
-                    currHandler = System.Threading.Interlocked.CompareExchange(ref this.ckw, newHandler, Handler);
+                    currHandler = System.Threading.Interlocked.CompareExchange(ref this.GetConfigurationListCompletedEvent, newHandler, Handler);
                 }
                 while ((currHandler != Handler));
             }
@@ -376,23 +376,23 @@ namespace tavl.WebRef {
             // The add loop for the save-as-template completion.
             add {
                 SaveConfigurationAsTemplateCompletedEventHandler Handler;
-                SaveConfigurationAsTemplateCompletedEventHandler currHandler = this.ckx;
+                SaveConfigurationAsTemplateCompletedEventHandler currHandler = this.SaveConfigurationAsTemplateCompletedEvent;
                 do {
                     Handler = currHandler;
                     SaveConfigurationAsTemplateCompletedEventHandler newHandler = ((SaveConfigurationAsTemplateCompletedEventHandler)(System.Delegate.Combine(Handler, value)));
                     // The same compare-and-swap publication as the other events.
-                    currHandler = System.Threading.Interlocked.CompareExchange(ref this.ckx, newHandler, Handler);
+                    currHandler = System.Threading.Interlocked.CompareExchange(ref this.SaveConfigurationAsTemplateCompletedEvent, newHandler, Handler);
                 }
                 while ((currHandler != Handler));
             }
             // An absent handler leaves the list unchanged.
             remove {
                 SaveConfigurationAsTemplateCompletedEventHandler Handler;
-                SaveConfigurationAsTemplateCompletedEventHandler currHandler = this.ckx;
+                SaveConfigurationAsTemplateCompletedEventHandler currHandler = this.SaveConfigurationAsTemplateCompletedEvent;
                 do {
                     Handler = currHandler;
                     SaveConfigurationAsTemplateCompletedEventHandler newHandler = ((SaveConfigurationAsTemplateCompletedEventHandler)(System.Delegate.Remove(Handler, value)));
-                    currHandler = System.Threading.Interlocked.CompareExchange(ref this.ckx, newHandler, Handler);
+                    currHandler = System.Threading.Interlocked.CompareExchange(ref this.SaveConfigurationAsTemplateCompletedEvent, newHandler, Handler);
                 }
                 while ((currHandler != Handler));
             }
@@ -403,23 +403,23 @@ namespace tavl.WebRef {
             // The add loop for the typed template save completion.
             add {
                 SaveConfigurationTemplateWithTypeCompletedEventHandler Handler;
-                SaveConfigurationTemplateWithTypeCompletedEventHandler currHandler = this.cky;
+                SaveConfigurationTemplateWithTypeCompletedEventHandler currHandler = this.SaveConfigurationTemplateWithTypeCompletedEvent;
                 do {
                     Handler = currHandler;
                     SaveConfigurationTemplateWithTypeCompletedEventHandler newHandler = ((SaveConfigurationTemplateWithTypeCompletedEventHandler)(System.Delegate.Combine(Handler, value)));
                     // A contended swap retries with the latest list.
-                    currHandler = System.Threading.Interlocked.CompareExchange(ref this.cky, newHandler, Handler);
+                    currHandler = System.Threading.Interlocked.CompareExchange(ref this.SaveConfigurationTemplateWithTypeCompletedEvent, newHandler, Handler);
                 }
                 while ((currHandler != Handler));
             }
             // Only the most recent matching subscription is removed.
             remove {
                 SaveConfigurationTemplateWithTypeCompletedEventHandler Handler;
-                SaveConfigurationTemplateWithTypeCompletedEventHandler currHandler = this.cky;
+                SaveConfigurationTemplateWithTypeCompletedEventHandler currHandler = this.SaveConfigurationTemplateWithTypeCompletedEvent;
                 do {
                     Handler = currHandler;
                     SaveConfigurationTemplateWithTypeCompletedEventHandler newHandler = ((SaveConfigurationTemplateWithTypeCompletedEventHandler)(System.Delegate.Remove(Handler, value)));
-                    currHandler = System.Threading.Interlocked.CompareExchange(ref this.cky, newHandler, Handler);
+                    currHandler = System.Threading.Interlocked.CompareExchange(ref this.SaveConfigurationTemplateWithTypeCompletedEvent, newHandler, Handler);
                 }
                 while ((currHandler != Handler));
             }
@@ -430,23 +430,23 @@ namespace tavl.WebRef {
             // The add loop for the second global-template save completion.
             add {
                 SaveConfigurationAsGlobalTemplate2CompletedEventHandler Handler;
-                SaveConfigurationAsGlobalTemplate2CompletedEventHandler currHandler = this.ckz;
+                SaveConfigurationAsGlobalTemplate2CompletedEventHandler currHandler = this.SaveConfigurationAsGlobalTemplate2CompletedEvent;
                 do {
                     Handler = currHandler;
                     SaveConfigurationAsGlobalTemplate2CompletedEventHandler newHandler = ((SaveConfigurationAsGlobalTemplate2CompletedEventHandler)(System.Delegate.Combine(Handler, value)));
                     // The swap succeeds only against the unchanged snapshot.
-                    currHandler = System.Threading.Interlocked.CompareExchange(ref this.ckz, newHandler, Handler);
+                    currHandler = System.Threading.Interlocked.CompareExchange(ref this.SaveConfigurationAsGlobalTemplate2CompletedEvent, newHandler, Handler);
                 }
                 while ((currHandler != Handler));
             }
             // Remove may leave the field null.
             remove {
                 SaveConfigurationAsGlobalTemplate2CompletedEventHandler Handler;
-                SaveConfigurationAsGlobalTemplate2CompletedEventHandler currHandler = this.ckz;
+                SaveConfigurationAsGlobalTemplate2CompletedEventHandler currHandler = this.SaveConfigurationAsGlobalTemplate2CompletedEvent;
                 do {
                     Handler = currHandler;
                     SaveConfigurationAsGlobalTemplate2CompletedEventHandler newHandler = ((SaveConfigurationAsGlobalTemplate2CompletedEventHandler)(System.Delegate.Remove(Handler, value)));
-                    currHandler = System.Threading.Interlocked.CompareExchange(ref this.ckz, newHandler, Handler);
+                    currHandler = System.Threading.Interlocked.CompareExchange(ref this.SaveConfigurationAsGlobalTemplate2CompletedEvent, newHandler, Handler);
                 }
                 while ((currHandler != Handler));
             }
@@ -457,23 +457,23 @@ namespace tavl.WebRef {
             // The add loop for the global-template save completion.
             add {
                 SaveConfigurationAsGlobalTemplateCompletedEventHandler Handler;
-                SaveConfigurationAsGlobalTemplateCompletedEventHandler currHandler = this.cla;
+                SaveConfigurationAsGlobalTemplateCompletedEventHandler currHandler = this.SaveConfigurationAsGlobalTemplateCompletedEvent;
                 do {
                     Handler = currHandler;
                     SaveConfigurationAsGlobalTemplateCompletedEventHandler newHandler = ((SaveConfigurationAsGlobalTemplateCompletedEventHandler)(System.Delegate.Combine(Handler, value)));
                     // On a failed swap, the loop rebuilds from the value that was observed.
-                    currHandler = System.Threading.Interlocked.CompareExchange(ref this.cla, newHandler, Handler);
+                    currHandler = System.Threading.Interlocked.CompareExchange(ref this.SaveConfigurationAsGlobalTemplateCompletedEvent, newHandler, Handler);
                 }
                 while ((currHandler != Handler));
             }
             // An absent handler means no change.
             remove {
                 SaveConfigurationAsGlobalTemplateCompletedEventHandler Handler;
-                SaveConfigurationAsGlobalTemplateCompletedEventHandler currHandler = this.cla;
+                SaveConfigurationAsGlobalTemplateCompletedEventHandler currHandler = this.SaveConfigurationAsGlobalTemplateCompletedEvent;
                 do {
                     Handler = currHandler;
                     SaveConfigurationAsGlobalTemplateCompletedEventHandler newHandler = ((SaveConfigurationAsGlobalTemplateCompletedEventHandler)(System.Delegate.Remove(Handler, value)));
-                    currHandler = System.Threading.Interlocked.CompareExchange(ref this.cla, newHandler, Handler);
+                    currHandler = System.Threading.Interlocked.CompareExchange(ref this.SaveConfigurationAsGlobalTemplateCompletedEvent, newHandler, Handler);
                 }
                 while ((currHandler != Handler));
             }
@@ -484,23 +484,23 @@ namespace tavl.WebRef {
             // The add loop for the global configuration read.
             add {
                 GetGlobalConfigurationCompletedEventHandler Handler;
-                GetGlobalConfigurationCompletedEventHandler currHandler = this.clb;
+                GetGlobalConfigurationCompletedEventHandler currHandler = this.GetGlobalConfigurationCompletedEvent;
                 do {
                     Handler = currHandler;
                     GetGlobalConfigurationCompletedEventHandler newHandler = ((GetGlobalConfigurationCompletedEventHandler)(System.Delegate.Combine(Handler, value)));
                     // The swap publishes the combined list.
-                    currHandler = System.Threading.Interlocked.CompareExchange(ref this.clb, newHandler, Handler);
+                    currHandler = System.Threading.Interlocked.CompareExchange(ref this.GetGlobalConfigurationCompletedEvent, newHandler, Handler);
                 }
                 while ((currHandler != Handler));
             }
             // Only the last matching entry is removed.
             remove {
                 GetGlobalConfigurationCompletedEventHandler Handler;
-                GetGlobalConfigurationCompletedEventHandler currHandler = this.clb;
+                GetGlobalConfigurationCompletedEventHandler currHandler = this.GetGlobalConfigurationCompletedEvent;
                 do {
                     Handler = currHandler;
                     GetGlobalConfigurationCompletedEventHandler newHandler = ((GetGlobalConfigurationCompletedEventHandler)(System.Delegate.Remove(Handler, value)));
-                    currHandler = System.Threading.Interlocked.CompareExchange(ref this.clb, newHandler, Handler);
+                    currHandler = System.Threading.Interlocked.CompareExchange(ref this.GetGlobalConfigurationCompletedEvent, newHandler, Handler);
                 }
                 while ((currHandler != Handler));
             }
@@ -511,21 +511,21 @@ namespace tavl.WebRef {
             // The add loop for the second global configuration read.
             add {
                 GetGlobalConfiguration2CompletedEventHandler Handler;
-                GetGlobalConfiguration2CompletedEventHandler currHandler = this.clc;
+                GetGlobalConfiguration2CompletedEventHandler currHandler = this.GetGlobalConfiguration2CompletedEvent;
                 do {
                     Handler = currHandler;
                     GetGlobalConfiguration2CompletedEventHandler newHandler = ((GetGlobalConfiguration2CompletedEventHandler)(System.Delegate.Combine(Handler, value)));
-                    currHandler = System.Threading.Interlocked.CompareExchange(ref this.clc, newHandler, Handler);
+                    currHandler = System.Threading.Interlocked.CompareExchange(ref this.GetGlobalConfiguration2CompletedEvent, newHandler, Handler);
                 }
                 while ((currHandler != Handler));
             }
             remove {
                 GetGlobalConfiguration2CompletedEventHandler Handler;
-                GetGlobalConfiguration2CompletedEventHandler currHandler = this.clc;
+                GetGlobalConfiguration2CompletedEventHandler currHandler = this.GetGlobalConfiguration2CompletedEvent;
                 do {
                     Handler = currHandler;
                     GetGlobalConfiguration2CompletedEventHandler newHandler = ((GetGlobalConfiguration2CompletedEventHandler)(System.Delegate.Remove(Handler, value)));
-                    currHandler = System.Threading.Interlocked.CompareExchange(ref this.clc, newHandler, Handler);
+                    currHandler = System.Threading.Interlocked.CompareExchange(ref this.GetGlobalConfiguration2CompletedEvent, newHandler, Handler);
                 }
                 while ((currHandler != Handler));
             }
@@ -536,21 +536,21 @@ namespace tavl.WebRef {
             // The add loop for the third global configuration read.
             add {
                 GetGlobalConfiguration3CompletedEventHandler Handler;
-                GetGlobalConfiguration3CompletedEventHandler currHandler = this.cld;
+                GetGlobalConfiguration3CompletedEventHandler currHandler = this.GetGlobalConfiguration3CompletedEvent;
                 do {
                     Handler = currHandler;
                     GetGlobalConfiguration3CompletedEventHandler newHandler = ((GetGlobalConfiguration3CompletedEventHandler)(System.Delegate.Combine(Handler, value)));
-                    currHandler = System.Threading.Interlocked.CompareExchange(ref this.cld, newHandler, Handler);
+                    currHandler = System.Threading.Interlocked.CompareExchange(ref this.GetGlobalConfiguration3CompletedEvent, newHandler, Handler);
                 }
                 while ((currHandler != Handler));
             }
             remove {
                 GetGlobalConfiguration3CompletedEventHandler Handler;
-                GetGlobalConfiguration3CompletedEventHandler currHandler = this.cld;
+                GetGlobalConfiguration3CompletedEventHandler currHandler = this.GetGlobalConfiguration3CompletedEvent;
                 do {
                     Handler = currHandler;
                     GetGlobalConfiguration3CompletedEventHandler newHandler = ((GetGlobalConfiguration3CompletedEventHandler)(System.Delegate.Remove(Handler, value)));
-                    currHandler = System.Threading.Interlocked.CompareExchange(ref this.cld, newHandler, Handler);
+                    currHandler = System.Threading.Interlocked.CompareExchange(ref this.GetGlobalConfiguration3CompletedEvent, newHandler, Handler);
                 }
                 while ((currHandler != Handler));
             }
@@ -561,21 +561,21 @@ namespace tavl.WebRef {
             // The add loop for the configuration-parameters completion.
             add {
                 GetConfigurationParametersCompletedEventHandler Handler;
-                GetConfigurationParametersCompletedEventHandler currHandler = this.cle;
+                GetConfigurationParametersCompletedEventHandler currHandler = this.GetConfigurationParametersCompletedEvent;
                 do {
                     Handler = currHandler;
                     GetConfigurationParametersCompletedEventHandler newHandler = ((GetConfigurationParametersCompletedEventHandler)(System.Delegate.Combine(Handler, value)));
-                    currHandler = System.Threading.Interlocked.CompareExchange(ref this.cle, newHandler, Handler);
+                    currHandler = System.Threading.Interlocked.CompareExchange(ref this.GetConfigurationParametersCompletedEvent, newHandler, Handler);
                 }
                 while ((currHandler != Handler));
             }
             remove {
                 GetConfigurationParametersCompletedEventHandler Handler;
-                GetConfigurationParametersCompletedEventHandler currHandler = this.cle;
+                GetConfigurationParametersCompletedEventHandler currHandler = this.GetConfigurationParametersCompletedEvent;
                 do {
                     Handler = currHandler;
                     GetConfigurationParametersCompletedEventHandler newHandler = ((GetConfigurationParametersCompletedEventHandler)(System.Delegate.Remove(Handler, value)));
-                    currHandler = System.Threading.Interlocked.CompareExchange(ref this.cle, newHandler, Handler);
+                    currHandler = System.Threading.Interlocked.CompareExchange(ref this.GetConfigurationParametersCompletedEvent, newHandler, Handler);
                 }
                 while ((currHandler != Handler));
             }
@@ -586,21 +586,21 @@ namespace tavl.WebRef {
             // The add loop for the per-module-type parameters completion.
             add {
                 GetConfigurationParametersByModuleTypeCompletedEventHandler Handler;
-                GetConfigurationParametersByModuleTypeCompletedEventHandler currHandler = this.clf;
+                GetConfigurationParametersByModuleTypeCompletedEventHandler currHandler = this.GetConfigurationParametersByModuleTypeCompletedEvent;
                 do {
                     Handler = currHandler;
                     GetConfigurationParametersByModuleTypeCompletedEventHandler newHandler = ((GetConfigurationParametersByModuleTypeCompletedEventHandler)(System.Delegate.Combine(Handler, value)));
-                    currHandler = System.Threading.Interlocked.CompareExchange(ref this.clf, newHandler, Handler);
+                    currHandler = System.Threading.Interlocked.CompareExchange(ref this.GetConfigurationParametersByModuleTypeCompletedEvent, newHandler, Handler);
                 }
                 while ((currHandler != Handler));
             }
             remove {
                 GetConfigurationParametersByModuleTypeCompletedEventHandler Handler;
-                GetConfigurationParametersByModuleTypeCompletedEventHandler currHandler = this.clf;
+                GetConfigurationParametersByModuleTypeCompletedEventHandler currHandler = this.GetConfigurationParametersByModuleTypeCompletedEvent;
                 do {
                     Handler = currHandler;
                     GetConfigurationParametersByModuleTypeCompletedEventHandler newHandler = ((GetConfigurationParametersByModuleTypeCompletedEventHandler)(System.Delegate.Remove(Handler, value)));
-                    currHandler = System.Threading.Interlocked.CompareExchange(ref this.clf, newHandler, Handler);
+                    currHandler = System.Threading.Interlocked.CompareExchange(ref this.GetConfigurationParametersByModuleTypeCompletedEvent, newHandler, Handler);
                 }
                 while ((currHandler != Handler));
             }
@@ -611,21 +611,21 @@ namespace tavl.WebRef {
             // The add loop for the object key save completion.
             add {
                 ObjectKeySaveCompletedEventHandler Handler;
-                ObjectKeySaveCompletedEventHandler currHandler = this.clg;
+                ObjectKeySaveCompletedEventHandler currHandler = this.ObjectKeySaveCompletedEvent;
                 do {
                     Handler = currHandler;
                     ObjectKeySaveCompletedEventHandler newHandler = ((ObjectKeySaveCompletedEventHandler)(System.Delegate.Combine(Handler, value)));
-                    currHandler = System.Threading.Interlocked.CompareExchange(ref this.clg, newHandler, Handler);
+                    currHandler = System.Threading.Interlocked.CompareExchange(ref this.ObjectKeySaveCompletedEvent, newHandler, Handler);
                 }
                 while ((currHandler != Handler));
             }
             remove {
                 ObjectKeySaveCompletedEventHandler Handler;
-                ObjectKeySaveCompletedEventHandler currHandler = this.clg;
+                ObjectKeySaveCompletedEventHandler currHandler = this.ObjectKeySaveCompletedEvent;
                 do {
                     Handler = currHandler;
                     ObjectKeySaveCompletedEventHandler newHandler = ((ObjectKeySaveCompletedEventHandler)(System.Delegate.Remove(Handler, value)));
-                    currHandler = System.Threading.Interlocked.CompareExchange(ref this.clg, newHandler, Handler);
+                    currHandler = System.Threading.Interlocked.CompareExchange(ref this.ObjectKeySaveCompletedEvent, newHandler, Handler);
                 }
                 while ((currHandler != Handler));
             }
@@ -636,21 +636,21 @@ namespace tavl.WebRef {
             // The add loop for the key save completion.
             add {
                 KeySaveCompletedEventHandler Handler;
-                KeySaveCompletedEventHandler currHandler = this.clh;
+                KeySaveCompletedEventHandler currHandler = this.KeySaveCompletedEvent;
                 do {
                     Handler = currHandler;
                     KeySaveCompletedEventHandler newHandler = ((KeySaveCompletedEventHandler)(System.Delegate.Combine(Handler, value)));
-                    currHandler = System.Threading.Interlocked.CompareExchange(ref this.clh, newHandler, Handler);
+                    currHandler = System.Threading.Interlocked.CompareExchange(ref this.KeySaveCompletedEvent, newHandler, Handler);
                 }
                 while ((currHandler != Handler));
             }
             remove {
                 KeySaveCompletedEventHandler Handler;
-                KeySaveCompletedEventHandler currHandler = this.clh;
+                KeySaveCompletedEventHandler currHandler = this.KeySaveCompletedEvent;
                 do {
                     Handler = currHandler;
                     KeySaveCompletedEventHandler newHandler = ((KeySaveCompletedEventHandler)(System.Delegate.Remove(Handler, value)));
-                    currHandler = System.Threading.Interlocked.CompareExchange(ref this.clh, newHandler, Handler);
+                    currHandler = System.Threading.Interlocked.CompareExchange(ref this.KeySaveCompletedEvent, newHandler, Handler);
                 }
                 while ((currHandler != Handler));
             }
@@ -661,21 +661,21 @@ namespace tavl.WebRef {
             // The add loop for the object update completion.
             add {
                 ObjectUpdateCompletedEventHandler Handler;
-                ObjectUpdateCompletedEventHandler currHandler = this.cli;
+                ObjectUpdateCompletedEventHandler currHandler = this.ObjectUpdateCompletedEvent;
                 do {
                     Handler = currHandler;
                     ObjectUpdateCompletedEventHandler newHandler = ((ObjectUpdateCompletedEventHandler)(System.Delegate.Combine(Handler, value)));
-                    currHandler = System.Threading.Interlocked.CompareExchange(ref this.cli, newHandler, Handler);
+                    currHandler = System.Threading.Interlocked.CompareExchange(ref this.ObjectUpdateCompletedEvent, newHandler, Handler);
                 }
                 while ((currHandler != Handler));
             }
             remove {
                 ObjectUpdateCompletedEventHandler Handler;
-                ObjectUpdateCompletedEventHandler currHandler = this.cli;
+                ObjectUpdateCompletedEventHandler currHandler = this.ObjectUpdateCompletedEvent;
                 do {
                     Handler = currHandler;
                     ObjectUpdateCompletedEventHandler newHandler = ((ObjectUpdateCompletedEventHandler)(System.Delegate.Remove(Handler, value)));
-                    currHandler = System.Threading.Interlocked.CompareExchange(ref this.cli, newHandler, Handler);
+                    currHandler = System.Threading.Interlocked.CompareExchange(ref this.ObjectUpdateCompletedEvent, newHandler, Handler);
                 }
                 while ((currHandler != Handler));
             }
@@ -686,21 +686,21 @@ namespace tavl.WebRef {
             // The add loop for the client objects list completion.
             add {
                 GetClientObjectsCompletedEventHandler Handler;
-                GetClientObjectsCompletedEventHandler currHandler = this.clj;
+                GetClientObjectsCompletedEventHandler currHandler = this.GetClientObjectsCompletedEvent;
                 do {
                     Handler = currHandler;
                     GetClientObjectsCompletedEventHandler newHandler = ((GetClientObjectsCompletedEventHandler)(System.Delegate.Combine(Handler, value)));
-                    currHandler = System.Threading.Interlocked.CompareExchange(ref this.clj, newHandler, Handler);
+                    currHandler = System.Threading.Interlocked.CompareExchange(ref this.GetClientObjectsCompletedEvent, newHandler, Handler);
                 }
                 while ((currHandler != Handler));
             }
             remove {
                 GetClientObjectsCompletedEventHandler Handler;
-                GetClientObjectsCompletedEventHandler currHandler = this.clj;
+                GetClientObjectsCompletedEventHandler currHandler = this.GetClientObjectsCompletedEvent;
                 do {
                     Handler = currHandler;
                     GetClientObjectsCompletedEventHandler newHandler = ((GetClientObjectsCompletedEventHandler)(System.Delegate.Remove(Handler, value)));
-                    currHandler = System.Threading.Interlocked.CompareExchange(ref this.clj, newHandler, Handler);
+                    currHandler = System.Threading.Interlocked.CompareExchange(ref this.GetClientObjectsCompletedEvent, newHandler, Handler);
                 }
                 while ((currHandler != Handler));
             }
@@ -711,21 +711,21 @@ namespace tavl.WebRef {
             // The add loop for the extended client objects list completion.
             add {
                 GetClientObjectsExtCompletedEventHandler Handler;
-                GetClientObjectsExtCompletedEventHandler currHandler = this.clk;
+                GetClientObjectsExtCompletedEventHandler currHandler = this.GetClientObjectsExtCompletedEvent;
                 do {
                     Handler = currHandler;
                     GetClientObjectsExtCompletedEventHandler newHandler = ((GetClientObjectsExtCompletedEventHandler)(System.Delegate.Combine(Handler, value)));
-                    currHandler = System.Threading.Interlocked.CompareExchange(ref this.clk, newHandler, Handler);
+                    currHandler = System.Threading.Interlocked.CompareExchange(ref this.GetClientObjectsExtCompletedEvent, newHandler, Handler);
                 }
                 while ((currHandler != Handler));
             }
             remove {
                 GetClientObjectsExtCompletedEventHandler Handler;
-                GetClientObjectsExtCompletedEventHandler currHandler = this.clk;
+                GetClientObjectsExtCompletedEventHandler currHandler = this.GetClientObjectsExtCompletedEvent;
                 do {
                     Handler = currHandler;
                     GetClientObjectsExtCompletedEventHandler newHandler = ((GetClientObjectsExtCompletedEventHandler)(System.Delegate.Remove(Handler, value)));
-                    currHandler = System.Threading.Interlocked.CompareExchange(ref this.clk, newHandler, Handler);
+                    currHandler = System.Threading.Interlocked.CompareExchange(ref this.GetClientObjectsExtCompletedEvent, newHandler, Handler);
                 }
                 while ((currHandler != Handler));
             }
@@ -736,22 +736,22 @@ namespace tavl.WebRef {
             // The add loop for the objects list completion. Duplicates run once per subscription.
             add {
                 GetObjectsCompletedEventHandler Handler;
-                GetObjectsCompletedEventHandler currHandler = this.cll;
+                GetObjectsCompletedEventHandler currHandler = this.GetObjectsCompletedEvent;
                 do {
                     Handler = currHandler;
                     GetObjectsCompletedEventHandler newHandler = ((GetObjectsCompletedEventHandler)(System.Delegate.Combine(Handler, value)));
-                    currHandler = System.Threading.Interlocked.CompareExchange(ref this.cll, newHandler, Handler);
+                    currHandler = System.Threading.Interlocked.CompareExchange(ref this.GetObjectsCompletedEvent, newHandler, Handler);
                 }
                 while ((currHandler != Handler));
             }
             // Removal mirrors the add. Once the last handler is removed, the field is null.
             remove {
                 GetObjectsCompletedEventHandler Handler;
-                GetObjectsCompletedEventHandler currHandler = this.cll;
+                GetObjectsCompletedEventHandler currHandler = this.GetObjectsCompletedEvent;
                 do {
                     Handler = currHandler;
                     GetObjectsCompletedEventHandler newHandler = ((GetObjectsCompletedEventHandler)(System.Delegate.Remove(Handler, value)));
-                    currHandler = System.Threading.Interlocked.CompareExchange(ref this.cll, newHandler, Handler);
+                    currHandler = System.Threading.Interlocked.CompareExchange(ref this.GetObjectsCompletedEvent, newHandler, Handler);
                 }
                 while ((currHandler != Handler));
             }

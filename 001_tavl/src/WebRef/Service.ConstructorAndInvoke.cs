@@ -286,93 +286,93 @@ namespace tavl.WebRef {
         }
 
         public event DeletePointOfInterestCompletedEventHandler DeletePointOfInterestCompleted {
-            add { CombineHandler(ref this.cep, value); }
-            remove { SubtractHandler(ref this.cep, value); }
+            add { CombineHandler(ref this.DeletePointOfInterestCompletedEvent, value); }
+            remove { SubtractHandler(ref this.DeletePointOfInterestCompletedEvent, value); }
         }
 
         public event GetPointOfInterestRoutesCompletedEventHandler GetPointOfInterestRoutesCompleted {
-            add { CombineHandler(ref this.ceq, value); }
-            remove { SubtractHandler(ref this.ceq, value); }
+            add { CombineHandler(ref this.GetPointOfInterestRoutesCompletedEvent, value); }
+            remove { SubtractHandler(ref this.GetPointOfInterestRoutesCompletedEvent, value); }
         }
 
         public event CreatePointOfInterestRouteCompletedEventHandler CreatePointOfInterestRouteCompleted {
-            add { CombineHandler(ref this.cer, value); }
-            remove { SubtractHandler(ref this.cer, value); }
+            add { CombineHandler(ref this.CreatePointOfInterestRouteCompletedEvent, value); }
+            remove { SubtractHandler(ref this.CreatePointOfInterestRouteCompletedEvent, value); }
         }
 
         public event UpdatePointOfInterestRouteCompletedEventHandler UpdatePointOfInterestRouteCompleted {
-            add { CombineHandler(ref this.ces, value); }
-            remove { SubtractHandler(ref this.ces, value); }
+            add { CombineHandler(ref this.UpdatePointOfInterestRouteCompletedEvent, value); }
+            remove { SubtractHandler(ref this.UpdatePointOfInterestRouteCompletedEvent, value); }
         }
 
         public event DeletePointOfInterestRouteCompletedEventHandler DeletePointOfInterestRouteCompleted {
-            add { CombineHandler(ref this.cet, value); }
-            remove { SubtractHandler(ref this.cet, value); }
+            add { CombineHandler(ref this.DeletePointOfInterestRouteCompletedEvent, value); }
+            remove { SubtractHandler(ref this.DeletePointOfInterestRouteCompletedEvent, value); }
         }
 
         public event GetPointOfInterestRoutePointsByRouteCompletedEventHandler GetPointOfInterestRoutePointsByRouteCompleted {
-            add { CombineHandler(ref this.ceu, value); }
-            remove { SubtractHandler(ref this.ceu, value); }
+            add { CombineHandler(ref this.GetPointOfInterestRoutePointsByRouteCompletedEvent, value); }
+            remove { SubtractHandler(ref this.GetPointOfInterestRoutePointsByRouteCompletedEvent, value); }
         }
 
         public event RewritePointOfInterestRoutePointsCompletedEventHandler RewritePointOfInterestRoutePointsCompleted {
-            add { CombineHandler(ref this.cev, value); }
-            remove { SubtractHandler(ref this.cev, value); }
+            add { CombineHandler(ref this.RewritePointOfInterestRoutePointsCompletedEvent, value); }
+            remove { SubtractHandler(ref this.RewritePointOfInterestRoutePointsCompletedEvent, value); }
         }
 
         public event ReadObjectPointOfInterestRoutesCompletedEventHandler ReadObjectPointOfInterestRoutesCompleted {
-            add { CombineHandler(ref this.cew, value); }
-            remove { SubtractHandler(ref this.cew, value); }
+            add { CombineHandler(ref this.ReadObjectPointOfInterestRoutesCompletedEvent, value); }
+            remove { SubtractHandler(ref this.ReadObjectPointOfInterestRoutesCompletedEvent, value); }
         }
 
         public event UpdateObjectPointOfInterestRoutesCompletedEventHandler UpdateObjectPointOfInterestRoutesCompleted {
-            add { CombineHandler(ref this.cex, value); }
-            remove { SubtractHandler(ref this.cex, value); }
+            add { CombineHandler(ref this.UpdateObjectPointOfInterestRoutesCompletedEvent, value); }
+            remove { SubtractHandler(ref this.UpdateObjectPointOfInterestRoutesCompletedEvent, value); }
         }
 
         public event ImportAvlDataCompletedEventHandler ImportAvlDataCompleted {
-            add { CombineHandler(ref this.cey, value); }
-            remove { SubtractHandler(ref this.cey, value); }
+            add { CombineHandler(ref this.ImportAvlDataCompletedEvent, value); }
+            remove { SubtractHandler(ref this.ImportAvlDataCompletedEvent, value); }
         }
 
         public event GetClientGprsResponsesCompletedEventHandler GetClientGprsResponsesCompleted {
-            add { CombineHandler(ref this.cez, value); }
-            remove { SubtractHandler(ref this.cez, value); }
+            add { CombineHandler(ref this.GetClientGprsResponsesCompletedEvent, value); }
+            remove { SubtractHandler(ref this.GetClientGprsResponsesCompletedEvent, value); }
         }
 
         public event GetObjectGprsCommandsCompletedEventHandler GetObjectGprsCommandsCompleted {
-            add { CombineHandler(ref this.cfa, value); }
-            remove { SubtractHandler(ref this.cfa, value); }
+            add { CombineHandler(ref this.GetObjectGprsCommandsCompletedEvent, value); }
+            remove { SubtractHandler(ref this.GetObjectGprsCommandsCompletedEvent, value); }
         }
 
         public event GetClientGprsMessagesCompletedEventHandler GetClientGprsMessagesCompleted {
-            add { CombineHandler(ref this.cfb, value); }
-            remove { SubtractHandler(ref this.cfb, value); }
+            add { CombineHandler(ref this.GetClientGprsMessagesCompletedEvent, value); }
+            remove { SubtractHandler(ref this.GetClientGprsMessagesCompletedEvent, value); }
         }
 
         public event SendGprsCommandCompletedEventHandler SendGprsCommandCompleted {
-            add { CombineHandler(ref this.cfc, value); }
-            remove { SubtractHandler(ref this.cfc, value); }
+            add { CombineHandler(ref this.SendGprsCommandCompletedEvent, value); }
+            remove { SubtractHandler(ref this.SendGprsCommandCompletedEvent, value); }
         }
 
         public event GetMobileOpertorsListCompletedEventHandler GetMobileOpertorsListCompleted {
-            add { CombineHandler(ref this.cfd, value); }
-            remove { SubtractHandler(ref this.cfd, value); }
+            add { CombineHandler(ref this.GetMobileOpertorsListCompletedEvent, value); }
+            remove { SubtractHandler(ref this.GetMobileOpertorsListCompletedEvent, value); }
         }
 
         public event GetGprsCommandsCompletedEventHandler GetGprsCommandsCompleted {
-            add { CombineHandler(ref this.cfe, value); }
-            remove { SubtractHandler(ref this.cfe, value); }
+            add { CombineHandler(ref this.GetGprsCommandsCompletedEvent, value); }
+            remove { SubtractHandler(ref this.GetGprsCommandsCompletedEvent, value); }
         }
 
         public event GetLoginLocationsCompletedEventHandler GetLoginLocationsCompleted {
-            add { CombineHandler(ref this.cff, value); }
-            remove { SubtractHandler(ref this.cff, value); }
+            add { CombineHandler(ref this.GetLoginLocationsCompletedEvent, value); }
+            remove { SubtractHandler(ref this.GetLoginLocationsCompletedEvent, value); }
         }
 
         public event UpdateLoginLocationsCompletedEventHandler UpdateLoginLocationsCompleted {
-            add { CombineHandler(ref this.cfg, value); }
-            remove { SubtractHandler(ref this.cfg, value); }
+            add { CombineHandler(ref this.UpdateLoginLocationsCompletedEvent, value); }
+            remove { SubtractHandler(ref this.UpdateLoginLocationsCompletedEvent, value); }
         }
 
         #endregion

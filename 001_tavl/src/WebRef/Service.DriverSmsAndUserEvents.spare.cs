@@ -13,39 +13,39 @@ namespace tavl.WebRef {
             // The accessors store handlers in a field of their own, so each completion event keeps
             // its own invocation list. Handlers added here are not affected when another event's
             // handlers change.
-            add { cjj += value; }
+            add { ReadObjectCustomerRoutesCompletedEvent += value; }
             // Removing a handler that was never added leaves the list unchanged and does not
             // throw. Removing the last handler sets the field back to null, so whatever raises the
             // event must check for null.
-            remove { cjj -= value; }
+            remove { ReadObjectCustomerRoutesCompletedEvent -= value; }
         }
         
         /// <remarks/>
         public event UpdateObjectCustomerRoutesCompletedEventHandler UpdateObjectCustomerRoutesCompleted {
             // Adding the same handler twice puts two entries in the list, and the handler then
             // runs twice for one completion. Each removal takes out only the last matching entry.
-            add { cjk += value; }
-            remove { cjk -= value; }
+            add { UpdateObjectCustomerRoutesCompletedEvent += value; }
+            remove { UpdateObjectCustomerRoutesCompletedEvent -= value; }
         }
         
         /// <remarks/>
         public event GetPointsOfInterestCompletedEventHandler GetPointsOfInterestCompleted {
             // Adding a null handler leaves the list as it was, because combining a delegate with
             // null returns the original delegate.
-            add { cjl += value; }
-            remove { cjl -= value; }
+            add { GetPointsOfInterestCompletedEvent += value; }
+            remove { GetPointsOfInterestCompletedEvent -= value; }
         }
         
         /// <remarks/>
         public event CreatePointOfInterestCompletedEventHandler CreatePointOfInterestCompleted {
-            add { cjm += value; }
-            remove { cjm -= value; }
+            add { CreatePointOfInterestCompletedEvent += value; }
+            remove { CreatePointOfInterestCompletedEvent -= value; }
         }
         
         /// <remarks/>
         public event UpdatePointOfInterestCompletedEventHandler UpdatePointOfInterestCompleted {
-            add { cjn += value; }
-            remove { cjn -= value; }
+            add { UpdatePointOfInterestCompletedEvent += value; }
+            remove { UpdatePointOfInterestCompletedEvent -= value; }
         }
         
         /// <remarks/>
@@ -53,146 +53,146 @@ namespace tavl.WebRef {
             // Each pair of accessors must use the same field in add and remove. Otherwise a
             // caller's unsubscribe would not detach the handler, and the handler would keep
             // running.
-            add { cjo += value; }
-            remove { cjo -= value; }
+            add { GetClientDriversCompletedEvent += value; }
+            remove { GetClientDriversCompletedEvent -= value; }
         }
         
         /// <remarks/>
         public event NewClientDriverCompletedEventHandler NewClientDriverCompleted {
-            add { cjp += value; }
-            remove { cjp -= value; }
+            add { NewClientDriverCompletedEvent += value; }
+            remove { NewClientDriverCompletedEvent -= value; }
         }
         
         /// <remarks/>
         public event UpdateClientDriverCompletedEventHandler UpdateClientDriverCompleted {
-            add { cjq += value; }
-            remove { cjq -= value; }
+            add { UpdateClientDriverCompletedEvent += value; }
+            remove { UpdateClientDriverCompletedEvent -= value; }
         }
         
         /// <remarks/>
         public event DeleteClientDriverCompletedEventHandler DeleteClientDriverCompleted {
-            add { cjr += value; }
-            remove { cjr -= value; }
+            add { DeleteClientDriverCompletedEvent += value; }
+            remove { DeleteClientDriverCompletedEvent -= value; }
         }
         
         /// <remarks/>
         public event UpdateDriverGroupsCompletedEventHandler UpdateDriverGroupsCompleted {
-            add { cjs += value; }
-            remove { cjs -= value; }
+            add { UpdateDriverGroupsCompletedEvent += value; }
+            remove { UpdateDriverGroupsCompletedEvent -= value; }
         }
         
         /// <remarks/>
         public event GetObjectCommandsCompletedEventHandler GetObjectCommandsCompleted {
-            add { cjt += value; }
-            remove { cjt -= value; }
+            add { GetObjectCommandsCompletedEvent += value; }
+            remove { GetObjectCommandsCompletedEvent -= value; }
         }
         
         /// <remarks/>
         public event GetClientSmsMessagesCompletedEventHandler GetClientSmsMessagesCompleted {
             // This event and the FromId event below keep separate lists. A handler added to one is
             // not called when the other call completes.
-            add { cju += value; }
-            remove { cju -= value; }
+            add { GetClientSmsMessagesCompletedEvent += value; }
+            remove { GetClientSmsMessagesCompletedEvent -= value; }
         }
         
         /// <remarks/>
         public event GetClientSmsMessagesFromIdCompletedEventHandler GetClientSmsMessagesFromIdCompleted {
-            add { cjv += value; }
-            remove { cjv -= value; }
+            add { GetClientSmsMessagesFromIdCompletedEvent += value; }
+            remove { GetClientSmsMessagesFromIdCompletedEvent -= value; }
         }
         
         /// <remarks/>
         public event SendSMS2DriverCompletedEventHandler SendSMS2DriverCompleted {
             // The three SMS command events that follow each have their own field, so a handler
             // runs only for the call it was attached to.
-            add { cjw += value; }
-            remove { cjw -= value; }
+            add { SendSMS2DriverCompletedEvent += value; }
+            remove { SendSMS2DriverCompletedEvent -= value; }
         }
         
         /// <remarks/>
         public event SendSMSCommandCompletedEventHandler SendSMSCommandCompleted {
-            add { cjx += value; }
-            remove { cjx -= value; }
+            add { SendSMSCommandCompletedEvent += value; }
+            remove { SendSMSCommandCompletedEvent -= value; }
         }
         
         /// <remarks/>
         public event SendSMSCommandToSpecifiedSimCardCompletedEventHandler SendSMSCommandToSpecifiedSimCardCompleted {
-            add { cjy += value; }
-            remove { cjy -= value; }
+            add { SendSMSCommandToSpecifiedSimCardCompletedEvent += value; }
+            remove { SendSMSCommandToSpecifiedSimCardCompletedEvent -= value; }
         }
         
         /// <remarks/>
         public event GetSimCardInfoCompletedEventHandler GetSimCardInfoCompleted {
-            add { cjz += value; }
-            remove { cjz -= value; }
+            add { GetSimCardInfoCompletedEvent += value; }
+            remove { GetSimCardInfoCompletedEvent -= value; }
         }
         
         /// <remarks/>
         public event SendSMSCommandArrayCompletedEventHandler SendSMSCommandArrayCompleted {
-            add { cka += value; }
-            remove { cka -= value; }
+            add { SendSMSCommandArrayCompletedEvent += value; }
+            remove { SendSMSCommandArrayCompletedEvent -= value; }
         }
         
         /// <remarks/>
         public event SendInitSmsCompletedEventHandler SendInitSmsCompleted {
-            add { ckb += value; }
-            remove { ckb -= value; }
+            add { SendInitSmsCompletedEvent += value; }
+            remove { SendInitSmsCompletedEvent -= value; }
         }
         
         /// <remarks/>
         public event GetAvailablePinsCompletedEventHandler GetAvailablePinsCompleted {
-            add { ckc += value; }
-            remove { ckc -= value; }
+            add { GetAvailablePinsCompletedEvent += value; }
+            remove { GetAvailablePinsCompletedEvent -= value; }
         }
         
         /// <remarks/>
         public event GetUsersCompletedEventHandler GetUsersCompleted {
             // This event and the single-user event below use different fields. Subscribe to each
             // one separately if both results are needed.
-            add { ckd += value; }
-            remove { ckd -= value; }
+            add { GetUsersCompletedEvent += value; }
+            remove { GetUsersCompletedEvent -= value; }
         }
         
         /// <remarks/>
         public event GetUserCompletedEventHandler GetUserCompleted {
-            add { cke += value; }
-            remove { cke -= value; }
+            add { GetUserCompletedEvent += value; }
+            remove { GetUserCompletedEvent -= value; }
         }
         
         /// <remarks/>
         public event InsertUserCompletedEventHandler InsertUserCompleted {
-            add { ckf += value; }
-            remove { ckf -= value; }
+            add { InsertUserCompletedEvent += value; }
+            remove { InsertUserCompletedEvent -= value; }
         }
         
         /// <remarks/>
         public event UpdateUserCompletedEventHandler UpdateUserCompleted {
-            add { ckg += value; }
-            remove { ckg -= value; }
+            add { UpdateUserCompletedEvent += value; }
+            remove { UpdateUserCompletedEvent -= value; }
         }
         
         /// <remarks/>
         public event DeleteUserCompletedEventHandler DeleteUserCompleted {
-            add { ckh += value; }
-            remove { ckh -= value; }
+            add { DeleteUserCompletedEvent += value; }
+            remove { DeleteUserCompletedEvent -= value; }
         }
         
         /// <remarks/>
         public event UpdateUserGroupsCompletedEventHandler UpdateUserGroupsCompleted {
-            add { cki += value; }
-            remove { cki -= value; }
+            add { UpdateUserGroupsCompletedEvent += value; }
+            remove { UpdateUserGroupsCompletedEvent -= value; }
         }
         
         /// <remarks/>
         public event GetUserFeaturesCompletedEventHandler GetUserFeaturesCompleted {
-            add { ckj += value; }
-            remove { ckj -= value; }
+            add { GetUserFeaturesCompletedEvent += value; }
+            remove { GetUserFeaturesCompletedEvent -= value; }
         }
         
         /// <remarks/>
         public event EnableUserFeatureCompletedEventHandler EnableUserFeatureCompleted {
-            add { ckk += value; }
-            remove { ckk -= value; }
+            add { EnableUserFeatureCompletedEvent += value; }
+            remove { EnableUserFeatureCompletedEvent -= value; }
         }
     }
 }

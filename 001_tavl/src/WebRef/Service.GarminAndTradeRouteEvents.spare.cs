@@ -12,181 +12,181 @@ namespace tavl.WebRef {
             // Each event keeps its handlers in its own private delegate field, so a handler added
             // here is invoked only when this operation's field is raised and never for another
             // operation's completion.
-            add { chh += value; }
+            add { ReadLastServiceStatusCompletedEvent += value; }
             // Removing a handler that was never added, or passing null, leaves the list unchanged
             // and throws nothing.
-            remove { chh -= value; }
+            remove { ReadLastServiceStatusCompletedEvent -= value; }
         }
         
         /// <remarks/>
         public event InsertServiceStatusCompletedEventHandler InsertServiceStatusCompleted {
             // Adding the same handler twice puts it in the list twice, so it runs twice per
             // completion until it is removed twice.
-            add { chi += value; }
+            add { InsertServiceStatusCompletedEvent += value; }
             // When a handler occurs more than once, one removal drops only its last occurrence.
-            remove { chi -= value; }
+            remove { InsertServiceStatusCompletedEvent -= value; }
         }
         
         /// <remarks/>
         public event ReadServiceStatusTypeListCompletedEventHandler ReadServiceStatusTypeListCompleted {
             // Adding null is a no-op, because combining a delegate with null returns the original
             // list.
-            add { chj += value; }
-            remove { chj -= value; }
+            add { ReadServiceStatusTypeListCompletedEvent += value; }
+            remove { ReadServiceStatusTypeListCompletedEvent -= value; }
         }
         
         /// <remarks/>
         public event GetClientGarminMessagesCompletedEventHandler GetClientGarminMessagesCompleted {
             // The proxy holds a reference to every subscribed handler and its target. A form that
             // subscribes stays reachable as long as this proxy does, unless it unsubscribes.
-            add { chk += value; }
-            remove { chk -= value; }
+            add { GetClientGarminMessagesCompletedEvent += value; }
+            remove { GetClientGarminMessagesCompletedEvent -= value; }
         }
         
         /// <remarks/>
         public event GetClientGarminMessagesFromIdCompletedEventHandler GetClientGarminMessagesFromIdCompleted {
-            add { chl += value; }
-            remove { chl -= value; }
+            add { GetClientGarminMessagesFromIdCompletedEvent += value; }
+            remove { GetClientGarminMessagesFromIdCompletedEvent -= value; }
         }
         
         /// <remarks/>
         public event SendGarminMessageCompletedEventHandler SendGarminMessageCompleted {
             // Each add or remove builds a new delegate list and stores it back in the field. A
             // copy of the field taken before the change still sees the old set of handlers.
-            add { chm += value; }
-            remove { chm -= value; }
+            add { SendGarminMessageCompletedEvent += value; }
+            remove { SendGarminMessageCompletedEvent -= value; }
         }
         
         /// <remarks/>
         public event GetClientGarminETACompletedEventHandler GetClientGarminETACompleted {
-            add { chn += value; }
-            remove { chn -= value; }
+            add { GetClientGarminETACompletedEvent += value; }
+            remove { GetClientGarminETACompletedEvent -= value; }
         }
         
         /// <remarks/>
         public event SendGarminEtaRequestCompletedEventHandler SendGarminEtaRequestCompleted {
-            add { cho += value; }
-            remove { cho -= value; }
+            add { SendGarminEtaRequestCompletedEvent += value; }
+            remove { SendGarminEtaRequestCompletedEvent -= value; }
         }
         
         /// <remarks/>
         public event GetClientGarminDestinationsListCompletedEventHandler GetClientGarminDestinationsListCompleted {
-            add { chp += value; }
-            remove { chp -= value; }
+            add { GetClientGarminDestinationsListCompletedEvent += value; }
+            remove { GetClientGarminDestinationsListCompletedEvent -= value; }
         }
         
         /// <remarks/>
         public event SendGarminDestinationListCompletedEventHandler SendGarminDestinationListCompleted {
             // Handlers run in the order they were added.
-            add { chq += value; }
-            remove { chq -= value; }
+            add { SendGarminDestinationListCompletedEvent += value; }
+            remove { SendGarminDestinationListCompletedEvent -= value; }
         }
         
         /// <remarks/>
         public event GetClientGarminDestinationsCompletedEventHandler GetClientGarminDestinationsCompleted {
-            add { chr += value; }
-            remove { chr -= value; }
+            add { GetClientGarminDestinationsCompletedEvent += value; }
+            remove { GetClientGarminDestinationsCompletedEvent -= value; }
         }
         
         /// <remarks/>
         public event AddGarminDestinationCompletedEventHandler AddGarminDestinationCompleted {
-            add { chs += value; }
-            remove { chs -= value; }
+            add { AddGarminDestinationCompletedEvent += value; }
+            remove { AddGarminDestinationCompletedEvent -= value; }
         }
         
         /// <remarks/>
         public event DeleteGarminDestinationCompletedEventHandler DeleteGarminDestinationCompleted {
-            add { cht += value; }
-            remove { cht -= value; }
+            add { DeleteGarminDestinationCompletedEvent += value; }
+            remove { DeleteGarminDestinationCompletedEvent -= value; }
         }
         
         /// <remarks/>
         public event ChangeGarminDestinationPositionCompletedEventHandler ChangeGarminDestinationPositionCompleted {
-            add { chu += value; }
-            remove { chu -= value; }
+            add { ChangeGarminDestinationPositionCompletedEvent += value; }
+            remove { ChangeGarminDestinationPositionCompletedEvent -= value; }
         }
         
         /// <remarks/>
         public event SynchronizGarminDestinationListCompletedEventHandler SynchronizGarminDestinationListCompleted {
             // The accessors add nothing beyond the plain delegate combine and remove, so this
             // event behaves like every other completion event here.
-            add { chv += value; }
-            remove { chv -= value; }
+            add { SynchronizGarminDestinationListCompletedEvent += value; }
+            remove { SynchronizGarminDestinationListCompletedEvent -= value; }
         }
         
         /// <remarks/>
         public event UpdateGarminDestinationCompletedEventHandler UpdateGarminDestinationCompleted {
-            add { chw += value; }
-            remove { chw -= value; }
+            add { UpdateGarminDestinationCompletedEvent += value; }
+            remove { UpdateGarminDestinationCompletedEvent -= value; }
         }
         
         /// <remarks/>
         public event GetAddressFromCoordinatesCompletedEventHandler GetAddressFromCoordinatesCompleted {
-            add { chx += value; }
-            remove { chx -= value; }
+            add { GetAddressFromCoordinatesCompletedEvent += value; }
+            remove { GetAddressFromCoordinatesCompletedEvent -= value; }
         }
         
         /// <remarks/>
         public event GetPlannedActionsByObjectCompletedEventHandler GetPlannedActionsByObjectCompleted {
-            add { chy += value; }
-            remove { chy -= value; }
+            add { GetPlannedActionsByObjectCompletedEvent += value; }
+            remove { GetPlannedActionsByObjectCompletedEvent -= value; }
         }
         
         /// <remarks/>
         public event DeletePlannedActionsCompletedEventHandler DeletePlannedActionsCompleted {
-            add { chz += value; }
-            remove { chz -= value; }
+            add { DeletePlannedActionsCompletedEvent += value; }
+            remove { DeletePlannedActionsCompletedEvent -= value; }
         }
         
         /// <remarks/>
         public event CreatePlannedActionsCompletedEventHandler CreatePlannedActionsCompleted {
             // These planned-action events follow the same add and remove rules as the events
             // above.
-            add { cia += value; }
-            remove { cia -= value; }
+            add { CreatePlannedActionsCompletedEvent += value; }
+            remove { CreatePlannedActionsCompletedEvent -= value; }
         }
         
         /// <remarks/>
         public event UpdatePlannedActionsCompletedEventHandler UpdatePlannedActionsCompleted {
-            add { cib += value; }
-            remove { cib -= value; }
+            add { UpdatePlannedActionsCompletedEvent += value; }
+            remove { UpdatePlannedActionsCompletedEvent -= value; }
         }
         
         /// <remarks/>
         public event RequestAT1000DebugLogCompletedEventHandler RequestAT1000DebugLogCompleted {
-            add { cic += value; }
-            remove { cic -= value; }
+            add { RequestAT1000DebugLogCompletedEvent += value; }
+            remove { RequestAT1000DebugLogCompletedEvent -= value; }
         }
         
         /// <remarks/>
         public event ReadAT1000DebugLogCompletedEventHandler ReadAT1000DebugLogCompleted {
-            add { cid += value; }
-            remove { cid -= value; }
+            add { ReadAT1000DebugLogCompletedEvent += value; }
+            remove { ReadAT1000DebugLogCompletedEvent -= value; }
         }
         
         /// <remarks/>
         public event ReadTradeRouteCompletedEventHandler ReadTradeRouteCompleted {
             // These trade-route events follow the same add and remove rules as the events above.
-            add { cie += value; }
-            remove { cie -= value; }
+            add { ReadTradeRouteCompletedEvent += value; }
+            remove { ReadTradeRouteCompletedEvent -= value; }
         }
         
         /// <remarks/>
         public event UpdateTradeRouteCompletedEventHandler UpdateTradeRouteCompleted {
-            add { cif += value; }
-            remove { cif -= value; }
+            add { UpdateTradeRouteCompletedEvent += value; }
+            remove { UpdateTradeRouteCompletedEvent -= value; }
         }
         
         /// <remarks/>
         public event InsertTradeRouteCompletedEventHandler InsertTradeRouteCompleted {
-            add { cig += value; }
-            remove { cig -= value; }
+            add { InsertTradeRouteCompletedEvent += value; }
+            remove { InsertTradeRouteCompletedEvent -= value; }
         }
         
         /// <remarks/>
         public event DeleteTradeRouteCompletedEventHandler DeleteTradeRouteCompleted {
-            add { cih += value; }
-            remove { cih -= value; }
+            add { DeleteTradeRouteCompletedEvent += value; }
+            remove { DeleteTradeRouteCompletedEvent -= value; }
         }
     }
 }

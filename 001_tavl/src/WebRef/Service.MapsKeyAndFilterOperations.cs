@@ -108,30 +108,30 @@ public partial class Service : SoapHttpClientProtocol
     {
         // With no handler subscribed the completion is dropped, and any error or cancellation goes
         // unreported.
-        if (this.cpc != null)
+        if (this.GetGoogleMapsCommonKeyCompletedEvent != null)
         {
             InvokeCompletedEventArgs args = (InvokeCompletedEventArgs) arg;
             // Results, error, cancellation flag and user state pass through unchanged into the
             // typed event arguments.
-            this.cpc(this, new GetGoogleMapsCommonKeyCompletedEventArgs(args.Results, args.Error, args.Cancelled, args.UserState));
+            this.GetGoogleMapsCommonKeyCompletedEvent(this, new GetGoogleMapsCommonKeyCompletedEventArgs(args.Results, args.Error, args.Cancelled, args.UserState));
         }
     }
 
     private void OnGetMessagesByInputTypesOperationCompleted(object arg)
     {
-        if (this.cpd != null)
+        if (this.GetMessagesByInputTypesCompletedEvent != null)
         {
             InvokeCompletedEventArgs args = (InvokeCompletedEventArgs) arg;
-            this.cpd(this, new GetMessagesByInputTypesCompletedEventArgs(args.Results, args.Error, args.Cancelled, args.UserState));
+            this.GetMessagesByInputTypesCompletedEvent(this, new GetMessagesByInputTypesCompletedEventArgs(args.Results, args.Error, args.Cancelled, args.UserState));
         }
     }
 
     private void OnGetObjectsFilterLessDataOperationCompleted(object arg)
     {
-        if (this.cpb != null)
+        if (this.GetObjectsFilterLessDataCompletedEvent != null)
         {
             InvokeCompletedEventArgs args = (InvokeCompletedEventArgs) arg;
-            this.cpb(this, new GetObjectsFilterLessDataCompletedEventArgs(args.Results, args.Error, args.Cancelled, args.UserState));
+            this.GetObjectsFilterLessDataCompletedEvent(this, new GetObjectsFilterLessDataCompletedEventArgs(args.Results, args.Error, args.Cancelled, args.UserState));
         }
     }
 

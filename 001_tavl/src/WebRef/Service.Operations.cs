@@ -851,9 +851,9 @@ namespace tavl.WebRef {
         }
         
         private void OnGetClientGprsMessagesOperationCompleted(object arg) {
-            if ((this.cfb != null)) {
+            if ((this.GetClientGprsMessagesCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.cfb(this, new GetClientGprsMessagesCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GetClientGprsMessagesCompletedEvent(this, new GetClientGprsMessagesCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -886,9 +886,9 @@ namespace tavl.WebRef {
         }
         
         private void OnGetClientGprsResponsesOperationCompleted(object arg) {
-            if ((this.cez != null)) {
+            if ((this.GetClientGprsResponsesCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.cez(this, new GetClientGprsResponsesCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GetClientGprsResponsesCompletedEvent(this, new GetClientGprsResponsesCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -1465,9 +1465,9 @@ namespace tavl.WebRef {
         }
         
         private void OnGetGprsCommandsOperationCompleted(object arg) {
-            if ((this.cfe != null)) {
+            if ((this.GetGprsCommandsCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.cfe(this, new GetGprsCommandsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GetGprsCommandsCompletedEvent(this, new GetGprsCommandsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -1842,9 +1842,9 @@ namespace tavl.WebRef {
         }
         
         private void OnImportAvlDataOperationCompleted(object arg) {
-            if ((this.cey != null)) {
+            if ((this.ImportAvlDataCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.cey(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ImportAvlDataCompletedEvent(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -2946,9 +2946,9 @@ namespace tavl.WebRef {
         }
         
         private void OnRewritePointOfInterestRoutePointsOperationCompleted(object arg) {
-            if ((this.cev != null)) {
+            if ((this.RewritePointOfInterestRoutePointsCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.cev(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.RewritePointOfInterestRoutePointsCompletedEvent(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
     }

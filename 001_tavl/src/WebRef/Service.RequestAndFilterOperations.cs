@@ -137,9 +137,9 @@ namespace tavl.WebRef {
         }
         
         private void OnGetClientLastRequestOperationCompleted(object arg) {
-            if ((this.coo != null)) {
+            if ((this.GetClientLastRequestCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs args = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.coo(this, new GetClientLastRequestCompletedEventArgs(args.Results, args.Error, args.Cancelled, args.UserState));
+                this.GetClientLastRequestCompletedEvent(this, new GetClientLastRequestCompletedEventArgs(args.Results, args.Error, args.Cancelled, args.UserState));
             }
         }
         
@@ -170,9 +170,9 @@ namespace tavl.WebRef {
         }
         
         private void OnGetClientLastRequestByObjOperationCompleted(object arg) {
-            if ((this.cop != null)) {
+            if ((this.GetClientLastRequestByObjCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs args = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.cop(this, new GetClientLastRequestByObjCompletedEventArgs(args.Results, args.Error, args.Cancelled, args.UserState));
+                this.GetClientLastRequestByObjCompletedEvent(this, new GetClientLastRequestByObjCompletedEventArgs(args.Results, args.Error, args.Cancelled, args.UserState));
             }
         }
         
@@ -203,9 +203,9 @@ namespace tavl.WebRef {
         }
         
         private void OnSendRequestCommandOperationCompleted(object arg) {
-            if ((this.coq != null)) {
+            if ((this.SendRequestCommandCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs args = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.coq(this, new SendRequestCommandCompletedEventArgs(args.Results, args.Error, args.Cancelled, args.UserState));
+                this.SendRequestCommandCompletedEvent(this, new SendRequestCommandCompletedEventArgs(args.Results, args.Error, args.Cancelled, args.UserState));
             }
         }
         
@@ -238,9 +238,9 @@ namespace tavl.WebRef {
         }
         
         private void OnSendSpecifiedRequestCommandOperationCompleted(object arg) {
-            if ((this.cor != null)) {
+            if ((this.SendSpecifiedRequestCommandCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs args = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.cor(this, new SendSpecifiedRequestCommandCompletedEventArgs(args.Results, args.Error, args.Cancelled, args.UserState));
+                this.SendSpecifiedRequestCommandCompletedEvent(this, new SendSpecifiedRequestCommandCompletedEventArgs(args.Results, args.Error, args.Cancelled, args.UserState));
             }
         }
         
@@ -273,9 +273,9 @@ namespace tavl.WebRef {
         }
         
         private void OnSendSpecifiedRequestCommandsOperationCompleted(object arg) {
-            if ((this.cos != null)) {
+            if ((this.SendSpecifiedRequestCommandsCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs args = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.cos(this, new SendSpecifiedRequestCommandsCompletedEventArgs(args.Results, args.Error, args.Cancelled, args.UserState));
+                this.SendSpecifiedRequestCommandsCompletedEvent(this, new SendSpecifiedRequestCommandsCompletedEventArgs(args.Results, args.Error, args.Cancelled, args.UserState));
             }
         }
         
@@ -308,9 +308,9 @@ namespace tavl.WebRef {
         }
         
         private void OnGetParametersOperationCompleted(object arg) {
-            if ((this.cot != null)) {
+            if ((this.GetParametersCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs args = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.cot(this, new GetParametersCompletedEventArgs(args.Results, args.Error, args.Cancelled, args.UserState));
+                this.GetParametersCompletedEvent(this, new GetParametersCompletedEventArgs(args.Results, args.Error, args.Cancelled, args.UserState));
             }
         }
         
@@ -341,9 +341,9 @@ namespace tavl.WebRef {
         }
         
         private void OnSaveParametersOperationCompleted(object arg) {
-            if ((this.cou != null)) {
+            if ((this.SaveParametersCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs args = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.cou(this, new SaveParametersCompletedEventArgs(args.Results, args.Error, args.Cancelled, args.UserState));
+                this.SaveParametersCompletedEvent(this, new SaveParametersCompletedEventArgs(args.Results, args.Error, args.Cancelled, args.UserState));
             }
         }
         
@@ -372,9 +372,9 @@ namespace tavl.WebRef {
         }
         
         private void OnGetObjectInfoOperationCompleted(object arg) {
-            if ((this.cov != null)) {
+            if ((this.GetObjectInfoCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs args = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.cov(this, new GetObjectInfoCompletedEventArgs(args.Results, args.Error, args.Cancelled, args.UserState));
+                this.GetObjectInfoCompletedEvent(this, new GetObjectInfoCompletedEventArgs(args.Results, args.Error, args.Cancelled, args.UserState));
             }
         }
         
@@ -405,9 +405,9 @@ namespace tavl.WebRef {
         }
         
         private void OnGetDriverInfoOperationCompleted(object arg) {
-            if ((this.cow != null)) {
+            if ((this.GetDriverInfoCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs args = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.cow(this, new GetDriverInfoCompletedEventArgs(args.Results, args.Error, args.Cancelled, args.UserState));
+                this.GetDriverInfoCompletedEvent(this, new GetDriverInfoCompletedEventArgs(args.Results, args.Error, args.Cancelled, args.UserState));
             }
         }
         
@@ -434,9 +434,9 @@ namespace tavl.WebRef {
         }
         
         private void OnGetSmsCommandsOperationCompleted(object arg) {
-            if ((this.cox != null)) {
+            if ((this.GetSmsCommandsCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs args = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.cox(this, new GetSmsCommandsCompletedEventArgs(args.Results, args.Error, args.Cancelled, args.UserState));
+                this.GetSmsCommandsCompletedEvent(this, new GetSmsCommandsCompletedEventArgs(args.Results, args.Error, args.Cancelled, args.UserState));
             }
         }
         
@@ -471,9 +471,9 @@ namespace tavl.WebRef {
         }
         
         private void OnGetObjectsFilterNoDataOperationCompleted(object arg) {
-            if ((this.coy != null)) {
+            if ((this.GetObjectsFilterNoDataCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs args = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.coy(this, new GetObjectsFilterNoDataCompletedEventArgs(args.Results, args.Error, args.Cancelled, args.UserState));
+                this.GetObjectsFilterNoDataCompletedEvent(this, new GetObjectsFilterNoDataCompletedEventArgs(args.Results, args.Error, args.Cancelled, args.UserState));
             }
         }
         
@@ -510,9 +510,9 @@ namespace tavl.WebRef {
         }
         
         private void OnGetObjectsByLastRecordInPeriodOfTimeOperationCompleted(object arg) {
-            if ((this.coz != null)) {
+            if ((this.GetObjectsByLastRecordInPeriodOfTimeCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs args = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.coz(this, new GetObjectsByLastRecordInPeriodOfTimeCompletedEventArgs(args.Results, args.Error, args.Cancelled, args.UserState));
+                this.GetObjectsByLastRecordInPeriodOfTimeCompletedEvent(this, new GetObjectsByLastRecordInPeriodOfTimeCompletedEventArgs(args.Results, args.Error, args.Cancelled, args.UserState));
             }
         }
         
@@ -549,9 +549,9 @@ namespace tavl.WebRef {
         }
         
         private void OnGetObjectsFilterNoSmsOperationCompleted(object arg) {
-            if ((this.cpa != null)) {
+            if ((this.GetObjectsFilterNoSmsCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs args = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.cpa(this, new GetObjectsFilterNoSmsCompletedEventArgs(args.Results, args.Error, args.Cancelled, args.UserState));
+                this.GetObjectsFilterNoSmsCompletedEvent(this, new GetObjectsFilterNoSmsCompletedEventArgs(args.Results, args.Error, args.Cancelled, args.UserState));
             }
         }
     }

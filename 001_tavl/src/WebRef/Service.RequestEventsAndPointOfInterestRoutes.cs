@@ -18,7 +18,7 @@ namespace tavl.WebRef {
         /// </summary>
         public event GetClientLastRequestCompletedEventHandler GetClientLastRequestCompleted {
             add {
-                GetClientLastRequestCompletedEventHandler handler = this.coo;
+                GetClientLastRequestCompletedEventHandler handler = this.GetClientLastRequestCompletedEvent;
                 GetClientLastRequestCompletedEventHandler handler2;
                 // The loop ends only when CompareExchange returns the same reference that was read
                 // in this pass, which means the swap took effect. The casts to object force a
@@ -30,13 +30,13 @@ namespace tavl.WebRef {
                     // the first subscriber needs no special case. Adding the same handler twice
                     // puts it in the list twice, and it is then called twice.
                     GetClientLastRequestCompletedEventHandler value2 = (GetClientLastRequestCompletedEventHandler)System.Delegate.Combine(handler2, value);
-                    handler = System.Threading.Interlocked.CompareExchange(ref this.coo, value2, handler2);
+                    handler = System.Threading.Interlocked.CompareExchange(ref this.GetClientLastRequestCompletedEvent, value2, handler2);
                 } while ((object)handler != (object)handler2);
             }
             // Removal mirrors the add loop, so a concurrent add and remove cannot overwrite each
             // other's result.
             remove {
-                GetClientLastRequestCompletedEventHandler handler = this.coo;
+                GetClientLastRequestCompletedEventHandler handler = this.GetClientLastRequestCompletedEvent;
                 GetClientLastRequestCompletedEventHandler handler2;
                 do {
                     handler2 = handler;
@@ -45,352 +45,352 @@ namespace tavl.WebRef {
                     // Removing the last handler yields null, and the raising methods below treat a
                     // null field as no subscribers.
                     GetClientLastRequestCompletedEventHandler value2 = (GetClientLastRequestCompletedEventHandler)System.Delegate.Remove(handler2, value);
-                    handler = System.Threading.Interlocked.CompareExchange(ref this.coo, value2, handler2);
+                    handler = System.Threading.Interlocked.CompareExchange(ref this.GetClientLastRequestCompletedEvent, value2, handler2);
                 } while ((object)handler != (object)handler2);
             }
         }
         /// <summary>
-        /// Same compare-and-swap subscription pattern as above, backing field cop.
+        /// Same compare-and-swap subscription pattern as above, backing field GetClientLastRequestByObjCompletedEvent.
         /// </summary>
         public event GetClientLastRequestByObjCompletedEventHandler GetClientLastRequestByObjCompleted {
             add {
-                GetClientLastRequestByObjCompletedEventHandler handler = cop;
+                GetClientLastRequestByObjCompletedEventHandler handler = GetClientLastRequestByObjCompletedEvent;
                 GetClientLastRequestByObjCompletedEventHandler handler2;
                 do {
                     handler2 = handler;
                     GetClientLastRequestByObjCompletedEventHandler value2 = (GetClientLastRequestByObjCompletedEventHandler)System.Delegate.Combine(handler2, value);
-                    handler = System.Threading.Interlocked.CompareExchange(ref cop, value2, handler2);
+                    handler = System.Threading.Interlocked.CompareExchange(ref GetClientLastRequestByObjCompletedEvent, value2, handler2);
                 } while ((object)handler != (object)handler2);
             }
             remove {
-                GetClientLastRequestByObjCompletedEventHandler handler = cop;
+                GetClientLastRequestByObjCompletedEventHandler handler = GetClientLastRequestByObjCompletedEvent;
                 GetClientLastRequestByObjCompletedEventHandler handler2;
                 do {
                     handler2 = handler;
                     GetClientLastRequestByObjCompletedEventHandler value2 = (GetClientLastRequestByObjCompletedEventHandler)System.Delegate.Remove(handler2, value);
-                    handler = System.Threading.Interlocked.CompareExchange(ref cop, value2, handler2);
+                    handler = System.Threading.Interlocked.CompareExchange(ref GetClientLastRequestByObjCompletedEvent, value2, handler2);
                 } while ((object)handler != (object)handler2);
             }
         }
         /// <summary>
-        /// Same compare-and-swap subscription pattern, backing field coq.
+        /// Same compare-and-swap subscription pattern, backing field SendRequestCommandCompletedEvent.
         /// </summary>
         public event SendRequestCommandCompletedEventHandler SendRequestCommandCompleted {
             add {
-                SendRequestCommandCompletedEventHandler handler = coq;
+                SendRequestCommandCompletedEventHandler handler = SendRequestCommandCompletedEvent;
                 SendRequestCommandCompletedEventHandler handler2;
                 do {
                     handler2 = handler;
                     SendRequestCommandCompletedEventHandler value2 = (SendRequestCommandCompletedEventHandler)System.Delegate.Combine(handler2, value);
-                    handler = System.Threading.Interlocked.CompareExchange(ref coq, value2, handler2);
+                    handler = System.Threading.Interlocked.CompareExchange(ref SendRequestCommandCompletedEvent, value2, handler2);
                 } while ((object)handler != (object)handler2);
             }
             remove {
-                SendRequestCommandCompletedEventHandler handler = coq;
+                SendRequestCommandCompletedEventHandler handler = SendRequestCommandCompletedEvent;
                 SendRequestCommandCompletedEventHandler handler2;
                 do {
                     handler2 = handler;
                     SendRequestCommandCompletedEventHandler value2 = (SendRequestCommandCompletedEventHandler)System.Delegate.Remove(handler2, value);
-                    handler = System.Threading.Interlocked.CompareExchange(ref coq, value2, handler2);
+                    handler = System.Threading.Interlocked.CompareExchange(ref SendRequestCommandCompletedEvent, value2, handler2);
                 } while ((object)handler != (object)handler2);
             }
         }
         /// <summary>
-        /// Same compare-and-swap subscription pattern, backing field cor.
+        /// Same compare-and-swap subscription pattern, backing field SendSpecifiedRequestCommandCompletedEvent.
         /// </summary>
         public event SendSpecifiedRequestCommandCompletedEventHandler SendSpecifiedRequestCommandCompleted {
             add {
-                SendSpecifiedRequestCommandCompletedEventHandler handler = cor;
+                SendSpecifiedRequestCommandCompletedEventHandler handler = SendSpecifiedRequestCommandCompletedEvent;
                 SendSpecifiedRequestCommandCompletedEventHandler handler2;
                 do {
                     handler2 = handler;
                     SendSpecifiedRequestCommandCompletedEventHandler value2 = (SendSpecifiedRequestCommandCompletedEventHandler)System.Delegate.Combine(handler2, value);
-                    handler = System.Threading.Interlocked.CompareExchange(ref cor, value2, handler2);
+                    handler = System.Threading.Interlocked.CompareExchange(ref SendSpecifiedRequestCommandCompletedEvent, value2, handler2);
                 } while ((object)handler != (object)handler2);
             }
             remove {
-                SendSpecifiedRequestCommandCompletedEventHandler handler = cor;
+                SendSpecifiedRequestCommandCompletedEventHandler handler = SendSpecifiedRequestCommandCompletedEvent;
                 SendSpecifiedRequestCommandCompletedEventHandler handler2;
                 do {
                     handler2 = handler;
                     SendSpecifiedRequestCommandCompletedEventHandler value2 = (SendSpecifiedRequestCommandCompletedEventHandler)System.Delegate.Remove(handler2, value);
-                    handler = System.Threading.Interlocked.CompareExchange(ref cor, value2, handler2);
+                    handler = System.Threading.Interlocked.CompareExchange(ref SendSpecifiedRequestCommandCompletedEvent, value2, handler2);
                 } while ((object)handler != (object)handler2);
             }
         }
         /// <summary>
-        /// Same compare-and-swap subscription pattern, backing field cos.
+        /// Same compare-and-swap subscription pattern, backing field SendSpecifiedRequestCommandsCompletedEvent.
         /// </summary>
         public event SendSpecifiedRequestCommandsCompletedEventHandler SendSpecifiedRequestCommandsCompleted {
             add {
-                SendSpecifiedRequestCommandsCompletedEventHandler handler = cos;
+                SendSpecifiedRequestCommandsCompletedEventHandler handler = SendSpecifiedRequestCommandsCompletedEvent;
                 SendSpecifiedRequestCommandsCompletedEventHandler handler2;
                 do {
                     handler2 = handler;
                     SendSpecifiedRequestCommandsCompletedEventHandler value2 = (SendSpecifiedRequestCommandsCompletedEventHandler)System.Delegate.Combine(handler2, value);
-                    handler = System.Threading.Interlocked.CompareExchange(ref cos, value2, handler2);
+                    handler = System.Threading.Interlocked.CompareExchange(ref SendSpecifiedRequestCommandsCompletedEvent, value2, handler2);
                 } while ((object)handler != (object)handler2);
             }
             remove {
-                SendSpecifiedRequestCommandsCompletedEventHandler handler = cos;
+                SendSpecifiedRequestCommandsCompletedEventHandler handler = SendSpecifiedRequestCommandsCompletedEvent;
                 SendSpecifiedRequestCommandsCompletedEventHandler handler2;
                 do {
                     handler2 = handler;
                     SendSpecifiedRequestCommandsCompletedEventHandler value2 = (SendSpecifiedRequestCommandsCompletedEventHandler)System.Delegate.Remove(handler2, value);
-                    handler = System.Threading.Interlocked.CompareExchange(ref cos, value2, handler2);
+                    handler = System.Threading.Interlocked.CompareExchange(ref SendSpecifiedRequestCommandsCompletedEvent, value2, handler2);
                 } while ((object)handler != (object)handler2);
             }
         }
         /// <summary>
-        /// Same compare-and-swap subscription pattern, backing field cot.
+        /// Same compare-and-swap subscription pattern, backing field GetParametersCompletedEvent.
         /// </summary>
         public event GetParametersCompletedEventHandler GetParametersCompleted {
             add {
-                GetParametersCompletedEventHandler handler = cot;
+                GetParametersCompletedEventHandler handler = GetParametersCompletedEvent;
                 GetParametersCompletedEventHandler handler2;
                 do {
                     handler2 = handler;
                     GetParametersCompletedEventHandler value2 = (GetParametersCompletedEventHandler)System.Delegate.Combine(handler2, value);
-                    handler = System.Threading.Interlocked.CompareExchange(ref cot, value2, handler2);
+                    handler = System.Threading.Interlocked.CompareExchange(ref GetParametersCompletedEvent, value2, handler2);
                 } while ((object)handler != (object)handler2);
             }
             remove {
-                GetParametersCompletedEventHandler handler = cot;
+                GetParametersCompletedEventHandler handler = GetParametersCompletedEvent;
                 GetParametersCompletedEventHandler handler2;
                 do {
                     handler2 = handler;
                     GetParametersCompletedEventHandler value2 = (GetParametersCompletedEventHandler)System.Delegate.Remove(handler2, value);
-                    handler = System.Threading.Interlocked.CompareExchange(ref cot, value2, handler2);
+                    handler = System.Threading.Interlocked.CompareExchange(ref GetParametersCompletedEvent, value2, handler2);
                 } while ((object)handler != (object)handler2);
             }
         }
         /// <summary>
-        /// Same compare-and-swap subscription pattern, backing field cou.
+        /// Same compare-and-swap subscription pattern, backing field SaveParametersCompletedEvent.
         /// </summary>
         public event SaveParametersCompletedEventHandler SaveParametersCompleted {
             add {
-                SaveParametersCompletedEventHandler handler = cou;
+                SaveParametersCompletedEventHandler handler = SaveParametersCompletedEvent;
                 SaveParametersCompletedEventHandler handler2;
                 do {
                     handler2 = handler;
                     SaveParametersCompletedEventHandler value2 = (SaveParametersCompletedEventHandler)System.Delegate.Combine(handler2, value);
-                    handler = System.Threading.Interlocked.CompareExchange(ref cou, value2, handler2);
+                    handler = System.Threading.Interlocked.CompareExchange(ref SaveParametersCompletedEvent, value2, handler2);
                 } while ((object)handler != (object)handler2);
             }
             remove {
-                SaveParametersCompletedEventHandler handler = cou;
+                SaveParametersCompletedEventHandler handler = SaveParametersCompletedEvent;
                 SaveParametersCompletedEventHandler handler2;
                 do {
                     handler2 = handler;
                     SaveParametersCompletedEventHandler value2 = (SaveParametersCompletedEventHandler)System.Delegate.Remove(handler2, value);
-                    handler = System.Threading.Interlocked.CompareExchange(ref cou, value2, handler2);
+                    handler = System.Threading.Interlocked.CompareExchange(ref SaveParametersCompletedEvent, value2, handler2);
                 } while ((object)handler != (object)handler2);
             }
         }
         /// <summary>
-        /// Same compare-and-swap subscription pattern, backing field cov.
+        /// Same compare-and-swap subscription pattern, backing field GetObjectInfoCompletedEvent.
         /// </summary>
         public event GetObjectInfoCompletedEventHandler GetObjectInfoCompleted {
             add {
-                GetObjectInfoCompletedEventHandler handler = cov;
+                GetObjectInfoCompletedEventHandler handler = GetObjectInfoCompletedEvent;
                 GetObjectInfoCompletedEventHandler handler2;
                 do {
                     handler2 = handler;
                     GetObjectInfoCompletedEventHandler value2 = (GetObjectInfoCompletedEventHandler)System.Delegate.Combine(handler2, value);
-                    handler = System.Threading.Interlocked.CompareExchange(ref cov, value2, handler2);
+                    handler = System.Threading.Interlocked.CompareExchange(ref GetObjectInfoCompletedEvent, value2, handler2);
                 } while ((object)handler != (object)handler2);
             }
             remove {
-                GetObjectInfoCompletedEventHandler handler = cov;
+                GetObjectInfoCompletedEventHandler handler = GetObjectInfoCompletedEvent;
                 GetObjectInfoCompletedEventHandler handler2;
                 do {
                     handler2 = handler;
                     GetObjectInfoCompletedEventHandler value2 = (GetObjectInfoCompletedEventHandler)System.Delegate.Remove(handler2, value);
-                    handler = System.Threading.Interlocked.CompareExchange(ref cov, value2, handler2);
+                    handler = System.Threading.Interlocked.CompareExchange(ref GetObjectInfoCompletedEvent, value2, handler2);
                 } while ((object)handler != (object)handler2);
             }
         }
         /// <summary>
-        /// Same compare-and-swap subscription pattern, backing field cow.
+        /// Same compare-and-swap subscription pattern, backing field GetDriverInfoCompletedEvent.
         /// </summary>
         public event GetDriverInfoCompletedEventHandler GetDriverInfoCompleted {
             add {
-                GetDriverInfoCompletedEventHandler handler = cow;
+                GetDriverInfoCompletedEventHandler handler = GetDriverInfoCompletedEvent;
                 GetDriverInfoCompletedEventHandler handler2;
                 do {
                     handler2 = handler;
                     GetDriverInfoCompletedEventHandler value2 = (GetDriverInfoCompletedEventHandler)System.Delegate.Combine(handler2, value);
-                    handler = System.Threading.Interlocked.CompareExchange(ref cow, value2, handler2);
+                    handler = System.Threading.Interlocked.CompareExchange(ref GetDriverInfoCompletedEvent, value2, handler2);
                 } while ((object)handler != (object)handler2);
             }
             remove {
-                GetDriverInfoCompletedEventHandler handler = cow;
+                GetDriverInfoCompletedEventHandler handler = GetDriverInfoCompletedEvent;
                 GetDriverInfoCompletedEventHandler handler2;
                 do {
                     handler2 = handler;
                     GetDriverInfoCompletedEventHandler value2 = (GetDriverInfoCompletedEventHandler)System.Delegate.Remove(handler2, value);
-                    handler = System.Threading.Interlocked.CompareExchange(ref cow, value2, handler2);
+                    handler = System.Threading.Interlocked.CompareExchange(ref GetDriverInfoCompletedEvent, value2, handler2);
                 } while ((object)handler != (object)handler2);
             }
         }
         /// <summary>
-        /// Same compare-and-swap subscription pattern, backing field cox.
+        /// Same compare-and-swap subscription pattern, backing field GetSmsCommandsCompletedEvent.
         /// </summary>
         public event GetSmsCommandsCompletedEventHandler GetSmsCommandsCompleted {
             add {
-                GetSmsCommandsCompletedEventHandler handler = cox;
+                GetSmsCommandsCompletedEventHandler handler = GetSmsCommandsCompletedEvent;
                 GetSmsCommandsCompletedEventHandler handler2;
                 do {
                     handler2 = handler;
                     GetSmsCommandsCompletedEventHandler value2 = (GetSmsCommandsCompletedEventHandler)System.Delegate.Combine(handler2, value);
-                    handler = System.Threading.Interlocked.CompareExchange(ref cox, value2, handler2);
+                    handler = System.Threading.Interlocked.CompareExchange(ref GetSmsCommandsCompletedEvent, value2, handler2);
                 } while ((object)handler != (object)handler2);
             }
             remove {
-                GetSmsCommandsCompletedEventHandler handler = cox;
+                GetSmsCommandsCompletedEventHandler handler = GetSmsCommandsCompletedEvent;
                 GetSmsCommandsCompletedEventHandler handler2;
                 do {
                     handler2 = handler;
                     GetSmsCommandsCompletedEventHandler value2 = (GetSmsCommandsCompletedEventHandler)System.Delegate.Remove(handler2, value);
-                    handler = System.Threading.Interlocked.CompareExchange(ref cox, value2, handler2);
+                    handler = System.Threading.Interlocked.CompareExchange(ref GetSmsCommandsCompletedEvent, value2, handler2);
                 } while ((object)handler != (object)handler2);
             }
         }
         /// <summary>
-        /// Same compare-and-swap subscription pattern, backing field coy.
+        /// Same compare-and-swap subscription pattern, backing field GetObjectsFilterNoDataCompletedEvent.
         /// </summary>
         public event GetObjectsFilterNoDataCompletedEventHandler GetObjectsFilterNoDataCompleted {
             add {
-                GetObjectsFilterNoDataCompletedEventHandler handler = coy;
+                GetObjectsFilterNoDataCompletedEventHandler handler = GetObjectsFilterNoDataCompletedEvent;
                 GetObjectsFilterNoDataCompletedEventHandler handler2;
                 do {
                     handler2 = handler;
                     GetObjectsFilterNoDataCompletedEventHandler value2 = (GetObjectsFilterNoDataCompletedEventHandler)System.Delegate.Combine(handler2, value);
-                    handler = System.Threading.Interlocked.CompareExchange(ref coy, value2, handler2);
+                    handler = System.Threading.Interlocked.CompareExchange(ref GetObjectsFilterNoDataCompletedEvent, value2, handler2);
                 } while ((object)handler != (object)handler2);
             }
             remove {
-                GetObjectsFilterNoDataCompletedEventHandler handler = coy;
+                GetObjectsFilterNoDataCompletedEventHandler handler = GetObjectsFilterNoDataCompletedEvent;
                 GetObjectsFilterNoDataCompletedEventHandler handler2;
                 do {
                     handler2 = handler;
                     GetObjectsFilterNoDataCompletedEventHandler value2 = (GetObjectsFilterNoDataCompletedEventHandler)System.Delegate.Remove(handler2, value);
-                    handler = System.Threading.Interlocked.CompareExchange(ref coy, value2, handler2);
+                    handler = System.Threading.Interlocked.CompareExchange(ref GetObjectsFilterNoDataCompletedEvent, value2, handler2);
                 } while ((object)handler != (object)handler2);
             }
         }
         /// <summary>
-        /// Same compare-and-swap subscription pattern, backing field coz.
+        /// Same compare-and-swap subscription pattern, backing field GetObjectsByLastRecordInPeriodOfTimeCompletedEvent.
         /// </summary>
         public event GetObjectsByLastRecordInPeriodOfTimeCompletedEventHandler GetObjectsByLastRecordInPeriodOfTimeCompleted {
             add {
-                GetObjectsByLastRecordInPeriodOfTimeCompletedEventHandler handler = coz;
+                GetObjectsByLastRecordInPeriodOfTimeCompletedEventHandler handler = GetObjectsByLastRecordInPeriodOfTimeCompletedEvent;
                 GetObjectsByLastRecordInPeriodOfTimeCompletedEventHandler handler2;
                 do {
                     handler2 = handler;
                     GetObjectsByLastRecordInPeriodOfTimeCompletedEventHandler value2 = (GetObjectsByLastRecordInPeriodOfTimeCompletedEventHandler)System.Delegate.Combine(handler2, value);
-                    handler = System.Threading.Interlocked.CompareExchange(ref coz, value2, handler2);
+                    handler = System.Threading.Interlocked.CompareExchange(ref GetObjectsByLastRecordInPeriodOfTimeCompletedEvent, value2, handler2);
                 } while ((object)handler != (object)handler2);
             }
             remove {
-                GetObjectsByLastRecordInPeriodOfTimeCompletedEventHandler handler = coz;
+                GetObjectsByLastRecordInPeriodOfTimeCompletedEventHandler handler = GetObjectsByLastRecordInPeriodOfTimeCompletedEvent;
                 GetObjectsByLastRecordInPeriodOfTimeCompletedEventHandler handler2;
                 do {
                     handler2 = handler;
                     GetObjectsByLastRecordInPeriodOfTimeCompletedEventHandler value2 = (GetObjectsByLastRecordInPeriodOfTimeCompletedEventHandler)System.Delegate.Remove(handler2, value);
-                    handler = System.Threading.Interlocked.CompareExchange(ref coz, value2, handler2);
+                    handler = System.Threading.Interlocked.CompareExchange(ref GetObjectsByLastRecordInPeriodOfTimeCompletedEvent, value2, handler2);
                 } while ((object)handler != (object)handler2);
             }
         }
         /// <summary>
-        /// Same compare-and-swap subscription pattern, backing field cpa.
+        /// Same compare-and-swap subscription pattern, backing field GetObjectsFilterNoSmsCompletedEvent.
         /// </summary>
         public event GetObjectsFilterNoSmsCompletedEventHandler GetObjectsFilterNoSmsCompleted {
             add {
-                GetObjectsFilterNoSmsCompletedEventHandler handler = cpa;
+                GetObjectsFilterNoSmsCompletedEventHandler handler = GetObjectsFilterNoSmsCompletedEvent;
                 GetObjectsFilterNoSmsCompletedEventHandler handler2;
                 do {
                     handler2 = handler;
                     GetObjectsFilterNoSmsCompletedEventHandler value2 = (GetObjectsFilterNoSmsCompletedEventHandler)System.Delegate.Combine(handler2, value);
-                    handler = System.Threading.Interlocked.CompareExchange(ref cpa, value2, handler2);
+                    handler = System.Threading.Interlocked.CompareExchange(ref GetObjectsFilterNoSmsCompletedEvent, value2, handler2);
                 } while ((object)handler != (object)handler2);
             }
             remove {
-                GetObjectsFilterNoSmsCompletedEventHandler handler = cpa;
+                GetObjectsFilterNoSmsCompletedEventHandler handler = GetObjectsFilterNoSmsCompletedEvent;
                 GetObjectsFilterNoSmsCompletedEventHandler handler2;
                 do {
                     handler2 = handler;
                     GetObjectsFilterNoSmsCompletedEventHandler value2 = (GetObjectsFilterNoSmsCompletedEventHandler)System.Delegate.Remove(handler2, value);
-                    handler = System.Threading.Interlocked.CompareExchange(ref cpa, value2, handler2);
+                    handler = System.Threading.Interlocked.CompareExchange(ref GetObjectsFilterNoSmsCompletedEvent, value2, handler2);
                 } while ((object)handler != (object)handler2);
             }
         }
         /// <summary>
-        /// Same compare-and-swap subscription pattern, backing field cpb.
+        /// Same compare-and-swap subscription pattern, backing field GetObjectsFilterLessDataCompletedEvent.
         /// </summary>
         public event GetObjectsFilterLessDataCompletedEventHandler GetObjectsFilterLessDataCompleted {
             add {
-                GetObjectsFilterLessDataCompletedEventHandler handler = cpb;
+                GetObjectsFilterLessDataCompletedEventHandler handler = GetObjectsFilterLessDataCompletedEvent;
                 GetObjectsFilterLessDataCompletedEventHandler handler2;
                 do {
                     handler2 = handler;
                     GetObjectsFilterLessDataCompletedEventHandler value2 = (GetObjectsFilterLessDataCompletedEventHandler)System.Delegate.Combine(handler2, value);
-                    handler = System.Threading.Interlocked.CompareExchange(ref cpb, value2, handler2);
+                    handler = System.Threading.Interlocked.CompareExchange(ref GetObjectsFilterLessDataCompletedEvent, value2, handler2);
                 } while ((object)handler != (object)handler2);
             }
             remove {
-                GetObjectsFilterLessDataCompletedEventHandler handler = cpb;
+                GetObjectsFilterLessDataCompletedEventHandler handler = GetObjectsFilterLessDataCompletedEvent;
                 GetObjectsFilterLessDataCompletedEventHandler handler2;
                 do {
                     handler2 = handler;
                     GetObjectsFilterLessDataCompletedEventHandler value2 = (GetObjectsFilterLessDataCompletedEventHandler)System.Delegate.Remove(handler2, value);
-                    handler = System.Threading.Interlocked.CompareExchange(ref cpb, value2, handler2);
+                    handler = System.Threading.Interlocked.CompareExchange(ref GetObjectsFilterLessDataCompletedEvent, value2, handler2);
                 } while ((object)handler != (object)handler2);
             }
         }
         /// <summary>
-        /// Same compare-and-swap subscription pattern, backing field cpc.
+        /// Same compare-and-swap subscription pattern, backing field GetGoogleMapsCommonKeyCompletedEvent.
         /// </summary>
         public event GetGoogleMapsCommonKeyCompletedEventHandler GetGoogleMapsCommonKeyCompleted {
             add {
-                GetGoogleMapsCommonKeyCompletedEventHandler handler = cpc;
+                GetGoogleMapsCommonKeyCompletedEventHandler handler = GetGoogleMapsCommonKeyCompletedEvent;
                 GetGoogleMapsCommonKeyCompletedEventHandler handler2;
                 do {
                     handler2 = handler;
                     GetGoogleMapsCommonKeyCompletedEventHandler value2 = (GetGoogleMapsCommonKeyCompletedEventHandler)System.Delegate.Combine(handler2, value);
-                    handler = System.Threading.Interlocked.CompareExchange(ref cpc, value2, handler2);
+                    handler = System.Threading.Interlocked.CompareExchange(ref GetGoogleMapsCommonKeyCompletedEvent, value2, handler2);
                 } while ((object)handler != (object)handler2);
             }
             remove {
-                GetGoogleMapsCommonKeyCompletedEventHandler handler = cpc;
+                GetGoogleMapsCommonKeyCompletedEventHandler handler = GetGoogleMapsCommonKeyCompletedEvent;
                 GetGoogleMapsCommonKeyCompletedEventHandler handler2;
                 do {
                     handler2 = handler;
                     GetGoogleMapsCommonKeyCompletedEventHandler value2 = (GetGoogleMapsCommonKeyCompletedEventHandler)System.Delegate.Remove(handler2, value);
-                    handler = System.Threading.Interlocked.CompareExchange(ref cpc, value2, handler2);
+                    handler = System.Threading.Interlocked.CompareExchange(ref GetGoogleMapsCommonKeyCompletedEvent, value2, handler2);
                 } while ((object)handler != (object)handler2);
             }
         }
         /// <summary>
-        /// Same compare-and-swap subscription pattern, backing field cpd.
+        /// Same compare-and-swap subscription pattern, backing field GetMessagesByInputTypesCompletedEvent.
         /// </summary>
         public event GetMessagesByInputTypesCompletedEventHandler GetMessagesByInputTypesCompleted {
             add {
-                GetMessagesByInputTypesCompletedEventHandler handler = cpd;
+                GetMessagesByInputTypesCompletedEventHandler handler = GetMessagesByInputTypesCompletedEvent;
                 GetMessagesByInputTypesCompletedEventHandler handler2;
                 do {
                     handler2 = handler;
                     GetMessagesByInputTypesCompletedEventHandler value2 = (GetMessagesByInputTypesCompletedEventHandler)System.Delegate.Combine(handler2, value);
-                    handler = System.Threading.Interlocked.CompareExchange(ref cpd, value2, handler2);
+                    handler = System.Threading.Interlocked.CompareExchange(ref GetMessagesByInputTypesCompletedEvent, value2, handler2);
                 } while ((object)handler != (object)handler2);
             }
             remove {
-                GetMessagesByInputTypesCompletedEventHandler handler = cpd;
+                GetMessagesByInputTypesCompletedEventHandler handler = GetMessagesByInputTypesCompletedEvent;
                 GetMessagesByInputTypesCompletedEventHandler handler2;
                 do {
                     handler2 = handler;
                     GetMessagesByInputTypesCompletedEventHandler value2 = (GetMessagesByInputTypesCompletedEventHandler)System.Delegate.Remove(handler2, value);
-                    handler = System.Threading.Interlocked.CompareExchange(ref cpd, value2, handler2);
+                    handler = System.Threading.Interlocked.CompareExchange(ref GetMessagesByInputTypesCompletedEvent, value2, handler2);
                 } while ((object)handler != (object)handler2);
             }
         }
@@ -436,13 +436,13 @@ namespace tavl.WebRef {
         /// is dropped without notice.
         /// </summary>
         private void OnDeletePointOfInterestOperationCompleted(object arg) {
-            if ((this.cep != null)) {
+            if ((this.DeletePointOfInterestCompletedEvent != null)) {
                 // The base protocol always passes an InvokeCompletedEventArgs here, so the cast
                 // cannot fail for callbacks registered by this class.
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // Since the operation returns nothing, only the error, the cancellation flag and
                 // the user state reach the handler.
-                this.cep(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.DeletePointOfInterestCompletedEvent(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -482,9 +482,9 @@ namespace tavl.WebRef {
         /// Error when the call failed, so handlers should check Error first.
         /// </summary>
         private void OnGetPointOfInterestRoutesOperationCompleted(object arg) {
-            if ((this.ceq != null)) {
+            if ((this.GetPointOfInterestRoutesCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ceq(this, new GetPointOfInterestRoutesCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GetPointOfInterestRoutesCompletedEvent(this, new GetPointOfInterestRoutesCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -518,9 +518,9 @@ namespace tavl.WebRef {
         /// Passes the boxed int result through to the handler only when subscribers exist.
         /// </summary>
         private void OnCreatePointOfInterestRouteOperationCompleted(object arg) {
-            if ((this.cer != null)) {
+            if ((this.CreatePointOfInterestRouteCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.cer(this, new CreatePointOfInterestRouteCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.CreatePointOfInterestRouteCompletedEvent(this, new CreatePointOfInterestRouteCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -551,9 +551,9 @@ namespace tavl.WebRef {
         /// Completion carries only the error, cancellation and user state.
         /// </summary>
         private void OnUpdatePointOfInterestRouteOperationCompleted(object arg) {
-            if ((this.ces != null)) {
+            if ((this.UpdatePointOfInterestRouteCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ces(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.UpdatePointOfInterestRouteCompletedEvent(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -584,9 +584,9 @@ namespace tavl.WebRef {
         /// Completion carries only the error, cancellation and user state.
         /// </summary>
         private void OnDeletePointOfInterestRouteOperationCompleted(object arg) {
-            if ((this.cet != null)) {
+            if ((this.DeletePointOfInterestRouteCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.cet(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.DeletePointOfInterestRouteCompletedEvent(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -619,9 +619,9 @@ namespace tavl.WebRef {
         /// The points DataSet is read lazily from Results by the event args.
         /// </summary>
         private void OnGetPointOfInterestRoutePointsByRouteOperationCompleted(object arg) {
-            if ((this.ceu != null)) {
+            if ((this.GetPointOfInterestRoutePointsByRouteCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ceu(this, new GetPointOfInterestRoutePointsByRouteCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GetPointOfInterestRoutePointsByRouteCompletedEvent(this, new GetPointOfInterestRoutePointsByRouteCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         

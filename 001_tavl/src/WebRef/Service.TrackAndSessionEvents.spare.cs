@@ -15,353 +15,353 @@ namespace tavl.WebRef {
                 // is needed to store it. Combine with a null value returns the current list
                 // unchanged. Combine onto a null field returns the value itself, which is how the
                 // first subscriber gets stored.
-                this.cnn =
-                    ((GetObjectMessagesOnlyCompletedEventHandler)(System.Delegate.Combine(this.cnn, value)));
+                this.GetObjectMessagesOnlyCompletedEvent =
+                    ((GetObjectMessagesOnlyCompletedEventHandler)(System.Delegate.Combine(this.GetObjectMessagesOnlyCompletedEvent, value)));
             }
             remove {
                 // Delegate.Remove takes out only the last matching occurrence of the handler. A
                 // handler added twice has to be removed twice before it stops being called.
                 // Removing a handler that was never added leaves the field as it was. Removing the
                 // only handler sets the field back to null.
-                this.cnn =
-                    ((GetObjectMessagesOnlyCompletedEventHandler)(System.Delegate.Remove(this.cnn, value)));
+                this.GetObjectMessagesOnlyCompletedEvent =
+                    ((GetObjectMessagesOnlyCompletedEventHandler)(System.Delegate.Remove(this.GetObjectMessagesOnlyCompletedEvent, value)));
             }
         }
         
         /// <summary>
-        /// Stored in cno. Same rules as GetObjectMessagesOnlyCompleted: adding the same handler
+        /// Stored in GetObjectMessagesOnlyWihoutDistCompletedEvent. Same rules as GetObjectMessagesOnlyCompleted: adding the same handler
         /// twice makes it run twice per completion.
         /// </summary>
         public event GetObjectMessagesOnlyWihoutDistCompletedEventHandler GetObjectMessagesOnlyWihoutDistCompleted {
             add {
-                this.cno =
-                    ((GetObjectMessagesOnlyWihoutDistCompletedEventHandler)(System.Delegate.Combine(this.cno, value)));
+                this.GetObjectMessagesOnlyWihoutDistCompletedEvent =
+                    ((GetObjectMessagesOnlyWihoutDistCompletedEventHandler)(System.Delegate.Combine(this.GetObjectMessagesOnlyWihoutDistCompletedEvent, value)));
             }
             remove {
-                this.cno =
-                    ((GetObjectMessagesOnlyWihoutDistCompletedEventHandler)(System.Delegate.Remove(this.cno, value)));
+                this.GetObjectMessagesOnlyWihoutDistCompletedEvent =
+                    ((GetObjectMessagesOnlyWihoutDistCompletedEventHandler)(System.Delegate.Remove(this.GetObjectMessagesOnlyWihoutDistCompletedEvent, value)));
             }
         }
         
         /// <summary>
-        /// Stored in cnp. The field stays null until the first handler is added.
+        /// Stored in GetObjectBasicTrackCompletedEvent. The field stays null until the first handler is added.
         /// </summary>
         public event GetObjectBasicTrackCompletedEventHandler GetObjectBasicTrackCompleted {
             add {
-                this.cnp =
-                    ((GetObjectBasicTrackCompletedEventHandler)(System.Delegate.Combine(this.cnp, value)));
+                this.GetObjectBasicTrackCompletedEvent =
+                    ((GetObjectBasicTrackCompletedEventHandler)(System.Delegate.Combine(this.GetObjectBasicTrackCompletedEvent, value)));
             }
             remove {
-                this.cnp =
-                    ((GetObjectBasicTrackCompletedEventHandler)(System.Delegate.Remove(this.cnp, value)));
+                this.GetObjectBasicTrackCompletedEvent =
+                    ((GetObjectBasicTrackCompletedEventHandler)(System.Delegate.Remove(this.GetObjectBasicTrackCompletedEvent, value)));
             }
         }
         
         /// <summary>
-        /// Stored in cnq, the handler list for geozone entry completions.
+        /// Stored in GetGeoZoneEntriesCompletedEvent, the handler list for geozone entry completions.
         /// </summary>
         public event GetGeoZoneEntriesCompletedEventHandler GetGeoZoneEntriesCompleted {
             add {
-                this.cnq =
-                    ((GetGeoZoneEntriesCompletedEventHandler)(System.Delegate.Combine(this.cnq, value)));
+                this.GetGeoZoneEntriesCompletedEvent =
+                    ((GetGeoZoneEntriesCompletedEventHandler)(System.Delegate.Combine(this.GetGeoZoneEntriesCompletedEvent, value)));
             }
             remove {
-                this.cnq =
-                    ((GetGeoZoneEntriesCompletedEventHandler)(System.Delegate.Remove(this.cnq, value)));
+                this.GetGeoZoneEntriesCompletedEvent =
+                    ((GetGeoZoneEntriesCompletedEventHandler)(System.Delegate.Remove(this.GetGeoZoneEntriesCompletedEvent, value)));
             }
         }
         
         /// <summary>
-        /// Stored in cnr. The binary gzip track variant below keeps its own list in cns, so a
+        /// Stored in GetObjectTrackCompletedEvent. The binary gzip track variant below keeps its own list in GetObjectTrackDataSetBinGZipCompletedEvent, so a
         /// handler on one is not called for the other.
         /// </summary>
         public event GetObjectTrackCompletedEventHandler GetObjectTrackCompleted {
             add {
-                this.cnr =
-                    ((GetObjectTrackCompletedEventHandler)(System.Delegate.Combine(this.cnr, value)));
+                this.GetObjectTrackCompletedEvent =
+                    ((GetObjectTrackCompletedEventHandler)(System.Delegate.Combine(this.GetObjectTrackCompletedEvent, value)));
             }
             remove {
-                this.cnr =
-                    ((GetObjectTrackCompletedEventHandler)(System.Delegate.Remove(this.cnr, value)));
+                this.GetObjectTrackCompletedEvent =
+                    ((GetObjectTrackCompletedEventHandler)(System.Delegate.Remove(this.GetObjectTrackCompletedEvent, value)));
             }
         }
         
         public event GetObjectTrackDataSetBinGZipCompletedEventHandler GetObjectTrackDataSetBinGZipCompleted {
             add {
-                this.cns =
-                    ((GetObjectTrackDataSetBinGZipCompletedEventHandler)(System.Delegate.Combine(this.cns, value)));
+                this.GetObjectTrackDataSetBinGZipCompletedEvent =
+                    ((GetObjectTrackDataSetBinGZipCompletedEventHandler)(System.Delegate.Combine(this.GetObjectTrackDataSetBinGZipCompletedEvent, value)));
             }
             remove {
-                this.cns =
-                    ((GetObjectTrackDataSetBinGZipCompletedEventHandler)(System.Delegate.Remove(this.cns, value)));
+                this.GetObjectTrackDataSetBinGZipCompletedEvent =
+                    ((GetObjectTrackDataSetBinGZipCompletedEventHandler)(System.Delegate.Remove(this.GetObjectTrackDataSetBinGZipCompletedEvent, value)));
             }
         }
         
         /// <summary>
-        /// Stored in cnt. The length-and-fuel variant has a separate list in cnu, so subscribing
+        /// Stored in GetTrackLengthCompletedEvent. The length-and-fuel variant has a separate list in GetTrackLengthAndFuelCompletedEvent, so subscribing
         /// here does not also subscribe to that one.
         /// </summary>
         public event GetTrackLengthCompletedEventHandler GetTrackLengthCompleted {
             add {
-                this.cnt =
-                    ((GetTrackLengthCompletedEventHandler)(System.Delegate.Combine(this.cnt, value)));
+                this.GetTrackLengthCompletedEvent =
+                    ((GetTrackLengthCompletedEventHandler)(System.Delegate.Combine(this.GetTrackLengthCompletedEvent, value)));
             }
             remove {
-                this.cnt =
-                    ((GetTrackLengthCompletedEventHandler)(System.Delegate.Remove(this.cnt, value)));
+                this.GetTrackLengthCompletedEvent =
+                    ((GetTrackLengthCompletedEventHandler)(System.Delegate.Remove(this.GetTrackLengthCompletedEvent, value)));
             }
         }
         
         public event GetTrackLengthAndFuelCompletedEventHandler GetTrackLengthAndFuelCompleted {
             add {
-                this.cnu =
-                    ((GetTrackLengthAndFuelCompletedEventHandler)(System.Delegate.Combine(this.cnu, value)));
+                this.GetTrackLengthAndFuelCompletedEvent =
+                    ((GetTrackLengthAndFuelCompletedEventHandler)(System.Delegate.Combine(this.GetTrackLengthAndFuelCompletedEvent, value)));
             }
             remove {
-                this.cnu =
-                    ((GetTrackLengthAndFuelCompletedEventHandler)(System.Delegate.Remove(this.cnu, value)));
+                this.GetTrackLengthAndFuelCompletedEvent =
+                    ((GetTrackLengthAndFuelCompletedEventHandler)(System.Delegate.Remove(this.GetTrackLengthAndFuelCompletedEvent, value)));
             }
         }
         
         /// <summary>
-        /// Stored in cnv. The today and this-month distance events use separate fields, cnv and
-        /// cnw.
+        /// Stored in GetDrivenDistanceInfoTodayCompletedEvent. The today and this-month distance events use separate fields, GetDrivenDistanceInfoTodayCompletedEvent and
+        /// GetDrivenDistanceInfoThisMonthCompletedEvent.
         /// </summary>
         public event GetDrivenDistanceInfoTodayCompletedEventHandler GetDrivenDistanceInfoTodayCompleted {
             add {
-                this.cnv =
-                    ((GetDrivenDistanceInfoTodayCompletedEventHandler)(System.Delegate.Combine(this.cnv, value)));
+                this.GetDrivenDistanceInfoTodayCompletedEvent =
+                    ((GetDrivenDistanceInfoTodayCompletedEventHandler)(System.Delegate.Combine(this.GetDrivenDistanceInfoTodayCompletedEvent, value)));
             }
             remove {
-                this.cnv =
-                    ((GetDrivenDistanceInfoTodayCompletedEventHandler)(System.Delegate.Remove(this.cnv, value)));
+                this.GetDrivenDistanceInfoTodayCompletedEvent =
+                    ((GetDrivenDistanceInfoTodayCompletedEventHandler)(System.Delegate.Remove(this.GetDrivenDistanceInfoTodayCompletedEvent, value)));
             }
         }
         
         public event GetDrivenDistanceInfoThisMonthCompletedEventHandler GetDrivenDistanceInfoThisMonthCompleted {
             add {
-                this.cnw =
-                    ((GetDrivenDistanceInfoThisMonthCompletedEventHandler)(System.Delegate.Combine(this.cnw, value)));
+                this.GetDrivenDistanceInfoThisMonthCompletedEvent =
+                    ((GetDrivenDistanceInfoThisMonthCompletedEventHandler)(System.Delegate.Combine(this.GetDrivenDistanceInfoThisMonthCompletedEvent, value)));
             }
             remove {
-                this.cnw =
-                    ((GetDrivenDistanceInfoThisMonthCompletedEventHandler)(System.Delegate.Remove(this.cnw, value)));
+                this.GetDrivenDistanceInfoThisMonthCompletedEvent =
+                    ((GetDrivenDistanceInfoThisMonthCompletedEventHandler)(System.Delegate.Remove(this.GetDrivenDistanceInfoThisMonthCompletedEvent, value)));
             }
         }
         
         /// <summary>
-        /// Stored in cnx, the handler list for reverse geocoding completions.
+        /// Stored in GetRevGeoInfoCompletedEvent, the handler list for reverse geocoding completions.
         /// </summary>
         public event GetRevGeoInfoCompletedEventHandler GetRevGeoInfoCompleted {
             add {
-                this.cnx =
-                    ((GetRevGeoInfoCompletedEventHandler)(System.Delegate.Combine(this.cnx, value)));
+                this.GetRevGeoInfoCompletedEvent =
+                    ((GetRevGeoInfoCompletedEventHandler)(System.Delegate.Combine(this.GetRevGeoInfoCompletedEvent, value)));
             }
             remove {
-                this.cnx =
-                    ((GetRevGeoInfoCompletedEventHandler)(System.Delegate.Remove(this.cnx, value)));
+                this.GetRevGeoInfoCompletedEvent =
+                    ((GetRevGeoInfoCompletedEventHandler)(System.Delegate.Remove(this.GetRevGeoInfoCompletedEvent, value)));
             }
         }
         
         /// <summary>
-        /// Stored in cny, kept separate from the geozone entries list in cnq.
+        /// Stored in GetGeozoneInfoCompletedEvent, kept separate from the geozone entries list in GetGeoZoneEntriesCompletedEvent.
         /// </summary>
         public event GetGeozoneInfoCompletedEventHandler GetGeozoneInfoCompleted {
             add {
-                this.cny =
-                    ((GetGeozoneInfoCompletedEventHandler)(System.Delegate.Combine(this.cny, value)));
+                this.GetGeozoneInfoCompletedEvent =
+                    ((GetGeozoneInfoCompletedEventHandler)(System.Delegate.Combine(this.GetGeozoneInfoCompletedEvent, value)));
             }
             remove {
-                this.cny =
-                    ((GetGeozoneInfoCompletedEventHandler)(System.Delegate.Remove(this.cny, value)));
+                this.GetGeozoneInfoCompletedEvent =
+                    ((GetGeozoneInfoCompletedEventHandler)(System.Delegate.Remove(this.GetGeozoneInfoCompletedEvent, value)));
             }
         }
         
         /// <summary>
-        /// Stored in cnz. The four last-message events each have their own field: cnz, coa, cob and
-        /// coc.
+        /// Stored in GetClientLastMsgCompletedEvent. The four last-message events each have their own field: GetClientLastMsgCompletedEvent, GetClientLastMessagesCompletedEvent, GetClientLastMsgDiffCompletedEvent and
+        /// GetClientLastMsgByFilterCompletedEvent.
         /// </summary>
         public event GetClientLastMsgCompletedEventHandler GetClientLastMsgCompleted {
             add {
-                this.cnz =
-                    ((GetClientLastMsgCompletedEventHandler)(System.Delegate.Combine(this.cnz, value)));
+                this.GetClientLastMsgCompletedEvent =
+                    ((GetClientLastMsgCompletedEventHandler)(System.Delegate.Combine(this.GetClientLastMsgCompletedEvent, value)));
             }
             remove {
-                this.cnz =
-                    ((GetClientLastMsgCompletedEventHandler)(System.Delegate.Remove(this.cnz, value)));
+                this.GetClientLastMsgCompletedEvent =
+                    ((GetClientLastMsgCompletedEventHandler)(System.Delegate.Remove(this.GetClientLastMsgCompletedEvent, value)));
             }
         }
         
         public event GetClientLastMessagesCompletedEventHandler GetClientLastMessagesCompleted {
             add {
-                this.coa =
-                    ((GetClientLastMessagesCompletedEventHandler)(System.Delegate.Combine(this.coa, value)));
+                this.GetClientLastMessagesCompletedEvent =
+                    ((GetClientLastMessagesCompletedEventHandler)(System.Delegate.Combine(this.GetClientLastMessagesCompletedEvent, value)));
             }
             remove {
-                this.coa =
-                    ((GetClientLastMessagesCompletedEventHandler)(System.Delegate.Remove(this.coa, value)));
+                this.GetClientLastMessagesCompletedEvent =
+                    ((GetClientLastMessagesCompletedEventHandler)(System.Delegate.Remove(this.GetClientLastMessagesCompletedEvent, value)));
             }
         }
         
         public event GetClientLastMsgDiffCompletedEventHandler GetClientLastMsgDiffCompleted {
             add {
-                this.cob =
-                    ((GetClientLastMsgDiffCompletedEventHandler)(System.Delegate.Combine(this.cob, value)));
+                this.GetClientLastMsgDiffCompletedEvent =
+                    ((GetClientLastMsgDiffCompletedEventHandler)(System.Delegate.Combine(this.GetClientLastMsgDiffCompletedEvent, value)));
             }
             remove {
-                this.cob =
-                    ((GetClientLastMsgDiffCompletedEventHandler)(System.Delegate.Remove(this.cob, value)));
+                this.GetClientLastMsgDiffCompletedEvent =
+                    ((GetClientLastMsgDiffCompletedEventHandler)(System.Delegate.Remove(this.GetClientLastMsgDiffCompletedEvent, value)));
             }
         }
         
         public event GetClientLastMsgByFilterCompletedEventHandler GetClientLastMsgByFilterCompleted {
             add {
-                this.coc =
-                    ((GetClientLastMsgByFilterCompletedEventHandler)(System.Delegate.Combine(this.coc, value)));
+                this.GetClientLastMsgByFilterCompletedEvent =
+                    ((GetClientLastMsgByFilterCompletedEventHandler)(System.Delegate.Combine(this.GetClientLastMsgByFilterCompletedEvent, value)));
             }
             remove {
-                this.coc =
-                    ((GetClientLastMsgByFilterCompletedEventHandler)(System.Delegate.Remove(this.coc, value)));
+                this.GetClientLastMsgByFilterCompletedEvent =
+                    ((GetClientLastMsgByFilterCompletedEventHandler)(System.Delegate.Remove(this.GetClientLastMsgByFilterCompletedEvent, value)));
             }
         }
         
         /// <summary>
-        /// Stored in cod. The client list, client and client id completions use cod, coe and cof.
+        /// Stored in GetClientListCompletedEvent. The client list, client and client id completions use GetClientListCompletedEvent, GetClientCompletedEvent and GetClientIdCompletedEvent.
         /// </summary>
         public event GetClientListCompletedEventHandler GetClientListCompleted {
             add {
-                this.cod =
-                    ((GetClientListCompletedEventHandler)(System.Delegate.Combine(this.cod, value)));
+                this.GetClientListCompletedEvent =
+                    ((GetClientListCompletedEventHandler)(System.Delegate.Combine(this.GetClientListCompletedEvent, value)));
             }
             remove {
-                this.cod =
-                    ((GetClientListCompletedEventHandler)(System.Delegate.Remove(this.cod, value)));
+                this.GetClientListCompletedEvent =
+                    ((GetClientListCompletedEventHandler)(System.Delegate.Remove(this.GetClientListCompletedEvent, value)));
             }
         }
         
         public event GetClientCompletedEventHandler GetClientCompleted {
             add {
-                this.coe =
-                    ((GetClientCompletedEventHandler)(System.Delegate.Combine(this.coe, value)));
+                this.GetClientCompletedEvent =
+                    ((GetClientCompletedEventHandler)(System.Delegate.Combine(this.GetClientCompletedEvent, value)));
             }
             remove {
-                this.coe =
-                    ((GetClientCompletedEventHandler)(System.Delegate.Remove(this.coe, value)));
+                this.GetClientCompletedEvent =
+                    ((GetClientCompletedEventHandler)(System.Delegate.Remove(this.GetClientCompletedEvent, value)));
             }
         }
         
         public event GetClientIdCompletedEventHandler GetClientIdCompleted {
             add {
-                this.cof =
-                    ((GetClientIdCompletedEventHandler)(System.Delegate.Combine(this.cof, value)));
+                this.GetClientIdCompletedEvent =
+                    ((GetClientIdCompletedEventHandler)(System.Delegate.Combine(this.GetClientIdCompletedEvent, value)));
             }
             remove {
-                this.cof =
-                    ((GetClientIdCompletedEventHandler)(System.Delegate.Remove(this.cof, value)));
+                this.GetClientIdCompletedEvent =
+                    ((GetClientIdCompletedEventHandler)(System.Delegate.Remove(this.GetClientIdCompletedEvent, value)));
             }
         }
         
         /// <summary>
-        /// Stored in cog. The login, logout and ping completions are kept apart in cog, coh and
-        /// coi.
+        /// Stored in EnterCompletedEvent. The login, logout and ping completions are kept apart in EnterCompletedEvent, EndLoginSessionCompletedEvent and
+        /// PingCompletedEvent.
         /// </summary>
         public event EnterCompletedEventHandler EnterCompleted {
             add {
-                this.cog =
-                    ((EnterCompletedEventHandler)(System.Delegate.Combine(this.cog, value)));
+                this.EnterCompletedEvent =
+                    ((EnterCompletedEventHandler)(System.Delegate.Combine(this.EnterCompletedEvent, value)));
             }
             remove {
-                this.cog =
-                    ((EnterCompletedEventHandler)(System.Delegate.Remove(this.cog, value)));
+                this.EnterCompletedEvent =
+                    ((EnterCompletedEventHandler)(System.Delegate.Remove(this.EnterCompletedEvent, value)));
             }
         }
         
         public event EndLoginSessionCompletedEventHandler EndLoginSessionCompleted {
             add {
-                this.coh =
-                    ((EndLoginSessionCompletedEventHandler)(System.Delegate.Combine(this.coh, value)));
+                this.EndLoginSessionCompletedEvent =
+                    ((EndLoginSessionCompletedEventHandler)(System.Delegate.Combine(this.EndLoginSessionCompletedEvent, value)));
             }
             remove {
-                this.coh =
-                    ((EndLoginSessionCompletedEventHandler)(System.Delegate.Remove(this.coh, value)));
+                this.EndLoginSessionCompletedEvent =
+                    ((EndLoginSessionCompletedEventHandler)(System.Delegate.Remove(this.EndLoginSessionCompletedEvent, value)));
             }
         }
         
         public event PingCompletedEventHandler PingCompleted {
             add {
-                this.coi =
-                    ((PingCompletedEventHandler)(System.Delegate.Combine(this.coi, value)));
+                this.PingCompletedEvent =
+                    ((PingCompletedEventHandler)(System.Delegate.Combine(this.PingCompletedEvent, value)));
             }
             remove {
-                this.coi =
-                    ((PingCompletedEventHandler)(System.Delegate.Remove(this.coi, value)));
+                this.PingCompletedEvent =
+                    ((PingCompletedEventHandler)(System.Delegate.Remove(this.PingCompletedEvent, value)));
             }
         }
         
         /// <summary>
-        /// Stored in coj, the handler list for ReadClientStatic completions.
+        /// Stored in ReadClientStaticCompletedEvent, the handler list for ReadClientStatic completions.
         /// </summary>
         public event ReadClientStaticCompletedEventHandler ReadClientStaticCompleted {
             add {
-                this.coj =
-                    ((ReadClientStaticCompletedEventHandler)(System.Delegate.Combine(this.coj, value)));
+                this.ReadClientStaticCompletedEvent =
+                    ((ReadClientStaticCompletedEventHandler)(System.Delegate.Combine(this.ReadClientStaticCompletedEvent, value)));
             }
             remove {
-                this.coj =
-                    ((ReadClientStaticCompletedEventHandler)(System.Delegate.Remove(this.coj, value)));
+                this.ReadClientStaticCompletedEvent =
+                    ((ReadClientStaticCompletedEventHandler)(System.Delegate.Remove(this.ReadClientStaticCompletedEvent, value)));
             }
         }
         
         /// <summary>
-        /// Stored in cok. The get and set geofencing events and their "2" variants each keep their
-        /// own list, cok through con, so a handler is called only for the exact request it was
+        /// Stored in GetObjectGeofencingCompletedEvent. The get and set geofencing events and their "2" variants each keep their
+        /// own list, GetObjectGeofencingCompletedEvent through SetObjectGeofencing2CompletedEvent, so a handler is called only for the exact request it was
         /// added to.
         /// </summary>
         public event GetObjectGeofencingCompletedEventHandler GetObjectGeofencingCompleted {
             add {
-                this.cok =
-                    ((GetObjectGeofencingCompletedEventHandler)(System.Delegate.Combine(this.cok, value)));
+                this.GetObjectGeofencingCompletedEvent =
+                    ((GetObjectGeofencingCompletedEventHandler)(System.Delegate.Combine(this.GetObjectGeofencingCompletedEvent, value)));
             }
             remove {
-                this.cok =
-                    ((GetObjectGeofencingCompletedEventHandler)(System.Delegate.Remove(this.cok, value)));
+                this.GetObjectGeofencingCompletedEvent =
+                    ((GetObjectGeofencingCompletedEventHandler)(System.Delegate.Remove(this.GetObjectGeofencingCompletedEvent, value)));
             }
         }
         
         public event GetObjectGeofencing2CompletedEventHandler GetObjectGeofencing2Completed {
             add {
-                this.col =
-                    ((GetObjectGeofencing2CompletedEventHandler)(System.Delegate.Combine(this.col, value)));
+                this.GetObjectGeofencing2CompletedEvent =
+                    ((GetObjectGeofencing2CompletedEventHandler)(System.Delegate.Combine(this.GetObjectGeofencing2CompletedEvent, value)));
             }
             remove {
-                this.col =
-                    ((GetObjectGeofencing2CompletedEventHandler)(System.Delegate.Remove(this.col, value)));
+                this.GetObjectGeofencing2CompletedEvent =
+                    ((GetObjectGeofencing2CompletedEventHandler)(System.Delegate.Remove(this.GetObjectGeofencing2CompletedEvent, value)));
             }
         }
         
         /// <summary>
-        /// Stored in com. A handler added here is called only when SetObjectGeofencing completes,
+        /// Stored in SetObjectGeofencingCompletedEvent. A handler added here is called only when SetObjectGeofencing completes,
         /// not when SetObjectGeofencing2 does.
         /// </summary>
         public event SetObjectGeofencingCompletedEventHandler SetObjectGeofencingCompleted {
             add {
-                this.com =
-                    ((SetObjectGeofencingCompletedEventHandler)(System.Delegate.Combine(this.com, value)));
+                this.SetObjectGeofencingCompletedEvent =
+                    ((SetObjectGeofencingCompletedEventHandler)(System.Delegate.Combine(this.SetObjectGeofencingCompletedEvent, value)));
             }
             remove {
-                this.com =
-                    ((SetObjectGeofencingCompletedEventHandler)(System.Delegate.Remove(this.com, value)));
+                this.SetObjectGeofencingCompletedEvent =
+                    ((SetObjectGeofencingCompletedEventHandler)(System.Delegate.Remove(this.SetObjectGeofencingCompletedEvent, value)));
             }
         }
         
         public event SetObjectGeofencing2CompletedEventHandler SetObjectGeofencing2Completed {
             add {
-                this.con =
-                    ((SetObjectGeofencing2CompletedEventHandler)(System.Delegate.Combine(this.con, value)));
+                this.SetObjectGeofencing2CompletedEvent =
+                    ((SetObjectGeofencing2CompletedEventHandler)(System.Delegate.Combine(this.SetObjectGeofencing2CompletedEvent, value)));
             }
             remove {
-                this.con =
-                    ((SetObjectGeofencing2CompletedEventHandler)(System.Delegate.Remove(this.con, value)));
+                this.SetObjectGeofencing2CompletedEvent =
+                    ((SetObjectGeofencing2CompletedEventHandler)(System.Delegate.Remove(this.SetObjectGeofencing2CompletedEvent, value)));
             }
         }
     }

@@ -569,58 +569,58 @@ namespace tavl.WebRef {
         private bool useDefaultCredentialsSetExplicitly;
 
         /// <remarks/>
-        private DeletePointOfInterestCompletedEventHandler cep;
+        private DeletePointOfInterestCompletedEventHandler DeletePointOfInterestCompletedEvent;
 
         /// <remarks/>
-        private GetPointOfInterestRoutesCompletedEventHandler ceq;
+        private GetPointOfInterestRoutesCompletedEventHandler GetPointOfInterestRoutesCompletedEvent;
 
         /// <remarks/>
-        private CreatePointOfInterestRouteCompletedEventHandler cer;
+        private CreatePointOfInterestRouteCompletedEventHandler CreatePointOfInterestRouteCompletedEvent;
 
         /// <remarks/>
-        private UpdatePointOfInterestRouteCompletedEventHandler ces;
+        private UpdatePointOfInterestRouteCompletedEventHandler UpdatePointOfInterestRouteCompletedEvent;
 
         /// <remarks/>
-        private DeletePointOfInterestRouteCompletedEventHandler cet;
+        private DeletePointOfInterestRouteCompletedEventHandler DeletePointOfInterestRouteCompletedEvent;
 
         /// <remarks/>
-        private GetPointOfInterestRoutePointsByRouteCompletedEventHandler ceu;
+        private GetPointOfInterestRoutePointsByRouteCompletedEventHandler GetPointOfInterestRoutePointsByRouteCompletedEvent;
 
         /// <remarks/>
-        private RewritePointOfInterestRoutePointsCompletedEventHandler cev;
+        private RewritePointOfInterestRoutePointsCompletedEventHandler RewritePointOfInterestRoutePointsCompletedEvent;
 
         /// <remarks/>
-        private ReadObjectPointOfInterestRoutesCompletedEventHandler cew;
+        private ReadObjectPointOfInterestRoutesCompletedEventHandler ReadObjectPointOfInterestRoutesCompletedEvent;
 
         /// <remarks/>
-        private UpdateObjectPointOfInterestRoutesCompletedEventHandler cex;
+        private UpdateObjectPointOfInterestRoutesCompletedEventHandler UpdateObjectPointOfInterestRoutesCompletedEvent;
 
         /// <remarks/>
-        private ImportAvlDataCompletedEventHandler cey;
+        private ImportAvlDataCompletedEventHandler ImportAvlDataCompletedEvent;
 
         /// <remarks/>
-        private GetClientGprsResponsesCompletedEventHandler cez;
+        private GetClientGprsResponsesCompletedEventHandler GetClientGprsResponsesCompletedEvent;
 
         /// <remarks/>
-        private GetObjectGprsCommandsCompletedEventHandler cfa;
+        private GetObjectGprsCommandsCompletedEventHandler GetObjectGprsCommandsCompletedEvent;
 
         /// <remarks/>
-        private GetClientGprsMessagesCompletedEventHandler cfb;
+        private GetClientGprsMessagesCompletedEventHandler GetClientGprsMessagesCompletedEvent;
 
         /// <remarks/>
-        private SendGprsCommandCompletedEventHandler cfc;
+        private SendGprsCommandCompletedEventHandler SendGprsCommandCompletedEvent;
 
         /// <remarks/>
-        private GetMobileOpertorsListCompletedEventHandler cfd;
+        private GetMobileOpertorsListCompletedEventHandler GetMobileOpertorsListCompletedEvent;
 
         /// <remarks/>
-        private GetGprsCommandsCompletedEventHandler cfe;
+        private GetGprsCommandsCompletedEventHandler GetGprsCommandsCompletedEvent;
 
         /// <remarks/>
-        private GetLoginLocationsCompletedEventHandler cff;
+        private GetLoginLocationsCompletedEventHandler GetLoginLocationsCompletedEvent;
 
         /// <remarks/>
-        private UpdateLoginLocationsCompletedEventHandler cfg;
+        private UpdateLoginLocationsCompletedEventHandler UpdateLoginLocationsCompletedEvent;
 
         /// <remarks/>
         public event GetUserLocalGroupsByClientCompletedEventHandler GetUserLocalGroupsByClientCompleted;
@@ -1268,51 +1268,51 @@ namespace tavl.WebRef {
         public event SetObjectGeofencing2CompletedEventHandler SetObjectGeofencing2Completed;
 
         /// <remarks/>
-        private GetClientLastRequestCompletedEventHandler coo;
+        private GetClientLastRequestCompletedEventHandler GetClientLastRequestCompletedEvent;
 
         /// <remarks/>
-        private GetClientLastRequestByObjCompletedEventHandler cop;
+        private GetClientLastRequestByObjCompletedEventHandler GetClientLastRequestByObjCompletedEvent;
 
         /// <remarks/>
-        private SendRequestCommandCompletedEventHandler coq;
+        private SendRequestCommandCompletedEventHandler SendRequestCommandCompletedEvent;
 
         /// <remarks/>
-        private SendSpecifiedRequestCommandCompletedEventHandler cor;
+        private SendSpecifiedRequestCommandCompletedEventHandler SendSpecifiedRequestCommandCompletedEvent;
 
         /// <remarks/>
-        private SendSpecifiedRequestCommandsCompletedEventHandler cos;
+        private SendSpecifiedRequestCommandsCompletedEventHandler SendSpecifiedRequestCommandsCompletedEvent;
 
         /// <remarks/>
-        private GetParametersCompletedEventHandler cot;
+        private GetParametersCompletedEventHandler GetParametersCompletedEvent;
 
         /// <remarks/>
-        private SaveParametersCompletedEventHandler cou;
+        private SaveParametersCompletedEventHandler SaveParametersCompletedEvent;
 
         /// <remarks/>
-        private GetObjectInfoCompletedEventHandler cov;
+        private GetObjectInfoCompletedEventHandler GetObjectInfoCompletedEvent;
 
         /// <remarks/>
-        private GetDriverInfoCompletedEventHandler cow;
+        private GetDriverInfoCompletedEventHandler GetDriverInfoCompletedEvent;
 
         /// <remarks/>
-        private GetSmsCommandsCompletedEventHandler cox;
+        private GetSmsCommandsCompletedEventHandler GetSmsCommandsCompletedEvent;
 
         /// <remarks/>
-        private GetObjectsFilterNoDataCompletedEventHandler coy;
+        private GetObjectsFilterNoDataCompletedEventHandler GetObjectsFilterNoDataCompletedEvent;
 
         /// <remarks/>
-        private GetObjectsByLastRecordInPeriodOfTimeCompletedEventHandler coz;
+        private GetObjectsByLastRecordInPeriodOfTimeCompletedEventHandler GetObjectsByLastRecordInPeriodOfTimeCompletedEvent;
 
         /// <remarks/>
-        private GetObjectsFilterNoSmsCompletedEventHandler cpa;
+        private GetObjectsFilterNoSmsCompletedEventHandler GetObjectsFilterNoSmsCompletedEvent;
 
         /// <remarks/>
-        private GetObjectsFilterLessDataCompletedEventHandler cpb;
+        private GetObjectsFilterLessDataCompletedEventHandler GetObjectsFilterLessDataCompletedEvent;
 
         /// <remarks/>
-        private GetGoogleMapsCommonKeyCompletedEventHandler cpc;
+        private GetGoogleMapsCommonKeyCompletedEventHandler GetGoogleMapsCommonKeyCompletedEvent;
 
         /// <remarks/>
-        private GetMessagesByInputTypesCompletedEventHandler cpd;
+        private GetMessagesByInputTypesCompletedEventHandler GetMessagesByInputTypesCompletedEvent;
     }
 }
