@@ -18,35 +18,35 @@ namespace tavl.WebRef {
         /// </summary>
         public event GetClientLastRequestCompletedEventHandler GetClientLastRequestCompleted {
             add {
-                GetClientLastRequestCompletedEventHandler handler = this.GetClientLastRequestCompletedEvent;
-                GetClientLastRequestCompletedEventHandler handler2;
+                GetClientLastRequestCompletedEventHandler latest = this.GetClientLastRequestCompletedEvent;
+                GetClientLastRequestCompletedEventHandler current;
                 // The loop ends only when CompareExchange returns the same reference that was read
                 // in this pass, which means the swap took effect. The casts to object force a
                 // reference comparison rather than delegate equality, which would also hold for
                 // two distinct delegates with identical invocation lists.
                 do {
-                    handler2 = handler;
+                    current = latest;
                     // Delegate.Combine accepts a null first argument and returns value itself, so
                     // the first subscriber needs no special case. Adding the same handler twice
                     // puts it in the list twice, and it is then called twice.
-                    GetClientLastRequestCompletedEventHandler value2 = (GetClientLastRequestCompletedEventHandler)System.Delegate.Combine(handler2, value);
-                    handler = System.Threading.Interlocked.CompareExchange(ref this.GetClientLastRequestCompletedEvent, value2, handler2);
-                } while ((object)handler != (object)handler2);
+                    GetClientLastRequestCompletedEventHandler updated = (GetClientLastRequestCompletedEventHandler)System.Delegate.Combine(current, value);
+                    latest = System.Threading.Interlocked.CompareExchange(ref this.GetClientLastRequestCompletedEvent, updated, current);
+                } while ((object)latest != (object)current);
             }
             // Removal mirrors the add loop, so a concurrent add and remove cannot overwrite each
             // other's result.
             remove {
-                GetClientLastRequestCompletedEventHandler handler = this.GetClientLastRequestCompletedEvent;
-                GetClientLastRequestCompletedEventHandler handler2;
+                GetClientLastRequestCompletedEventHandler latest = this.GetClientLastRequestCompletedEvent;
+                GetClientLastRequestCompletedEventHandler current;
                 do {
-                    handler2 = handler;
+                    current = latest;
                     // Delegate.Remove drops only the last occurrence of value and returns the list
                     // unchanged when value is absent, so an unknown handler is ignored silently.
                     // Removing the last handler yields null, and the raising methods below treat a
                     // null field as no subscribers.
-                    GetClientLastRequestCompletedEventHandler value2 = (GetClientLastRequestCompletedEventHandler)System.Delegate.Remove(handler2, value);
-                    handler = System.Threading.Interlocked.CompareExchange(ref this.GetClientLastRequestCompletedEvent, value2, handler2);
-                } while ((object)handler != (object)handler2);
+                    GetClientLastRequestCompletedEventHandler updated = (GetClientLastRequestCompletedEventHandler)System.Delegate.Remove(current, value);
+                    latest = System.Threading.Interlocked.CompareExchange(ref this.GetClientLastRequestCompletedEvent, updated, current);
+                } while ((object)latest != (object)current);
             }
         }
         /// <summary>
@@ -54,22 +54,22 @@ namespace tavl.WebRef {
         /// </summary>
         public event GetClientLastRequestByObjCompletedEventHandler GetClientLastRequestByObjCompleted {
             add {
-                GetClientLastRequestByObjCompletedEventHandler handler = GetClientLastRequestByObjCompletedEvent;
-                GetClientLastRequestByObjCompletedEventHandler handler2;
+                GetClientLastRequestByObjCompletedEventHandler latest = GetClientLastRequestByObjCompletedEvent;
+                GetClientLastRequestByObjCompletedEventHandler current;
                 do {
-                    handler2 = handler;
-                    GetClientLastRequestByObjCompletedEventHandler value2 = (GetClientLastRequestByObjCompletedEventHandler)System.Delegate.Combine(handler2, value);
-                    handler = System.Threading.Interlocked.CompareExchange(ref GetClientLastRequestByObjCompletedEvent, value2, handler2);
-                } while ((object)handler != (object)handler2);
+                    current = latest;
+                    GetClientLastRequestByObjCompletedEventHandler updated = (GetClientLastRequestByObjCompletedEventHandler)System.Delegate.Combine(current, value);
+                    latest = System.Threading.Interlocked.CompareExchange(ref GetClientLastRequestByObjCompletedEvent, updated, current);
+                } while ((object)latest != (object)current);
             }
             remove {
-                GetClientLastRequestByObjCompletedEventHandler handler = GetClientLastRequestByObjCompletedEvent;
-                GetClientLastRequestByObjCompletedEventHandler handler2;
+                GetClientLastRequestByObjCompletedEventHandler latest = GetClientLastRequestByObjCompletedEvent;
+                GetClientLastRequestByObjCompletedEventHandler current;
                 do {
-                    handler2 = handler;
-                    GetClientLastRequestByObjCompletedEventHandler value2 = (GetClientLastRequestByObjCompletedEventHandler)System.Delegate.Remove(handler2, value);
-                    handler = System.Threading.Interlocked.CompareExchange(ref GetClientLastRequestByObjCompletedEvent, value2, handler2);
-                } while ((object)handler != (object)handler2);
+                    current = latest;
+                    GetClientLastRequestByObjCompletedEventHandler updated = (GetClientLastRequestByObjCompletedEventHandler)System.Delegate.Remove(current, value);
+                    latest = System.Threading.Interlocked.CompareExchange(ref GetClientLastRequestByObjCompletedEvent, updated, current);
+                } while ((object)latest != (object)current);
             }
         }
         /// <summary>
@@ -77,22 +77,22 @@ namespace tavl.WebRef {
         /// </summary>
         public event SendRequestCommandCompletedEventHandler SendRequestCommandCompleted {
             add {
-                SendRequestCommandCompletedEventHandler handler = SendRequestCommandCompletedEvent;
-                SendRequestCommandCompletedEventHandler handler2;
+                SendRequestCommandCompletedEventHandler latest = SendRequestCommandCompletedEvent;
+                SendRequestCommandCompletedEventHandler current;
                 do {
-                    handler2 = handler;
-                    SendRequestCommandCompletedEventHandler value2 = (SendRequestCommandCompletedEventHandler)System.Delegate.Combine(handler2, value);
-                    handler = System.Threading.Interlocked.CompareExchange(ref SendRequestCommandCompletedEvent, value2, handler2);
-                } while ((object)handler != (object)handler2);
+                    current = latest;
+                    SendRequestCommandCompletedEventHandler updated = (SendRequestCommandCompletedEventHandler)System.Delegate.Combine(current, value);
+                    latest = System.Threading.Interlocked.CompareExchange(ref SendRequestCommandCompletedEvent, updated, current);
+                } while ((object)latest != (object)current);
             }
             remove {
-                SendRequestCommandCompletedEventHandler handler = SendRequestCommandCompletedEvent;
-                SendRequestCommandCompletedEventHandler handler2;
+                SendRequestCommandCompletedEventHandler latest = SendRequestCommandCompletedEvent;
+                SendRequestCommandCompletedEventHandler current;
                 do {
-                    handler2 = handler;
-                    SendRequestCommandCompletedEventHandler value2 = (SendRequestCommandCompletedEventHandler)System.Delegate.Remove(handler2, value);
-                    handler = System.Threading.Interlocked.CompareExchange(ref SendRequestCommandCompletedEvent, value2, handler2);
-                } while ((object)handler != (object)handler2);
+                    current = latest;
+                    SendRequestCommandCompletedEventHandler updated = (SendRequestCommandCompletedEventHandler)System.Delegate.Remove(current, value);
+                    latest = System.Threading.Interlocked.CompareExchange(ref SendRequestCommandCompletedEvent, updated, current);
+                } while ((object)latest != (object)current);
             }
         }
         /// <summary>
@@ -100,22 +100,22 @@ namespace tavl.WebRef {
         /// </summary>
         public event SendSpecifiedRequestCommandCompletedEventHandler SendSpecifiedRequestCommandCompleted {
             add {
-                SendSpecifiedRequestCommandCompletedEventHandler handler = SendSpecifiedRequestCommandCompletedEvent;
-                SendSpecifiedRequestCommandCompletedEventHandler handler2;
+                SendSpecifiedRequestCommandCompletedEventHandler latest = SendSpecifiedRequestCommandCompletedEvent;
+                SendSpecifiedRequestCommandCompletedEventHandler current;
                 do {
-                    handler2 = handler;
-                    SendSpecifiedRequestCommandCompletedEventHandler value2 = (SendSpecifiedRequestCommandCompletedEventHandler)System.Delegate.Combine(handler2, value);
-                    handler = System.Threading.Interlocked.CompareExchange(ref SendSpecifiedRequestCommandCompletedEvent, value2, handler2);
-                } while ((object)handler != (object)handler2);
+                    current = latest;
+                    SendSpecifiedRequestCommandCompletedEventHandler updated = (SendSpecifiedRequestCommandCompletedEventHandler)System.Delegate.Combine(current, value);
+                    latest = System.Threading.Interlocked.CompareExchange(ref SendSpecifiedRequestCommandCompletedEvent, updated, current);
+                } while ((object)latest != (object)current);
             }
             remove {
-                SendSpecifiedRequestCommandCompletedEventHandler handler = SendSpecifiedRequestCommandCompletedEvent;
-                SendSpecifiedRequestCommandCompletedEventHandler handler2;
+                SendSpecifiedRequestCommandCompletedEventHandler latest = SendSpecifiedRequestCommandCompletedEvent;
+                SendSpecifiedRequestCommandCompletedEventHandler current;
                 do {
-                    handler2 = handler;
-                    SendSpecifiedRequestCommandCompletedEventHandler value2 = (SendSpecifiedRequestCommandCompletedEventHandler)System.Delegate.Remove(handler2, value);
-                    handler = System.Threading.Interlocked.CompareExchange(ref SendSpecifiedRequestCommandCompletedEvent, value2, handler2);
-                } while ((object)handler != (object)handler2);
+                    current = latest;
+                    SendSpecifiedRequestCommandCompletedEventHandler updated = (SendSpecifiedRequestCommandCompletedEventHandler)System.Delegate.Remove(current, value);
+                    latest = System.Threading.Interlocked.CompareExchange(ref SendSpecifiedRequestCommandCompletedEvent, updated, current);
+                } while ((object)latest != (object)current);
             }
         }
         /// <summary>
@@ -123,22 +123,22 @@ namespace tavl.WebRef {
         /// </summary>
         public event SendSpecifiedRequestCommandsCompletedEventHandler SendSpecifiedRequestCommandsCompleted {
             add {
-                SendSpecifiedRequestCommandsCompletedEventHandler handler = SendSpecifiedRequestCommandsCompletedEvent;
-                SendSpecifiedRequestCommandsCompletedEventHandler handler2;
+                SendSpecifiedRequestCommandsCompletedEventHandler latest = SendSpecifiedRequestCommandsCompletedEvent;
+                SendSpecifiedRequestCommandsCompletedEventHandler current;
                 do {
-                    handler2 = handler;
-                    SendSpecifiedRequestCommandsCompletedEventHandler value2 = (SendSpecifiedRequestCommandsCompletedEventHandler)System.Delegate.Combine(handler2, value);
-                    handler = System.Threading.Interlocked.CompareExchange(ref SendSpecifiedRequestCommandsCompletedEvent, value2, handler2);
-                } while ((object)handler != (object)handler2);
+                    current = latest;
+                    SendSpecifiedRequestCommandsCompletedEventHandler updated = (SendSpecifiedRequestCommandsCompletedEventHandler)System.Delegate.Combine(current, value);
+                    latest = System.Threading.Interlocked.CompareExchange(ref SendSpecifiedRequestCommandsCompletedEvent, updated, current);
+                } while ((object)latest != (object)current);
             }
             remove {
-                SendSpecifiedRequestCommandsCompletedEventHandler handler = SendSpecifiedRequestCommandsCompletedEvent;
-                SendSpecifiedRequestCommandsCompletedEventHandler handler2;
+                SendSpecifiedRequestCommandsCompletedEventHandler latest = SendSpecifiedRequestCommandsCompletedEvent;
+                SendSpecifiedRequestCommandsCompletedEventHandler current;
                 do {
-                    handler2 = handler;
-                    SendSpecifiedRequestCommandsCompletedEventHandler value2 = (SendSpecifiedRequestCommandsCompletedEventHandler)System.Delegate.Remove(handler2, value);
-                    handler = System.Threading.Interlocked.CompareExchange(ref SendSpecifiedRequestCommandsCompletedEvent, value2, handler2);
-                } while ((object)handler != (object)handler2);
+                    current = latest;
+                    SendSpecifiedRequestCommandsCompletedEventHandler updated = (SendSpecifiedRequestCommandsCompletedEventHandler)System.Delegate.Remove(current, value);
+                    latest = System.Threading.Interlocked.CompareExchange(ref SendSpecifiedRequestCommandsCompletedEvent, updated, current);
+                } while ((object)latest != (object)current);
             }
         }
         /// <summary>
@@ -146,22 +146,22 @@ namespace tavl.WebRef {
         /// </summary>
         public event GetParametersCompletedEventHandler GetParametersCompleted {
             add {
-                GetParametersCompletedEventHandler handler = GetParametersCompletedEvent;
-                GetParametersCompletedEventHandler handler2;
+                GetParametersCompletedEventHandler latest = GetParametersCompletedEvent;
+                GetParametersCompletedEventHandler current;
                 do {
-                    handler2 = handler;
-                    GetParametersCompletedEventHandler value2 = (GetParametersCompletedEventHandler)System.Delegate.Combine(handler2, value);
-                    handler = System.Threading.Interlocked.CompareExchange(ref GetParametersCompletedEvent, value2, handler2);
-                } while ((object)handler != (object)handler2);
+                    current = latest;
+                    GetParametersCompletedEventHandler updated = (GetParametersCompletedEventHandler)System.Delegate.Combine(current, value);
+                    latest = System.Threading.Interlocked.CompareExchange(ref GetParametersCompletedEvent, updated, current);
+                } while ((object)latest != (object)current);
             }
             remove {
-                GetParametersCompletedEventHandler handler = GetParametersCompletedEvent;
-                GetParametersCompletedEventHandler handler2;
+                GetParametersCompletedEventHandler latest = GetParametersCompletedEvent;
+                GetParametersCompletedEventHandler current;
                 do {
-                    handler2 = handler;
-                    GetParametersCompletedEventHandler value2 = (GetParametersCompletedEventHandler)System.Delegate.Remove(handler2, value);
-                    handler = System.Threading.Interlocked.CompareExchange(ref GetParametersCompletedEvent, value2, handler2);
-                } while ((object)handler != (object)handler2);
+                    current = latest;
+                    GetParametersCompletedEventHandler updated = (GetParametersCompletedEventHandler)System.Delegate.Remove(current, value);
+                    latest = System.Threading.Interlocked.CompareExchange(ref GetParametersCompletedEvent, updated, current);
+                } while ((object)latest != (object)current);
             }
         }
         /// <summary>
@@ -169,22 +169,22 @@ namespace tavl.WebRef {
         /// </summary>
         public event SaveParametersCompletedEventHandler SaveParametersCompleted {
             add {
-                SaveParametersCompletedEventHandler handler = SaveParametersCompletedEvent;
-                SaveParametersCompletedEventHandler handler2;
+                SaveParametersCompletedEventHandler latest = SaveParametersCompletedEvent;
+                SaveParametersCompletedEventHandler current;
                 do {
-                    handler2 = handler;
-                    SaveParametersCompletedEventHandler value2 = (SaveParametersCompletedEventHandler)System.Delegate.Combine(handler2, value);
-                    handler = System.Threading.Interlocked.CompareExchange(ref SaveParametersCompletedEvent, value2, handler2);
-                } while ((object)handler != (object)handler2);
+                    current = latest;
+                    SaveParametersCompletedEventHandler updated = (SaveParametersCompletedEventHandler)System.Delegate.Combine(current, value);
+                    latest = System.Threading.Interlocked.CompareExchange(ref SaveParametersCompletedEvent, updated, current);
+                } while ((object)latest != (object)current);
             }
             remove {
-                SaveParametersCompletedEventHandler handler = SaveParametersCompletedEvent;
-                SaveParametersCompletedEventHandler handler2;
+                SaveParametersCompletedEventHandler latest = SaveParametersCompletedEvent;
+                SaveParametersCompletedEventHandler current;
                 do {
-                    handler2 = handler;
-                    SaveParametersCompletedEventHandler value2 = (SaveParametersCompletedEventHandler)System.Delegate.Remove(handler2, value);
-                    handler = System.Threading.Interlocked.CompareExchange(ref SaveParametersCompletedEvent, value2, handler2);
-                } while ((object)handler != (object)handler2);
+                    current = latest;
+                    SaveParametersCompletedEventHandler updated = (SaveParametersCompletedEventHandler)System.Delegate.Remove(current, value);
+                    latest = System.Threading.Interlocked.CompareExchange(ref SaveParametersCompletedEvent, updated, current);
+                } while ((object)latest != (object)current);
             }
         }
         /// <summary>
@@ -192,22 +192,22 @@ namespace tavl.WebRef {
         /// </summary>
         public event GetObjectInfoCompletedEventHandler GetObjectInfoCompleted {
             add {
-                GetObjectInfoCompletedEventHandler handler = GetObjectInfoCompletedEvent;
-                GetObjectInfoCompletedEventHandler handler2;
+                GetObjectInfoCompletedEventHandler latest = GetObjectInfoCompletedEvent;
+                GetObjectInfoCompletedEventHandler current;
                 do {
-                    handler2 = handler;
-                    GetObjectInfoCompletedEventHandler value2 = (GetObjectInfoCompletedEventHandler)System.Delegate.Combine(handler2, value);
-                    handler = System.Threading.Interlocked.CompareExchange(ref GetObjectInfoCompletedEvent, value2, handler2);
-                } while ((object)handler != (object)handler2);
+                    current = latest;
+                    GetObjectInfoCompletedEventHandler updated = (GetObjectInfoCompletedEventHandler)System.Delegate.Combine(current, value);
+                    latest = System.Threading.Interlocked.CompareExchange(ref GetObjectInfoCompletedEvent, updated, current);
+                } while ((object)latest != (object)current);
             }
             remove {
-                GetObjectInfoCompletedEventHandler handler = GetObjectInfoCompletedEvent;
-                GetObjectInfoCompletedEventHandler handler2;
+                GetObjectInfoCompletedEventHandler latest = GetObjectInfoCompletedEvent;
+                GetObjectInfoCompletedEventHandler current;
                 do {
-                    handler2 = handler;
-                    GetObjectInfoCompletedEventHandler value2 = (GetObjectInfoCompletedEventHandler)System.Delegate.Remove(handler2, value);
-                    handler = System.Threading.Interlocked.CompareExchange(ref GetObjectInfoCompletedEvent, value2, handler2);
-                } while ((object)handler != (object)handler2);
+                    current = latest;
+                    GetObjectInfoCompletedEventHandler updated = (GetObjectInfoCompletedEventHandler)System.Delegate.Remove(current, value);
+                    latest = System.Threading.Interlocked.CompareExchange(ref GetObjectInfoCompletedEvent, updated, current);
+                } while ((object)latest != (object)current);
             }
         }
         /// <summary>
@@ -215,22 +215,22 @@ namespace tavl.WebRef {
         /// </summary>
         public event GetDriverInfoCompletedEventHandler GetDriverInfoCompleted {
             add {
-                GetDriverInfoCompletedEventHandler handler = GetDriverInfoCompletedEvent;
-                GetDriverInfoCompletedEventHandler handler2;
+                GetDriverInfoCompletedEventHandler latest = GetDriverInfoCompletedEvent;
+                GetDriverInfoCompletedEventHandler current;
                 do {
-                    handler2 = handler;
-                    GetDriverInfoCompletedEventHandler value2 = (GetDriverInfoCompletedEventHandler)System.Delegate.Combine(handler2, value);
-                    handler = System.Threading.Interlocked.CompareExchange(ref GetDriverInfoCompletedEvent, value2, handler2);
-                } while ((object)handler != (object)handler2);
+                    current = latest;
+                    GetDriverInfoCompletedEventHandler updated = (GetDriverInfoCompletedEventHandler)System.Delegate.Combine(current, value);
+                    latest = System.Threading.Interlocked.CompareExchange(ref GetDriverInfoCompletedEvent, updated, current);
+                } while ((object)latest != (object)current);
             }
             remove {
-                GetDriverInfoCompletedEventHandler handler = GetDriverInfoCompletedEvent;
-                GetDriverInfoCompletedEventHandler handler2;
+                GetDriverInfoCompletedEventHandler latest = GetDriverInfoCompletedEvent;
+                GetDriverInfoCompletedEventHandler current;
                 do {
-                    handler2 = handler;
-                    GetDriverInfoCompletedEventHandler value2 = (GetDriverInfoCompletedEventHandler)System.Delegate.Remove(handler2, value);
-                    handler = System.Threading.Interlocked.CompareExchange(ref GetDriverInfoCompletedEvent, value2, handler2);
-                } while ((object)handler != (object)handler2);
+                    current = latest;
+                    GetDriverInfoCompletedEventHandler updated = (GetDriverInfoCompletedEventHandler)System.Delegate.Remove(current, value);
+                    latest = System.Threading.Interlocked.CompareExchange(ref GetDriverInfoCompletedEvent, updated, current);
+                } while ((object)latest != (object)current);
             }
         }
         /// <summary>
@@ -238,22 +238,22 @@ namespace tavl.WebRef {
         /// </summary>
         public event GetSmsCommandsCompletedEventHandler GetSmsCommandsCompleted {
             add {
-                GetSmsCommandsCompletedEventHandler handler = GetSmsCommandsCompletedEvent;
-                GetSmsCommandsCompletedEventHandler handler2;
+                GetSmsCommandsCompletedEventHandler latest = GetSmsCommandsCompletedEvent;
+                GetSmsCommandsCompletedEventHandler current;
                 do {
-                    handler2 = handler;
-                    GetSmsCommandsCompletedEventHandler value2 = (GetSmsCommandsCompletedEventHandler)System.Delegate.Combine(handler2, value);
-                    handler = System.Threading.Interlocked.CompareExchange(ref GetSmsCommandsCompletedEvent, value2, handler2);
-                } while ((object)handler != (object)handler2);
+                    current = latest;
+                    GetSmsCommandsCompletedEventHandler updated = (GetSmsCommandsCompletedEventHandler)System.Delegate.Combine(current, value);
+                    latest = System.Threading.Interlocked.CompareExchange(ref GetSmsCommandsCompletedEvent, updated, current);
+                } while ((object)latest != (object)current);
             }
             remove {
-                GetSmsCommandsCompletedEventHandler handler = GetSmsCommandsCompletedEvent;
-                GetSmsCommandsCompletedEventHandler handler2;
+                GetSmsCommandsCompletedEventHandler latest = GetSmsCommandsCompletedEvent;
+                GetSmsCommandsCompletedEventHandler current;
                 do {
-                    handler2 = handler;
-                    GetSmsCommandsCompletedEventHandler value2 = (GetSmsCommandsCompletedEventHandler)System.Delegate.Remove(handler2, value);
-                    handler = System.Threading.Interlocked.CompareExchange(ref GetSmsCommandsCompletedEvent, value2, handler2);
-                } while ((object)handler != (object)handler2);
+                    current = latest;
+                    GetSmsCommandsCompletedEventHandler updated = (GetSmsCommandsCompletedEventHandler)System.Delegate.Remove(current, value);
+                    latest = System.Threading.Interlocked.CompareExchange(ref GetSmsCommandsCompletedEvent, updated, current);
+                } while ((object)latest != (object)current);
             }
         }
         /// <summary>
@@ -261,22 +261,22 @@ namespace tavl.WebRef {
         /// </summary>
         public event GetObjectsFilterNoDataCompletedEventHandler GetObjectsFilterNoDataCompleted {
             add {
-                GetObjectsFilterNoDataCompletedEventHandler handler = GetObjectsFilterNoDataCompletedEvent;
-                GetObjectsFilterNoDataCompletedEventHandler handler2;
+                GetObjectsFilterNoDataCompletedEventHandler latest = GetObjectsFilterNoDataCompletedEvent;
+                GetObjectsFilterNoDataCompletedEventHandler current;
                 do {
-                    handler2 = handler;
-                    GetObjectsFilterNoDataCompletedEventHandler value2 = (GetObjectsFilterNoDataCompletedEventHandler)System.Delegate.Combine(handler2, value);
-                    handler = System.Threading.Interlocked.CompareExchange(ref GetObjectsFilterNoDataCompletedEvent, value2, handler2);
-                } while ((object)handler != (object)handler2);
+                    current = latest;
+                    GetObjectsFilterNoDataCompletedEventHandler updated = (GetObjectsFilterNoDataCompletedEventHandler)System.Delegate.Combine(current, value);
+                    latest = System.Threading.Interlocked.CompareExchange(ref GetObjectsFilterNoDataCompletedEvent, updated, current);
+                } while ((object)latest != (object)current);
             }
             remove {
-                GetObjectsFilterNoDataCompletedEventHandler handler = GetObjectsFilterNoDataCompletedEvent;
-                GetObjectsFilterNoDataCompletedEventHandler handler2;
+                GetObjectsFilterNoDataCompletedEventHandler latest = GetObjectsFilterNoDataCompletedEvent;
+                GetObjectsFilterNoDataCompletedEventHandler current;
                 do {
-                    handler2 = handler;
-                    GetObjectsFilterNoDataCompletedEventHandler value2 = (GetObjectsFilterNoDataCompletedEventHandler)System.Delegate.Remove(handler2, value);
-                    handler = System.Threading.Interlocked.CompareExchange(ref GetObjectsFilterNoDataCompletedEvent, value2, handler2);
-                } while ((object)handler != (object)handler2);
+                    current = latest;
+                    GetObjectsFilterNoDataCompletedEventHandler updated = (GetObjectsFilterNoDataCompletedEventHandler)System.Delegate.Remove(current, value);
+                    latest = System.Threading.Interlocked.CompareExchange(ref GetObjectsFilterNoDataCompletedEvent, updated, current);
+                } while ((object)latest != (object)current);
             }
         }
         /// <summary>
@@ -284,22 +284,22 @@ namespace tavl.WebRef {
         /// </summary>
         public event GetObjectsByLastRecordInPeriodOfTimeCompletedEventHandler GetObjectsByLastRecordInPeriodOfTimeCompleted {
             add {
-                GetObjectsByLastRecordInPeriodOfTimeCompletedEventHandler handler = GetObjectsByLastRecordInPeriodOfTimeCompletedEvent;
-                GetObjectsByLastRecordInPeriodOfTimeCompletedEventHandler handler2;
+                GetObjectsByLastRecordInPeriodOfTimeCompletedEventHandler latest = GetObjectsByLastRecordInPeriodOfTimeCompletedEvent;
+                GetObjectsByLastRecordInPeriodOfTimeCompletedEventHandler current;
                 do {
-                    handler2 = handler;
-                    GetObjectsByLastRecordInPeriodOfTimeCompletedEventHandler value2 = (GetObjectsByLastRecordInPeriodOfTimeCompletedEventHandler)System.Delegate.Combine(handler2, value);
-                    handler = System.Threading.Interlocked.CompareExchange(ref GetObjectsByLastRecordInPeriodOfTimeCompletedEvent, value2, handler2);
-                } while ((object)handler != (object)handler2);
+                    current = latest;
+                    GetObjectsByLastRecordInPeriodOfTimeCompletedEventHandler updated = (GetObjectsByLastRecordInPeriodOfTimeCompletedEventHandler)System.Delegate.Combine(current, value);
+                    latest = System.Threading.Interlocked.CompareExchange(ref GetObjectsByLastRecordInPeriodOfTimeCompletedEvent, updated, current);
+                } while ((object)latest != (object)current);
             }
             remove {
-                GetObjectsByLastRecordInPeriodOfTimeCompletedEventHandler handler = GetObjectsByLastRecordInPeriodOfTimeCompletedEvent;
-                GetObjectsByLastRecordInPeriodOfTimeCompletedEventHandler handler2;
+                GetObjectsByLastRecordInPeriodOfTimeCompletedEventHandler latest = GetObjectsByLastRecordInPeriodOfTimeCompletedEvent;
+                GetObjectsByLastRecordInPeriodOfTimeCompletedEventHandler current;
                 do {
-                    handler2 = handler;
-                    GetObjectsByLastRecordInPeriodOfTimeCompletedEventHandler value2 = (GetObjectsByLastRecordInPeriodOfTimeCompletedEventHandler)System.Delegate.Remove(handler2, value);
-                    handler = System.Threading.Interlocked.CompareExchange(ref GetObjectsByLastRecordInPeriodOfTimeCompletedEvent, value2, handler2);
-                } while ((object)handler != (object)handler2);
+                    current = latest;
+                    GetObjectsByLastRecordInPeriodOfTimeCompletedEventHandler updated = (GetObjectsByLastRecordInPeriodOfTimeCompletedEventHandler)System.Delegate.Remove(current, value);
+                    latest = System.Threading.Interlocked.CompareExchange(ref GetObjectsByLastRecordInPeriodOfTimeCompletedEvent, updated, current);
+                } while ((object)latest != (object)current);
             }
         }
         /// <summary>
@@ -307,22 +307,22 @@ namespace tavl.WebRef {
         /// </summary>
         public event GetObjectsFilterNoSmsCompletedEventHandler GetObjectsFilterNoSmsCompleted {
             add {
-                GetObjectsFilterNoSmsCompletedEventHandler handler = GetObjectsFilterNoSmsCompletedEvent;
-                GetObjectsFilterNoSmsCompletedEventHandler handler2;
+                GetObjectsFilterNoSmsCompletedEventHandler latest = GetObjectsFilterNoSmsCompletedEvent;
+                GetObjectsFilterNoSmsCompletedEventHandler current;
                 do {
-                    handler2 = handler;
-                    GetObjectsFilterNoSmsCompletedEventHandler value2 = (GetObjectsFilterNoSmsCompletedEventHandler)System.Delegate.Combine(handler2, value);
-                    handler = System.Threading.Interlocked.CompareExchange(ref GetObjectsFilterNoSmsCompletedEvent, value2, handler2);
-                } while ((object)handler != (object)handler2);
+                    current = latest;
+                    GetObjectsFilterNoSmsCompletedEventHandler updated = (GetObjectsFilterNoSmsCompletedEventHandler)System.Delegate.Combine(current, value);
+                    latest = System.Threading.Interlocked.CompareExchange(ref GetObjectsFilterNoSmsCompletedEvent, updated, current);
+                } while ((object)latest != (object)current);
             }
             remove {
-                GetObjectsFilterNoSmsCompletedEventHandler handler = GetObjectsFilterNoSmsCompletedEvent;
-                GetObjectsFilterNoSmsCompletedEventHandler handler2;
+                GetObjectsFilterNoSmsCompletedEventHandler latest = GetObjectsFilterNoSmsCompletedEvent;
+                GetObjectsFilterNoSmsCompletedEventHandler current;
                 do {
-                    handler2 = handler;
-                    GetObjectsFilterNoSmsCompletedEventHandler value2 = (GetObjectsFilterNoSmsCompletedEventHandler)System.Delegate.Remove(handler2, value);
-                    handler = System.Threading.Interlocked.CompareExchange(ref GetObjectsFilterNoSmsCompletedEvent, value2, handler2);
-                } while ((object)handler != (object)handler2);
+                    current = latest;
+                    GetObjectsFilterNoSmsCompletedEventHandler updated = (GetObjectsFilterNoSmsCompletedEventHandler)System.Delegate.Remove(current, value);
+                    latest = System.Threading.Interlocked.CompareExchange(ref GetObjectsFilterNoSmsCompletedEvent, updated, current);
+                } while ((object)latest != (object)current);
             }
         }
         /// <summary>
@@ -330,22 +330,22 @@ namespace tavl.WebRef {
         /// </summary>
         public event GetObjectsFilterLessDataCompletedEventHandler GetObjectsFilterLessDataCompleted {
             add {
-                GetObjectsFilterLessDataCompletedEventHandler handler = GetObjectsFilterLessDataCompletedEvent;
-                GetObjectsFilterLessDataCompletedEventHandler handler2;
+                GetObjectsFilterLessDataCompletedEventHandler latest = GetObjectsFilterLessDataCompletedEvent;
+                GetObjectsFilterLessDataCompletedEventHandler current;
                 do {
-                    handler2 = handler;
-                    GetObjectsFilterLessDataCompletedEventHandler value2 = (GetObjectsFilterLessDataCompletedEventHandler)System.Delegate.Combine(handler2, value);
-                    handler = System.Threading.Interlocked.CompareExchange(ref GetObjectsFilterLessDataCompletedEvent, value2, handler2);
-                } while ((object)handler != (object)handler2);
+                    current = latest;
+                    GetObjectsFilterLessDataCompletedEventHandler updated = (GetObjectsFilterLessDataCompletedEventHandler)System.Delegate.Combine(current, value);
+                    latest = System.Threading.Interlocked.CompareExchange(ref GetObjectsFilterLessDataCompletedEvent, updated, current);
+                } while ((object)latest != (object)current);
             }
             remove {
-                GetObjectsFilterLessDataCompletedEventHandler handler = GetObjectsFilterLessDataCompletedEvent;
-                GetObjectsFilterLessDataCompletedEventHandler handler2;
+                GetObjectsFilterLessDataCompletedEventHandler latest = GetObjectsFilterLessDataCompletedEvent;
+                GetObjectsFilterLessDataCompletedEventHandler current;
                 do {
-                    handler2 = handler;
-                    GetObjectsFilterLessDataCompletedEventHandler value2 = (GetObjectsFilterLessDataCompletedEventHandler)System.Delegate.Remove(handler2, value);
-                    handler = System.Threading.Interlocked.CompareExchange(ref GetObjectsFilterLessDataCompletedEvent, value2, handler2);
-                } while ((object)handler != (object)handler2);
+                    current = latest;
+                    GetObjectsFilterLessDataCompletedEventHandler updated = (GetObjectsFilterLessDataCompletedEventHandler)System.Delegate.Remove(current, value);
+                    latest = System.Threading.Interlocked.CompareExchange(ref GetObjectsFilterLessDataCompletedEvent, updated, current);
+                } while ((object)latest != (object)current);
             }
         }
         /// <summary>
@@ -353,22 +353,22 @@ namespace tavl.WebRef {
         /// </summary>
         public event GetGoogleMapsCommonKeyCompletedEventHandler GetGoogleMapsCommonKeyCompleted {
             add {
-                GetGoogleMapsCommonKeyCompletedEventHandler handler = GetGoogleMapsCommonKeyCompletedEvent;
-                GetGoogleMapsCommonKeyCompletedEventHandler handler2;
+                GetGoogleMapsCommonKeyCompletedEventHandler latest = GetGoogleMapsCommonKeyCompletedEvent;
+                GetGoogleMapsCommonKeyCompletedEventHandler current;
                 do {
-                    handler2 = handler;
-                    GetGoogleMapsCommonKeyCompletedEventHandler value2 = (GetGoogleMapsCommonKeyCompletedEventHandler)System.Delegate.Combine(handler2, value);
-                    handler = System.Threading.Interlocked.CompareExchange(ref GetGoogleMapsCommonKeyCompletedEvent, value2, handler2);
-                } while ((object)handler != (object)handler2);
+                    current = latest;
+                    GetGoogleMapsCommonKeyCompletedEventHandler updated = (GetGoogleMapsCommonKeyCompletedEventHandler)System.Delegate.Combine(current, value);
+                    latest = System.Threading.Interlocked.CompareExchange(ref GetGoogleMapsCommonKeyCompletedEvent, updated, current);
+                } while ((object)latest != (object)current);
             }
             remove {
-                GetGoogleMapsCommonKeyCompletedEventHandler handler = GetGoogleMapsCommonKeyCompletedEvent;
-                GetGoogleMapsCommonKeyCompletedEventHandler handler2;
+                GetGoogleMapsCommonKeyCompletedEventHandler latest = GetGoogleMapsCommonKeyCompletedEvent;
+                GetGoogleMapsCommonKeyCompletedEventHandler current;
                 do {
-                    handler2 = handler;
-                    GetGoogleMapsCommonKeyCompletedEventHandler value2 = (GetGoogleMapsCommonKeyCompletedEventHandler)System.Delegate.Remove(handler2, value);
-                    handler = System.Threading.Interlocked.CompareExchange(ref GetGoogleMapsCommonKeyCompletedEvent, value2, handler2);
-                } while ((object)handler != (object)handler2);
+                    current = latest;
+                    GetGoogleMapsCommonKeyCompletedEventHandler updated = (GetGoogleMapsCommonKeyCompletedEventHandler)System.Delegate.Remove(current, value);
+                    latest = System.Threading.Interlocked.CompareExchange(ref GetGoogleMapsCommonKeyCompletedEvent, updated, current);
+                } while ((object)latest != (object)current);
             }
         }
         /// <summary>
@@ -376,22 +376,22 @@ namespace tavl.WebRef {
         /// </summary>
         public event GetMessagesByInputTypesCompletedEventHandler GetMessagesByInputTypesCompleted {
             add {
-                GetMessagesByInputTypesCompletedEventHandler handler = GetMessagesByInputTypesCompletedEvent;
-                GetMessagesByInputTypesCompletedEventHandler handler2;
+                GetMessagesByInputTypesCompletedEventHandler latest = GetMessagesByInputTypesCompletedEvent;
+                GetMessagesByInputTypesCompletedEventHandler current;
                 do {
-                    handler2 = handler;
-                    GetMessagesByInputTypesCompletedEventHandler value2 = (GetMessagesByInputTypesCompletedEventHandler)System.Delegate.Combine(handler2, value);
-                    handler = System.Threading.Interlocked.CompareExchange(ref GetMessagesByInputTypesCompletedEvent, value2, handler2);
-                } while ((object)handler != (object)handler2);
+                    current = latest;
+                    GetMessagesByInputTypesCompletedEventHandler updated = (GetMessagesByInputTypesCompletedEventHandler)System.Delegate.Combine(current, value);
+                    latest = System.Threading.Interlocked.CompareExchange(ref GetMessagesByInputTypesCompletedEvent, updated, current);
+                } while ((object)latest != (object)current);
             }
             remove {
-                GetMessagesByInputTypesCompletedEventHandler handler = GetMessagesByInputTypesCompletedEvent;
-                GetMessagesByInputTypesCompletedEventHandler handler2;
+                GetMessagesByInputTypesCompletedEventHandler latest = GetMessagesByInputTypesCompletedEvent;
+                GetMessagesByInputTypesCompletedEventHandler current;
                 do {
-                    handler2 = handler;
-                    GetMessagesByInputTypesCompletedEventHandler value2 = (GetMessagesByInputTypesCompletedEventHandler)System.Delegate.Remove(handler2, value);
-                    handler = System.Threading.Interlocked.CompareExchange(ref GetMessagesByInputTypesCompletedEvent, value2, handler2);
-                } while ((object)handler != (object)handler2);
+                    current = latest;
+                    GetMessagesByInputTypesCompletedEventHandler updated = (GetMessagesByInputTypesCompletedEventHandler)System.Delegate.Remove(current, value);
+                    latest = System.Threading.Interlocked.CompareExchange(ref GetMessagesByInputTypesCompletedEvent, updated, current);
+                } while ((object)latest != (object)current);
             }
         }
         /// <summary>
