@@ -13,117 +13,117 @@ namespace Telleza.Reporting.Reports.WebService {
     
     public partial class Service : System.Web.Services.Protocols.SoapHttpClientProtocol {
         
-        private GetUserFeaturesCompletedEventHandler an;
+        private GetUserFeaturesCompletedEventHandler GetUserFeaturesCompletedEvent;
         
-        private EnableUserFeatureCompletedEventHandler ao;
+        private EnableUserFeatureCompletedEventHandler EnableUserFeatureCompletedEvent;
         
-        private DisableUserFeatureCompletedEventHandler ap;
+        private DisableUserFeatureCompletedEventHandler DisableUserFeatureCompletedEvent;
         
-        private GetConfigurationCompletedEventHandler aq;
+        private GetConfigurationCompletedEventHandler GetConfigurationCompletedEvent;
         
-        private GetConfiguration2CompletedEventHandler ar;
+        private GetConfiguration2CompletedEventHandler GetConfiguration2CompletedEvent;
         
-        private SaveConfigurationCompletedEventHandler at;
+        private SaveConfigurationCompletedEventHandler SaveConfigurationCompletedEvent;
         
-        private SaveConfiguration2CompletedEventHandler au;
+        private SaveConfiguration2CompletedEventHandler SaveConfiguration2CompletedEvent;
         
-        private SaveFm4ConfigurationCompletedEventHandler av;
+        private SaveFm4ConfigurationCompletedEventHandler SaveFm4ConfigurationCompletedEvent;
         
-        private SaveBulkConfigurationCompletedEventHandler aw;
+        private SaveBulkConfigurationCompletedEventHandler SaveBulkConfigurationCompletedEvent;
         
-        private RenameConfigurationTemplateCompletedEventHandler ax;
+        private RenameConfigurationTemplateCompletedEventHandler RenameConfigurationTemplateCompletedEvent;
         
-        private DeleteConfigurationTemplateCompletedEventHandler ay;
+        private DeleteConfigurationTemplateCompletedEventHandler DeleteConfigurationTemplateCompletedEvent;
         
-        private GetConfigurationListCompletedEventHandler az;
+        private GetConfigurationListCompletedEventHandler GetConfigurationListCompletedEvent;
         
-        private SaveConfigurationAsTemplateCompletedEventHandler ba;
+        private SaveConfigurationAsTemplateCompletedEventHandler SaveConfigurationAsTemplateCompletedEvent;
         
-        private SaveConfigurationAsGlobalTemplateCompletedEventHandler bb;
+        private SaveConfigurationAsGlobalTemplateCompletedEventHandler SaveConfigurationAsGlobalTemplateCompletedEvent;
         
-        private GetGlobalConfigurationCompletedEventHandler bc;
+        private GetGlobalConfigurationCompletedEventHandler GetGlobalConfigurationCompletedEvent;
         
-        private GetConfigurationParametersCompletedEventHandler bd;
+        private GetConfigurationParametersCompletedEventHandler GetConfigurationParametersCompletedEvent;
         
-        private GetConfigurationParametersByModuleTypeCompletedEventHandler be;
+        private GetConfigurationParametersByModuleTypeCompletedEventHandler GetConfigurationParametersByModuleTypeCompletedEvent;
         
-        private ObjectKeySaveCompletedEventHandler bf;
+        private ObjectKeySaveCompletedEventHandler ObjectKeySaveCompletedEvent;
         
-        private KeySaveCompletedEventHandler bg;
+        private KeySaveCompletedEventHandler KeySaveCompletedEvent;
         
-        private ObjectUpdateCompletedEventHandler bh;
+        private ObjectUpdateCompletedEventHandler ObjectUpdateCompletedEvent;
         
-        private GetClientObjectsCompletedEventHandler bi;
+        private GetClientObjectsCompletedEventHandler GetClientObjectsCompletedEvent;
         
-        private GetClientObjectsExtCompletedEventHandler bj;
+        private GetClientObjectsExtCompletedEventHandler GetClientObjectsExtCompletedEvent;
         
-        private GetObjectsCompletedEventHandler bk;
+        private GetObjectsCompletedEventHandler GetObjectsCompletedEvent;
         
-        private GetObjectsIdListBySmsCommandCompletedEventHandler bl;
+        private GetObjectsIdListBySmsCommandCompletedEventHandler GetObjectsIdListBySmsCommandCompletedEvent;
         
-        private UpdateObjectGroupsCompletedEventHandler bm;
+        private UpdateObjectGroupsCompletedEventHandler UpdateObjectGroupsCompletedEvent;
         
-        private GetLoginObjectsCompletedEventHandler bn;
+        private GetLoginObjectsCompletedEventHandler GetLoginObjectsCompletedEvent;
         
-        private AttachLoginObjectCompletedEventHandler bo;
+        private AttachLoginObjectCompletedEventHandler AttachLoginObjectCompletedEvent;
         
-        private RemoveLoginObjectCompletedEventHandler bp;
+        private RemoveLoginObjectCompletedEventHandler RemoveLoginObjectCompletedEvent;
         
-        private LoginContainsObjectCompletedEventHandler bq;
+        private LoginContainsObjectCompletedEventHandler LoginContainsObjectCompletedEvent;
         
-        private GetObjectIButtonDataCompletedEventHandler br;
+        private GetObjectIButtonDataCompletedEventHandler GetObjectIButtonDataCompletedEvent;
         
-        private InsertGroupCompletedEventHandler bs;
+        private InsertGroupCompletedEventHandler InsertGroupCompletedEvent;
         
-        private UpdateGroupCompletedEventHandler bt;
+        private UpdateGroupCompletedEventHandler UpdateGroupCompletedEvent;
         
-        private DeleteGroupCompletedEventHandler bu;
+        private DeleteGroupCompletedEventHandler DeleteGroupCompletedEvent;
         
-        private GetClientGroupListCompletedEventHandler bv;
+        private GetClientGroupListCompletedEventHandler GetClientGroupListCompletedEvent;
         
-        private GetObjectEventsCompletedEventHandler bw;
+        private GetObjectEventsCompletedEventHandler GetObjectEventsCompletedEvent;
         
-        private GetClientEventsCompletedEventHandler bx;
+        private GetClientEventsCompletedEventHandler GetClientEventsCompletedEvent;
         
-        private ReadClientEventLastIdCompletedEventHandler bz;
+        private ReadClientEventLastIdCompletedEventHandler ReadClientEventLastIdCompletedEvent;
         
-        private ReadClientEventsNewCompletedEventHandler ca;
+        private ReadClientEventsNewCompletedEventHandler ReadClientEventsNewCompletedEvent;
         
-        private GetObjectMessagesCompletedEventHandler cb;
+        private GetObjectMessagesCompletedEventHandler GetObjectMessagesCompletedEvent;
         
-        private GetObjectTrackCompletedEventHandler cc;
+        private GetObjectTrackCompletedEventHandler GetObjectTrackCompletedEvent;
         
-        private GetClientLastMsgCompletedEventHandler cd;
+        private GetClientLastMsgCompletedEventHandler GetClientLastMsgCompletedEvent;
         
-        private GetClientLastMsgByDSNameCompletedEventHandler ce;
+        private GetClientLastMsgByDSNameCompletedEventHandler GetClientLastMsgByDSNameCompletedEvent;
         
-        private GetClientLastMsgByFilterCompletedEventHandler cf;
+        private GetClientLastMsgByFilterCompletedEventHandler GetClientLastMsgByFilterCompletedEvent;
         
-        private GetClientListCompletedEventHandler cg;
+        private GetClientListCompletedEventHandler GetClientListCompletedEvent;
         
-        private GetClientCompletedEventHandler ch;
+        private GetClientCompletedEventHandler GetClientCompletedEvent;
         
-        private GetClientIdCompletedEventHandler ci;
+        private GetClientIdCompletedEventHandler GetClientIdCompletedEvent;
         
-        private EnterCompletedEventHandler cj;
+        private EnterCompletedEventHandler EnterCompletedEvent;
         
-        private EndLoginSessionCompletedEventHandler ck;
+        private EndLoginSessionCompletedEventHandler EndLoginSessionCompletedEvent;
         
-        private PingCompletedEventHandler cl;
+        private PingCompletedEventHandler PingCompletedEvent;
         
-        private ReadClientStaticCompletedEventHandler cm;
+        private ReadClientStaticCompletedEventHandler ReadClientStaticCompletedEvent;
         
-        private GetObjectGeofencingCompletedEventHandler cn;
+        private GetObjectGeofencingCompletedEventHandler GetObjectGeofencingCompletedEvent;
         
-        private GetObjectGeofencing2CompletedEventHandler co;
+        private GetObjectGeofencing2CompletedEventHandler GetObjectGeofencing2CompletedEvent;
         
-        private SetObjectGeofencingCompletedEventHandler cp;
+        private SetObjectGeofencingCompletedEventHandler SetObjectGeofencingCompletedEvent;
         
-        private SetObjectGeofencing2CompletedEventHandler cq;
+        private SetObjectGeofencing2CompletedEventHandler SetObjectGeofencing2CompletedEvent;
         
-        private GetClientLastRequestCompletedEventHandler cr;
+        private GetClientLastRequestCompletedEventHandler GetClientLastRequestCompletedEvent;
         
-        private GetClientLastRequestByObjCompletedEventHandler cs;
+        private GetClientLastRequestByObjCompletedEventHandler GetClientLastRequestByObjCompletedEvent;
         
         /// <remarks/>
         [System.Web.Services.Protocols.SoapHeaderAttribute("AuthHeaderValue")]

@@ -2,148 +2,148 @@ namespace Telleza.Reporting.Reports.WebService {
     public partial class Service : System.Web.Services.Protocols.SoapHttpClientProtocol {
         
         public event RemoveLoginObjectCompletedEventHandler RemoveLoginObjectCompleted {
-            add { bp += value; }
-            remove { bp -= value; }
+            add { RemoveLoginObjectCompletedEvent += value; }
+            remove { RemoveLoginObjectCompletedEvent -= value; }
         }
         
         public event LoginContainsObjectCompletedEventHandler LoginContainsObjectCompleted {
-            add { bq += value; }
-            remove { bq -= value; }
+            add { LoginContainsObjectCompletedEvent += value; }
+            remove { LoginContainsObjectCompletedEvent -= value; }
         }
         
         public event GetObjectIButtonDataCompletedEventHandler GetObjectIButtonDataCompleted {
-            add { br += value; }
-            remove { br -= value; }
+            add { GetObjectIButtonDataCompletedEvent += value; }
+            remove { GetObjectIButtonDataCompletedEvent -= value; }
         }
         
         public event InsertGroupCompletedEventHandler InsertGroupCompleted {
-            add { bs += value; }
-            remove { bs -= value; }
+            add { InsertGroupCompletedEvent += value; }
+            remove { InsertGroupCompletedEvent -= value; }
         }
         
         public event UpdateGroupCompletedEventHandler UpdateGroupCompleted {
-            add { bt += value; }
-            remove { bt -= value; }
+            add { UpdateGroupCompletedEvent += value; }
+            remove { UpdateGroupCompletedEvent -= value; }
         }
         
         public event DeleteGroupCompletedEventHandler DeleteGroupCompleted {
-            add { bu += value; }
-            remove { bu -= value; }
+            add { DeleteGroupCompletedEvent += value; }
+            remove { DeleteGroupCompletedEvent -= value; }
         }
         
         public event GetClientGroupListCompletedEventHandler GetClientGroupListCompleted {
-            add { bv += value; }
-            remove { bv -= value; }
+            add { GetClientGroupListCompletedEvent += value; }
+            remove { GetClientGroupListCompletedEvent -= value; }
         }
         
         public event GetObjectEventsCompletedEventHandler GetObjectEventsCompleted {
-            add { bw += value; }
-            remove { bw -= value; }
+            add { GetObjectEventsCompletedEvent += value; }
+            remove { GetObjectEventsCompletedEvent -= value; }
         }
         
         public event GetClientEventsCompletedEventHandler GetClientEventsCompleted {
-            add { bx += value; }
-            remove { bx -= value; }
+            add { GetClientEventsCompletedEvent += value; }
+            remove { GetClientEventsCompletedEvent -= value; }
         }
         
         public event ReadClientEventLastIdCompletedEventHandler ReadClientEventLastIdCompleted {
-            add { bz += value; }
-            remove { bz -= value; }
+            add { ReadClientEventLastIdCompletedEvent += value; }
+            remove { ReadClientEventLastIdCompletedEvent -= value; }
         }
         
         public event ReadClientEventsNewCompletedEventHandler ReadClientEventsNewCompleted {
-            add { ca += value; }
-            remove { ca -= value; }
+            add { ReadClientEventsNewCompletedEvent += value; }
+            remove { ReadClientEventsNewCompletedEvent -= value; }
         }
         
         public event GetObjectMessagesCompletedEventHandler GetObjectMessagesCompleted {
-            add { cb += value; }
-            remove { cb -= value; }
+            add { GetObjectMessagesCompletedEvent += value; }
+            remove { GetObjectMessagesCompletedEvent -= value; }
         }
         
         public event GetObjectTrackCompletedEventHandler GetObjectTrackCompleted {
-            add { cc += value; }
-            remove { cc -= value; }
+            add { GetObjectTrackCompletedEvent += value; }
+            remove { GetObjectTrackCompletedEvent -= value; }
         }
         
         public event GetClientLastMsgCompletedEventHandler GetClientLastMsgCompleted {
-            add { cd += value; }
-            remove { cd -= value; }
+            add { GetClientLastMsgCompletedEvent += value; }
+            remove { GetClientLastMsgCompletedEvent -= value; }
         }
         
         public event GetClientLastMsgByDSNameCompletedEventHandler GetClientLastMsgByDSNameCompleted {
-            add { ce += value; }
-            remove { ce -= value; }
+            add { GetClientLastMsgByDSNameCompletedEvent += value; }
+            remove { GetClientLastMsgByDSNameCompletedEvent -= value; }
         }
         
         public event GetClientLastMsgByFilterCompletedEventHandler GetClientLastMsgByFilterCompleted {
-            add { cf += value; }
-            remove { cf -= value; }
+            add { GetClientLastMsgByFilterCompletedEvent += value; }
+            remove { GetClientLastMsgByFilterCompletedEvent -= value; }
         }
         
         public event GetClientListCompletedEventHandler GetClientListCompleted {
-            add { cg += value; }
-            remove { cg -= value; }
+            add { GetClientListCompletedEvent += value; }
+            remove { GetClientListCompletedEvent -= value; }
         }
         
         public event GetClientCompletedEventHandler GetClientCompleted {
-            add { ch += value; }
-            remove { ch -= value; }
+            add { GetClientCompletedEvent += value; }
+            remove { GetClientCompletedEvent -= value; }
         }
         
         public event GetClientIdCompletedEventHandler GetClientIdCompleted {
-            add { ci += value; }
-            remove { ci -= value; }
+            add { GetClientIdCompletedEvent += value; }
+            remove { GetClientIdCompletedEvent -= value; }
         }
         
         public event EnterCompletedEventHandler EnterCompleted {
-            add { cj += value; }
-            remove { cj -= value; }
+            add { EnterCompletedEvent += value; }
+            remove { EnterCompletedEvent -= value; }
         }
         
         public event EndLoginSessionCompletedEventHandler EndLoginSessionCompleted {
-            add { ck += value; }
-            remove { ck -= value; }
+            add { EndLoginSessionCompletedEvent += value; }
+            remove { EndLoginSessionCompletedEvent -= value; }
         }
         
         public event PingCompletedEventHandler PingCompleted {
-            add { cl += value; }
-            remove { cl -= value; }
+            add { PingCompletedEvent += value; }
+            remove { PingCompletedEvent -= value; }
         }
         
         public event ReadClientStaticCompletedEventHandler ReadClientStaticCompleted {
-            add { cm += value; }
-            remove { cm -= value; }
+            add { ReadClientStaticCompletedEvent += value; }
+            remove { ReadClientStaticCompletedEvent -= value; }
         }
         
         public event GetObjectGeofencingCompletedEventHandler GetObjectGeofencingCompleted {
-            add { cn += value; }
-            remove { cn -= value; }
+            add { GetObjectGeofencingCompletedEvent += value; }
+            remove { GetObjectGeofencingCompletedEvent -= value; }
         }
         
         public event GetObjectGeofencing2CompletedEventHandler GetObjectGeofencing2Completed {
-            add { co += value; }
-            remove { co -= value; }
+            add { GetObjectGeofencing2CompletedEvent += value; }
+            remove { GetObjectGeofencing2CompletedEvent -= value; }
         }
         
         public event SetObjectGeofencingCompletedEventHandler SetObjectGeofencingCompleted {
-            add { cp += value; }
-            remove { cp -= value; }
+            add { SetObjectGeofencingCompletedEvent += value; }
+            remove { SetObjectGeofencingCompletedEvent -= value; }
         }
         
         public event SetObjectGeofencing2CompletedEventHandler SetObjectGeofencing2Completed {
-            add { cq += value; }
-            remove { cq -= value; }
+            add { SetObjectGeofencing2CompletedEvent += value; }
+            remove { SetObjectGeofencing2CompletedEvent -= value; }
         }
         
         public event GetClientLastRequestCompletedEventHandler GetClientLastRequestCompleted {
-            add { cr += value; }
-            remove { cr -= value; }
+            add { GetClientLastRequestCompletedEvent += value; }
+            remove { GetClientLastRequestCompletedEvent -= value; }
         }
         
         public event GetClientLastRequestByObjCompletedEventHandler GetClientLastRequestByObjCompleted {
-            add { cs += value; }
-            remove { cs -= value; }
+            add { GetClientLastRequestByObjCompletedEvent += value; }
+            remove { GetClientLastRequestByObjCompletedEvent -= value; }
         }
     }
 }
