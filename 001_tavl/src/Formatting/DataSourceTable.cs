@@ -149,10 +149,10 @@ namespace tavl.Formatting
         }
         private void InitView(ColumnView view)
         {
-            var objs = new HashSet<string>(StringComparer.InvariantCultureIgnoreCase);
+            var offeredNames = new HashSet<string>(StringComparer.InvariantCultureIgnoreCase);
             var columns = view.Columns;
-            var hashSets = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
-            var array = view.VisibleColumns
+            var constantNames = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
+            var visibleFieldNames = view.VisibleColumns
                             .Cast<GridColumn>()
                             .Select(c => c.FieldName)
                             .ToArray();
@@ -161,17 +161,17 @@ namespace tavl.Formatting
             foreach (var column in Columns.Cast<DataColumn>())
             {
                 var columnName = column.ColumnName;
-                var flag = IsConstant(column);
-                if (flag)
+                var isConstant = IsConstant(column);
+                if (isConstant)
                 {
-                    hashSets.Add(column.ColumnName);
+                    constantNames.Add(column.ColumnName);
                 }
                 // A column counts as hidden when marked Hidden, or when it is not constant and
                 // every row holds DBNull; an empty table therefore hides every non-constant
                 // column.
-                var flag1 = IsHidden(column) || (!flag && !HasData(column));
-                var flag2 = CanBeShown(column);
-                if (!flag1 || flag2)
+                var isHidden = IsHidden(column) || (!isConstant && !HasData(column));
+                var canBeShown = CanBeShown(column);
+                if (!isHidden || canBeShown)
                 {
                     var gridColumn = columns.ColumnByFieldName(columnName);
                     if (gridColumn == null)
@@ -187,15 +187,15 @@ namespace tavl.Formatting
                         gridColumn.OptionsColumn.AllowFocus = false;
                         gridColumn.OptionsFilter.AllowFilter = false;
                         gridColumn.OptionsFilter.AllowAutoFilter = false;
-                        gridColumn.Visible = !flag1;
+                        gridColumn.Visible = !isHidden;
                     }
-                    else if (!array.Contains(gridColumn.FieldName) && gridColumn.Visible && flag1)
+                    else if (!visibleFieldNames.Contains(gridColumn.FieldName) && gridColumn.Visible && isHidden)
                     {
                         gridColumn.Visible = false;
                     }
                     gridColumn.OptionsColumn.ShowInCustomizationForm = true;
                     gridColumn.OptionsColumn.AllowShowHide = true;
-                    objs.Add(columnName);
+                    offeredNames.Add(columnName);
                 }
             }
             // Removing at i shifts later columns down by one, so i is stepped back to revisit the
@@ -203,22 +203,22 @@ namespace tavl.Formatting
             // again.
             for (var i = 0; i < columns.Count; i++)
             {
-                var gridColumn1 = columns[i];
+                var gridColumn = columns[i];
                 // Constant column names are checked as well as offered ones, so a constant column
                 // that is hidden and cannot be shown still keeps its grid column rather than being
                 // removed.
-                if (!hashSets.Contains(gridColumn1.FieldName) && !objs.Contains(gridColumn1.FieldName))
+                if (!constantNames.Contains(gridColumn.FieldName) && !offeredNames.Contains(gridColumn.FieldName))
                 {
-                    if (gridColumn1.Tag is DBNull)
+                    if (gridColumn.Tag is DBNull)
                     {
                         columns.RemoveAt(i);
                         i = i - 1;
                     }
                     else
                     {
-                        gridColumn1.OptionsColumn.ShowInCustomizationForm = false;
-                        gridColumn1.OptionsColumn.AllowShowHide = false;
-                        gridColumn1.Visible = false;
+                        gridColumn.OptionsColumn.ShowInCustomizationForm = false;
+                        gridColumn.OptionsColumn.AllowShowHide = false;
+                        gridColumn.Visible = false;
                     }
                 }
             }

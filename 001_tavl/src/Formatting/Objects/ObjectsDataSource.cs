@@ -33,7 +33,7 @@ namespace tavl.Formatting.Objects
       Dictionary<int, DataRow> rfidDataRows = objectsDataSet.GetTable("RFID").ToDictionary<DataRow, int>((Func<DataRow, int>) (x => x.Field<int>("ObjectId")));
       Dictionary<int, DataRow> tachoDataRows = objectsDataSet.GetTable("TachoData").ToDictionary<DataRow, int>((Func<DataRow, int>) (x => x.Field<int>("ObjectId")));
       Dictionary<int, DataRow> moduleRows = objectsDataSet.GetTable("Module").ToDictionary<DataRow, int>((Func<DataRow, int>) (x => x.Field<int>("ObjectId")));
-      ILookup<int, int> lookup = objectsDataSet.GetTable("ObjectKey").ToLookup<DataRow, int, int>((Func<DataRow, int>) (x => x.Field<int>("ObjectId")), (Func<DataRow, int>) (x => x.Field<int>("KeyId")));
+      ILookup<int, int> keyIdsByObject = objectsDataSet.GetTable("ObjectKey").ToLookup<DataRow, int, int>((Func<DataRow, int>) (x => x.Field<int>("ObjectId")), (Func<DataRow, int>) (x => x.Field<int>("KeyId")));
       // Key rows come from the session's shared Generic set, not from objectsDataSet, so object
       // keys resolve against the client-wide key catalogue.
       Dictionary<int, DataRow> objectKeyRows = SessionData.ClientContext.Generic.GetTable("Key").ToDictionary<DataRow, int>((Func<DataRow, int>) (x => x.Field<int>("KeyId")));
@@ -46,10 +46,10 @@ namespace tavl.Formatting.Objects
         // Objects without a message keep message id 0, and a null MessageId also becomes 0; the
         // Data lookup then returns an empty group for 0 unless Data really holds rows for message
         // 0.
-        long num = 0;
+        long messageId = 0;
         DataRow dataRow;
         if (messageRows.TryGetValue(key, out dataRow))
-          num = dataRow.Field<long?>("MessageId").GetValueOrDefault();
+          messageId = dataRow.Field<long?>("MessageId").GetValueOrDefault();
         DataRow messageRow;
         messageRows.TryGetValue(key, out messageRow);
         DataRow iButtonDataRow;
@@ -63,12 +63,12 @@ namespace tavl.Formatting.Objects
         // A KeyId missing from the Key catalogue yields a null row here, and the ToDictionary
         // below reads KeyDescriptionId from it. Two keys of one object with the same
         // KeyDescriptionId make that ToDictionary throw.
-        IEnumerable<DataRow> objectKeyValues = lookup[key].Select<int, DataRow>((Func<int, DataRow>) (x => objectKeyRows.GetValue<int, DataRow>(x, (DataRow) null)));
-        Dictionary<int, DataRow> objectKeyRows1 = objectKeyValues.ToDictionary<DataRow, int>((Func<DataRow, int>) (x => x.Field<int>("KeyDescriptionId")));
+        IEnumerable<DataRow> objectKeyValues = keyIdsByObject[key].Select<int, DataRow>((Func<int, DataRow>) (x => objectKeyRows.GetValue<int, DataRow>(x, (DataRow) null)));
+        Dictionary<int, DataRow> keyRowsByDescription = objectKeyValues.ToDictionary<DataRow, int>((Func<DataRow, int>) (x => x.Field<int>("KeyDescriptionId")));
         // One message may carry each DataSourceId once; a repeated id throws when the dictionary
         // is built.
-        Dictionary<int, double> messageData = messageDataRows[num].ToDictionary((Func<DataRow, int>) (x => x.Field<int>("DataSourceId")), (Func<DataRow, double>) (x => x.Field<double>("Value")));
-        yield return new ObjectsDataSource.DataRowItem(key, objectRow, num, messageRow, (IDictionary<int, double>) messageData, tachoDataRow, iButtonDataRow, rfidDataRow, (IDictionary<int, DataRow>) objectKeyRows1, moduleRow);
+        Dictionary<int, double> messageData = messageDataRows[messageId].ToDictionary((Func<DataRow, int>) (x => x.Field<int>("DataSourceId")), (Func<DataRow, double>) (x => x.Field<double>("Value")));
+        yield return new ObjectsDataSource.DataRowItem(key, objectRow, messageId, messageRow, (IDictionary<int, double>) messageData, tachoDataRow, iButtonDataRow, rfidDataRow, (IDictionary<int, DataRow>) keyRowsByDescription, moduleRow);
       }
     }
 
@@ -231,29 +231,28 @@ namespace tavl.Formatting.Objects
           Name = x.Field<string>("Name")
         }))
         {
-          ObjectsDataSource.ObjectsDataSourceFilterColumnRegisterer columnRegisterer1 = new ObjectsDataSource.ObjectsDataSourceFilterColumnRegisterer();
-          columnRegisterer1.columnRegisterer = columnRegisterer;
-          columnRegisterer1.id = data.Id;
-          columnRegisterer1.name = data.Name;
+          ObjectsDataSource.ObjectsDataSourceFilterColumnRegisterer filterRegisterer = new ObjectsDataSource.ObjectsDataSourceFilterColumnRegisterer();
+          filterRegisterer.columnRegisterer = columnRegisterer;
+          filterRegisterer.id = data.Id;
+          filterRegisterer.name = data.Name;
           // Each key description gets a Name and a Code column named by its id, so column names
           // stay stable when the description is renamed; both are hidden by default.
-          dataSourceTable.Column<string>("ObjectFilter_" + (object) columnRegisterer1.id + "_Name", new Action<IDataColumnConfig<ObjectsDataSource.DataRowItem, string>>(columnRegisterer1.RegisterName));
-          dataSourceTable.Column<string>("ObjectFilter_" + (object) columnRegisterer1.id + "_Code", new Action<IDataColumnConfig<ObjectsDataSource.DataRowItem, string>>(columnRegisterer1.RegisterCode));
+          dataSourceTable.Column<string>("ObjectFilter_" + (object) filterRegisterer.id + "_Name", new Action<IDataColumnConfig<ObjectsDataSource.DataRowItem, string>>(filterRegisterer.RegisterName));
+          dataSourceTable.Column<string>("ObjectFilter_" + (object) filterRegisterer.id + "_Code", new Action<IDataColumnConfig<ObjectsDataSource.DataRowItem, string>>(filterRegisterer.RegisterCode));
         }
       }
       // One column is made per distinct data source name; objects sharing a name share the column.
-      foreach (IGrouping<string, DataSource> keyValuePair in DataSourceNamer.GetColumnNames((IEnumerable<DataSource>) dataSources))
+      foreach (IGrouping<string, DataSource> sourceGroup in DataSourceNamer.GetColumnNames((IEnumerable<DataSource>) dataSources))
       {
-        ObjectsDataSource.ObjectsDataSourceDataSourceColumnRegisterer columnRegisterer1 = new ObjectsDataSource.ObjectsDataSourceDataSourceColumnRegisterer();
-        columnRegisterer1.columnRegisterer = columnRegisterer;
-        columnRegisterer1.dataSourceName = keyValuePair.Key;
+        ObjectsDataSource.ObjectsDataSourceDataSourceColumnRegisterer dataSourceRegisterer = new ObjectsDataSource.ObjectsDataSourceDataSourceColumnRegisterer();
+        dataSourceRegisterer.columnRegisterer = columnRegisterer;
+        dataSourceRegisterer.dataSourceName = sourceGroup.Key;
         // This throws if one object has two data sources with the same column name.
-        columnRegisterer1.dataSourcesByObject = keyValuePair.ToDictionary<DataSource, int>((Func<DataSource, int>) (x => x.ObjectId));
-        ObjectsDataSource.ObjectsDataSourceDataSourceColumnRegisterer columnRegisterer2 = columnRegisterer1;
-        DataColumn dataColumn = dataSourceTable.Column<double>("DataSource_" + columnRegisterer2.dataSourceName, new Action<IDataColumnConfig<ObjectsDataSource.DataRowItem, double>>(columnRegisterer2.Register));
+        dataSourceRegisterer.dataSourcesByObject = sourceGroup.ToDictionary<DataSource, int>((Func<DataSource, int>) (x => x.ObjectId));
+        DataColumn dataColumn = dataSourceTable.Column<double>("DataSource_" + dataSourceRegisterer.dataSourceName, new Action<IDataColumnConfig<ObjectsDataSource.DataRowItem, double>>(dataSourceRegisterer.Register));
         // The column's data source type is taken from the first source in the group, so all
         // sources under one name are assumed to share it.
-        dataColumn.ExtendedProperties[(object) "ClientDataSourceType"] = (object) (int) keyValuePair.ToList<DataSource>()[0].Type;
+        dataColumn.ExtendedProperties[(object) "ClientDataSourceType"] = (object) (int) sourceGroup.ToList<DataSource>()[0].Type;
       }
       // Fill runs after every column is registered, since each row's values come from the
       // registered value functions.
@@ -276,10 +275,10 @@ namespace tavl.Formatting.Objects
       // An object with no last message is always NotCommunicating, whatever its ignition or speed.
       if (messageRow == null)
         return (object) ObjectState.NotCommunicating;
-      int? nullable = messageRow.Field<int?>("VectorSpeed");
+      int? vectorSpeed = messageRow.Field<int?>("VectorSpeed");
       // A missing speed is read as 255, the same value the speed column treats as "not available",
       // so status sees a null speed and the sentinel alike.
-      int speed = nullable ?? (int) byte.MaxValue;
+      int speed = vectorSpeed ?? (int) byte.MaxValue;
       bool isEngineOn = x.IsEngineOn(dataSourceObjectMap);
       return (object) ObjectMessages.GetState(speed, messageRow.Field<DateTime>("GpsTime"), isEngineOn);
     }
@@ -310,11 +309,11 @@ namespace tavl.Formatting.Objects
       // show as parked with the engine off.
       if (dataSource == null)
         return true;
-      double d1;
+      double reading;
       // A configured ignition input with no reading in the last message also counts as on. A
       // reading counts as on when its magnitude is above 0.5, so 1 and -1 are on, and 0 and 0.3
       // are off.
-      return !x.Data.TryGetValue(dataSource.Id, out d1) || Math.Abs(d1) > 0.5;
+      return !x.Data.TryGetValue(dataSource.Id, out reading) || Math.Abs(reading) > 0.5;
     }
 
     public static IDictionary<int, AlarmStatus> AlarmsToDictionary(DataTable alarms)
@@ -584,19 +583,11 @@ namespace tavl.Formatting.Objects
       {
         // Fields are combined by multiplying by 397 and XOR-ing, in the same field order that
         // Equals compares them.
-        int num = (int) this._measurementSystem;
-        bool flag = this._showIButtons;
-        int hashCode1 = flag.GetHashCode();
-        int num1 = num * 397 ^ hashCode1;
-        flag = this._showRfid;
-        int hashCode2 = flag.GetHashCode();
-        int num2 = num1 * 397 ^ hashCode2;
-        flag = this._showTachographData;
-        int hashCode3 = flag.GetHashCode();
-        int num3 = num2 * 397 ^ hashCode3;
-        flag = this._showObjectFilter;
-        int hashCode4 = flag.GetHashCode();
-        return num3 * 397 ^ hashCode4;
+        int hashCode = (int) this._measurementSystem;
+        hashCode = hashCode * 397 ^ this._showIButtons.GetHashCode();
+        hashCode = hashCode * 397 ^ this._showRfid.GetHashCode();
+        hashCode = hashCode * 397 ^ this._showTachographData.GetHashCode();
+        return hashCode * 397 ^ this._showObjectFilter.GetHashCode();
       }
 
       public static bool operator ==(
@@ -634,11 +625,11 @@ namespace tavl.Formatting.Objects
           DataRow messageRow = x.MessageRow;
           if (messageRow == null)
             return (object) DBNull.Value;
-          int? nullable = messageRow.Field<int?>("VectorSpeed");
+          int? vectorSpeed = messageRow.Field<int?>("VectorSpeed");
           // A null VectorSpeed is folded into 255 and then both become DBNull, so the cell is
           // empty whether the speed was absent or the device reported 255.
-          int num = nullable ?? (int) byte.MaxValue;
-          return num != (int) byte.MaxValue ? (object) num : (object) DBNull.Value;
+          int speed = vectorSpeed ?? (int) byte.MaxValue;
+          return speed != (int) byte.MaxValue ? (object) speed : (object) DBNull.Value;
         }));
         // 255 is checked again because a stored cell can still hold it; any other speed is taken
         // as km/h and shown in the user's units with at most two decimals, e.g. 100 km/h in miles
@@ -757,12 +748,12 @@ namespace tavl.Formatting.Objects
           // Objects without a source under this column name get an empty cell.
           if (!this.dataSourcesByObject.TryGetValue(x.ObjectId, out dataSource))
             return (object) DBNull.Value;
-          double num;
+          double reading;
           // A missing or NaN reading gives an empty cell.
-          if (!x.Data.TryGetValue(dataSource.Id, out num) || num.IsNaN())
+          if (!x.Data.TryGetValue(dataSource.Id, out reading) || reading.IsNaN())
             return (object) DBNull.Value;
           // A reading the source rejects as invalid also gives an empty cell.
-          return dataSource.IsValid(num) ? (object) num : (object) null;
+          return dataSource.IsValid(reading) ? (object) reading : (object) null;
         }));
         c.Display<double>((Func<DataRow, double, string>) ((dataRow, value) =>
         {
