@@ -35,8 +35,8 @@ namespace tavl
                 do
                 {
                     comparand = current;
-                    var value2 = (EventHandler<EventsEventArgs>)Delegate.Combine(comparand, value);
-                    current = Interlocked.CompareExchange(ref _confirmedHandler, value2, comparand);
+                    var updated = (EventHandler<EventsEventArgs>)Delegate.Combine(comparand, value);
+                    current = Interlocked.CompareExchange(ref _confirmedHandler, updated, comparand);
                 }
                 while (current != comparand);
             }
@@ -48,8 +48,8 @@ namespace tavl
                 do
                 {
                     comparand = current;
-                    var value2 = (EventHandler<EventsEventArgs>)Delegate.Remove(comparand, value);
-                    current = Interlocked.CompareExchange(ref _confirmedHandler, value2, comparand);
+                    var updated = (EventHandler<EventsEventArgs>)Delegate.Remove(comparand, value);
+                    current = Interlocked.CompareExchange(ref _confirmedHandler, updated, comparand);
                 }
                 while (current != comparand);
             }

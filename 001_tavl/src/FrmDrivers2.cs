@@ -101,12 +101,12 @@ namespace tavl
 
 			// The row object may come as a DataRowView or a plain DataRow depending on the
 			// binding; anything else yields null.
-			object obj = driversGridView.GetRow(handles[0]);
-			var dataRowView = obj as DataRowView;
+			object row = driversGridView.GetRow(handles[0]);
+			var dataRowView = row as DataRowView;
 			if (dataRowView != null)
 				return dataRowView.Row;
 
-			var dataRow = obj as DataRow;
+			var dataRow = row as DataRow;
 			if (dataRow != null)
 				return dataRow;
 

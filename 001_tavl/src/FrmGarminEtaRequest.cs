@@ -184,7 +184,7 @@ namespace tavl
                 clientObjectIds.Add((int)objWithRoute["ObjectId"]);
             }
 
-            foreach (DataRow obj in objectsDataSet.Tables["Object"].Rows)
+            foreach (DataRow objectRow in objectsDataSet.Tables["Object"].Rows)
             {
                 bool deleteObj = true;
                 // If any device table is missing, every object is deleted and the grid comes up
@@ -192,10 +192,10 @@ namespace tavl
                 if (objectsDataSet.Tables.Contains("ObjectDevice") && objectsDataSet.Tables.Contains("Device")
                             && objectsDataSet.Tables.Contains("DeviceType"))
                 {
-                    if (clientObjectIds == null || clientObjectIds.Contains(obj["ObjectId"]))
+                    if (clientObjectIds == null || clientObjectIds.Contains(objectRow["ObjectId"]))
                     {
                         DataRow[] objectDevicesRows = objectsDataSet.Tables["ObjectDevice"].Select(
-                            String.Format(CultureInfo.InvariantCulture, "ObjectId = {0}", obj["ObjectId"]));
+                            String.Format(CultureInfo.InvariantCulture, "ObjectId = {0}", objectRow["ObjectId"]));
 
                         if (objectDevicesRows.Length > 0)
                         {
@@ -220,7 +220,7 @@ namespace tavl
 
                 if (deleteObj)
                 {
-                    obj.Delete();
+                    objectRow.Delete();
                 }
             }
 

@@ -114,13 +114,13 @@ namespace tavl
             foreach (DataRow dataRow in allObjectsTable.Rows)
             {
                 // Columns are read by position: 0 is the integer id, 1 the number, 2 the comment.
-                var obj = new FilterObject
+                var filterObject = new FilterObject
                 {
                     ObjectId = (int) dataRow[0],
                     Number = dataRow[1].ToString(),
                     Comment = dataRow[2].ToString()
                 };
-                filterObjects.Add(obj);
+                filterObjects.Add(filterObject);
             }
 
             checkMarkGrid.View.GridControl.DataSource = filterObjects;

@@ -237,9 +237,9 @@ namespace tavl
 
             // BitArray.CopyTo needs room for its bits. ToInt16 then reads the first two bytes, and
             // only the low byte can be non-zero.
-            byte[] array = new byte[4];
-            days.CopyTo(array, 0);
-            _week = BitConverter.ToInt16(array, 0);
+            byte[] bytes = new byte[4];
+            days.CopyTo(bytes, 0);
+            _week = BitConverter.ToInt16(bytes, 0);
 
             if (oldValue != _week)
             {

@@ -139,9 +139,9 @@ namespace tavl.CustomerRouting
             // The keys are copied to an array first because ClearFromMap removes entries from the
             // dictionary being enumerated.
             var keys = _points2pushpin.Keys;
-            int[] array = new int[keys.Count];
-            keys.CopyTo(array, 0);
-            foreach (var pointId in array)
+            int[] pointIds = new int[keys.Count];
+            keys.CopyTo(pointIds, 0);
+            foreach (var pointId in pointIds)
             {
                 ClearFromMap(pointId);
             }

@@ -46,7 +46,7 @@ namespace tavl.Formatting
                 // Value selectors are taken in ordinal order so each produced array lines up with
                 // the column positions Rows.Add expects; a column without a selector yields
                 // DBNull.
-                var dataColumns = Columns.Cast<DataColumn>()
+                var valueSelectors = Columns.Cast<DataColumn>()
                                          .OrderBy(x => x.Ordinal)
                                          .Select(GetValueSelector)
                                          .ToArray();
@@ -54,7 +54,7 @@ namespace tavl.Formatting
                 {
                     // Each item gets one row; an item that is not a TSource receives the column's
                     // fixed value, or DBNull when none is set.
-                    Rows.Add(dataColumns.Select(x => x(item))
+                    Rows.Add(valueSelectors.Select(x => x(item))
                                         .ToArray());
                 }
             }
@@ -77,13 +77,13 @@ namespace tavl.Formatting
                 try
                 {
                     var ordinal = dataColumn.Ordinal;
-                    foreach (var item in this.AsEnumerable())
+                    foreach (var row in this.AsEnumerable())
                     {
-                        var args = valueSelector(item);
+                        var value = valueSelector(row);
 
                         // The value is written by ordinal captured once, not by looking up the
                         // column per row.
-                        item[ordinal] = args;
+                        row[ordinal] = value;
                     }
 
                     // A column that now has data becomes visible unless it is marked Hidden, even
@@ -132,9 +132,9 @@ namespace tavl.Formatting
             {
                 throw new ArgumentNullException("dataColumn");
             }
-            var item = dataColumn.ExtendedProperties["ValueSelector"] as Func<object, object>;
+            var valueSelector = dataColumn.ExtendedProperties["ValueSelector"] as Func<object, object>;
             // Columns with no stored selector fill with DBNull, which HasData treats as empty.
-            return item ?? new Func<object, object>(_ => DBNull.Value);
+            return valueSelector ?? new Func<object, object>(_ => DBNull.Value);
         }
         private static Func<DataRow, object, string> GetDisplayTextSelector(DataColumn dataColumn)
         {
@@ -142,10 +142,10 @@ namespace tavl.Formatting
             {
                 throw new ArgumentNullException("dataColumn");
             }
-            var item = dataColumn.ExtendedProperties["DisplayTextSelector"] as Func<DataRow, object, string>;
+            var displayTextSelector = dataColumn.ExtendedProperties["DisplayTextSelector"] as Func<DataRow, object, string>;
             // The fallback display is the value's ToString, with null mapped to null so
             // GetDisplayText turns it into "-".
-            return item ?? new Func<DataRow, object, string>((_, x) => x == null ? null : x.ToString());
+            return displayTextSelector ?? new Func<DataRow, object, string>((_, x) => x == null ? null : x.ToString());
         }
         private void InitView(ColumnView view)
         {
@@ -251,36 +251,33 @@ namespace tavl.Formatting
         }
         private static bool? GetBool(DataColumn dataColumn, string property)
         {
-            var item = dataColumn.ExtendedProperties[property];
-            if (item is bool)
+            var value = dataColumn.ExtendedProperties[property];
+            if (value is bool)
             {
-                return (bool?)item;
+                return (bool?)value;
             }
             return null;
         }
         private static bool IsHidden(DataColumn dataColumn)
         {
-            var str = GetBool(dataColumn, "Hidden");
-            return (!str.HasValue ? false : str.GetValueOrDefault());
+            return GetBool(dataColumn, "Hidden") ?? false;
         }
         private static bool CanBeShown(DataColumn dataColumn)
         {
-            var str = GetBool(dataColumn, "CanBeShown");
-            return (!str.HasValue ? true : str.GetValueOrDefault());
+            return GetBool(dataColumn, "CanBeShown") ?? true;
         }
         private static bool IsConstant(DataColumn dataColumn)
         {
-            var str = GetBool(dataColumn, "Constant");
             // A column with no Constant entry counts as constant, while Apply always writes the
             // flag, so the default only reaches columns added without Column<T>.
-            return (!str.HasValue ? true : str.GetValueOrDefault());
+            return GetBool(dataColumn, "Constant") ?? true;
         }
         private static string GetCaption(DataColumn dataColumn)
         {
-            var item = dataColumn.ExtendedProperties["CaptionSelector"] as Func<string>;
-            if (item != null)
+            var captionSelector = dataColumn.ExtendedProperties["CaptionSelector"] as Func<string>;
+            if (captionSelector != null)
             {
-                return item();
+                return captionSelector();
             }
             return dataColumn.Caption ?? dataColumn.ColumnName;
         }
@@ -299,25 +296,25 @@ namespace tavl.Formatting
             {
                 return;
             }
-            var dataSource = columnView.DataSource as SafeBindingSource;
-            if (dataSource == null)
+            var bindingSource = columnView.DataSource as SafeBindingSource;
+            if (bindingSource == null)
             {
                 return;
             }
-            var dataSource1 = dataSource.DataSource as tavl.Formatting.DataSourceTable;
-            if (dataSource1 == null)
+            var table = bindingSource.DataSource as tavl.Formatting.DataSourceTable;
+            if (table == null)
             {
                 return;
             }
             var listSourceRowIndex = e.ListSourceRowIndex;
             // The row index is checked against the table because the grid can ask for display text
             // while rows are being replaced.
-            if (listSourceRowIndex < 0 || dataSource1.Rows.Count <= listSourceRowIndex)
+            if (listSourceRowIndex < 0 || table.Rows.Count <= listSourceRowIndex)
             {
                 return;
             }
-            var item = dataSource1.Columns[e.Column.FieldName];
-            if (item == null)
+            var column = table.Columns[e.Column.FieldName];
+            if (column == null)
             {
                 return;
             }
@@ -327,7 +324,7 @@ namespace tavl.Formatting
                 return;
             }
             var dataRow = row.Row;
-            e.DisplayText = dataSource1.GetDisplayText(item, dataRow);
+            e.DisplayText = table.GetDisplayText(column, dataRow);
         }
         protected sealed class DataColumnConfig<TSource, T> : IDataColumnConfig<TSource, T>
         {

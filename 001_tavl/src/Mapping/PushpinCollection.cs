@@ -288,10 +288,8 @@ namespace tavl.Mapping
                 {
                     continue;
                 }
-                bool flag = result;
-                bool tempResult = await map.ClearPushpinAsync(mapPushpinId, cancellationToken);
                 // The result is true only if every map that held the pushpin reported success.
-                result = flag & tempResult;
+                result &= await map.ClearPushpinAsync(mapPushpinId, cancellationToken);
             }
 
             _pushpins.Remove(pushpinId);

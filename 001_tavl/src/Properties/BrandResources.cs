@@ -107,10 +107,10 @@ namespace tavl.Properties
                 {
                     name = "Tile";
                 }
-                object obj = Enum.Parse(typeof(ImageLayout), name);
-                if (obj != null)
+                object layout = Enum.Parse(typeof(ImageLayout), name);
+                if (layout != null)
                 {
-                    return (ImageLayout)obj;
+                    return (ImageLayout)layout;
                 }
                 return ImageLayout.Tile;
             }
@@ -204,38 +204,38 @@ namespace tavl.Properties
                     // blue, for example "255, 128, 0". Surrounding spaces are accepted by
                     // int.TryParse, and empty entries are dropped, so "255,,128,0" still yields
                     // three parts.
-                    string @string = BrandResources.ResourceManager.GetString("Splash_Screen_BackgroundColor", BrandResources.Culture);
-                    if (@string == null)
+                    string colorText = BrandResources.ResourceManager.GetString("Splash_Screen_BackgroundColor", BrandResources.Culture);
+                    if (colorText == null)
                     {
                         return null;
                     }
-                    string[] array = @string.Split(new char[]
+                    string[] parts = colorText.Split(new char[]
                     {
                         ','
                     }, StringSplitOptions.RemoveEmptyEntries);
                     // Any other count, including an alpha value ("128,255,0,0"), means no custom
                     // colour.
-                    if (array.Length != 3)
+                    if (parts.Length != 3)
                     {
                         return null;
                     }
-                    int num;
-                    if (!int.TryParse(array[0], out num))
+                    int red;
+                    if (!int.TryParse(parts[0], out red))
                     {
                         return null;
                     }
-                    int num2;
-                    if (!int.TryParse(array[1], out num2))
+                    int green;
+                    if (!int.TryParse(parts[1], out green))
                     {
                         return null;
                     }
-                    int num3;
-                    if (!int.TryParse(array[2], out num3))
+                    int blue;
+                    if (!int.TryParse(parts[2], out blue))
                     {
                         return null;
                     }
                     // Color.FromArgb requires each part to be 0-255.
-                    return new Color?(Color.FromArgb(num, num2, num3));
+                    return new Color?(Color.FromArgb(red, green, blue));
                 }
                 else
                 {

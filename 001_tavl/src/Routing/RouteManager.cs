@@ -167,9 +167,9 @@ namespace tavl.Routing {
         return null;
       }
 
-      var obj = data.Tables["Object"].Rows.Find(objectId);
+      var objectRow = data.Tables["Object"].Rows.Find(objectId);
 
-      if (obj == null) {
+      if (objectRow == null) {
         return null;
       }
 

@@ -32,24 +32,24 @@ namespace tavl.Localization.GridLocalizer
             // Names and values are read by the same index, which relies on Enum.GetNames and
             // Enum.GetValues returning entries in the same order (both sort by value), so name i
             // matches value i.
-            var enumValues = Enum.GetNames(typeof(GridStringId)).ToArray();
-            var array = Enum.GetValues(typeof (GridStringId));
+            var names = Enum.GetNames(typeof(GridStringId)).ToArray();
+            var values = Enum.GetValues(typeof (GridStringId));
 
-            for (int i = 0; i < enumValues.Length; i++)
+            for (int i = 0; i < names.Length; i++)
             {
-                var stringName = string.Format("GridStringId.{0}", enumValues[i]);
+                var stringName = string.Format("GridStringId.{0}", names[i]);
                 var localizedString = resourceManager.GetString(stringName);
 
                 // A missing or empty resource entry falls back to the grid's default English text,
                 // so the dictionary ends up holding an entry for every GridStringId.
                 if (string.IsNullOrEmpty(localizedString))
                 {
-                    localizedString = base.GetLocalizedString((GridStringId)array.GetValue(i));
+                    localizedString = base.GetLocalizedString((GridStringId)values.GetValue(i));
                 }
 
                 // The indexer assignment means aliased enum members sharing one value overwrite
                 // each other, and the last name wins.
-                _resourceDictionary[(GridStringId)array.GetValue(i)] = localizedString;
+                _resourceDictionary[(GridStringId)values.GetValue(i)] = localizedString;
             }
         }
 
