@@ -169,7 +169,7 @@ namespace tavl
             }
             // DataSource is merged even when context.Generic is null, and the table may be absent
             // from the reply.
-            context.MergeToGeneric((DataTable)dataSet.Tables["DataSource"]);
+            context.MergeToGeneric(dataSet.Tables["DataSource"]);
         }
 
         private static void MergeWithContext(ClientContext context, DataSet dataSet, string dataTableName)
@@ -184,7 +184,7 @@ namespace tavl
             }
             else if (edt != null)
             {
-                context.MergeToGeneric((DataTable)edt);
+                context.MergeToGeneric(edt);
             }
         }
 

@@ -153,7 +153,7 @@ namespace tavl
 
                     // Reloads the client's static data after the save, so the shared context
                     // reflects the new or changed driver before the dialog closes.
-                    ClientContext.Default.Generic = (DataSet) SessionData.Service.ReadClientStatic(TrackData.ClientId);
+                    ClientContext.Default.Generic = SessionData.Service.ReadClientStatic(TrackData.ClientId);
                     Close();
                 }
                 catch (SoapException ex)

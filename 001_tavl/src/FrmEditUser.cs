@@ -186,15 +186,15 @@ namespace tavl
 			loginId = (int)user["LoginId"];
 
 			// Any other role id leaves the combo without a selection.
-			if (role == (int)Telleza.Common.Track.TrackData.UserRoleId.Inactive)
+			if (role == Telleza.Common.Track.TrackData.UserRoleId.Inactive)
 			{
 				rolesComboBox.SelectedItem = tavl.Properties.Resources.RoleDisabledUser;
 			}
-			else if (role == (int)Telleza.Common.Track.TrackData.UserRoleId.User)
+			else if (role == Telleza.Common.Track.TrackData.UserRoleId.User)
 			{
 				rolesComboBox.SelectedItem = tavl.Properties.Resources.RoleUser;
 			}
-			else if (role == (int)Telleza.Common.Track.TrackData.UserRoleId.SystemAdmin)
+			else if (role == Telleza.Common.Track.TrackData.UserRoleId.SystemAdmin)
 			{
 				rolesComboBox.SelectedItem = tavl.Properties.Resources.RolePowerUser;
 			}
@@ -407,20 +407,20 @@ namespace tavl
 		{
 			if (rolesComboBox.SelectedItem.ToString() == tavl.Properties.Resources.RoleDisabledUser)
 			{
-				role = (int)Telleza.Common.Track.TrackData.UserRoleId.Inactive;
+				role = Telleza.Common.Track.TrackData.UserRoleId.Inactive;
 			}
 			else if (rolesComboBox.SelectedItem.ToString() == tavl.Properties.Resources.RoleUser)
 			{
-				role = (int)Telleza.Common.Track.TrackData.UserRoleId.User;
+				role = Telleza.Common.Track.TrackData.UserRoleId.User;
 			}
 			else if (rolesComboBox.SelectedItem.ToString() == tavl.Properties.Resources.RolePowerUser)
 			{
-				role = (int)Telleza.Common.Track.TrackData.UserRoleId.SystemAdmin;
+				role = Telleza.Common.Track.TrackData.UserRoleId.SystemAdmin;
 			}
 			else
 			{
 				// Any unrecognized text falls back to Inactive.
-				role = (int)Telleza.Common.Track.TrackData.UserRoleId.Inactive;
+				role = Telleza.Common.Track.TrackData.UserRoleId.Inactive;
 			}
 
 			// Which features are listed depends on the role, so the list is rebuilt.
@@ -455,7 +455,7 @@ namespace tavl
 				bool enabledForRole = false;
 
 				// Only power user and user roles show features. Inactive shows none.
-				if (role == (int)Telleza.Common.Track.TrackData.UserRoleId.SystemAdmin) // Power user.
+				if (role == Telleza.Common.Track.TrackData.UserRoleId.SystemAdmin) // Power user.
 				{
 					// A flag counts only when all its bits are set in the rule.
 					if (((Telleza.Common.PermissionRule.SystemAdminEnabled) ==
@@ -464,7 +464,7 @@ namespace tavl
 						enabledForRole = true;
 					}
 				}
-				else if (role == (int)Telleza.Common.Track.TrackData.UserRoleId.User) // User.
+				else if (role == Telleza.Common.Track.TrackData.UserRoleId.User) // User.
 				{
 					if (((Telleza.Common.PermissionRule.UserEnabled) ==
 							 (rule & Telleza.Common.PermissionRule.UserEnabled)))

@@ -26,17 +26,17 @@ namespace tavl.Formatting.Objects
       // Each table is keyed by ObjectId with ToDictionary, which throws on a duplicate key, so
       // these tables must hold at most one row per object. Only Data is grouped by message and
       // ObjectKey by object, since they hold many rows each.
-      Dictionary<int, DataRow> objectRows = objectsDataSet.GetTable("Object").ToDictionary<DataRow, int>((Func<DataRow, int>) (x => x.Field<int>("ObjectId")));
-      Dictionary<int, DataRow> messageRows = objectsDataSet.GetTable("Message").ToDictionary<DataRow, int>((Func<DataRow, int>) (x => x.Field<int>("ObjectId")));
-      ILookup<long, DataRow> messageDataRows = objectsDataSet.GetTable("Data").ToLookup<DataRow, long>((Func<DataRow, long>) (x => x.Field<long>("MessageId")));
-      Dictionary<int, DataRow> iButtonDataRows = objectsDataSet.GetTable("iButtonData").ToDictionary<DataRow, int>((Func<DataRow, int>) (x => x.Field<int>("ObjectId")));
-      Dictionary<int, DataRow> rfidDataRows = objectsDataSet.GetTable("RFID").ToDictionary<DataRow, int>((Func<DataRow, int>) (x => x.Field<int>("ObjectId")));
-      Dictionary<int, DataRow> tachoDataRows = objectsDataSet.GetTable("TachoData").ToDictionary<DataRow, int>((Func<DataRow, int>) (x => x.Field<int>("ObjectId")));
-      Dictionary<int, DataRow> moduleRows = objectsDataSet.GetTable("Module").ToDictionary<DataRow, int>((Func<DataRow, int>) (x => x.Field<int>("ObjectId")));
-      ILookup<int, int> keyIdsByObject = objectsDataSet.GetTable("ObjectKey").ToLookup<DataRow, int, int>((Func<DataRow, int>) (x => x.Field<int>("ObjectId")), (Func<DataRow, int>) (x => x.Field<int>("KeyId")));
+      Dictionary<int, DataRow> objectRows = objectsDataSet.GetTable("Object").ToDictionary<DataRow, int>(x => x.Field<int>("ObjectId"));
+      Dictionary<int, DataRow> messageRows = objectsDataSet.GetTable("Message").ToDictionary<DataRow, int>(x => x.Field<int>("ObjectId"));
+      ILookup<long, DataRow> messageDataRows = objectsDataSet.GetTable("Data").ToLookup<DataRow, long>(x => x.Field<long>("MessageId"));
+      Dictionary<int, DataRow> iButtonDataRows = objectsDataSet.GetTable("iButtonData").ToDictionary<DataRow, int>(x => x.Field<int>("ObjectId"));
+      Dictionary<int, DataRow> rfidDataRows = objectsDataSet.GetTable("RFID").ToDictionary<DataRow, int>(x => x.Field<int>("ObjectId"));
+      Dictionary<int, DataRow> tachoDataRows = objectsDataSet.GetTable("TachoData").ToDictionary<DataRow, int>(x => x.Field<int>("ObjectId"));
+      Dictionary<int, DataRow> moduleRows = objectsDataSet.GetTable("Module").ToDictionary<DataRow, int>(x => x.Field<int>("ObjectId"));
+      ILookup<int, int> keyIdsByObject = objectsDataSet.GetTable("ObjectKey").ToLookup<DataRow, int, int>(x => x.Field<int>("ObjectId"), x => x.Field<int>("KeyId"));
       // Key rows come from the session's shared Generic set, not from objectsDataSet, so object
       // keys resolve against the client-wide key catalogue.
-      Dictionary<int, DataRow> objectKeyRows = SessionData.ClientContext.Generic.GetTable("Key").ToDictionary<DataRow, int>((Func<DataRow, int>) (x => x.Field<int>("KeyId")));
+      Dictionary<int, DataRow> objectKeyRows = SessionData.ClientContext.Generic.GetTable("Key").ToDictionary<DataRow, int>(x => x.Field<int>("KeyId"));
       // One item is yielded per Object row; message, tacho, iButton, RFID and module rows are
       // optional and stay null when an object has none.
       foreach (KeyValuePair<int, DataRow> keyValuePair in objectRows)
@@ -63,12 +63,12 @@ namespace tavl.Formatting.Objects
         // A KeyId missing from the Key catalogue yields a null row here, and the ToDictionary
         // below reads KeyDescriptionId from it. Two keys of one object with the same
         // KeyDescriptionId make that ToDictionary throw.
-        IEnumerable<DataRow> objectKeyValues = keyIdsByObject[key].Select<int, DataRow>((Func<int, DataRow>) (x => objectKeyRows.GetValue<int, DataRow>(x, (DataRow) null)));
-        Dictionary<int, DataRow> keyRowsByDescription = objectKeyValues.ToDictionary<DataRow, int>((Func<DataRow, int>) (x => x.Field<int>("KeyDescriptionId")));
+        IEnumerable<DataRow> objectKeyValues = keyIdsByObject[key].Select<int, DataRow>(x => objectKeyRows.GetValue<int, DataRow>(x, null));
+        Dictionary<int, DataRow> keyRowsByDescription = objectKeyValues.ToDictionary<DataRow, int>(x => x.Field<int>("KeyDescriptionId"));
         // One message may carry each DataSourceId once; a repeated id throws when the dictionary
         // is built.
-        Dictionary<int, double> messageData = messageDataRows[messageId].ToDictionary((Func<DataRow, int>) (x => x.Field<int>("DataSourceId")), (Func<DataRow, double>) (x => x.Field<double>("Value")));
-        yield return new ObjectsDataSource.DataRowItem(key, objectRow, messageId, messageRow, (IDictionary<int, double>) messageData, tachoDataRow, iButtonDataRow, rfidDataRow, (IDictionary<int, DataRow>) keyRowsByDescription, moduleRow);
+        Dictionary<int, double> messageData = messageDataRows[messageId].ToDictionary(x => x.Field<int>("DataSourceId"), x => x.Field<double>("Value"));
+        yield return new ObjectsDataSource.DataRowItem(key, objectRow, messageId, messageRow, messageData, tachoDataRow, iButtonDataRow, rfidDataRow, keyRowsByDescription, moduleRow);
       }
     }
 
@@ -95,54 +95,54 @@ namespace tavl.Formatting.Objects
       // Only data sources that pass DataSource.IsValidDataSource get a sensor column or take part
       // in the ignition lookup; the rest are dropped here once, so every later use sees the same
       // filtered set.
-      DataSource[] dataSources = ((IEnumerable<DataSource>) DataSource.FromDataSet(objectsDataSet)).Where<DataSource>(new Func<DataSource, bool>(DataSource.IsValidDataSource)).ToArray<DataSource>();
+      DataSource[] dataSources = DataSource.FromDataSet(objectsDataSet).Where<DataSource>(new Func<DataSource, bool>(DataSource.IsValidDataSource)).ToArray<DataSource>();
       ObjectsDataSource.ContextColumnRegisterer columnRegisterer = new ObjectsDataSource.ContextColumnRegisterer();
-      columnRegisterer.alarms = objectsDataSet.Tables.Contains("AlarmInfo") ? ObjectsDataSource.AlarmsToDictionary(objectsDataSet.Tables["AlarmInfo"]) : (IDictionary<int, AlarmStatus>) null;
+      columnRegisterer.alarms = objectsDataSet.Tables.Contains("AlarmInfo") ? ObjectsDataSource.AlarmsToDictionary(objectsDataSet.Tables["AlarmInfo"]) : null;
       ObjectsDataSource.Options options = ObjectsDataSource.Options.CreateOptions(objectsDataSet);
       columnRegisterer.converter = options.Converter;
-      columnRegisterer.dataSourceObjectMap = ((IEnumerable<DataSource>) dataSources).ToLookup<DataSource, int>((Func<DataSource, int>) (x => x.ObjectId));
+      columnRegisterer.dataSourceObjectMap = dataSources.ToLookup<DataSource, int>(x => x.ObjectId);
       DataSourceTable<ObjectsDataSource.DataRowItem> dataSourceTable = new DataSourceTable<ObjectsDataSource.DataRowItem>("Objects");
       // The options used to build the columns are stored on the table so HasOptionsChanged can
       // compare them later.
-      dataSourceTable.ExtendedProperties[(object) "Options"] = (object) options;
-      dataSourceTable.Column<long>("MessageId", (Action<IDataColumnConfig<ObjectsDataSource.DataRowItem, long>>) (c => c.Value((Func<ObjectsDataSource.DataRowItem, object>) (x => (object) x.MessageId)).Hidden(false)));
-      dataSourceTable.Column<int>("ObjectId", (Action<IDataColumnConfig<ObjectsDataSource.DataRowItem, int>>) (c => c.Value((Func<ObjectsDataSource.DataRowItem, object>) (x => (object) x.ObjectId)).Hidden(false)));
-      dataSourceTable.Column<string>("Number", (Action<IDataColumnConfig<ObjectsDataSource.DataRowItem, string>>) (c => c.Value((Func<ObjectsDataSource.DataRowItem, object>) (x => x.ObjectRow.SelectValue("Number"))).Constant()));
-      dataSourceTable.Column<string>("Comment", (Action<IDataColumnConfig<ObjectsDataSource.DataRowItem, string>>) (c => c.Value((Func<ObjectsDataSource.DataRowItem, object>) (x => x.ObjectRow.SelectValue("Comment"))).Constant()));
+      dataSourceTable.ExtendedProperties["Options"] = options;
+      dataSourceTable.Column<long>("MessageId", c => c.Value(x => x.MessageId).Hidden(false));
+      dataSourceTable.Column<int>("ObjectId", c => c.Value(x => x.ObjectId).Hidden(false));
+      dataSourceTable.Column<string>("Number", c => c.Value(x => x.ObjectRow.SelectValue("Number")).Constant());
+      dataSourceTable.Column<string>("Comment", c => c.Value(x => x.ObjectRow.SelectValue("Comment")).Constant());
       // Objects without a message show 1 Jan 2000 instead of an empty date.
-      dataSourceTable.Column<DateTime>("DateTime", (Action<IDataColumnConfig<ObjectsDataSource.DataRowItem, DateTime>>) (c => c.Value((Func<ObjectsDataSource.DataRowItem, object>) (x => x.MessageRow.SelectValue("GpsTime") ?? (object) ObjectsDataSource.DefaultDateTime)).Constant()));
+      dataSourceTable.Column<DateTime>("DateTime", c => c.Value(x => x.MessageRow.SelectValue("GpsTime") ?? ObjectsDataSource.DefaultDateTime).Constant());
       dataSourceTable.Column<int>("Speed", new Action<IDataColumnConfig<ObjectsDataSource.DataRowItem, int>>(columnRegisterer.RegisterSpeed));
-      dataSourceTable.Column<int>("Altitude", (Action<IDataColumnConfig<ObjectsDataSource.DataRowItem, int>>) (c => c.Value((Func<ObjectsDataSource.DataRowItem, object>) (x => x.MessageRow.SelectValue("Altitude"))).Hidden(false)));
-      dataSourceTable.Column<int>("Angle", (Action<IDataColumnConfig<ObjectsDataSource.DataRowItem, int>>) (c => c.Value((Func<ObjectsDataSource.DataRowItem, object>) (x => x.MessageRow.SelectValue("VectorAngle"))).Hidden(false)));
-      dataSourceTable.Column<double>("X", (Action<IDataColumnConfig<ObjectsDataSource.DataRowItem, double>>) (c => c.Value((Func<ObjectsDataSource.DataRowItem, object>) (x => x.MessageRow.SelectValue("X"))).Hidden(false)));
-      dataSourceTable.Column<double>("Y", (Action<IDataColumnConfig<ObjectsDataSource.DataRowItem, double>>) (c => c.Value((Func<ObjectsDataSource.DataRowItem, object>) (x => x.MessageRow.SelectValue("Y"))).Hidden(false)));
-      dataSourceTable.Column<int>("ClientId", (Action<IDataColumnConfig<ObjectsDataSource.DataRowItem, int>>) (c => c.Value((Func<ObjectsDataSource.DataRowItem, object>) (x => x.ObjectRow.SelectValue("ClientId"))).Hidden(false)));
-      dataSourceTable.Column<string>("ClientName", (Action<IDataColumnConfig<ObjectsDataSource.DataRowItem, string>>) (c =>
+      dataSourceTable.Column<int>("Altitude", c => c.Value(x => x.MessageRow.SelectValue("Altitude")).Hidden(false));
+      dataSourceTable.Column<int>("Angle", c => c.Value(x => x.MessageRow.SelectValue("VectorAngle")).Hidden(false));
+      dataSourceTable.Column<double>("X", c => c.Value(x => x.MessageRow.SelectValue("X")).Hidden(false));
+      dataSourceTable.Column<double>("Y", c => c.Value(x => x.MessageRow.SelectValue("Y")).Hidden(false));
+      dataSourceTable.Column<int>("ClientId", c => c.Value(x => x.ObjectRow.SelectValue("ClientId")).Hidden(false));
+      dataSourceTable.Column<string>("ClientName", c =>
       {
-        c.Caption((Func<string>) (() => Resources.Client));
-        c.Value((Func<ObjectsDataSource.DataRowItem, object>) (x =>
+        c.Caption(() => Resources.Client);
+        c.Value(x =>
         {
           // Without an object row the session's own client name is shown.
           if (x.ObjectRow == null)
-            return (object) TrackData.ClientName;
+            return TrackData.ClientName;
           int clientId = x.ObjectRow.Field<int>("ClientId");
           // The client's name comes from the main form's client table; an unknown ClientId falls
           // back to the session's client name.
-          return (object) DataSetExtensions.GetTable((DataTable) MainForm.Instance.ClientDataTable).Where<DataRow>((Func<DataRow, bool>) (r => r.Field<int>("ClientId") == clientId)).Select<DataRow, string>((Func<DataRow, string>) (r => r.Field<string>("Name"))).DefaultIfEmpty<string>(TrackData.ClientName).First<string>();
-        }));
-        c.Value((object) TrackData.ClientName);
+          return DataSetExtensions.GetTable(MainForm.Instance.ClientDataTable).Where<DataRow>(r => r.Field<int>("ClientId") == clientId).Select<DataRow, string>(r => r.Field<string>("Name")).DefaultIfEmpty<string>(TrackData.ClientName).First<string>();
+        });
+        c.Value(TrackData.ClientName);
         // The client column is hidden for admin users.
         c.Hidden(SessionData.ClientContext.User.IsAdmin());
-      }));
+      });
       dataSourceTable.Column<bool>("EngineOn", new Action<IDataColumnConfig<ObjectsDataSource.DataRowItem, bool>>(columnRegisterer.RegisterEngineOn));
       dataSourceTable.Column<ObjectState>("Status", new Action<IDataColumnConfig<ObjectsDataSource.DataRowItem, ObjectState>>(columnRegisterer.RegisterStatus));
-      dataSourceTable.Column<int>("ModuleTypeId", (Action<IDataColumnConfig<ObjectsDataSource.DataRowItem, int>>) (c => c.Value((Func<ObjectsDataSource.DataRowItem, object>) (x => x.ModuleRow.SelectValue("ModuleTypeId"))).Hidden(false)));
-      dataSourceTable.Column<int>("ModuleTypeModificationId", (Action<IDataColumnConfig<ObjectsDataSource.DataRowItem, int>>) (c => c.Value((Func<ObjectsDataSource.DataRowItem, object>) (x => x.ModuleRow.SelectValue("ModuleTypeModificationId"))).Hidden(false)));
+      dataSourceTable.Column<int>("ModuleTypeId", c => c.Value(x => x.ModuleRow.SelectValue("ModuleTypeId")).Hidden(false));
+      dataSourceTable.Column<int>("ModuleTypeModificationId", c => c.Value(x => x.ModuleRow.SelectValue("ModuleTypeModificationId")).Hidden(false));
       // The module's IMEI and the object's VIN, which the list's double-click opens the object's
       // records from (FrmObjects.5.cs DoObjectGridViewRowDoubleClick); hidden until the user
       // shows them.
-      dataSourceTable.Column<string>("IMEI", (Action<IDataColumnConfig<ObjectsDataSource.DataRowItem, string>>) (c => c.Value((Func<ObjectsDataSource.DataRowItem, object>) (x => x.ModuleRow.SelectValue("Imei"))).Hidden(true)));
-      dataSourceTable.Column<string>("VIN", (Action<IDataColumnConfig<ObjectsDataSource.DataRowItem, string>>) (c => c.Value((Func<ObjectsDataSource.DataRowItem, object>) (x => x.ObjectRow.SelectValue("VIN"))).Hidden(true)));
+      dataSourceTable.Column<string>("IMEI", c => c.Value(x => x.ModuleRow.SelectValue("Imei")).Hidden(true));
+      dataSourceTable.Column<string>("VIN", c => c.Value(x => x.ObjectRow.SelectValue("VIN")).Hidden(true));
       // Providers add their columns before Fill and their Update runs only after Fill, so updates
       // see the filled rows.
       foreach (IObjectColumnsProvider columnsProvider in (IEnumerable<IObjectColumnsProvider>) columnsProviders)
@@ -155,71 +155,71 @@ namespace tavl.Formatting.Objects
         dataSourceTable.Column<string>("AlarmInfo", new Action<IDataColumnConfig<ObjectsDataSource.DataRowItem, string>>(columnRegisterer.Register));
       }
       if (options.ShowIButtons)
-        dataSourceTable.Column<long>("IButton", (Action<IDataColumnConfig<ObjectsDataSource.DataRowItem, long>>) (c =>
+        dataSourceTable.Column<long>("IButton", c =>
         {
-          c.Caption((Func<string>) (() => Resources.IButton));
-          c.Value((Func<ObjectsDataSource.DataRowItem, object>) (x =>
+          c.Caption(() => Resources.IButton);
+          c.Value(x =>
           {
             if (x.IButtonDataRow == null)
-              return (object) DBNull.Value;
+              return DBNull.Value;
             long? iButtonId = x.IButtonDataRow.Field<long?>("IButtonId");
             // An iButton id of 0 counts as no driver, the same as a missing row or a null value.
             if (!iButtonId.HasValue || iButtonId.Value == 0L)
-              return (object) DBNull.Value;
-            return (object) iButtonId.Value;
-          }));
-          c.Display<long>((Func<DataRow, long, string>) ((_, x) => DriversService.Default.GetIButtonDriverName(x)));
-        }));
+              return DBNull.Value;
+            return iButtonId.Value;
+          });
+          c.Display<long>((_, x) => DriversService.Default.GetIButtonDriverName(x));
+        });
       if (options.ShowRfid)
-        dataSourceTable.Column<long>("RFID", (Action<IDataColumnConfig<ObjectsDataSource.DataRowItem, long>>) (c =>
+        dataSourceTable.Column<long>("RFID", c =>
         {
-          c.Caption((Func<string>) (() => Resources.RFID));
-          c.Value((Func<ObjectsDataSource.DataRowItem, object>) (x =>
+          c.Caption(() => Resources.RFID);
+          c.Value(x =>
           {
             if (x.RfidDataRow == null)
-              return (object) DBNull.Value;
+              return DBNull.Value;
             long? rfid = x.RfidDataRow.Field<long?>("RFID");
             // An RFID of 0 counts as no card, the same as a missing row or a null value.
             if (!rfid.HasValue || rfid.Value == 0L)
-              return (object) DBNull.Value;
-            return (object) rfid.Value;
-          }));
-          c.Display<long>((Func<DataRow, long, string>) ((_, x) => DriversService.Default.GetRfidDriverName(x)));
-        }));
+              return DBNull.Value;
+            return rfid.Value;
+          });
+          c.Display<long>((_, x) => DriversService.Default.GetRfidDriverName(x));
+        });
       if (options.ShowTachographData)
       {
         ObjectsDataSource.ObjectsDataSourceTachographColumnRegisterer tachographRegisterer = new ObjectsDataSource.ObjectsDataSourceTachographColumnRegisterer();
         tachographRegisterer.columnRegisterer = columnRegisterer;
         tachographRegisterer.driverWorkingTypeDescriptor = TypeDescriptor.GetConverter(typeof (TachoDriverWorkingState));
         tachographRegisterer.timeRelatedStateTypeDescriptor = TypeDescriptor.GetConverter(typeof (TachoDriverTimeRelatedState));
-        dataSourceTable.Column<string>("Tacho_Driver1Id", (Action<IDataColumnConfig<ObjectsDataSource.DataRowItem, string>>) (c =>
+        dataSourceTable.Column<string>("Tacho_Driver1Id", c =>
         {
-          c.Caption((Func<string>) (() => Resources.TachoDriver1));
-          c.Value((Func<ObjectsDataSource.DataRowItem, object>) (x =>
+          c.Caption(() => Resources.TachoDriver1);
+          c.Value(x =>
           {
             if (x.TachoDataRow == null)
-              return (object) DBNull.Value;
+              return DBNull.Value;
             string input = x.TachoDataRow.Field<string>("TachoDriver1Id");
             // Blank or whitespace driver ids become empty cells so no driver name lookup runs for
             // them.
-            return !string.IsNullOrWhiteSpace(input) ? (object) input : (object) DBNull.Value;
-          }));
-          c.Display<string>((Func<DataRow, string, string>) ((_, x) => DriversService.Default.GetTachoDriverName(x)));
-        }));
+            return !string.IsNullOrWhiteSpace(input) ? input : DBNull.Value;
+          });
+          c.Display<string>((_, x) => DriversService.Default.GetTachoDriverName(x));
+        });
         dataSourceTable.Column<byte>("Tacho_Driver1WorkingState", new Action<IDataColumnConfig<ObjectsDataSource.DataRowItem, byte>>(tachographRegisterer.RegisterDriver1WorkingState));
         dataSourceTable.Column<byte>("Tacho_Driver1TimeRelatedState", new Action<IDataColumnConfig<ObjectsDataSource.DataRowItem, byte>>(tachographRegisterer.RegisterDriver1TimeRelatedState));
-        dataSourceTable.Column<string>("Tacho_Driver2Id", (Action<IDataColumnConfig<ObjectsDataSource.DataRowItem, string>>) (c =>
+        dataSourceTable.Column<string>("Tacho_Driver2Id", c =>
         {
-          c.Caption((Func<string>) (() => Resources.TachoDriver2));
-          c.Value((Func<ObjectsDataSource.DataRowItem, object>) (x =>
+          c.Caption(() => Resources.TachoDriver2);
+          c.Value(x =>
           {
             if (x.TachoDataRow == null)
-              return (object) DBNull.Value;
+              return DBNull.Value;
             string input = x.TachoDataRow.Field<string>("TachoDriver2Id");
-            return !string.IsNullOrWhiteSpace(input) ? (object) input : (object) DBNull.Value;
-          }));
-          c.Display<string>((Func<DataRow, string, string>) ((_, x) => DriversService.Default.GetTachoDriverName(x)));
-        }));
+            return !string.IsNullOrWhiteSpace(input) ? input : DBNull.Value;
+          });
+          c.Display<string>((_, x) => DriversService.Default.GetTachoDriverName(x));
+        });
         dataSourceTable.Column<byte>("Tacho_Driver2WorkingState", new Action<IDataColumnConfig<ObjectsDataSource.DataRowItem, byte>>(tachographRegisterer.RegisterDriver2WorkingState));
         dataSourceTable.Column<byte>("Tacho_Driver2TimeRelatedState", new Action<IDataColumnConfig<ObjectsDataSource.DataRowItem, byte>>(tachographRegisterer.RegisterDriver2TimeRelatedState));
       }
@@ -237,22 +237,22 @@ namespace tavl.Formatting.Objects
           filterRegisterer.name = data.Name;
           // Each key description gets a Name and a Code column named by its id, so column names
           // stay stable when the description is renamed; both are hidden by default.
-          dataSourceTable.Column<string>("ObjectFilter_" + (object) filterRegisterer.id + "_Name", new Action<IDataColumnConfig<ObjectsDataSource.DataRowItem, string>>(filterRegisterer.RegisterName));
-          dataSourceTable.Column<string>("ObjectFilter_" + (object) filterRegisterer.id + "_Code", new Action<IDataColumnConfig<ObjectsDataSource.DataRowItem, string>>(filterRegisterer.RegisterCode));
+          dataSourceTable.Column<string>("ObjectFilter_" + filterRegisterer.id + "_Name", new Action<IDataColumnConfig<ObjectsDataSource.DataRowItem, string>>(filterRegisterer.RegisterName));
+          dataSourceTable.Column<string>("ObjectFilter_" + filterRegisterer.id + "_Code", new Action<IDataColumnConfig<ObjectsDataSource.DataRowItem, string>>(filterRegisterer.RegisterCode));
         }
       }
       // One column is made per distinct data source name; objects sharing a name share the column.
-      foreach (IGrouping<string, DataSource> sourceGroup in DataSourceNamer.GetColumnNames((IEnumerable<DataSource>) dataSources))
+      foreach (IGrouping<string, DataSource> sourceGroup in DataSourceNamer.GetColumnNames(dataSources))
       {
         ObjectsDataSource.ObjectsDataSourceDataSourceColumnRegisterer dataSourceRegisterer = new ObjectsDataSource.ObjectsDataSourceDataSourceColumnRegisterer();
         dataSourceRegisterer.columnRegisterer = columnRegisterer;
         dataSourceRegisterer.dataSourceName = sourceGroup.Key;
         // This throws if one object has two data sources with the same column name.
-        dataSourceRegisterer.dataSourcesByObject = sourceGroup.ToDictionary<DataSource, int>((Func<DataSource, int>) (x => x.ObjectId));
+        dataSourceRegisterer.dataSourcesByObject = sourceGroup.ToDictionary<DataSource, int>(x => x.ObjectId);
         DataColumn dataColumn = dataSourceTable.Column<double>("DataSource_" + dataSourceRegisterer.dataSourceName, new Action<IDataColumnConfig<ObjectsDataSource.DataRowItem, double>>(dataSourceRegisterer.Register));
         // The column's data source type is taken from the first source in the group, so all
         // sources under one name are assumed to share it.
-        dataColumn.ExtendedProperties[(object) "ClientDataSourceType"] = (object) (int) sourceGroup.ToList<DataSource>()[0].Type;
+        dataColumn.ExtendedProperties["ClientDataSourceType"] = (int) sourceGroup.ToList<DataSource>()[0].Type;
       }
       // Fill runs after every column is registered, since each row's values come from the
       // registered value functions.
@@ -264,7 +264,7 @@ namespace tavl.Formatting.Objects
 
     private static object SelectValue(this DataRow dataRow, string columnName)
     {
-      return dataRow == null ? (object) null : dataRow[columnName];
+      return dataRow == null ? null : dataRow[columnName];
     }
 
     private static object GetStatus(
@@ -274,13 +274,13 @@ namespace tavl.Formatting.Objects
       DataRow messageRow = x.MessageRow;
       // An object with no last message is always NotCommunicating, whatever its ignition or speed.
       if (messageRow == null)
-        return (object) ObjectState.NotCommunicating;
+        return ObjectState.NotCommunicating;
       int? vectorSpeed = messageRow.Field<int?>("VectorSpeed");
       // A missing speed is read as 255, the same value the speed column treats as "not available",
       // so status sees a null speed and the sentinel alike.
-      int speed = vectorSpeed ?? (int) byte.MaxValue;
+      int speed = vectorSpeed ?? byte.MaxValue;
       bool isEngineOn = x.IsEngineOn(dataSourceObjectMap);
-      return (object) ObjectMessages.GetState(speed, messageRow.Field<DateTime>("GpsTime"), isEngineOn);
+      return ObjectMessages.GetState(speed, messageRow.Field<DateTime>("GpsTime"), isEngineOn);
     }
 
     private static AlarmStatus GetAlarmStatus(
@@ -304,7 +304,7 @@ namespace tavl.Formatting.Objects
     {
       // Only the first data source of type Ignition for this object counts; a second ignition
       // input on the same object is ignored.
-      DataSource dataSource = dataSourceObjectMap[x.ObjectId].FirstOrDefault<DataSource>((Func<DataSource, bool>) (d => d.Type == InputType.Ignition));
+      DataSource dataSource = dataSourceObjectMap[x.ObjectId].FirstOrDefault<DataSource>(d => d.Type == InputType.Ignition);
       // With no ignition input configured the engine is reported as on, so such vehicles never
       // show as parked with the engine off.
       if (dataSource == null)
@@ -319,7 +319,7 @@ namespace tavl.Formatting.Objects
     public static IDictionary<int, AlarmStatus> AlarmsToDictionary(DataTable alarms)
     {
       // AlarmInfo may hold only one row per object; a duplicate ObjectId throws.
-      return alarms.AsEnumerable().ToDictionary<DataRow, int, AlarmStatus>((Func<DataRow, int>) (r => r.Field<int>("ObjectId")), new Func<DataRow, AlarmStatus>(ObjectsDataSource.GetAlarmStatus));
+      return alarms.AsEnumerable().ToDictionary<DataRow, int, AlarmStatus>(r => r.Field<int>("ObjectId"), new Func<DataRow, AlarmStatus>(ObjectsDataSource.GetAlarmStatus));
     }
 
     public static string GetAlarmInfoColumnValue(AlarmStatus status)
@@ -596,14 +596,14 @@ namespace tavl.Formatting.Objects
       {
         // object.Equals handles null on either side before calling Equals, so null == null is true
         // and null == options is false.
-        return object.Equals((object) left, (object) right);
+        return object.Equals(left, right);
       }
 
       public static bool operator !=(
         ObjectsDataSource.Options left,
         ObjectsDataSource.Options right)
       {
-        return !object.Equals((object) left, (object) right);
+        return !object.Equals(left, right);
       }
     }
 
@@ -620,44 +620,44 @@ namespace tavl.Formatting.Objects
       public void RegisterSpeed(IDataColumnConfig<ObjectsDataSource.DataRowItem, int> c)
       {
         c.Constant();
-        c.Value((Func<ObjectsDataSource.DataRowItem, object>) (x =>
+        c.Value(x =>
         {
           DataRow messageRow = x.MessageRow;
           if (messageRow == null)
-            return (object) DBNull.Value;
+            return DBNull.Value;
           int? vectorSpeed = messageRow.Field<int?>("VectorSpeed");
           // A null VectorSpeed is folded into 255 and then both become DBNull, so the cell is
           // empty whether the speed was absent or the device reported 255.
-          int speed = vectorSpeed ?? (int) byte.MaxValue;
-          return speed != (int) byte.MaxValue ? (object) speed : (object) DBNull.Value;
-        }));
+          int speed = vectorSpeed ?? byte.MaxValue;
+          return speed != byte.MaxValue ? speed : DBNull.Value;
+        });
         // 255 is checked again because a stored cell can still hold it; any other speed is taken
         // as km/h and shown in the user's units with at most two decimals, e.g. 100 km/h in miles
         // gives about "62.14".
-        c.Display<int>((Func<DataRow, int, string>) ((_, x) => x == (int) byte.MaxValue ? Resources.NotAvailable : this.converter.DisplayUnitsFromKm((double) x).ToString("0.##")));
+        c.Display<int>((_, x) => x == byte.MaxValue ? Resources.NotAvailable : this.converter.DisplayUnitsFromKm(x).ToString("0.##"));
         c.Display(Resources.NotAvailable);
       }
 
       public void RegisterEngineOn(
         IDataColumnConfig<ObjectsDataSource.DataRowItem, bool> c)
       {
-        c.Value((Func<ObjectsDataSource.DataRowItem, object>) (x => (object) x.IsEngineOn(this.dataSourceObjectMap))).Hidden(false).Constant();
+        c.Value(x => x.IsEngineOn(this.dataSourceObjectMap)).Hidden(false).Constant();
       }
 
       public void RegisterStatus(IDataColumnConfig<ObjectsDataSource.DataRowItem, ObjectState> c)
       {
-        c.Value((Func<ObjectsDataSource.DataRowItem, object>) (x => x.GetStatus(this.dataSourceObjectMap))).Constant();
+        c.Value(x => x.GetStatus(this.dataSourceObjectMap)).Constant();
       }
 
       public void Register(
         IDataColumnConfig<ObjectsDataSource.DataRowItem, AlarmStatus> c)
       {
-        c.Value((Func<ObjectsDataSource.DataRowItem, object>) (x => (object) x.GetAlarmStatus(this.alarms))).Constant();
+        c.Value(x => x.GetAlarmStatus(this.alarms)).Constant();
       }
 
       public void Register(IDataColumnConfig<ObjectsDataSource.DataRowItem, string> c)
       {
-        c.Value((Func<ObjectsDataSource.DataRowItem, object>) (x => (object) x.GetAlarmInfo(this.alarms))).Constant();
+        c.Value(x => x.GetAlarmInfo(this.alarms)).Constant();
       }
     }
 
@@ -670,35 +670,35 @@ namespace tavl.Formatting.Objects
       public void RegisterDriver1WorkingState(
         IDataColumnConfig<ObjectsDataSource.DataRowItem, byte> c)
       {
-        c.Caption((Func<string>) (() => Resources.TachoDriver1WorkingState));
+        c.Caption(() => Resources.TachoDriver1WorkingState);
         // A missing tacho row gives null here, leaving the cell empty.
-        c.Value((Func<ObjectsDataSource.DataRowItem, object>) (x => x.TachoDataRow.SelectValue("Driver1WorkingState")));
+        c.Value(x => x.TachoDataRow.SelectValue("Driver1WorkingState"));
         // The stored byte is cast to the enum and its converter gives the shown text.
-        c.Display<byte>((Func<DataRow, byte, string>) ((a, x) => this.driverWorkingTypeDescriptor.ConvertToString((object) (TachoDriverWorkingState) x)));
+        c.Display<byte>((a, x) => this.driverWorkingTypeDescriptor.ConvertToString((TachoDriverWorkingState) x));
       }
 
       public void RegisterDriver1TimeRelatedState(
         IDataColumnConfig<ObjectsDataSource.DataRowItem, byte> c)
       {
-        c.Caption((Func<string>) (() => Resources.TachoDriver1TimeRelatedState));
-        c.Value((Func<ObjectsDataSource.DataRowItem, object>) (x => x.TachoDataRow.SelectValue("Driver1TimeRelatedState")));
-        c.Display<byte>((Func<DataRow, byte, string>) ((a, x) => this.timeRelatedStateTypeDescriptor.ConvertToString((object) (TachoDriverTimeRelatedState) x)));
+        c.Caption(() => Resources.TachoDriver1TimeRelatedState);
+        c.Value(x => x.TachoDataRow.SelectValue("Driver1TimeRelatedState"));
+        c.Display<byte>((a, x) => this.timeRelatedStateTypeDescriptor.ConvertToString((TachoDriverTimeRelatedState) x));
       }
 
       public void RegisterDriver2WorkingState(
         IDataColumnConfig<ObjectsDataSource.DataRowItem, byte> c)
       {
-        c.Caption((Func<string>) (() => Resources.TachoDriver2WorkingState));
-        c.Value((Func<ObjectsDataSource.DataRowItem, object>) (x => x.TachoDataRow.SelectValue("Driver2WorkingState")));
-        c.Display<byte>((Func<DataRow, byte, string>) ((a, x) => this.driverWorkingTypeDescriptor.ConvertToString((object) (TachoDriverWorkingState) x)));
+        c.Caption(() => Resources.TachoDriver2WorkingState);
+        c.Value(x => x.TachoDataRow.SelectValue("Driver2WorkingState"));
+        c.Display<byte>((a, x) => this.driverWorkingTypeDescriptor.ConvertToString((TachoDriverWorkingState) x));
       }
 
       public void RegisterDriver2TimeRelatedState(
         IDataColumnConfig<ObjectsDataSource.DataRowItem, byte> c)
       {
-        c.Caption((Func<string>) (() => Resources.TachoDriver2TimeRelatedState));
-        c.Value((Func<ObjectsDataSource.DataRowItem, object>) (x => x.TachoDataRow.SelectValue("Driver2TimeRelatedState")));
-        c.Display<byte>((Func<DataRow, byte, string>) ((a, x) => this.timeRelatedStateTypeDescriptor.ConvertToString((object) (TachoDriverTimeRelatedState) x)));
+        c.Caption(() => Resources.TachoDriver2TimeRelatedState);
+        c.Value(x => x.TachoDataRow.SelectValue("Driver2TimeRelatedState"));
+        c.Display<byte>((a, x) => this.timeRelatedStateTypeDescriptor.ConvertToString((TachoDriverTimeRelatedState) x));
       }
     }
 
@@ -710,25 +710,25 @@ namespace tavl.Formatting.Objects
 
       public void RegisterName(IDataColumnConfig<ObjectsDataSource.DataRowItem, string> c)
       {
-        c.Caption((Func<string>) (() => this.name + " - " + Resources.Name));
-        c.Value((Func<ObjectsDataSource.DataRowItem, object>) (x =>
+        c.Caption(() => this.name + " - " + Resources.Name);
+        c.Value(x =>
         {
           // An object without a key of this description gets a null row, and SelectValue turns it
           // into an empty cell.
-          DataRow dataRow = x.ObjectKeyRows.GetValue<int, DataRow>(this.id, (DataRow) null);
+          DataRow dataRow = x.ObjectKeyRows.GetValue<int, DataRow>(this.id, null);
           return dataRow.SelectValue("Name");
-        }));
+        });
         c.Hidden(true);
       }
 
       public void RegisterCode(IDataColumnConfig<ObjectsDataSource.DataRowItem, string> c)
       {
-        c.Caption((Func<string>) (() => this.name + " - " + Resources.Code));
-        c.Value((Func<ObjectsDataSource.DataRowItem, object>) (x =>
+        c.Caption(() => this.name + " - " + Resources.Code);
+        c.Value(x =>
         {
-          DataRow dataRow = x.ObjectKeyRows.GetValue<int, DataRow>(this.id, (DataRow) null);
+          DataRow dataRow = x.ObjectKeyRows.GetValue<int, DataRow>(this.id, null);
           return dataRow.SelectValue("Code");
-        }));
+        });
         c.Hidden(true);
       }
     }
@@ -742,27 +742,27 @@ namespace tavl.Formatting.Objects
       public void Register(IDataColumnConfig<ObjectsDataSource.DataRowItem, double> c)
       {
         c.Caption(this.dataSourceName);
-        c.Value((Func<ObjectsDataSource.DataRowItem, object>) (x =>
+        c.Value(x =>
         {
           DataSource dataSource;
           // Objects without a source under this column name get an empty cell.
           if (!this.dataSourcesByObject.TryGetValue(x.ObjectId, out dataSource))
-            return (object) DBNull.Value;
+            return DBNull.Value;
           double reading;
           // A missing or NaN reading gives an empty cell.
           if (!x.Data.TryGetValue(dataSource.Id, out reading) || reading.IsNaN())
-            return (object) DBNull.Value;
+            return DBNull.Value;
           // A reading the source rejects as invalid also gives an empty cell.
-          return dataSource.IsValid(reading) ? (object) reading : (object) null;
-        }));
-        c.Display<double>((Func<DataRow, double, string>) ((dataRow, value) =>
+          return dataSource.IsValid(reading) ? reading : null;
+        });
+        c.Display<double>((dataRow, value) =>
         {
           // Display formats with the source of the row's own object, since one column may hold
           // sources of different objects with different formats.
           int key = dataRow.Field<int>("ObjectId");
           DataSource dataSource;
-          return !this.dataSourcesByObject.TryGetValue(key, out dataSource) ? (string) null : dataSource.FormatValue(value, this.columnRegisterer.converter);
-        }));
+          return !this.dataSourcesByObject.TryGetValue(key, out dataSource) ? null : dataSource.FormatValue(value, this.columnRegisterer.converter);
+        });
       }
     }
   }
