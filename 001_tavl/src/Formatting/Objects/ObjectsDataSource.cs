@@ -81,10 +81,10 @@ namespace tavl.Formatting.Objects
     {
       if (objectsDataSet == null || dataSourceTable == null)
         return false;
-      if (!(dataSourceTable.ExtendedProperties["Options"] is ObjectsDataSource.Options objectsDataSource))
+      if (!(dataSourceTable.ExtendedProperties["Options"] is ObjectsDataSource.Options storedOptions))
         return true;
-      ObjectsDataSource.Options other = ObjectsDataSource.Options.CreateOptions(objectsDataSet);
-      return (objectsDataSource) != other;
+      ObjectsDataSource.Options currentOptions = ObjectsDataSource.Options.CreateOptions(objectsDataSet);
+      return storedOptions != currentOptions;
     }
 
     public static async Task<DataSourceTable<ObjectsDataSource.DataRowItem>> Create(
@@ -199,10 +199,10 @@ namespace tavl.Formatting.Objects
           {
             if (x.TachoDataRow == null)
               return DBNull.Value;
-            string input = x.TachoDataRow.Field<string>("TachoDriver1Id");
+            string driverId = x.TachoDataRow.Field<string>("TachoDriver1Id");
             // Blank or whitespace driver ids become empty cells so no driver name lookup runs for
             // them.
-            return !string.IsNullOrWhiteSpace(input) ? input : DBNull.Value;
+            return !string.IsNullOrWhiteSpace(driverId) ? driverId : DBNull.Value;
           });
           c.Display<string>((_, x) => DriversService.Default.GetTachoDriverName(x));
         });
@@ -215,8 +215,8 @@ namespace tavl.Formatting.Objects
           {
             if (x.TachoDataRow == null)
               return DBNull.Value;
-            string input = x.TachoDataRow.Field<string>("TachoDriver2Id");
-            return !string.IsNullOrWhiteSpace(input) ? input : DBNull.Value;
+            string driverId = x.TachoDataRow.Field<string>("TachoDriver2Id");
+            return !string.IsNullOrWhiteSpace(driverId) ? driverId : DBNull.Value;
           });
           c.Display<string>((_, x) => DriversService.Default.GetTachoDriverName(x));
         });
@@ -511,8 +511,8 @@ namespace tavl.Formatting.Objects
         bool showRfid = AppConfig.Default.ShowRFID && UserRights.GetInstance().CanUseRfid() && objectsDataSet.Tables.Contains("RFID");
         bool showTachographData = AppConfig.Default.ShowTachographData && objectsDataSet.Tables.Contains("TACHODATA");
         // Object filter columns are shown as soon as the client has any key description.
-        bool any = generic.GetTable("KeyDescription").Any<DataRow>();
-        return new ObjectsDataSource.Options(measurementSystem, showIButtons, showRfid, showTachographData, any);
+        bool showObjectFilter = generic.GetTable("KeyDescription").Any<DataRow>();
+        return new ObjectsDataSource.Options(measurementSystem, showIButtons, showRfid, showTachographData, showObjectFilter);
       }
 
       public MeasurementSystem MeasurementSystem
