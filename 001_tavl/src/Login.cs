@@ -14,7 +14,6 @@ using Telleza.Common;
 using Telleza.Common.Track;
 using Telleza.SoapUtilities;
 using Jalterex.Utils;
-using AppSettings = tavl.Properties.Settings;
 
 namespace tavl
 {

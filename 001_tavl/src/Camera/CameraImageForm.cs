@@ -8,8 +8,6 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using tavl.Properties;
 
-using OperationAbortedException = System.OperationCanceledException;
-
 namespace tavl.Camera
 {
 	/// <summary>
@@ -55,7 +53,7 @@ namespace tavl.Camera
 					}, cancellationToken);
 				}
 			}
-			catch (OperationAbortedException)
+			catch (OperationCanceledException)
 			{
 			}
 			finally

@@ -15,8 +15,6 @@ using LazyThreadSafetyMode = System.Threading.LazyThreadSafetyMode;
 using System.Drawing;
 using System.Collections.Immutable;
 
-using OperationAbortedException = System.OperationCanceledException;
-
 namespace tavl.Camera
 {
     public sealed class CameraImageService
@@ -203,7 +201,7 @@ namespace tavl.Camera
 
                 await ShowPreviewAsync(metadata, cancellationToken);
             }
-            catch (OperationAbortedException) { }
+            catch (OperationCanceledException) { }
         }
 
         private Task ShowPreviewAsync(CameraImageMetadata metadata, CancellationToken cancellationToken)
@@ -381,7 +379,7 @@ namespace tavl.Camera
                     }
                 }
             }
-            catch (OperationAbortedException)
+            catch (OperationCanceledException)
             {
             }
             finally

@@ -5,8 +5,6 @@ using System.Threading;
 using System.Windows.Forms;
 using Telleza.Common;
 
-using OperationAbortedException = System.OperationCanceledException;
-
 namespace tavl.Camera
 {
 	public class PreviewImageUserControl : DevExpress.XtraEditors.XtraUserControl
@@ -58,7 +56,7 @@ namespace tavl.Camera
 		}
 
 		/// <summary>
-		/// This is async void because it is an event handler, so only OperationAbortedException is
+		/// This is async void because it is an event handler, so only OperationCanceledException is
 		/// swallowed here; any other exception escapes to the UI thread.
 		/// </summary>
 		private async void OnImagePictureBoxMouseDoubleClick(object sender, MouseEventArgs e)
@@ -77,7 +75,7 @@ namespace tavl.Camera
 
 				await CameraImageForm.Show(metadata, cancellationToken);
 			}
-			catch (OperationAbortedException)
+			catch (OperationCanceledException)
 			{
 			}
 		}

@@ -14,9 +14,6 @@ using tavl.WebRef;
 using Jalterex.Logging;
 using Jalterex.Windows.Forms;
 
-using TrackingData = tavl.Properties.Resources;
-
-
 namespace tavl.UserControls
 {
     public partial class LocRequestXtraUserControl : XtraUserControl
@@ -407,14 +404,14 @@ namespace tavl.UserControls
 
             if (listItems.Length < 1)
             {
-                RtlAwareMessageBox.Show(TrackingData.PlsSelectObject, TrackingData.GetObjectLocation, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                RtlAwareMessageBox.Show(Resources.PlsSelectObject, Resources.GetObjectLocation, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 return;
             }
 
             // SendRequestToObjectsQ takes the count of selected objects as its argument.
-            string message = string.Format(CultureInfo.CurrentCulture, TrackingData.SendRequestToObjectsQ, listItems.Length);
+            string message = string.Format(CultureInfo.CurrentCulture, Resources.SendRequestToObjectsQ, listItems.Length);
 
-            var dr = RtlAwareMessageBox.Show(message, TrackingData.SendRequestQ, MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+            var dr = RtlAwareMessageBox.Show(message, Resources.SendRequestQ, MessageBoxButtons.YesNo, MessageBoxIcon.Question);
             if (dr == DialogResult.No)
             {
                 return;
@@ -484,25 +481,25 @@ namespace tavl.UserControls
                     continue;
                 // The header text is added once, before the first failed row.
                 if (errorText.Length == 0)
-                    errorText = string.Format(CultureInfo.CurrentCulture, TrackingData.RequestFailed, Environment.NewLine);
+                    errorText = string.Format(CultureInfo.CurrentCulture, Resources.RequestFailed, Environment.NewLine);
 
                 DataRow objRow =
                     GetListRowByObjId(Convert.ToInt32(row[0], CultureInfo.InvariantCulture));
                 // A failed id that is no longer in the grid adds no detail line, but the header
                 // alone still makes the dialog show as an error.
                 if (objRow != null)
-                    errorText += string.Format(CultureInfo.CurrentCulture, TrackingData.RequestFailed2,
+                    errorText += string.Format(CultureInfo.CurrentCulture, Resources.RequestFailed2,
                         objRow["ObjectId"], row[1], Environment.NewLine);
             }
 
             if (errorText.Length == 0)
             {
-                errorText = TrackingData.RequestSuccess;
-                RtlAwareMessageBox.Show(errorText, TrackingData.Request, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                errorText = Resources.RequestSuccess;
+                RtlAwareMessageBox.Show(errorText, Resources.Request, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
             else 
             {
-                RtlAwareMessageBox.Show(errorText, TrackingData.Request, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                RtlAwareMessageBox.Show(errorText, Resources.Request, MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
             
             // Refreshing afterwards shows the new request times for the objects just asked.
