@@ -32,7 +32,7 @@ namespace tavl.KML {
                 }
 
                 // Speed 255 reads as unknown; below the stop speed reads as stopped.
-                var speedStr = objectInfo.Speed == 255
+                var speedStr = objectInfo.Speed == ObjectMessages.UnknownSpeed
                     ? Resources.Unknown
                     : objectInfo.Speed == 0 || objectInfo.Speed < AppConfig.Default.StopSpeed
                         ? Resources.Stopped
@@ -41,7 +41,7 @@ namespace tavl.KML {
                 var displayUnitConverter = new DisplayUnitsConverter(AppConfig.Default.MeasurementSystem);
                 // The pattern keeps a literal "{0}" so FormatSpeedUnits can fill in the unit name
                 // afterwards.
-                var displaySpeed = objectInfo.Speed == 255 ? Resources.NotAvailable : displayUnitConverter.FormatSpeedUnits(String.Format(CultureInfo.InvariantCulture, "{0:0.#} {1}", displayUnitConverter.DisplayUnitsFromKm(objectInfo.Speed), "{0}"));
+                var displaySpeed = objectInfo.Speed == ObjectMessages.UnknownSpeed ? Resources.NotAvailable : displayUnitConverter.FormatSpeedUnits(String.Format(CultureInfo.InvariantCulture, "{0:0.#} {1}", displayUnitConverter.DisplayUnitsFromKm(objectInfo.Speed), "{0}"));
                 var date = String.Format(CultureInfo.CurrentCulture, "<td><u>{0}:</u></td><td>{1}</td>", Resources.Date, objectInfo.Date.ToShortDateString());
                 var time = String.Format(CultureInfo.CurrentCulture, "<td><u>{0}:</u></td><td>{1}</td>", Resources.Time, objectInfo.Date.ToLongTimeString());
                 var displaySpeedStr = String.Format(CultureInfo.InvariantCulture, "<td><u>{0}:</u></td><td>{1}</td>", Resources.Speed, displaySpeed);

@@ -76,11 +76,11 @@ namespace tavl.KML {
                     colorStr = Color2HTMLColorStr(RedColor);
                 }
 
-                var speedStr = objectInfoEntry.Speed == 255 ? Resources.Unknown : (objectInfoEntry.Speed == 0 || objectInfoEntry.Speed < AppConfig.Default.StopSpeed) ? Resources.Stopped : Resources.Moving;
+                var speedStr = objectInfoEntry.Speed == ObjectMessages.UnknownSpeed ? Resources.Unknown : (objectInfoEntry.Speed == 0 || objectInfoEntry.Speed < AppConfig.Default.StopSpeed) ? Resources.Stopped : Resources.Moving;
                 var placemarkSnippetText = String.Format(CultureInfo.CurrentCulture, "<font color=\"{0}\"><b>{1}</b></font> ({2})", colorStr, speedStr, objectInfoEntry.Date);
                 var placeNameStr = String.Format(CultureInfo.CurrentCulture, "{0} ({1})", objectInfoEntry.Number, objectInfoEntry.Date);
                 var displayUnitConverter = new DisplayUnitsConverter(AppConfig.Default.MeasurementSystem);
-                var displaySpeed = objectInfoEntry.Speed == 255
+                var displaySpeed = objectInfoEntry.Speed == ObjectMessages.UnknownSpeed
                     ? Resources.NotAvailable
                     : displayUnitConverter.DisplayUnitsFromKm(objectInfoEntry.Speed).ToString("0.#", CultureInfo.InvariantCulture) + displayUnitConverter.FormatSpeedUnits(" {0}");
                 var date = String.Format(CultureInfo.CurrentCulture, "<td><u>{0}:</u></td><td>{1}</td>", Resources.Date, objectInfoEntry.Date.ToShortDateString());

@@ -318,7 +318,7 @@ namespace tavl.KML {
                     case 0:
                         styleID = RedStyleID;
                         break;
-                    case 255:
+                    case ObjectMessages.UnknownSpeed:
                         styleID = YellowStyleID;
                         break;
                     default:

@@ -75,7 +75,7 @@ namespace tavl.Mapping {
     }
 
     public static Symbol GetSymbol(DataRow row) {
-      var speed = row.Field<int?>(row.Table.Columns.Contains("Speed") ? "Speed" : "VectorSpeed") ?? 255;
+      var speed = row.Field<int?>(row.Table.Columns.Contains("Speed") ? "Speed" : "VectorSpeed") ?? ObjectMessages.UnknownSpeed;
       // A missing angle becomes -1, and -1 % 360 stays -1 in C#, so it still reaches the "no
       // heading" branch; 360 wraps to 0 and counts as north.
       var angle = (row.Field<int?>(row.Table.Columns.Contains("Angle") ? "Angle" : "VectorAngle") ?? -1) % 360;
@@ -88,7 +88,7 @@ namespace tavl.Mapping {
       // Speed 255 is the "no GPS speed" marker; a missing Speed value is mapped to it too. The red
       // symbol also wins whenever this message is listed in the MessageGoodGps table, regardless
       // of speed or engine state.
-      if (speed == 255 && AppConfig.Default.ShowLastKnownLocation || MapsManager.Default.LastObjectMessages.GetTable("MessageGoodGps").Any(x => Equals(x["MessageId"], row["MessageId"])))
+      if (speed == ObjectMessages.UnknownSpeed && AppConfig.Default.ShowLastKnownLocation || MapsManager.Default.LastObjectMessages.GetTable("MessageGoodGps").Any(x => Equals(x["MessageId"], row["MessageId"])))
         result = Symbol.YellowDot;
       else if (speed <= minSpeed || !engineOn)
         result = Symbol.RedDot;
@@ -554,12 +554,12 @@ namespace tavl.Mapping {
 
       // A null DateTime falls back to 2000-01-01, the same as gpsTime earlier.
       var dateTime = objectRow.Field<DateTime?>("DateTime") ?? new DateTime(2000, 01, 01);
-      var speed = objectRow.Field<int?>(@"Speed") ?? 255;
+      var speed = objectRow.Field<int?>(@"Speed") ?? ObjectMessages.UnknownSpeed;
 
       var coordinates = string.Empty;
       // Coordinates are hidden when speed is 255, because the position is not known to be current
       // then.
-      if (AppConfig.Default.ShowCoordinatesOnMap && speed != 255) {
+      if (AppConfig.Default.ShowCoordinatesOnMap && speed != ObjectMessages.UnknownSpeed) {
         var latLongLabels = Resources.Lat;
 
         var lat = objectRow.Field<double?>("Y") ?? 0.0; // in case db contains nulls
@@ -602,7 +602,7 @@ namespace tavl.Mapping {
       var msg = new[] {speedDisplayingUnitsConverter.FormatSpeedUnits(string.Format(CultureInfo.InvariantCulture,
                         Resources.PointLabelFormatWithUnits,
                         "\n", dateTime.ToShortDateString(), DateTime.MinValue.Add(countDownStep).ToString("HH:mm:ss"),
-                         speed != 255 ? speedDisplayingUnitsConverter.DisplayUnitsFromKm(speed).ToString(@"0.#", CultureInfo.CurrentCulture) : Resources.NotAvailableShort, "{0}")),
+                         speed != ObjectMessages.UnknownSpeed ? speedDisplayingUnitsConverter.DisplayUnitsFromKm(speed).ToString(@"0.#", CultureInfo.CurrentCulture) : Resources.NotAvailableShort, "{0}")),
                 rfidInfo, tachoData, pins, coordinates};
 
       return string.Concat(msg);

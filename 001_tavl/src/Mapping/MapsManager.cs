@@ -781,12 +781,12 @@ namespace tavl.Mapping
                                     MessageId = x.Field<long?>("MessageId") ?? -1,
                                     Latitude = x.Field<double?>("Y") ?? 0,
                                     Longitude = x.Field<double?>("X") ?? 0,
-                                    Speed = x.Field<int?>("Speed") ?? 255,
+                                    Speed = x.Field<int?>("Speed") ?? ObjectMessages.UnknownSpeed,
                                     Row = x
                                 })
                     .Where(x => filter(x.ObjectId))
                     .Where(x => x.MessageId > 0)
-                    .Where(x => x.Speed != 255 ? true : showLastKnownLocation && !x.Longitude.Equals(0) && !x.Latitude.Equals(0))
+                    .Where(x => x.Speed != ObjectMessages.UnknownSpeed ? true : showLastKnownLocation && !x.Longitude.Equals(0) && !x.Latitude.Equals(0))
                     .Where(x =>
                                 {
                                     long lastMessageId;

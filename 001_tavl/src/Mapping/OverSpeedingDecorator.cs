@@ -32,7 +32,7 @@ namespace tavl.Mapping
                     int objectSpeed = (int)dataRow["Speed"];
                     // A speed of 255 is never coloured; otherwise the test is strict, so with a
                     // limit of 90 a speed of 90 stays, 91 is recoloured.
-                    if (objectSpeed != 255 && objectSpeed > maxAllovedSpeed)
+                    if (objectSpeed != ObjectMessages.UnknownSpeed && objectSpeed > maxAllovedSpeed)
                     {
                         lineSegment.Color = overSpeedingColor;
                     }

@@ -186,7 +186,7 @@ namespace tavl.Routing {
       // that message.
       var speed = Convert.ToInt32(msg["VectorSpeed"]);
 
-      if (speed >= 255) {
+      if (speed >= ObjectMessages.UnknownSpeed) {
         return null;
       }
 

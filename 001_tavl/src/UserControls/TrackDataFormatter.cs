@@ -949,7 +949,7 @@ namespace tavl.UserControls
 				dataTable.AddMessageRowColumn<DateTime>(DataSets.Message.Columns.DateTime, DataSets.Message.Columns.GpsTime, null, BandType.Object);
 				// 255 marks an unknown speed and is shown as not available. Other speeds are
 				// converted from km/h to display units.
-				dataTable.AddMessageRowColumn<int>(DataSets.Message.Columns.Speed, DataSets.Message.Columns.VectorSpeed, x => x is int && (int)x != 255 ? options.Converter.DisplayUnitsFrom(Units.Km, (int)x).ToString("0.#") : Resources.NotAvailable, BandType.Object);
+				dataTable.AddMessageRowColumn<int>(DataSets.Message.Columns.Speed, DataSets.Message.Columns.VectorSpeed, x => x is int && (int)x != ObjectMessages.UnknownSpeed ? options.Converter.DisplayUnitsFrom(Units.Km, (int)x).ToString("0.#") : Resources.NotAvailable, BandType.Object);
 				dataTable.AddMessageRowColumn<double>("Y", null, null, BandType.Object);
 				dataTable.AddMessageRowColumn<double>("X", null, null, BandType.Object);
 				dataTable.AddMessageRowColumn<int>(DataSets.Message.Columns.Altitude, null, null, BandType.Object);
@@ -1369,7 +1369,7 @@ namespace tavl.UserControls
 									  DateTime = x.Field<DateTime>(DataSets.Message.Columns.DateTime),
 									  Speed = x.Field<int>(DataSets.Message.Columns.Speed)
 								  })
-								  .Where(x => x.Speed != 255)
+								  .Where(x => x.Speed != ObjectMessages.UnknownSpeed)
 								  .OrderBy(x => x.DateTime)
 						   .SlidingWindow(3)
 						   .Select(x =>

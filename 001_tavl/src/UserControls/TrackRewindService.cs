@@ -43,7 +43,7 @@ namespace tavl.UserControls
 				short speed = Convert.ToInt16(row["Speed"]);
 				double massToRoll = row.Field<double?>(canDistanceColumnOrinal) ?? double.NaN;
 				// Only rows with speed above 5, not 255, and a CAN value count as moving.
-				if (speed != 255 && speed > 5 && ((double)massToRoll).IsNotNaN())
+				if (speed != ObjectMessages.UnknownSpeed && speed > 5 && ((double)massToRoll).IsNotNaN())
 				{
 					// A zero previous value means no reading yet, so the first reading only sets
 					// the baseline.
@@ -115,7 +115,7 @@ namespace tavl.UserControls
 	                }
 
 					// Rows with speed 255 give no start point for the next distance step.
-					if (speed != 255)
+					if (speed != ObjectMessages.UnknownSpeed)
 					{
 						oldx = Convert.ToDouble(row["X"], CultureInfo.InvariantCulture);
 						oldy = Convert.ToDouble(row["Y"], CultureInfo.InvariantCulture);

@@ -278,7 +278,7 @@ namespace tavl.Formatting.Objects
       int? vectorSpeed = messageRow.Field<int?>("VectorSpeed");
       // A missing speed is read as 255, the same value the speed column treats as "not available",
       // so status sees a null speed and the sentinel alike.
-      int speed = vectorSpeed ?? byte.MaxValue;
+      int speed = vectorSpeed ?? ObjectMessages.UnknownSpeed;
       bool isEngineOn = x.IsEngineOn(dataSourceObjectMap);
       return ObjectMessages.GetState(speed, messageRow.Field<DateTime>("GpsTime"), isEngineOn);
     }
@@ -628,13 +628,13 @@ namespace tavl.Formatting.Objects
           int? vectorSpeed = messageRow.Field<int?>("VectorSpeed");
           // A null VectorSpeed is folded into 255 and then both become DBNull, so the cell is
           // empty whether the speed was absent or the device reported 255.
-          int speed = vectorSpeed ?? byte.MaxValue;
-          return speed != byte.MaxValue ? speed : DBNull.Value;
+          int speed = vectorSpeed ?? ObjectMessages.UnknownSpeed;
+          return speed != ObjectMessages.UnknownSpeed ? speed : DBNull.Value;
         });
         // 255 is checked again because a stored cell can still hold it; any other speed is taken
         // as km/h and shown in the user's units with at most two decimals, e.g. 100 km/h in miles
         // gives about "62.14".
-        c.Display<int>((_, x) => x == byte.MaxValue ? Resources.NotAvailable : this.converter.DisplayUnitsFromKm(x).ToString("0.##"));
+        c.Display<int>((_, x) => x == ObjectMessages.UnknownSpeed ? Resources.NotAvailable : this.converter.DisplayUnitsFromKm(x).ToString("0.##"));
         c.Display(Resources.NotAvailable);
       }
 

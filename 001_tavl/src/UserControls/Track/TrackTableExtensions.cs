@@ -22,7 +22,7 @@ namespace tavl.UserControls
                 int speed;
                 return row.RowState != DataRowState.Deleted &&
                        row["X"] != DBNull.Value && row["Y"] != DBNull.Value &&
-                       !(hasSpeed && int.TryParse(row["Speed"].ToString(), out speed) && speed == 255);
+                       !(hasSpeed && int.TryParse(row["Speed"].ToString(), out speed) && speed == ObjectMessages.UnknownSpeed);
             });
         }
 
