@@ -117,14 +117,14 @@ namespace tavl
 					return false;
 				}
 
-				string @string = other as string;
+				string name = other as string;
 
-				if (@string == null)
+				if (name == null)
 				{
 					return false;
 				}
 
-				return (@string == this.defaultName);
+				return (name == this.defaultName);
 			}
 
 			public override int GetHashCode()

@@ -218,9 +218,9 @@ namespace tavl
 
             // Clears the default selection the grid makes on rebind, so only selectedItemInRoute
             // stays highlighted.
-            foreach( DataGridViewRow row1 in dgwRoute.Rows )
+            foreach( DataGridViewRow gridRow in dgwRoute.Rows )
             {
-                row1.Selected = false;
+                gridRow.Selected = false;
             }
 
             if( selectedItemInRoute >= 0 && selectedItemInRoute < dgwRoute.Rows.Count )

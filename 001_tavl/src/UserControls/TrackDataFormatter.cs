@@ -830,8 +830,8 @@ namespace tavl.UserControls
 					"__DebugInfo_Event",
 					(x, _, __) =>
 					{
-						if (eventDataSourceMap.TryGetValue(x, out var dataSources2))
-							return dataSources2;
+						if (eventDataSourceMap.TryGetValue(x, out var eventDataSources))
+							return eventDataSources;
 
 						return DBNull.Value;
 					},
@@ -1603,10 +1603,10 @@ namespace tavl.UserControls
 
 						if (interpret)
 						{
-							if (dataSourceInterpretationMap.TryGetValue(x.ClientDataSourceId.Value, out var interpretations1))
+							if (dataSourceInterpretationMap.TryGetValue(x.ClientDataSourceId.Value, out var mappedInterpretations))
 							{
-								if (interpretations1 != null)
-									interpretations = interpretations1;
+								if (mappedInterpretations != null)
+									interpretations = mappedInterpretations;
 							}
 						}
 					}
