@@ -10,11 +10,10 @@ using Telleza.Common.Track;
 using tavl.Mapping;
 using Jalterex.Mapping;
 using Jalterex.Windows.Forms;
-using DEVEX = global::DevExpress;
 
 namespace tavl
 {
-    public partial class FrmGeofencing : DEVEX::XtraEditors.XtraForm
+    public partial class FrmGeofencing : DevExpress.XtraEditors.XtraForm
     {
         private int objectId;        
         private string objectNumber;

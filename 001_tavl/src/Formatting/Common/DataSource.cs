@@ -187,16 +187,16 @@ namespace tavl.Formatting.Common
                         cliDataSourceName = cliDataSource.Name;
                     }
 
-                    IEnumerable<Interpretation> interpretations2 = Enumerable.Empty<Interpretation>();
+                    IEnumerable<Interpretation> sourceInterpretations = Enumerable.Empty<Interpretation>();
                     // Interpretations are attached only when the client source has Interpret set.
                     // FormatValue enumerates them without a null check, so the empty sequence must
                     // remain the fallback.
-                    if (cliDataSourceInterpret && x.ClientDataSourceId != null && interpretations.TryGetValue(x.ClientDataSourceId.Value, out Interpretation[] hm))
-                        if (hm != null)
-                            interpretations2 = hm;
+                    if (cliDataSourceInterpret && x.ClientDataSourceId != null && interpretations.TryGetValue(x.ClientDataSourceId.Value, out Interpretation[] clientInterpretations))
+                        if (clientInterpretations != null)
+                            sourceInterpretations = clientInterpretations;
 
                     return new DataSource(x.DataSourceId, x.ObjectId, x.SourceNameId,
-                        x.Name, x.Units, x.Format, x.Min, x.Max, cliDataSourceName, cliDataSourceType, cliDataSourceInterpret, interpretations2);
+                        x.Name, x.Units, x.Format, x.Min, x.Max, cliDataSourceName, cliDataSourceType, cliDataSourceInterpret, sourceInterpretations);
                 }).Where(x => !string.IsNullOrWhiteSpace(x.Name)).ToArray();
             return dataSources;
         }
