@@ -13,20 +13,20 @@ namespace tavl.UserControls
     /// <summary>Values of an object's row in the last messages.</summary>
     internal static class DataConverter
     {
-        public static ModuleType ObjModuleType(DataRow obj)
+        public static ModuleType ObjModuleType(DataRow objectRow)
         {
-            return (ModuleType)ObjectData.Instance.GetObjectModuleType(obj.Field<int>("ObjectId"));
+            return (ModuleType)ObjectData.Instance.GetObjectModuleType(objectRow.Field<int>("ObjectId"));
         }
 
         /// <summary>The IMEI of the object's module (from the object row, else the object's info).</summary>
-        public static string ObjModuleIMEI(DataRow obj)
+        public static string ObjModuleIMEI(DataRow objectRow)
         {
-            if (obj.Table.Columns.Contains("IMEI"))
+            if (objectRow.Table.Columns.Contains("IMEI"))
             {
-                return Convert.ToString(obj["IMEI"]);
+                return Convert.ToString(objectRow["IMEI"]);
             }
             // The object's info holds its modules through ModuleObject.
-            var info = ObjectData.Instance.GetObjectInfo(obj.Field<int>("ObjectId"));
+            var info = ObjectData.Instance.GetObjectInfo(objectRow.Field<int>("ObjectId"));
             var module = info == null ? null : info.GetChildRows("Object_ModuleObject").Select(x => x.GetParentRow("Module_ModuleObject")).FirstOrDefault();
             return module != null ? Convert.ToString(module["Imei"]) : string.Empty;
         }
@@ -51,14 +51,14 @@ namespace tavl.UserControls
         /// The value of the parameter in the object's last message (the DATA row whose data
         /// source is named after the parameter), or an empty string when the message has none.
         /// </summary>
-        public static object GetMsgValue(DataRow obj, int recordType, DTO_AVL_ParameterName parameter)
+        public static object GetMsgValue(DataRow objectRow, int recordType, DTO_AVL_ParameterName parameter)
         {
-            var dataSet = obj.Table.DataSet;
+            var dataSet = objectRow.Table.DataSet;
             if (dataSet == null || !dataSet.Tables.Contains("MESSAGE") || !dataSet.Tables.Contains("DATA") || !dataSet.Tables.Contains("DATASOURCE"))
             {
                 return string.Empty;
             }
-            var objectId = obj.Field<int>("ObjectId");
+            var objectId = objectRow.Field<int>("ObjectId");
             var name = parameter.ToString().Replace('_', ' ');
             var dataSourceIds = new HashSet<int>(dataSet.Tables["DATASOURCE"].AsEnumerable()
                 .Where(x => x.Field<int>("ObjectId") == objectId

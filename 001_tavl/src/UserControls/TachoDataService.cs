@@ -154,9 +154,8 @@ namespace tavl.UserControls
         }
         private static void SetWorkingState(this DataRow tachoRow, string columnName, ref byte? workState, bool? isCardPresent)
         {
-            // Despite its name, this flag is true when the cell is empty.
-            bool hasInitialDriverWorkStateValue = tachoRow[columnName] == DBNull.Value;
-            if (hasInitialDriverWorkStateValue)
+            bool isWorkStateEmpty = tachoRow[columnName] == DBNull.Value;
+            if (isWorkStateEmpty)
             {
                 if (workState.HasValue)
                 {
@@ -174,9 +173,8 @@ namespace tavl.UserControls
         }
         private static void SetTimeRelatedState(this DataRow tachoRow, string columnName, ref byte? state, bool? isCardPresent)
         {
-            // As in SetWorkingState, this flag is true when the cell is empty.
-            bool hasInitialTimeRelatedState = tachoRow[columnName] == DBNull.Value;
-            if (hasInitialTimeRelatedState)
+            bool isTimeRelatedStateEmpty = tachoRow[columnName] == DBNull.Value;
+            if (isTimeRelatedStateEmpty)
             {
                 if (state.HasValue)
                 {

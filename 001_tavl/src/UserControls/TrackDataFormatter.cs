@@ -1081,7 +1081,7 @@ namespace tavl.UserControls
 
 				var dataColumns = columns.Select(c => c.DataColumn).ToArray();
 				var columnCount = columns.Length;
-				var emptyDataValuesCount = new int[columnCount];
+				var nonEmptyValueCounts = new int[columnCount];
 				// Messages are sorted by GPS time before filtering and filling, because both fill
 				// passes depend on rows arriving in time order.
 				var values = messageDataSet
@@ -1128,12 +1128,11 @@ namespace tavl.UserControls
 				foreach (var value in values)
 				{
 					dataTable.Rows.Add(value);
-					// Despite its name, this array counts non-empty values per column.
 					for (var i = 0; i < columnCount; ++i)
 					{
 						var v = value[i];
 						if (v != null && !(v is DBNull))
-							++emptyDataValuesCount[i];
+							++nonEmptyValueCounts[i];
 					}
 				}
 
@@ -1142,7 +1141,7 @@ namespace tavl.UserControls
 				// unless the track view marks it as constant.
 				for (var i = columnCount - 1; 0 <= i; --i)
 				{
-					if (emptyDataValuesCount[i] <= 0 && !TrackDataView.IsConstantField(dataTable.Columns[i].ColumnName))
+					if (nonEmptyValueCounts[i] <= 0 && !TrackDataView.IsConstantField(dataTable.Columns[i].ColumnName))
 						dataTable.Columns.RemoveAt(i);
 				}
 			}
