@@ -23,48 +23,48 @@ namespace tavl.Warnings
 		/// </summary>
 		protected override void ApplyRelations()
 		{
-			DataTable dataTable = base.SourceDataSet.Tables["GEOFENCINGRULE"];
-			DataTable dataTable2 = base.SourceDataSet.Tables["GRULEZONE"];
-			DataTable dataTable3 = base.SourceDataSet.Tables["GRULEZONEGROUP"];
-			DataTable dataTable4 = base.SourceDataSet.Tables["GRULEOBJECT"];
-			DataTable dataTable5 = base.SourceDataSet.Tables["GRULEWARNING"];
-			DataColumn dataColumn = dataTable.Columns["GeofencingRuleId"];
-			dataTable.PrimaryKey = new DataColumn[]
+			DataTable ruleTable = base.SourceDataSet.Tables["GEOFENCINGRULE"];
+			DataTable ruleZoneTable = base.SourceDataSet.Tables["GRULEZONE"];
+			DataTable ruleZoneGroupTable = base.SourceDataSet.Tables["GRULEZONEGROUP"];
+			DataTable ruleObjectTable = base.SourceDataSet.Tables["GRULEOBJECT"];
+			DataTable ruleWarningTable = base.SourceDataSet.Tables["GRULEWARNING"];
+			DataColumn ruleIdColumn = ruleTable.Columns["GeofencingRuleId"];
+			ruleTable.PrimaryKey = new DataColumn[]
 			{
-				dataColumn
+				ruleIdColumn
 			};
 			// Composite key: a zone can be linked to a given rule only once, so a duplicate link
 			// throws.
-			dataTable2.PrimaryKey = new DataColumn[]
+			ruleZoneTable.PrimaryKey = new DataColumn[]
 			{
-				dataTable2.Columns["ZoneId"],
-				dataTable2.Columns["GeofencingRuleId"]
+				ruleZoneTable.Columns["ZoneId"],
+				ruleZoneTable.Columns["GeofencingRuleId"]
 			};
-			dataTable3.PrimaryKey = new DataColumn[]
+			ruleZoneGroupTable.PrimaryKey = new DataColumn[]
 			{
-				dataTable3.Columns["ZoneGroupId"],
-				dataTable3.Columns["GeofencingRuleId"]
+				ruleZoneGroupTable.Columns["ZoneGroupId"],
+				ruleZoneGroupTable.Columns["GeofencingRuleId"]
 			};
-			dataTable4.PrimaryKey = new DataColumn[]
+			ruleObjectTable.PrimaryKey = new DataColumn[]
 			{
-				dataTable4.Columns["ObjectId"],
-				dataTable4.Columns["GeofencingRuleId"]
+				ruleObjectTable.Columns["ObjectId"],
+				ruleObjectTable.Columns["GeofencingRuleId"]
 			};
 			// Warnings are keyed by their own id, so one rule may hold many warnings.
-			dataTable5.PrimaryKey = new DataColumn[]
+			ruleWarningTable.PrimaryKey = new DataColumn[]
 			{
-				dataTable5.Columns["GRuleWarningId"]
+				ruleWarningTable.Columns["GRuleWarningId"]
 			};
-			DataRelation relation = new DataRelation("GRuleZoneGeofencingRule", dataColumn, dataTable2.Columns["GeofencingRuleId"]);
-			DataRelation relation2 = new DataRelation("GRuleZoneGroupGeofencingRule", dataColumn, dataTable3.Columns["GeofencingRuleId"]);
-			DataRelation relation3 = new DataRelation("GRuleObjectGeofencingRule", dataColumn, dataTable4.Columns["GeofencingRuleId"]);
-			DataRelation relation4 = new DataRelation("GRuleWarningGeofencingRule", dataColumn, dataTable5.Columns["GeofencingRuleId"]);
+			DataRelation zoneRelation = new DataRelation("GRuleZoneGeofencingRule", ruleIdColumn, ruleZoneTable.Columns["GeofencingRuleId"]);
+			DataRelation zoneGroupRelation = new DataRelation("GRuleZoneGroupGeofencingRule", ruleIdColumn, ruleZoneGroupTable.Columns["GeofencingRuleId"]);
+			DataRelation objectRelation = new DataRelation("GRuleObjectGeofencingRule", ruleIdColumn, ruleObjectTable.Columns["GeofencingRuleId"]);
+			DataRelation warningRelation = new DataRelation("GRuleWarningGeofencingRule", ruleIdColumn, ruleWarningTable.Columns["GeofencingRuleId"]);
 			base.SourceDataSet.Relations.AddRange(new DataRelation[]
 			{
-				relation,
-				relation2,
-				relation3,
-				relation4
+				zoneRelation,
+				zoneGroupRelation,
+				objectRelation,
+				warningRelation
 			});
 		}
 
@@ -124,10 +124,10 @@ namespace tavl.Warnings
 
 		private void SynchronizeDataSource()
 		{
-			EventHandler eventHandler = this.BeginSync;
-			if (eventHandler != null)
+			EventHandler beginSyncHandler = this.BeginSync;
+			if (beginSyncHandler != null)
 			{
-				eventHandler(this, EventArgs.Empty);
+				beginSyncHandler(this, EventArgs.Empty);
 			}
 			// The grid position is kept by index, so if rows were added or removed by the reload
 			// another rule may end up selected.
@@ -146,10 +146,10 @@ namespace tavl.Warnings
 			// the next save.
 			base.SourceDataSet.AcceptChanges();
 			base.BindingSource.Position = position;
-			EventHandler eventHandler2 = this.EndSync;
-			if (eventHandler2 != null)
+			EventHandler endSyncHandler = this.EndSync;
+			if (endSyncHandler != null)
 			{
-				eventHandler2(this, EventArgs.Empty);
+				endSyncHandler(this, EventArgs.Empty);
 			}
 		}
 	}
