@@ -38,8 +38,7 @@ namespace tavl.Warnings
 		/// </summary>
 		private void OnGeofencingRuleExplorerGridCellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
 		{
-			DataGridViewColumn dataGridViewColumn = base.Columns[e.ColumnIndex];
-			if (!(dataGridViewColumn is DataGridViewCheckBoxColumn))
+			if (!(base.Columns[e.ColumnIndex] is DataGridViewCheckBoxColumn))
 			{
 				return;
 			}
@@ -49,8 +48,7 @@ namespace tavl.Warnings
 				return;
 			}
 			// The unboxing cast throws if the column holds anything other than a short.
-			bool flag = (short)e.Value == 1;
-			e.Value = !flag;
+			e.Value = (short)e.Value != 1;
 			e.FormattingApplied = true;
 		}
 
