@@ -257,17 +257,17 @@ namespace tavl.GprsCommands
 			{
 				// Each of the 20 zones takes a block of ten ids: zone 1 starts at 30 and zone 20
 				// at 220, so zone 20 ends at 229.
-				int num = 30 + (j - 1) * 10;
+				int zoneFirstId = 30 + (j - 1) * 10;
 				string group = "Geofencing";
 				string subgroup = string.Format("Zone {0}", j.ToString("D2"));
-				EnumConfigurationParameter shape = new EnumConfigurationParameter(num, "Shape", 0, new string[]
+				EnumConfigurationParameter shape = new EnumConfigurationParameter(zoneFirstId, "Shape", 0, new string[]
 				{
 					"Circle",
 					"Rectangle"
 				});
 				shape.SetGroup(group, subgroup);
 				yield return shape;
-				EnumConfigurationParameter priority = new EnumConfigurationParameter(num + 1, "Priority", 0, new string[]
+				EnumConfigurationParameter priority = new EnumConfigurationParameter(zoneFirstId + 1, "Priority", 0, new string[]
 				{
 					"Low",
 					"High",
@@ -279,7 +279,7 @@ namespace tavl.GprsCommands
 				});
 				priority.SetGroup(group, subgroup);
 				yield return priority;
-				EnumConfigurationParameter generateEvent = new EnumConfigurationParameter(num + 2, "Generate Event", 0, new string[]
+				EnumConfigurationParameter generateEvent = new EnumConfigurationParameter(zoneFirstId + 2, "Generate Event", 0, new string[]
 				{
 					"No Event",
 					"On Enter",
@@ -289,21 +289,21 @@ namespace tavl.GprsCommands
 				generateEvent.SetGroup(group, subgroup);
 				yield return generateEvent;
 				// Coordinate ranges are -180 to 180 for both latitude and longitude.
-				DecimalConfigurationParameter latitude1 = new DecimalConfigurationParameter(num + 3, "Latitude (X1)", 0.0m, -180m, 180m);
+				DecimalConfigurationParameter latitude1 = new DecimalConfigurationParameter(zoneFirstId + 3, "Latitude (X1)", 0.0m, -180m, 180m);
 				latitude1.SetGroup(group, subgroup);
 				yield return latitude1;
-				DecimalConfigurationParameter longitude1 = new DecimalConfigurationParameter(num + 4, "Longitude (Y1)", 0.0m, -180m, 180m);
+				DecimalConfigurationParameter longitude1 = new DecimalConfigurationParameter(zoneFirstId + 4, "Longitude (Y1)", 0.0m, -180m, 180m);
 				longitude1.SetGroup(group, subgroup);
 				yield return longitude1;
-				DecimalConfigurationParameter latitude2 = new DecimalConfigurationParameter(num + 5, "Latitude (X2)", 0.0m, -180m, 180m);
+				DecimalConfigurationParameter latitude2 = new DecimalConfigurationParameter(zoneFirstId + 5, "Latitude (X2)", 0.0m, -180m, 180m);
 				latitude2.SetGroup(group, subgroup);
 				yield return latitude2;
-				DecimalConfigurationParameter longitude2 = new DecimalConfigurationParameter(num + 6, "Longitude (Y2)", 0.0m, -180m, 180m);
+				DecimalConfigurationParameter longitude2 = new DecimalConfigurationParameter(zoneFirstId + 6, "Longitude (Y2)", 0.0m, -180m, 180m);
 				longitude2.SetGroup(group, subgroup);
 				yield return longitude2;
-				// Radius gets num + 5, the same id as Latitude (X2), so each zone holds two
+				// Radius gets zoneFirstId + 5, the same id as Latitude (X2), so each zone holds two
 				// parameters with one id.
-				DecimalConfigurationParameter radius = new DecimalConfigurationParameter(num + 5, "Radius", 0.0m, 0.0m, 9999999.99m);
+				DecimalConfigurationParameter radius = new DecimalConfigurationParameter(zoneFirstId + 5, "Radius", 0.0m, 0.0m, 9999999.99m);
 				radius.SetGroup(group, subgroup);
 				yield return radius;
 			}
@@ -363,16 +363,16 @@ namespace tavl.GprsCommands
 			// last entry is never used.
 			for (int i = 0; i < 36; i++)
 			{
-				int num2 = 300 + i * 10;
-				string text = ConfigurationParameters.IoPropertyNames[i];
-				EnumConfigurationParameter ioEnabled = new EnumConfigurationParameter(num2, "Enabled", 0, new string[]
+				int ioFirstId = 300 + i * 10;
+				string ioName = ConfigurationParameters.IoPropertyNames[i];
+				EnumConfigurationParameter ioEnabled = new EnumConfigurationParameter(ioFirstId, "Enabled", 0, new string[]
 				{
 					"Disabled",
 					"Enabled"
 				});
-				ioEnabled.SetGroup("I/O", text);
+				ioEnabled.SetGroup("I/O", ioName);
 				yield return ioEnabled;
-				EnumConfigurationParameter ioPriority = new EnumConfigurationParameter(num2 + 1, "Priority", 0, new string[]
+				EnumConfigurationParameter ioPriority = new EnumConfigurationParameter(ioFirstId + 1, "Priority", 0, new string[]
 				{
 					"Low",
 					"High",
@@ -382,16 +382,16 @@ namespace tavl.GprsCommands
 					"SW23",
 					"SW24"
 				});
-				ioPriority.SetGroup("I/O", text);
+				ioPriority.SetGroup("I/O", ioName);
 				yield return ioPriority;
-				IntegerConfigurationParameter highLevel = new IntegerConfigurationParameter(num2 + 2, "High Level", 0L, 0L, 9999999L);
-				highLevel.SetGroup("I/O", text);
+				IntegerConfigurationParameter highLevel = new IntegerConfigurationParameter(ioFirstId + 2, "High Level", 0L, 0L, 9999999L);
+				highLevel.SetGroup("I/O", ioName);
 				yield return highLevel;
-				IntegerConfigurationParameter lowLevel = new IntegerConfigurationParameter(num2 + 3, "Low Level", 0L, 0L, 9999999L);
-				lowLevel.SetGroup("I/O", text);
+				IntegerConfigurationParameter lowLevel = new IntegerConfigurationParameter(ioFirstId + 3, "Low Level", 0L, 0L, 9999999L);
+				lowLevel.SetGroup("I/O", ioName);
 				yield return lowLevel;
 				// The default index 3 selects "Monitoring".
-				EnumConfigurationParameter ioGenerateEvent = new EnumConfigurationParameter(num2 + 4, "Generate Event", 3, new string[]
+				EnumConfigurationParameter ioGenerateEvent = new EnumConfigurationParameter(ioFirstId + 4, "Generate Event", 3, new string[]
 				{
 					"Event on exit",
 					"Event on entrance",
@@ -400,10 +400,10 @@ namespace tavl.GprsCommands
 					"Hysteresis",
 					"On Change"
 				});
-				ioGenerateEvent.SetGroup("I/O", text);
+				ioGenerateEvent.SetGroup("I/O", ioName);
 				yield return ioGenerateEvent;
-				IntegerConfigurationParameter averagingConstant = new IntegerConfigurationParameter(num2 + 5, "Averaging Constant", 10L, 1L, 100000L);
-				averagingConstant.SetGroup("I/O", text);
+				IntegerConfigurationParameter averagingConstant = new IntegerConfigurationParameter(ioFirstId + 5, "Averaging Constant", 10L, 1L, 100000L);
+				averagingConstant.SetGroup("I/O", ioName);
 				yield return averagingConstant;
 			}
 			// Id 760 comes straight after the last iButton id, 759.
@@ -412,8 +412,8 @@ namespace tavl.GprsCommands
 			yield return canBaudrate;
 			for (int i = 0; i < 5; i++)
 			{
-				string text2 = "CAN";
-				string text3 = string.Format("CAN{0} Input", i);
+				string group = "CAN";
+				string subgroup = string.Format("CAN{0} Input", i);
 				// Every CAN input setting is created with id 0, the same id as Sleep Mode. Any
 				// code that matches parameters by id, such as SetValue, cannot tell them apart.
 				EnumConfigurationParameter canEnabled = new EnumConfigurationParameter(0, "Enabled", 0, new string[]
@@ -421,22 +421,22 @@ namespace tavl.GprsCommands
 					"Disabled",
 					"Enabled"
 				});
-				canEnabled.SetGroup(text2, text3);
+				canEnabled.SetGroup(group, subgroup);
 				yield return canEnabled;
 				EnumConfigurationParameter canTypeId = new EnumConfigurationParameter(0, "CAN Type ID", 0, new string[]
 				{
 					"Standard ID",
 					"Extended ID"
 				});
-				canTypeId.SetGroup(text2, text3);
+				canTypeId.SetGroup(group, subgroup);
 				yield return canTypeId;
 				IntegerConfigurationParameter outputDataMask = new IntegerConfigurationParameter(0, "Output Data Mask", 0L, 0L, 255L);
-				outputDataMask.SetGroup(text2, text3);
+				outputDataMask.SetGroup(group, subgroup);
 				yield return outputDataMask;
 				// 4294967295 is the largest unsigned 32-bit value, which is why this limit needs a
 				// long.
 				IntegerConfigurationParameter canId = new IntegerConfigurationParameter(0, "CAN ID", 0L, 0L, 4294967295L);
-				canId.SetGroup(text2, text3);
+				canId.SetGroup(group, subgroup);
 				yield return canId;
 			}
 			yield break;

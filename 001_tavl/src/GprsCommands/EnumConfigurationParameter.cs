@@ -114,14 +114,14 @@ namespace tavl.GprsCommands
 			// The command sends the index of the current choice, not its text. Max picks the last
 			// match, and -1 means Value is not among the choices. For example, Value "UDP" in
 			// Protocol gives 1.
-			int num = this.Values.Select((string x, int i) => (!(x == this.Value)) ? -1 : i).Max();
-			if (num < 0)
+			int choiceIndex = this.Values.Select((string x, int i) => (!(x == this.Value)) ? -1 : i).Max();
+			if (choiceIndex < 0)
 			{
 				throw new Exception("Unable to generate value.");
 			}
 			// The device id is offset by 1000 for each profile. For example, id 247 on profile 2
 			// gives " 2247 1".
-			return string.Format(" {0} {1}", this.Id + 1000 * profile, num);
+			return string.Format(" {0} {1}", this.Id + 1000 * profile, choiceIndex);
 		}
 
 		protected override Control CreateValueControl()
