@@ -1354,10 +1354,10 @@ namespace tavl.FM4Configuration.AT1000
         /// </summary>
         private int newEventConfigurationId()
         {
-            DataRow[] array = this.eventConfigurationView.Table.Select("", "EventConfigurationId DESC");
-            if (array.Length > 0)
+            DataRow[] rows = this.eventConfigurationView.Table.Select("", "EventConfigurationId DESC");
+            if (rows.Length > 0)
             {
-                int i = (int)array[0]["EventConfigurationId"];
+                int i = (int)rows[0]["EventConfigurationId"];
                 i++;
                 return i;
             }

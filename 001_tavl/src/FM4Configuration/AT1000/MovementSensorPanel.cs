@@ -113,19 +113,19 @@ namespace tavl.FM4Configuration.AT1000
       _bindingSource = null;
       _t.Clear();
       DataRow dr = _t.NewRow();
-      object obj = null;
+      object value = null;
 
-      if ((obj = GetCurrentStatusParameterValue(_ENABLE_ID)) == null) return false;
-      else dr[_ENABLE_NAME] = obj;
+      if ((value = GetCurrentStatusParameterValue(_ENABLE_ID)) == null) return false;
+      else dr[_ENABLE_NAME] = value;
 
-      if ((obj = GetCurrentStatusParameterValue(_TIMEOUT_ID)) == null) return false;
-      else dr[_TIMEOUT_NAME] = obj;
+      if ((value = GetCurrentStatusParameterValue(_TIMEOUT_ID)) == null) return false;
+      else dr[_TIMEOUT_NAME] = value;
 
-      if ((obj = GetCurrentStatusParameterValue(_SCAN_TIME_ID)) == null) return false;
-      else dr[_SCAN_TIME_NAME] = obj;
+      if ((value = GetCurrentStatusParameterValue(_SCAN_TIME_ID)) == null) return false;
+      else dr[_SCAN_TIME_NAME] = value;
 
-      if ((obj = GetCurrentStatusParameterValue(_MOVE_STATE_TIME_ID)) == null) return false;
-      else dr[_MOVE_STATE_TIME_NAME] = obj;
+      if ((value = GetCurrentStatusParameterValue(_MOVE_STATE_TIME_ID)) == null) return false;
+      else dr[_MOVE_STATE_TIME_NAME] = value;
 
       _t.Rows.Add(dr);
 

@@ -98,14 +98,14 @@ namespace tavl.FM4Configuration.AT1000
       _bindingSource = null;
       _t.Clear();
       DataRow dr = _t.NewRow();
-      object obj = null;
+      object value = null;
 
       for (int i = 0; i < 4; ++i)
       {
         // Profile i, counted from 0, reads parameter 900 + i, so the column suffix and the ID
         // offset must stay in step.
-        if ((obj = GetCurrentStatusParameterValue(_PROFILESWITCH_FROM_ID + i)) == null) return false;
-        else dr[_PROFILESWITCH_NAME + i] = obj;
+        if ((value = GetCurrentStatusParameterValue(_PROFILESWITCH_FROM_ID + i)) == null) return false;
+        else dr[_PROFILESWITCH_NAME + i] = value;
       }
 
       _t.Rows.Add(dr);

@@ -92,19 +92,19 @@ namespace tavl.FM4Configuration.AT1000
 
       DataRow dr = _t.NewRow();
 
-      object obj = null;
+      object value = null;
 
-      if ((obj = GetCurrentStatusParameterValue(_SERVER_NO_ID)) == null) return false;
-      else dr[_SERVER_NO_NAME] = obj;
+      if ((value = GetCurrentStatusParameterValue(_SERVER_NO_ID)) == null) return false;
+      else dr[_SERVER_NO_NAME] = value;
       _t.Rows.Add(dr);
       _bindingSource = new BindingSource(_t, string.Empty);
 
       // Nine rows are built, one per ID from 161 to 169 inclusive, in ascending order.
       for (int i = _AUTH_NO_FROM_ID; i <= _AUTH_NO_TO_ID; ++i)
       {
-        if ((obj = GetCurrentStatusParameterValue(i)) == null) return false;
+        if ((value = GetCurrentStatusParameterValue(i)) == null) return false;
         dr = _authNumbersT.NewRow();
-        dr[_AUTH_NO_NAME] = obj;
+        dr[_AUTH_NO_NAME] = value;
         _authNumbersT.Rows.Add(dr);
       }
 

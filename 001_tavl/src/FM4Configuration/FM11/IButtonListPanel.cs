@@ -85,17 +85,17 @@ namespace tavl.FM4Configuration.FM11
             bindingSource = null;
             
             t.Clear();
-            object[] array = GetCurrentStatusParameterRange(iButtonFromID, iButtonToID, ConfigurationParameterCategory.IO);
-            if (array == null)
+            object[] values = GetCurrentStatusParameterRange(iButtonFromID, iButtonToID, ConfigurationParameterCategory.IO);
+            if (values == null)
             {
                 return;
             }
-            foreach (object obj in array)
+            foreach (object value in values)
             {
                 string tmp = string.Empty;
                 try
                 {
-                    tmp = ReverseHexBytes(obj.ToString());
+                    tmp = ReverseHexBytes(value.ToString());
                 }
                 catch
                 {

@@ -112,26 +112,26 @@ namespace tavl.FM4Configuration.FM2
             t.Clear();
             DataRow dr = t.NewRow();
 
-            Object obj = null;
+            Object parameterValue = null;
             int value;
 
             //Send Period
-            obj = GetCurrentStatusParameterValue(SENDPERIOD_PROP_ID);
+            parameterValue = GetCurrentStatusParameterValue(SENDPERIOD_PROP_ID);
             // Stored values are strings. Text that is not an integer, and out-of-range values,
             // skip binding entirely, leaving the spin boxes unbound.
-            if (obj == null || !int.TryParse((string)obj, out value) || (decimal)value < this.sendPeriodNumericUpDown.Minimum ||
+            if (parameterValue == null || !int.TryParse((string)parameterValue, out value) || (decimal)value < this.sendPeriodNumericUpDown.Minimum ||
                 (decimal)value > this.sendPeriodNumericUpDown.Maximum)
                 return false;
 
-            dr[SENDPERIOD_PROP_NAME] = obj;
+            dr[SENDPERIOD_PROP_NAME] = parameterValue;
 
             //TimeStep
-            obj = GetCurrentStatusParameterValue(TIMESTEP_PROP_ID);
-            if (obj == null || !int.TryParse((string)obj, out value) || (decimal)value < this.timeStepNumericUpDown.Minimum ||
+            parameterValue = GetCurrentStatusParameterValue(TIMESTEP_PROP_ID);
+            if (parameterValue == null || !int.TryParse((string)parameterValue, out value) || (decimal)value < this.timeStepNumericUpDown.Minimum ||
                 (decimal)value > this.timeStepNumericUpDown.Maximum)
                 return false;
 
-            dr[TIMESTEP_PROP_NAME] = obj;
+            dr[TIMESTEP_PROP_NAME] = parameterValue;
 
             t.Rows.Add(dr);
 

@@ -596,19 +596,19 @@ namespace tavl.FM4Configuration.FM33
                     // The list index is used directly as a position in BindingSource. This relies
                     // on the list rows and the IO rows being in the same order and count.
                     var selectedItem = (DataRowView)this.BindingSource[e.Index];
-                    int flag = Convert.ToInt32(selectedItem[IOSELECT_PROP_NAME], NumberFormatInfo.InvariantInfo);
-                    // The flag decides the prefix. 0 shows the plain name, while both 1 and 2 show
+                    int ioSelect = Convert.ToInt32(selectedItem[IOSELECT_PROP_NAME], NumberFormatInfo.InvariantInfo);
+                    // The IO select value decides the prefix. 0 shows the plain name, while both 1 and 2 show
                     // the "(Enabled) - " prefix. Units are added in parentheses only when they are
                     // not empty.
-                    if (flag == 0)
+                    if (ioSelect == 0)
                     {
                         itemText = string.Format("{0}{1}", itemText, string.IsNullOrEmpty(unit) ? string.Empty : string.Format(" ({0})", unit));
                     }
-                    else if (flag == 1)
+                    else if (ioSelect == 1)
                     {
                         itemText = string.Format("({0}) - {1}{2}", Resources.Enabled, itemText, string.IsNullOrEmpty(unit) ? string.Empty : string.Format(" ({0})", unit));
                     }
-                    else if (flag == 2)
+                    else if (ioSelect == 2)
                     {
                         // This is case for AIN1
                         itemText = string.Format("({0}) - {1}{2}", Resources.Enabled, itemText, string.IsNullOrEmpty(unit) ? string.Empty : string.Format(" ({0})", unit));

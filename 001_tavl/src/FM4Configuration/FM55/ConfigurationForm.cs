@@ -417,34 +417,34 @@ namespace tavl.FM4Configuration.FM55
                             }
 
                             DataRow[] rows3 = cData.Select("DataSourceNameId  =" + datasource["SourceNameId"]);
-                            var numero = "-1";
+                            var ioProperty = "-1";
                     
                             // Only an unambiguous mapping is used: zero or several IOPROPERTY rows
-                            // for the source leave numero at "-1" and skip the IO parameter
+                            // for the source leave ioProperty at "-1" and skip the IO parameter
                             // update.
                             if (rows3.Length == 1)
                             {
-                                numero = rows3[0]["IOProperty"].ToString();
+                                ioProperty = rows3[0]["IOProperty"].ToString();
                             }
-                            if (numero != "-1")
+                            if (ioProperty != "-1")
                             {
                                 foreach (DataRowView profile in profiles)
                                 {
                                     // Each IO property owns a block of ten parameter ids starting
-                                    // at 1300; IOProperty 3 gives num 1330, and the query below
+                                    // at 1300; IOProperty 3 gives blockStartId 1330, and the query below
                                     // picks ids 1331 to 1334 only.
-                                    var num = 1300 + Convert.ToInt32(numero) * 10;
+                                    var blockStartId = 1300 + Convert.ToInt32(ioProperty) * 10;
                                     DataRow[] rows2 = _configuration.Tables["CONFIGURATIONVALUE"].Select(
                                         "ProfileId = " + profile["ProfileId"] + " AND " +
                                         "StatusId = " + e.Row["StatusId"] + " AND " +
-                                        "ParameterId > " + num + " AND ParameterId < " + (num + 5));
+                                        "ParameterId > " + blockStartId + " AND ParameterId < " + (blockStartId + 5));
                                     foreach (DataRow row in rows2)
                                     {
                                         int c = Convert.ToInt32(row["ParameterId"]);
-                                        // Within the block, num+1 holds the priority (2 when the
-                                        // event is Critical or Panic, otherwise 1), num+2 High,
-                                        // num+3 Low and num+4 the Condition code.
-                                        if (num + 1 == c)
+                                        // Within the block, blockStartId+1 holds the priority (2 when the
+                                        // event is Critical or Panic, otherwise 1), blockStartId+2 High,
+                                        // blockStartId+3 Low and blockStartId+4 the Condition code.
+                                        if (blockStartId + 1 == c)
                                         {
                                             if (Convert.ToBoolean(e.Row["Critical"]) || (e.Row.Table.Columns.Contains("Panic") && e.Row["Panic"] != DBNull.Value && Convert.ToBoolean(e.Row["Panic"])))
                                             {
@@ -455,15 +455,15 @@ namespace tavl.FM4Configuration.FM55
                                                 row["ParameterValue"] = 1;
                                             }
                                         }
-                                        else if (num + 2 == c)
+                                        else if (blockStartId + 2 == c)
                                         {
                                             row["ParameterValue"] = e.Row["High"];
                                         }
-                                        else if (num + 3 == c)
+                                        else if (blockStartId + 3 == c)
                                         {
                                             row["ParameterValue"] = e.Row["Low"];
                                         }
-                                        else if (num + 4 == c)
+                                        else if (blockStartId + 4 == c)
                                         {
                                             row["ParameterValue"] = e.Row["Condition"];
                                         }

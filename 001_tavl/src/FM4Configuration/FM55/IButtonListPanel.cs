@@ -81,24 +81,22 @@ namespace tavl.FM4Configuration.FM55
 
             // Commits any cell still being edited so its text is included below.
             this._bindingSource.EndEdit();
-            object[] array = new object[this._bindingSource.Count];
-            for (int i = 0; i < array.Length; i++)
+            object[] iButtons = new object[this._bindingSource.Count];
+            for (int i = 0; i < iButtons.Length; i++)
             {
                 try
                 {
-                    string str = Convert.ToString(((DataRowView)this._bindingSource[i])[IButtonName]);
-
-                    array[i] = str;
+                    iButtons[i] = Convert.ToString(((DataRowView)this._bindingSource[i])[IButtonName]);
                 }
                 catch
                 {
-                    array[i] = "0000000000000000";
+                    iButtons[i] = "0000000000000000";
                 }
             }
 
             // Writes one value per row to parameters 710 to 759, in row order, so row order must
             // match parameter order.
-            this.SetCurrentProfileParameterRange(710, 759, array, ConfigurationParameterCategory.Main);
+            this.SetCurrentProfileParameterRange(710, 759, iButtons, ConfigurationParameterCategory.Main);
         }
 
         /// <summary>

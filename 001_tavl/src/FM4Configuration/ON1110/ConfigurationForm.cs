@@ -1195,21 +1195,21 @@ namespace tavl.FM4Configuration.ON1110
 
 			string field = string.Empty;
 			string val = string.Empty;
-			double num = double.NaN;
+			double limit = double.NaN;
 			var row = (DataRowView)e.Row;
 
 			// When both fields fail, the error text names the last one.
-			if (row["Low"] == null || row["Low"] == DBNull.Value || !double.TryParse(row["Low"].ToString(), NumberStyles.Float, ci, out num))
+			if (row["Low"] == null || row["Low"] == DBNull.Value || !double.TryParse(row["Low"].ToString(), NumberStyles.Float, ci, out limit))
 			{
 				field = Resources.FieldMin;
-				val = num.ToString(ci);
+				val = limit.ToString(ci);
 				e.Valid = false;
 			}
-			num = double.NaN;
-			if (row["High"] == null || row["High"] == DBNull.Value || !double.TryParse(row["High"].ToString(), NumberStyles.Float, ci, out num))
+			limit = double.NaN;
+			if (row["High"] == null || row["High"] == DBNull.Value || !double.TryParse(row["High"].ToString(), NumberStyles.Float, ci, out limit))
 			{
 				field = Resources.FieldMax;
-				val = num.ToString(ci);
+				val = limit.ToString(ci);
 				e.Valid = false;
 			}
 

@@ -185,39 +185,39 @@ namespace tavl.FM4Configuration.ON1110
 
             var row = this._dataTable1.NewRow();
 
-            object obj;
+            object value;
 
-            obj = this.GetCurrentStatusParameterValue(SmsEnablePropId, ConfigurationParameterCategory.Setting);
-            if (obj == null)
+            value = this.GetCurrentStatusParameterValue(SmsEnablePropId, ConfigurationParameterCategory.Setting);
+            if (value == null)
             {
                 return false;
             }
 
-            row[SmsEnablePropName] = obj;
+            row[SmsEnablePropName] = value;
 
-            obj = this.GetCurrentStatusParameterValue(SmsLoginPropId, ConfigurationParameterCategory.Setting);
-            if (obj == null)
+            value = this.GetCurrentStatusParameterValue(SmsLoginPropId, ConfigurationParameterCategory.Setting);
+            if (value == null)
             {
                 return false;
             }
 
-            row[SmsLoginPropName] = obj;
+            row[SmsLoginPropName] = value;
 
-            obj = this.GetCurrentStatusParameterValue(SmsPassPropId, ConfigurationParameterCategory.Setting);
-            if (obj == null)
+            value = this.GetCurrentStatusParameterValue(SmsPassPropId, ConfigurationParameterCategory.Setting);
+            if (value == null)
             {
                 return false;
             }
 
-            row[SmsPassPropName] = obj;
+            row[SmsPassPropName] = value;
 
-            obj = this.GetCurrentStatusParameterValue(SmsServerPhonePropId, ConfigurationParameterCategory.Setting);
-            if (obj == null)
+            value = this.GetCurrentStatusParameterValue(SmsServerPhonePropId, ConfigurationParameterCategory.Setting);
+            if (value == null)
             {
                 return false;
             }
 
-            row[SmsServerPhonePropName] = obj;
+            row[SmsServerPhonePropName] = value;
             this._dataTable1.Rows.Add(row);
             // The main binding source is created before the phone range is read, so it can be
             // non-null while the method still returns false.
