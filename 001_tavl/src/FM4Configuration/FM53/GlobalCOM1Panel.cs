@@ -1,10 +1,7 @@
 using System;
 using System.Collections.Generic;
-using boolean = System.Boolean;
 using System.Windows.Forms;
 using Telleza.Common;
-using int32 = System.Int32;
-using String = System.String;
 
 namespace tavl.FM4Configuration.FM53
 {
@@ -121,7 +118,7 @@ namespace tavl.FM4Configuration.FM53
     /// </summary>
     bool ComModesCompatibility()
     {
-      int32 com2Mode = ConfigurationForm.Instance.Com2Mode;
+      int com2Mode = ConfigurationForm.Instance.Com2Mode;
 
       // A null COM1 value or a COM2 mode of -1 is treated as compatible.
       if ((com1ModeLookUpEdit.EditValue == null) || (com2Mode == -1))
