@@ -612,16 +612,16 @@ namespace tavl.FM4Configuration.FM11
 					{
 						case ShapeCircle:
 							{
-								var x1 = GetCoordinate(configurationValueTable, baseFilter, indexId + 3);
+								var x1 = GetCoordinate(configurationValueTable, baseFilter, indexId + GeoFenceConfigurationX1IdDelta);
 								// A zero coordinate or radius is treated as an unset zone and is
 								// not drawn. As a side effect, a real zone that sits exactly on
 								// the equator or the prime meridian is skipped too.
 								if (Math.Abs(x1) < double.Epsilon)
 									continue;
-								var y1 = GetCoordinate(configurationValueTable, baseFilter, indexId + 4);
+								var y1 = GetCoordinate(configurationValueTable, baseFilter, indexId + GeoFenceConfigurationY1IdDelta);
 								if (Math.Abs(y1) < double.Epsilon)
 									continue;
-								var radius = GetCoordinate(configurationValueTable, baseFilter, indexId + 5);
+								var radius = GetCoordinate(configurationValueTable, baseFilter, indexId + GeoFenceConfigurationX2IdDelta);
 								if (Math.Abs(radius) < double.Epsilon)
 									continue;
 								// Stored radius is in metres; DrawCircle is given km here,
@@ -632,16 +632,16 @@ namespace tavl.FM4Configuration.FM11
 							}
 						case ShapeRectangle:
 							{
-								var x1 = GetCoordinate(configurationValueTable, baseFilter, indexId + 3);
+								var x1 = GetCoordinate(configurationValueTable, baseFilter, indexId + GeoFenceConfigurationX1IdDelta);
 								if (Math.Abs(x1) < double.Epsilon)
 									continue;
-								var y1 = GetCoordinate(configurationValueTable, baseFilter, indexId + 4);
+								var y1 = GetCoordinate(configurationValueTable, baseFilter, indexId + GeoFenceConfigurationY1IdDelta);
 								if (Math.Abs(y1) < double.Epsilon)
 									continue;
-								var x2 = GetCoordinate(configurationValueTable, baseFilter, indexId + 5);
+								var x2 = GetCoordinate(configurationValueTable, baseFilter, indexId + GeoFenceConfigurationX2IdDelta);
 								if (Math.Abs(x2) < double.Epsilon)
 									continue;
-								var y2 = GetCoordinate(configurationValueTable, baseFilter, indexId + 6);
+								var y2 = GetCoordinate(configurationValueTable, baseFilter, indexId + GeoFenceConfigurationY2IdDelta);
 								if (Math.Abs(y2) < double.Epsilon)
 									continue;
 								_rectangles.Add(

@@ -320,19 +320,19 @@ namespace tavl.FM4Configuration.FM33
                 SetCurrentStatusParameterValue(propId, dr[IOSELECT_PROP_NAME]);
 
                 // "IOPriority" property
-                SetCurrentStatusParameterValue(propId + 1, dr[IOPRIORITY_PROP_NAME]);
+                SetCurrentStatusParameterValue(propId + IOPRIORITY_PROP_ID_OFFSET, dr[IOPRIORITY_PROP_NAME]);
 
                 // "IOHighLevel" property
-                SetCurrentStatusParameterValue(propId + 2, ((decimal)dr[IOHLEVEL_PROP_NAME]).ToString(CultureInfo.InvariantCulture));
+                SetCurrentStatusParameterValue(propId + IOHLEVEL_PROP_ID_OFFSET, ((decimal)dr[IOHLEVEL_PROP_NAME]).ToString(CultureInfo.InvariantCulture));
 
                 // "IOLowLevel" property
-                SetCurrentStatusParameterValue(propId + 3, ((decimal)dr[IOLLEVEL_PROP_NAME]).ToString(CultureInfo.InvariantCulture));
+                SetCurrentStatusParameterValue(propId + IOLLEVEL_PROP_ID_OFFSET, ((decimal)dr[IOLLEVEL_PROP_NAME]).ToString(CultureInfo.InvariantCulture));
 
                 // "IOOperand" property
-                SetCurrentStatusParameterValue(propId + 4, dr[IOOPERAND_PROP_NAME]);
+                SetCurrentStatusParameterValue(propId + IOOPERAND_PROP_ID_OFFSET, dr[IOOPERAND_PROP_NAME]);
                 
                 // "IOAverageCounter" property
-                SetCurrentStatusParameterValue(propId + 5, dr[IOAVG_PROP_NAME]);
+                SetCurrentStatusParameterValue(propId + IOAVG_PROP_ID_OFFSET, dr[IOAVG_PROP_NAME]);
 
                 rowIndex++;
             }
@@ -827,7 +827,7 @@ namespace tavl.FM4Configuration.FM33
                 r[IOSELECT_PROP_NAME] = value;
 
                 // "IOPriority" property
-                if ((value = GetCurrentStatusParameterValue(propId + 1)) == null)
+                if ((value = GetCurrentStatusParameterValue(propId + IOPRIORITY_PROP_ID_OFFSET)) == null)
                 {
                     return false;
                 }
@@ -835,7 +835,7 @@ namespace tavl.FM4Configuration.FM33
                 r[IOPRIORITY_PROP_NAME] = value;
 
                 // "IOHighLevel" property
-                if ((value = GetCurrentStatusParameterValue(propId + 2)) == null)
+                if ((value = GetCurrentStatusParameterValue(propId + IOHLEVEL_PROP_ID_OFFSET)) == null)
                 {
                     return false;
                 }
@@ -843,7 +843,7 @@ namespace tavl.FM4Configuration.FM33
                 r[IOHLEVEL_PROP_NAME] = Convert.ToDecimal(value, CultureInfo.InvariantCulture);
 
                 // "IOLowLevel" property
-                if ((value = GetCurrentStatusParameterValue(propId + 3)) == null)
+                if ((value = GetCurrentStatusParameterValue(propId + IOLLEVEL_PROP_ID_OFFSET)) == null)
                 {
                     return false;
                 }
@@ -851,7 +851,7 @@ namespace tavl.FM4Configuration.FM33
                 r[IOLLEVEL_PROP_NAME] = Convert.ToDecimal(value, CultureInfo.InvariantCulture);
 
                 // "IOOperand" property
-                if ((value = GetCurrentStatusParameterValue(propId + 4)) == null)
+                if ((value = GetCurrentStatusParameterValue(propId + IOOPERAND_PROP_ID_OFFSET)) == null)
                 {
                     return false;
                 }
@@ -859,7 +859,7 @@ namespace tavl.FM4Configuration.FM33
                 r[IOOPERAND_PROP_NAME] = value;
 
                 // "IOAverageCounter" propertyd
-                if ((value = GetCurrentStatusParameterValue(propId + 5)) == null)
+                if ((value = GetCurrentStatusParameterValue(propId + IOAVG_PROP_ID_OFFSET)) == null)
                 {
                     return false;
                 }
