@@ -224,8 +224,7 @@ namespace tavl.FM4Configuration
         private static bool TableNameIs(DataTable t)
         {
             if (t == null) return false;
-            bool b = t.TableName.Equals(_findTableWithName, StringComparison.InvariantCultureIgnoreCase);
-            return b;
+            return t.TableName.Equals(_findTableWithName, StringComparison.InvariantCultureIgnoreCase);
         }
 
         public override void SetDataEx(DataTable[] dataTables)

@@ -139,8 +139,7 @@ namespace tavl.FM4Configuration.FM10
             // Activation is 0 or 1, so the result is 0 when disabled and 2 when enabled; a null
             // value converts to 0.
             int count = Convert.ToInt32(this.ConfigurationSection["Activate"]);
-            var count2 = count * 2;
-            return count2;
+            return count * 2;
         }
 
         /// <summary>

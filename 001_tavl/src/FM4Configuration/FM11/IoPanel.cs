@@ -719,8 +719,7 @@ namespace tavl.FM4Configuration.FM11
             }
 
             // The match ignores case, so both "DataSource" and "DATASOURCE" are found.
-            bool result = t.TableName.Equals(this._findTableWithName, StringComparison.InvariantCultureIgnoreCase);
-            return result;
+            return t.TableName.Equals(this._findTableWithName, StringComparison.InvariantCultureIgnoreCase);
         }
 
         /// <summary>

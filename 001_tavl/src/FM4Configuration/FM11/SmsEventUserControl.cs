@@ -85,8 +85,7 @@ namespace tavl.FM4Configuration.FM11
 
             // FindIndex takes a one-argument predicate, so the wanted name is passed through the
             // static field. Callers must set _findTableWithName right before each search.
-            var queryResult = t.TableName.Equals(_findTableWithName, StringComparison.InvariantCultureIgnoreCase);
-            return queryResult;
+            return t.TableName.Equals(_findTableWithName, StringComparison.InvariantCultureIgnoreCase);
         }
 
         public override void SetDataEx(DataTable[] dataTables)

@@ -375,8 +375,7 @@ namespace tavl.FM4Configuration.FM12
                 return false;
             }
 
-            bool result = t.TableName.Equals(_findTableWithName, StringComparison.InvariantCultureIgnoreCase);
-            return result;
+            return t.TableName.Equals(_findTableWithName, StringComparison.InvariantCultureIgnoreCase);
         }
 
         #region [events]

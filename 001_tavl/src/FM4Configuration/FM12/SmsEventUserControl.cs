@@ -256,8 +256,7 @@ namespace tavl.FM4Configuration.FM12
             if (t == null)
                 return false;
 
-            bool returnValue = t.TableName.Equals(_findTableWithName, StringComparison.InvariantCultureIgnoreCase);
-            return returnValue;
+            return t.TableName.Equals(_findTableWithName, StringComparison.InvariantCultureIgnoreCase);
         }
       
         private void smsEventGridView_FocusedRowChanged(object sender, DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventArgs e)

@@ -531,8 +531,7 @@ namespace tavl.FM4Configuration.FM2
                 return false;
 
             // Table names match case-insensitively, so "DataSource" also finds "DATASOURCE".
-            var ret = t.TableName.Equals(_findTableWithName, StringComparison.InvariantCultureIgnoreCase);
-            return ret;
+            return t.TableName.Equals(_findTableWithName, StringComparison.InvariantCultureIgnoreCase);
         }
 
         /// <summary>

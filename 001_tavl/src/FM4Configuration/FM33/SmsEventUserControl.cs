@@ -272,8 +272,7 @@ namespace tavl.FM4Configuration.FM33
             if (t == null)
                 return false;
             // Table names match regardless of case.
-            Boolean result = t.TableName.Equals(_findTableWithName, StringComparison.InvariantCultureIgnoreCase);
-            return result;
+            return t.TableName.Equals(_findTableWithName, StringComparison.InvariantCultureIgnoreCase);
         }
 
         private void smsEventGridView_FocusedRowChanged(object sender, FocusedRowChangedEventArgs e)

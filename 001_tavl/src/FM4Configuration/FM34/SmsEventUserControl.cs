@@ -282,8 +282,7 @@ namespace tavl.FM4Configuration.FM34
         {
             if (t == null) return false;
             // The comparison ignores case, so "datasource" and "DATASOURCE" both match.
-            var tableNameIs = t.TableName.Equals(_findTableWithName, StringComparison.InvariantCultureIgnoreCase);
-            return tableNameIs;
+            return t.TableName.Equals(_findTableWithName, StringComparison.InvariantCultureIgnoreCase);
         }
 
         private void smsEventGridView_FocusedRowChanged(object sender, FocusedRowChangedEventArgs e)

@@ -398,8 +398,7 @@ namespace tavl.FM4Configuration.FM53
         {
             if (t == null) return false;
 
-            bool ret = t.TableName.Equals(_findTableWithName, StringComparison.InvariantCultureIgnoreCase);
-            return ret;
+            return t.TableName.Equals(_findTableWithName, StringComparison.InvariantCultureIgnoreCase);
         }
 
         private void propertyInputListBoxControl_DrawItem(object sender, ListBoxDrawItemEventArgs e)

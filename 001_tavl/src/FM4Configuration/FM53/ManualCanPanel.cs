@@ -398,8 +398,7 @@ namespace tavl.FM4Configuration.FM53
         private static bool TableNameIs(DataTable t)
         {
             if (t == null) return false;
-            bool result = t.TableName.Equals(_findTableWithName, StringComparison.InvariantCultureIgnoreCase);
-            return result;
+            return t.TableName.Equals(_findTableWithName, StringComparison.InvariantCultureIgnoreCase);
         }
 
         private void propertyInputListBoxControl_SelectedIndexChanged(object sender, EventArgs e)

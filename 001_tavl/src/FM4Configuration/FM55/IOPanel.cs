@@ -443,9 +443,7 @@ namespace tavl.FM4Configuration.FM55
                 return false;
             }
 
-            bool res = t.TableName.Equals(_findTableWithName, StringComparison.InvariantCultureIgnoreCase);
-
-            return res;
+            return t.TableName.Equals(_findTableWithName, StringComparison.InvariantCultureIgnoreCase);
         }
 
         #region Event handlers

@@ -420,8 +420,7 @@ namespace tavl.FM4Configuration.FM55
                 return false;
             }
             // The name comparison ignores case, so "fm55caninputmapping" also matches.
-            bool result = t.TableName.Equals(_findTableWithName, StringComparison.InvariantCultureIgnoreCase);
-            return result;
+            return t.TableName.Equals(_findTableWithName, StringComparison.InvariantCultureIgnoreCase);
         }
 
         #region UI Events

@@ -307,8 +307,7 @@ namespace tavl.FM4Configuration.ON1110
         {
             if (t == null) return false;
 
-            bool ret = t.TableName.Equals(_findTableWithName, StringComparison.InvariantCultureIgnoreCase);
-            return ret;
+            return t.TableName.Equals(_findTableWithName, StringComparison.InvariantCultureIgnoreCase);
         }
 
         private void smsEventGridView_FocusedRowChanged(object sender, FocusedRowChangedEventArgs e)
