@@ -596,15 +596,15 @@ namespace tavl.FM4Configuration.AT1000
             eventConfigurationAvailableDataListBox.ValueMember = "ClientDataSourceId";
             eventConfigurationAvailableDataListBox.DataSource = clientDataSourceDataView;
 
-            List<KeyValuePair<int, string>> spvs = new List<KeyValuePair<int, string>>();
-            spvs.Add(new KeyValuePair<int, string>(0, Resources.OnRangeExit));
-            spvs.Add(new KeyValuePair<int, string>(1, Resources.OnRangeEntrance));
-            spvs.Add(new KeyValuePair<int, string>(2, Resources.OnBoth));
-            spvs.Add(new KeyValuePair<int, string>(3, Resources.Monitoring));
-            spvs.Add(new KeyValuePair<int, string>(4, Resources.Hysteresis));
+            List<KeyValuePair<int, string>> conditions = new List<KeyValuePair<int, string>>();
+            conditions.Add(new KeyValuePair<int, string>(0, Resources.OnRangeExit));
+            conditions.Add(new KeyValuePair<int, string>(1, Resources.OnRangeEntrance));
+            conditions.Add(new KeyValuePair<int, string>(2, Resources.OnBoth));
+            conditions.Add(new KeyValuePair<int, string>(3, Resources.Monitoring));
+            conditions.Add(new KeyValuePair<int, string>(4, Resources.Hysteresis));
             Condition.DisplayMember = "Value";
             Condition.ValueMember = "Key";
-            Condition.DataSource = spvs;
+            Condition.DataSource = conditions;
 
             // New event rows come only from addEventButton, which fills in the required keys.
             this.eventConfigurationDataView.AllowNew = false;
