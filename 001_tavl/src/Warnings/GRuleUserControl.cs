@@ -825,7 +825,7 @@ namespace tavl.Warnings
             /// <param name="itemId"></param>
             public void Remove(int itemId)
             {
-                DataRow dataRowView                = null;
+                DataRow linkRow                = null;
                 if (_gruleBindingSource != null)
                 {
                     DataTable gruleDataTable       = ((DataSet)_gruleBindingSource.DataSource).Tables[_gruleBindingSource.DataMember];
@@ -841,14 +841,14 @@ namespace tavl.Warnings
 
                     foreach (DataRow dataRow in dataRows)
                     {
-                        dataRowView                         = dataRow;
+                        linkRow                         = dataRow;
                         break;
                     }
                 }
 
-                if (dataRowView != null)
+                if (linkRow != null)
                 {
-                    dataRowView.Delete();
+                    linkRow.Delete();
                 }
             }
 
