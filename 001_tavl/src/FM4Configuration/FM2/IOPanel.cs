@@ -440,7 +440,7 @@ namespace tavl.FM4Configuration.FM2
                         DataRowView dataRow = _bindingSource.Current as DataRowView;
                         if (dataRow != null)
                         {
-                            dataRow[IOSELECT_PROP_NAME] = (int)0; // disable property
+                            dataRow[IOSELECT_PROP_NAME] = 0; // disable property
                             _bindingSource.EndEdit();
                         }
                     }
