@@ -105,8 +105,8 @@ namespace tavl.GprsCommands
             // The subgroup layout is always a TableLayoutPanel created by GetSubGroupLayout, so
             // the cast does not yield null here.
             var subGroupLayout = GetSubGroupLayout(parameter.Group, parameter.SubGroup) as TableLayoutPanel;
-            var labelControl = parameter.GetLabelControl() as Control;
-            var valueControl = parameter.GetValueControl() as Control;
+            var labelControl = parameter.GetLabelControl();
+            var valueControl = parameter.GetValueControl();
             // Mono starts a control's bindings (and a drop-down's list) only when its BindingContext
             // changes, which it does not tell a control added to a parent not yet created.
             labelControl.BindingContext = valueControl.BindingContext = BindingContext;

@@ -443,7 +443,7 @@ namespace tavl.Warnings
 						{
 							if( ( int )e.Node.Tag == 0 )
 							{
-								foreach( TreeNode c in ( ( TreeNode )e.Node ).Nodes )
+								foreach( TreeNode c in e.Node.Nodes )
 								{
 									if( c.Checked )
 									{

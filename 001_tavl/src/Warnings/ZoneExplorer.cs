@@ -1231,7 +1231,7 @@ namespace tavl.Warnings
 					dataSource.ClearAllZones();
 				}
 
-				if ((bool)_selectOnMapToolStripButton.Checked)
+				if (_selectOnMapToolStripButton.Checked)
 				{
 					MapsManager.Default.ExitGeoFencingCaptureMode();
 				}

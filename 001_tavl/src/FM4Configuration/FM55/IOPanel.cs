@@ -629,7 +629,7 @@ namespace tavl.FM4Configuration.FM55
             // with its new state.
             if (this.propertyInputEnabledLookUpEdit.DataBindings.Count > 0)
             {
-                ((Binding) (this.propertyInputEnabledLookUpEdit.DataBindings[0])).WriteValue();
+                this.propertyInputEnabledLookUpEdit.DataBindings[0].WriteValue();
             }
             UpdateBytesUsed();
         }
