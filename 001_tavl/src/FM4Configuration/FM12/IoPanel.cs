@@ -69,15 +69,15 @@ namespace tavl.FM4Configuration.FM12
 
         private static readonly KeyValuePair<int, string>[] DigitalAnalogIO = new[]
         {
-            new KeyValuePair<int, string>(0, Resources.Disable),
-            new KeyValuePair<int, string>(1, Resources.Enable_DIN3),
-            new KeyValuePair<int, string>(2, Resources.Enable_AIN1)
+            new KeyValuePair<int, string>(IOPROPERTY_DISABLED_ID, Resources.Disable),
+            new KeyValuePair<int, string>(IOPROPERTY_ENABLED_ID, Resources.Enable_DIN3),
+            new KeyValuePair<int, string>(IOPROPERTY_AIN1_ID, Resources.Enable_AIN1)
         };
 
         private static readonly KeyValuePair<int, string>[] PropertyInputEnabled = new[]
         {
-            new KeyValuePair<int, string>(0, Resources.Disable),
-            new KeyValuePair<int, string>(1, Resources.Enable)
+            new KeyValuePair<int, string>(IOPROPERTY_DISABLED_ID, Resources.Disable),
+            new KeyValuePair<int, string>(IOPROPERTY_ENABLED_ID, Resources.Enable)
         };
 
         #endregion // Constants

@@ -66,24 +66,24 @@ namespace tavl.FM4Configuration.ON1110 {
         private readonly List<Control> _ioPropertyDependentControls;
 
         private readonly KeyValuePair<int, string>[] _priority = new[] {
-            new KeyValuePair<int, string>(0, Resources.Low),
-            new KeyValuePair<int, string>(1, Resources.High),
-            new KeyValuePair<int, string>(2, Resources.Panic)
+            new KeyValuePair<int, string>(PriorityLow, Resources.Low),
+            new KeyValuePair<int, string>(PriorityHigh, Resources.High),
+            new KeyValuePair<int, string>(PriorityPanic, Resources.Panic)
         };
 
         private readonly KeyValuePair<int, string>[] _operands = new[] {
-            new KeyValuePair<int, string>(0, Resources.OnRangeExit),
-            new KeyValuePair<int, string>(1, Resources.OnRangeEntrance),
-            new KeyValuePair<int, string>(2, Resources.OnBoth),
-            new KeyValuePair<int, string>(3, Resources.Monitoring),
-            new KeyValuePair<int, string>(4, Resources.Hysteresis),
-            new KeyValuePair<int, string>(5, Resources.OnChange)
+            new KeyValuePair<int, string>(GenEventOnRangeExit, Resources.OnRangeExit),
+            new KeyValuePair<int, string>(GenEventOnRangeEntrance, Resources.OnRangeEntrance),
+            new KeyValuePair<int, string>(GenEventOnBoth, Resources.OnBoth),
+            new KeyValuePair<int, string>(GenEventMonitoring, Resources.Monitoring),
+            new KeyValuePair<int, string>(GenEventHysteresis, Resources.Hysteresis),
+            new KeyValuePair<int, string>(GenEventOnChange, Resources.OnChange)
         };
 
         #endregion
         private static readonly KeyValuePair<int, string>[] PropertyInputEnabled = {
-            new KeyValuePair<int, string>(0, Resources.Disabled),
-            new KeyValuePair<int, string>(1, Resources.Enabled)
+            new KeyValuePair<int, string>(IoPropertyDisabledId, Resources.Disabled),
+            new KeyValuePair<int, string>(IoPropertyEnabledId, Resources.Enabled)
         };
          
 
