@@ -435,8 +435,8 @@ namespace tavl.Commands
 
             public string Format(string format, object arg, IFormatProvider formatProvider)
             {
-                var arg1 = int.Parse(arg.ToString());
-                return _localizedCommandTypes.First(x => x.Key.Equals((ObjectCommandType)arg1)).Value;
+                var commandType = int.Parse(arg.ToString());
+                return _localizedCommandTypes.First(x => x.Key.Equals((ObjectCommandType)commandType)).Value;
             }
         }
 
@@ -450,8 +450,8 @@ namespace tavl.Commands
 
             public string Format(string format, object arg, IFormatProvider formatProvider)
             {
-                var arg1 = int.Parse(arg.ToString());
-                return _localizedCommandStatuses.First(x => x.Key.Equals((CommandStatus)arg1)).Value;
+                var status = int.Parse(arg.ToString());
+                return _localizedCommandStatuses.First(x => x.Key.Equals((CommandStatus)status)).Value;
             }
         }
 
@@ -469,16 +469,16 @@ namespace tavl.Commands
             public string Format(string format, object arg, IFormatProvider formatProvider)
             {
                 string[] sizes = { "B", "KB", "MB", "GB" };
-                var arg1 = double.Parse(arg.ToString());
+                var length = double.Parse(arg.ToString());
                 int order = 0;
                 // Stops at GB, so larger values stay in GB, for example "2048 GB".
-                while (arg1 >= 1024 && order + 1 < sizes.Length)
+                while (length >= 1024 && order + 1 < sizes.Length)
                 {
                     order++;
-                    arg1 = arg1 / 1024;
+                    length = length / 1024;
                 }
 
-                   return string.Format("{0:0.##} {1}", arg1, sizes[order]);
+                   return string.Format("{0:0.##} {1}", length, sizes[order]);
             }
         }
     }
