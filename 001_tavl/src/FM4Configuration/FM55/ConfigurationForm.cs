@@ -405,15 +405,15 @@ namespace tavl.FM4Configuration.FM55
                         foreach (var datasource in rows)
                         {
                     
-                            DataTable mp = _configuration.Tables["FM55CANINPUTMAPPING"];
+                            DataTable canInputMapping = _configuration.Tables["FM55CANINPUTMAPPING"];
                             // Stays -1 when the source has no CAN input mapping, and the CAN block
                             // below is then skipped.
-                            int my = -1;
+                            int canInput = -1;
 
-                            DataRow[] myrow = mp != null ? mp.Select("DataSourceNameId  =" + datasource["SourceNameId"]) : new DataRow[0];
-                            if (myrow.Length > 0)
+                            DataRow[] canInputRows = canInputMapping != null ? canInputMapping.Select("DataSourceNameId  =" + datasource["SourceNameId"]) : new DataRow[0];
+                            if (canInputRows.Length > 0)
                             {
-                                my = Convert.ToInt32(myrow[0]["CANInput"]);
+                                canInput = Convert.ToInt32(canInputRows[0]["CANInput"]);
                             }
 
                             DataRow[] rows3 = cData.Select("DataSourceNameId  =" + datasource["SourceNameId"]);
@@ -475,7 +475,7 @@ namespace tavl.FM4Configuration.FM55
                             }
 
                     
-                            if (myrow.Length > 0)
+                            if (canInputRows.Length > 0)
                             {
                                 foreach (DataRowView profile in profiles)
                                 {
@@ -495,7 +495,7 @@ namespace tavl.FM4Configuration.FM55
                                         {
                                             // Only groups whose CAN input equals this source's
                                             // mapped input receive the event's thresholds.
-                                            if (Convert.ToInt32(rows2[i]["ParameterValue"]) == my)
+                                            if (Convert.ToInt32(rows2[i]["ParameterValue"]) == canInput)
                                             {
                                                 if (Convert.ToBoolean(e.Row["Critical"]) || (e.Row.Table.Columns.Contains("Panic") && e.Row["Panic"] != DBNull.Value && Convert.ToBoolean(e.Row["Panic"])))
                                                 {
