@@ -124,9 +124,9 @@ namespace tavl.FM4Configuration.FM33
             {
                 return false;
             }
-            object[] emails = value.ToString().Split(new char[] { ',' });
+            object[] phoneNumbers = value.ToString().Split(new char[] { ',' });
 
-            if (emails == null)
+            if (phoneNumbers == null)
             {
                 return false;
             }
@@ -141,7 +141,7 @@ namespace tavl.FM4Configuration.FM33
                 {
                     // Indexing past the end of the split array throws, and the catch turns that
                     // into an empty slot. So "1,2" gives two numbers and eight blanks.
-                    num = ((string)emails[i]);
+                    num = ((string)phoneNumbers[i]);
                 }
                 catch
                 {
