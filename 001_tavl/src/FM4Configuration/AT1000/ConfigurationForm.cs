@@ -1513,8 +1513,7 @@ namespace tavl.FM4Configuration.AT1000
 
         private void debugSendRequestButton_Click(object sender, EventArgs e)
         {
-            bool result = SessionData.Service.RequestAT1000DebugLog(this._objectId);
-            if (result == true)
+            if (SessionData.Service.RequestAT1000DebugLog(this._objectId))
             {
                 this.debugSendRequestButton.Enabled = false;
             }
