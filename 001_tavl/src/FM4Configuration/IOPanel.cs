@@ -498,7 +498,7 @@ namespace tavl.FM4Configuration
                             rs2 = _dataSourceView.Table.Select("SourceNameId =" + drvEnabled["DataSourceNameId"]);
                         }
 
-                        bool b = false;
+                        bool eventFieldsEditable = false;
                         if (rs2.Length > 0)
                         {
                             string str = rs2[0]["ClientDataSourceId"].ToString();
@@ -507,18 +507,18 @@ namespace tavl.FM4Configuration
                             // selected index 1 or higher, since index 0 is "Disabled". A blank
                             // ClientDataSourceId counts as no event. The source of the chosen CAN
                             // input takes precedence over the property's own source.
-                            b = (str.Length == 0 || eventConfigurationDataView.ToTable().Select("ClientDataSourceId =" + str).Length == 0) && propertyInputEnabledComboBox.SelectedIndex >= IOPROPERTY_ENABLED_ID;
+                            eventFieldsEditable = (str.Length == 0 || eventConfigurationDataView.ToTable().Select("ClientDataSourceId =" + str).Length == 0) && propertyInputEnabledComboBox.SelectedIndex >= IOPROPERTY_ENABLED_ID;
                         }
                         else if (rs.Length > 0)
                         {
                             string str = rs[0]["ClientDataSourceId"].ToString();
-                            b = (str.Length == 0 || eventConfigurationDataView.ToTable().Select("ClientDataSourceId =" + str).Length == 0) && propertyInputEnabledComboBox.SelectedIndex >= IOPROPERTY_ENABLED_ID;
+                            eventFieldsEditable = (str.Length == 0 || eventConfigurationDataView.ToTable().Select("ClientDataSourceId =" + str).Length == 0) && propertyInputEnabledComboBox.SelectedIndex >= IOPROPERTY_ENABLED_ID;
                         }
                         else
                         {
-                            b = propertyInputEnabledComboBox.SelectedIndex >= IOPROPERTY_ENABLED_ID;
+                            eventFieldsEditable = propertyInputEnabledComboBox.SelectedIndex >= IOPROPERTY_ENABLED_ID;
                         }
-                        priorityComboBox.Enabled = highLevelNumericUpDown.Enabled = lowLevelNumericUpDown.Enabled = operandComboBox.Enabled = b;
+                        priorityComboBox.Enabled = highLevelNumericUpDown.Enabled = lowLevelNumericUpDown.Enabled = operandComboBox.Enabled = eventFieldsEditable;
                     }
                 }
             }

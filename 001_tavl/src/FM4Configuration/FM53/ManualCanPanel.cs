@@ -423,8 +423,8 @@ namespace tavl.FM4Configuration.FM53
         {
             // Any value above 0 counts as enabled. When the input is disabled, the ID type, mask
             // and ID editors are turned off.
-            bool b = (Convert.ToInt32(enableLookUpEdit.EditValue) > 0);
-            idTypeLookUpEdit.Enabled = pnlOoutputDataMask1.Enabled = panel1.Enabled = b;
+            bool inputEnabled = (Convert.ToInt32(enableLookUpEdit.EditValue) > 0);
+            idTypeLookUpEdit.Enabled = pnlOoutputDataMask1.Enabled = panel1.Enabled = inputEnabled;
 
             // Writes the value to the row at once so UpdateBytesUsed reads the new Active value,
             // not the old one.
