@@ -6,7 +6,7 @@ namespace Telleza.Common
 	/// template and command tables and cast to and from int. Several names stand for one type:
 	/// the object list names the configuration generation (FM_TWO, FM_11...), the templates the
 	/// model (FM4200, FM1100...), and each configuration form its own short name. The numbers are
-	/// those the client's code names: its geofence editor per module type (FrmObjects.5.cs: 1 FM_ONE,
+	/// those the client's code names: its geofence editor per module type (FrmObjects.RowActionsAndAlarms.cs: 1 FM_ONE,
 	/// 2 and 6 FM4, 3 FM2, 5 AT1000, 7 FM11, 8 FM53, 9 FM42, 10 FM53_B, 11 FM12, 12 FM33, 13 and 16
 	/// ON1110, 14 FM10), the GPRS object list (8) and the object commands (19).
 	/// </summary>

@@ -101,7 +101,7 @@ namespace tavl.UserControls
         {
             await ShowCurrentObjectOnMap().ConfigureAwait(true);
         }
-        // from FrmObjects.3.cs
+        // from FrmObjects.MenuActionsAndRefresh.cs
 		/// <summary>
 		/// Selects the object.
 		/// </summary>
@@ -119,7 +119,7 @@ namespace tavl.UserControls
 
 			return SelectObject(index);
 		}
-        // from FrmObjects.3.cs
+        // from FrmObjects.MenuActionsAndRefresh.cs
 		/// <summary>
 		/// Selects the object.
 		/// </summary>
@@ -142,13 +142,13 @@ namespace tavl.UserControls
 			// Returns an already-completed task, so callers can await every overload the same way.
 			return TaskEx.Delay(0);
 		}
-        // from FrmObjects.8.cs
+        // from FrmObjects.SelectionAndMenuState.cs
         private async Task SelectObject(string objectNumber, bool showOnMap)
         {
             int index = _objectsBindingSource.Find("Number", objectNumber);
             await SelectObject(index, showOnMap);
         }
-        // from FrmObjects.8.cs
+        // from FrmObjects.SelectionAndMenuState.cs
         private async Task SelectObjectById(int objectId, bool showOnMap)
         {
             int? index = IndexFromObjectId(objectId);
@@ -161,7 +161,7 @@ namespace tavl.UserControls
 
             await SelectObject(index.Value, showOnMap);
         }
-        // from FrmObjects.11.cs
+        // from FrmObjects.UpdatesAndAlarmGrid.cs
         private async Task UpdateGridIfOptionsChanged()
 		{
 			DataSet currentDataSet = _lastObjectMessages;
@@ -176,7 +176,7 @@ namespace tavl.UserControls
 			}
 
         }
-        // from FrmObjects.11.cs
+        // from FrmObjects.UpdatesAndAlarmGrid.cs
         private async Task GetObjectsX(
         [NotNull] DataSet dataSet)
 		{
@@ -204,7 +204,7 @@ namespace tavl.UserControls
 				Operations.ReceivingObjectData.Stop();
 			}
 		}
-        // from FrmObjects.5.cs
+        // from FrmObjects.RowActionsAndAlarms.cs
 		private async Task UpdateGridByAlarms()
 		{
 		    if (MainForm.Instance.TabObjectsActive)

@@ -139,7 +139,7 @@ namespace tavl.Formatting.Objects
       dataSourceTable.Column<int>("ModuleTypeId", c => c.Value(x => x.ModuleRow.SelectValue("ModuleTypeId")).Hidden(false));
       dataSourceTable.Column<int>("ModuleTypeModificationId", c => c.Value(x => x.ModuleRow.SelectValue("ModuleTypeModificationId")).Hidden(false));
       // The module's IMEI and the object's VIN, which the list's double-click opens the object's
-      // records from (FrmObjects.5.cs DoObjectGridViewRowDoubleClick); hidden until the user
+      // records from (FrmObjects.RowActionsAndAlarms.cs DoObjectGridViewRowDoubleClick); hidden until the user
       // shows them.
       dataSourceTable.Column<string>("IMEI", c => c.Value(x => x.ModuleRow.SelectValue("Imei")).Hidden(true));
       dataSourceTable.Column<string>("VIN", c => c.Value(x => x.ObjectRow.SelectValue("VIN")).Hidden(true));
