@@ -75,9 +75,9 @@ namespace tavl.UserControls
     {
         // from FrmTrack.cs
         private System.ComponentModel.IContainer components;
-        // from FrmTrack.4.cs
+        // from FrmTrack.ExportTrailersColoring.cs
         public event PropertyChangedEventHandler PropertyChanged;
-        // from FrmTrack.5.cs
+        // from FrmTrack.TrackDataTable.cs
         sealed class RowInterval
         {
             public RowInterval(int firstRow, int lastRow)
@@ -90,7 +90,7 @@ namespace tavl.UserControls
 
             public int LastRow { get; set; }
         }
-        // from FrmTrack.5.cs
+        // from FrmTrack.TrackDataTable.cs
         public async Task PlayTrackStop()
         {
             Hide();
@@ -107,7 +107,7 @@ namespace tavl.UserControls
 
             TrackData.ActiveTrackWindow = false;
         }
-        // from FrmTrack.5.cs
+        // from FrmTrack.TrackDataTable.cs
         public async Task SetTrackViewLayout()
         {
             // BeginUpdate and EndUpdate bracket the fill so the grid repaints once; the focused
@@ -135,7 +135,7 @@ namespace tavl.UserControls
             // focus on first visible column
             ((GridView)trackView).MakeColumnVisible(trackView.Columns["DateTime"]);
         }
-        // from FrmTrack.5.cs
+        // from FrmTrack.TrackDataTable.cs
         /// <summary>
         /// Fills all track data to object messages table
         /// </summary>
@@ -145,7 +145,7 @@ namespace tavl.UserControls
                 dataTableFactory: GetObjectMessagesTable,
                 clearMapIfNeeded: false);
         }
-        // from FrmTrack.2.cs
+        // from FrmTrack.MessageRequestAndStops.cs
         /// <summary>
         /// Clears current track data, limits and map events.
         /// </summary>
@@ -160,7 +160,7 @@ namespace tavl.UserControls
                 MapsManager.Default.ClearMap();
             }			
 		}
-        // from FrmTrack.2.cs
+        // from FrmTrack.MessageRequestAndStops.cs
         /// <summary>
         /// Shows location of track point with index <paramref name="messageIndex"/> on map.
         /// </summary>
@@ -169,7 +169,7 @@ namespace tavl.UserControls
 		{
 			await ShowLocation(messageIndex, true);
 		}
-        // from FrmTrack.3.cs
+        // from FrmTrack.ReplayAndCallbacks.cs
   private async Task UpdateTrackIfOptionsChanged() {
     // The track is reloaded only when the option that changes distance for navigation-only data
     // was changed.
@@ -177,7 +177,7 @@ namespace tavl.UserControls
       await StartReceivingTrackData();
     }
   }
-        // from FrmTrack.3.cs
+        // from FrmTrack.ReplayAndCallbacks.cs
   private async void fillEmptyRecordsBarButtonItem_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e) {
     if (!_extendedRecordsAvalaibale) {
       return;
@@ -230,7 +230,7 @@ namespace tavl.UserControls
 
     timer.Start();
   }
-        // from FrmTrack.3.cs
+        // from FrmTrack.ReplayAndCallbacks.cs
   private async void showRealRecordsBarButtonItem_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e) {
     if (!_extendedRecordsAvalaibale) {
       return;
@@ -278,7 +278,7 @@ namespace tavl.UserControls
 
     timer.Start();
   }
-        // from FrmTrack.2.cs
+        // from FrmTrack.MessageRequestAndStops.cs
         /// <summary>
         /// Shows location of track point with index <paramref name="messageIndex"/> on map.
         /// </summary>
@@ -324,7 +324,7 @@ namespace tavl.UserControls
 				Log.Debug("Error on ShowLocation()", exc);
 			}
 		}
-        // from FrmTrack.2.cs
+        // from FrmTrack.MessageRequestAndStops.cs
 		private async Task RefreshData()
         {
             TrackFilter.MinSpeedField = AppConfig.Default.StopSpeed;
@@ -334,7 +334,7 @@ namespace tavl.UserControls
             trackView.SetCurrentState(trackView.CurrentState.ToList());
             await MapsManager.Default.ShowPath();
         }
-        // from FrmTrack.2.cs
+        // from FrmTrack.MessageRequestAndStops.cs
 		private async Task ShowGraph()
         {
             OperationsExtensions.Start(Operations.CalculatingTrackGraph);
@@ -359,7 +359,7 @@ namespace tavl.UserControls
             OperationsExtensions.Stop(Operations.CalculatingTrackGraph);
         }
 
-        // From FrmTrack.3.cs: map click and track point handlers; FrmTrack.9.cs gives them again
+        // From FrmTrack.ReplayAndCallbacks.cs: map click and track point handlers; FrmTrack.MapAndServiceReplies.cs gives them again
         // (mapsmanager_MapClick, mapsmanager_TrackPointSelected), and those are the ones wired.
   private async void OnMapClickEvent(object sender, MapClickEventArgs e) {
     var map = sender as IInterMap;
@@ -467,7 +467,7 @@ namespace tavl.UserControls
     }
   }
 
-        // From FrmTrack.3.cs: service completion handlers; FrmTrack.9.cs gives them again
+        // From FrmTrack.ReplayAndCallbacks.cs: service completion handlers; FrmTrack.MapAndServiceReplies.cs gives them again
         // (deviceTrackService_*Completed, which feed GetAsyncMessagesByDate), and those are the ones wired.
   private async void OnGetObjectMessagesCompleted(object sender, WebRef.GetObjectMessagesCompletedEventArgs e) {
     // Map redrawing stays suppressed for the whole rebuild and is turned back on when the using
@@ -755,7 +755,7 @@ namespace tavl.UserControls
     }
   }
 
-        // From FrmTrack.4.cs: FrmTrack.9.cs gives this member again (BuildTrackWithHighlightedInterval,
+        // From FrmTrack.ExportTrailersColoring.cs: FrmTrack.MapAndServiceReplies.cs gives this member again (BuildTrackWithHighlightedInterval,
         // which draws the highlighted interval through MapsManager), and that one is built.
         public async Task SelectMessages(tavl.Graph.Message messageFrom, tavl.Graph.Message messageTo, Color color = default(Color))
         {
@@ -825,7 +825,7 @@ namespace tavl.UserControls
             await task;
             }
 
-        // From FrmTrack.2.cs: Bind (FrmTrack.6.cs) takes the received messages instead, and the .9 handlers call it.
+        // From FrmTrack.MessageRequestAndStops.cs: Bind (FrmTrack.BindAndPaint.cs) takes the received messages instead, and the .MapAndServiceReplies handlers call it.
         private async Task GetAsyncMessagesByDate(DataSet objectMessages)
 		{
 			_objectMessagesDataSet = objectMessages;
@@ -951,7 +951,7 @@ namespace tavl.UserControls
 			}
 		}
 
-        // From FrmTrack.2.cs: SetTrackDataTable(Func<DataTable>, bool) in FrmTrack.5.cs gives it again.
+        // From FrmTrack.MessageRequestAndStops.cs: SetTrackDataTable(Func<DataTable>, bool) in FrmTrack.TrackDataTable.cs gives it again.
         private async Task SetTrackDataTable(Func<DataTable> dataTableFactory)
         {
             IList<ObjectInfo> state = trackView.CurrentState;
@@ -998,7 +998,7 @@ namespace tavl.UserControls
             FocusTrackView();
         }
 
-        // From FrmTrack.2.cs: the table is filled by SetTrackDataTable and the track drawn by GenerateLogThread (FrmTrack.5.cs), which Bind calls.
+        // From FrmTrack.MessageRequestAndStops.cs: the table is filled by SetTrackDataTable and the track drawn by GenerateLogThread (FrmTrack.TrackDataTable.cs), which Bind calls.
         private async Task FillMessages()
         {
 			await Task.Run(() =>
@@ -1038,7 +1038,7 @@ namespace tavl.UserControls
             CheckPlayEnabled();
         }
 
-        // From FrmTrack.2.cs: the older load pipeline; Bind (FrmTrack.6.cs) gives it again.
+        // From FrmTrack.MessageRequestAndStops.cs: the older load pipeline; Bind (FrmTrack.BindAndPaint.cs) gives it again.
 		private async Task RefreshMessagesGrid()
 		{
             if (!IsBasicTrack)
@@ -1074,7 +1074,7 @@ namespace tavl.UserControls
             }
         }
 
-        // From FrmTrack.2.cs: InitializeTrack (FrmTrack.6.cs) gives it again.
+        // From FrmTrack.MessageRequestAndStops.cs: InitializeTrack (FrmTrack.BindAndPaint.cs) gives it again.
 		private async Task PaintTrack()
 		{
 			try
@@ -1101,7 +1101,7 @@ namespace tavl.UserControls
             }
         }
 
-        // From FrmTrack.2.cs: FillZoneStates (FrmTrack.6.cs) gives it again.
+        // From FrmTrack.MessageRequestAndStops.cs: FillZoneStates (FrmTrack.BindAndPaint.cs) gives it again.
         private async Task PaintGeozoneEntries()
         {
             DateTime geoZoneEntriesGetStart = DateTime.Now;
