@@ -277,7 +277,7 @@ namespace tavl.UserControls
                 if (!int.TryParse(signalStrength, out signalValue) ||
                     !int.TryParse(deviceStatus, out statusValue) ||
                     signalValue <= 0 ||
-                    ((statusValue & (UInt16)DeviceStatusCameraNoth) == 0D))
+                    ((statusValue & DeviceStatusCameraNoth) == 0))
                 {
                     unknown.Add(Obj["Number"].ToString());
                     continue;
@@ -343,7 +343,7 @@ namespace tavl.UserControls
             RepositoryItemRadioGroup revGeocodingContextMenuItemGroup = null)
         {
             int defaultContextMenuItem = (int)RevGeoDataSource.LocalGeoDB;
-            DataSet ds = SessionData.Service.GetParameters(TrackData.ClientId, 1, string.Empty);
+            DataSet ds = SessionData.Service.GetParameters(TrackData.ClientId, (int)ParameterType.ServerLevel, string.Empty);
             DataRow[] nearestPlace = ds.Tables[0].Select("Name='RevGeoDataSourceID'");
             if (nearestPlace.Length == 0)
                 return;
@@ -481,9 +481,9 @@ namespace tavl.UserControls
                 {
                     checkItem.Checked = false;
                 }
-                foreach (string local in localGroupObjectAssignemtInfo)
+                foreach (string groupName in localGroupObjectAssignemtInfo)
                 {
-                    BarCheckItem item = Array.Find(_localGroupingBarCheckItems, p => p.Caption == local);
+                    BarCheckItem item = Array.Find(_localGroupingBarCheckItems, p => p.Caption == groupName);
                     if (item != null)
                         item.Checked = true;
                     else
