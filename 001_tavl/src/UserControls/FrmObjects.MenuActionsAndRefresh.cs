@@ -81,18 +81,18 @@ namespace tavl.UserControls
 			{
 				// The trailer row is looked up to label the detach item; "?" or Unknown is shown
 				// when the trailer is not in the loaded table.
-				var str = LastObjectMessages.GetTable("Object").Where(o => o["ObjectId"].Equals(trailerId)).Select(o => new
+				var attachedTrailer = LastObjectMessages.GetTable("Object").Where(o => o["ObjectId"].Equals(trailerId)).Select(o => new
 				{
 					Number = o.Field<string>("Number"),
 					Comment = o.Field<string>("Comment")
 				}).FirstOrDefault();
-				var submenu = new BarButtonItem { 
-					Caption = string.Format("{0} ({1})", Properties.Resources.Detach, str != null ? str.Number : "?"),
-					Description = string.Format("{0} {1} ({2})", Properties.Resources.Detach, str != null ? str.Number : Properties.Resources.Unknown, str != null ? (str.Comment ?? Properties.Resources.Unknown) : Properties.Resources.Unknown)
+				var detachItem = new BarButtonItem { 
+					Caption = string.Format("{0} ({1})", Properties.Resources.Detach, attachedTrailer != null ? attachedTrailer.Number : "?"),
+					Description = string.Format("{0} {1} ({2})", Properties.Resources.Detach, attachedTrailer != null ? attachedTrailer.Number : Properties.Resources.Unknown, attachedTrailer != null ? (attachedTrailer.Comment ?? Properties.Resources.Unknown) : Properties.Resources.Unknown)
 				};
 				// The detach item uses the same click handler as the attach items.
-				submenu.ItemClick += OnAttachTrailerMenuItemClick;
-				subMenu.AddItem(submenu);
+				detachItem.ItemClick += OnAttachTrailerMenuItemClick;
+				subMenu.AddItem(detachItem);
 			}
 
 			ISet<int> trailers = TrailersService.GetTrailers();
@@ -112,11 +112,11 @@ namespace tavl.UserControls
 			BarBaseButtonItem[] trailerItems = objects.Where(x => trailers.Contains(x.ObjectId)).OrderBy(x => x.AttachedTo.HasValue).ThenBy(x => x.Number).Select(
 				trailer =>
 				{
-					var s = FormatTrailerSubmenuCaption(trailer.ObjectId, trailer.AttachedTo);
+					var caption = FormatTrailerSubmenuCaption(trailer.ObjectId, trailer.AttachedTo);
 					var attachItem = new BarButtonItem
 					{
-						Caption = s,
-						Description = s
+						Caption = caption,
+						Description = caption
 					};
 					// Each attach item attaches its trailer (the handler finds it by the caption).
 					attachItem.ItemClick += OnAttachTrailerMenuItemClick;
@@ -131,13 +131,13 @@ namespace tavl.UserControls
 
 		private string FormatTrailerSubmenuCaption(int trailerId, int? attachedToObjectId)
 		{
-			string str = ObjectData.Instance.GetObjectName(trailerId, false);
+			string trailerName = ObjectData.Instance.GetObjectName(trailerId, false);
 
 			if (!attachedToObjectId.HasValue)
-				return string.Format(Properties.Resources.Trailer_Attach, str);
+				return string.Format(Properties.Resources.Trailer_Attach, trailerName);
 
-			var s2 = ObjectData.Instance.GetObjectName(attachedToObjectId.Value, false);
-			return string.Format(Properties.Resources.Trailer_Attach_Attached, str, s2);
+			var objectName = ObjectData.Instance.GetObjectName(attachedToObjectId.Value, false);
+			return string.Format(Properties.Resources.Trailer_Attach_Attached, trailerName, objectName);
 		}
 
 		private void sendCommandToSingleObjectBarSubItem_GetItemData(object sender, EventArgs e)
@@ -652,8 +652,7 @@ namespace tavl.UserControls
 				// the answer itself and emptied the list. It is not stored again after: an answer
 				// that came meanwhile (two loads at the start) took this one's rows already, and
 				// this one, stored over it, left the list without messages.
-				Task mapsRefreshTask = RefreshMapsByProviders(lastObjectMsg);
-				await mapsRefreshTask;
+				await RefreshMapsByProviders(lastObjectMsg);
 
 				// Set the Objects table primary key.
 				// The primary key on ObjectId is what lets Rows.Find look up a row by id, for
