@@ -43,7 +43,7 @@ namespace tavl.UserControls
         {
             if (_objectsBindingSource != null && _objectsBindingSource.DataSource != null)
             {
-                var i = _objectsBindingSource.Cast<object>()
+                var matchingItems = _objectsBindingSource.Cast<object>()
                     .Select(item => new
                     {
                         item,
@@ -55,9 +55,9 @@ namespace tavl.UserControls
 
                 // The loop exits on its first item, so it returns only the first match and stops
                 // the lazy query early.
-                foreach (var index in i)
+                foreach (var matchingItem in matchingItems)
                 {
-                    return _objectsBindingSource.IndexOf(index);
+                    return _objectsBindingSource.IndexOf(matchingItem);
                 }
             }
             return null;
@@ -414,7 +414,7 @@ namespace tavl.UserControls
 
                         await MainForm.Instance.MapProvider.AddTextMarkerAsync(row, index);
 
-                        Tuple<double, double> doubles = new Tuple<double, double>(
+                        Tuple<double, double> position = new Tuple<double, double>(
                             (double)row["X"],
                             (double)row["Y"]
                             );
@@ -427,7 +427,7 @@ namespace tavl.UserControls
 
                             // graphCount goes up only for rows whose transitions are drawn, so
                             // each drawn trip gets its own index.
-                            await tripsService.DoTripsAndMapCalculation(row, doubles, graphCount, -3);
+                            await tripsService.DoTripsAndMapCalculation(row, position, graphCount, -3);
                             graphCount++;
                         }
 
