@@ -695,9 +695,9 @@ namespace tavl.UserControls
 			Operations.ReceivingObjectData.Start();
 			try
 			{
-                var z = await AppDelegate.ClientAndGroupIsSetAsync();
-                var clientIsSet = z.clientIsSet;
-                var groupIsSet = z.groupIsSet;
+                var clientAndGroup = await AppDelegate.ClientAndGroupIsSetAsync();
+                var clientIsSet = clientAndGroup.clientIsSet;
+                var groupIsSet = clientAndGroup.groupIsSet;
 
 			    // Without a client and group set, a local refresh runs instead of the server
 			    // query.
@@ -822,8 +822,8 @@ namespace tavl.UserControls
 			{
 				// The indicator is sized to the digit count of the row total. For example, 250
 				// rows give 3 digits, so 15 + 6 * 3 = 33 pixels.
-				int num = _objectsBindingSource.Count.ToString(CultureInfo.InvariantCulture).Length;
-				objectsGridView.IndicatorWidth = 15 + 6 * num;
+				int digitCount = _objectsBindingSource.Count.ToString(CultureInfo.InvariantCulture).Length;
+				objectsGridView.IndicatorWidth = 15 + 6 * digitCount;
 			}
 
 			objectsGridView.OptionsView.ShowIndicator = show;
