@@ -100,13 +100,12 @@ namespace tavl.UserControls
                 int objectId = GetSelectedIds().First();
                 int moduleType = ObjectData.Instance.GetObjectModuleType(objectId);
                 _sendGprsCommandBarButtonItem.Enabled = ModuleTypeSupportGprsCommand(moduleType);
-                BarButtonItem barButton = _createCameraImageBarButtonItem;
                 // The rights check comes first, so the camera lookup is only awaited when the user
                 // may take photos.
                 bool hasCameraDevice = canTakeCameraPhotos &&
                                        await DeviceService.Instance.HasCameraDevice(objectId);
 
-                barButton.Visibility = hasCameraDevice ? BarItemVisibility.OnlyInRuntime : BarItemVisibility.Never;
+                _createCameraImageBarButtonItem.Visibility = hasCameraDevice ? BarItemVisibility.OnlyInRuntime : BarItemVisibility.Never;
                 _trailerBarSubItem.Visibility = hasTrailers && !TrailersService.IsTrailer(_selectedObjectId)
                     ? BarItemVisibility.OnlyInRuntime
                     : BarItemVisibility.Never;
@@ -142,14 +141,14 @@ namespace tavl.UserControls
 
                 // Object commands, settings and the firmware list share one visibility, given only
                 // to module type 19 and to users who may modify objects.
-                BarItemVisibility isVisible = rights.CanModifyObject() &&
+                BarItemVisibility visibility = rights.CanModifyObject() &&
                                               ObjectData.Instance.GetObjectModuleType(objectId) == 19
                                                   ? BarItemVisibility.OnlyInRuntime
                                                   : BarItemVisibility.Never;
 
-                _objectCommandsBarButtomItem.Visibility = isVisible;
-                _objectSettingsBarButtomItem.Visibility = isVisible;
-                _firmwareListBarButtonItem.Visibility = isVisible;
+                _objectCommandsBarButtomItem.Visibility = visibility;
+                _objectSettingsBarButtomItem.Visibility = visibility;
+                _firmwareListBarButtonItem.Visibility = visibility;
             }
             else
             {
