@@ -48,11 +48,11 @@ namespace tavl.UserControls
                 _tempObjectsListDataSet = e.Result;
                 _tempObjectListMode = ObjectListMode.FilteredClientObjects;
 
-                var dummy = new UserState();
-                SessionData.PlacemarksService.GetPlacemarksAsync(dummy);
+                var userState = new UserState();
+                SessionData.PlacemarksService.GetPlacemarksAsync(userState);
                 // The new operation is registered before the finished one is removed, so the
                 // pending-operation count never drops to zero between the two requests.
-                MainForm.Instance.AddAsyncOperation(dummy);
+                MainForm.Instance.AddAsyncOperation(userState);
                 MainForm.Instance.RemoveAsyncOperation(e.UserState);
             }
             else
