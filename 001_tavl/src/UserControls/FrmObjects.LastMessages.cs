@@ -19,7 +19,6 @@ using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraNavBar;
-using log4net;
 using tavl.Mapping;
 using tavl.Placemarks;
 using Jalterex.Mapping;
