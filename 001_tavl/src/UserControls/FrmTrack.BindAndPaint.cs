@@ -91,7 +91,7 @@ namespace tavl.UserControls
         objectMessages.Tables["TACHODATA"].Columns["Odometer"].ColumnName = "TachoOdometer";
       }
 
-      // SD-5961 Process OBJECT_TRAILER table
+      // Process OBJECT_TRAILER table
       if (objectMessages.Tables.Contains("OBJECT_TRAILER") && objectMessages.GetTable("OBJECT_TRAILER").Any())
       {
         this.MergeObjectTablesWithTrailerTables(objectMessages);
@@ -133,8 +133,8 @@ namespace tavl.UserControls
           var startDateTime = GetCombinedDateTimeFromBindingSource(_stopPushpins[pushpin].FirstRow);
           var endDateTime = GetCombinedDateTimeFromBindingSource(_stopPushpins[pushpin].LastRow);
 
-          var stopTimeInMinutes = endDateTime - startDateTime;
-          if (stopTimeInMinutes.TotalMinutes < AppConfig.Default.MinStopTimeToShowStopPoint)
+          var stopDuration = endDateTime - startDateTime;
+          if (stopDuration.TotalMinutes < AppConfig.Default.MinStopTimeToShowStopPoint)
           {
             // Removing from the dictionary while iterating is allowed here because the loop walks
             // a copied key list, not the dictionary itself.
