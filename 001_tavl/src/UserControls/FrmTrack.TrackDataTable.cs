@@ -146,18 +146,18 @@ namespace tavl.UserControls
                             TrackData.GeoSwitched = false;
                             // Only rows for the selected object count; with no matching rows, no
                             // geofence bounds are loaded.
-                            DataRow[] dsR =
+                            DataRow[] geofencingRows =
                                 MainForm.Instance.ObjectsForm.LastObjectMessages.Tables["Geofencing"].Select(
                                     "ObjectId =" + SelectedObjectId);
                             // Ir tikrinu ar visvien buvo naudojamas moduolis
-                            if (dsR.Length > 0)
+                            if (geofencingRows.Length > 0)
                             {
                                 // geo zonų vertes turi atnaujinti, pasikeitus moduliui, arba esant kitai data bazei
-                                int val = ObjectData.Instance.GetObjectModuleType(SelectedObjectId);
+                                int moduleType = ObjectData.Instance.GetObjectModuleType(SelectedObjectId);
                                 // Geofence bounds are loaded only for module type 1; for any other
                                 // type GeoSwitched stays false and the stored bounds are left
                                 // unchanged.
-                                if (val == 1)
+                                if (moduleType == (int)ModuleType.FM_ONE)
                                 {
                                     TrackData.GeoSwitched = true;
                                     _geo = new DataSet("geo") { Locale = CultureInfo.InvariantCulture };
