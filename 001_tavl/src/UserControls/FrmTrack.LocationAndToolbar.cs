@@ -59,7 +59,7 @@ namespace tavl.UserControls
       {
          // Redrawing is suppressed for the whole clearing and restored to its prior value, so a
          // caller that had already suppressed it keeps that state.
-         bool concOld = MapsManager.Default.SuppressMapRedrawing;
+         bool suppressMapRedrawingPrev = MapsManager.Default.SuppressMapRedrawing;
 
          MapsManager.Default.SuppressMapRedrawing = true;
 
@@ -77,7 +77,7 @@ namespace tavl.UserControls
          }
 
          MapsManager.Default.ClearGPSLayerObjectPushpinCache();
-         MapsManager.Default.SuppressMapRedrawing = concOld;
+         MapsManager.Default.SuppressMapRedrawing = suppressMapRedrawingPrev;
 
          _stopPushpinIdArray = null;
       }
