@@ -400,14 +400,14 @@ public partial class FrmTrack : XtraForm, INotifyPropertyChanged {
         if (_trackBindingSource != null &&_trackBindingSource.Current is DataRowView) {
           // The replay state is read once at the start, because stopping replay below changes
           // these fields.
-          bool recreate = _inTrackReplayMode, pushpin = _lastPlayTrackPushpinId != -1;
+          bool recreate = _inTrackReplayMode, replayPushpinShown = _lastPlayTrackPushpinId != -1;
           // The flag is true when the change came from a source other than the grid's own data
           // source.
           TrackBindingSourceCurrentChanged = !ReferenceEquals(sender, trackGridControl.DataSource);
 
           // During replay a manual position change restarts playback from the new row.
           if (recreate) {
-            if (pushpin) {
+            if (replayPushpinShown) {
               ClearLastPlayTrackPushpin();
             }
             InvokeIfRequired(PlayTrackStop);
@@ -415,7 +415,7 @@ public partial class FrmTrack : XtraForm, INotifyPropertyChanged {
 
           if (recreate) {
             InvokeIfRequired(PlayTrackStart);
-            if (pushpin) {
+            if (replayPushpinShown) {
               TrackBindingSourceSetPosition(_trackBindingSource.Position, true);
             }
             // Repeats until the queued UI callback clears the flag, which happens once the UI
