@@ -247,13 +247,13 @@ namespace tavl.UserControls
 
                 // A null speed counts as 255. In this file 255 marks a row whose position is only
                 // a last known location, not a live fix.
-                var objSpeed = selectedRow.Row.Field<int?>("Speed") ?? 255;
+                var objSpeed = selectedRow.Row.Field<int?>("Speed") ?? ObjectMessages.UnknownSpeed;
                 long objMsgId = (long)selectedRow["MessageId"];
 
                 // A last known location is returned only when the option to show it is on and both
                 // coordinates are non-zero. For example, a row with Speed 255 and X = 0 gives
                 // null.
-                if (objSpeed == 255 && (!AppConfig.Default.ShowLastKnownLocation ||
+                if (objSpeed == ObjectMessages.UnknownSpeed && (!AppConfig.Default.ShowLastKnownLocation ||
                                         Math.Abs(selectedRow.Row.Field<double?>("X") ?? 0) <= Epsilon ||
                                         Math.Abs(selectedRow.Row.Field<double?>("Y") ?? 0) <= Epsilon))
                 {
@@ -310,7 +310,7 @@ namespace tavl.UserControls
                         continue;
                 // When last known locations are hidden, rows with speed 255 are skipped, which
                 // matches the selection property above.
-                if (!AppConfig.Default.ShowLastKnownLocation && Convert.ToInt32(row["Speed"]) == 255)
+                if (!AppConfig.Default.ShowLastKnownLocation && Convert.ToInt32(row["Speed"]) == ObjectMessages.UnknownSpeed)
                     continue;
                 // The distance call takes longitude before latitude, and X and Y are passed in
                 // that order, so X is longitude and Y is latitude.

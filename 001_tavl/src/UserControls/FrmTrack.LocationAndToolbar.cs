@@ -45,7 +45,7 @@ namespace tavl.UserControls
 
          // Speed 255 or a value that does not parse means the record has no usable location, so
          // the point info is cleared and the user is told instead.
-         if (int.TryParse(((DataRowView) TrackBindingSource[messageIndex])["Speed"].ToString(), out speed) && speed != 255)
+         if (int.TryParse(((DataRowView) TrackBindingSource[messageIndex])["Speed"].ToString(), out speed) && speed != ObjectMessages.UnknownSpeed)
             await MapsManager.Default.ShowTrackPointInfo(messageIndex, clearPrevious);
          else
          {

@@ -146,7 +146,7 @@ public partial class FrmTrack : XtraForm, INotifyPropertyChanged {
 
     // A speed of 255 marks a point with no position fix; such points get no marker, the same rule
     // zone building uses.
-    if (valid && speed != 255) {
+    if (valid && speed != ObjectMessages.UnknownSpeed) {
       // Pushpin for every track point along with point speed and direction.
       Pushpin pushpin = PushpinFactory.PushpinFromMessageRow(row);
 
@@ -516,7 +516,7 @@ public partial class FrmTrack : XtraForm, INotifyPropertyChanged {
       var speed = Convert.ToInt16(dataTable.Rows[i]["Speed"]);
       // Zero coordinates and speed 255 mark points with no position fix, so they are left out of
       // the zone.
-      if (Math.Abs(latitude - 0) > Epsilon && Math.Abs(longitude - 0) > Epsilon && speed != 255) {
+      if (Math.Abs(latitude - 0) > Epsilon && Math.Abs(longitude - 0) > Epsilon && speed != ObjectMessages.UnknownSpeed) {
         gpsLocations.Add(new GpsLocation(latitude, longitude));
       }
     }
