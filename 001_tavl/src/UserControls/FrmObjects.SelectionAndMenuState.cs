@@ -142,7 +142,7 @@ namespace tavl.UserControls
                 // Object commands, settings and the firmware list share one visibility, given only
                 // to module type 19 and to users who may modify objects.
                 BarItemVisibility visibility = rights.CanModifyObject() &&
-                                              ObjectData.Instance.GetObjectModuleType(objectId) == 19
+                                              ObjectData.Instance.GetObjectModuleType(objectId) == (int)ModuleType.T100
                                                   ? BarItemVisibility.OnlyInRuntime
                                                   : BarItemVisibility.Never;
 
