@@ -1051,7 +1051,7 @@ namespace tavl.UserControls
 			// remain. The list is copied with ToList first, because removing rows during the join
 			// would change the sequence being enumerated.
 			dataSet.Tables[0].AsEnumerable().Join(
-				_lastObjectMessages.Tables["MODULE"].AsEnumerable().Where(x => x.Field<int>("ModuleTypeId") != 4),
+				_lastObjectMessages.Tables["MODULE"].AsEnumerable().Where(x => x.Field<int>("ModuleTypeId") != (int)ModuleType.GH),
 				a => a.Field<int>("ObjectId"), m => m.Field<int>("ObjectId"),
 				(a, m) => a).ToList().ForEach(x => dataSet.Tables[0].Rows.Remove(x));
 			// AcceptChanges finalises the removals so the deleted rows do not stay in the table.
