@@ -139,7 +139,7 @@ namespace tavl
         }
 
         /// <summary>The addresses of the shown objects follow their new positions.</summary>
-        public void UpdateAddressesSalmon()
+        public void UpdateAddresses()
         {
             if (AppConfig.Default.ShowAddressOnMap && ObjectsForm.SelectedItem != null)
             {

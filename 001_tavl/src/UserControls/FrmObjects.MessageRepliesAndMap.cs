@@ -462,7 +462,7 @@ namespace tavl.UserControls
                 }));
 
                 OnPaintObjectsOnMapCompleted();
-                MainForm.Instance.UpdateAddressesSalmon();
+                MainForm.Instance.UpdateAddresses();
             }
             catch (OperationCanceledException)
             {
