@@ -1216,7 +1216,7 @@ namespace Telleza.Reporting
 					break;
 
 				case "REPORT.TACHOVIOLATION":
-					var converter1 = TypeDescriptor.GetConverter(typeof(TachographViolation));
+					var violationConverter = TypeDescriptor.GetConverter(typeof(TachographViolation));
 
 					// With no rows, ViolationType is filled from every TachographViolation enum
 					// value. Otherwise the existing rows are only renamed.
@@ -1226,8 +1226,8 @@ namespace Telleza.Reporting
 						{
 							var violationType = reportData.Tables["ViolationType"].NewRow();
 							violationType["ViolationTypeId"] = (int)violation;
-							violationType["Name"] = converter1.ConvertToString(violation);
-							violationType["Description"] = converter1.ConvertToString(violation);
+							violationType["Name"] = violationConverter.ConvertToString(violation);
+							violationType["Description"] = violationConverter.ConvertToString(violation);
 							reportData.Tables["ViolationType"].Rows.Add(violationType);
 						}
 					}
@@ -1237,8 +1237,8 @@ namespace Telleza.Reporting
 						{
 							// ViolationTypeId is unboxed as a byte here. The column must store
 							// bytes or the cast throws.
-							violation["Name"] = converter1.ConvertToString((TachographViolation)(byte)violation["ViolationTypeId"]);
-							violation["Description"] = converter1.ConvertToString((TachographViolation)(byte)violation["ViolationTypeId"]);
+							violation["Name"] = violationConverter.ConvertToString((TachographViolation)(byte)violation["ViolationTypeId"]);
+							violation["Description"] = violationConverter.ConvertToString((TachographViolation)(byte)violation["ViolationTypeId"]);
 						}
 					}
 
@@ -1248,21 +1248,21 @@ namespace Telleza.Reporting
 
 						ResourceManager rm = new ResourceManager("Telleza.Common.Properties.Resources", res);
 
-						foreach (DataRow str in reportData.Tables["DriverViolation"].Rows)
+						foreach (DataRow violationRow in reportData.Tables["DriverViolation"].Rows)
 						{
 							// The localized template is looked up under "TachographViolationView_"
 							// plus the enum member name, in the common assembly's resources. It is
 							// then formatted with the row's text, or with a single space when that
 							// text is empty.
-							string item1 = string.Format("TachographViolationView_{0}", Enum.GetName(typeof(TachographViolation), str["ViolationTypeId"]));
+							string resourceName = string.Format("TachographViolationView_{0}", Enum.GetName(typeof(TachographViolation), violationRow["ViolationTypeId"]));
 
-							string item2 = str["Volation"].ToString();
+							string violationText = violationRow["Volation"].ToString();
 
-							string item3 = rm.GetString(item1);
+							string template = rm.GetString(resourceName);
 
-							if (!string.IsNullOrEmpty(item3))
+							if (!string.IsNullOrEmpty(template))
 							{
-								str["Volation"] = string.Format(item3, (string.IsNullOrEmpty(item2) ? " " : str["Volation"].ToString()));
+								violationRow["Volation"] = string.Format(template, (string.IsNullOrEmpty(violationText) ? " " : violationRow["Volation"].ToString()));
 							}
 						}
 					}
