@@ -350,7 +350,7 @@ namespace Telleza.Reporting
                 // Ticker that fills the progress bar while the data loads. It stops when
                 // _updateProgress is cleared by ReportDataChanged or FormClosed, or when Invoke
                 // throws because the form is gone.
-                ThreadPool.QueueUserWorkItem(delegate(object param0)
+                ThreadPool.QueueUserWorkItem(delegate(object state)
                                                  {
                                                      double p = 0.05;
                                                      int increment = 0;
