@@ -351,14 +351,14 @@ namespace Telleza.Reporting.Reports
         {
             // Every unit listed in GROUPOBJECT starts as false and becomes true when it belongs to
             // any checked group. A unit in several groups is added only once.
-            Dictionary<int, bool> obj = new Dictionary<int, bool>();
+            Dictionary<int, bool> objectChecked = new Dictionary<int, bool>();
             DataView objectClassView = QueryData.Tables["GROUPOBJECT"].DefaultView;
 
             for (int i = 0; i < objectClassView.Count; i++)
             {
                 int tmp = (int)objectClassView[i]["ObjectId"];
-                if (!obj.Keys.Contains(tmp))
-                    obj.Add((int)objectClassView[i]["ObjectId"], false);
+                if (!objectChecked.Keys.Contains(tmp))
+                    objectChecked.Add((int)objectClassView[i]["ObjectId"], false);
             }
             foreach (CCBoxItem checkedElement in this.groupComboBox.CheckedItems)
             {
@@ -366,7 +366,7 @@ namespace Telleza.Reporting.Reports
                 objectClassView.RowFilter = String.Format("GroupId = {0}", checkedElement.Value);                                
                 foreach (DataRowView element in objectClassView)
                 {
-                    obj[(int)element["ObjectId"]] = true;
+                    objectChecked[(int)element["ObjectId"]] = true;
                 }
             }
 
@@ -374,8 +374,8 @@ namespace Telleza.Reporting.Reports
             for (int i = 0; i < this.objectComboBox.Items.Count; i++)
             {
                 int number = (this.objectComboBox.Items[i] as CCBoxItem).Value;
-                if (obj.Keys.Contains(number))
-                    this.objectComboBox.SetItemChecked(i, obj[number]);
+                if (objectChecked.Keys.Contains(number))
+                    this.objectComboBox.SetItemChecked(i, objectChecked[number]);
             }
             if (this.groupComboBox.CheckedItems.Count == 0)
             {
