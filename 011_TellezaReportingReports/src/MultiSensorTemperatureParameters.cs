@@ -150,18 +150,18 @@ namespace Telleza.Reporting.Reports
             // A source marked with AssociatedExtraFeatureAttribute is listed only if the user has
             // the rights to every extra feature it names. Sources without the attribute are always
             // listed.
-            foreach (object obj in Enum.GetValues(typeof(RevGeocodingSource)))
+            foreach (object revGeocodingSource in Enum.GetValues(typeof(RevGeocodingSource)))
             {
                 Type type = typeof(RevGeocodingSource);
-                System.Reflection.FieldInfo fieldInfo = type.GetField(obj.ToString());
+                System.Reflection.FieldInfo fieldInfo = type.GetField(revGeocodingSource.ToString());
                 object[] attr = fieldInfo.GetCustomAttributes(typeof(AssociatedExtraFeatureAttribute), true);
                 if (attr == null || attr.Length == 0)
                 {
                     // The key is the enum's integer written as a string, so it matches the string
                     // ParamValue. The label comes from a resource such as "RP_X_RGEODATASOURCE_2".
-                    items.Add(new KeyValuePair<string, string>(((int)obj).ToString(),
+                    items.Add(new KeyValuePair<string, string>(((int)revGeocodingSource).ToString(),
                                     Resources.ResourceManager.GetString(
-                                    string.Format(CultureInfo.InvariantCulture, "{0}_RGEODATASOURCE_{1}", paramNamePrefix, (int)obj))));
+                                    string.Format(CultureInfo.InvariantCulture, "{0}_RGEODATASOURCE_{1}", paramNamePrefix, (int)revGeocodingSource))));
                 }
                 else
                 {
@@ -172,9 +172,9 @@ namespace Telleza.Reporting.Reports
                     }
                     if (authorized)
                     {
-                        items.Add(new KeyValuePair<string, string>(((int)obj).ToString(),
+                        items.Add(new KeyValuePair<string, string>(((int)revGeocodingSource).ToString(),
                                     Resources.ResourceManager.GetString(
-                                    string.Format(CultureInfo.InvariantCulture, "{0}_RGEODATASOURCE_{1}", paramNamePrefix, (int)obj))));
+                                    string.Format(CultureInfo.InvariantCulture, "{0}_RGEODATASOURCE_{1}", paramNamePrefix, (int)revGeocodingSource))));
                     }
                 }
             }
