@@ -28,11 +28,11 @@ namespace Telleza.Common
 		public static DataSet RenameTables(this DataSet dataSet, IEnumerable<string> names)
 		{
 			int count = dataSet.Tables.Count;
-			int num = 0;
+			int index = 0;
 
 			foreach (string item in names.Take(count))
 			{
-				dataSet.Tables[num++].TableName = item;
+				dataSet.Tables[index++].TableName = item;
 			}
 
 			return dataSet;
