@@ -402,10 +402,10 @@ namespace Telleza.Common.Track
 		public static double PackFlag(TMessageFlag flagMeaning, int value)
 		{
 			// http://stackoverflow.com/questions/9563989/combining-a-double-and-an-int-in-a-double
-			byte[] num1 = BitConverter.GetBytes(value);
+			byte[] valueBytes = BitConverter.GetBytes(value);
 			// The cast to byte keeps only the low 8 bits of the meaning.
-			byte[] num2 = { (byte)flagMeaning, 0, 0, 0, num1[0], num1[1], num1[2], num1[3] };
-			return BitConverter.ToDouble(num2, 0);
+			byte[] packed = { (byte)flagMeaning, 0, 0, 0, valueBytes[0], valueBytes[1], valueBytes[2], valueBytes[3] };
+			return BitConverter.ToDouble(packed, 0);
 		}
 
 		public static TMessageFlag ExtractFlagMeaning(double flag)
