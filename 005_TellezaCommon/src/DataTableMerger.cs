@@ -29,7 +29,7 @@ namespace Telleza.Common
 			var resultDataTable = dataTable1;
 			// The snapshot of the first table is taken here, so the merge reads the original
 			// values while it writes into the live table.
-			dataTable1 = (DataTable)dataTable1.Copy();
+			dataTable1 = dataTable1.Copy();
 			return new DataTableMerger(resultDataTable, dataTable1, dataTable2, privateKeyColumns);
 		}
 
