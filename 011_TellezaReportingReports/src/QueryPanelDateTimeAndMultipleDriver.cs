@@ -84,7 +84,7 @@ namespace Telleza.Reporting.Reports
             var i = 0;
             // Checked drivers become DriverId0, DriverId1 and so on in list order. Checking
             // drivers 7 and 12 sends DriverId0 = 7 and DriverId1 = 12.
-            foreach (var o in (List<object>) objectsComboBox.Properties.Items.GetCheckedValues())
+            foreach (var o in objectsComboBox.Properties.Items.GetCheckedValues())
             {
                 var parameter = new Parameter(string.Format("DriverId{0}", i++), typeof(int), ParameterType.Parameter, o);
                 InsertOrUpdateRequestParameter(parameter);

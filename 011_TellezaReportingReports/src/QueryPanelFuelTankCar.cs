@@ -131,7 +131,7 @@ namespace Telleza.Reporting.Reports
                 int i = 0;
                 // Each checked value gets an indexed name, so three vehicles produce ObjectId0,
                 // ObjectId1 and ObjectId2.
-                foreach (var v in (List<object>)objectsComboBox.Properties.Items.GetCheckedValues())
+                foreach (var v in objectsComboBox.Properties.Items.GetCheckedValues())
                 {
                     requestParameters.Add(new Parameter(String.Format("ObjectId{0}", i++), typeof(int), ParameterType.Normal, v));
 				}
@@ -139,7 +139,7 @@ namespace Telleza.Reporting.Reports
             else if (driversComboBoxEdit.EditValue != null && driversCheckEdit.Checked)
             {
                 int i = 0;
-                foreach (var d in (List<object>)driversComboBoxEdit.Properties.Items.GetCheckedValues())
+                foreach (var d in driversComboBoxEdit.Properties.Items.GetCheckedValues())
                 {
                     requestParameters.Add(new Parameter(String.Format("DriverId{0}", i++), typeof(int), ParameterType.Normal, (int)d));
                 }

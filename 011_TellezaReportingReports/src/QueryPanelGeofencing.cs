@@ -228,7 +228,7 @@ namespace Telleza.Reporting.Reports
             // grouped" entry from ZoneGroupNoneGrouped selects exactly those zones. Each checked
             // group expands to all of its zones.
             var selectedZones =
-                (from g in ((List<object>)zoneGroupCheckedComboBoxEdit.Properties.Items.GetCheckedValues()).Cast<int>()
+                (from g in zoneGroupCheckedComboBoxEdit.Properties.Items.GetCheckedValues().Cast<int>()
                  join z in QueryData.Tables["ZONE"].AsEnumerable() on g equals z.Field<int?>("ZoneGroupId") ?? -2 select new {z}).Select(xz => xz.z.Field<int>(ZoneIdPrefix));
 
             // Parameters are numbered by position, so three zones give ZoneId0, ZoneId1 and
@@ -239,7 +239,7 @@ namespace Telleza.Reporting.Reports
 
         IEnumerable<IParameter> ParamsForCheckedZones()
         {
-            return ((List<object>)zoneCheckedComboBoxEdit.Properties.Items.GetCheckedValues()).Select((id, i) =>
+            return zoneCheckedComboBoxEdit.Properties.Items.GetCheckedValues().Select((id, i) =>
                 (IParameter)new Parameter(ZoneIdPrefix + i, typeof(int), ParameterType.DisplayedProperty, id));
         }
 
@@ -257,7 +257,7 @@ namespace Telleza.Reporting.Reports
             // The parameters are named ObjectId0, ObjectId1 and so on, the same prefix SetData
             // looks for in earlier query criteria. This lets a later query pre-select these
             // objects again.
-            return ((List<object>)objectsComboBox.Properties.Items.GetCheckedValues()).Select((item, i) =>
+            return objectsComboBox.Properties.Items.GetCheckedValues().Select((item, i) =>
                 (IParameter)new Parameter("ObjectId" + i, typeof(int), ParameterType.DisplayedProperty, item));
         }
         #endregion object combo box

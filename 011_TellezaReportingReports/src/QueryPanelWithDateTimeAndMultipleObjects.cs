@@ -151,7 +151,7 @@ namespace Telleza.Reporting.Reports
 				int i = 0;
 				// Each checked driver becomes DriverId0, DriverId1, and so on. The counter is read
 				// as the sequence is consumed, and AddRange consumes it once.
-				workTimeParams.AddRange(((List<object>)driversComboBoxEdit.Properties.Items.GetCheckedValues()).Select(item => new Parameter(string.Format("DriverId{0}", i++), typeof(int), ParameterType.String, (int)item)));
+				workTimeParams.AddRange(driversComboBoxEdit.Properties.Items.GetCheckedValues().Select(item => new Parameter(string.Format("DriverId{0}", i++), typeof(int), ParameterType.String, (int)item)));
 			}
 
 			if (_filterByMinSpeed && _filterByMinTime && Report.ReportDescription.ReportId == "REPORT.WORKTIME")
