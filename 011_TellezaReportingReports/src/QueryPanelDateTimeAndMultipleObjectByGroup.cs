@@ -208,7 +208,7 @@ namespace Telleza.Reporting.Reports
             // The default groups come first, and the table groups follow ordered by name.
             // ToDictionary throws if a GroupId repeats, including -1 or -2.
             return GetDefaultGroups().Select(pair => new {
-                GroupId = (int) pair.Key,
+                GroupId = pair.Key,
                 Name = pair.Value
             }).Concat(table.AsEnumerable()
                 .Select(r => new {
