@@ -25,7 +25,7 @@ namespace CRInstallationChecker
         private static void TryCreatingCRObject()
         { 
      
-            var o = new CrystalReportViewer() as CrystalReportViewer;
+            var o = new CrystalReportViewer();
 
             if (o != null)
             { 
