@@ -32,8 +32,7 @@ namespace Jalterex.Mapping {
                 result.Add(polygon);
 
                 foreach (LinearRing hole in geometry.Holes) {
-                    var linearRing = (LinearRing)hole;
-                    result.Add(LinearRingToGpsLocation(linearRing));
+                    result.Add(LinearRingToGpsLocation(hole));
                 }
             }
             return result;
