@@ -87,8 +87,7 @@ namespace Telleza.Reporting.Reports
         {
             if (_webServiceSet)
             {
-                DataSet query = _service.GetReportQueryData(_clientId, reportId);
-                return query;
+                return _service.GetReportQueryData(_clientId, reportId);
             }
             throw new ApplicationException(Resources.WebServiceNotSetExceptionMessage);
 
@@ -98,8 +97,7 @@ namespace Telleza.Reporting.Reports
         {
             if (_webServiceSet)
             {
-                DataSet data = _service.GetReportData(_clientId, reportId, query);
-                return data;
+                return _service.GetReportData(_clientId, reportId, query);
             }
             throw new ApplicationException(Resources.WebServiceNotSetExceptionMessage);
         }
@@ -177,7 +175,7 @@ namespace Telleza.Reporting.Reports
             }
             else
             {
-                this.OnGetReportDataCompleted((DataSet)e.Result, e.Error, e.Cancelled, e.UserState);
+                this.OnGetReportDataCompleted(e.Result, e.Error, e.Cancelled, e.UserState);
             }
         }
 
@@ -200,7 +198,7 @@ namespace Telleza.Reporting.Reports
             }
             else
             {
-                this.OnGetReportDataForExportCompleted((DataSet)e.Result, e.Error, e.Cancelled, e.UserState);
+                this.OnGetReportDataForExportCompleted(e.Result, e.Error, e.Cancelled, e.UserState);
             }
         }
 
