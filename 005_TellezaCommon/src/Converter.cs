@@ -32,8 +32,7 @@ namespace Telleza.Common
 			hexString = hexString.ToUpper(CultureInfo.InvariantCulture);
 			// An odd-length hex string is padded with a leading "0" inside ReverseString, so 0xABC
 			// becomes "0ABC" and then "BC0A".
-			string reversedHexString = ReverseString(hexString);
-			return reversedHexString;
+			return ReverseString(hexString);
 		}
 
 		/// <summary>
@@ -78,8 +77,7 @@ namespace Telleza.Common
 		//---------------------------------------------------
 		public static string HexStringFromInt32(Int32 int32)
 		{
-			string hexStr = int32.ToString("X");
-			return hexStr;
+			return int32.ToString("X");
 		}
 
 		/// <summary>
@@ -106,8 +104,7 @@ namespace Telleza.Common
 		{
 			// Format "X" is uppercase with no padding, so this is the inverse of
 			// Int64FromHexString for every value.
-			string hexStr = int64.ToString("X");
-			return hexStr;
+			return int64.ToString("X");
 		}
 
 		/// <summary>

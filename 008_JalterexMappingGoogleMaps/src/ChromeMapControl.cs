@@ -976,8 +976,7 @@ namespace Jalterex.Mapping.GoogleMaps
                 lineWidth, zoneName, firstPolygon[0], firstPolygon[1]);
             // The result is converted with ToInt16, so an id above 32767 throws OverflowException
             // even though the method returns int.
-            var result = Convert.ToInt16(val, NumberFormatInfo.InvariantInfo);
-            return result;
+            return Convert.ToInt16(val, NumberFormatInfo.InvariantInfo);
         }
 
         /// <summary>
@@ -1086,8 +1085,7 @@ namespace Jalterex.Mapping.GoogleMaps
             // pass Color directly.
             string htmlColorCode = ColorTranslator.ToHtml(color);
 
-            int result = Convert.ToInt32(WebControl.Evaluate("AddEncodedPolyline", polylinecode, htmlColorCode, width, null, zoom));
-            return result;
+            return Convert.ToInt32(WebControl.Evaluate("AddEncodedPolyline", polylinecode, htmlColorCode, width, null, zoom));
         }
 
         public void ClearEncodedPolyline(int destinationRouteId)

@@ -65,8 +65,7 @@ namespace Jalterex.Mapping.OpenLayers
         return null;
       }
       var path = Path.Combine( basePath, symbolFileName );
-      string result = GetImageResourceUrl( path );
-      return result;
+      return GetImageResourceUrl( path );
     }
 
     private static string ExtractResourceUrl( string path )

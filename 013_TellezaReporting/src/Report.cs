@@ -462,8 +462,7 @@ namespace Telleza.Reporting
 			_reportDocument.SetDataSource(ReportData);
 
 			string dataDirectory = "Data directory";
-			bool exists = System.IO.Directory.Exists(dataDirectory);
-			if (!exists) System.IO.Directory.CreateDirectory(dataDirectory);
+			if (!System.IO.Directory.Exists(dataDirectory)) System.IO.Directory.CreateDirectory(dataDirectory);
 			
 			var clientName = ClientContext.Default.ClientName ?? "";
 			  var dateFrom = DateTime.Now;
