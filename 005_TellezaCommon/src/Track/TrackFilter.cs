@@ -307,7 +307,7 @@ namespace Telleza.Common.Track
 		{
 			// The cast throws if the speed column is not int or is DBNull.
 			int speed = (int)row[_speedColumnName];
-			return speed != 255 ? speed : (int?)null;
+			return speed != NoGpsFixTrackFilter.NoGpsFixSpeed ? speed : (int?)null;
 		}
 
 		#region IDisposable

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
+using Telleza.Common.Gps;
 
 // Old GPS bug. For detailed reports used to swift few points
 // by ~0.0005^, which caused high movement speed caclulations.
@@ -36,7 +37,7 @@ namespace Telleza.Common.Track.Filters
 				var y1 = row.Field<double>("Y");
 				if (x1 == 0 || y1 == 0)
 				{
-					row[SpeedColumnName] = (short)255;
+					row[SpeedColumnName] = GpsConstants.InvalidGpsSpeed;
 				}
 				else
 				{
@@ -106,7 +107,7 @@ namespace Telleza.Common.Track.Filters
 
 				if (x1 == 0 || y1 == 0)
 				{
-					row[SpeedColumnName] = (short)255;
+					row[SpeedColumnName] = GpsConstants.InvalidGpsSpeed;
 				}
 				else
 				{
