@@ -2413,7 +2413,7 @@ namespace Telleza.Common
 
 
         /// <summary>
-        /// TELLEZA-1857 
+        /// Whether the user may check visitors when creating a zone.
         /// </summary>
         /// <returns></returns>
         [AssociatedExtraFeature(ExtraFeature.CheckVisitorsOnZoneCreation)]
@@ -2441,7 +2441,7 @@ namespace Telleza.Common
         }
 
         /// <summary>
-        /// TELLEZA-1857 
+        /// Whether the user may export the driver logbook as XML.
         /// </summary>
         /// <returns></returns>
         [AssociatedExtraFeature(ExtraFeature.DriverLogBookExportXML)]
@@ -2465,7 +2465,7 @@ namespace Telleza.Common
             return _clientContext.HasExtraFeature(ExtraFeature.DriverLogBookExportXML);
         }
         /// <summary>
-        /// TELLEZA-1857 
+        /// Whether the user may encode the exported driver logbook XML.
         /// </summary>
         /// <returns></returns>
         [AssociatedExtraFeature(ExtraFeature.EncodeLogBookExportXML)]
@@ -2490,7 +2490,7 @@ namespace Telleza.Common
         }
 
         /// <summary>
-        /// TELLEZA-1857 
+        /// Whether the user may import object comments.
         /// </summary>
         /// <returns></returns>
         [AssociatedExtraFeature(ExtraFeature.ObjectCommentImport)]
@@ -2518,7 +2518,7 @@ namespace Telleza.Common
         }
 
         /// <summary>
-        /// TELLEZA-1857
+        /// Whether the user may see global points of interest.
         /// </summary>
         /// <returns></returns>
         [AssociatedExtraFeature(ExtraFeature.ShowGlobalPOI)]
@@ -2545,8 +2545,7 @@ namespace Telleza.Common
         }
 
         /// <summary>
-        /// TELLEZA-1858
-        /// TELLEZA-1922
+        /// Whether the user may see the additional warning types.
         /// </summary>
         /// <returns></returns>
         [AssociatedExtraFeature(ExtraFeature.ShowAdditionalWarningTypes)]
