@@ -158,7 +158,7 @@ namespace Telleza.Common
         /// <returns></returns>
         public bool CanManageClients()
         {
-            if (_clientContext.User.Role == -1)
+            if (_clientContext.User.Role == AvlUsers.ROLE_ADMIN)
                 return true;
             return false;
         }

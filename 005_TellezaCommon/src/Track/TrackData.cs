@@ -122,7 +122,7 @@ namespace Telleza.Common.Track
 
 					case -2:
 						return isAdmin ? -2
-							: rights.Role == 0 ? -2 : 0;
+							: rights.Role == UserRoles.PowerUser ? -2 : 0;
 
 					default:
 						return isAdmin ? -4 : 0;
