@@ -93,9 +93,7 @@ namespace Telleza.Common
 			var zonedDateTime = TimeZoneInfo.ConvertTime(localDateTime, timeZone);
 			// Midnight of the day in the target zone is returned as local machine time, so the
 			// result need not fall at local midnight.
-			var date = TimeZoneInfo.ConvertTime(zonedDateTime.Date, timeZone, TimeZoneInfo.Local);
-
-			return date;
+			return TimeZoneInfo.ConvertTime(zonedDateTime.Date, timeZone, TimeZoneInfo.Local);
 		}
 
 		public static DateTime ToTimeZone(this DateTime dateTime, TimeZoneInfo sourceTimeZone, TimeZoneInfo destinationTimeZone)

@@ -81,8 +81,7 @@ namespace Telleza.Common
 				// State is updated before the result is built, so resultSelector sees the state
 				// that includes the current item.
 				state = stateSelector.Invoke(item, state);
-				var result = resultSelector(item, state);
-				yield return result;
+				yield return resultSelector(item, state);
 			}
 		}
 
@@ -228,8 +227,7 @@ namespace Telleza.Common
 					System.Array.Copy(array, 1, temp, 0, count2 - 1);
 					Helpers.Swap(ref array, ref temp);
 					array[count2 - 1] = enumerator.Current;
-					var item = selector2(array[middle], array);
-					yield return item;
+					yield return selector2(array[middle], array);
 				}
 
 				for (var i = middle + 1; i < count2; i++)

@@ -51,8 +51,7 @@ namespace Telleza.Common
 
         private static string ColorToRGB(Color color)
         {
-            string colorRGB = string.Format("{0};{1};{2};", color.R, color.G, color.B);
-            return colorRGB;
+            return string.Format("{0};{1};{2};", color.R, color.G, color.B);
         }
 
         /// <summary>
@@ -62,8 +61,7 @@ namespace Telleza.Common
         public static string ColorNameToRGB(string colorName)
         {
             Color c = Color.FromName(colorName);
-            string colorRGB = string.Format("{0};{1};{2};", c.R, c.G, c.B);
-            return colorRGB;
+            return string.Format("{0};{1};{2};", c.R, c.G, c.B);
         }
     }
 }

@@ -1545,9 +1545,7 @@ namespace Jalterex.Mapping.GoogleMaps
         private string CoordinatesToJson(IEnumerable<ICollection<IGpsLocation>> locations)
         {
             var jsonArray = locations.Select(CoordinatesToJson);
-            var jsonString = "[" + string.Join(", ", jsonArray) + "]";
-
-            return jsonString;
+            return "[" + string.Join(", ", jsonArray) + "]";
         }
 
         private string CoordinatesToJson(IEnumerable<IGpsLocation> locations)
@@ -1555,9 +1553,7 @@ namespace Jalterex.Mapping.GoogleMaps
             // Points are written as x = longitude and y = latitude with the invariant culture, so
             // a decimal comma never reaches the script.
             var jsonArray = locations.Select(x => string.Format(CultureInfo.InvariantCulture, "{{ x: {0}, y: {1} }}", x.Long, x.Lat));
-            var jsonString = "[" + string.Join(", ", jsonArray) + "]";
-
-            return jsonString;
+            return "[" + string.Join(", ", jsonArray) + "]";
         }
 
         public Point GetPushpinLocation(int pushpinId)

@@ -659,9 +659,7 @@ namespace Jalterex.Mapping.OpenLayers
 		private string CoordinatesToJson(IEnumerable<ICollection<IGpsLocation>> locations)
 		{
 			var lsJsons = locations.Select(CoordinatesToJson);
-			var jsonStr = "[" + string.Join(", ", lsJsons) + "]";
-
-			return jsonStr;
+			return "[" + string.Join(", ", lsJsons) + "]";
 		}
 
 		/// <summary>
@@ -672,9 +670,7 @@ namespace Jalterex.Mapping.OpenLayers
 		{
 			var points = locations
 				.Select(x => string.Format(CultureInfo.InvariantCulture, "{{ x: {0}, y: {1} }}", x.Long, x.Lat));
-			var jsonStr = "[" + string.Join(", ", points) + "]";
-
-			return jsonStr;
+			return "[" + string.Join(", ", points) + "]";
 		}
 
 		public void EnterGeofenceCaptureMode(GeoFenceZoneType geofenceZoneType, Color lineColor, int lineWidth)
