@@ -651,7 +651,7 @@ namespace Jalterex.Mapping
 			var map = new Dictionary<string, string[]>();
 
 			var hasMapX = false;
-			var hasVersire = false;
+			var hasMapXtreme = false;
 			var hasMapPoint = false;
 
 			foreach (string[] file in maps)
@@ -660,13 +660,13 @@ namespace Jalterex.Mapping
 				switch (name)
 				{
 					case "MapX": hasMapX = true; break;
-					case "MapXtremet": hasVersire = true; break;
+					case "MapXtremet": hasMapXtreme = true; break;
 					case "MapPoint": hasMapPoint = true; break;
 				}
 				map[name] = file;
 			}
 
-			if (hasMapX && hasVersire)
+			if (hasMapX && hasMapXtreme)
 			{
 				var frm = new ChooseMapInfoMap();
 				// Closing the dialog without OK keeps both conflicting engines.
