@@ -976,8 +976,7 @@ namespace Jalterex.Mapping.GoogleMaps
                 lineWidth, zoneName, firstPolygon[0], firstPolygon[1]);
             // The result is converted with ToInt16, so an id above 32767 throws OverflowException
             // even though the method returns int.
-            var result = Convert.ToInt16(val, NumberFormatInfo.InvariantInfo);
-            return result;
+            return Convert.ToInt16(val, NumberFormatInfo.InvariantInfo);
         }
 
         /// <summary>
@@ -1086,8 +1085,7 @@ namespace Jalterex.Mapping.GoogleMaps
             // pass Color directly.
             string htmlColorCode = ColorTranslator.ToHtml(color);
 
-            int result = Convert.ToInt32(WebControl.Evaluate("AddEncodedPolyline", polylinecode, htmlColorCode, width, null, zoom));
-            return result;
+            return Convert.ToInt32(WebControl.Evaluate("AddEncodedPolyline", polylinecode, htmlColorCode, width, null, zoom));
         }
 
         public void ClearEncodedPolyline(int destinationRouteId)
@@ -1547,9 +1545,7 @@ namespace Jalterex.Mapping.GoogleMaps
         private string CoordinatesToJson(IEnumerable<ICollection<IGpsLocation>> locations)
         {
             var jsonArray = locations.Select(CoordinatesToJson);
-            var jsonString = "[" + string.Join(", ", jsonArray) + "]";
-
-            return jsonString;
+            return "[" + string.Join(", ", jsonArray) + "]";
         }
 
         private string CoordinatesToJson(IEnumerable<IGpsLocation> locations)
@@ -1557,9 +1553,7 @@ namespace Jalterex.Mapping.GoogleMaps
             // Points are written as x = longitude and y = latitude with the invariant culture, so
             // a decimal comma never reaches the script.
             var jsonArray = locations.Select(x => string.Format(CultureInfo.InvariantCulture, "{{ x: {0}, y: {1} }}", x.Long, x.Lat));
-            var jsonString = "[" + string.Join(", ", jsonArray) + "]";
-
-            return jsonString;
+            return "[" + string.Join(", ", jsonArray) + "]";
         }
 
         public Point GetPushpinLocation(int pushpinId)

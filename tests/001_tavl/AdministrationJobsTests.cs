@@ -88,7 +88,7 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public async Task Job55_AUsersRoleAndFeaturesAreEdited()
+        public async Task AUsersRoleAndFeaturesAreEdited()
         {
             await LogIn();
             // Both windows are internal to the program.
@@ -122,7 +122,7 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public async Task Job71_PlannedActionsAreCreatedEditedAndDeleted()
+        public async Task PlannedActionsAreCreatedEditedAndDeleted()
         {
             await LogIn();
             Func<string[]> stored = () => SessionData.Service.GetPlannedActionsByObject(11).Tables[0].AsEnumerable()
@@ -222,7 +222,7 @@ namespace Tests.Jobs
                 var form = Application.OpenForms.OfType<FrmEditDriver2>().SingleOrDefault();
                 if (form == null) return;
                 typist.Stop();
-                // Job 54: Save with no name, then with the name and keys typed in: a driver id and an
+                // Save with no name, then with the name and keys typed in: a driver id and an
                 // RFID not of 16 characters are each refused by a click of Save (the dialog and the
                 // typed text stay).
                 Call(form, "OnSaveChangesButtonClick", null, EventArgs.Empty);

@@ -29,7 +29,7 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void Job8_AnAutomaticRefreshKeepsTheObjectList()
+        public void AnAutomaticRefreshKeepsTheObjectList()
         {
             int before = 0, after = 0;
             var errors = _window.Run(form =>
@@ -50,7 +50,7 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void Job14_TwoSelectedObjectsStaySelectedOnARightClickAndAreHidden()
+        public void TwoSelectedObjectsStaySelectedOnARightClickAndAreHidden()
         {
             int selected = 0;
             int[] shown = null;
@@ -78,7 +78,7 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void Job15_ALocalGroupShowsItsObjectsOnly()
+        public void ALocalGroupShowsItsObjectsOnly()
         {
             int rows = 0;
             string number = null;
@@ -171,15 +171,15 @@ namespace Tests.Jobs
             Assert.Equal(new[] { "VAN-3 VAN-2", "VAN-3 VAN-2", "VAN-3 VAN-2" }, refreshed);
         }
 
-        // Job 10: the Filter page's key filter of the client's key description "Department" offers
+        // The Filter page's key filter of the client's key description "Department" offers
         // its keys; Distribution chosen and Filter objects clicked lists the objects with that key
         // only, also after the list is refreshed (which builds the filter again from the saved
-        // choice); the blank choice lists all again. The page is an administrator's (MainForm.7.cs);
-        // the shared window is anna's, whose client the keys are, so its items are used as in job 22.
+        // choice); the blank choice lists all again. The page is an administrator's (MainForm.MapsAndClientLoading.cs);
+        // the shared window is anna's, whose client the keys are, so its items are used as in the data-quality filters' test.
         // A drop-down of the ribbon left open over that refresh (which builds the key group again)
         // stays open, and Escape closes it (a disposed one ended the program at the next key).
         [Fact]
-        public void Job10_ADepartmentKeyFilterShowsItsObjectsOnly()
+        public void ADepartmentKeyFilterShowsItsObjectsOnly()
         {
             bool visible = false, dropDownOpen = false;
             string[] offered = null, distribution = null, refreshed = null, blank = null;
@@ -239,11 +239,11 @@ namespace Tests.Jobs
             Assert.Equal(new[] { "VAN-1", "VAN-2" }, blank);
         }
 
-        // Job 18: with alarms refreshed (Common settings), the object menu's Alarm item of VAN-1,
+        // With alarms refreshed (Common settings), the object menu's Alarm item of VAN-1,
         // whose alarm button was pressed, confirms the alarm and then sends help; the list the
         // alarms are put in shows VAN-1's door by its name, as the list does without them.
         [Fact]
-        public void Job18_AnObjectsAlarmIsConfirmedThenHelpIsSentFromTheObjectMenu()
+        public void AnObjectsAlarmIsConfirmedThenHelpIsSentFromTheObjectMenu()
         {
             var offered = new List<string>();
             var door = new List<string>();
@@ -302,10 +302,10 @@ namespace Tests.Jobs
             Assert.True(refreshable);
         }
 
-        // Job 12: the object menu's Info shows the focused object's details; Next shows the next
+        // The object menu's Info shows the focused object's details; Next shows the next
         // object's, Previous the first one's again.
         [Fact]
-        public void Job12_InfoShowsTheObjectAndNextAndPreviousMoveThroughTheList()
+        public void InfoShowsTheObjectAndNextAndPreviousMoveThroughTheList()
         {
             var shown = new List<string>();
             var errors = _window.Run(form =>
@@ -346,11 +346,11 @@ namespace Tests.Jobs
             Assert.Contains(shown[1], new[] { "VAN-1", "VAN-2" });
         }
 
-        // Job 23: the object list shows each object's distance driven today and this month, as
+        // The object list shows each object's distance driven today and this month, as
         // the server computes it from the records (VAN-1 drove between its three records; VAN-2
         // has one record).
         [Fact]
-        public void Job23_TheListShowsTheDistanceDrivenTodayAndThisMonth()
+        public void TheListShowsTheDistanceDrivenTodayAndThisMonth()
         {
             var month = new Dictionary<string, double>();
             var today = new Dictionary<string, double>();
@@ -402,10 +402,10 @@ namespace Tests.Jobs
             Assert.Equal("Market", zone);
         }
 
-        // Job 11: the Details item shows the details panel with the selected object's number and
+        // The Details item shows the details panel with the selected object's number and
         // comment; selecting another object shows that object's values.
         [Fact]
-        public void Job11_TheDetailsPanelShowsTheSelectedObjectsValues()
+        public void TheDetailsPanelShowsTheSelectedObjectsValues()
         {
             var shown = new List<string>();
             var errors = _window.Run(form =>
@@ -439,11 +439,11 @@ namespace Tests.Jobs
             Assert.Equal(new[] { "VAN-1 First van", "VAN-2 Second van" }, shown.OrderBy(x => x).ToArray());
         }
 
-        // Job 9: the zoom modes as the map page is given them, once it said it has loaded: Follow
+        // The zoom modes as the map page is given them, once it said it has loaded: Follow
         // object draws the selected object's pushpin centred, All objects zooms to the rectangle of
         // all the objects (VAN-1 at 54.7, 25.3; VAN-2 at 54.8, 24.9).
         [Fact]
-        public void Job9_ZoomModesCentreTheSelectedObjectOrZoomToAllObjects()
+        public void ZoomModesCentreTheSelectedObjectOrZoomToAllObjects()
         {
             var sent = new List<string[]>();
             string selected = null;
@@ -482,14 +482,14 @@ namespace Tests.Jobs
             Assert.DoesNotContain(sent[2], x => centred(x));
         }
 
-        // Job 17: each reverse-geocoding source the object menu offers (a right click on VAN-1's
+        // Each reverse-geocoding source the object menu offers (a right click on VAN-1's
         // row, the sources' sub-menu), chosen there, is saved for the user and asked for the
         // address a pushpin's balloon shows (as the map page reports a balloon shown); the list's
         // reverse-geocoding cell is filled from the last records (VAN-1 stands at the fuel station
         // of the data file). The menu opened again saves nothing, and the cell keeps its address
         // over an automatic refresh.
         [Fact]
-        public void Job17_EachReverseGeocodingSourceGivesTheAddresses()
+        public void EachReverseGeocodingSourceGivesTheAddresses()
         {
             var saved = new List<string>();
             var balloons = new List<string>();
@@ -565,7 +565,7 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void Job56_AnObjectIsPutInAGroupByTheObjectGroupingWindowAndTakenOut()
+        public void AnObjectIsPutInAGroupByTheObjectGroupingWindowAndTakenOut()
         {
             var saved = new List<string>();
             var errors = _window.Run(form =>
@@ -589,11 +589,11 @@ namespace Tests.Jobs
             Assert.Equal(new[] { "11,12", "11" }, saved);
         }
 
-        // Job 24: a double-click on a cell of the list opens the window of its column for that
+        // A double-click on a cell of the list opens the window of its column for that
         // object: IMEI and VIN (shown as the column chooser shows them) the object's packets, any
         // other column its data. The other kinds' columns are not made by the list.
         [Fact]
-        public void Job24_DoubleClickingACellOpensTheWindowOfItsColumn()
+        public void DoubleClickingACellOpensTheWindowOfItsColumn()
         {
             var opened = new List<string>();
             string number = null;

@@ -23,10 +23,10 @@ namespace Tests.Jobs
             _window = window;
         }
 
-        // Job 7: the pushpins the object list sends the map carry each object's values in their
+        // The pushpins the object list sends the map carry each object's values in their
         // labels (its time and speed), placeholders filled.
         [Fact]
-        public void Job7_PushpinLabelsSentToTheMapCarryTheObjectsValues()
+        public void PushpinLabelsSentToTheMapCarryTheObjectsValues()
         {
             string label = null, time = null;
             var errors = _window.Run(form =>
@@ -45,10 +45,10 @@ namespace Tests.Jobs
             Assert.DoesNotContain("{", label);
         }
 
-        // Job 16: the object menu's Trailer sub-menu of VAN-1 attaches VAN-2 (a trailer), then
+        // The object menu's Trailer sub-menu of VAN-1 attaches VAN-2 (a trailer), then
         // detaches it (the question answered Yes); the server keeps each state.
         [Fact]
-        public void Job16_ATrailerIsAttachedThenDetachedFromTheObjectMenu()
+        public void ATrailerIsAttachedThenDetachedFromTheObjectMenu()
         {
             var stored = new List<object>();
             bool arrow = true;
@@ -104,12 +104,12 @@ namespace Tests.Jobs
             Assert.True(arrow);
         }
 
-        // Job 20: the object menu's Object settings of VAN-1, two eco-driving entries added with
+        // The object menu's Object settings of VAN-1, two eco-driving entries added with
         // New, their fields typed (Tab between them; the entry list shows the name), the rows
         // clicked in turn and OK clicked, stores the object's settings with each entry's own values
         // on the server.
         [Fact]
-        public void Job20_ObjectSettingsWithANewEcoDrivingEntryAreSaved()
+        public void ObjectSettingsWithANewEcoDrivingEntryAreSaved()
         {
             string stored = null, listed = null, reopened = null;
             string[] entries = null;
@@ -194,10 +194,10 @@ namespace Tests.Jobs
             Assert.Equal("Harsh braking", reopened);
         }
 
-        // Job 21: the object list exported from the Main page's export item, once as CSV and once
+        // The object list exported from the Main page's export item, once as CSV and once
         // as KML (the save dialog's file type), is written to the file typed, with both objects.
         [Fact]
-        public void Job21_ObjectListExportedAsCsvAndKmlReadBack()
+        public void ObjectListExportedAsCsvAndKmlReadBack()
         {
             string csvPath = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".csv"), kmlPath = Path.ChangeExtension(csvPath, ".kml");
             string[] csv = null;
@@ -243,13 +243,13 @@ namespace Tests.Jobs
             Assert.Contains("24.9,54.8", kml);
         }
 
-        // Job 22: each data-quality filter of the Filter page (no data in a period, no SMS since a
+        // Each data-quality filter of the Filter page (no data in a period, no SMS since a
         // time, fewer records than a count in a period) shows the objects the server picks; the
         // object list filter shows the objects left ticked, also after the alarms are refreshed;
         // with the alarms refreshed, a data-quality filter's objects stay, and after one that
         // finds no object Refresh objects lists the objects again.
         [Fact]
-        public void Job22_EachDataQualityFilterShowsTheObjectsItPicks()
+        public void EachDataQualityFilterShowsTheObjectsItPicks()
         {
             var shown = new Dictionary<string, string[]>();
             var channelShown = new Dictionary<string, bool>();
@@ -303,7 +303,7 @@ namespace Tests.Jobs
                         ok.PerformClick();
                     };
                     pick.Start();
-                    // The item is enabled once an administrator picked a client (MainForm.7.cs).
+                    // The item is enabled once an administrator picked a client (MainForm.MapsAndClientLoading.cs).
                     form.GetType().GetMethod("filterObjectListBarButtonItem_ItemClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(form, new object[] { null, null });
                     pick.Stop();
                     MainWindow.Pump(() => numbers().SequenceEqual(new[] { "VAN-1" }) && MainWindow.Field<bool>(objects, "_refreshEnabled"), 10);
@@ -347,9 +347,9 @@ namespace Tests.Jobs
             Assert.Equal(new[] { "VAN-1" }, shown["RefreshObjects"]);
         }
 
-        // Job 6: the backstage view's About page shows the program's version.
+        // The backstage view's About page shows the program's version.
         [Fact]
-        public void Job6_AboutPageShowsTheProgramsVersion()
+        public void AboutPageShowsTheProgramsVersion()
         {
             string[] shown = null;
             var errors = _window.Run(form =>
@@ -364,11 +364,11 @@ namespace Tests.Jobs
             Assert.Contains(Application.ProductVersion, shown);
         }
 
-        // Job 19: the object menu's camera item of VAN-1 (its MVC 300 camera) has the camera take a
+        // The object menu's camera item of VAN-1 (its MVC 300 camera) has the camera take a
         // photo; the photo's record, chosen in the advanced track, shows the server's photo in the
         // preview. The server's rows the photo added are removed after.
         [Fact]
-        public void Job19_ACameraPhotoTakenFromTheObjectMenuShowsInThePreview()
+        public void ACameraPhotoTakenFromTheObjectMenuShowsInThePreview()
         {
             var store = _window.Store;
             var tables = new[] { "Message", "Data", "CameraImage" }.Select(x => store.Table(x)).ToArray();

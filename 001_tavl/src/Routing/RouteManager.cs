@@ -167,9 +167,9 @@ namespace tavl.Routing {
         return null;
       }
 
-      var obj = data.Tables["Object"].Rows.Find(objectId);
+      var objectRow = data.Tables["Object"].Rows.Find(objectId);
 
-      if (obj == null) {
+      if (objectRow == null) {
         return null;
       }
 
@@ -186,7 +186,7 @@ namespace tavl.Routing {
       // that message.
       var speed = Convert.ToInt32(msg["VectorSpeed"]);
 
-      if (speed >= 255) {
+      if (speed >= ObjectMessages.UnknownSpeed) {
         return null;
       }
 

@@ -830,8 +830,8 @@ namespace tavl.UserControls
 					"__DebugInfo_Event",
 					(x, _, __) =>
 					{
-						if (eventDataSourceMap.TryGetValue(x, out var dataSources2))
-							return dataSources2;
+						if (eventDataSourceMap.TryGetValue(x, out var eventDataSources))
+							return eventDataSources;
 
 						return DBNull.Value;
 					},
@@ -949,7 +949,7 @@ namespace tavl.UserControls
 				dataTable.AddMessageRowColumn<DateTime>(DataSets.Message.Columns.DateTime, DataSets.Message.Columns.GpsTime, null, BandType.Object);
 				// 255 marks an unknown speed and is shown as not available. Other speeds are
 				// converted from km/h to display units.
-				dataTable.AddMessageRowColumn<int>(DataSets.Message.Columns.Speed, DataSets.Message.Columns.VectorSpeed, x => x is int && (int)x != 255 ? options.Converter.DisplayUnitsFrom(Units.Km, (int)x).ToString("0.#") : Resources.NotAvailable, BandType.Object);
+				dataTable.AddMessageRowColumn<int>(DataSets.Message.Columns.Speed, DataSets.Message.Columns.VectorSpeed, x => x is int && (int)x != ObjectMessages.UnknownSpeed ? options.Converter.DisplayUnitsFrom(Units.Km, (int)x).ToString("0.#") : Resources.NotAvailable, BandType.Object);
 				dataTable.AddMessageRowColumn<double>("Y", null, null, BandType.Object);
 				dataTable.AddMessageRowColumn<double>("X", null, null, BandType.Object);
 				dataTable.AddMessageRowColumn<int>(DataSets.Message.Columns.Altitude, null, null, BandType.Object);
@@ -1081,7 +1081,7 @@ namespace tavl.UserControls
 
 				var dataColumns = columns.Select(c => c.DataColumn).ToArray();
 				var columnCount = columns.Length;
-				var emptyDataValuesCount = new int[columnCount];
+				var nonEmptyValueCounts = new int[columnCount];
 				// Messages are sorted by GPS time before filtering and filling, because both fill
 				// passes depend on rows arriving in time order.
 				var values = messageDataSet
@@ -1128,12 +1128,11 @@ namespace tavl.UserControls
 				foreach (var value in values)
 				{
 					dataTable.Rows.Add(value);
-					// Despite its name, this array counts non-empty values per column.
 					for (var i = 0; i < columnCount; ++i)
 					{
 						var v = value[i];
 						if (v != null && !(v is DBNull))
-							++emptyDataValuesCount[i];
+							++nonEmptyValueCounts[i];
 					}
 				}
 
@@ -1142,7 +1141,7 @@ namespace tavl.UserControls
 				// unless the track view marks it as constant.
 				for (var i = columnCount - 1; 0 <= i; --i)
 				{
-					if (emptyDataValuesCount[i] <= 0 && !TrackDataView.IsConstantField(dataTable.Columns[i].ColumnName))
+					if (nonEmptyValueCounts[i] <= 0 && !TrackDataView.IsConstantField(dataTable.Columns[i].ColumnName))
 						dataTable.Columns.RemoveAt(i);
 				}
 			}
@@ -1369,7 +1368,7 @@ namespace tavl.UserControls
 									  DateTime = x.Field<DateTime>(DataSets.Message.Columns.DateTime),
 									  Speed = x.Field<int>(DataSets.Message.Columns.Speed)
 								  })
-								  .Where(x => x.Speed != 255)
+								  .Where(x => x.Speed != ObjectMessages.UnknownSpeed)
 								  .OrderBy(x => x.DateTime)
 						   .SlidingWindow(3)
 						   .Select(x =>
@@ -1603,10 +1602,10 @@ namespace tavl.UserControls
 
 						if (interpret)
 						{
-							if (dataSourceInterpretationMap.TryGetValue(x.ClientDataSourceId.Value, out var interpretations1))
+							if (dataSourceInterpretationMap.TryGetValue(x.ClientDataSourceId.Value, out var mappedInterpretations))
 							{
-								if (interpretations1 != null)
-									interpretations = interpretations1;
+								if (mappedInterpretations != null)
+									interpretations = mappedInterpretations;
 							}
 						}
 					}

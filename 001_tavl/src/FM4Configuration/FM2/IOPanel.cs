@@ -440,7 +440,7 @@ namespace tavl.FM4Configuration.FM2
                         DataRowView dataRow = _bindingSource.Current as DataRowView;
                         if (dataRow != null)
                         {
-                            dataRow[IOSELECT_PROP_NAME] = (int)0; // disable property
+                            dataRow[IOSELECT_PROP_NAME] = 0; // disable property
                             _bindingSource.EndEdit();
                         }
                     }
@@ -531,8 +531,7 @@ namespace tavl.FM4Configuration.FM2
                 return false;
 
             // Table names match case-insensitively, so "DataSource" also finds "DATASOURCE".
-            var ret = t.TableName.Equals(_findTableWithName, StringComparison.InvariantCultureIgnoreCase);
-            return ret;
+            return t.TableName.Equals(_findTableWithName, StringComparison.InvariantCultureIgnoreCase);
         }
 
         /// <summary>
