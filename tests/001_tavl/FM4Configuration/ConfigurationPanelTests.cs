@@ -100,6 +100,29 @@ namespace Tests.FM4Configuration
         }
 
         [Fact]
+        public void AnEditedSmsServerNumberIsKeptApartFromTheAuthorizedNumbers()
+        {
+            var table = ConfigurationValues(1250, "1", 1251, "0", 1252, "login", 1253, "pass", 1260, "37060000000",
+                1261, "37061111111", 1262, "", 1263, "", 1264, "", 1265, "", 1266, "", 1267, "", 1268, "", 1269, "");
+
+            using (var form = new Form())
+            {
+                var panel = new tavl.FM4Configuration.FM10.SmsPanel(Telleza.Common.Fm10Modification.Base);
+                form.Controls.Add(panel);
+                form.Show();
+
+                panel.PushData(table, -1, -1, 2, 7);
+                var phone = Find(panel, "serverPhoneTextBox");
+                Assert.Equal("37060000000", phone.Text);
+                phone.Text = "37069999999";
+                panel.PullData();
+            }
+
+            Assert.Equal("37069999999", table.Select("ID = 1260").Single()["PARAMETERVALUE"]);
+            Assert.Equal("37061111111", table.Select("ID = 1261").Single()["PARAMETERVALUE"]);
+        }
+
+        [Fact]
         public void ServerPhoneBeyondTheNumberRangeIsRefused()
         {
             using (var panel = new tavl.FM4Configuration.FM12.SmsPanel())

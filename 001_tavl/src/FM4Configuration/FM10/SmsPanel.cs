@@ -35,7 +35,7 @@ namespace tavl.FM4Configuration.FM10
 		private const string SmsServerPhonePropName = "SmsServerPhone";
 		private const int OnIncomingCallId = 1251;
 		private const string OnIncomingCallName = "OnIncomingCall";
-		private const int SmsFirstAuthPhonePropId = 1260;
+		private const int SmsFirstAuthPhonePropId = 1261;
 		private const int SmsLastAuthPhonePropId = 1269;
 		private const string SmsAuthPhonePropName = "SmsAuthNumber";
 
