@@ -123,6 +123,27 @@ namespace Tests.FM4Configuration
         }
 
         [Fact]
+        public void EachTemperatureSensorSlotShowsAndWritesItsOwnProbe()
+        {
+            var table = ConfigurationValues(8140, "0", 8141, "1", 8142, "2");
+
+            using (var form = new Form())
+            {
+                var panel = new tavl.FM4Configuration.FM53.GlobalTemperaturePanel();
+                form.Controls.Add(panel);
+                form.CreateControl();
+
+                panel.PushData(table, -1, -1, 2, 7);
+                Assert.Equal(1, ((DevExpress.XtraEditors.LookUpEdit)Find(panel, "tSensor2LookUpEdit")).EditValue);
+                Assert.Equal(2, ((DevExpress.XtraEditors.LookUpEdit)Find(panel, "tSensor3LookUpEdit")).EditValue);
+                panel.PullData();
+            }
+
+            Assert.All(table.Rows.Cast<DataRow>(), r => Assert.Equal(DataRowState.Modified, r.RowState));
+            Assert.Equal(new object[] { "0", "1", "2" }, table.Rows.Cast<DataRow>().Select(r => r["PARAMETERVALUE"]).ToArray());
+        }
+
+        [Fact]
         public void ServerPhoneBeyondTheNumberRangeIsRefused()
         {
             using (var panel = new tavl.FM4Configuration.FM12.SmsPanel())

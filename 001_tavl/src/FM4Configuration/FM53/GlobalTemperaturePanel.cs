@@ -100,8 +100,7 @@ namespace tavl.FM4Configuration.FM53
             {
                 new ConfigurationParameterObject
                 {
-                    // Slot 1 uses an Id far from the consecutive 291 and 292 used by slots 2 and
-                    // 3. Keep it as it stands, not renumbered into that sequence.
+                    // The three slots take the consecutive global Ids 8140 to 8142.
                     Id = 8140,
                     Name = "Temperature Sensor 1",
                     Type = typeof(int),
@@ -111,7 +110,7 @@ namespace tavl.FM4Configuration.FM53
                 },
                 new ConfigurationParameterObject
                 {
-                    Id = 291,
+                    Id = 8141,
                     Name = "Temperature Sensor 2",
                     Type = typeof(int),
                     Control = tSensor2LookUpEdit,
@@ -120,7 +119,7 @@ namespace tavl.FM4Configuration.FM53
                 },
                 new ConfigurationParameterObject
                 {
-                    Id = 292,
+                    Id = 8142,
                     Name = "Temperature Sensor 3",
                     Type = typeof(int),
                     Control = tSensor3LookUpEdit,
