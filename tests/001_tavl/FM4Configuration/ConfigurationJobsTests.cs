@@ -487,6 +487,7 @@ namespace Tests.FM4Configuration
         // radio buttons choosing the one it shows. Temperature's level set to 30 and saved, then each input shown
         // in turn and saved with no typing: each shows its own level, and New differs from Active only in that
         // level and in temperature's select (a switch clears the select of the input it leaves).
+        // Analog's level then typed above temperature's range shows again after a switch to temperature and back.
         [Fact]
         public async Task At1000Row8SwitchedBetweenItsInputsKeepsEachInputsLevel()
         {
@@ -507,6 +508,8 @@ namespace Tests.FM4Configuration
                 ((Button)Find(form, "saveFullButton")).PerformClick();
                 answer.Stop();
                 Assert.Equal(new decimal[] { 30, 5, 100 }, Shown("io_8_1_radioButton", "io_8_3_radioButton", "io_8_2_radioButton"));
+                level.Value = 2000;
+                Assert.Equal(new decimal[] { 30, 2000 }, Shown("io_8_1_radioButton", "io_8_2_radioButton"));
             }
             var values = SessionData.Service.GetConfiguration2(27).Tables["CONFIGURATIONVALUE"];
             string[] Io(int statusId) => values.Select("StatusId = " + statusId, "ParameterId").Select(r => r["ParameterId"] + "=" + r["ParameterValue"]).ToArray();

@@ -406,15 +406,15 @@ namespace tavl.FM4Configuration.AT1000
                 io_8_checkBox.Checked = false;
                 ClearBindings(io_8_checkBox, io_level_8_numericUpDown, io_delta_8_numericUpDown, io_average_8_numericUpDown,
                               io_priority_8_comboBox);
+                // The range is set before binding, so the new value pushed in is not rejected by
+                // the previous input's limits (the designer's ±500 or temperature's -500..1500).
+                io_level_8_numericUpDown.Maximum = 4000;
+                io_level_8_numericUpDown.Minimum = 0;
                 io_8_checkBox.DataBindings.Add("Checked", _bindingSource, _SELECT_PROP_NAME + analog_io_index, true, DataSourceUpdateMode.OnPropertyChanged);
                 io_level_8_numericUpDown.DataBindings.Add("Value", _bindingSource, _LEVEL_PROP_NAME + analog_io_index, true, DataSourceUpdateMode.OnPropertyChanged);
                 io_delta_8_numericUpDown.DataBindings.Add("Value", _bindingSource, _DELTA_PROP_NAME + analog_io_index, true, DataSourceUpdateMode.OnPropertyChanged);
                 io_average_8_numericUpDown.DataBindings.Add("Value", _bindingSource, _AVERAGE_PROP_NAME + analog_io_index, true, DataSourceUpdateMode.OnPropertyChanged);
                 io_priority_8_comboBox.DataBindings.Add("SelectedIndex", _bindingSource, _PRIORITY_PROP_NAME + analog_io_index, true, DataSourceUpdateMode.OnPropertyChanged);
-                // The range is set after binding, so the control keeps the designer's ±500 limits
-                // while the new value is pushed in.
-                io_level_8_numericUpDown.Maximum = 4000;
-                io_level_8_numericUpDown.Minimum = 0;
             }
         }
 
@@ -435,13 +435,13 @@ namespace tavl.FM4Configuration.AT1000
                 io_8_checkBox.Checked = false;
                 ClearBindings(io_8_checkBox, io_level_8_numericUpDown, io_delta_8_numericUpDown, io_average_8_numericUpDown,
                               io_priority_8_comboBox);
+                io_level_8_numericUpDown.Maximum = 1500;
+                io_level_8_numericUpDown.Minimum = -500;
                 io_8_checkBox.DataBindings.Add("Checked", _bindingSource, _SELECT_PROP_NAME + temp_io_index, true, DataSourceUpdateMode.OnPropertyChanged);
                 io_level_8_numericUpDown.DataBindings.Add("Value", _bindingSource, _LEVEL_PROP_NAME + temp_io_index, true, DataSourceUpdateMode.OnPropertyChanged);
                 io_delta_8_numericUpDown.DataBindings.Add("Value", _bindingSource, _DELTA_PROP_NAME + temp_io_index, true, DataSourceUpdateMode.OnPropertyChanged);
                 io_average_8_numericUpDown.DataBindings.Add("Value", _bindingSource, _AVERAGE_PROP_NAME + temp_io_index, true, DataSourceUpdateMode.OnPropertyChanged);
                 io_priority_8_comboBox.DataBindings.Add("SelectedIndex", _bindingSource, _PRIORITY_PROP_NAME + temp_io_index, true, DataSourceUpdateMode.OnPropertyChanged);
-                io_level_8_numericUpDown.Maximum = 1500;
-                io_level_8_numericUpDown.Minimum = -500;
             }
         }
 
