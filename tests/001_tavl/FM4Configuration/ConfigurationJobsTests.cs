@@ -483,6 +483,30 @@ namespace Tests.FM4Configuration
             ManualCan<tavl.FM4Configuration.FM55.ManualCanPanel>(new tavl.FM4Configuration.FM55.ConfigurationForm(14, "CFG-FM55", Telleza.Common.Fm53Modification.Base), 14);
         }
 
+        // FM11's operators page on a New configuration whose operator list (271) is held with no value:
+        // the home operator picked (None, the one the stand-in lists) is stored on Save.
+        [Fact]
+        public async Task Fm11HomeOperatorPickedWithNoStoredOperatorListIsSaved()
+        {
+            await LogIn();
+            var data = SessionData.Service.GetConfiguration2(21);
+            data.Tables["CONFIGURATIONVALUE"].Select("ParameterId = 271").Single()["ParameterValue"] = DBNull.Value;
+            SessionData.Service.SaveFm4Configuration(21, data, 1, false, 0);
+            var answer = YesAnswer();
+            using (var form = new tavl.FM4Configuration.FM11.ConfigurationForm(21, "CAR-301", Fm11Modification.Base))
+            {
+                form.Show();
+                Application.DoEvents();
+                var statuses = MainWindow.Field<DevExpress.XtraGrid.Views.Grid.GridView>(form, "configurationStatusesGridView");
+                statuses.FocusedRowHandle = Enumerable.Range(0, statuses.RowCount).Single(i => Convert.ToInt32(statuses.GetDataRow(i)["StatusId"]) == 3);
+                ((DevExpress.XtraEditors.LookUpEdit)Find(Show<tavl.FM4Configuration.FM11.OperatorsListPanel>(form), "homeOperatorComboBox")).ItemIndex = 0;
+                answer.Start();
+                ((Button)Find(form, "saveFullButton")).PerformClick();
+                answer.Stop();
+            }
+            Assert.Equal("0", SessionData.Service.GetConfiguration2(21).Tables["CONFIGURATIONVALUE"].Select("StatusId = 3 AND ParameterId = 271").Single()["ParameterValue"]);
+        }
+
         // AT1000's row 8 is shared by the temperature (8), analog (9) and alarm button (0) inputs, its
         // radio buttons choosing the one it shows. Temperature's level set to 30 and saved, then each input shown
         // in turn and saved with no typing: each shows its own level, and New differs from Active only in that

@@ -56,11 +56,11 @@ namespace tavl.FM4Configuration.FM11
             _bindingSource.EndEdit();
 
             var mobileOpListValue = GetCurrentStatusParameterValue(_idFetcher.GetId(Parameter.OperatorCode), ConfigurationParameterCategory.BaseValue) as string;
-            // No stored operator list means there is nothing to merge the home operator into, so
-            // the parameter stays unset.
-            if (mobileOpListValue == null)
+            // With no stored operator list the parameter stays unset unless a home operator was
+            // picked; that one then starts the list.
+            if (mobileOpListValue == null && _t.Rows[0][HomeOperatorCode] is DBNull)
                 return;
-            var mobileOpList = MobileOperatorsForm.ExtractMobileOpList(mobileOpListValue);
+            var mobileOpList = MobileOperatorsForm.ExtractMobileOpList(mobileOpListValue ?? "");
 
             if (mobileOpList.Count == 0)
                 mobileOpList.Add(Convert.ToString(_t.Rows[0][HomeOperatorCode]));
