@@ -1,7 +1,11 @@
 using System;
 using System.Data;
+using System.Drawing;
 using System.IO;
+using System.Linq;
+using tavl.Filtering;
 using tavl.KML;
+using tavl.Mapping;
 using tavl.UserControls;
 using Xunit;
 
@@ -41,6 +45,30 @@ namespace Tests.Track
             {
                 File.Delete(path);
             }
+        }
+
+        // The track drawn with a highlighted interval (FrmTrack's highlight ranges): a track that
+        // starts before the first range still takes each range's colour where it lies inside it.
+        [Fact]
+        public void TrackStartingBeforeTheHighlightRangeIsHighlightedInsideIt()
+        {
+            var table = new DataTable("Track");
+            table.Columns.Add("DateTime", typeof(DateTime));
+            table.Columns.Add("X", typeof(double));
+            table.Columns.Add("Y", typeof(double));
+            table.Columns.Add("Altitude", typeof(int));
+            foreach (var minute in new[] { 0, 1, 10, 11 })
+                table.Rows.Add(new DateTime(2024, 5, 1, 10, minute, 0), 25.1, 54.1, 100);
+            var ranges = new[]
+            {
+                new TrackHighlightColoringMapping.Range(new DateTime(2024, 5, 1, 10, 9, 0), new DateTime(2024, 5, 1, 10, 12, 0), Color.Red),
+                new TrackHighlightColoringMapping.Range(new DateTime(2024, 5, 1, 10, 30, 0), new DateTime(2024, 5, 1, 10, 40, 0), Color.Green),
+            };
+
+            var segments = table.ToPolyline(ranges).LineSegmentCollection.ToArray();
+
+            Assert.NotEqual(Color.Green, segments[0].Color);
+            Assert.Equal(Color.Red, segments[2].Color);
         }
     }
 }

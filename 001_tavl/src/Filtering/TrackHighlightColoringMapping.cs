@@ -112,8 +112,12 @@ namespace tavl.Filtering
                 {
                     return range.Color;
                 }
-                // Moves past a range that does not match this segment, and no earlier range is
-                // checked again.
+                // A range that starts after this segment is kept for the later segments.
+                if (dateTo < range.From)
+                {
+                    return null;
+                }
+                // Otherwise moves past the range, and no earlier range is checked again.
                 _rangeIndex++;
             }
             // After every range has been passed, the last range's colour applies; an empty range
