@@ -282,6 +282,40 @@ namespace Tests.Track
             Assert.StartsWith(string.Format(tavl.Properties.Resources.DataFromServUpdated, ""), status);
         }
 
+        // With empty records filled (the button down, as by default), the show-real-records
+        // button goes down, releases the other and turns the option off; the fill-empty-records
+        // button turns it on again.
+        [Fact]
+        public void ShowRealRecordsAndFillEmptyRecordsButtonsTakeTurns()
+        {
+            bool realDown = false, fillDown = true, filled = true, fillAgain = false, realAgain = true, filledAgain = false;
+            var errors = WithTrack((form, track, scripts) =>
+            {
+                var fill = MainWindow.Field<BarButtonItem>(track, "fillEmptyRecordsBarButtonItem");
+                var real = MainWindow.Field<BarButtonItem>(track, "showRealRecordsBarButtonItem");
+                // As the window sets them from the option, on by default (a run before may have left it off).
+                AppConfig.Default.FillTrackEmptyFields = fill.Down = true;
+                real.Down = false;
+                real.PerformClick();
+                realDown = real.Down;
+                fillDown = fill.Down;
+                filled = AppConfig.Default.FillTrackEmptyFields;
+                fill.PerformClick();
+                fillAgain = fill.Down;
+                realAgain = real.Down;
+                filledAgain = AppConfig.Default.FillTrackEmptyFields;
+                AppConfig.Default.FillTrackEmptyFields = true;
+            });
+
+            Assert.Empty(errors);
+            Assert.True(realDown);
+            Assert.False(fillDown);
+            Assert.False(filled);
+            Assert.True(fillAgain);
+            Assert.False(realAgain);
+            Assert.True(filledAgain);
+        }
+
         // The "last 24 h" preset shows the 24 hours up to the selected object's last
         // message, without the range dialog.
         [Fact]

@@ -168,9 +168,8 @@ namespace tavl.UserControls
             return;
          }
 
-         // Pressing this button releases the other one and sets the button to the opposite of it,
-         // so only one stays down.
-         fillEmptyRecordsBarButtonItem.Down = !showRealRecordsBarButtonItem.Down;
+         // Pressing this button releases the other one, so only one stays down.
+         showRealRecordsBarButtonItem.Down = !fillEmptyRecordsBarButtonItem.Down;
 
          AppConfig.Default.FillTrackEmptyFields = fillEmptyRecordsBarButtonItem.Down;
 
@@ -185,7 +184,7 @@ namespace tavl.UserControls
             return;
          }
 
-         showRealRecordsBarButtonItem.Down = !fillEmptyRecordsBarButtonItem.Down;
+         fillEmptyRecordsBarButtonItem.Down = !showRealRecordsBarButtonItem.Down;
 
          AppConfig.Default.FillTrackEmptyFields = fillEmptyRecordsBarButtonItem.Down;
 
