@@ -316,6 +316,25 @@ namespace Tests.Track
             Assert.True(filledAgain);
         }
 
+        // The work time dialog given a work week (Monday and Sunday, as the work week setting
+        // stores them) checks those days in place of its default Monday to Friday.
+        [Fact]
+        public void WorkTimeDialogTakesTheWorkDaysGiven()
+        {
+            DayOfWeek[] days = null;
+            var errors = _window.Run(form =>
+            {
+                using (var dialog = new WorkTimeDlg())
+                {
+                    dialog.SetWorkTime(0x41, TimeSpan.FromHours(8), TimeSpan.FromHours(17));
+                    days = dialog.DaysOfWeek.OrderBy(x => x).ToArray();
+                }
+            });
+
+            Assert.Empty(errors);
+            Assert.Equal(new[] { DayOfWeek.Sunday, DayOfWeek.Monday }, days);
+        }
+
         // The "last 24 h" preset shows the 24 hours up to the selected object's last
         // message, without the range dialog.
         [Fact]

@@ -138,6 +138,7 @@ namespace tavl.UserControls
 
 		public void SetWorkTime(int weekDays, TimeSpan workStart, TimeSpan workEnd)
 		{
+			this.DaysOfWeek = WorkTimeHelpers.ToWorkDays(weekDays).ToArray();
 			this.WorkStart = workStart;
 			this.WorkEnd = workEnd;
 		}
