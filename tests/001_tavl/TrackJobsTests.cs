@@ -284,11 +284,11 @@ namespace Tests.Track
 
         // With empty records filled (the button down, as by default), the show-real-records
         // button goes down, releases the other and turns the option off; the fill-empty-records
-        // button turns it on again.
+        // button turns it on again, and a second click on it leaves it down and the option on.
         [Fact]
         public void ShowRealRecordsAndFillEmptyRecordsButtonsTakeTurns()
         {
-            bool realDown = false, fillDown = true, filled = true, fillAgain = false, realAgain = true, filledAgain = false;
+            bool realDown = false, fillDown = true, filled = true, fillAgain = false, realAgain = true, filledAgain = false, fillStays = false;
             var errors = WithTrack((form, track, scripts) =>
             {
                 var fill = MainWindow.Field<BarButtonItem>(track, "fillEmptyRecordsBarButtonItem");
@@ -304,6 +304,8 @@ namespace Tests.Track
                 fillAgain = fill.Down;
                 realAgain = real.Down;
                 filledAgain = AppConfig.Default.FillTrackEmptyFields;
+                fill.PerformClick();
+                fillStays = fill.Down && !real.Down && AppConfig.Default.FillTrackEmptyFields;
                 AppConfig.Default.FillTrackEmptyFields = true;
             });
 
@@ -314,6 +316,7 @@ namespace Tests.Track
             Assert.True(fillAgain);
             Assert.False(realAgain);
             Assert.True(filledAgain);
+            Assert.True(fillStays);
         }
 
         // The work time dialog given a work week (Monday and Sunday, as the work week setting

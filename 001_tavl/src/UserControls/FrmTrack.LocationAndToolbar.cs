@@ -160,11 +160,11 @@ namespace tavl.UserControls
 
       private async void fillEmptyRecordsBarButtonItem_ItemClick(object sender, ItemClickEventArgs e)
       {
-         // The two buttons act as a radio pair: releasing the pressed one presses the other
-         // instead of leaving neither down.
+         // The two buttons act as a radio pair: a click on the one that is down leaves it down
+         // and the option as it is, instead of leaving neither down.
          if (!fillEmptyRecordsBarButtonItem.Down)
          {
-            showRealRecordsBarButtonItem.Down = true;
+            fillEmptyRecordsBarButtonItem.Down = true;
             return;
          }
 
@@ -180,7 +180,7 @@ namespace tavl.UserControls
       {
          if (!showRealRecordsBarButtonItem.Down)
          {
-            fillEmptyRecordsBarButtonItem.Down = true;
+            showRealRecordsBarButtonItem.Down = true;
             return;
          }
 
