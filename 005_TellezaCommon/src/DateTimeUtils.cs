@@ -300,9 +300,10 @@ namespace Telleza.Common
         /// </returns>
         public static DateTime CeilToHours(this DateTime dateTime)
         { 
-            // Despite the name this truncates down to the start of the hour, so 10:59 gives 10:00,
-            // and it keeps the Kind.
-            return new DateTime(dateTime.Year, dateTime.Month, dateTime.Day, dateTime.Hour, 0, 0, dateTime.Kind);
+            // Any time past the top of the hour goes up to the next hour, so 10:59 gives 11:00 and
+            // 10:00 stays; it keeps the Kind.
+            var hour = new DateTime(dateTime.Year, dateTime.Month, dateTime.Day, dateTime.Hour, 0, 0, dateTime.Kind);
+            return hour < dateTime ? hour.AddHours(1) : hour;
         }
 
         /// <summary>

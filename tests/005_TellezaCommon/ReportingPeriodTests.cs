@@ -73,5 +73,12 @@ namespace Tests.TellezaCommon
 
             Assert.Equal("Rita", new DriversService().GetTachoDriverName("Lt100A"));
         }
+
+        [Fact]
+        public void CeilingToHoursGoesUpToTheNextHour()
+        {
+            Assert.Equal(new System.DateTime(2024, 3, 5, 11, 0, 0), new System.DateTime(2024, 3, 5, 10, 59, 0).CeilToHours());
+            Assert.Equal(new System.DateTime(2024, 3, 5, 10, 0, 0), new System.DateTime(2024, 3, 5, 10, 0, 0).CeilToHours());
+        }
     }
 }
