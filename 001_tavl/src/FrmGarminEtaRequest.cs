@@ -230,9 +230,9 @@ namespace tavl
             // Unbound checkbox storage for the grid. It is added after AcceptChanges so it does
             // not appear as a pending change.
             objectsDataSet.Tables["Object"].Columns.Add(SELECTED_COLUMN_NAME, typeof(bool));
-            SelectedObjectIds = selectedObjects;
             etaBindingSource = new BindingSource(objectsDataSet, "Object");
             this.objectsDataGridView.DataSource = etaBindingSource;
+            SelectedObjectIds = selectedObjects;
         }
 
         /// <summary>

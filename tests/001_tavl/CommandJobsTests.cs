@@ -399,6 +399,7 @@ namespace Tests.Jobs
         public void AnArrivalTimeIsRequestedForAnObjectAndItsStatusShown()
         {
             string status = null;
+            int[] kept = null;
             var errors = _window.Run(form =>
             {
                 using (Zones.GeofencingAndWarningJobsTests.Answer(DialogResult.OK))
@@ -409,6 +410,11 @@ namespace Tests.Jobs
                     Func<object> vanStatus = () => grid.Rows.Cast<DataGridViewRow>().Where(r => r.DataBoundItem is DataRowView && "VAN-1".Equals(((DataRowView)r.DataBoundItem)["Number"]))
                         .Select(r => r.Cells["Status"].FormattedValue).FirstOrDefault();
                     dialog.SelectedObjectIds = new System.Collections.Generic.List<int> { 11 };
+                    // Refreshed: VAN-1 stays ticked in the rows loaded anew.
+                    var bound = grid.DataSource;
+                    Zones.GeofencingAndWarningJobsTests.Call(dialog, "buttonRefersh_Click", null, EventArgs.Empty);
+                    MainWindow.Pump(() => grid.DataSource != bound);
+                    kept = dialog.SelectedObjectIds.ToArray();
                     Zones.GeofencingAndWarningJobsTests.Call(dialog, "buttonRequestEta_Click", null, EventArgs.Empty);
                     MainWindow.Pump(() => tavl.Properties.Resources.GarminMessageStatus_Requesting.Equals(vanStatus()));
                     status = (string)vanStatus();
@@ -416,6 +422,7 @@ namespace Tests.Jobs
             });
 
             Assert.Empty(errors);
+            Assert.Equal(new[] { 11 }, kept);
             Assert.Equal(tavl.Properties.Resources.GarminMessageStatus_Requesting, status);
         }
 
