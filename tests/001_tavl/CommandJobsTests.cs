@@ -448,6 +448,7 @@ namespace Tests.Jobs
             string shown = null;
             var shownIn = TimeSpan.MaxValue;
             var reached = new List<bool>();
+            var fileButtons = new List<bool>();
             var sent = new List<System.Data.DataRow>();
             var errors = _window.Run(form =>
             {
@@ -479,6 +480,9 @@ namespace Tests.Jobs
                     MainWindow.Field<DevExpress.XtraTab.XtraTabControl>(dialog, "mainTabControl").SelectedTabPage = MainWindow.Field<DevExpress.XtraTab.XtraTabPage>(dialog, "configurationTabPage");
                     Application.DoEvents();
                     shownIn = watch.Elapsed;
+                    // Load and Save of a configuration file are on the configuration tab.
+                    fileButtons.Add(MainWindow.Field<DevExpress.XtraEditors.SimpleButton>(dialog, "btnLoad").Visible);
+                    fileButtons.Add(MainWindow.Field<DevExpress.XtraEditors.SimpleButton>(dialog, "btnSave").Visible);
                     foreach (var typed in new[] { new { name = "Sleep Mode", text = "Deep Sleep" }, new { name = "Sleep Timeout", text = "60" } })
                     {
                         var box = Descendants(MainWindow.Field<TableLayoutPanel>(dialog, "groupsLayoutPanel")).OfType<CheckBox>().First(b => b.Text == typed.name);
@@ -503,6 +507,7 @@ namespace Tests.Jobs
 
             Assert.Empty(errors);
             Assert.Equal(new[] { true, true, true, true, true, true }, reached);
+            Assert.Equal(new[] { true, true }, fileButtons);
             Assert.Equal("SUCCESS", shown);
             Assert.InRange(shownIn, TimeSpan.Zero, TimeSpan.FromSeconds(5));
             var last = sent.Skip(sent.Count - 3).ToList();

@@ -370,16 +370,16 @@ namespace tavl.GprsCommands
         private void EnableDisableButtons()
         {
             // Index 0 is the commands tab and index 1 the configuration tab, matching the order
-            // they are added in InitializeComponent. This method shows Load/Save on index 0, and
+            // they are added in InitializeComponent. This method shows Load/Save on index 1, and
             // the Load handler hides them at start.
-            if (mainTabControl.SelectedTabPageIndex == 1)
+            if (mainTabControl.SelectedTabPageIndex == 0)
             {
                 btnLoad.Enabled = false;
                 btnLoad.Visible = false;
                 btnSave.Enabled = false;
                 btnSave.Visible = false;
             }
-            else if (mainTabControl.SelectedTabPageIndex == 0)
+            else if (mainTabControl.SelectedTabPageIndex == 1)
             {
                 btnLoad.Enabled = true;
                 btnLoad.Visible = true;
