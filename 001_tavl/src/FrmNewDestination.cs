@@ -52,7 +52,7 @@
               SetBusyStatus(false);
               // The completed event reaches every subscriber of the shared service. Only a
               // matching UserState clears this dialog's pending operation.
-              if (_pendingOperationUserState.Equals(e.UserState))
+              if (Equals(_pendingOperationUserState, e.UserState))
                   _pendingOperationUserState = null;
               // This balances the AddAsyncOperation made when the request was sent, whichever
               // request completed.
