@@ -285,5 +285,32 @@ namespace Tests.Jobs
             Assert.Equal(new[] { "Cold chain", "Distribution" }, keysShown);
             Assert.Equal(2, stored);
         }
+
+        // Waiting on a window's thread for a map that never loads gives up at the timeout.
+        [Fact]
+        public void WaitingOnAWindowsThreadForAMapNotLoadedEndsAtTheTimeout()
+        {
+            var ended = new System.Threading.ManualResetEventSlim();
+            var thread = new System.Threading.Thread(() =>
+            {
+                System.Threading.SynchronizationContext.SetSynchronizationContext(new WindowThreadContext());
+                tavl.Mapping.MapExtensions.WaitForMap(new global::Jalterex.Mapping.OpenStreetMap.OpenStreetMap(), TimeSpan.FromSeconds(1));
+                ended.Set();
+            }) { IsBackground = true };
+            thread.Start();
+
+            Assert.True(ended.Wait(TimeSpan.FromSeconds(20)));
+        }
+
+        /// <summary>A window thread's context: what is posted to it runs only once the thread is free again.</summary>
+        sealed class WindowThreadContext : System.Threading.SynchronizationContext
+        {
+            readonly System.Collections.Concurrent.ConcurrentQueue<Action> _posted = new System.Collections.Concurrent.ConcurrentQueue<Action>();
+
+            public override void Post(System.Threading.SendOrPostCallback d, object state)
+            {
+                _posted.Enqueue(() => d(state));
+            }
+        }
     }
 }

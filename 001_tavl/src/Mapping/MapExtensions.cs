@@ -42,9 +42,9 @@ namespace tavl.Mapping {
         }
 
         public static void WaitForMap(this IInterMap map, TimeSpan timeout) {
-            // Blocks the calling thread. ConfigureAwait(false) only affects this outer await, not
-            // the awaits inside WaitForMapAsync.
-            WaitForMapAsync(map, timeout).ConfigureAwait(false).GetAwaiter().GetResult();
+            // Blocks the calling thread. The wait runs on the thread pool, so the awaits inside
+            // WaitForMapAsync do not resume on the context of a UI thread blocked here.
+            Task.Run(() => WaitForMapAsync(map, timeout)).GetAwaiter().GetResult();
         }
     }
 }
