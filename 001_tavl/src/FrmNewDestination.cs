@@ -190,13 +190,11 @@
           // road zone
           public IGpsLocation GetRoadEndPoint()
           {
-              DataRow[] roahRowsArr = _zoneDataSet.Tables["Zone"].
-                      Rows.
-                      Find(geozoneLookUpEdit.EditValue).
-                      GetChildRows("ZoneRoadZone");
+              DataRow[] roahRowsArr = _zoneDataSet.Tables["RoadZone"].Select(
+                      string.Format(CultureInfo.InvariantCulture, "ZoneId = {0}", geozoneLookUpEdit.EditValue), "Order");
               int endPointIndex = roahRowsArr.Length - 1;
-              return new GpsLocation((double)roahRowsArr[endPointIndex]["X"],
-                  (double)roahRowsArr[endPointIndex]["Y"]);
+              return new GpsLocation((double)roahRowsArr[endPointIndex]["Y"],
+                  (double)roahRowsArr[endPointIndex]["X"]);
           }
 
           // polygon zone

@@ -557,7 +557,11 @@ namespace Tests.Jobs
         public void ANewGarminDestinationFromAZoneIsListedForTheObject()
         {
             var listed = new List<string>();
+            var distances = new List<string>();
             object position = null;
+            // A road zone whose last point (by order, not as stored) is the Depot's centre.
+            var road = _window.Store.Table("Zone").Rows.Add(90, TrackData.ClientId, "Ring road", (short)3, 0.001, true, false, null, null, "");
+            var roadPoints = new[] { _window.Store.Table("RoadZone").Rows.Add(90, 90, 25.2, 54.65, 1), _window.Store.Table("RoadZone").Rows.Add(91, 90, 25.0, 54.7, 0) };
             var errors = _window.Run(form =>
             {
                 // The Destinations window: VAN-1 (its Garmin device, data/main.xml), New destination, zone "Depot" saved.
@@ -570,7 +574,19 @@ namespace Tests.Jobs
                         var dialog = Application.OpenForms.OfType<tavl.FrmNewDestination>().SingleOrDefault();
                         if (dialog == null) return;
                         saver.Stop();
-                        MainWindow.Field<DevExpress.XtraEditors.SimpleButton>(dialog, "saveButton").PerformClick();
+                        try
+                        {
+                            // The distance shown for the Depot, then for the road zone picked, then the Depot picked again.
+                            var zone = MainWindow.Field<DevExpress.XtraEditors.LookUpEdit>(dialog, "geozoneLookUpEdit");
+                            distances.Add(MainWindow.Field<DevExpress.XtraEditors.TextEdit>(dialog, "distanceTextEdit").Text);
+                            zone.EditValue = 90;
+                            distances.Add(MainWindow.Field<DevExpress.XtraEditors.TextEdit>(dialog, "distanceTextEdit").Text);
+                            zone.EditValue = 1;
+                        }
+                        finally
+                        {
+                            MainWindow.Field<DevExpress.XtraEditors.SimpleButton>(dialog, "saveButton").PerformClick();
+                        }
                     };
                     saver.Start();
                     MainWindow.Field<Button>(destinations, "_newDestinationButton").PerformClick();
@@ -594,7 +610,11 @@ namespace Tests.Jobs
                 }
             });
 
+            foreach (var row in roadPoints.Concat(new[] { road }))
+                row.Table.Rows.Remove(row);
             Assert.Empty(errors);
+            Assert.Equal(2, distances.Count(d => d != ""));
+            Assert.Equal(distances[0], distances[1]);
             Assert.Equal(1, position);
             Assert.Equal(new[] { "1 Depot Depot", "1 Depot Renamed" }, listed);
         }
