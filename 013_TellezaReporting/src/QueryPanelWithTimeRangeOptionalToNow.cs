@@ -55,7 +55,7 @@ namespace Telleza.Reporting
             }
             
             // On unchecking, the remembered end is restored when one exists; otherwise the end
-            // falls back to midnight at the start of the current end day.
+            // falls back to the last second of the current end day.
             bool setDateTimeTo = ReportManager.RememberLastReportPeriod && (ReportManager.LastDateTo != DateTime.MinValue);
             if (setDateTimeTo)
             {
@@ -63,7 +63,7 @@ namespace Telleza.Reporting
             }
             else
             {
-                DateTime setDateTo = new DateTime(DateTo.Year, DateTo.Month, DateTo.Day, 0, 0, 0);
+                DateTime setDateTo = new DateTime(DateTo.Year, DateTo.Month, DateTo.Day, 23, 59, 59);
                 SetDateTimeRange(DateFrom, setDateTo);
             }
         }

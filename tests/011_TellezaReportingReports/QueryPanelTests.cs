@@ -48,6 +48,21 @@ namespace Tests.ReportingReports
         static System.Collections.Generic.IEnumerable<Control> Descendants(Control control) =>
             control.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(Descendants(c)));
 
+        [Fact]
+        public void ToNowPanelUncheckedRunsToTheEndOfTheDay()
+        {
+            ReportManager.RememberLastReportPeriod = false;
+            using (var form = new Form())
+            {
+                var panel = new QueryPanelWithTimeRangeOptionalToNow();
+                form.Controls.Add(panel);
+                form.Show();
+
+                panel.ToNow = false;
+                Assert.Equal(panel.DateFrom.Date.AddDays(1).AddSeconds(-1), panel.DateTo);
+            }
+        }
+
         [Theory]
         [InlineData("REPORT.TRADEPOINT")]
         [InlineData("REPORT.TRADEROUTE")]
