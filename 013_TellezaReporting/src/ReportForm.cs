@@ -485,7 +485,7 @@ namespace Telleza.Reporting
                 {
                     crystalReportViewer.ReportSource = _report.ReportDocument;
                 }
-                EnableOperations(_queryPanel.ReportState);
+                EnableOperations(_queryPanel != null ? _queryPanel.ReportState : ReportState.Ready);
             }
         }
 

@@ -1,3 +1,4 @@
+using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraBars;
@@ -31,6 +32,42 @@ namespace Tests.TellezaReporting
                 // Parameters and Cancel show; the export menu (never) and the progress bar
                 // (customizing only) do not.
                 Assert.Equal(2, bar.Items.Cast<ToolStripItem>().Count(i => i.Available));
+            }
+        }
+
+        /// <summary>Answers a fetch through GetReportDataCompleted, as a data source set up for viewing does.</summary>
+        public class ViewingReportDataSource : Tests.Reporting.GivenReportDataSource, IReportDataSource
+        {
+            public new event GetReportDataCompletedEventHandler GetReportDataCompleted = delegate { };
+
+            public new void GetReportDataAsync(string reportId, DataSet query, object userState)
+            {
+                GetReportDataCompleted(this, new GetReportDataCompletedEventArgs(Data.Copy(), null, false, userState));
+            }
+        }
+
+        [Fact]
+        public void ReportWithoutQueryPanelIsShownWhenItsDataArrives()
+        {
+            ScopedStorageProvider.Current = new AppDomainScopedStorage();
+            var context = ClientContext.Default;
+            context.User = new User(1, "user", UserRoles.User, 7);
+            context.Features = new int[0];
+            context.ExtraFeatures = new int[0];
+            new UserRights(context);
+            Tests.Reporting.GivenReportDataSource.Data = new DataSet();
+            var report = new Report(new ReportDescription { ReportId = "REPORT.DRIVENDISTANCE", ReportFile = "Report.rpt",
+                ReportDataSource = typeof(ViewingReportDataSource).AssemblyQualifiedName });
+
+            using (var form = new ReportForm(report, "Acme"))
+            {
+                form.Show();
+                Application.DoEvents();
+
+                form.ReportViewer.RefreshReport();
+                Assert.Same(report.ReportDocument, form.ReportViewer.ReportSource);
+                Assert.True(form.ReportViewer.ShowRefreshButton);
+                form.Close();
             }
         }
 
