@@ -52,7 +52,7 @@
               SetBusyStatus(false);
               // The completed event reaches every subscriber of the shared service. Only a
               // matching UserState clears this dialog's pending operation.
-              if (_pendingOperationUserState.Equals(e.UserState))
+              if (Equals(_pendingOperationUserState, e.UserState))
                   _pendingOperationUserState = null;
               // This balances the AddAsyncOperation made when the request was sent, whichever
               // request completed.
@@ -190,13 +190,11 @@
           // road zone
           public IGpsLocation GetRoadEndPoint()
           {
-              DataRow[] roahRowsArr = _zoneDataSet.Tables["Zone"].
-                      Rows.
-                      Find(geozoneLookUpEdit.EditValue).
-                      GetChildRows("ZoneRoadZone");
+              DataRow[] roahRowsArr = _zoneDataSet.Tables["RoadZone"].Select(
+                      string.Format(CultureInfo.InvariantCulture, "ZoneId = {0}", geozoneLookUpEdit.EditValue), "Order");
               int endPointIndex = roahRowsArr.Length - 1;
-              return new GpsLocation((double)roahRowsArr[endPointIndex]["X"],
-                  (double)roahRowsArr[endPointIndex]["Y"]);
+              return new GpsLocation((double)roahRowsArr[endPointIndex]["Y"],
+                  (double)roahRowsArr[endPointIndex]["X"]);
           }
 
           // polygon zone

@@ -399,6 +399,7 @@ namespace Tests.Jobs
         public void AnArrivalTimeIsRequestedForAnObjectAndItsStatusShown()
         {
             string status = null;
+            int[] kept = null;
             var errors = _window.Run(form =>
             {
                 using (Zones.GeofencingAndWarningJobsTests.Answer(DialogResult.OK))
@@ -409,6 +410,11 @@ namespace Tests.Jobs
                     Func<object> vanStatus = () => grid.Rows.Cast<DataGridViewRow>().Where(r => r.DataBoundItem is DataRowView && "VAN-1".Equals(((DataRowView)r.DataBoundItem)["Number"]))
                         .Select(r => r.Cells["Status"].FormattedValue).FirstOrDefault();
                     dialog.SelectedObjectIds = new System.Collections.Generic.List<int> { 11 };
+                    // Refreshed: VAN-1 stays ticked in the rows loaded anew.
+                    var bound = grid.DataSource;
+                    Zones.GeofencingAndWarningJobsTests.Call(dialog, "buttonRefersh_Click", null, EventArgs.Empty);
+                    MainWindow.Pump(() => grid.DataSource != bound);
+                    kept = dialog.SelectedObjectIds.ToArray();
                     Zones.GeofencingAndWarningJobsTests.Call(dialog, "buttonRequestEta_Click", null, EventArgs.Empty);
                     MainWindow.Pump(() => tavl.Properties.Resources.GarminMessageStatus_Requesting.Equals(vanStatus()));
                     status = (string)vanStatus();
@@ -416,6 +422,7 @@ namespace Tests.Jobs
             });
 
             Assert.Empty(errors);
+            Assert.Equal(new[] { 11 }, kept);
             Assert.Equal(tavl.Properties.Resources.GarminMessageStatus_Requesting, status);
         }
 
@@ -441,6 +448,7 @@ namespace Tests.Jobs
             string shown = null;
             var shownIn = TimeSpan.MaxValue;
             var reached = new List<bool>();
+            var fileButtons = new List<bool>();
             var sent = new List<System.Data.DataRow>();
             var errors = _window.Run(form =>
             {
@@ -472,6 +480,9 @@ namespace Tests.Jobs
                     MainWindow.Field<DevExpress.XtraTab.XtraTabControl>(dialog, "mainTabControl").SelectedTabPage = MainWindow.Field<DevExpress.XtraTab.XtraTabPage>(dialog, "configurationTabPage");
                     Application.DoEvents();
                     shownIn = watch.Elapsed;
+                    // Load and Save of a configuration file are on the configuration tab.
+                    fileButtons.Add(MainWindow.Field<DevExpress.XtraEditors.SimpleButton>(dialog, "btnLoad").Visible);
+                    fileButtons.Add(MainWindow.Field<DevExpress.XtraEditors.SimpleButton>(dialog, "btnSave").Visible);
                     foreach (var typed in new[] { new { name = "Sleep Mode", text = "Deep Sleep" }, new { name = "Sleep Timeout", text = "60" } })
                     {
                         var box = Descendants(MainWindow.Field<TableLayoutPanel>(dialog, "groupsLayoutPanel")).OfType<CheckBox>().First(b => b.Text == typed.name);
@@ -496,6 +507,7 @@ namespace Tests.Jobs
 
             Assert.Empty(errors);
             Assert.Equal(new[] { true, true, true, true, true, true }, reached);
+            Assert.Equal(new[] { true, true }, fileButtons);
             Assert.Equal("SUCCESS", shown);
             Assert.InRange(shownIn, TimeSpan.Zero, TimeSpan.FromSeconds(5));
             var last = sent.Skip(sent.Count - 3).ToList();
@@ -545,7 +557,11 @@ namespace Tests.Jobs
         public void ANewGarminDestinationFromAZoneIsListedForTheObject()
         {
             var listed = new List<string>();
+            var distances = new List<string>();
             object position = null;
+            // A road zone whose last point (by order, not as stored) is the Depot's centre.
+            var road = _window.Store.Table("Zone").Rows.Add(90, TrackData.ClientId, "Ring road", (short)3, 0.001, true, false, null, null, "");
+            var roadPoints = new[] { _window.Store.Table("RoadZone").Rows.Add(90, 90, 25.2, 54.65, 1), _window.Store.Table("RoadZone").Rows.Add(91, 90, 25.0, 54.7, 0) };
             var errors = _window.Run(form =>
             {
                 // The Destinations window: VAN-1 (its Garmin device, data/main.xml), New destination, zone "Depot" saved.
@@ -558,7 +574,19 @@ namespace Tests.Jobs
                         var dialog = Application.OpenForms.OfType<tavl.FrmNewDestination>().SingleOrDefault();
                         if (dialog == null) return;
                         saver.Stop();
-                        MainWindow.Field<DevExpress.XtraEditors.SimpleButton>(dialog, "saveButton").PerformClick();
+                        try
+                        {
+                            // The distance shown for the Depot, then for the road zone picked, then the Depot picked again.
+                            var zone = MainWindow.Field<DevExpress.XtraEditors.LookUpEdit>(dialog, "geozoneLookUpEdit");
+                            distances.Add(MainWindow.Field<DevExpress.XtraEditors.TextEdit>(dialog, "distanceTextEdit").Text);
+                            zone.EditValue = 90;
+                            distances.Add(MainWindow.Field<DevExpress.XtraEditors.TextEdit>(dialog, "distanceTextEdit").Text);
+                            zone.EditValue = 1;
+                        }
+                        finally
+                        {
+                            MainWindow.Field<DevExpress.XtraEditors.SimpleButton>(dialog, "saveButton").PerformClick();
+                        }
                     };
                     saver.Start();
                     MainWindow.Field<Button>(destinations, "_newDestinationButton").PerformClick();
@@ -582,7 +610,11 @@ namespace Tests.Jobs
                 }
             });
 
+            foreach (var row in roadPoints.Concat(new[] { road }))
+                row.Table.Rows.Remove(row);
             Assert.Empty(errors);
+            Assert.Equal(2, distances.Count(d => d != ""));
+            Assert.Equal(distances[0], distances[1]);
             Assert.Equal(1, position);
             Assert.Equal(new[] { "1 Depot Depot", "1 Depot Renamed" }, listed);
         }

@@ -282,6 +282,62 @@ namespace Tests.Track
             Assert.StartsWith(string.Format(tavl.Properties.Resources.DataFromServUpdated, ""), status);
         }
 
+        // With empty records filled (the button down, as by default), the show-real-records
+        // button goes down, releases the other and turns the option off; the fill-empty-records
+        // button turns it on again, and a second click on it leaves it down and the option on.
+        [Fact]
+        public void ShowRealRecordsAndFillEmptyRecordsButtonsTakeTurns()
+        {
+            bool realDown = false, fillDown = true, filled = true, fillAgain = false, realAgain = true, filledAgain = false, fillStays = false;
+            var errors = WithTrack((form, track, scripts) =>
+            {
+                var fill = MainWindow.Field<BarButtonItem>(track, "fillEmptyRecordsBarButtonItem");
+                var real = MainWindow.Field<BarButtonItem>(track, "showRealRecordsBarButtonItem");
+                // As the window sets them from the option, on by default (a run before may have left it off).
+                AppConfig.Default.FillTrackEmptyFields = fill.Down = true;
+                real.Down = false;
+                real.PerformClick();
+                realDown = real.Down;
+                fillDown = fill.Down;
+                filled = AppConfig.Default.FillTrackEmptyFields;
+                fill.PerformClick();
+                fillAgain = fill.Down;
+                realAgain = real.Down;
+                filledAgain = AppConfig.Default.FillTrackEmptyFields;
+                fill.PerformClick();
+                fillStays = fill.Down && !real.Down && AppConfig.Default.FillTrackEmptyFields;
+                AppConfig.Default.FillTrackEmptyFields = true;
+            });
+
+            Assert.Empty(errors);
+            Assert.True(realDown);
+            Assert.False(fillDown);
+            Assert.False(filled);
+            Assert.True(fillAgain);
+            Assert.False(realAgain);
+            Assert.True(filledAgain);
+            Assert.True(fillStays);
+        }
+
+        // The work time dialog given a work week (Monday and Sunday, as the work week setting
+        // stores them) checks those days in place of its default Monday to Friday.
+        [Fact]
+        public void WorkTimeDialogTakesTheWorkDaysGiven()
+        {
+            DayOfWeek[] days = null;
+            var errors = _window.Run(form =>
+            {
+                using (var dialog = new WorkTimeDlg())
+                {
+                    dialog.SetWorkTime(0x41, TimeSpan.FromHours(8), TimeSpan.FromHours(17));
+                    days = dialog.DaysOfWeek.OrderBy(x => x).ToArray();
+                }
+            });
+
+            Assert.Empty(errors);
+            Assert.Equal(new[] { DayOfWeek.Sunday, DayOfWeek.Monday }, days);
+        }
+
         // The "last 24 h" preset shows the 24 hours up to the selected object's last
         // message, without the range dialog.
         [Fact]

@@ -160,17 +160,16 @@ namespace tavl.UserControls
 
       private async void fillEmptyRecordsBarButtonItem_ItemClick(object sender, ItemClickEventArgs e)
       {
-         // The two buttons act as a radio pair: releasing the pressed one presses the other
-         // instead of leaving neither down.
+         // The two buttons act as a radio pair: a click on the one that is down leaves it down
+         // and the option as it is, instead of leaving neither down.
          if (!fillEmptyRecordsBarButtonItem.Down)
          {
-            showRealRecordsBarButtonItem.Down = true;
+            fillEmptyRecordsBarButtonItem.Down = true;
             return;
          }
 
-         // Pressing this button releases the other one and sets the button to the opposite of it,
-         // so only one stays down.
-         fillEmptyRecordsBarButtonItem.Down = !showRealRecordsBarButtonItem.Down;
+         // Pressing this button releases the other one, so only one stays down.
+         showRealRecordsBarButtonItem.Down = !fillEmptyRecordsBarButtonItem.Down;
 
          AppConfig.Default.FillTrackEmptyFields = fillEmptyRecordsBarButtonItem.Down;
 
@@ -181,11 +180,11 @@ namespace tavl.UserControls
       {
          if (!showRealRecordsBarButtonItem.Down)
          {
-            fillEmptyRecordsBarButtonItem.Down = true;
+            showRealRecordsBarButtonItem.Down = true;
             return;
          }
 
-         showRealRecordsBarButtonItem.Down = !fillEmptyRecordsBarButtonItem.Down;
+         fillEmptyRecordsBarButtonItem.Down = !showRealRecordsBarButtonItem.Down;
 
          AppConfig.Default.FillTrackEmptyFields = fillEmptyRecordsBarButtonItem.Down;
 

@@ -100,6 +100,50 @@ namespace Tests.FM4Configuration
         }
 
         [Fact]
+        public void AnEditedSmsServerNumberIsKeptApartFromTheAuthorizedNumbers()
+        {
+            var table = ConfigurationValues(1250, "1", 1251, "0", 1252, "login", 1253, "pass", 1260, "37060000000",
+                1261, "37061111111", 1262, "", 1263, "", 1264, "", 1265, "", 1266, "", 1267, "", 1268, "", 1269, "");
+
+            using (var form = new Form())
+            {
+                var panel = new tavl.FM4Configuration.FM10.SmsPanel(Telleza.Common.Fm10Modification.Base);
+                form.Controls.Add(panel);
+                form.Show();
+
+                panel.PushData(table, -1, -1, 2, 7);
+                var phone = Find(panel, "serverPhoneTextBox");
+                Assert.Equal("37060000000", phone.Text);
+                phone.Text = "37069999999";
+                panel.PullData();
+            }
+
+            Assert.Equal("37069999999", table.Select("ID = 1260").Single()["PARAMETERVALUE"]);
+            Assert.Equal("37061111111", table.Select("ID = 1261").Single()["PARAMETERVALUE"]);
+        }
+
+        [Fact]
+        public void EachTemperatureSensorSlotShowsAndWritesItsOwnProbe()
+        {
+            var table = ConfigurationValues(8140, "0", 8141, "1", 8142, "2");
+
+            using (var form = new Form())
+            {
+                var panel = new tavl.FM4Configuration.FM53.GlobalTemperaturePanel();
+                form.Controls.Add(panel);
+                form.CreateControl();
+
+                panel.PushData(table, -1, -1, 2, 7);
+                Assert.Equal(1, ((DevExpress.XtraEditors.LookUpEdit)Find(panel, "tSensor2LookUpEdit")).EditValue);
+                Assert.Equal(2, ((DevExpress.XtraEditors.LookUpEdit)Find(panel, "tSensor3LookUpEdit")).EditValue);
+                panel.PullData();
+            }
+
+            Assert.All(table.Rows.Cast<DataRow>(), r => Assert.Equal(DataRowState.Modified, r.RowState));
+            Assert.Equal(new object[] { "0", "1", "2" }, table.Rows.Cast<DataRow>().Select(r => r["PARAMETERVALUE"]).ToArray());
+        }
+
+        [Fact]
         public void ServerPhoneBeyondTheNumberRangeIsRefused()
         {
             using (var panel = new tavl.FM4Configuration.FM12.SmsPanel())
