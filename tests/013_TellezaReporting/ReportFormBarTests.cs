@@ -12,15 +12,20 @@ namespace Tests.TellezaReporting
     /// <summary>The first commit's report window, run on the DevExpress stand-in's bars.</summary>
     public class ReportFormBarTests
     {
-        [Fact]
-        public void ReportWindowShowsItsToolbarAtTheTopWithOnlyTheButtonsMeantToShow()
+        public ReportFormBarTests()
         {
+            // The report window reads the user's rights, as after the program's login.
             ScopedStorageProvider.Current = new AppDomainScopedStorage();
             var context = ClientContext.Default;
             context.User = new User(1, "user", UserRoles.User, 7);
             context.Features = new int[0];
             context.ExtraFeatures = new int[0];
             new UserRights(context);
+        }
+
+        [Fact]
+        public void ReportWindowShowsItsToolbarAtTheTopWithOnlyTheButtonsMeantToShow()
+        {
 
             using (var form = new ReportForm())
             {
@@ -49,12 +54,6 @@ namespace Tests.TellezaReporting
         [Fact]
         public void ReportWithoutQueryPanelIsShownWhenItsDataArrives()
         {
-            ScopedStorageProvider.Current = new AppDomainScopedStorage();
-            var context = ClientContext.Default;
-            context.User = new User(1, "user", UserRoles.User, 7);
-            context.Features = new int[0];
-            context.ExtraFeatures = new int[0];
-            new UserRights(context);
             Tests.Reporting.GivenReportDataSource.Data = new DataSet();
             var report = new Report(new ReportDescription { ReportId = "REPORT.DRIVENDISTANCE", ReportFile = "Report.rpt",
                 ReportDataSource = typeof(ViewingReportDataSource).AssemblyQualifiedName });
