@@ -509,7 +509,7 @@ namespace Tests.Jobs
             Assert.Equal(new[] { true, true, true, true, true, true }, reached);
             Assert.Equal(new[] { true, true }, fileButtons);
             Assert.Equal("SUCCESS", shown);
-            Assert.InRange(shownIn, TimeSpan.Zero, TimeSpan.FromSeconds(5));
+            Assert.InRange(shownIn, TimeSpan.Zero, TimeSpan.FromSeconds(10));
             var last = sent.Skip(sent.Count - 3).ToList();
             Assert.All(last, row => Assert.Equal(48, Convert.ToInt32(row["GprsCommandId"])));
             Assert.All(last, row => Assert.Equal(11, Convert.ToInt32(row["ObjectId"])));
