@@ -843,8 +843,8 @@ namespace Jalterex.Mapping.OpenLayers
 		}
 
 		/// <summary>
-		/// The input is in screen coordinates, and the reply is parsed with the current culture,
-		/// not the invariant one.
+		/// The input is in screen coordinates; the page's reply has "." as its decimal mark
+		/// whatever the culture, so it is parsed with the invariant culture.
 		/// </summary>
 		public IGpsLocation PointToGps(Point point)
 		{
@@ -859,8 +859,8 @@ namespace Jalterex.Mapping.OpenLayers
 						});
 			double x;
 			double y;
-			if (s.Length >= 2 && double.TryParse(s[0], out x) &&
-				double.TryParse(s[1], out y))
+			if (s.Length >= 2 && double.TryParse(s[0], NumberStyles.Float, CultureInfo.InvariantCulture, out x) &&
+				double.TryParse(s[1], NumberStyles.Float, CultureInfo.InvariantCulture, out y))
 			{
 				return new GpsLocation(x, y);
 			}
