@@ -153,7 +153,7 @@ namespace Telleza.Reporting
         /// <summary>
         /// With loadWithoutRefresh the report is shown as it is. The Report setter and InitReport
         /// are skipped, so no query panel is created and no data events are subscribed. When the
-        /// flag is false, only the default constructor's setup applies.
+        /// flag is false, the form is set up as by the two-argument constructor.
         /// </summary>
         public ReportForm(Report report, string clientName, bool loadWithoutRefresh)
             : this()
@@ -177,6 +177,15 @@ namespace Telleza.Reporting
                 crystalReportViewer.ReportSource = report.ReportDocument;
                 crystalReportViewer.Refresh();
 
+            }
+            else
+            {
+                Text = report.ReportDescription.Name;
+
+                ClientName = clientName;
+
+                Report = report;
+                InitReport();
             }
         }
 

@@ -70,6 +70,26 @@ namespace Tests.TellezaReporting
             }
         }
 
+        [Fact]
+        public void ReportGivenWithRefreshIsShownWhenItsDataArrives()
+        {
+            Tests.Reporting.GivenReportDataSource.Data = new DataSet();
+            var report = new Report(new ReportDescription { ReportId = "REPORT.DRIVENDISTANCE", ReportFile = "Report.rpt",
+                ReportDataSource = typeof(ViewingReportDataSource).AssemblyQualifiedName });
+
+            using (var form = new ReportForm(report, "Acme", false))
+            {
+                form.Show();
+                Application.DoEvents();
+
+                Assert.Same(report, form.Report);
+                Assert.Equal("Acme", form.ClientName);
+                form.ReportViewer.RefreshReport();
+                Assert.Same(report.ReportDocument, form.ReportViewer.ReportSource);
+                form.Close();
+            }
+        }
+
         static System.Collections.Generic.IEnumerable<Control> Descendants(Control control) =>
             control.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(Descendants(c)));
     }
