@@ -93,12 +93,15 @@ namespace Tests.Map
 
         // An address search asks the geocoder, answered with the data file's place; in the
         // look-up address window a search with two places lists them by name, the next search too.
+        // A place picked from the list and its pushpin pressed on the map page (its callback, as
+        // the page calls it) offers that place for my locations.
         [Fact]
         public void AddressSearchFindsThePlaceOfTheDataFile()
         {
             var places = Nominatim.Default.Search("market", false, true, 25, null);
             var listed = new List<string[]>();
             var boxes = new List<string>();
+            string offered = null;
             var errors = _window.Run(form =>
             {
                 // The window of the Look up address item (it reads the user's saved places by the
@@ -116,6 +119,13 @@ namespace Tests.Map
                     MainWindow.Pump(() => search.Enabled && list.DataSource != null && MainWindow.RunningOperation == null);
                     listed.Add(Enumerable.Range(0, list.ItemCount).Select(i => list.GetItemText(i)).ToArray());
                 }
+                list.SelectedIndex = 1;
+                var external = MainWindow.Frame(tavl.Mapping.MapsManager.Default.GetActiveMap().MapControl).GetV8Context().GetGlobal().GetValue("external");
+                external.GetValue("OnAddToMyLocationPushPinMouseDown").ExecuteFunction(null, new[] { CefV8Value.CreateString("popup"), CefV8Value.CreateString("Market Hall, Vilnius"), CefV8Value.CreateDouble(25.29), CefV8Value.CreateDouble(54.68), CefV8Value.CreateInt(10), CefV8Value.CreateInt(10) });
+                var popup = MainWindow.Field<tavl.UserControls.TempAddMyLocPopupForm>(form, "_addMyLocationTempForm");
+                if (MainWindow.Pump(() => popup.Visible, 5))
+                    offered = popup.addMyLocationControl.Place.Address;
+                popup.Hide();
                 item.PerformClick();
             });
 
@@ -126,6 +136,7 @@ namespace Tests.Map
             Assert.Empty(errors);
             Assert.Empty(boxes);
             Assert.All(listed, x => Assert.Equal(new[] { "Fuel station, Vilnius", "Market Hall, Vilnius" }, x));
+            Assert.Equal("Market Hall, Vilnius", offered);
         }
 
         // The route search of route planning (RouteManager.SearchRoute, whose WPF stops

@@ -135,12 +135,12 @@ namespace tavl.UserControls
       var address = place.Address.ToLongString(", ");
 
       MapsManager.Default.ShowAddress(place.Latitude, place.Longitude, address, null, true);
+      _previousPlace = place;
     }
 
     private void OnAddToMyLocationPushPinMouseDownEvent(object sender, AddPushpinToMyLocationEventArgs e)
     {
-      // Only acts after a search hit has been recorded. RemovePreviousPushpin clears the recorded
-      // hit again.
+      // Only acts after ShowPlaceOnMap has recorded a search hit.
       if (_previousPlace == null)
         return;
 
