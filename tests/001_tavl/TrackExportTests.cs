@@ -48,7 +48,8 @@ namespace Tests.Track
         }
 
         // The track drawn with a highlighted interval (FrmTrack's highlight ranges): a track that
-        // starts before the first range still takes each range's colour where it lies inside it.
+        // starts before the first range still takes each range's colour where it lies inside it,
+        // and its part after the last range, or a track given no ranges, keeps the track colour.
         [Fact]
         public void TrackStartingBeforeTheHighlightRangeIsHighlightedInsideIt()
         {
@@ -57,7 +58,7 @@ namespace Tests.Track
             table.Columns.Add("X", typeof(double));
             table.Columns.Add("Y", typeof(double));
             table.Columns.Add("Altitude", typeof(int));
-            foreach (var minute in new[] { 0, 1, 10, 11 })
+            foreach (var minute in new[] { 0, 1, 10, 11, 50, 51 })
                 table.Rows.Add(new DateTime(2024, 5, 1, 10, minute, 0), 25.1, 54.1, 100);
             var ranges = new[]
             {
@@ -69,6 +70,8 @@ namespace Tests.Track
 
             Assert.NotEqual(Color.Green, segments[0].Color);
             Assert.Equal(Color.Red, segments[2].Color);
+            Assert.Equal(segments[0].Color, segments[4].Color);
+            Assert.All(table.ToPolyline(new TrackHighlightColoringMapping.Range[0]).LineSegmentCollection, x => Assert.Equal(segments[0].Color, x.Color));
         }
     }
 }

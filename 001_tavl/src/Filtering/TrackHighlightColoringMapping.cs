@@ -120,13 +120,8 @@ namespace tavl.Filtering
                 // Otherwise moves past the range, and no earlier range is checked again.
                 _rangeIndex++;
             }
-            // After every range has been passed, the last range's colour applies; an empty range
-            // list throws here.
-            range = _ranges[_ranges.Count - 1];
-            if (!range.Color.IsEmpty)
-            {
-                return range.Color;
-            }
+            // A segment after every range (or with no ranges at all) is left unchanged, as one
+            // before them is.
             return null;
         }
 
