@@ -49,13 +49,13 @@
 
           private void Service_AddGarminDestinationCompleted(object sender, AddGarminDestinationCompletedEventArgs e)
           {
-              SetBusyStatus(false);
               // The completed event reaches every subscriber of the shared service. Only a
-              // matching UserState clears this dialog's pending operation.
-              if (Equals(_pendingOperationUserState, e.UserState))
-                  _pendingOperationUserState = null;
-              // This balances the AddAsyncOperation made when the request was sent, whichever
-              // request completed.
+              // matching UserState is this dialog's pending operation; any other is left alone.
+              if (!Equals(_pendingOperationUserState, e.UserState))
+                  return;
+              _pendingOperationUserState = null;
+              SetBusyStatus(false);
+              // This balances the AddAsyncOperation made when the request was sent.
               MainForm.Instance.RemoveAsyncOperation(e.UserState);
 
               // The error is rethrown on the UI thread, so the dialog stays open and its controls

@@ -559,6 +559,7 @@ namespace Tests.Jobs
             var listed = new List<string>();
             var distances = new List<string>();
             object position = null;
+            var foreignResult = DialogResult.Abort;
             // A road zone whose last point (by order, not as stored) is the Depot's centre.
             var road = _window.Store.Table("Zone").Rows.Add(90, TrackData.ClientId, "Ring road", (short)3, 0.001, true, false, null, null, "");
             var roadPoints = new[] { _window.Store.Table("RoadZone").Rows.Add(90, 90, 25.2, 54.65, 1), _window.Store.Table("RoadZone").Rows.Add(91, 90, 25.0, 54.7, 0) };
@@ -576,6 +577,10 @@ namespace Tests.Jobs
                         saver.Stop();
                         try
                         {
+                            // A request this dialog did not send completes: the dialog stays open.
+                            Invoke(dialog, "Service_AddGarminDestinationCompleted", SessionData.Service, Activator.CreateInstance(typeof(tavl.WebRef.AddGarminDestinationCompletedEventArgs),
+                                BindingFlags.NonPublic | BindingFlags.Instance, null, new object[] { new object[] { null }, null, false, new UserState() }, null));
+                            foreignResult = dialog.DialogResult;
                             // The distance shown for the Depot, then for the road zone picked, then the Depot picked again.
                             var zone = MainWindow.Field<DevExpress.XtraEditors.LookUpEdit>(dialog, "geozoneLookUpEdit");
                             distances.Add(MainWindow.Field<DevExpress.XtraEditors.TextEdit>(dialog, "distanceTextEdit").Text);
@@ -613,6 +618,7 @@ namespace Tests.Jobs
             foreach (var row in roadPoints.Concat(new[] { road }))
                 row.Table.Rows.Remove(row);
             Assert.Empty(errors);
+            Assert.Equal(DialogResult.None, foreignResult);
             Assert.Equal(2, distances.Count(d => d != ""));
             Assert.Equal(distances[0], distances[1]);
             Assert.Equal(1, position);
