@@ -338,6 +338,36 @@ namespace Tests.Track
             Assert.Equal(new[] { DayOfWeek.Sunday, DayOfWeek.Monday }, days);
         }
 
+        // A track period longer than the client's longest (31 days): the corrected start the user
+        // accepts is asked of the server in UTC, as the end is, and shown in the Track editor in
+        // local time.
+        [Fact]
+        public void ACorrectedTrackStartIsAskedInUtc()
+        {
+            var dateTo = new DateTime(2024, 5, 31, 12, 0, 0, DateTimeKind.Utc);
+            var arguments = new object[] { dateTo.AddDays(-40), dateTo };
+            object allowed = null, shown = null;
+            var errors = _window.Run(form =>
+            {
+                var trackFrom = MainWindow.Field<BarEditItem>(form, "trackFromBarEditItem");
+                var before = trackFrom.EditValue;
+                var ok = new System.Windows.Forms.Timer { Interval = 300 };
+                ok.Tick += (s, e) => { foreach (var dialog in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList()) dialog.DialogResult = DialogResult.OK; };
+                ok.Start();
+                allowed = typeof(FrmTrack).GetMethod("IsPullAllowed", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, arguments);
+                ok.Stop();
+                shown = trackFrom.EditValue;
+                trackFrom.EditValue = before;
+            });
+
+            Assert.Empty(errors);
+            Assert.Equal(true, allowed);
+            var dateFrom = (DateTime)arguments[0];
+            Assert.Equal(dateTo.AddDays(-31), dateFrom);
+            Assert.Equal(DateTimeKind.Utc, dateFrom.Kind);
+            Assert.Equal(dateTo.AddDays(-31).ToLocalTime(), shown);
+        }
+
         // The "last 24 h" preset shows the 24 hours up to the selected object's last
         // message, without the range dialog.
         [Fact]

@@ -477,7 +477,7 @@ namespace tavl.UserControls
             if (XtraMessageBox.Show(dialogMessage, Resources.TimeIntervalCorrectionQuestionCaption,
                    MessageBoxButtons.OKCancel) == DialogResult.OK)
             {
-                dateFrom = maxDateFrom;
+                dateFrom = maxDateFrom.ToUniversalTime();
                 MainForm.Instance.DateFrom = maxDateFrom;
                 return true;
             }
