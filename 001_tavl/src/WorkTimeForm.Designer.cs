@@ -114,7 +114,7 @@ namespace tavl
             this.weekDaysCheckedListBox.FormattingEnabled = true;
             this.weekDaysCheckedListBox.MultiColumn = true;
             this.weekDaysCheckedListBox.Name = "weekDaysCheckedListBox";
-            this.weekDaysCheckedListBox.SelectedValueChanged += new System.EventHandler(this.weekDaysCheckedListBox_SelectedValueChanged);
+            this.weekDaysCheckedListBox.ItemCheck += new System.Windows.Forms.ItemCheckEventHandler(this.weekDaysCheckedListBox_ItemCheck);
             // 
             // tableLayoutPanel1
             // 

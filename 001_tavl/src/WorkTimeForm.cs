@@ -155,9 +155,11 @@ namespace tavl
             }
         }
 
-        private void weekDaysCheckedListBox_SelectedValueChanged(object sender, EventArgs e)
+        private void weekDaysCheckedListBox_ItemCheck(object sender, ItemCheckEventArgs e)
         {
-            CalcWeekValue();
+            // Raised for every change of a day's check (mouse, keyboard or code), before the list
+            // holds it, so the change is passed on.
+            CalcWeekValue(e);
         }
 
         private void closeButton_Click(object sender, EventArgs e)
@@ -213,7 +215,7 @@ namespace tavl
             }
         }
 
-        private void CalcWeekValue()
+        private void CalcWeekValue(ItemCheckEventArgs pendingCheck)
         {
             int oldValue = _week;
 
@@ -227,7 +229,9 @@ namespace tavl
             int dayOffset = 1;
             for (int i = 0; i < 7; i++)
             {
-                bool dayConfiguration = this.weekDaysCheckedListBox.GetItemChecked(i);
+                bool dayConfiguration = ((pendingCheck != null) && (pendingCheck.Index == i))
+                    ? (pendingCheck.NewValue == CheckState.Checked)
+                    : this.weekDaysCheckedListBox.GetItemChecked(i);
                 days.Set(dayOffset++, dayConfiguration);
                 if (dayOffset == 7)
                 {
@@ -296,7 +300,7 @@ namespace tavl
 
             // Rebuilds _week from the boxes just ticked. SaveData then writes back the same mask
             // unless the user changes a day.
-            CalcWeekValue();
+            CalcWeekValue(null);
 
             _workingTimeBindingSource =
                 new System.Windows.Forms.BindingSource(this._dataSet, "WorkingTime");

@@ -84,7 +84,16 @@ namespace Tests.Jobs
                 var days = (CheckedListBox)typeof(WorkTimeForm).GetField("weekDaysCheckedListBox", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
                 Assert.NotEqual(IntPtr.Zero, days.Handle);
                 Assert.True(days.ClientSize.Height >= days.Items.Count * days.ItemHeight, days.ClientSize.ToString());
+                // Saturday picked, then ticked with the space bar (the selection stays) and saved: the
+                // week saved is the one listed, Monday to Saturday (it was saved Monday to Friday).
+                Call(form, "ReadData", SessionData.Service.GetWorkingTime(TrackData.ClientId));
+                days.SelectedIndex = 5;
+                foreach (var key in new[] { Message.Create(days.Handle, 0x100, (IntPtr)Keys.Space, IntPtr.Zero), Message.Create(days.Handle, 0x102, (IntPtr)' ', IntPtr.Zero) }) // WM_KEYDOWN, WM_CHAR
+                    typeof(Control).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(days, new object[] { key });
+                Assert.True(days.GetItemChecked(5));
+                Call(form, "SaveData");
             }
+            Assert.Equal(126, Convert.ToInt32(SessionData.Service.GetWorkingTime(TrackData.ClientId).Tables["WorkingTime"].Rows[0]["Week"]));
         }
 
         [Fact]
