@@ -423,12 +423,13 @@ namespace tavl
 
             SessionData.Service.UpdateWorkingTime(_dataSet);
 
-            // The parameter is written when the server had no usable zone, or when the selection
-            // differs from the loaded one. Ids are compared ignoring case. GetChanges sends only
-            // the added or modified rows.
-            if (!_timeZoneSetInServer || ((this.timeZoneComboBox.SelectedItem != null)
+            // The parameter is written, once the parameters were read (a cancelled or empty read
+            // leaves no zone to compare nor table to write to), when the server had no usable zone,
+            // or when the selection differs from the loaded one. Ids are compared ignoring case.
+            // GetChanges sends only the added or modified rows.
+            if ((_parametersDataSet != null) && (!_timeZoneSetInServer || ((this.timeZoneComboBox.SelectedItem != null)
                 && !((TimeZoneInfo)this.timeZoneComboBox.SelectedItem).Id.Equals(
-                _timeZoneInfo.Id, System.StringComparison.OrdinalIgnoreCase)))
+                _timeZoneInfo.Id, System.StringComparison.OrdinalIgnoreCase))))
             {
                 if (_timeZoneRow == null)
                 {

@@ -94,6 +94,16 @@ namespace Tests.Jobs
                 Call(form, "SaveData");
             }
             Assert.Equal(126, Convert.ToInt32(SessionData.Service.GetWorkingTime(TrackData.ClientId).Tables["WorkingTime"].Rows[0]["Week"]));
+            // As when the parameters' read is cancelled or empty: the working time alone read, Sunday
+            // ticked and saved. The week is saved and the stored zone kept (Save threw, the form stayed open).
+            using (var form = new WorkTimeForm())
+            {
+                Call(form, "ReadData", SessionData.Service.GetWorkingTime(TrackData.ClientId));
+                ((CheckedListBox)typeof(WorkTimeForm).GetField("weekDaysCheckedListBox", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form)).SetItemChecked(6, true);
+                Call(form, "SaveData");
+            }
+            Assert.Equal(127, Convert.ToInt32(SessionData.Service.GetWorkingTime(TrackData.ClientId).Tables["WorkingTime"].Rows[0]["Week"]));
+            Assert.Equal(TimeZoneInfo.Local.Id, parameters().Tables["Parameter"].AsEnumerable().Single(r => (string)r["Name"] == "TIME_ZONE")["ParamValue"]);
         }
 
         [Fact]
