@@ -84,7 +84,26 @@ namespace Tests.Jobs
                 var days = (CheckedListBox)typeof(WorkTimeForm).GetField("weekDaysCheckedListBox", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
                 Assert.NotEqual(IntPtr.Zero, days.Handle);
                 Assert.True(days.ClientSize.Height >= days.Items.Count * days.ItemHeight, days.ClientSize.ToString());
+                // Saturday picked, then ticked with the space bar (the selection stays) and saved: the
+                // week saved is the one listed, Monday to Saturday (it was saved Monday to Friday).
+                Call(form, "ReadData", SessionData.Service.GetWorkingTime(TrackData.ClientId));
+                days.SelectedIndex = 5;
+                foreach (var key in new[] { Message.Create(days.Handle, 0x100, (IntPtr)Keys.Space, IntPtr.Zero), Message.Create(days.Handle, 0x102, (IntPtr)' ', IntPtr.Zero) }) // WM_KEYDOWN, WM_CHAR
+                    typeof(Control).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(days, new object[] { key });
+                Assert.True(days.GetItemChecked(5));
+                Call(form, "SaveData");
             }
+            Assert.Equal(126, Convert.ToInt32(SessionData.Service.GetWorkingTime(TrackData.ClientId).Tables["WorkingTime"].Rows[0]["Week"]));
+            // As when the parameters' read is cancelled or empty: the working time alone read, Sunday
+            // ticked and saved. The week is saved and the stored zone kept (Save threw, the form stayed open).
+            using (var form = new WorkTimeForm())
+            {
+                Call(form, "ReadData", SessionData.Service.GetWorkingTime(TrackData.ClientId));
+                ((CheckedListBox)typeof(WorkTimeForm).GetField("weekDaysCheckedListBox", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form)).SetItemChecked(6, true);
+                Call(form, "SaveData");
+            }
+            Assert.Equal(127, Convert.ToInt32(SessionData.Service.GetWorkingTime(TrackData.ClientId).Tables["WorkingTime"].Rows[0]["Week"]));
+            Assert.Equal(TimeZoneInfo.Local.Id, parameters().Tables["Parameter"].AsEnumerable().Single(r => (string)r["Name"] == "TIME_ZONE")["ParamValue"]);
         }
 
         [Fact]
