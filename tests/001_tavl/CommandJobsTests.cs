@@ -516,6 +516,21 @@ namespace Tests.Jobs
             Assert.Equal(new[] { " 1000 30", " 1000 2", " 1001 60" }, last.Select(row => row["Value"]));
         }
 
+        // The configuration tab's CAN inputs keep the ids of the FM53 CAN panel (input i: ID type,
+        // output mask, CAN ID and enabled at 770 + 10 i + 0..3): CAN1 Input enabled is sent for
+        // profile 1 as parameter 1783, not as Sleep Mode's 1000.
+        [Fact]
+        public void TheGprsConfigurationSendsEachCanInputSettingWithItsOwnId()
+        {
+            var parameters = tavl.GprsCommands.ConfigurationParameters.CreateParameters(ModuleType.HArd).Parameters;
+            var can = parameters.Where(p => p.SubGroup.EndsWith(" Input")).ToList();
+            var enabled = (tavl.GprsCommands.EnumConfigurationParameter)can.Single(p => p.SubGroup == "CAN1 Input" && p.Name == "Enabled");
+            enabled.Value = "Enabled";
+
+            Assert.Equal(Enumerable.Range(0, 5).SelectMany(i => new[] { 773, 770, 771, 772 }.Select(id => id + 10 * i)), can.Select(p => p.Id));
+            Assert.Equal(" 1783 1", enabled.GetCommandParameter(1));
+        }
+
         static IEnumerable<Control> Descendants(Control parent)
         {
             return parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(Descendants(c)));

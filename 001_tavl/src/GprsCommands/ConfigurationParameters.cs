@@ -414,28 +414,29 @@ namespace tavl.GprsCommands
 			{
 				string group = "CAN";
 				string subgroup = string.Format("CAN{0} Input", i);
-				// Every CAN input setting is created with id 0, the same id as Sleep Mode. Any
-				// code that matches parameters by id, such as SetValue, cannot tell them apart.
-				EnumConfigurationParameter canEnabled = new EnumConfigurationParameter(0, "Enabled", 0, new string[]
+				// Each CAN input owns a block of ten ids, as in the FM53 CAN panel: input 0 starts at
+				// 770, with +0 ID type, +1 output mask, +2 CAN ID and +3 enabled.
+				int canFirstId = 770 + i * 10;
+				EnumConfigurationParameter canEnabled = new EnumConfigurationParameter(canFirstId + 3, "Enabled", 0, new string[]
 				{
 					"Disabled",
 					"Enabled"
 				});
 				canEnabled.SetGroup(group, subgroup);
 				yield return canEnabled;
-				EnumConfigurationParameter canTypeId = new EnumConfigurationParameter(0, "CAN Type ID", 0, new string[]
+				EnumConfigurationParameter canTypeId = new EnumConfigurationParameter(canFirstId, "CAN Type ID", 0, new string[]
 				{
 					"Standard ID",
 					"Extended ID"
 				});
 				canTypeId.SetGroup(group, subgroup);
 				yield return canTypeId;
-				IntegerConfigurationParameter outputDataMask = new IntegerConfigurationParameter(0, "Output Data Mask", 0L, 0L, 255L);
+				IntegerConfigurationParameter outputDataMask = new IntegerConfigurationParameter(canFirstId + 1, "Output Data Mask", 0L, 0L, 255L);
 				outputDataMask.SetGroup(group, subgroup);
 				yield return outputDataMask;
 				// 4294967295 is the largest unsigned 32-bit value, which is why this limit needs a
 				// long.
-				IntegerConfigurationParameter canId = new IntegerConfigurationParameter(0, "CAN ID", 0L, 0L, 4294967295L);
+				IntegerConfigurationParameter canId = new IntegerConfigurationParameter(canFirstId + 2, "CAN ID", 0L, 0L, 4294967295L);
 				canId.SetGroup(group, subgroup);
 				yield return canId;
 			}
