@@ -83,9 +83,9 @@ namespace tavl
 
         private void MainTabbedMdiManagerSelectedPageChanged(object sender, System.EventArgs e)
         {
-            // Only map pages update LastActiveMapForm; selecting any other page keeps the previous
-            // map as the one to reactivate.
-            var mapFrm = mainTabbedMdiManager.SelectedPage.MdiChild as MapForm;
+            // Only map pages update LastActiveMapForm; selecting any other page, or none once the
+            // last page is closed, keeps the previous map as the one to reactivate.
+            var mapFrm = mainTabbedMdiManager.SelectedPage?.MdiChild as MapForm;
 
             if (mapFrm != null)
             {
