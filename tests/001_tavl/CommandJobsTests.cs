@@ -194,6 +194,40 @@ namespace Tests.Jobs
             Assert.Equal(3.0, Convert.ToDouble(shown));
         }
 
+        // The create dialog of VAN-1's service by GPS mileage (column 3) shows the current mileage and
+        // is closed: the shared service no longer holds the dialog's mileage source, which would
+        // otherwise stay and take every later GPS mileage answer.
+        [Fact]
+        public void AClosedServiceByMileageDialogLeavesNoMileageSourceOnTheService()
+        {
+            string mileage = null;
+            object source = null;
+            Delegate left = null;
+            var errors = _window.Run(form =>
+            {
+                var item = MainWindow.Field<BarButtonItem>(form, "maintenanceServiceBarButtonItem");
+                item.PerformClick();
+                var management = (FrmMaintenanceServiceManagement)form.GetType().GetProperty("MaintenanceServiceManagementForm").GetValue(form);
+                var view = MainWindow.Field<GridView>(management, "gridViewMaintenanceService");
+                MainWindow.Pump(() => view.RowCount == 2);
+                using (var dialog = FrmMaintenanceServiceObjectFactory.CreateFrmMaintenanceServiceObject(11, (MaintenanceServiceModel)view.Columns["3"].Tag, null))
+                {
+                    dialog.Show(form);
+                    var current = MainWindow.Field<DevExpress.XtraEditors.TextEdit>(dialog, "_currentMileageTextEdit");
+                    MainWindow.Pump(() => current.Text != "");
+                    mileage = current.Text;
+                    source = MainWindow.Field<object>(dialog, "_objectMileageService");
+                    dialog.Close();
+                }
+                left = MainWindow.Field<Delegate>(SessionData.Service, "GetObjectGpsMileageCompleted");
+                item.PerformClick();
+            });
+
+            Assert.Empty(errors);
+            Assert.NotEqual("", mileage);
+            Assert.DoesNotContain(left?.GetInvocationList() ?? new Delegate[0], d => d.Target == source);
+        }
+
         [Fact]
         public void ExtraTrackingIsStartedForTheSelectedObjectAndStopped()
         {

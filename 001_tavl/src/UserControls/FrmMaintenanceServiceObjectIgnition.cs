@@ -163,9 +163,11 @@ namespace tavl.UserControls
 
         private void MaintenanceServiceObjectIgnitionFrm_Closed(object sender, EventArgs e)
         {
-            // Unsubscribe so that a reply arriving late does not update a closed form.
+            // Unsubscribe so that a reply arriving late does not update a closed form, and the shared
+            // service keeps no worktime source.
             _objectWorktimeService.IgnitionWorktimeReceived -= _objectWorktimeService_IgnitionWorktimeReceived;
             _objectWorktimeService.ErrorReceived -= _objectWorktimeService_ErrorReceived;
+            _objectWorktimeService.Detach();
         }
 
         private void MaintenanceServiceObjectIgnitionFrm_Load(object sender, EventArgs e)

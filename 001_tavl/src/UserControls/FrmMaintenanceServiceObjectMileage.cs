@@ -135,9 +135,11 @@ namespace tavl.UserControls
         private void MaintenanceServiceObjectMileageFrm_Closed(object sender, EventArgs e)
         {
             // Detaching here stops late mileage or error callbacks from reaching a closed form and
-            // keeps the service from holding a reference to it.
+            // keeps the service from holding a reference to it, and the shared service from
+            // holding the mileage source.
             this._objectMileageService.MileageReceived -= this._objectMileageService_MileageReceived;
             this._objectMileageService.ErrorReceived -= this._objectMileageService_ErrorReceived;
+            this._objectMileageService.Detach();
         }
 
         /// <summary>

@@ -70,6 +70,11 @@ namespace tavl.UserControls.MaintenanceServices
         }
 
         public abstract void GetMileageAsync(int objectId);
+
+        /// <summary>
+        /// Detaches from the shared service; the dialog calls it as it closes.
+        /// </summary>
+        public abstract void Detach();
     }
 
     public class ObjectOdometerMileageService : ObjectMileageService
@@ -118,14 +123,18 @@ namespace tavl.UserControls.MaintenanceServices
             UserState = new UserState(true);
             SessionData.Service.GetObjectOdometerMileageAsync(objectId, UserState);
         }
+
+        public override void Detach()
+        {
+            SessionData.Service.GetObjectOdometerMileageCompleted -= Service_GetObjectGpsMileageCompleted;
+        }
     }
 
     public class ObjectGpsMileageService : ObjectMileageService
     {
         public ObjectGpsMileageService()
         {
-            // Handlers attached to the shared service are never detached, so each new instance
-            // adds another subscriber.
+            // Detach removes this handler again as the dialog closes.
             SessionData.Service.GetObjectGpsMileageCompleted += Service_GetObjectGpsMileageCompleted;
         }
 
@@ -162,6 +171,11 @@ namespace tavl.UserControls.MaintenanceServices
         {
             UserState = new UserState(true);
             SessionData.Service.GetObjectGpsMileageAsync(objectId, UserState);
+        }
+
+        public override void Detach()
+        {
+            SessionData.Service.GetObjectGpsMileageCompleted -= Service_GetObjectGpsMileageCompleted;
         }
     }
 
@@ -207,6 +221,11 @@ namespace tavl.UserControls.MaintenanceServices
         {
             UserState = new UserState(true);
             SessionData.Service.GetObjectCanMileageAsync(objectId, UserState);
+        }
+
+        public override void Detach()
+        {
+            SessionData.Service.GetObjectCanMileageCompleted -= Service_GetObjectCanMileageCompleted;
         }
     }
 

@@ -69,6 +69,14 @@ namespace tavl.UserControls.MaintenanceServices
             // told apart.
             SessionData.Service.GetObjectIgnitionWorktimeAsync(objectId, sinceDateTime);
         }
+
+        /// <summary>
+        /// Detaches from the shared service; the dialog calls it as it closes.
+        /// </summary>
+        public void Detach()
+        {
+            SessionData.Service.GetObjectIgnitionWorktimeCompleted -= Service_GetObjectIgnitionWorktimeCompleted;
+        }
     }
 
     public class IgnitionWorktimeEventArgs : EventArgs
