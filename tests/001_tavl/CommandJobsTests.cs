@@ -194,6 +194,40 @@ namespace Tests.Jobs
             Assert.Equal(3.0, Convert.ToDouble(shown));
         }
 
+        // The create dialog of VAN-1's service by GPS mileage (column 3) shows the current mileage and
+        // is closed: the shared service no longer holds the dialog's mileage source, which would
+        // otherwise stay and take every later GPS mileage answer.
+        [Fact]
+        public void AClosedServiceByMileageDialogLeavesNoMileageSourceOnTheService()
+        {
+            string mileage = null;
+            object source = null;
+            Delegate left = null;
+            var errors = _window.Run(form =>
+            {
+                var item = MainWindow.Field<BarButtonItem>(form, "maintenanceServiceBarButtonItem");
+                item.PerformClick();
+                var management = (FrmMaintenanceServiceManagement)form.GetType().GetProperty("MaintenanceServiceManagementForm").GetValue(form);
+                var view = MainWindow.Field<GridView>(management, "gridViewMaintenanceService");
+                MainWindow.Pump(() => view.RowCount == 2);
+                using (var dialog = FrmMaintenanceServiceObjectFactory.CreateFrmMaintenanceServiceObject(11, (MaintenanceServiceModel)view.Columns["3"].Tag, null))
+                {
+                    dialog.Show(form);
+                    var current = MainWindow.Field<DevExpress.XtraEditors.TextEdit>(dialog, "_currentMileageTextEdit");
+                    MainWindow.Pump(() => current.Text != "");
+                    mileage = current.Text;
+                    source = MainWindow.Field<object>(dialog, "_objectMileageService");
+                    dialog.Close();
+                }
+                left = MainWindow.Field<Delegate>(SessionData.Service, "GetObjectGpsMileageCompleted");
+                item.PerformClick();
+            });
+
+            Assert.Empty(errors);
+            Assert.NotEqual("", mileage);
+            Assert.DoesNotContain(left?.GetInvocationList() ?? new Delegate[0], d => d.Target == source);
+        }
+
         [Fact]
         public void ExtraTrackingIsStartedForTheSelectedObjectAndStopped()
         {
@@ -514,6 +548,21 @@ namespace Tests.Jobs
             Assert.All(last, row => Assert.Equal(48, Convert.ToInt32(row["GprsCommandId"])));
             Assert.All(last, row => Assert.Equal(11, Convert.ToInt32(row["ObjectId"])));
             Assert.Equal(new[] { " 1000 30", " 1000 2", " 1001 60" }, last.Select(row => row["Value"]));
+        }
+
+        // The configuration tab's CAN inputs keep the ids of the FM53 CAN panel (input i: ID type,
+        // output mask, CAN ID and enabled at 770 + 10 i + 0..3): CAN1 Input enabled is sent for
+        // profile 1 as parameter 1783, not as Sleep Mode's 1000.
+        [Fact]
+        public void TheGprsConfigurationSendsEachCanInputSettingWithItsOwnId()
+        {
+            var parameters = tavl.GprsCommands.ConfigurationParameters.CreateParameters(ModuleType.HArd).Parameters;
+            var can = parameters.Where(p => p.SubGroup.EndsWith(" Input")).ToList();
+            var enabled = (tavl.GprsCommands.EnumConfigurationParameter)can.Single(p => p.SubGroup == "CAN1 Input" && p.Name == "Enabled");
+            enabled.Value = "Enabled";
+
+            Assert.Equal(Enumerable.Range(0, 5).SelectMany(i => new[] { 773, 770, 771, 772 }.Select(id => id + 10 * i)), can.Select(p => p.Id));
+            Assert.Equal(" 1783 1", enabled.GetCommandParameter(1));
         }
 
         static IEnumerable<Control> Descendants(Control parent)
