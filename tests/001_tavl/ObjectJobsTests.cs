@@ -591,7 +591,9 @@ namespace Tests.Jobs
 
         // A double-click on a cell of the list opens the window of its column for that
         // object: IMEI and VIN (shown as the column chooser shows them) the object's packets, any
-        // other column its data. The other kinds' columns are not made by the list.
+        // other column its data. The other kinds' columns are not made by the list. With the
+        // geofencing always shown (set in the options, which are then closed), Angle opens the object's
+        // geofence editor.
         [Fact]
         public void DoubleClickingACellOpensTheWindowOfItsColumn()
         {
@@ -607,8 +609,19 @@ namespace Tests.Jobs
                 number = (string)view.GetRowCellValue(0, "Number");
                 try
                 {
-                    foreach (var column in new[] { "IMEI", "VIN", "Number" })
+                    foreach (var column in new[] { "IMEI", "VIN", "Number", "Angle" })
                     {
+                        if (column == "Angle")
+                        {
+                            // Set in the Common settings window, which is then closed (the list's update that follows).
+                            AppConfig.Default.GeofencingAlwaysShow = true;
+                            form.GetType().GetMethod("OnFrmOptionsClosed", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, new FormClosedEventArgs(CloseReason.UserClosing) });
+                            MainWindow.Pump(() => !MainWindow.Field<bool>(objects, "_geofencingAlwaysShow") && MainWindow.Field<bool>(objects, "_refreshEnabled") && MainWindow.RunningOperation == null);
+                            // The object's module type is read from this test's server, not an earlier class's.
+                            ObjectData.Instance.GetObjectInfo(Convert.ToInt32(view.GetRowCellValue(0, "ObjectId")));
+                            // The list offers no Angle column of its own; a restored layout brings one.
+                            view.Columns.AddVisible("Angle");
+                        }
                         view.Columns[column].Visible = true;
                         view.Columns[column].VisibleIndex = 0;
                         var row = grid.GetRowDisplayRectangle(0, false);
@@ -616,8 +629,8 @@ namespace Tests.Jobs
                             .First(p => view.CalcHitInfo(p).Column?.FieldName == column);
                         var done = (Task)doubleClick.Invoke(objects, new object[] { point });
                         Form window = null;
-                        MainWindow.Pump(() => done.IsCompleted && (window = Application.OpenForms.OfType<ObjectDataFormBase>().FirstOrDefault()) != null
-                            && window.Controls.OfType<DataGridView>().Single().Rows.Count > 0);
+                        MainWindow.Pump(() => done.IsCompleted && (window = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f is ObjectDataFormBase || f is FrmGeofencing || f.GetType().Name == "GeoFenceForm")) != null
+                            && (!(window is ObjectDataFormBase) || window.Controls.OfType<DataGridView>().Single().Rows.Count > 0));
                         opened.Add(window?.GetType().Name + " " + window?.Text);
                         window?.Close();
                     }
@@ -625,11 +638,14 @@ namespace Tests.Jobs
                 finally
                 {
                     view.Columns["IMEI"].Visible = view.Columns["VIN"].Visible = false;
+                    AppConfig.Default.GeofencingAlwaysShow = false;
+                    view.Columns.Remove(view.Columns["Angle"]);
                 }
             });
 
             Assert.Empty(errors);
-            Assert.Equal(new[] { "FrmObjectPacket " + number, "FrmObjectPacket " + number, "ObjectDataForm " + number }, opened);
+            Assert.Equal(new[] { "FrmObjectPacket " + number, "FrmObjectPacket " + number, "ObjectDataForm " + number }, opened.Take(3));
+            Assert.Matches("^(GeoFenceForm|FrmGeofencing) .*" + number + "$", opened[3]);
         }
     }
 }

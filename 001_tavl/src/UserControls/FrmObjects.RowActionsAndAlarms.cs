@@ -562,7 +562,7 @@ namespace tavl.UserControls
 					        Operations.WritingObjectStatus.Stop();
 					    }
 					}
-				    else if (String.Compare(column, "Geofencing", StringComparison.Ordinal) == 0 || (_geofencingAlwaysShow && String.Compare(column, "Angle", StringComparison.Ordinal) == 0))
+				    else if (String.Compare(column, "Geofencing", StringComparison.Ordinal) == 0 || (AppConfig.Default.GeofencingAlwaysShow && String.Compare(column, "Angle", StringComparison.Ordinal) == 0))
 				    {
 				        OpenObjectGeofencing(objId, objectNumber);
 				    }
