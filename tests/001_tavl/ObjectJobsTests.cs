@@ -589,6 +589,26 @@ namespace Tests.Jobs
             Assert.Equal(new[] { "11,12", "11" }, saved);
         }
 
+        // An object asked for by a number that the list does not hold (a map pushpin's number)
+        // leaves the list's current row as it is.
+        [Fact]
+        public void AnObjectNotInTheListSelectsNothing()
+        {
+            var positions = new List<int>();
+            var errors = _window.Run(form =>
+            {
+                var objects = MainWindow.Objects(form);
+                var flags = BindingFlags.NonPublic | BindingFlags.Instance;
+                objects.ObjectsBindingSource.Position = 0;
+                var byNumber = (Task)typeof(FrmObjects).GetMethod("SelectObject", flags, null, new[] { typeof(string), typeof(bool) }, null).Invoke(objects, new object[] { "VAN-9", false });
+                MainWindow.Pump(() => byNumber.IsCompleted);
+                positions.Add(objects.ObjectsBindingSource.Position);
+            });
+
+            Assert.Empty(errors);
+            Assert.Equal(new[] { 0 }, positions);
+        }
+
         // A double-click on a cell of the list opens the window of its column for that
         // object: IMEI and VIN (shown as the column chooser shows them) the object's packets, any
         // other column its data. The other kinds' columns are not made by the list. With the

@@ -522,8 +522,8 @@ namespace tavl.UserControls
 		/// </remarks>
 		private Task SelectObject(string objectNumber, bool showOnMap)
 		{
-			// Same scan as SelectObjectById but matched on "Number". An unmatched number still
-			// ends on the last row's index.
+			// Same scan as SelectObjectById but matched on "Number". An unmatched number leaves
+			// -1, which selects nothing.
 			int index = -1;
 			DataView dv = _objectsBindingSource.List as DataView;
 			if (dv != null)
@@ -534,6 +534,8 @@ namespace tavl.UserControls
 					if ((string)rowView["Number"] == objectNumber)
 						break;
 				}
+				if (index >= 0 && (string)dv[index]["Number"] != objectNumber)
+					index = -1;
 			}
 
 			return SelectObject(index, showOnMap);
