@@ -589,8 +589,9 @@ namespace Tests.Jobs
             Assert.Equal(new[] { "11,12", "11" }, saved);
         }
 
-        // An object asked for by a number that the list does not hold (a map pushpin's number)
-        // leaves the list's current row as it is.
+        // An object asked for by a number or an id that the list does not hold (a map pushpin's
+        // number, the object selected before the list was built again) leaves the list's current
+        // row as it is.
         [Fact]
         public void AnObjectNotInTheListSelectsNothing()
         {
@@ -603,10 +604,13 @@ namespace Tests.Jobs
                 var byNumber = (Task)typeof(FrmObjects).GetMethod("SelectObject", flags, null, new[] { typeof(string), typeof(bool) }, null).Invoke(objects, new object[] { "VAN-9", false });
                 MainWindow.Pump(() => byNumber.IsCompleted);
                 positions.Add(objects.ObjectsBindingSource.Position);
+                var byId = (Task)typeof(FrmObjects).GetMethod("SelectObjectById", flags).Invoke(objects, new object[] { 99, false });
+                MainWindow.Pump(() => byId.IsCompleted);
+                positions.Add(objects.ObjectsBindingSource.Position);
             });
 
             Assert.Empty(errors);
-            Assert.Equal(new[] { 0 }, positions);
+            Assert.Equal(new[] { 0, 0 }, positions);
         }
 
         // A double-click on a cell of the list opens the window of its column for that

@@ -551,8 +551,8 @@ namespace tavl.UserControls
 		private async Task SelectObjectById(int objectId, bool showOnMap)
 		{
 			// Starts at -1 and is incremented before each comparison, so a match leaves the row's
-			// index. If no row matches, the loop ends on the last index and that row gets
-			// selected; an empty or non-DataView list leaves -1, which selects nothing.
+			// index. If no row matches, the loop ends on the last index, which is set back to -1;
+			// like an empty or non-DataView list, that selects nothing.
 			int index = -1;
 			DataView dv = _objectsBindingSource.List as DataView;
 			if (dv != null)
@@ -563,6 +563,8 @@ namespace tavl.UserControls
 					if ((int)rowView["ObjectId"] == objectId)
 						break;
 				}
+				if (index >= 0 && (int)dv[index]["ObjectId"] != objectId)
+					index = -1;
 			}
 
 			await SelectObject(index, showOnMap);
