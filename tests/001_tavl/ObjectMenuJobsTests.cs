@@ -194,6 +194,60 @@ namespace Tests.Jobs
             Assert.Equal("Harsh braking", reopened);
         }
 
+        // The object menu's local groups: VAN-2 (in City) selected, the menu shows City checked;
+        // VAN-1 (in Depot) selected too and City unchecked takes VAN-2 out of City, while VAN-1
+        // stays in Depot and is not put in City.
+        [Fact]
+        public void UncheckingALocalGroupTakesOutOnlyItsObjects()
+        {
+            string[] stored = null;
+            var store = _window.Store;
+            Func<string, object[], DataRow> add = (table, values) =>
+            {
+                var row = store.Table(table).NewRow();
+                row["LocalGroupId"] = values[0];
+                if (table == "LocalGroup") { row["LoginId"] = 3; row["ClientId"] = 7; row["Name"] = values[1]; } else row["ObjectId"] = values[1];
+                store.Table(table).Rows.Add(row);
+                return row;
+            };
+            add("LocalGroup", new object[] { 2, "Depot" });
+            add("LocalGroupObject", new object[] { 2, 11 });
+            var errors = _window.Run(form =>
+            {
+                var objects = MainWindow.Objects(form);
+                var view = MainWindow.Field<GridView>(objects, "objectsGridView");
+                var flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+                Func<string, int> row = number => Enumerable.Range(0, view.RowCount).First(i => (string)view.GetRowCellValue(i, "Number") == number);
+                try
+                {
+                    typeof(FrmObjects).GetMethod("GetUserLocalGroupsByClient", flags).Invoke(objects, null);
+                    view.ClearSelection();
+                    view.FocusedRowHandle = row("VAN-2");
+                    view.SelectRow(row("VAN-2"));
+                    MainWindow.Pump(() => objects.SelectedObjectId == 12);
+                    // The menu shown for VAN-2.
+                    typeof(FrmObjects).GetMethod("SelectObjectLocalGroup", flags).Invoke(objects, null);
+                    var city = MainWindow.Field<BarCheckItem[]>(objects, "_localGroupingBarCheckItems").Single(i => i.Id == 1);
+                    view.SelectRow(row("VAN-1"));
+                    city.Checked = false;
+                    stored = store.Rows("LocalGroupObject").Select(r => r["LocalGroupId"] + ":" + r["ObjectId"]).OrderBy(x => x).ToArray();
+                }
+                finally
+                {
+                    foreach (var member in store.Rows("LocalGroupObject").ToList())
+                        member.Table.Rows.Remove(member);
+                    store.Table("LocalGroup").Rows.Remove(store.Rows("LocalGroup").Single(r => Convert.ToInt32(r["LocalGroupId"]) == 2));
+                    add("LocalGroupObject", new object[] { 1, 12 });
+                    typeof(FrmObjects).GetMethod("GetUserLocalGroupsByClient", flags).Invoke(objects, null);
+                    view.ClearSelection();
+                    view.SelectRow(view.FocusedRowHandle);
+                }
+            });
+
+            Assert.Empty(errors);
+            Assert.Equal(new[] { "2:11" }, stored);
+        }
+
         // The object list exported from the Main page's export item, once as CSV and once
         // as KML (the save dialog's file type), is written to the file typed, with both objects.
         [Fact]

@@ -331,16 +331,15 @@ namespace tavl.UserControls
 			else
 			{
 				// Send SOAP request to set selected local group.
-				int selectedLocalGroupId = -1;
-				// Unchecking leaves selectedLocalGroupId at -1. The filter below then matches
-				// every membership of each object and deletes it.
-				if (((BarCheckItem)sender).Checked)
-					selectedLocalGroupId = ((BarItem)sender).Id;
+				int selectedLocalGroupId = ((BarItem)sender).Id;
+				// Checking deletes each object's membership of another group; unchecking deletes
+				// only its membership of this group.
+				string membership = ((BarCheckItem)sender).Checked ? "<>" : "=";
 
 				int localGroupId;
 				foreach (int objectId in checkedObjectIds)
 				{
-					DataRow[] checkedObjectRows = localGroupObjectTable.Select(string.Format("ObjectId = '{0}' AND LocalGroupId <> '{1}'", objectId, selectedLocalGroupId));
+					DataRow[] checkedObjectRows = localGroupObjectTable.Select(string.Format("ObjectId = '{0}' AND LocalGroupId {2} '{1}'", objectId, selectedLocalGroupId, membership));
 					if (checkedObjectRows.Length > 0)
 					{
 						localGroupId = (int)checkedObjectRows[0]["LocalGroupId"];
@@ -348,18 +347,17 @@ namespace tavl.UserControls
 					}
 				}
 
-				// Reset to the clicked group, so only objects not already in it are added. When
-				// the item was unchecked, this re-adds the objects just removed.
-				selectedLocalGroupId = ((BarItem)sender).Id;
-
+				// Only objects not already in the clicked group are added, and only when it was
+				// checked.
 				var selected = from x in checkedObjectIds
 							   let selectedObjectId = x
 							   let rows = localGroupObjectTable.Select(string.Format("ObjectId = '{0}' AND LocalGroupId = '{1}'", selectedObjectId, selectedLocalGroupId))
 							   where rows.Length == 0
 							   select selectedObjectId;
 
-				foreach (int objectId in selected)
-					SessionData.Service.AddUserLocalGroupObject(selectedLocalGroupId, objectId);
+				if (((BarCheckItem)sender).Checked)
+					foreach (int objectId in selected)
+						SessionData.Service.AddUserLocalGroupObject(selectedLocalGroupId, objectId);
 
 				GetUserLocalGroupsByClient();
 			}
