@@ -385,6 +385,8 @@ namespace Tests.Track
             var curves = new Dictionary<string, int>();
             string first = null, legend = null;
             int disposed = -1;
+            ZedGraph.PointPair[] workPoints = null;
+            double[] messageTimes = null;
             var errors = WithTrack((form, track, scripts) =>
             {
                 var item = MainWindow.Field<BarButtonItem>(form, "trackReportBarButtonItem");
@@ -404,6 +406,11 @@ namespace Tests.Track
                     curves[name] = pane.CurveList.Where(c => c.Label.Text == "VAN-1")
                         .Sum(c => Enumerable.Range(0, c.Points.Count).Count(i => c.Points[i].X >= pane.XAxis.Scale.Min && c.Points[i].X <= pane.XAxis.Scale.Max));
                 }
+                // The work time curve's points (as time: 1 working, 0 not) and VAN-1's message times.
+                var work = MainWindow.Field<ZedGraph.ZedGraphControl>(graphsForm, "workTimeGraph").GraphPane.CurveList.Last(c => c.Label.Text == "VAN-1");
+                workPoints = Enumerable.Range(0, work.Points.Count).Select(i => work.Points[i]).ToArray();
+                messageTimes = MainWindow.Field<DataSet>(graphsForm, "_graphicsData").Tables["MESSAGE"].AsEnumerable()
+                    .Where(r => r.Field<int>("ObjectId") == 11).Select(r => new ZedGraph.XDate(r.Field<DateTime>("GpsTime")).XLDate).ToArray();
                 // Up, and down again: the graphs are shown a second time; the legend's rows (each
                 // source's check box and where it stands) are read, and the layout holds none of the first's.
                 item.PerformClick();
@@ -421,6 +428,8 @@ namespace Tests.Track
             Assert.Equal(3, curves["speedGraph"]);
             Assert.Equal(3, curves["altitudesGraph"]);
             Assert.InRange(curves["workTimeGraph"], 3, int.MaxValue);
+            // VAN-1 has no reporting period: its work time is drawn at its own messages only.
+            Assert.All(workPoints, p => Assert.Contains(p.X, messageTimes));
             Assert.Equal("Gps distance (Km) ff4f81bd, Gps speed (kmph) ffc0504d", first);
             Assert.Equal("Gps distance (Km) at 0, Gps speed (kmph) at 24", legend);
             Assert.Equal(0, disposed);

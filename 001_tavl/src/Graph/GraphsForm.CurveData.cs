@@ -326,12 +326,12 @@ namespace tavl.Graph
         private IEnumerable<WorkTimeMessage> AdjustForNoDataTimeout(IEnumerable<WorkTimeMessage> workTimeMessages, int objectId)
         {
             var max = SessionData.ClientContext.GetObjectMaximumReportingPeriod(TrackData.ClientId,
-                                                                                objectId) * 60 + 10*60;
-            // A result of -2 means the reporting period came back as -1 (-60 + 600 would not
-            // match), so gap detection is skipped and messages pass through unchanged.
-            if (max != -2)
+                                                                                objectId);
+            // Without a reporting period (-1) gap detection is skipped and messages pass through
+            // unchanged; otherwise the timeout is the period plus ten minutes.
+            if (max != -1)
             {
-                var timeDelta = TimeSpan.FromSeconds(max);
+                var timeDelta = TimeSpan.FromSeconds(max * 60 + 10*60);
                 DateTime timeStamp = new DateTime();
                 // The placeholder uses the default DateTime as a "no previous message" marker; a
                 // real message at that instant would be treated as the first one.
