@@ -387,6 +387,7 @@ namespace Tests.Track
             int disposed = -1;
             ZedGraph.PointPair[] workPoints = null;
             double[] messageTimes = null;
+            int emptyPoints = -1;
             var errors = WithTrack((form, track, scripts) =>
             {
                 var item = MainWindow.Field<BarButtonItem>(form, "trackReportBarButtonItem");
@@ -411,6 +412,20 @@ namespace Tests.Track
                 workPoints = Enumerable.Range(0, work.Points.Count).Select(i => work.Points[i]).ToArray();
                 messageTimes = MainWindow.Field<DataSet>(graphsForm, "_graphicsData").Tables["MESSAGE"].AsEnumerable()
                     .Where(r => r.Field<int>("ObjectId") == 11).Select(r => new ZedGraph.XDate(r.Field<DateTime>("GpsTime")).XLDate).ToArray();
+                // With a reporting period of 30 minutes given VAN-1, its work time is drawn for the
+                // graphs' data without its messages (as for a period it sent none in).
+                var info = SessionData.ClientContext.Generic.Tables["ObjectInfo"];
+                var period = info.NewRow();
+                period["ObjectId"] = 11;
+                period["ObjectInfoTypeId"] = (int)Telleza.Common.ObjectInfoType.MaximumReportingPeriod;
+                period["Value"] = "30";
+                info.Rows.Add(period);
+                var noMessages = MainWindow.Field<DataSet>(graphsForm, "_graphicsData").Copy();
+                noMessages.Tables["DATA"].Clear();
+                noMessages.Tables["MESSAGE"].Clear();
+                graphsForm.GetType().GetMethod("SetEngineDataSourceData", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(graphsForm, new object[] { noMessages, 11 });
+                emptyPoints = MainWindow.Field<ZedGraph.ZedGraphControl>(graphsForm, "workTimeGraph").GraphPane.CurveList.Last(c => c.Label.Text == "VAN-1").Points.Count;
+                info.Rows.Remove(period);
                 // Up, and down again: the graphs are shown a second time; the legend's rows (each
                 // source's check box and where it stands) are read, and the layout holds none of the first's.
                 item.PerformClick();
@@ -430,6 +445,8 @@ namespace Tests.Track
             Assert.InRange(curves["workTimeGraph"], 3, int.MaxValue);
             // VAN-1 has no reporting period: its work time is drawn at its own messages only.
             Assert.All(workPoints, p => Assert.Contains(p.X, messageTimes));
+            // With a reporting period and no messages, the work time curve has no point.
+            Assert.Equal(0, emptyPoints);
             Assert.Equal("Gps distance (Km) ff4f81bd, Gps speed (kmph) ffc0504d", first);
             Assert.Equal("Gps distance (Km) at 0, Gps speed (kmph) at 24", legend);
             Assert.Equal(0, disposed);

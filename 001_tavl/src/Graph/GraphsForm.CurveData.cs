@@ -369,8 +369,9 @@ namespace tavl.Graph
                     prev = current;
                 }
                 // The last message is emitted after the loop because each pass only yields the
-                // message before the current one; with no input this yields the placeholder.
-                yield return prev;
+                // message before the current one; with no input there is none.
+                if (prev.DateTime != new DateTime())
+                    yield return prev;
             }
             else
             {
