@@ -370,6 +370,8 @@ namespace Tests.Track
         // the axes stood at the dates while the curves stood at the points' numbers). The legend
         // shows each source's name in its colour (at first they had none). Shown a second time, the
         // graphs list the track's sources at the top of their legend, as at first, with no exception.
+        // The work time curve has points at the messages only (none where there are none) and
+        // shows the stop of 10 minutes once stops of 5 minutes count.
         [Fact]
         public void TrackReportItemOpensTheReportForTheTrackPeriod()
         {
@@ -392,6 +394,9 @@ namespace Tests.Track
             {
                 var item = MainWindow.Field<BarButtonItem>(form, "trackReportBarButtonItem");
                 item.Enabled = true;
+                // Work time states shorter than 5 minutes (not 15) are folded into the one before.
+                var minTime = AppConfig.Default.WorkTimeGraphicMinTime;
+                AppConfig.Default.WorkTimeGraphicMinTime = 5;
                 from = (DateTime)MainWindow.Field<BarEditItem>(form, "trackFromBarEditItem").EditValue;
                 item.PerformClick();
                 report = Application.OpenForms.OfType<Telleza.Reporting.ReportForm>().FirstOrDefault();
@@ -434,6 +439,7 @@ namespace Tests.Track
                 legend = string.Join(", ", MainWindow.Field<DevExpress.XtraLayout.LayoutControlGroup>(graphsForm, "legendControlGroup").Items.OfType<DevExpress.XtraLayout.LayoutControlItem>()
                     .Where(i => i.Control is DevExpress.XtraEditors.CheckEdit c && !c.IsDisposed && c.Visible).Select(i => i.Control.Text + " at " + i.Location.Y));
                 disposed = MainWindow.Field<DevExpress.XtraLayout.LayoutControl>(graphsForm, "layoutControl1").Controls.Cast<Control>().Count(c => c.IsDisposed);
+                AppConfig.Default.WorkTimeGraphicMinTime = minTime;
             });
 
             Assert.NotNull(report);
@@ -443,8 +449,10 @@ namespace Tests.Track
             Assert.Equal(3, curves["speedGraph"]);
             Assert.Equal(3, curves["altitudesGraph"]);
             Assert.InRange(curves["workTimeGraph"], 3, int.MaxValue);
-            // VAN-1 has no reporting period: its work time is drawn at its own messages only.
+            // VAN-1 has no reporting period: its work time is drawn at its own messages only,
+            // and stands at 0 from the message with the ignition off.
             Assert.All(workPoints, p => Assert.Contains(p.X, messageTimes));
+            Assert.Contains(workPoints, p => p.Y == 0);
             // With a reporting period and no messages, the work time curve has no point.
             Assert.Equal(0, emptyPoints);
             Assert.Equal("Gps distance (Km) ff4f81bd, Gps speed (kmph) ffc0504d", first);

@@ -405,10 +405,12 @@ namespace tavl.Graph
                     state = new WorkTimeState
                     {
                         IsWorking = currentIgnition,
+                        From = current,
                         WorkTimeMessages = new List<WorkTimeMessage>()
                     };
                 }
                 state.WorkTimeMessages.Add(current);
+                state.To = current;
                 prev = current;
             }
             if (state != null)
@@ -427,6 +429,7 @@ namespace tavl.Graph
                 if (prev != null)
                 {
                     prev.WorkTimeMessages.Add(current.WorkTimeMessages[0]);
+                    prev.To = current.WorkTimeMessages[0];
                 }
                 yield return current;
                 prev = current;
