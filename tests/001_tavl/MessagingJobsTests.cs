@@ -122,6 +122,19 @@ namespace Tests.Jobs
                 Assert.True(button(0).Visible);
                 Assert.Equal(4, button(0).Tag);
                 Assert.False(button(1).Visible);
+
+                // The same command still pending (no completion date): its button opens the
+                // command data window too.
+                commands.Rows[0]["Status"] = (int)CommandStatus.Pending;
+                commands.Rows[0]["DateCompleted"] = DBNull.Value;
+                Assert.True(button(0).Visible);
+                Form shown = null;
+                var closer = new System.Windows.Forms.Timer { Interval = 300 };
+                closer.Tick += (s, e) => { foreach (var dialog in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList()) { shown = shown ?? dialog; dialog.Close(); } };
+                closer.Start();
+                typeof(CommandListForm).GetMethod("GetItem", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { 4 });
+                closer.Stop();
+                Assert.IsType<CommandData>(shown);
             }
 
             // The command data window's text for the data the button reads.

@@ -31,7 +31,7 @@ namespace tavl.Commands
 
         public CommandData(string number, string commandTypeName,
                             ObjectCommandType commandType,
-                            DateTime dateCompleted,
+                            DateTime? dateCompleted,
                             byte[] binaryData)
         {
             this.InitializeComponent();

@@ -166,7 +166,7 @@ namespace tavl.Commands
                     var row = ((DataSet)((BindingSource)gridControlCommands.DataSource).DataSource).Tables[0].AsEnumerable().First(x => x.Field<int>("Id") == id);
 
                     var type = (ObjectCommandType)row.Field<int>("Type");
-                    var dateCompleted = row.Field<DateTime>("DateCompleted");
+                    var dateCompleted = row.Field<DateTime?>("DateCompleted");
 
                     var formCommandData = new CommandData(_number, _localizedCommandTypes.First(t => t.Key == type).Value, type, dateCompleted, binaryData)
                     {
