@@ -287,9 +287,9 @@ namespace tavl
                 MainForm.Instance.SetProgressBarProgress((int)(messagesDataSet.Tables["MESSAGE"].Rows.IndexOf(item) * 100.0 / messagesDataSet.Tables["MESSAGE"].Rows.Count));
 
                 var dependentrows = item.GetChildRows("Message_IButtonData");
-                // Only the first child row is read. A message with no IBUTTONDATA child throws
-                // here, outside the try block below, so it aborts the whole table build instead of
-                // being skipped.
+                // Only the first child row is read; a message with no IBUTTONDATA child is skipped.
+                if (dependentrows.Length == 0)
+                    continue;
                 var ibData = dependentrows[0];
                 // Driver lookup goes through the shared client cache, not the DRIVER table of the
                 // response. With no match, the row still gets added, with DriverID left null and

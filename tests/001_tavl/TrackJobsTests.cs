@@ -245,6 +245,7 @@ namespace Tests.Track
             string[] drivers = null;
             bool shown = false;
             string marker = null, status = null;
+            int rows = -1;
             var errors = _window.Run(form =>
             {
                 var frame = MainWindow.Frame(MapsManager.Default.GetActiveMap().MapControl);
@@ -266,6 +267,13 @@ namespace Tests.Track
                 MainWindow.Field<DevExpress.XtraEditors.SimpleButton>(log, "btFind").PerformClick();
                 MainWindow.Pump(() => MainWindow.Field<BindingSource>(log, "iButtonBindingSource")?.Count > 0, 10);
                 drivers = MainWindow.Field<BindingSource>(log, "iButtonBindingSource").Cast<DataRowView>().Select(x => x["DriverName"].ToString()).ToArray();
+                // The same answer with one more message, which has no key reading: the log's table
+                // lists the reading alone.
+                var answer = MainWindow.Field<DataSet>(log, "iButtonMessages").Copy();
+                var extra = answer.Tables["MESSAGE"].Rows[0].ItemArray;
+                extra[answer.Tables["MESSAGE"].Columns["MessageId"].Ordinal] = -1L;
+                answer.Tables["MESSAGE"].Rows.Add(extra);
+                rows = ((DataTable)log.GetType().GetMethod("CreateDataTable", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(log, new object[] { answer })).Rows.Count;
                 Func<string> reading = () => frame.Scripts.Skip(sent).FirstOrDefault(x => x.StartsWith("AddPushpin") && x.Contains("Rita"));
                 MainWindow.Pump(() => reading() != null, 10);
                 marker = reading();
@@ -278,6 +286,7 @@ namespace Tests.Track
             Assert.Empty(errors);
             Assert.True(shown);
             Assert.Equal(new[] { "Rita" }, drivers);
+            Assert.Equal(1, rows);
             Assert.NotNull(marker);
             Assert.StartsWith(string.Format(tavl.Properties.Resources.DataFromServUpdated, ""), status);
         }
