@@ -245,6 +245,7 @@ namespace Tests.Track
             string[] drivers = null;
             bool shown = false;
             string marker = null, status = null;
+            int rows = -1;
             var errors = _window.Run(form =>
             {
                 var frame = MainWindow.Frame(MapsManager.Default.GetActiveMap().MapControl);
@@ -266,6 +267,13 @@ namespace Tests.Track
                 MainWindow.Field<DevExpress.XtraEditors.SimpleButton>(log, "btFind").PerformClick();
                 MainWindow.Pump(() => MainWindow.Field<BindingSource>(log, "iButtonBindingSource")?.Count > 0, 10);
                 drivers = MainWindow.Field<BindingSource>(log, "iButtonBindingSource").Cast<DataRowView>().Select(x => x["DriverName"].ToString()).ToArray();
+                // The same answer with one more message, which has no key reading: the log's table
+                // lists the reading alone.
+                var answer = MainWindow.Field<DataSet>(log, "iButtonMessages").Copy();
+                var extra = answer.Tables["MESSAGE"].Rows[0].ItemArray;
+                extra[answer.Tables["MESSAGE"].Columns["MessageId"].Ordinal] = -1L;
+                answer.Tables["MESSAGE"].Rows.Add(extra);
+                rows = ((DataTable)log.GetType().GetMethod("CreateDataTable", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(log, new object[] { answer })).Rows.Count;
                 Func<string> reading = () => frame.Scripts.Skip(sent).FirstOrDefault(x => x.StartsWith("AddPushpin") && x.Contains("Rita"));
                 MainWindow.Pump(() => reading() != null, 10);
                 marker = reading();
@@ -278,6 +286,7 @@ namespace Tests.Track
             Assert.Empty(errors);
             Assert.True(shown);
             Assert.Equal(new[] { "Rita" }, drivers);
+            Assert.Equal(1, rows);
             Assert.NotNull(marker);
             Assert.StartsWith(string.Format(tavl.Properties.Resources.DataFromServUpdated, ""), status);
         }
@@ -400,6 +409,8 @@ namespace Tests.Track
         // the axes stood at the dates while the curves stood at the points' numbers). The legend
         // shows each source's name in its colour (at first they had none). Shown a second time, the
         // graphs list the track's sources at the top of their legend, as at first, with no exception.
+        // The work time curve has points at the messages only (none where there are none) and
+        // shows the stop of 10 minutes once stops of 5 minutes count.
         [Fact]
         public void TrackReportItemOpensTheReportForTheTrackPeriod()
         {
@@ -415,10 +426,16 @@ namespace Tests.Track
             var curves = new Dictionary<string, int>();
             string first = null, legend = null;
             int disposed = -1;
+            ZedGraph.PointPair[] workPoints = null;
+            double[] messageTimes = null;
+            int emptyPoints = -1;
             var errors = WithTrack((form, track, scripts) =>
             {
                 var item = MainWindow.Field<BarButtonItem>(form, "trackReportBarButtonItem");
                 item.Enabled = true;
+                // Work time states shorter than 5 minutes (not 15) are folded into the one before.
+                var minTime = AppConfig.Default.WorkTimeGraphicMinTime;
+                AppConfig.Default.WorkTimeGraphicMinTime = 5;
                 from = (DateTime)MainWindow.Field<BarEditItem>(form, "trackFromBarEditItem").EditValue;
                 item.PerformClick();
                 report = Application.OpenForms.OfType<Telleza.Reporting.ReportForm>().FirstOrDefault();
@@ -434,6 +451,25 @@ namespace Tests.Track
                     curves[name] = pane.CurveList.Where(c => c.Label.Text == "VAN-1")
                         .Sum(c => Enumerable.Range(0, c.Points.Count).Count(i => c.Points[i].X >= pane.XAxis.Scale.Min && c.Points[i].X <= pane.XAxis.Scale.Max));
                 }
+                // The work time curve's points (as time: 1 working, 0 not) and VAN-1's message times.
+                var work = MainWindow.Field<ZedGraph.ZedGraphControl>(graphsForm, "workTimeGraph").GraphPane.CurveList.Last(c => c.Label.Text == "VAN-1");
+                workPoints = Enumerable.Range(0, work.Points.Count).Select(i => work.Points[i]).ToArray();
+                messageTimes = MainWindow.Field<DataSet>(graphsForm, "_graphicsData").Tables["MESSAGE"].AsEnumerable()
+                    .Where(r => r.Field<int>("ObjectId") == 11).Select(r => new ZedGraph.XDate(r.Field<DateTime>("GpsTime")).XLDate).ToArray();
+                // With a reporting period of 30 minutes given VAN-1, its work time is drawn for the
+                // graphs' data without its messages (as for a period it sent none in).
+                var info = SessionData.ClientContext.Generic.Tables["ObjectInfo"];
+                var period = info.NewRow();
+                period["ObjectId"] = 11;
+                period["ObjectInfoTypeId"] = (int)Telleza.Common.ObjectInfoType.MaximumReportingPeriod;
+                period["Value"] = "30";
+                info.Rows.Add(period);
+                var noMessages = MainWindow.Field<DataSet>(graphsForm, "_graphicsData").Copy();
+                noMessages.Tables["DATA"].Clear();
+                noMessages.Tables["MESSAGE"].Clear();
+                graphsForm.GetType().GetMethod("SetEngineDataSourceData", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(graphsForm, new object[] { noMessages, 11 });
+                emptyPoints = MainWindow.Field<ZedGraph.ZedGraphControl>(graphsForm, "workTimeGraph").GraphPane.CurveList.Last(c => c.Label.Text == "VAN-1").Points.Count;
+                info.Rows.Remove(period);
                 // Up, and down again: the graphs are shown a second time; the legend's rows (each
                 // source's check box and where it stands) are read, and the layout holds none of the first's.
                 item.PerformClick();
@@ -442,6 +478,7 @@ namespace Tests.Track
                 legend = string.Join(", ", MainWindow.Field<DevExpress.XtraLayout.LayoutControlGroup>(graphsForm, "legendControlGroup").Items.OfType<DevExpress.XtraLayout.LayoutControlItem>()
                     .Where(i => i.Control is DevExpress.XtraEditors.CheckEdit c && !c.IsDisposed && c.Visible).Select(i => i.Control.Text + " at " + i.Location.Y));
                 disposed = MainWindow.Field<DevExpress.XtraLayout.LayoutControl>(graphsForm, "layoutControl1").Controls.Cast<Control>().Count(c => c.IsDisposed);
+                AppConfig.Default.WorkTimeGraphicMinTime = minTime;
             });
 
             Assert.NotNull(report);
@@ -451,6 +488,12 @@ namespace Tests.Track
             Assert.Equal(3, curves["speedGraph"]);
             Assert.Equal(3, curves["altitudesGraph"]);
             Assert.InRange(curves["workTimeGraph"], 3, int.MaxValue);
+            // VAN-1 has no reporting period: its work time is drawn at its own messages only,
+            // and stands at 0 from the message with the ignition off.
+            Assert.All(workPoints, p => Assert.Contains(p.X, messageTimes));
+            Assert.Contains(workPoints, p => p.Y == 0);
+            // With a reporting period and no messages, the work time curve has no point.
+            Assert.Equal(0, emptyPoints);
             Assert.Equal("Gps distance (Km) ff4f81bd, Gps speed (kmph) ffc0504d", first);
             Assert.Equal("Gps distance (Km) at 0, Gps speed (kmph) at 24", legend);
             Assert.Equal(0, disposed);

@@ -326,12 +326,12 @@ namespace tavl.Graph
         private IEnumerable<WorkTimeMessage> AdjustForNoDataTimeout(IEnumerable<WorkTimeMessage> workTimeMessages, int objectId)
         {
             var max = SessionData.ClientContext.GetObjectMaximumReportingPeriod(TrackData.ClientId,
-                                                                                objectId) * 60 + 10*60;
-            // A result of -2 means the reporting period came back as -1 (-60 + 600 would not
-            // match), so gap detection is skipped and messages pass through unchanged.
-            if (max != -2)
+                                                                                objectId);
+            // Without a reporting period (-1) gap detection is skipped and messages pass through
+            // unchanged; otherwise the timeout is the period plus ten minutes.
+            if (max != -1)
             {
-                var timeDelta = TimeSpan.FromSeconds(max);
+                var timeDelta = TimeSpan.FromSeconds(max * 60 + 10*60);
                 DateTime timeStamp = new DateTime();
                 // The placeholder uses the default DateTime as a "no previous message" marker; a
                 // real message at that instant would be treated as the first one.
@@ -369,8 +369,9 @@ namespace tavl.Graph
                     prev = current;
                 }
                 // The last message is emitted after the loop because each pass only yields the
-                // message before the current one; with no input this yields the placeholder.
-                yield return prev;
+                // message before the current one; with no input there is none.
+                if (prev.DateTime != new DateTime())
+                    yield return prev;
             }
             else
             {
@@ -404,10 +405,12 @@ namespace tavl.Graph
                     state = new WorkTimeState
                     {
                         IsWorking = currentIgnition,
+                        From = current,
                         WorkTimeMessages = new List<WorkTimeMessage>()
                     };
                 }
                 state.WorkTimeMessages.Add(current);
+                state.To = current;
                 prev = current;
             }
             if (state != null)
@@ -426,6 +429,7 @@ namespace tavl.Graph
                 if (prev != null)
                 {
                     prev.WorkTimeMessages.Add(current.WorkTimeMessages[0]);
+                    prev.To = current.WorkTimeMessages[0];
                 }
                 yield return current;
                 prev = current;
