@@ -645,6 +645,8 @@ namespace Tests.Jobs
                             ObjectData.Instance.GetObjectInfo(Convert.ToInt32(view.GetRowCellValue(0, "ObjectId")));
                             // The list offers no Angle column of its own; a restored layout brings one.
                             view.Columns.AddVisible("Angle");
+                            // The update selects again the object an earlier test chose; a real click makes the first row current.
+                            objects.ObjectsBindingSource.Position = 0;
                         }
                         view.Columns[column].Visible = true;
                         view.Columns[column].VisibleIndex = 0;
