@@ -151,11 +151,16 @@ namespace Tests.Jobs
 
         // A service in miles: VAN-1's by-mileage service (column 3) created with limits of 3 miles keeps
         // them: stored as 4828 m (3 miles, not the whole kilometres of 4000 m) and shown again as 3.
+        // The create dialog shown gets the current mileage; once it is closed, the shared service no
+        // longer holds its mileage source, which would otherwise stay and take every later answer.
         [Fact]
         public void AServiceByMileageInMilesKeepsTheLimitsEntered()
         {
             MaintenanceServiceObjectModel saved = null;
             object shown = null;
+            string mileage = null;
+            object source = null;
+            Delegate left = null;
             var system = tavl.AppConfig.Default.MeasurementSystem;
             var errors = _window.Run(form =>
             {
@@ -178,6 +183,16 @@ namespace Tests.Jobs
                     // The edit dialog of the saved service, as the list opens it.
                     using (var dialog = FrmMaintenanceServiceObjectFactory.CreateFrmMaintenanceServiceObject(11, service, saved))
                         shown = MainWindow.Field<DevExpress.XtraEditors.SpinEdit>(dialog, "_alarmLimitSpinEdit").EditValue;
+                    using (var dialog = FrmMaintenanceServiceObjectFactory.CreateFrmMaintenanceServiceObject(11, service, null))
+                    {
+                        dialog.Show(form);
+                        var current = MainWindow.Field<DevExpress.XtraEditors.TextEdit>(dialog, "_currentMileageTextEdit");
+                        MainWindow.Pump(() => current.Text != "");
+                        mileage = current.Text;
+                        source = MainWindow.Field<object>(dialog, "_objectMileageService");
+                        dialog.Close();
+                    }
+                    left = MainWindow.Field<Delegate>(SessionData.Service, "GetObjectGpsMileageCompleted");
                 }
                 finally
                 {
@@ -192,38 +207,6 @@ namespace Tests.Jobs
             Assert.Equal(4828, saved.AlarmLimit);
             Assert.Equal(4828, saved.ExpirationLimit);
             Assert.Equal(3.0, Convert.ToDouble(shown));
-        }
-
-        // The create dialog of VAN-1's service by GPS mileage (column 3) shows the current mileage and
-        // is closed: the shared service no longer holds the dialog's mileage source, which would
-        // otherwise stay and take every later GPS mileage answer.
-        [Fact]
-        public void AClosedServiceByMileageDialogLeavesNoMileageSourceOnTheService()
-        {
-            string mileage = null;
-            object source = null;
-            Delegate left = null;
-            var errors = _window.Run(form =>
-            {
-                var item = MainWindow.Field<BarButtonItem>(form, "maintenanceServiceBarButtonItem");
-                item.PerformClick();
-                var management = (FrmMaintenanceServiceManagement)form.GetType().GetProperty("MaintenanceServiceManagementForm").GetValue(form);
-                var view = MainWindow.Field<GridView>(management, "gridViewMaintenanceService");
-                MainWindow.Pump(() => view.RowCount == 2);
-                using (var dialog = FrmMaintenanceServiceObjectFactory.CreateFrmMaintenanceServiceObject(11, (MaintenanceServiceModel)view.Columns["3"].Tag, null))
-                {
-                    dialog.Show(form);
-                    var current = MainWindow.Field<DevExpress.XtraEditors.TextEdit>(dialog, "_currentMileageTextEdit");
-                    MainWindow.Pump(() => current.Text != "");
-                    mileage = current.Text;
-                    source = MainWindow.Field<object>(dialog, "_objectMileageService");
-                    dialog.Close();
-                }
-                left = MainWindow.Field<Delegate>(SessionData.Service, "GetObjectGpsMileageCompleted");
-                item.PerformClick();
-            });
-
-            Assert.Empty(errors);
             Assert.NotEqual("", mileage);
             Assert.DoesNotContain(left?.GetInvocationList() ?? new Delegate[0], d => d.Target == source);
         }
