@@ -457,7 +457,8 @@ namespace Tests.Track
                 messageTimes = MainWindow.Field<DataSet>(graphsForm, "_graphicsData").Tables["MESSAGE"].AsEnumerable()
                     .Where(r => r.Field<int>("ObjectId") == 11).Select(r => new ZedGraph.XDate(r.Field<DateTime>("GpsTime")).XLDate).ToArray();
                 // With a reporting period of 30 minutes given VAN-1, its work time is drawn for the
-                // graphs' data without its messages (as for a period it sent none in).
+                // graphs' data without its messages (as for a period it sent none in), nor the row
+                // of its ignition source.
                 var info = SessionData.ClientContext.Generic.Tables["ObjectInfo"];
                 var period = info.NewRow();
                 period["ObjectId"] = 11;
@@ -467,6 +468,7 @@ namespace Tests.Track
                 var noMessages = MainWindow.Field<DataSet>(graphsForm, "_graphicsData").Copy();
                 noMessages.Tables["DATA"].Clear();
                 noMessages.Tables["MESSAGE"].Clear();
+                noMessages.Tables["DataSource"].Clear();
                 graphsForm.GetType().GetMethod("SetEngineDataSourceData", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(graphsForm, new object[] { noMessages, 11 });
                 emptyPoints = MainWindow.Field<ZedGraph.ZedGraphControl>(graphsForm, "workTimeGraph").GraphPane.CurveList.Last(c => c.Label.Text == "VAN-1").Points.Count;
                 info.Rows.Remove(period);
@@ -492,7 +494,8 @@ namespace Tests.Track
             // and stands at 0 from the message with the ignition off.
             Assert.All(workPoints, p => Assert.Contains(p.X, messageTimes));
             Assert.Contains(workPoints, p => p.Y == 0);
-            // With a reporting period and no messages, the work time curve has no point.
+            // With a reporting period, no messages and no ignition source row, the work time
+            // curve has no point.
             Assert.Equal(0, emptyPoints);
             Assert.Equal("Gps distance (Km) ff4f81bd, Gps speed (kmph) ffc0504d", first);
             Assert.Equal("Gps distance (Km) at 0, Gps speed (kmph) at 24", legend);

@@ -207,16 +207,15 @@ namespace tavl.Graph
 
             if (ignitionId != -1)
             {
-                // Only the first matching row is used; an empty match would throw at the index
-                // below.
+                // Only the first matching row is used.
                 dataSourceRows = graphicData.Tables["DataSource"].Select(string.Format(CultureInfo.InvariantCulture, "ObjectId = {0} AND ClientDataSourceId = {1}", objectId, ignitionId));
             }
 
-            // Without an ignition source the range defaults to 0..255 and source id -1, so the
-            // join finds no data and state comes from speed alone.
-            var dataSourceMin = dataSourceRows != null ? (double)dataSourceRows[0]["Min"] : 0.0;
-            var dataSourceMax = dataSourceRows != null ? (double)dataSourceRows[0]["Max"] : 255.0;
-            var dataSourceId = dataSourceRows != null ? (int)dataSourceRows[0]["DataSourceId"] : -1;
+            // Without an ignition source, or without its row in the data set, the range defaults
+            // to 0..255 and source id -1, so the join finds no data and state comes from speed alone.
+            var dataSourceMin = dataSourceRows?.Length > 0 ? (double)dataSourceRows[0]["Min"] : 0.0;
+            var dataSourceMax = dataSourceRows?.Length > 0 ? (double)dataSourceRows[0]["Max"] : 255.0;
+            var dataSourceId = dataSourceRows?.Length > 0 ? (int)dataSourceRows[0]["DataSourceId"] : -1;
 
             var workTimeMessages =
 
